@@ -1,0 +1,1442 @@
+using AGauge;
+using AnchiseNotify;
+using ColorSlider;
+using Talmenex.Anchise;
+using TalmenexOnvifCTRL;
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.Win32;
+using MetroFramework;
+using MetroFramework.Controls;
+using NLog;
+using PanelAnchise.MyPanels;
+using PanelAnchise.MyPanels.UCAnalytics;
+using PanelAnchise.MyPanels.UCConfig;
+using PanelAnchise.MyPanels.UCConfig.IASConfig;
+using PanelAnchise.MyPanels.UCEventi;
+using PanelAnchise.MyPanels.UCMain;
+using PanelAnchise.MyPanels.UCProgrammazione;
+using PanelAnchise.MyPanels.UCQrCODE;
+using PanelAnchise.MyPanels.UCReport;
+using PanelAnchise.MyPanels.UCTeam;
+using RestSharp;
+using System;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Net.Http.Headers;
+using System.Net.Mail;
+using System.Net.NetworkInformation;
+using System.Text.Json;
+using System.Text.Json.Nodes;
+using System.Threading;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Forms;
+using ZzzzRangeBar;
+namespace PanelAnchise
+{
+	public partial class FormMain : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Writes the section shown in panelMainDock to the panel and returns true on success.
+		/// NumSezione picks a sub-section for some views; 0 means the view's default write. The
+		/// method calls itself again with 201 or 202 for ucPanelUltra, so the channel set-up below
+		/// runs once more for that nested call. Any exception re-enables the UI, closes the channel
+		/// and returns false.
+		/// </summary>
+		public bool Scrivi(int NumSezione = 0)
+		{
+			pbbReW.Value = 0;
+			pbbReW.Visible = true;
+			pbbReW.Refresh();
+			bool flag = false;
+			bool result;
+			try
+			{
+				bool flag2 = false;
+				// When the map view has its pnlS panel visible, nothing goes to the panel and only
+				// the map file is written (see the else branch at the end). Any failure to find or
+				// cast the control leaves flag2 false and the normal write runs.
+				if (panelMainDock.Tag.ToString() == "ucMapsCam")
+				{
+					try
+					{
+						ucMapsCam ucMapsCam = (ucMapsCam)panelMainDock.Controls.Find(panelMainDock.Tag.ToString(), true)[0];
+						flag2 = ucMapsCam.pnlS.Visible;
+					}
+					catch (Exception)
+					{
+					}
+				}
+				if (!flag2)
+				{
+					// The IAS channel's address, port and type are saved here because the
+					// ucIFAMEVAC branch overwrites them with values typed in the view. They are
+					// put back after its write. If CanaleNodoIAS[A[1]] is null, the saved values
+					// stay empty and 0.
+					string text = "";
+					string text2 = "";
+					int num = 0;
+					// Panel is reset to 0 so that a Hornet address from an earlier call never
+					// carries over. Only the gateway branches below set it again.
+					_Comm._myCanale.Panel = 0;
+					if (_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]] != null)
+					{
+						text = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
+						text2 = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta;
+						num = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm;
+					}
+					// Sections 60 and 63 of ucIFAMEVAC go out over the IP and port typed in the
+					// view, forced to TipoComm 2. This change is made to the stored IAS channel
+					// itself, not to a copy, so the branch at 393 must put back the saved values.
+					if (panelMainDock.Tag.ToString() == "ucIFAMEVAC" && (NumSezione == 60 || NumSezione == 63))
+					{
+						ucIFAMEVAC ucIFAMEVAC = (ucIFAMEVAC)panelMainDock.Controls.Find("ucIFAMEVAC", true)[0];
+						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = ucIFAMEVAC.txtIp.Text;
+						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = ucIFAMEVAC.txtCommPort.Text;
+						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = 2;
+					}
+					bool flag3 = false;
+					// For the cluster view, flag3 records whether any present node in any present
+					// cluster is a PRAESIDIA-ULTRA with FPAM_present. The inner break only leaves
+					// the node loop, so every cluster is still scanned. The result only sets
+					// flag3; it does not pick the channel.
+					if (panelMainDock.Tag.ToString() == "ucCluster")
+					{
+						int i = 0;
+						while (i < 20)
+						{
+							if (_Ram_Globale.LanCluster[i].IsPresente)
+							{
+								int j = 0;
+								while (j < 49)
+								{
+									if (_Ram_Globale.LanCluster[i].Nodo[j].IsPresente && _Ram_Globale.LanCluster[i].Nodo[j].FPAM_present && _Ram_Globale.LanCluster[i].Nodo[j].MODELLO == "PRAESIDIA-ULTRA")
+									{
+										flag3 = true;
+										break;
+									}
+									j++;
+								}
+							}
+							i++;
+						}
+						// b is the first present cluster. If none is present, b stays 0 and
+						// cluster 0 is used.
+						byte b = 0;
+						int num2 = 0;
+						while (num2 < 20)
+						{
+							if (!_Ram_Globale.LanCluster[num2].IsPresente)
+							{
+								num2++;
+								continue;
+							}
+							b = (byte)num2;
+							break;
+						}
+						// In cluster b, indexCanaleNodo becomes the first present node that has an
+						// FPMCPU or is not a PRAESIDIA-ULTRA. If no node matches, the previous
+						// indexCanaleNodo is kept.
+						int num3 = 0;
+						while (num3 < 49)
+						{
+							if (_Ram_Globale.LanCluster[b].Nodo[num3].IsPresente && (_Ram_Globale.LanCluster[b].Nodo[num3].FPMCPU_present || _Ram_Globale.LanCluster[b].Nodo[num3].MODELLO != "PRAESIDIA-ULTRA"))
+							{
+								_Ram_Globale.LanCluster[b].indexCanaleNodo = num3;
+								break;
+							}
+							num3++;
+						}
+						if (_Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].IPAddress == null)
+						{
+							_Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].IPAddress = "0.0.00";
+						}
+						_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].IPAddress;
+						_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].SerialeLocale.NumPorta;
+						_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].hornetGateway;
+						_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].TipoComm;
+						// SerialeLocale is assigned after its NumPorta was set. So the port that
+						// ends up in use is the one in the source's SerialeLocale object. The same
+						// order is used in every branch below.
+						_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].SerialeLocale;
+					}
+					else if (_Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway)
+					{
+						// The node goes through a Hornet gateway. UsaCanaleIAS decides, from the
+						// view and section, whether the IAS channel or the main channel is used.
+						if (UsaCanaleIAS(panelMainDock.Tag.ToString(), NumSezione))
+						{
+							if (_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].hornetGateway)
+							{
+								// Behind an IAS gateway, the address, port, type and firmware come
+								// from the cluster's gateway slot, indexCanaleNodo. The gateway
+								// flag comes from the node's own slot. Panel carries the node's
+								// Hornet address so the gateway can route the frames.
+								if (_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress == null)
+								{
+									_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress = "0.0.0.0";
+								}
+								_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress;
+								_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale.NumPorta;
+								_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].hornetGateway;
+								_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].TipoComm;
+								_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale;
+								_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].FirmwareVer;
+								_Comm._myCanale.Panel = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.Address;
+							}
+							else
+							{
+								// This IAS channel is not behind a gateway, so the node's own IAS
+								// slot is used directly and Panel stays 0.
+								if (_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress == null)
+								{
+									_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = "0.0.0.0";
+								}
+								_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
+								_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta;
+								_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].hornetGateway;
+								_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm;
+								_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale;
+								_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].FirmwareVer;
+							}
+						}
+						else
+						{
+							// Main channel behind a gateway: the transport comes from the gateway
+							// slot, and Panel is set to the node's Hornet address.
+							if (_Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress == null)
+							{
+								_Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress = "0.0.0.0";
+							}
+							_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress;
+							_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale.NumPorta;
+							_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway;
+							_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].TipoComm;
+							_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale;
+							_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].FirmwareVer;
+							_Comm._myCanale.Panel = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.Address;
+						}
+					}
+					else if (panelMainDock.Tag.ToString() != "ucImpianto")
+					{
+						if (UsaCanaleIAS(panelMainDock.Tag.ToString(), NumSezione))
+						{
+							// If the IAS slot is behind a gateway, no branch here sets _myCanale.
+							// In that case the channel values from the previous call are used as
+							// they stand.
+							if (!_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].hornetGateway)
+							{
+								if (_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress == null)
+								{
+									_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = "0.0.0.0";
+								}
+								_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
+								_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta;
+								_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].hornetGateway;
+								_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm;
+								_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale;
+								_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].FirmwareVer;
+							}
+						}
+						else if (!_Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway)
+						{
+							if (_Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].IPAddress == null)
+							{
+								_Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].IPAddress = "0.0.0.0";
+							}
+							_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].IPAddress;
+							_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].SerialeLocale.NumPorta;
+							_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway;
+							_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].TipoComm;
+							_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].SerialeLocale;
+							_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].FirmwareVer;
+						}
+						else
+						{
+							if (_Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress == null)
+							{
+								_Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress = "0.0.0.0";
+							}
+							_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress;
+							_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale.NumPorta;
+							_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway;
+							_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].TipoComm;
+							_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale;
+							_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].FirmwareVer;
+							_Comm._myCanale.Panel = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.Address;
+						}
+					}
+					else if (!UsaCanaleIAS(panelMainDock.Tag.ToString(), NumSezione))
+					{
+						if (_Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress == null)
+						{
+							_Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress = "0.0.0.0";
+						}
+						_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress;
+						_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale.NumPorta;
+						_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway;
+						_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].TipoComm;
+						_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale;
+					}
+					else
+					{
+						if (_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress == null)
+						{
+							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = "0.0.0.0";
+						}
+						_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
+						_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta;
+						_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].hornetGateway;
+						_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm;
+						_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale;
+						_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].FirmwareVer;
+					}
+					// b2 is the first present node in the current cluster whose NetworkPrg marks
+					// it as a Hornet gateway (value 1). If none exists, b2 stays 0. b2 is passed
+					// to every write, and AssegnaCanaleLetturaTotale may change it for the cluster
+					// writes.
+					byte b2 = 0;
+					byte b3 = 0;
+					while ((int)b3 < 49)
+					{
+						if (_Ram_Globale.LanCluster[A[0]].Nodo[b3].IsPresente && _Ram_Globale.LanCluster[A[0]].NetworkPrg[b3].HornetGateway == 1)
+						{
+							b2 = Convert.ToByte(b3);
+							break;
+						}
+						b3++;
+					}
+					// MaxTent is always taken from the node's main channel slot, even when the IAS
+					// channel or the gateway slot supplied the transport.
+					_Comm._myCanale.MaxTent = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].MaxTent;
+					// A new AnchiseChannel is built on every call, from the _myCanale chosen
+					// above, and the session values are copied from _Ram_Globale.
+					_Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+					_Comm.channel.Token = _Ram_Globale.Token;
+					_Comm.channel.ClientID = _Ram_Globale.ClientID;
+					_Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
+					_Comm.channel.Tunneling = _Ram_Globale.Tunneling;
+					// ReadWriteByFTP collects failure tags during this write; it is emptied first
+					// so only this call's failures are reported at the end.
+					_Ram_Globale.ReadWriteByFTP.Clear();
+					// If open fails, no write is attempted and flag stays false, so the generic
+					// failure box is shown. The UI stays enabled in that case.
+					if (_Comm.open() >= 0)
+					{
+						// The dock and menu are disabled so the user cannot switch views while
+						// writing. Both the normal path and the catch block enable them again.
+						panelMainDock.Enabled = false;
+						panelButtonMenu.Enabled = false;
+						_Comm._DatiGlobali = _DatiGlobali;
+						_Comm.channel.TimeOutIP = _Ram_Globale.TimeOutIP;
+						_Comm.channel.TimeOUTSeriale = _Ram_Globale.TimeOUTSeriale;
+						string text3;
+						string text4 = panelMainDock.Tag.ToString();
+						text3 = text4;
+						switch (text3)
+						{
+						case "ucTerminaliPrg":
+							AggiornaStrutturaContenuto("ucTerminaliPrg");
+							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucPanelMicro":
+							AggiornaStrutturaContenuto("ucPanelMicro");
+							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucImpianto":
+							// Writing the whole system asks for confirmation first. Answering No
+							// counts as success, so no error box is shown.
+							if (DialogResult.Yes == System.Windows.Forms.MessageBox.Show(StringheFunct.CercaStringa(243, _DatiGlobali.StringheGlobali, 115), "", System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+							{
+								if (_Comm.ControllaConnessioneCloud(ref _Ram_Globale, 1, 0))
+								{
+									// Without IAS mode the system is written with section 0. In
+									// IAS mode it is rebuilt with the ULTRAVOX layout and written
+									// with section 1000. In both cases the network is reorganised
+									// around _Canale's IP first.
+									if (!ModalitaIAS)
+									{
+										RiorganizzaNetwork(_Canale.IPAddress);
+										flag = _Comm.Write(0, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+									}
+									else
+									{
+										RiorganizzaNetworkULTRAVOX(_Canale.IPAddress);
+										flag = _Comm.Write(1000, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+									}
+								}
+							}
+							else
+							{
+								flag = true;
+							}
+							break;
+						case "ucCpuFPAMIAS":
+							AggiornaStrutturaContenuto("ucCpuFPAMIAS");
+							flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucPanelUltra":
+							AggiornaStrutturaContenuto("ucPanelUltra");
+							// A default save writes section 200, then writes the FPMCPU part
+							// through a nested Scrivi(201) or Scrivi(202). The first time,
+							// FPMCPU_canale is -1 and the user is asked which of the two to use.
+							// The answer is stored as 1 or 2, so later saves do not ask again. The
+							// nested call's result is ignored, so flag only reports section 200.
+							if (NumSezione == 0)
+							{
+								flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_present)
+								{
+									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_canale == -1)
+									{
+										if (DialogResult.Yes == System.Windows.Forms.MessageBox.Show(StringheFunct.CercaStringa(512, _DatiGlobali.StringheGlobali, 121) + Environment.NewLine + StringheFunct.CercaStringa(512, _DatiGlobali.StringheGlobali, 122) + Environment.NewLine + StringheFunct.CercaStringa(512, _DatiGlobali.StringheGlobali, 123), "", System.Windows.Forms.MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+										{
+											Setting();
+											_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_canale = 1;
+										}
+										else
+										{
+											_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_canale = 2;
+										}
+									}
+									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_canale == 1)
+									{
+										Scrivi(201);
+									}
+									else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_canale == 2)
+									{
+										Scrivi(202);
+									}
+								}
+							}
+							else if (NumSezione == 201)
+							{
+								// The pause gives the panel time after the section 200 write
+								// before the FPMCPU write starts.
+								Thread.Sleep(1000);
+								try
+								{
+									// For the duration of this write the node is reported as
+									// "PRAESIDIA". The model is set back to "PRAESIDIA-ULTRA" even
+									// if the write throws, because the catch swallows the
+									// exception.
+									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
+									flag = _Comm.Write(201, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								}
+								catch (Exception)
+								{
+								}
+								_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA-ULTRA";
+							}
+							else if (NumSezione == 202)
+							{
+								Thread.Sleep(1000);
+								try
+								{
+									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
+									flag = _Comm.Write(202, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								}
+								catch (Exception)
+								{
+								}
+								_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA-ULTRA";
+							}
+							break;
+						case "ucIFAMEVAC":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucIFAMEVAC");
+							// Section 63 writes section 60 for the single item A[9], as a
+							// half-open range [A[9], A[9]+1). Any other non-zero section is
+							// written with arguments 0 and 60. A section of 0 writes section 62.
+							if (NumSezione == 63)
+							{
+								flag = _Comm.Write(60, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[9]), Convert.ToByte(A[9] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							}
+							else if (NumSezione != 0)
+							{
+								flag = _Comm.Write(NumSezione, ref _Ram_Globale, ref pbbReW, 0, 60, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							}
+							else
+							{
+								flag = _Comm.Write(62, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							}
+							// The IAS channel values saved at the start are put back, undoing the
+							// temporary ones set at 79. This runs only when Write returns; an
+							// exception skips it.
+							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = text;
+							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = text2;
+							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = num;
+							break;
+						case "ucIASAudioSector":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucIASAudioSector");
+							// The range [A[3], A[3]+1) limits this write to the one item selected
+							// in the view.
+							flag = _Comm.Write(77, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucIFAMAMP":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucIFAMAMP");
+							flag = _Comm.Write(70, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucIFAMFFT":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucIFAMFFT");
+							flag = _Comm.Write(71, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucRepeaterIAS":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucRepeaterIAS");
+							flag = _Comm.Write(73, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucEquationIAS":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucEquationIAS");
+							// The Equation, Action and Timer views for IAS all use section 75 over
+							// the range 0 to 255.
+							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucActionIAS":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucActionIAS");
+							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucTimerIAS":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucTimerIAS");
+							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucZoneAudio":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucZoneAudio");
+							flag = _Comm.Write(72, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							// Only after a successful write is the modified legend hidden and the
+							// modify flag cleared, so a failed write leaves the changes marked as
+							// unsaved.
+							if (flag)
+							{
+								ucZoneAudio ucZoneAudio = (ucZoneAudio)panelMainDock.Controls.Find("ucZoneAudio", true)[0];
+								ucZoneAudio.lblLegend.Visible = false;
+								_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].AudioZone[0].isWriteModify = 0;
+							}
+							break;
+						case "ucIasEvac":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucIasEvac");
+							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucZone":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucZone");
+							flag = _Comm.Write(1, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucDataOra":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucDataOra");
+							flag = _Comm.Write(31, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucPanel":
+						case "ucPanelCompact":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							// PRAESIDIA and PRAESIDIA-ULTRA rebuild both group lists. Every other
+							// model rebuilds only the COMPACT list. This is done before the write
+							// so the lists sent match the current data.
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(4, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucCpu":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucCpu");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucModuleLoop":
+						case "ucLoop":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto(panelMainDock.Tag.ToString());
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(3, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucNac":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucNac");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							// Arbitraggio decides the write. 0 writes the NAC section. 1 writes
+							// the group section 186 for module A[3]. Any other value writes
+							// nothing, and flag stays false. The Relay, IO16, PSU and LED cases
+							// follow the same rule.
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio == 0) ? _Comm.Write(5, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							break;
+						case "ucTimer":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucTimer");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(6, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucFestivita":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucFestivita");
+							flag = _Comm.Write(7, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucRele":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucRele");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio == 0) ? _Comm.Write(8, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							break;
+						case "ucCluster":
+						{
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							// The cluster write runs only if the cloud connection check passes;
+							// otherwise flag stays false.
+							if (_Comm.ControllaConnessioneCloud(ref _Ram_Globale, 1, 9))
+							{
+								if (flag3)
+								{
+									string empty = "0.0.0.0";
+									for (int indiceCluster = 0; indiceCluster < 20; indiceCluster++)
+									{
+										if (!_Ram_Globale.LanCluster[indiceCluster].IsPresente)
+										{
+											continue;
+										}
+										for (int k = 0; k < 49; k++)
+										{
+											if (_Ram_Globale.LanCluster[indiceCluster].Nodo[k].IsPresente)
+											{
+												if (_Ram_Globale.LanCluster[indiceCluster].Nodo[k].FPMCPU_present)
+												{
+													if (_Ram_Globale.LanCluster[indiceCluster].CanaleNodo[k].IPAddress == null)
+													{
+														_Ram_Globale.LanCluster[indiceCluster].CanaleNodo[k].IPAddress = "0.0.00";
+													}
+													empty = _Ram_Globale.LanCluster[indiceCluster].CanaleNodo[k].IPAddress;
+													_Ram_Globale.LanCluster[indiceCluster].NetworkPrg[k].HornetGateway = 0;
+													A[1] = k;
+												}
+												if (_Ram_Globale.LanCluster[indiceCluster].Nodo[k].FPAM_present && _Ram_Globale.LanCluster[indiceCluster].Nodo[k].MODELLO == "PRAESIDIA-ULTRA")
+												{
+													_Ram_Globale.LanCluster[indiceCluster].NetworkPrg[k].HornetGateway = 0;
+												}
+											}
+										}
+									}
+									RiorganizzaNetwork(empty);
+									ucCluster ucCluster = (ucCluster)panelMainDock.Controls.Find("ucCluster", true)[0];
+									// An open network-settings panel is disposed before the
+									// structure is refreshed. Its AggiornaStruttura flag is
+									// cleared first, so disposing it does not write its contents
+									// back into the data.
+									if (ucCluster.pnlNetwork.Controls.Count == 1 && ucCluster.pnlNetwork.Controls[0] is ucPanelNetworkPrg)
+									{
+										ucPanelNetworkPrg ucPanelNetworkPrg = (ucPanelNetworkPrg)ucCluster.pnlNetwork.Controls[0];
+										ucPanelNetworkPrg.AggiornaStruttura = false;
+										ucPanelNetworkPrg.Dispose();
+									}
+									AggiornaStrutturaContenuto("ucCluster");
+									AssegnaCanaleLetturaTotale(ref b2);
+									// Section 9999 is the cluster write used when an ULTRA FPAM is
+									// present. Without one, section 9 is used and the
+									// reorganisation follows _Canale's IP.
+									flag = _Comm.Write(9999, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								}
+								else
+								{
+									RiorganizzaNetwork(_Canale.IPAddress);
+									AggiornaStrutturaContenuto("ucCluster");
+									AssegnaCanaleLetturaTotale(ref b2);
+									flag = _Comm.Write(9, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								}
+							}
+							break;
+						}
+						case "ucFiltroEventi":
+						{
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							ucFiltroEventi ucFiltroEventi = (ucFiltroEventi)panelMainDock.Controls.Find(panelMainDock.Tag.ToString(), true)[0];
+							// Only filter types 0 and 2 are written; any other type leaves flag
+							// false.
+							if ((int)ucFiltroEventi.tipoFiltro == 0 || (int)ucFiltroEventi.tipoFiltro == 2)
+							{
+								AggiornaStrutturaContenuto("ucFiltroEventi");
+								// A non-zero IndexRepeater sends the write to that repeater with
+								// section 26. Otherwise the panel's own section 10 is written. The
+								// Code and Action views follow the same pattern.
+								flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : _Comm.Write(10, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW));
+							}
+							break;
+						}
+						case "ucGruppiIAS":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucGruppiIAS");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(186, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucGruppi":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucGruppi");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucEquation":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucEquation");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(12, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							AggiornaContenuto("ucEquation");
+							break;
+						case "ucMatrixEv":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucMatrixEv");
+							flag = _Comm.Write(13, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							AggiornaContenuto("ucMatrixEv");
+							break;
+						case "ucTrigger":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucTrigger");
+							flag = _Comm.Write(14, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							AggiornaContenuto("ucTrigger");
+							break;
+						case "ucCode":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucCode");
+							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : _Comm.Write(15, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW));
+							AggiornaContenuto("ucCode");
+							break;
+						case "ucCodeIAS":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucCodeIAS");
+							flag = _Comm.Write(115, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							AggiornaContenuto("ucCodeIAS");
+							break;
+						case "ucAction":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucAction");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : _Comm.Write(16, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW));
+							AggiornaContenuto("ucAction");
+							break;
+						case "ucDialer":
+						case "ucDialerCompact":
+						{
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							string key = panelMainDock.Tag.ToString();
+							// The logical expression reduces to PrgMapVersion >= 12. In that case
+							// the data is read from the "ucDialer4G" view; otherwise from the
+							// current view.
+							AggiornaStrutturaContenuto((!(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12) || !(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12)) ? "ucDialer4G" : key);
+							flag = _Comm.Write(17, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							// After the main dialer write succeeds, the compact dialer also writes
+							// its action labels, then its contact labels. Each step runs only if
+							// the one before it succeeded.
+							if (key == "ucDialerCompact")
+							{
+								if (flag)
+								{
+									flag = _Comm.ScriviLabelAction(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+								}
+								if (flag)
+								{
+									flag = _Comm.ScriviLabelContact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+								}
+							}
+							DialogResult dialogResult2 = DialogResult.None;
+							// The voice and SMS message prompt appears for the full dialer, and
+							// for a compact dialer only when it is enrolled. Otherwise the result
+							// is Cancel and no messages are written.
+							if (key == "ucDialer" || (key == "ucDialerCompact" && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].DialerCompact.Enrolled != 0))
+							{
+								string message = StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 168) + Environment.NewLine + StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 188) + Environment.NewLine + StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 189) + Environment.NewLine + StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 192);
+								string btnYS = StringheFunct.CercaStringa(217, _DatiGlobali.StringheGlobali, 111);
+								string btnNO = StringheFunct.CercaStringa(217, _DatiGlobali.StringheGlobali, 112);
+								string Text = StringheFunct.CercaStringa(217, _DatiGlobali.StringheGlobali, 113);
+								FormDialogOptions formDialogOptions = new FormDialogOptions(message, btnYS, btnNO, Text);
+								formDialogOptions.ShowDialog();
+								dialogResult2 = formDialogOptions.DialogResult;
+							}
+							else
+							{
+								dialogResult2 = DialogResult.Cancel;
+							}
+							if (DialogResult.Yes == dialogResult2)
+							{
+								// Yes: the messages are written over the dialer's own channel,
+								// found by ImpostaCanaleMemoriaDialer. num2 becomes 1 when the
+								// header is written, then 2 after the SMS attempt. Up to 3 tries
+								// are made until num2 is 2. The SMS result itself does not affect
+								// num2. flag is then set from num2.
+								if (ImpostaCanaleMemoriaDialer())
+								{
+									_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.IPAddress;
+									_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.SerialeLocale.NumPorta;
+									_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.hornetGateway;
+									_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.TipoComm;
+									_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.SerialeLocale;
+									int num2 = 0;
+									int num3 = 0;
+									do
+									{
+										// Each try waits before opening the connection, and again
+										// between steps, so the panel has time to respond.
+										Thread.Sleep(2000);
+										if (_Comm.openSenzaClose() >= 0)
+										{
+											if (key == "ucDialer")
+											{
+												Thread.Sleep(2000);
+												flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												if (flag)
+												{
+													num2 = 1;
+												}
+												Thread.Sleep(2000);
+												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												if (num2 == 1)
+												{
+													num2 = 2;
+												}
+											}
+											else if (key == "ucDialerCompact")
+											{
+												Thread.Sleep(2000);
+												flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												if (flag)
+												{
+													num2 = 1;
+												}
+												Thread.Sleep(2000);
+												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												if (num2 == 1)
+												{
+													num2 = 2;
+												}
+											}
+										}
+										num3++;
+									}
+									while (num3 < 3 && num2 != 2);
+									flag = num2 == 2;
+									_Comm.close();
+								}
+							}
+							else if (DialogResult.No == dialogResult2)
+							{
+								// No: the messages are written over the current channel. The SMS
+								// part runs only if the header succeeded. Up to 3 tries are made,
+								// and the loop stops at the first success.
+								int num4 = 0;
+								do
+								{
+									Thread.Sleep(2000);
+									if (_Comm.openSenzaClose() >= 0)
+									{
+										if (key == "ucDialer")
+										{
+											Thread.Sleep(2000);
+											flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+											Thread.Sleep(2000);
+											if (flag)
+											{
+												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+											}
+										}
+										else if (key == "ucDialerCompact")
+										{
+											Thread.Sleep(2000);
+											flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+											Thread.Sleep(2000);
+											if (flag)
+											{
+												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+											}
+										}
+									}
+									if (flag)
+									{
+										break;
+									}
+									num4++;
+								}
+								while (num4 < 3);
+							}
+							// After the message writes, _myCanale is reset to the node's normal
+							// channel: the gateway slot if the node is behind a gateway, otherwise
+							// its own slot. It is then reopened to leave programming mode.
+							if (_Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway)
+							{
+								_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress;
+								_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale.NumPorta;
+								_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway;
+								_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].TipoComm;
+								_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale;
+							}
+							else if (panelMainDock.Tag.ToString() != "ucImpianto")
+							{
+								_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].IPAddress;
+								_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].SerialeLocale.NumPorta;
+								_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway;
+								_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].TipoComm;
+								_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].SerialeLocale;
+							}
+							else
+							{
+								_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].IPAddress;
+								_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale.NumPorta;
+								_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway;
+								_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].TipoComm;
+								_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodo[_Ram_Globale.LanCluster[A[0]].indexCanaleNodo].SerialeLocale;
+							}
+							if (_Comm.openSenzaClose() >= 0)
+							{
+								Thread.Sleep(100);
+							}
+							// Each PIN character is turned into one digit, so Pin_Panel must
+							// contain only digits. A PIN longer than 5 characters overflows
+							// pinPanel.
+							byte[] pinPanel = new byte[5];
+							for (int indicePin = 0; indicePin < _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Pin_Panel.Length; indicePin++)
+							{
+								pinPanel[indicePin] = Convert.ToByte(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Pin_Panel.Substring(indicePin, 1));
+							}
+							_Comm.inOutProgrammazione(0, 0, pinPanel, 0, 0);
+							if (key == "ucDialerCompact")
+							{
+								AggiornaContenuto("ucDialerCompact");
+							}
+							else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12)
+							{
+								AggiornaContenuto("ucDialer");
+							}
+							else
+							{
+								AggiornaContenuto("ucDialer4G");
+							}
+							break;
+						}
+						case "ucIO16":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucIO16");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio == 0) ? _Comm.Write(18, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							break;
+						case "ucPsu":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucPsu");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio == 0) ? _Comm.Write(19, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							break;
+						case "ucPsu1000":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucPsu1000");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(74, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 1, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucHornet":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucHornet");
+							flag = _Comm.Write(20, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucLed":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucLed");
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio == 0) ? _Comm.Write(21, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							break;
+						case "ucEstinzione":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucEstinzione");
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(22, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucLan":
+						{
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucLan");
+							ucLan ucLan = (ucLan)panelMainDock.Controls.Find("ucLan", true)[0];
+							// TipoComm 4 skips the ONVIF and BACnet writes and only copies the
+							// form values into the data. A failed ONVIF write skips BACnet
+							// entirely. A failed BACnet write adds "falseBacnet" to the failure
+							// list.
+							if (_Comm._myCanale.TipoComm != 4)
+							{
+								if (ucLan.ScriviOnvifCamera())
+								{
+									if (!ucLan.ScriviBacnet())
+									{
+										_Ram_Globale.ReadWriteByFTP.Add("falseBacnet");
+									}
+								}
+								else
+								{
+									_Ram_Globale.ReadWriteByFTP.Add("falseOnvif");
+								}
+							}
+							else
+							{
+								ucLan.pnl_onvif.FormToStruct();
+								ucLan.pnl_bacnet.formTostruct();
+							}
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(24, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							// Old_ip is updated even when the write fails, and becomes the new
+							// reference IP.
+							_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.Old_ip = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.ip;
+							break;
+						}
+						case "ucLanCcom":
+						{
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucLanCcom");
+							ucLanCcom ucLanCcom = (ucLanCcom)panelMainDock.Controls.Find("ucLanCcom", true)[0];
+							// The ONVIF and BACnet writes for CCom run only when Presence is 3 and
+							// TipoComm is not 4. Unlike ucLan, when they are skipped the form is
+							// not copied into the data.
+							if (_Comm._myCanale.TipoComm != 4 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].CCCom.CCOMLocalPrg.Presence == 3)
+							{
+								if (ucLanCcom.ScriviOnvifCamera())
+								{
+									if (!ucLanCcom.ScriviBacnet())
+									{
+										_Ram_Globale.ReadWriteByFTP.Add("falseBacnet");
+									}
+								}
+								else
+								{
+									_Ram_Globale.ReadWriteByFTP.Add("falseOnvif");
+								}
+							}
+							if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+							{
+								AnchiseFunction.CreaGrupList(ref _Ram_Globale, A);
+								AnchiseFunction.CreaGrupListIAS(ref _Ram_Globale, A);
+							}
+							else
+							{
+								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
+							}
+							flag = _Comm.Write(32, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.Old_ip = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.ip;
+							break;
+						}
+						case "ucCloud":
+							AggiornaStrutturaContenuto("ucCloud");
+							flag = _Comm.Write(41, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucRepeater":
+							AggiornaStrutturaContenuto("ucRepeater");
+							flag = _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucRepeaterDisplay":
+							AggiornaStrutturaContenuto("ucRepeater");
+							// ucRepeaterDisplay refreshes the data from the "ucRepeater" view and
+							// writes section 2 with the repeater index.
+							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucMapsCam":
+							lblReW.Visible = true;
+							lblReW.Refresh();
+							AggiornaStrutturaContenuto("ucMapsCam");
+							flag = _Comm.Write(28, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							break;
+						case "ucReport":
+						{
+							ucReport ucReport = (ucReport)panelMainDock.Controls.Find("ucReport", true)[0];
+							if (((System.Windows.Forms.TabControl)ucReport.mtbReport).SelectedTab.Tag.ToString() == "_EmergencyLight")
+							{
+								if (ucReport.cmbModulo.SelectedValue != null)
+								{
+									ucReport.AggiornaDataServizio(Convert.ToInt32(ucReport.cmbModulo.SelectedValue.ToString()), ucReport.dgLampade);
+									byte b5 = Convert.ToByte(ucReport.cmbModulo.SelectedValue.ToString());
+									byte b6 = 0;
+									byte b7 = 0;
+									byte b8 = 0;
+									// Each loop module has two items. A selected value v maps to
+									// module v/2 and half v%2, so v=5 gives module 2, half 1. The
+									// value 255 means all modules 0 to 7, with half 0.
+									if (b5 != byte.MaxValue)
+									{
+										b6 = Convert.ToByte((int)Convert.ToByte(b5) / 2);
+										b7 = Convert.ToByte((int)b6 + 1);
+										b8 = Convert.ToByte((int)Convert.ToByte(b5) % 2);
+									}
+									else
+									{
+										b6 = 0;
+										b7 = Convert.ToByte(8);
+									}
+									byte b9 = b6;
+									while (b9 < b7)
+									{
+										// Only enrolled modules are written. There is a 1-second
+										// pause after each one. flag holds only the result of the
+										// last write; if no module is enrolled, it stays false.
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b9].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										{
+											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b9), Convert.ToByte(b8), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+											Thread.Sleep(1000);
+										}
+										b9++;
+									}
+								}
+								break;
+							}
+							if (((System.Windows.Forms.TabControl)ucReport.mtbReport).SelectedTab.Tag.ToString() == "_Diagnostica" && ucReport.cmbModuloD.SelectedValue != null)
+							{
+								ucReport.AggiornaDataServizio(Convert.ToInt32(ucReport.cmbModuloD.SelectedValue.ToString()), ucReport.dgPoint);
+								byte b10 = Convert.ToByte(ucReport.cmbModuloD.SelectedValue.ToString());
+								byte b11 = 0;
+								byte b12 = 0;
+								byte b13 = 0;
+								if (b10 != byte.MaxValue)
+								{
+									b11 = Convert.ToByte((int)Convert.ToByte(b10) / 2);
+									b12 = Convert.ToByte((int)b11 + 1);
+									b13 = Convert.ToByte((int)Convert.ToByte(b10) % 2);
+								}
+								else
+								{
+									b11 = 0;
+									b12 = Convert.ToByte(8);
+								}
+								byte b14 = b11;
+								while ((int)b14 < (int)b12)
+								{
+									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b14].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+									{
+										flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b14), Convert.ToByte(b13), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+										Thread.Sleep(1000);
+									}
+									b14++;
+								}
+							}
+							break;
+						}
+						case "ucReportDiag":
+						{
+							ucReportDiag ucReportDiag = (ucReportDiag)panelMainDock.Controls.Find("ucReportDiag", true)[0];
+							if (ucReportDiag.cmbLoop.SelectedValue != null)
+							{
+								byte b15 = Convert.ToByte(ucReportDiag.cmbLoop.SelectedValue.ToString());
+								byte b16 = 0;
+								byte b17 = 0;
+								byte b18 = 0;
+								if (b15 != byte.MaxValue)
+								{
+									b16 = Convert.ToByte((int)Convert.ToByte(b15) / 2);
+									b17 = Convert.ToByte((int)b16 + 1);
+									b18 = Convert.ToByte((int)Convert.ToByte(b15) % 2);
+								}
+								else
+								{
+									b16 = 0;
+									b17 = Convert.ToByte(8);
+								}
+								bool flag6 = false;
+								// As at 355, an ULTRA node is reported as "PRAESIDIA" during these
+								// writes and set back afterwards, even if a write throws.
+								if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+								{
+									flag6 = true;
+									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
+								}
+								try
+								{
+									byte b19 = b16;
+									while ((int)b19 < (int)b17)
+									{
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b19].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										{
+											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b19), Convert.ToByte(b18), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+											Thread.Sleep(1000);
+										}
+										b19++;
+									}
+								}
+								catch (Exception)
+								{
+								}
+								if (flag6)
+								{
+									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA-ULTRA";
+								}
+							}
+							break;
+						}
+						case "ucReportLamp":
+						{
+							ucReportLamp ucReportLamp = (ucReportLamp)panelMainDock.Controls.Find("ucReportLamp", true)[0];
+							if (ucReportLamp.cmbModulo.SelectedValue != null)
+							{
+								ucReportLamp.AggiornaDataServizio(Convert.ToInt32(ucReportLamp.cmbModulo.SelectedValue.ToString()), ucReportLamp.dgLampade);
+								byte b20 = Convert.ToByte(ucReportLamp.cmbModulo.SelectedValue.ToString());
+								byte b21 = 0;
+								byte b22 = 0;
+								byte b23 = 0;
+								if (b20 != byte.MaxValue)
+								{
+									b21 = Convert.ToByte((int)Convert.ToByte(b20) / 2);
+									b22 = Convert.ToByte((int)b21 + 1);
+									b23 = Convert.ToByte((int)Convert.ToByte(b20) % 2);
+								}
+								else
+								{
+									b21 = 0;
+									b22 = Convert.ToByte(8);
+								}
+								bool flag7 = false;
+								if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
+								{
+									flag7 = true;
+									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
+								}
+								try
+								{
+									byte b24 = b21;
+									while ((int)b24 < (int)b22)
+									{
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b24].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										{
+											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b24), Convert.ToByte(b23), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+											Thread.Sleep(1000);
+										}
+										b24++;
+									}
+								}
+								catch (Exception)
+								{
+								}
+								if (flag7)
+								{
+									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA-ULTRA";
+								}
+							}
+							break;
+						}
+						default:
+							break;
+						}
+						panelMainDock.Enabled = true;
+						panelButtonMenu.Enabled = true;
+					}
+					// The channel is closed whether or not the open succeeded.
+					_Comm.close();
+					if (_Ram_Globale.ReadWriteByFTP.Count > 0)
+					{
+						string text5 = "";
+						// Each failure tag adds its own localised line, matched by substring, so a
+						// new tag needs a matching check here.
+						foreach (string current in _Ram_Globale.ReadWriteByFTP)
+						{
+							if (current.Contains("Onvif"))
+							{
+								text5 += StringheFunct.CercaStringa(201, _DatiGlobali.StringheGlobali, 170);
+							}
+							if (current.Contains("Bacnet"))
+							{
+								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 135);
+							}
+							if (current.Contains("SD"))
+							{
+								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, 140);
+							}
+							if (current.Contains("Map"))
+							{
+								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, 142);
+							}
+							if (current.Contains("CCom"))
+							{
+								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(231, _DatiGlobali.StringheGlobali, 411);
+							}
+						}
+						System.Windows.Forms.MessageBox.Show(text5, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					}
+					// A single generic failure box covers every failed or skipped write, except
+					// sections where flag was set to true on purpose.
+					if (!flag)
+					{
+						System.Windows.Forms.MessageBox.Show(StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 169), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					}
+				}
+				else
+				{
+					ScriviFileMap();
+				}
+				lblReW.Visible = false;
+				pbbReW.Visible = false;
+				pbbReW.Refresh();
+				result = flag;
+			}
+			catch (Exception)
+			{
+				panelMainDock.Enabled = true;
+				panelButtonMenu.Enabled = true;
+				_Comm.close();
+				lblReW.Visible = false;
+				pbbReW.Visible = false;
+				pbbReW.Refresh();
+				result = false;
+			}
+			return result;
+		}
+	}
+}

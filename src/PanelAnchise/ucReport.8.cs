@@ -1,0 +1,25 @@
+using System.Windows.Forms;
+using AnchiseGeneral;
+using TalmenexNetLib;
+using NLog;
+using MetroFramework.Controls;
+using AnchiseSplitLib;
+using System.Net.NetworkInformation;
+using TalmenexNetLib._1;
+using MetroFramework.Forms;
+using System.Xml.Serialization;
+using System.Security;
+using System.Web;
+using System.Windows.Media.Animation;
+using System.Net.Http;
+using System.Diagnostics.Eventing.Reader;
+
+namespace PanelAnchise {
+    public partial class ucReport : System.Windows.Forms.UserControl {
+        /// <summary>
+        /// One logger per class, named by NLog after this class and shared by every instance of the
+        /// control.
+        /// </summary>
+        private static NLog.Logger logger = LogManager.GetCurrentClassLogger();
+    }
+}
