@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.IO.Ports;
 using System.Text;
@@ -12,7 +12,7 @@ namespace PanelAnchise
     //----------------------------------------------
     //------------ installatore --------------------
     //----------------------------------------------
-    public class AnchiseComm
+    public partial class AnchiseComm
     {
 
         /// <summary>

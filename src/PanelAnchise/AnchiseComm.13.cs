@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Web.Configuration;
 using System.Net;
 using System.Xml.Linq;
@@ -385,7 +385,7 @@ namespace PanelAnchise
                     {
                         // The serial number is read high byte first. For example, bytes 01 02 03
                         // 04 give 0x01020304, which is 16909060.
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.SerialNumber = Convert.ToUInt32((Convert.ToUInt32(buffer[OffsetBuffer]) * 256 + buffer[OffsetBuffer + 1]) * 256 * 256) + buffer[OffsetBuffer + 2] * 256 + buffer[OffsetBuffer + 3];
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.SerialNumber = Convert.ToUInt32((Convert.ToUInt32(buffer[OffsetBuffer]) * 256 + buffer[OffsetBuffer + 1]) * 256 * 256) + (uint)(buffer[OffsetBuffer + 2] * 256 + buffer[OffsetBuffer + 3]);
                         if (AnchiseFunction.IsBitSet(buffer[OffsetBuffer + 6], 0))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.BoardCfg_Flags.Enrolled = 1;
                         OffsetBuffer = OffsetBuffer + 8;

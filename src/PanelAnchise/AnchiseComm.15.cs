@@ -7,8 +7,7 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Data;
 using System.Xml;
-using AnchiseGeneral;
-using MetroFramework.Forms;
+using static PanelAnchise.AnchiseGeneral;
 using Janus;
 
 namespace PanelAnchise

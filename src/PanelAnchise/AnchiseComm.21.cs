@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Net.NetworkInformation;
-using Inim.Anchise.Communication;
 
 namespace PanelAnchise
 {

@@ -7,10 +7,8 @@ using System.Linq.Expressions;
 using static PanelAnchise.AnchiseGeneral;
 using PanelAnchise;
 using static PanelAnchise.AnchiseFunction;
-using static PanelAnchise.AnchiseConstNew;
 using System.Security.Policy;
 using System.Windows.Forms;
-using static PanelAnchise.AnchiseInstance;
 
 namespace PanelAnchise
 {

@@ -9,9 +9,7 @@ using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Security.Policy;
 using System.Text;
-using System.Text.Json.Serialization;
 using System.Windows.Forms;
-using System.Windows.Media.Animation;
 using static PanelAnchise.AnchiseFunction;
 using static PanelAnchise.AnchiseGeneral;
 

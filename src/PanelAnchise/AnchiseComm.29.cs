@@ -263,7 +263,7 @@ namespace PanelAnchise
             return (rit_val);
         }
 
-        public bool LeggiTalmenexEvac(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool LeggiInimEvac(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -301,14 +301,14 @@ namespace PanelAnchise
                 }
                 uint temp = 0;
                 int byte_letti = 0, p = 0;
-                temp = MappaRam.TalmenexEvacPrg;
+                temp = MappaRam.InimEvacPrg;
                 if (LongBuffer.Length == 1)
                 {
                     byte_letti = LeggiPacketStruct(ref ByteLetti, temp, Convert.ToUInt32(ByteLetti.Length), (byte)0, FromPanel, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 }
                 else
                 {
-                    uint difference = MappaRam.TalmenexEvacPrg - MappaRam.LoopModulePrg;
+                    uint difference = MappaRam.InimEvacPrg - MappaRam.LoopModulePrg;
                     System.Array.Copy(LongBuffer, (long)(difference), ByteLetti, 0, ByteLetti.Length);
                     byte_letti = ByteLetti.Length;
                 }
@@ -320,20 +320,20 @@ namespace PanelAnchise
                     {
                         // The serial number is stored big-endian in the first 4 bytes. For
                         // example, bytes 00 00 01 02 give 258. Enrolled is bit 0 of byte 6.
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.BoardCfg.SerialNumber = Convert.ToUInt32(((((Convert.ToUInt32(ByteLetti[p]) * 256 + ByteLetti[p + 1]) * 256) + ByteLetti[p + 2]) * 256)) + ByteLetti[p + 3];
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.BoardCfg.SerialNumber = Convert.ToUInt32(((((Convert.ToUInt32(ByteLetti[p]) * 256 + ByteLetti[p + 1]) * 256) + ByteLetti[p + 2]) * 256)) + ByteLetti[p + 3];
                         // Enrolled is only ever set to 1 here and is never cleared. A value from
                         // an earlier read stays in place when the bit is clear.
-                        if (AnchiseFunction.IsBitSet(ByteLetti[p + 6], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                        if (AnchiseFunction.IsBitSet(ByteLetti[p + 6], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled = 1;
                         p = p + 8;
                     }
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.Evaluate = 0;
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.AcceptRearm = 0;
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.AcceptSilence = 0;
-                    if (AnchiseFunction.IsBitSet(ByteLetti[p], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.Evaluate = 1;
-                    if (AnchiseFunction.IsBitSet(ByteLetti[p], 1)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.AcceptRearm = 1;
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.Evaluate = 0;
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptRearm = 0;
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptSilence = 0;
+                    if (AnchiseFunction.IsBitSet(ByteLetti[p], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.Evaluate = 1;
+                    if (AnchiseFunction.IsBitSet(ByteLetti[p], 1)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptRearm = 1;
                     // The flag byte is followed by one unused byte, so p advances by 2 in total
                     // before the zone table starts.
-                    if (AnchiseFunction.IsBitSet(ByteLetti[p], 2)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.AcceptSilence = 1; p++;
+                    if (AnchiseFunction.IsBitSet(ByteLetti[p], 2)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptSilence = 1; p++;
                     p++;
                     try
                     {
@@ -341,28 +341,28 @@ namespace PanelAnchise
                         {
                             // EvacGroups is little-endian in the first two bytes of each 4-byte
                             // zone record.
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].EvacGroups = Convert.ToUInt16((ByteLetti[p + 1] * 256) + ByteLetti[p]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].EvacGroups = Convert.ToUInt16((ByteLetti[p + 1] * 256) + ByteLetti[p]);
                             byte bByte = 0;
                             // Byte 2 packs four 2-bit message selectors, from low to high:
                             // standby, alert, pre-active and active. Each one is unpacked into
                             // bits 0 and 1 of its own field.
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForStdby = bByte;
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby = bByte;
                             bByte = 0;
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 2)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 3)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForAlert = bByte;
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert = bByte;
                             bByte = 0;
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 4)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 5)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForPreActive = bByte;
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive = bByte;
                             bByte = 0;
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 6)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 7)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForActive = bByte;
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Silenceble = 1;
-                            else _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Silenceble = 0;
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive = bByte;
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble = 1;
+                            else _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble = 0;
 
                             bByte = 0;
                             // Delay keeps bits 4 to 7 in their original positions rather than
@@ -371,7 +371,7 @@ namespace PanelAnchise
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 5)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 6)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 7)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay = bByte;
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay = bByte;
                             p += 4;
                         }
                     }
@@ -392,7 +392,7 @@ namespace PanelAnchise
             }
         }
 
-        public bool ScriviTalmenexEvac(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool ScriviInimEvac(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -424,46 +424,46 @@ namespace PanelAnchise
                 }
                 uint temp = 0;
                 int byte_scritti = 0, p = 0;
-                temp = MappaRam.TalmenexEvacPrg;
+                temp = MappaRam.InimEvacPrg;
                 if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA") // Try500 non gestisce serial
                 {
                     byte[] tempByte = new byte[4];
                     // On PRAESIDIA models the serial number is written to bytes 0 to 3 and the
                     // Enrolled byte to byte 6. Then p moves to 8, so the flag byte lands where the
                     // read expects it.
-                    AnchiseFunction.AddressUiToByte(ref tempByte, _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.BoardCfg.SerialNumber);
+                    AnchiseFunction.AddressUiToByte(ref tempByte, _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.BoardCfg.SerialNumber);
                     for (byte i = 0; i < tempByte.Length; i++) ByteLetti[i] = tempByte[i];
-                    ByteLetti[p + 6] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled;
+                    ByteLetti[p + 6] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled;
                     p += 7; p++;
                 }
 
                 // The flag byte starts at zero in the new buffer, so only the three flag bits are
                 // set and all the other bits go out as zero.
-                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 0, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.Evaluate));
-                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 1, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.AcceptRearm));
-                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 2, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.AcceptSilence));
+                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 0, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.Evaluate));
+                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 1, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptRearm));
+                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 2, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptSilence));
                 p++;
                 p++;
                 for (int i = 0; i < 1000; i++)
                 {
-                    ByteLetti[p] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].EvacGroups % 256);
-                    ByteLetti[1 + p] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].EvacGroups / 256);
+                    ByteLetti[p] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].EvacGroups % 256);
+                    ByteLetti[1 + p] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].EvacGroups / 256);
                     byte bByte = 0;
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 2, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 3, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 4, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForActive, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForActive, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 2, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 3, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 4, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
                     ByteLetti[p + 2] = bByte;
                     bByte = 0;
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Silenceble, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 4)) bByte = (byte)AnchiseFunction.SetBit(bByte, 4, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 5)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 6)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 7)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 4)) bByte = (byte)AnchiseFunction.SetBit(bByte, 4, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 5)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 6)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 7)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
                     // Byte 3 carries Silenceble in bit 0 and Delay in bits 4 to 7 at the same
                     // positions, so a value written here reads back unchanged.
                     ByteLetti[p + 3] = bByte;                    

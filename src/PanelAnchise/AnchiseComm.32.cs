@@ -1,8 +1,5 @@
-using GemBoxUtils;
-using LibntcssCS;
 using MetroFramework.Controls;
 using NLog;
-using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Eventing.Reader;
@@ -11,17 +8,8 @@ using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Security.Policy;
 using System.Text;
-using System.Text.Json;
 using System.Web;
 using System.Windows.Forms;
-using TcpChannel.Interfaces;
-using Telecomunicazioni;
-using Telecomunicazioni.MonoPanel;
-using Telecomunicazioni.Network;
-using Telecomunicazioni.ONVIF;
-using Telecomunicazioni.PowerLine;
-using Telecomunicazioni.USB;
-using Telecomunicazioni.USBBootloader;
 using Application = System.Windows.Forms.Application;
 using MessageBox = System.Windows.Forms.MessageBox;
 

@@ -1,4 +1,3 @@
-using PanelAnchise.Comm;
 using System;
 using System.Windows.Forms;
 using static PanelAnchise.AnchiseGeneral;

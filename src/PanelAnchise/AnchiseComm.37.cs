@@ -162,7 +162,7 @@ namespace PanelAnchise
                 BaseActionAdr = MappaRam.PeriodicActionPrg;
 
                 //Invio al pannello
-                Readed = ScriviPacketStruct(PlusPacket, BaseActionAdr, (uint)PlusPacket.Length);
+                Readed = ScriviPacketStruct(PlusPacket, BaseActionAdr, PlusPacket.Length);
 
                 // Success only requires ScriviPacketStruct to report more than 0 bytes, not all
                 // 40.
@@ -226,7 +226,7 @@ namespace PanelAnchise
                 BaseActionAdr = MappaRam.DNSServer;
 
                 //Invio al pannello
-                Readed = ScriviPacketStruct(PlusPacket, BaseActionAdr, (uint)PlusPacket.Length);
+                Readed = ScriviPacketStruct(PlusPacket, BaseActionAdr, PlusPacket.Length);
 
                 Flag &= (Readed > 0);
 

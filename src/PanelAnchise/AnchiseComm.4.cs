@@ -7,8 +7,6 @@ namespace PanelAnchise
     {
         public AnchiseChannel channel;
         public AnchiseSerialTcpSetting _myCanale;
-        public RamMap MappaRam;
-        public globaldatatype _DatiGlobali; 
         /// <summary>
         /// Scans clusters of SP_RAM and returns true when every selected cluster was handled or
         /// skipped by the user. Results go into local copies, so SP_RAM is never written here.

@@ -6,7 +6,6 @@ using System.Threading;
 using System.IO.Ports;
 
 using MetroFramework;
-using MetroFramework.Drawing;
 using MetroFramework.Controls;
 using NLog;
 
@@ -347,7 +346,7 @@ namespace PanelAnchise
 
 
         /* Read Software Fingerprint of a Panel */
-        public bool LeggiFirmaRom(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway, int IndexRepeater)
+        public bool LeggiFirmaRom(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway, int IndexRepeater = 0)
         {
             // Reads the 62-byte firmware signature of repeater IndexRepeater into
             // Repeater[IndexRepeater].Panel.FirmaRom. For PRAESIDIA-ULTRA it also fills

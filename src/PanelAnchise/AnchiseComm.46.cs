@@ -4,7 +4,6 @@ namespace PanelAnchise
 {
     public partial class AnchiseComm
     {
-        public AnchiseSerialTcpSetting _myCanale;
         /// <summary>
         /// Properties Common Line
         /// </summary>

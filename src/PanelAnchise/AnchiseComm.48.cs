@@ -8,9 +8,7 @@ using System.Timers;
 
 using NLog;
 using System.Threading;
-using ZzzzRangeBar;
 using static System.Net.Mime.MediaTypeNames;
-using static PanelAnchise.AnchiseFirmWareMapping;
 using ThreadTimer = System.Threading.Timer;
 
 // for DataSet() disable warning: Type parameter 'T' has the same name as the type parameter from outer type 'System.Data.DataSet.DataSetAccessor<T>'

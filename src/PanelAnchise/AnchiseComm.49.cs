@@ -6,9 +6,6 @@ using InimOnvifCTRL_2010;
 using ClockControl;
 using System.Net.Sockets;
 using ColorSlider;
-using MetroFramework.Forms;
-using PanelAnchise.AudioManager;
-using PanelAnchise.AudioManagerGlobal;
 using static PanelAnchise.AnchiseGeneral;
 using static PanelAnchise.AnchiseFunction;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
-using static PanelAnchise.AnchiseCommandEncode;
 using static PanelAnchise.AnchiseFunction;
 using static PanelAnchise.AnchiseGeneral;
 

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using NLog;
 using System.Xml.Serialization;
-using PanelAnchise.Translator;
 
 namespace PanelAnchise
 {

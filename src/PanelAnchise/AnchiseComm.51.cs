@@ -1,5 +1,4 @@
-using AnchiseGeneral;
-using cloud;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.CodeDom;
 
@@ -96,29 +95,29 @@ namespace PanelAnchise
                         // Every 16-bit value in this method is written low byte first. 0x1234
                         // becomes 0x34, then 0x12. The byte casts keep only 8 bits, so anything
                         // above 0xFFFF is not kept in full.
-                        FlashBuf[j] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TH1 % 0x100);
-                        FlashBuf[j + 1] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TH1 / 0x100);
-                        FlashBuf[j + 2] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TH0 % 0x100);
-                        FlashBuf[j + 3] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TH0 / 0x100);
-                        FlashBuf[j + 4] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TL1 % 0x100);
-                        FlashBuf[j + 5] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TL1 / 0x100);
-                        FlashBuf[j + 6] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TL0 % 0x100);
-                        FlashBuf[j + 7] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TL0 / 0x100);
-                        FlashBuf[j + 8] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.THI % 0x100);
-                        FlashBuf[j + 9] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.THI / 0x100);
-                        FlashBuf[j + 10] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TD % 0x100);
-                        FlashBuf[j + 11] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TD / 0x100);
-                        FlashBuf[j + 12] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TP % 0x100);
-                        FlashBuf[j + 13] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TP / 0x100);
-                        FlashBuf[j + 14] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TA % 0x100);
-                        FlashBuf[j + 15] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TA / 0x100);
-                        FlashBuf[j + 16] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TR % 0x100);
-                        FlashBuf[j + 17] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.TR / 0x100);
-                        FlashBuf[j + 18] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.Vp % 0x100);
-                        FlashBuf[j + 19] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.Vp / 0x100);
-                        FlashBuf[j + 20] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.VHighQuiet;
-                        FlashBuf[j + 21] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.VHighAlarm;
-                        FlashBuf[j + 22] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].TalmenexPhy.VLow;
+                        FlashBuf[j] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TH1 % 0x100);
+                        FlashBuf[j + 1] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TH1 / 0x100);
+                        FlashBuf[j + 2] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TH0 % 0x100);
+                        FlashBuf[j + 3] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TH0 / 0x100);
+                        FlashBuf[j + 4] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TL1 % 0x100);
+                        FlashBuf[j + 5] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TL1 / 0x100);
+                        FlashBuf[j + 6] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TL0 % 0x100);
+                        FlashBuf[j + 7] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TL0 / 0x100);
+                        FlashBuf[j + 8] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.THI % 0x100);
+                        FlashBuf[j + 9] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.THI / 0x100);
+                        FlashBuf[j + 10] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TD % 0x100);
+                        FlashBuf[j + 11] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TD / 0x100);
+                        FlashBuf[j + 12] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TP % 0x100);
+                        FlashBuf[j + 13] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TP / 0x100);
+                        FlashBuf[j + 14] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TA % 0x100);
+                        FlashBuf[j + 15] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TA / 0x100);
+                        FlashBuf[j + 16] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TR % 0x100);
+                        FlashBuf[j + 17] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.TR / 0x100);
+                        FlashBuf[j + 18] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.Vp % 0x100);
+                        FlashBuf[j + 19] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.Vp / 0x100);
+                        FlashBuf[j + 20] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.VHighQuiet;
+                        FlashBuf[j + 21] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.VHighAlarm;
+                        FlashBuf[j + 22] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].LoopPrg[l].InimPhy.VLow;
                         // The Talmenex block takes 24 bytes, but only 23 are written, so its last
                         // byte stays zero.
                         j += 24;

@@ -20,13 +20,11 @@ using System.Xml.Serialization;
 
 using Ionic.Zip;
 
-using MetroFramework.Components;
 
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 using System.Runtime.CompilerServices;
 
-using MetroFramework.Forms;
 
 using MetroFramework.Controls;
 
@@ -75,8 +73,8 @@ namespace PanelAnchise {
                 // consumes by advancing index1 by reference, followed by a 20-byte label.
                 for (byte Index3 = 0; (int)Index3 < 2; ++Index3)
                 {
-                    this.leggiCOMMONLINE(ref _Ram_Globale, Buffer, ref index1, (byte)0, (byte)0, (byte)241, (byte)0, Index3, Cluster, Panel, flag);
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[0].LoopPrg[(int)Index3].Label, Buffer, index1);
+                    leggiCOMMONLINE(ref _Ram_Globale, Buffer, ref index1, (byte)0, (byte)0, (byte)241, (byte)0, Index3, Cluster, Panel, flag);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[0].LoopPrg[(int)Index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[0].LoopPrg[(int)Index3].Type = Buffer[index1];
                     byte num2 = 0;
@@ -188,7 +186,7 @@ namespace PanelAnchise {
              
                 for (int index3 = 0; index3 < 100; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CodiciList.CodeOfCode[0].Codici[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CodiciList.CodeOfCode[0].Codici[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CodiciList.CodeOfCode[0].Codici[index3].Digit[0] = Buffer[index1];
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CodiciList.CodeOfCode[0].Codici[index3].Digit[1] = Buffer[index1 + 1];
@@ -208,7 +206,7 @@ namespace PanelAnchise {
          
                 for (int index3 = 0; index3 < 1000; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Zone[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Zone[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Zone[index3].PreAlarmTime = (ushort)((uint)Buffer[index1] + (uint)Buffer[index1 + 1] * 256U);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Zone[index3].RecognizeTime = (ushort)((uint)Buffer[index1 + 2] + (uint)Buffer[index1 + 3] * 256U);
@@ -254,7 +252,7 @@ namespace PanelAnchise {
         
                 for (int index3 = 0; index3 < 32; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Timers[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Timers[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Timers[index3].Fascia1.OraStart = Buffer[index1];
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Timers[index3].Fascia1.MinStart = Buffer[index1 + 1];
@@ -327,7 +325,7 @@ namespace PanelAnchise {
           
                 for (int index3 = 0; index3 < 15; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Festivita[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Festivita[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Festivita[index3].Day = Buffer[index1];
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Festivita[index3].Month = Buffer[index1 + 1];
@@ -379,7 +377,7 @@ namespace PanelAnchise {
           
                 for (int index3 = 0; index3 < 4; ++index3)
                 {
-                    this.riempiCommonLine(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[0].NacPrg[index3].CommonLinePrg, Buffer, index1, flag);
+                    riempiCommonLine(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[0].NacPrg[index3].CommonLinePrg, Buffer, index1, flag);
                     // This step must match the common-line size riempiCommonLine decodes under the
                     // same flag. Otherwise every following NAC field is shifted.
                     index1 = flag ? index1 + 50 : index1 + 48;
@@ -494,7 +492,7 @@ namespace PanelAnchise {
            
                 for (int index3 = 0; index3 < 240; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Gruppi[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Gruppi[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Gruppi[index3].activation_time = (ushort)((uint)Buffer[index1] + (uint)Buffer[index1 + 1] * 256U);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Gruppi[index3].deactivation_time = (ushort)((uint)Buffer[index1 + 2] + (uint)Buffer[index1 + 3] * 256U);
@@ -613,7 +611,7 @@ namespace PanelAnchise {
             
                 for (int index3 = 0; index3 < num38; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Equation[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Equation[index3].Label, Buffer, index1);
                     index1 += 20;
                
                     for (int index4 = 0; index4 < 100; ++index4)
@@ -640,7 +638,7 @@ namespace PanelAnchise {
                 
                 for (int index3 = 0; index3 < 500; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Event_start = Buffer[index1];
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Event_stop = Buffer[index1 + 1];
@@ -690,7 +688,7 @@ namespace PanelAnchise {
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].ActionList.ActionOfAction[0].Action[index3].ActionElement.Where.Idx = (ushort)((uint)Buffer[index1 + 4] + (uint)Buffer[index1 + 5] * 256U);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].ActionList.ActionOfAction[0].Action[index3].ActionElement.For = (ushort)((uint)Buffer[index1 + 6] + (uint)Buffer[index1 + 7] * 256U);
                     index1 += 8;
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].ActionList.ActionOfAction[0].Action[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].ActionList.ActionOfAction[0].Action[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].ActionList.ActionOfAction[0].Action[index3].Cluster = Buffer[index1];
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].ActionList.ActionOfAction[0].Action[index3].Panel = Buffer[index1 + 1];
@@ -704,7 +702,7 @@ namespace PanelAnchise {
                 // from the block start.
                 Buffer = new byte[52];
                 Array.Copy((Array)LongBuffer, Offset, (Array)Buffer, 0, Buffer.Length);
-                this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Panel.Label, Buffer, index1);
+                LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Panel.Label, Buffer, index1);
                 index1 += 20;
                 _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Panel.CustomerCodes[0] = Buffer[index1];
                 _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Panel.CustomerCodes[1] = Buffer[index1 + 1];
@@ -853,7 +851,7 @@ namespace PanelAnchise {
                 {
                     // Network data is stored under LanCluster.NetworkPrg indexed by Panel, not
                     // under Nodo.
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].NetworkPrg[(int)Panel].ClusterPrg[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].NetworkPrg[(int)Panel].ClusterPrg[index3].Label, Buffer, index1);
                     index1 += 20;
                     // IP addresses are 32-bit little-endian, so the first byte in memory ends up
                     // as the lowest byte of the int.
@@ -921,7 +919,7 @@ namespace PanelAnchise {
                     Buffer = new byte[68];
                 Array.Copy((Array)LongBuffer, Offset, (Array)Buffer, 0, Buffer.Length);
                 index1 = 0;
-                this.riempiCommonLine(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[0].RelePrg[0], Buffer, index1, flag);
+                riempiCommonLine(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[0].RelePrg[0], Buffer, index1, flag);
                 // This step must match the common-line size chosen by the same flag in
                 // riempiCommonLine.
                 index1 = flag ? index1 + 50 : index1 + 48;
@@ -944,7 +942,7 @@ namespace PanelAnchise {
                
                 for (int index3 = 0; index3 < 10; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Button[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Button[index3].Label, Buffer, index1);
                     index1 += 20;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Button[index3].ActionId = (ushort)((uint)Buffer[index1] + (uint)Buffer[index1 + 1] * 256U);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Button[index3].xPos = (ushort)((uint)Buffer[index1 + 2] + (uint)Buffer[index1 + 3] * 256U);
@@ -1017,7 +1015,7 @@ namespace PanelAnchise {
              
                 for (int index3 = 0; index3 < 10; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Label[index3].Label, Buffer, index1, 50);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Label[index3].Label, Buffer, index1, 50);
                     index1 += 50;
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Label[index3].xPos = (ushort)((uint)Buffer[index1] + (uint)Buffer[index1 + 1] * 256U);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[0].Label[index3].yPos = (ushort)((uint)Buffer[index1 + 2] + (uint)Buffer[index1 + 3] * 256U);
@@ -1068,7 +1066,7 @@ namespace PanelAnchise {
                 
                 for (int index3 = 0; index3 < 32; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].DialerCompact.NumTel[index3].Label, Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].DialerCompact.NumTel[index3].Label, Buffer, index1);
                     index1 += 20;
                 }
                 Offset += index1;
@@ -1079,7 +1077,7 @@ namespace PanelAnchise {
           
                 for (int index3 = 0; index3 < 32; ++index3)
                 {
-                    this.LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].DialerCompact.ActionLabel[index3], Buffer, index1);
+                    LeggiStringa(ref _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].DialerCompact.ActionLabel[index3], Buffer, index1);
                     index1 += 20;
                 }
                 Offset += index1;

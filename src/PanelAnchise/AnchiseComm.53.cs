@@ -6,26 +6,20 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Text.Json;
-using System.Text.Json.Serialization;
 using System.Xml.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Windows.Threading;
 using System.Management;
-using System.Windows.Media.Animation;
 using System.Windows;
 using System.Web;
 using System.ServiceModel.Configuration;
 using System.ComponentModel.Design.Serialization;
 using System.Xml.Serialization.Configuration;
 using NAudio.Wave;
-using System.Windows.Controls;
 using NLog;
 using PanelAnchise;
-using AnchiseBacnosCommUtility;
-using AnchiseCldCommUtility;
 using Ionic.Zip;
 
 namespace PanelAnchise
@@ -760,7 +754,7 @@ namespace PanelAnchise
                     if (_letto) AggiornaMyGruopList(ref _SP_RAM, Cluster, Panel);
                     break;
                 case 205:   //Legge la configurazione della comunicazione di evacuazione                                        
-                    _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                    _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     break;
                 case -1:    //Legge l'impianto completo
                     // -1 and 0 both read the whole installation. The boolean argument is the only
@@ -794,7 +788,7 @@ namespace PanelAnchise
                     if (_letto) _letto = LeggiFiltroEventi(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     if (_letto) _letto = LeggiPanel(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     if (_letto) _letto = LeggiPsu(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                    if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                    if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     if (_letto) _letto = LeggiCCCom_MICRO(ref _SP_RAM, 0, stop, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     if (_letto) _letto = LeggiLed(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     if (_letto) _letto = LeggiEstinzioneMicro(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
@@ -841,7 +835,7 @@ namespace PanelAnchise
                             if (_letto) _letto = LeggiTrigger(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                             if (_letto) _letto = LeggiFiltroEventi(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                             if (_letto) _letto = LeggiPsu(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                            if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                            if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                             if (_letto) _letto = LeggiCCCom_MICRO(ref _SP_RAM, 0, stop, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                             if (_letto) _letto = LeggiLed(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                             if (_letto) _letto = LeggiEstinzioneMicro(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
@@ -928,7 +922,7 @@ namespace PanelAnchise
                                 {
                                     LongBuffer = new byte[1];
                                     if (_letto) _letto = LeggiNodeCfg(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                                    if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                                    if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                                 }
                                 // The BESS and evacuation-alarm areas are read only when all four
                                 // version fields are at least the thresholds (6, 7, 5, 7). For
@@ -957,7 +951,7 @@ namespace PanelAnchise
                                 if (nuovaLinea)
                                 {
                                     if (_letto) _letto = LeggiNodeCfg(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                                    if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                                    if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                                 }
                                 if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.PrgMapVersion >= 6 && _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.StructVersion >= 7 && _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.CmdVersion >= 5 && _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.RtMapVersion >= 7)
                                 {
@@ -1039,7 +1033,7 @@ namespace PanelAnchise
                         if (nuovaLinea)
                         {
                             if (_letto) _letto = LeggiNodeCfg(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                            if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                            if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         }
                         // The ULTRA label is restored only after every area of this block has been
                         // read under the PRAESIDIA label.
@@ -1071,7 +1065,7 @@ namespace PanelAnchise
                     if (nuovaLineaComune)
                     {
                         if (_letto) _letto = LeggiNodeCfg(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                        if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                        if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     }
                     if (_letto) AggiornaMyGruopList(ref _SP_RAM, Cluster, Panel);
                     break;
@@ -1106,7 +1100,7 @@ namespace PanelAnchise
                         if (_letto) _letto = LeggiTrigger(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         if (_letto) _letto = LeggiFiltroEventi(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         if (_letto) _letto = LeggiPsu(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                        if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                        if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         if (_letto) _letto = LeggiCCCom_MICRO(ref _SP_RAM, 0, stop, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         if (_letto) _letto = LeggiLed(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         if (_letto) _letto = LeggiEstinzioneMicro(ref _SP_RAM, 0, 1, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
@@ -1169,7 +1163,7 @@ namespace PanelAnchise
                                 // Panel in the Gateway position, while the other reads in this
                                 // method receive Gateway.
                                 if (_letto) _letto = LeggiNodeCfg(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Panel);
-                                if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Panel);
+                                if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Panel);
                             }
                             // In code 4 the BESS and evacuation-alarm threshold on the command
                             // version is 6, against 5 in code 2. For example, a command version of
@@ -1198,7 +1192,7 @@ namespace PanelAnchise
                             if (nuovaLinea)
                             {
                                 if (_letto) _letto = LeggiNodeCfg(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Panel);
-                                if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Panel);
+                                if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Panel);
                             }
                             if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.PrgMapVersion >= 6 && _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.StructVersion >= 7 && _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.CmdVersion >= 6 && _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.RtMapVersion >= 7)
                             {
@@ -1271,7 +1265,7 @@ namespace PanelAnchise
                         if (nuovaLinea)
                         {
                             if (_letto) _letto = LeggiNodeCfg(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                            if (_letto) _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                            if (_letto) _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         }
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA")
                         {
@@ -1335,14 +1329,14 @@ namespace PanelAnchise
                         // outcome of this code therefore rests on the evacuation read alone,
                         // whatever the earlier steps returned.
                         _letto = LeggiFestivita(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
-                        _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                        _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     }
                     else
                     {
                         if (_letto) _letto = LeggiAction(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                         // For a node that is not a panel, only actions and evacuation are read.
                         // The evacuation result again decides the return value.
-                        _letto = LeggiTalmenexEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
+                        _letto = LeggiInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway);
                     }
                     if (_letto) AggiornaMyGruopList(ref _SP_RAM, Cluster, Panel);
                     break;

@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using NLog.Fluent;
 
@@ -9,7 +9,7 @@ namespace PanelAnchise
     /// Resets the enrollment flag, slot and position of expansion boards in one panel's in-memory
     /// configuration. Nothing is sent to the panel and nothing is logged.
     /// </summary>
-    public class AnchiseComm
+    public partial class AnchiseComm
     {
         /// <summary>
         /// The struct is passed by ref so the writes land in the caller's copy. A by-value

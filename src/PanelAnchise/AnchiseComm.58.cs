@@ -72,7 +72,7 @@ namespace PanelAnchise
                 else
                     porta = Convert.ToInt32(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.com_port);
 
-                PanelAnchise.Janus.JanusFTP ftpClient = new PanelAnchise.Janus.JanusFTP(address);
+                Janus.JanusFTP ftpClient = new Janus.JanusFTP(address);
                 try
                 {
                     ftpClient.janus_user = "root";

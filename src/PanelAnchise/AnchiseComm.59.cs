@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
-using static AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using static PanelAnchise.StringheFunct;
-using PanelAnchise.OntruimeingCtrl;
 using static PanelAnchise.globaldatatype;
 namespace PanelAnchise
 {
@@ -112,7 +111,7 @@ namespace PanelAnchise
         /// initialisers hold the same values that InitRamMap sets for release "1.00", so a new
         /// instance is already mapped for that release.
         /// </summary>
-        public class RamMap
+        public partial class RamMap
         {
             
             /// <summary>

@@ -268,7 +268,7 @@ namespace PanelAnchise
                                     if (comando_letto == true)
                                         comando_letto = LeggiNodeCfg(ref RamFinale, 0, 255, cluster, i, false, _myCanale.hornetGateway, i);
                                     if (comando_letto == true)
-                                        comando_letto = LeggiTalmenexEvac(ref RamFinale, 0, 255, cluster, i, false, _myCanale.hornetGateway, i);
+                                        comando_letto = LeggiInimEvac(ref RamFinale, 0, 255, cluster, i, false, _myCanale.hornetGateway, i);
                                 }
                             }
 
@@ -489,7 +489,7 @@ namespace PanelAnchise
                                     if (comando_letto == true)
                                         comando_letto = LeggiNodeCfg(ref RamFinale, 0, 255, cluster, i, false, _myCanale.hornetGateway, i);
                                     if (comando_letto == true)
-                                        comando_letto = LeggiTalmenexEvac(ref RamFinale, 0, 255, cluster, i, false, _myCanale.hornetGateway, i);
+                                        comando_letto = LeggiInimEvac(ref RamFinale, 0, 255, cluster, i, false, _myCanale.hornetGateway, i);
                                 }
 
                                 if (RamFinale.LanCluster[cluster].Nodo[i].MODELLO == "PRAESIDIA")

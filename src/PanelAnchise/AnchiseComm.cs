@@ -1,4 +1,3 @@
-using AnchiseCommDevice;
 using System;
 using System.Text;
 using System.IO.Compression;
@@ -9,7 +8,6 @@ using System.Security.Cryptography;
 using System.Net;
 using System.IO.Ports;
 using MetroFramework.Controls;
-using MetroFramework.Interfaces;
 using Ionic.Zlib;
 
 namespace PanelAnchise
@@ -18,8 +16,6 @@ namespace PanelAnchise
     {
 
         #region Variabili Locali
-        public AnchiseCommDevice.AnchiseChannel channel;
-        public AnchiseCommDevice.AnchiseSerialTcpSetting _myCanale;
         public const string Separatore1 = "###";
         public const string Separatore2 = "#@#";
         public MetroFramework.Controls.MetroProgressBar  pb;

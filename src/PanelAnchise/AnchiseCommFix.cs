@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using NLog;
-using PanelAnchise.View;
-using PanelAnchise.View.AnchiseArrayEEprom;
 
 namespace PanelAnchise
 {

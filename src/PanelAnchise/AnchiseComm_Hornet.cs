@@ -7,8 +7,7 @@ using NLog;
 
 namespace PanelAnchise
 {
-    using static Form1;
-    using static AnchiseGeneral;
+    using static PanelAnchise.AnchiseGeneral;
     public partial class AnchiseComm
     {
         /// <summary>

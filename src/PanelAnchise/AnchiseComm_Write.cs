@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using MetroFramework.Controls;
 using static PanelAnchise.AnchiseComm;
-using PanelAnchise.Controlli;
 
 namespace PanelAnchise
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace PanelAnchise
 {
-    using static AnchiseGeneral;
+    using static PanelAnchise.AnchiseGeneral;
     public partial class AnchiseComm
     {
         /// <summary>

@@ -1,12 +1,6 @@
 using System;
 using System.Windows.Forms;
-using TalmenexBrowser;
-using AnchiseGeneral;
-using ExtensionMethods;
-using BufferDataGrid;
-using MetroFramework.Forms;
-using WizardPanel;
-using PanelCrypto;
+using static PanelAnchise.AnchiseGeneral;
 using System.Runtime.CompilerServices;
 
 namespace PanelAnchise

@@ -3,7 +3,6 @@ using System.Management;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 
-using ComunicaCheck;
 
 namespace PanelAnchise
 {

@@ -1,18 +1,6 @@
-using AnchiseGeneral;
-using AnchisePANELCTRL;
-using AnchisePLCTRL;
-using AnchiseSDCTRL;
-using CFG;
-using ESITIFORMAT;
-using CNFG;
-using FRMCTRL;
-using InterlocutoreSeriale;
-using LGCTRL;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using PanelAnchise;
-using PanelAnchise.Main.Installazioni;
-using PanelAnchise.Main.Classi;
-using RESTCTRL;
 using Ionic.Zip;
 using System.Collections.Generic;
 using System.IO.Ports;
@@ -20,8 +8,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using System.ServiceModel.Configuration;
 using System.Windows.Forms;
-using ZzzzRangeBar;
-using _4._0.My;
 
 namespace PanelAnchise
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NLog;
-using static PanelAnchise.MainPage;
 using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
@@ -1984,7 +1983,7 @@ namespace PanelAnchise
                                     {
                                         // This evacuation output indexes
                                         // TalmenexEvacPrg.EvacZonePrg by indice_OUT alone.
-                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[rgout.indice_OUT].EvacGroups = 0;
+                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[rgout.indice_OUT].EvacGroups = 0;
                                         _GroupComposteOUTAssegnatiGenerale.Add(rgout);
                                     }
                                 }
@@ -2845,7 +2844,7 @@ namespace PanelAnchise
                                             // This evacuation output always takes the chain head.
                                             // No PresenteSoloGruppoOUT check is made, so a single
                                             // group still uses its chain slot.
-                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[rgout.indice_OUT].EvacGroups = _TempOld;
+                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[rgout.indice_OUT].EvacGroups = _TempOld;
                                             _GroupComposteOUTAssegnatiGenerale.Add(rgout);
                                         }
                                     }

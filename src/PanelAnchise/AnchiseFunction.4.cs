@@ -2,57 +2,33 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using MetroFramework;
-using MetroFramework.Forms;
 using MetroFramework.Controls;
 using NLog;
-using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.Engine;
 using System.Linq;
 using MF = MetroFramework;
 using System.Runtime.InteropServices;
-using PsWrite;
 using System.Resources;
-using Microsoft.Web.Services3.Design;
 using Ionic.Zip;
-using AnchiseGeneral;
-using static AnchiseGeneral.Costanti_AentCfg;
+using static PanelAnchise.AnchiseGeneral;
 using Microsoft.Win32;
 using System.Drawing.Printing;
-using onvif.Services;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using onvif.Services.enum1;
 using System.DirectoryServices.ActiveDirectory;
 using System.Data.OleDb;
-using inim;
-using MetroFramework.Components;
 using System.Drawing.Drawing2D;
 using System.Media;
 using System.Net.NetworkInformation;
 using Button = System.Windows.Forms.Button;
-using ZzzzRangeBar;
 using Panel = System.Windows.Forms.Panel;
 using ListView = System.Windows.Forms.ListView;
 using View = System.Windows.Forms.View;
 using ColumnHeader = System.Windows.Forms.ColumnHeader;
 using DataFormats = System.Windows.Forms.DataFormats;
 using ListViewItem = System.Windows.Forms.ListViewItem;
-using PanelAnchise.System;
-using ScottPlot.Plottables;
-using ScottPlot;
-using ScottPlot.LayerManager;
-using System.Text.Json;
-using static AnchiseGeneral.Tag_Installer;
-using AnchiseGeneral.old_core;
-using static PanelAnchise.InimFunctionCls;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.ComponentModel.Design;
 using static PanelAnchise.AnchiseFunction;
-using static PanelAnchise.NodeBoardUserCtrl;
-using static PanelAnchise.controlForeColor;
-using AnchiseGeneral.Resources;
-using static AnchiseGeneral.Costanti;
-using static AnchiseGeneral.SicurPrgCls;
 namespace PanelAnchise
 {
     #region AnchiseFunction
@@ -410,7 +386,7 @@ namespace PanelAnchise
                                             // entry, and the activation type selects which of its
                                             // PanelOnly fields receives the group reference.
                                             // Immediata_Test_Di_Evacuazione writes GroupToExt.
-                                            switch (Info.A_tipo_IN)
+                                            switch ((UInt32)Info.A_tipo_IN)
                                             {
                                                 case (UInt32)Enum_Tipo_Attivazione.Immediata_Estinzione:
                                                     _Ram_Globale.LanCluster[_A[(int)Tag_Path_Ram_RW.Indice_Cluster]].Nodo[_A[(int)Tag_Path_Ram_RW.Indice_Nodo]].Extinguish[Info.Modulo_IN].PanelOnly.GroupByExt = 0;
@@ -767,7 +743,7 @@ namespace PanelAnchise
                                         Boolean Out = NGroup_Interno.All(MyGroup_IN[i].Contains) && NGroup_Interno.Count == MyGroup_IN[i].Count;
                                         if (Out)
                                         {
-                                            switch (Info.A_tipo_IN)
+                                            switch ((UInt32)Info.A_tipo_IN)
                                             {
                                                 case (UInt32)Enum_Tipo_Attivazione.Immediata_Estinzione:
                                                     // Each extinguish field gets the chain head slot
@@ -1083,7 +1059,7 @@ namespace PanelAnchise
                                         // after input lists. When one field is set from both an
                                         // input entry and an output entry, the output-side value
                                         // is the one left after this call.
-                                        switch (Info.A_tipo_OUT)
+                                        switch ((UInt32)Info.A_tipo_OUT)
                                         {
                                             case (UInt32)Enum_Tipo_Attivazione.Immediata_Estinzione:
                                                 _Ram_Globale.LanCluster[_A[(int)Tag_Path_Ram_RW.Indice_Cluster]].Nodo[_A[(int)Tag_Path_Ram_RW.Indice_Nodo]].Extinguish[Info.Modulo_OUT].PanelOnly.GroupByExt = 0;
@@ -1426,7 +1402,7 @@ namespace PanelAnchise
                                             // entry given by Modulo_OUT. These writes run after
                                             // the input phase, so they replace any value the input
                                             // side put in the same field.
-                                            switch (Info.A_tipo_OUT)
+                                            switch ((UInt32)Info.A_tipo_OUT)
                                             {
                                                 case (UInt32)Enum_Tipo_Attivazione.Immediata_Estinzione:
                                                     _Ram_Globale.LanCluster[_A[(int)Tag_Path_Ram_RW.Indice_Cluster]].Nodo[_A[(int)Tag_Path_Ram_RW.Indice_Nodo]].Extinguish[Info.Modulo_OUT].PanelOnly.GroupByExt = N_Group;

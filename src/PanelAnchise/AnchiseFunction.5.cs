@@ -1562,7 +1562,7 @@ namespace PanelAnchise
                                         bool equalOUT = ContainInGroup.All(GroupOUT[i].Contains) && ContainInGroup.Count == GroupOUT[i].Count;
                                         if (equalOUT)
                                         {
-                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[BB.indice_OUT].EvacGroups = 0;
+                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[BB.indice_OUT].EvacGroups = 0;
                                             DoneGroupOUT.Add(BB);
                                         }
                                     }
@@ -2070,7 +2070,7 @@ namespace PanelAnchise
                                             {
                                                 // The TalmenexEvacPrg zone gets the chain head; its
                                                 // index comes from indice_OUT alone.
-                                                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[BB.indice_OUT].EvacGroups = Convert.ToUInt16(startFrom);
+                                                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[BB.indice_OUT].EvacGroups = Convert.ToUInt16(startFrom);
                                                 DoneGroupOUT.Add(BB);
                                             }
                                         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {

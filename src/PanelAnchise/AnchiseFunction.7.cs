@@ -5,14 +5,11 @@ using System.Net.Sockets;
 using Microsoft.Win32;
 using System.Collections.Generic;
 using System.Security.Cryptography.X509Certificates;
-using RestSharp;
-using RestSharp.Authenticators;
 using System.Web.Security;
 using Microsoft.Win32.SafeHandles;
-using RestClient = RestSharp.RestClient;
 using System.Net.NetworkInformation;
 using System.Management;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {

@@ -72,7 +72,7 @@ namespace PanelAnchise
                             {
                                 // Bit 4 of the device Enrolled flags marks the device as present.
                                 // Devices without it are skipped before their groups are read.
-                                if (AnchiseGeneral.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[mod].LoopPrg[ilp].Device[dev].CommonLinePrg.Flags.Enrolled, 4))
+                                if (IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[mod].LoopPrg[ilp].Device[dev].CommonLinePrg.Flags.Enrolled, 4))
                                 {
                                     // The group must lie in 0..MAXGROUP-1 before it is used as a
                                     // start index for the chain walk. Negative or larger values
@@ -90,7 +90,7 @@ namespace PanelAnchise
                                             {
                                                 if (item == myGruppo)
                                                 {
-                                                    IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                                    IngressoUscite IngressoUscite = new IngressoUscite();
                                                     // Only the device branches fill cabinet, protocol
                                                     // and device type from the board. A loop device is
                                                     // identified by module, loop (0 or 1) and device
@@ -185,7 +185,7 @@ namespace PanelAnchise
                                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[mod].NacPrg[ilp].CommonLinePrg.Type == (int)AnchiseGeneral.Tipo_Device.NAC_PREALLARME ||
                                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[mod].NacPrg[ilp].CommonLinePrg.Type == (int)AnchiseGeneral.Tipo_Device.NAC_LAMP_PREALLARME)
                                             {
-                                                IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                                IngressoUscite IngressoUscite = new IngressoUscite();
                                                 IngressoUscite.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[mod].BoardCfg.SLot;
                                                 IngressoUscite.loopModulo = mod;
                                                 // Sounder circuits have no sub-loop, so loopOnModulo
@@ -243,7 +243,7 @@ namespace PanelAnchise
                                             // not added here.
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[mod].LinePrg[ilp].Type == (int)AnchiseGeneral.Tipo_Device.CL_INGRESSO)
                                             {
-                                                IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                                IngressoUscite IngressoUscite = new IngressoUscite();
                                                 IngressoUscite.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[mod].BoardCfg.SLot;
                                                 IngressoUscite.loopModulo = mod;
                                                 IngressoUscite.loopOnModulo = 0;
@@ -290,7 +290,7 @@ namespace PanelAnchise
                                 {
                                     if (item == myGruppo)
                                     {
-                                        IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                        IngressoUscite IngressoUscite = new IngressoUscite();
                                         // Equations are not on a board, so cabinet, module and
                                         // loop are all 0 and only indice identifies them.
                                         IngressoUscite.cabinet = 0;
@@ -343,7 +343,7 @@ namespace PanelAnchise
                         {
                             for (int dev = 0; dev < 241; dev++)
                             {
-                                if (AnchiseGeneral.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[mod].LoopPrg[ilp].Device[dev].CommonLinePrg.Flags.Enrolled, 4))
+                                if (IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[mod].LoopPrg[ilp].Device[dev].CommonLinePrg.Flags.Enrolled, 4))
                                 {
                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[mod].LoopPrg[ilp].Device[dev].CommonLinePrg.OutputGroup >= 0 &&
                                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[mod].LoopPrg[ilp].Device[dev].CommonLinePrg.OutputGroup < (int)AnchiseGestioni.Ias.MAXGROUP)
@@ -356,7 +356,7 @@ namespace PanelAnchise
                                             {
                                                 if (item == myGruppo)
                                                 {
-                                                    IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                                    IngressoUscite IngressoUscite = new IngressoUscite();
                                                     IngressoUscite.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[mod].BoardCfg.SLot;
                                                     IngressoUscite.loopModulo = mod;
                                                     IngressoUscite.loopOnModulo = ilp;
@@ -405,7 +405,7 @@ namespace PanelAnchise
                                     {
                                         if (item == myGruppo)
                                         {
-                                            IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                            IngressoUscite IngressoUscite = new IngressoUscite();
                                             IngressoUscite.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[mod].BoardCfg.SLot;
                                             IngressoUscite.loopModulo = mod;
                                             IngressoUscite.loopOnModulo = 0;
@@ -455,7 +455,7 @@ namespace PanelAnchise
                                             // outputs, mirroring the input filter.
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[mod].LinePrg[ilp].Type == (int)AnchiseGeneral.Tipo_Device.CL_USCITA)
                                             {
-                                                IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                                IngressoUscite IngressoUscite = new IngressoUscite();
                                                 IngressoUscite.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[mod].BoardCfg.SLot;
                                                 IngressoUscite.loopModulo = mod;
                                                 IngressoUscite.loopOnModulo = 0;
@@ -506,7 +506,7 @@ namespace PanelAnchise
                                     {
                                         if (item == myGruppo)
                                         {
-                                            IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                            IngressoUscite IngressoUscite = new IngressoUscite();
                                             IngressoUscite.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[mod].BoardCfg.SLot;
                                             IngressoUscite.loopModulo = mod;
                                             IngressoUscite.loopOnModulo = 0;
@@ -553,7 +553,7 @@ namespace PanelAnchise
                                     {
                                         if (item == myGruppo)
                                         {
-                                            IngressoUscite IngressoUscite = new AnchiseGeneral.IngressoUscite();
+                                            IngressoUscite IngressoUscite = new IngressoUscite();
                                             IngressoUscite.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[mod].BoardCfg.SLot;
                                             IngressoUscite.loopModulo = mod;
                                             IngressoUscite.loopOnModulo = 0;

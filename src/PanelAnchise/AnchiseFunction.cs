@@ -110,7 +110,7 @@ namespace PanelAnchise {
 					bool PagersConfig = false;
 					bool LineAPagerPrg = false, LineBPagerPrg = false;
 					bool LineAPagerLabels = false, LineBPagerLabels = false;
-					bool TalmenexEvacPrg = false;
+					bool InimEvacPrg = false;
 					bool UnlockCode = false, DNSServer = false;
 					bool TerminalsCfg = false, TerminalsPrg = false;
 					bool RelePrg = false;
@@ -504,13 +504,13 @@ namespace PanelAnchise {
 						// TalmenexEvacPrg is required by fw3_00.fw through fw6_00.fw only.
 						if (line.Contains(" TalmenexEvacPrg")) {
 							if (line.Contains(" TalmenexEvacPrg")) {
-								TalmenexEvacPrg = true;
+								InimEvacPrg = true;
 								line = line.Trim();
 								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
-											MappaRam.TalmenexEvacPrg = Convert.ToUInt32(ConvertAny2Any(data_vet[0].Substring(2, data_vet[0].Length - 2), 16, 10));
+											MappaRam.InimEvacPrg = Convert.ToUInt32(ConvertAny2Any(data_vet[0].Substring(2, data_vet[0].Length - 2), 16, 10));
 										}
 									}
 								}
@@ -1681,7 +1681,7 @@ namespace PanelAnchise {
 							BMS_Image & working_modbus_map & MODBUS & working_modbusTCPIP_map & MODBUS_TCPIP &
 							RepeaterRt & ReleModuleRt & IOModuleRt & EventLogger_flag & MemDescriptor &
 							MemMirror & PanelRt & DaylightSavingItem & FaultDatePrg & MimicPrg &
-							CloudParametersPrg & TalmenexEvacPrg
+							CloudParametersPrg & InimEvacPrg
 						   )
 							return true;
 					} else if (path.Contains("fw4_00.fw")) {
@@ -1697,7 +1697,7 @@ namespace PanelAnchise {
 							BMS_Image & working_modbus_map & MODBUS & working_modbusTCPIP_map & MODBUS_TCPIP &
 							RepeaterRt & ReleModuleRt & IOModuleRt & EventLogger_flag & MemDescriptor &
 							MemMirror & PanelRt & DaylightSavingItem & FaultDatePrg & MimicPrg &
-							CloudParametersPrg & TalmenexEvacPrg
+							CloudParametersPrg & InimEvacPrg
 						   )
 							return true;
 					} else if (path.Contains("fw5_00.fw")) {
@@ -1713,7 +1713,7 @@ namespace PanelAnchise {
 							BMS_Image & working_modbus_map & MODBUS & working_modbusTCPIP_map & MODBUS_TCPIP &
 							RepeaterRt & ReleModuleRt & IOModuleRt & EventLogger_flag & MemDescriptor &
 							MemMirror & PanelRt & DaylightSavingItem & FaultDatePrg & MimicPrg &
-							CloudParametersPrg & TalmenexEvacPrg
+							CloudParametersPrg & InimEvacPrg
 						   )
 							return true;
 					} else if (path.Contains("fw6_00.fw")) {
@@ -1730,7 +1730,7 @@ namespace PanelAnchise {
 							BMS_Image & working_modbus_map & MODBUS & working_modbusTCPIP_map & MODBUS_TCPIP &
 							RepeaterRt & ReleModuleRt & IOModuleRt & EventLogger_flag & MemDescriptor &
 							MemMirror & PanelRt & DaylightSavingItem & FaultDatePrg & MimicPrg &
-							CloudParametersPrg & TalmenexEvacPrg & Bes3Prg
+							CloudParametersPrg & InimEvacPrg & Bes3Prg
 						   )
 							return true;
 					} else if (path.Contains("fw_compact1_00.fw")) {

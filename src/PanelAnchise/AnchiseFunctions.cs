@@ -17,10 +17,9 @@ namespace PanelAnchise
     public partial class AnchiseFunction
     {
         static byte[] keyb;
-        const string MyKey = "<MY_KEY>";
+        const string MyKey = "52020677264580088502636175501649";
         private const string CLSID_FIREWALL_MANAGER = "{304CE942-6E39-40D8-943A-B913C40C9CD4}";
         private const string PROGID_AUTHORIZED_APPLICATION = "HNetCfg.FwAuthorizedApplication";
-        static public bool BitPositionInverted;
 
         /// <summary>
         /// Space and the listed punctuation become '-'. The result is then stripped to printable

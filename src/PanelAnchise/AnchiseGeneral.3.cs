@@ -162,7 +162,7 @@ namespace PanelAnchise
                 Nodo.AudioZone = new T_AudioZonePrg[1000];
                 Nodo.AudioZone[0].isWriteModify = 0; 
 
-                Nodo.TalmenexEvacPrg.EvacZonePrg = new T_EvacZonePrg[1000];
+                Nodo.InimEvacPrg.EvacZonePrg = new T_EvacZonePrg[1000];
                 for (int i = 0; i < 1000; i++)
                 {
                     // Zone labels are 1-based, built from string 507 plus " 1" to " 1000".
@@ -174,9 +174,9 @@ namespace PanelAnchise
                         Nodo.AudioZone[i].AudioZoneScenario[j].EvacuationMessages = new T_AudioMessage();
                         Nodo.AudioZone[i].AudioZoneScenario[j].StaffAlertMessages = new T_AudioMessage();
                     }
-                    Nodo.TalmenexEvacPrg.EvacZonePrg[i].EvacGroups = 65535;
-                    Nodo.TalmenexEvacPrg.EvacZonePrg[i].Flag = new T_EvacFlags();
-                    Nodo.TalmenexEvacPrg.EvacZonePrg[i].Message = new T_MessagesEvac();
+                    Nodo.InimEvacPrg.EvacZonePrg[i].EvacGroups = 65535;
+                    Nodo.InimEvacPrg.EvacZonePrg[i].Flag = new T_EvacFlags();
+                    Nodo.InimEvacPrg.EvacZonePrg[i].Message = new T_MessagesEvac();
                 }
                 Nodo.AudioSector = new T_AudioSectorPrg[50];
                 for (int i = 0; i < 50; i++)
@@ -186,7 +186,7 @@ namespace PanelAnchise
                     Nodo.AudioSector[i].Label = StringheFunct.CercaStringa(507, _DatiGlobali.StringheGlobali, 101) + " " + (i + 1).ToString();
                     Nodo.AudioSector[i].AudioZoneMask = new byte[125];
                 }
-                Nodo.TalmenexEvacPrg.EndMsgGroups = 65535;
+                Nodo.InimEvacPrg.EndMsgGroups = 65535;
                 Nodo.IFAMEVACModulePrg = new T_IFAMEVACModulePrg();
                 Nodo.IFAMEVACModulePrg.EvacBoardParams.InputPrg = new T_InputPrg[8];
                 Nodo.IFAMEVACModulePrg.EvacBoardParams.AuxInput = new T_AuxInput[2];

@@ -62,7 +62,7 @@ namespace PanelAnchise
         /// 16 entries, so it can be indexed by any 4-bit value. Several positions share the same
         /// result, so the lookup cannot be inverted.
         /// </summary>
-        static public byte[] TalmenexDeviceIndex = new byte[] { 7, 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 7 };
+        static public byte[] InimDeviceIndex = new byte[] { 7, 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 7 };
 
         [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
         public class Tag_RAM_Globale

@@ -1,7 +1,6 @@
 using NAudio.Dsp;
 using Newtonsoft.Json;
 using onvif.services;
-using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Eventing.Reader;
@@ -12,14 +11,11 @@ using System.Runtime.InteropServices;
 using System.Runtime.Remoting.Lifetime;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography.X509Certificates;
-using System.Text.Json.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Media;
 using System.Xml.Linq;
-using WindowsFormsApp1;
 using static PanelAnchise.AnchiseGeneral;
-using static PanelAnchise.HeaderClassDefinition;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 
 namespace PanelAnchise
@@ -442,7 +438,7 @@ namespace PanelAnchise
         /// One loop. Label is marshalled as a 20-character string. With ByValTStr that leaves 19
         /// usable characters, one fewer than the 21-character labels in the log entries.
         /// </summary>
-        public struct T_LoopPrg
+        public partial struct T_LoopPrg
         {
             [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 20)]
             public string Label;

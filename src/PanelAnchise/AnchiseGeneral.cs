@@ -360,7 +360,7 @@ namespace PanelAnchise
             for (int i = 0; i < 50; i++) { if (i < u2.Length) LanPrg.LanServices.ddns.user[i] = u2[i]; else LanPrg.LanServices.ddns.user[i] = 0; }
             u2 = enc2.GetBytes("");
             for (int i = 0; i < 50; i++) { if (i < u2.Length) LanPrg.LanServices.ddns.pass[i] = u2[i]; else LanPrg.LanServices.ddns.pass[i] = 0; }
-            LanPrg.LanServices.ddns.proto = AnchiseGeneral.ddns_proto_t.INIM_DDNS;
+            LanPrg.LanServices.ddns.proto = AnchiseGeneral.ddns_proto_t.TALMENEX_DDNS;
             LanPrg.LanServices.ntp.refresh = 0x12C;
             u2 = enc2.GetBytes("0.europe.pool.ntp.org");
             for (int i = 0; i < 100; i++) { if (i < u2.Length) LanPrg.LanServices.ntp.server[i] = u2[i]; else LanPrg.LanServices.ntp.server[i] = 0; }

@@ -12,7 +12,7 @@ namespace PanelAnchise
     /// <summary>
     /// Configuration of a serial communication channel
     /// </summary>
-    public class AnchiseSerialTcpSetting
+    public partial class AnchiseSerialTcpSetting
     {
         /// <summary>
         /// Attiva la modalità convertitore, tanto su TCP quanto su seriale. Sostanzialmente spedisce i dati grezzi.

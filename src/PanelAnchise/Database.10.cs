@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using System;
 using System.Data;
@@ -7,9 +7,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using static AnchiseGeneral.AnchiseFunction;
-using static AnchiseGeneral.AnchiseGlobal;
-using static AnchiseGeneral.DrawFunction;
+using static PanelAnchise.AnchiseFunction;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Windows.Forms.AxHost;
 using static System.Windows.Forms.DataFormats;

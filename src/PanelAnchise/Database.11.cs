@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 namespace PanelAnchise {
     partial class Database {
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 namespace PanelAnchise
 {
     

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using NLog;
 using System.Xml.XPath;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Data.OleDb;
 
 namespace PanelAnchise
@@ -321,25 +321,25 @@ namespace PanelAnchise
                     sql = sql + ID_CLUSTER.ToString() + ",";
                     sql = sql + ID_NODO.ToString() + ",";
                     sql = sql + i.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.BoardCfg.SerialNumber.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.Evaluate.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.AcceptRearm.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.AcceptSilence.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].EvacGroups.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForStdby.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForAlert.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForPreActive.ToString() + ",";
-                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Message.MsgForActive.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.BoardCfg.SerialNumber.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.Evaluate.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.AcceptRearm.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.AcceptSilence.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].EvacGroups.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive.ToString() + ",";
+                    sql = sql + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive.ToString() + ",";
                     // The SILENCEBLE column packs two flags into one byte: bit 0 is taken from
                     // Silenceble, bits 4 to 7 from Delay. Other bits of either source are dropped.
                     // For example Silenceble=0x01 and Delay=0x30 give 0x31 = 49.
                     byte mydelay = 0;
-                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Flag.Silenceble, 0)) mydelay = AnchiseFunction.SetBit(mydelay, 0, true);
-                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 4)) mydelay = AnchiseFunction.SetBit(mydelay, 4, true);
-                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 5)) mydelay = AnchiseFunction.SetBit(mydelay, 5, true);
-                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 6)) mydelay = AnchiseFunction.SetBit(mydelay, 6, true);
-                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[i].Flag.Delay, 7)) mydelay = AnchiseFunction.SetBit(mydelay, 7, true);
+                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble, 0)) mydelay = AnchiseFunction.SetBit(mydelay, 0, true);
+                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 4)) mydelay = AnchiseFunction.SetBit(mydelay, 4, true);
+                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 5)) mydelay = AnchiseFunction.SetBit(mydelay, 5, true);
+                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 6)) mydelay = AnchiseFunction.SetBit(mydelay, 6, true);
+                    if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 7)) mydelay = AnchiseFunction.SetBit(mydelay, 7, true);
                     sql += mydelay.ToString();
                     sql += ")";
 

@@ -1,6 +1,5 @@
 using System;
 using System.Data.OleDb;
-using PanelAnchise.AnchiseLanguage;
 using System.Data;
 using System.Windows.Forms.VisualStyles;
 

@@ -11,7 +11,7 @@ namespace PanelAnchise
     /// RamGlobale plus the given cluster and node, and reports any error to the user in a message
     /// box instead of throwing it to the caller.
     /// </summary>
-    class Database
+    partial class Database
     {
 
 

@@ -272,8 +272,8 @@ namespace PanelAnchise
                query = query + "INSERT INTO [LOOP] ([ID_SOLUZIONE], [ID_CLUSTER], [ID_NODO], [ID_LOOP], [ID_LOOPMODULE], [LABEL], [TYPE], [MAXNUMLEDON], [MAXNUMREMOTEON], " +
                    " [EVALDIRTY], [SKIPNOTENROLLED], [DOPPIODRIVING], [RECHECKLOOP], [WIRES], [ENROLLED], " +
 
-                   " [TALMENEX_TH1], [TALMENEX_TH0], [TALMENEX_TL1], [TALMENEX_TL0], [TALMENEX_THI], [TALMENEX_TD], " +
-                   " [TALMENEX_TP], [TALMENEX_TA], [TALMENEX_TR], [TALMENEX_VP], [TALMENEX_VHIGHQUIET], [TALMENEX_VHIGHALARMA], [TALMENEX_VLOW], " +
+                   " [INIM_TH1], [INIM_TH0], [INIM_TL1], [INIM_TL0], [INIM_THI], [INIM_TD], " +
+                   " [INIM_TP], [INIM_TA], [INIM_TR], [INIM_VP], [INIM_VHIGHQUIET], [INIM_VHIGHALARMA], [INIM_VLOW], " +
 
                    " [ARGUS_TH1], [ARGUS_TH0], [ARGUS_TL1], [ARGUS_TL0], [ARGUS_THI], [ARGUS_TD], [ARGUS_TM], [ARGUS_TS], [ARGUS_TRES], [ARGUS_TRESH], " +
                    " [ARGUS_VP], [ARGUS_VHIGHQUIET], [ARGUS_VHIGHALARMA], [ARGUS_VLOW], " +
@@ -299,20 +299,20 @@ namespace PanelAnchise
 
 
 
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TH1.ToString()+ "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TH0.ToString()+ "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TL1.ToString()+ "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TL0.ToString()+ "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.THI.ToString()+ "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TD.ToString()+ "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TP.ToString()+ "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TA.ToString() + "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.TR.ToString() + "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TH1.ToString()+ "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TH0.ToString()+ "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TL1.ToString()+ "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TL0.ToString()+ "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.THI.ToString()+ "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TD.ToString()+ "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TP.ToString()+ "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TA.ToString() + "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.TR.ToString() + "," +
 
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.Vp.ToString() + "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.VHighQuiet.ToString() + "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.VHighAlarm.ToString() + "," +
-                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].TalmenexPhy.VLow.ToString() + "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.Vp.ToString() + "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.VHighQuiet.ToString() + "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.VHighAlarm.ToString() + "," +
+                                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[x].InimPhy.VLow.ToString() + "," +
 
 
 

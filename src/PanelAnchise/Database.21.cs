@@ -2,11 +2,11 @@ using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
-    class Database
+    partial class Database
     {
         /// <summary>
         /// Stores the micro-module or terminal lines of one module and loop. The struct has fewer

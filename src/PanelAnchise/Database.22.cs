@@ -4,7 +4,7 @@ using System.Data;
 using System.Data.OleDb;
 namespace PanelAnchise
 {
-    class Database
+    partial class Database
     {
         /// <summary>
         ///   TABELLA MIMIC

@@ -2,8 +2,7 @@ using System;
 using System.Data.OleDb;
 using System.Data;
 using System.Windows.Forms;
-using AnchiseGeneral;
-using MetroFramework.Drawing;
+using static PanelAnchise.AnchiseGeneral;
 using System.Threading;
 
 namespace PanelAnchise

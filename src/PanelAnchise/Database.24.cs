@@ -7,7 +7,6 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using anchise_lib;
 
 namespace PanelAnchise
 {

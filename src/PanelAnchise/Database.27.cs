@@ -4,7 +4,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {

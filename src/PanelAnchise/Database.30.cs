@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {

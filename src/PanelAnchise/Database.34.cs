@@ -1,9 +1,8 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using static AnchiseGeneral.Dichiarazioni;
 
 namespace PanelAnchise
 {

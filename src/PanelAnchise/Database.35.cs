@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -11,7 +11,7 @@ namespace PanelAnchise
     /// <summary>
     /// Classe per la gestione database funzioni comuni a giugno 2019
     /// </summary>
-    class Database
+    partial class Database
     {
         /// <summary>
         /// Replaces the stored channel row for one solution, cluster, node and channel kind with

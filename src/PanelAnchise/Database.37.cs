@@ -8,7 +8,7 @@ namespace PanelAnchise
     /// tree. Each loader builds its own query, fills a DataSet, writes the rows into the model, and
     /// returns false after showing the error message when any step throws.
     /// </summary>
-    class Database
+    partial class Database
     {
         /// <summary>
         /// Loads the main panel settings of node ID_NODO in cluster ID_CLUSTER. When no row

@@ -11,7 +11,7 @@ namespace PanelAnchise
     /// showing the exception text in a message box. On false, the fields already copied before the
     /// exception keep their new values, because nothing is rolled back.
     /// </summary>
-    class Database
+    partial class Database
     {
         /// <summary>
         /// Fills thr from a single THRESHOLD row. The length of thr decides how many columns are

@@ -1,13 +1,12 @@
 #region Using directives
 
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data;
 using System.IO;
 using MetroFramework;
-using PanelAnchise.DatabaseQuery;
 
 #endregion Using directives
 /***********************************************************************************************************

@@ -1,6 +1,5 @@
 using MetroFramework.Controls;
 using System;
-using System.Buffers;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.OleDb;

@@ -1,8 +1,7 @@
 using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using AnchiseGeneral;
-using static AnchiseGeneral.Ext;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {

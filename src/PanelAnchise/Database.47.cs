@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using System.Data.OleDb;
-using TimeFunction;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
@@ -189,35 +188,35 @@ namespace PanelAnchise
                 {
                     foreach (DataRow Riga in DS.Tables[0].Rows)
                     {
-                        int IndexTalmenexEvacPrg;
+                        int IndexInimEvacPrg;
                         // The row's own ID_INIMEVACPRG picks the EvacZonePrg slot, so it must lie
                         // within that array; an out of range id throws and the whole load fails.
                         // The board and accept fields are shared by the node, so the last row read
                         // sets them.
-                        IndexTalmenexEvacPrg = Convert.ToInt32(Riga["ID_INIMEVACPRG"]);
+                        IndexInimEvacPrg = Convert.ToInt32(Riga["ID_INIMEVACPRG"]);
                         // The serial number column is named SERILANUMBER in the table and is read
                         // with that spelling.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.BoardCfg.SerialNumber = Convert.ToUInt32(Riga["SERILANUMBER"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled =  Convert.ToByte(Riga["ENROLLED"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.Evaluate = Convert.ToByte(Riga["EVALUATE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.AcceptRearm =Convert.ToByte(Riga["ACCEPTREARM"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.AcceptSilence = Convert.ToByte(Riga["ACCEPTSILENCE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].EvacGroups = Convert.ToUInt16(Riga["EVACGROUPS"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Message.MsgForStdby = Convert.ToByte(Riga["MSGFORSTDBY"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Message.MsgForAlert = Convert.ToByte(Riga["MSGFORALERT"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Message.MsgForPreActive = Convert.ToByte(Riga["MSGFORPREACTIVE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Message.MsgForActive = Convert.ToByte(Riga["MSGFORACTIVE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.BoardCfg.SerialNumber = Convert.ToUInt32(Riga["SERILANUMBER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled =  Convert.ToByte(Riga["ENROLLED"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.Evaluate = Convert.ToByte(Riga["EVALUATE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.AcceptRearm =Convert.ToByte(Riga["ACCEPTREARM"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.AcceptSilence = Convert.ToByte(Riga["ACCEPTSILENCE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].EvacGroups = Convert.ToUInt16(Riga["EVACGROUPS"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Message.MsgForStdby = Convert.ToByte(Riga["MSGFORSTDBY"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Message.MsgForAlert = Convert.ToByte(Riga["MSGFORALERT"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Message.MsgForPreActive = Convert.ToByte(Riga["MSGFORPREACTIVE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Message.MsgForActive = Convert.ToByte(Riga["MSGFORACTIVE"]);
                         Byte Flag = 0;
                         // The SILENCEBLE column holds several flags: bit 0 goes into Silenceble
                         // and bits 4 to 7 into Delay at the same bit positions. Each SetBit starts
                         // from the current value, so bits 1 to 3 and any other bits already in
                         // Delay or Silenceble are kept.
                         Flag =  Convert.ToByte(Riga["SILENCEBLE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Silenceble = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Silenceble, 0, AnchiseFunction.IsBitSet(Flag,0));
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay, 4, AnchiseFunction.IsBitSet(Flag, 4));
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay, 5, AnchiseFunction.IsBitSet(Flag, 5));
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay, 6, AnchiseFunction.IsBitSet(Flag, 6));
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TalmenexEvacPrg.EvacZonePrg[IndexTalmenexEvacPrg].Flag.Delay, 7, AnchiseFunction.IsBitSet(Flag, 7));
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Silenceble = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Silenceble, 0, AnchiseFunction.IsBitSet(Flag,0));
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay, 4, AnchiseFunction.IsBitSet(Flag, 4));
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay, 5, AnchiseFunction.IsBitSet(Flag, 5));
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay, 6, AnchiseFunction.IsBitSet(Flag, 6));
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay = AnchiseFunction.SetBit(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].InimEvacPrg.EvacZonePrg[IndexInimEvacPrg].Flag.Delay, 7, AnchiseFunction.IsBitSet(Flag, 7));
                     }
 
                 }

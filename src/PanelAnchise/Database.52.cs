@@ -5,7 +5,7 @@ namespace PanelAnchise
     using System.Data;
     using System.Data.OleDb;
 
-    using static AnchiseGeneral;
+    using static PanelAnchise.AnchiseGeneral;
 
 
     internal partial class Database

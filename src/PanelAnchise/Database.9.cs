@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace PanelAnchise
 {
-    class Database
+    partial class Database
     {
         #region METODI_MANIPOLAZIONE_SOLUZIONE_PANNELLO
 

@@ -7,8 +7,6 @@ using MetroFramework.Controls;
 using System.Runtime.CompilerServices;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
-using System.Windows.Media.Animation;
-using ZzzzRangeBar;
 using Microsoft.VisualBasic;
 
 namespace PanelAnchise
@@ -16,7 +14,6 @@ namespace PanelAnchise
     public partial class FormA1 : Form
     {
         public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
-        private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
         public globaldatatype _DatiGlobali = new globaldatatype();
         public int[] _A;
         public int index = 0;

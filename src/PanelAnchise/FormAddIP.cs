@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -7,7 +7,6 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
 using NLog;
-using AnchiseComm.Library;
 using System.Collections.Generic;
 
 namespace PanelAnchise

@@ -1,35 +1,13 @@
 using System;
 using System.Windows.Forms;
 using NLog;
-using EntityLayer;
-using AnchiseFonts;
-using AnchiseSottoSistemi;
-using AnchiseFunction;
-using AnchiseGeneral;
-using FormAnchise;
-using Talmenex_ResizeControl;
-using Module_Interface;
-using FormRegTree;
-using SupervisorClass;
-using PopUp2017;
-using RestSharp;
+using static PanelAnchise.AnchiseFunction;
+using static PanelAnchise.AnchiseGeneral;
 using System.Net.NetworkInformation;
-using Digi_Ip_PollingManager;
-using System.Speech.Recognition.SrgsGrammar;
-using Digi_Ip;
-using Talmenex133CommonObjects;
-using Digi_Ip_PlusPollingClient;
 using System.Security.Cryptography;
-using FormSupervisorLib;
 using System.ServiceModel;
-using DataService;
-using ICEServiceFrontEnd.Interfaces;
 using Ionic.Zip;
 using onvif.services;
-using AnchiseAuth;
-using AnchiseLogger;
-using Panel206;
-using System.Text.Json;
 
 namespace PanelAnchise
 {

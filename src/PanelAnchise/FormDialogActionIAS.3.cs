@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 namespace PanelAnchise
 {
     public partial class FormDialogActionIAS : Form

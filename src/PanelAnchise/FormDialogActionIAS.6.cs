@@ -3,12 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AnchiseLanguage;
 #region Hardware
-using Talmenex.Anch;
-using Talmenex.Comunicator;
-using Talmenex.Comunicator.Enums;
-using static Talmenex.Comunicator.Network;
 #endregion
 namespace PanelAnchise
 {

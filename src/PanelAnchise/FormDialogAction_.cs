@@ -11,19 +11,12 @@ using System.Speech.Synthesis;
 using System.Xml.XPath;
 using Ionic.Zip;
 using PanelAnchise;
-using System.Windows.Tools;
-using MetroFramework.Forms;
-using ZzzzRangeBar;
-using PanelAnchise.Cls;
 using System.Windows;
 using NAudio.Wave;
-using VuMeter;
 using NAudio.CoreAudioApi.Interfaces;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
 using System.Media;
-using Inim_ResizeControl;
-using Microsoft.Web.Services3.Referral;
 
 namespace PanelAnchise
 {
@@ -750,7 +743,7 @@ namespace PanelAnchise
 						// Other models have a single module 0 with two loops, or one loop when bit
 						// 2 of Panel.Model is set.
 						int l = 2;
-						if (AnchiseFunction.IsBitSet((short)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.Model, 2)) l = 1;
+						if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.Model, 2)) l = 1;
 						for (int x = 0; x < l; x++)
 						{
 
@@ -907,7 +900,7 @@ namespace PanelAnchise
 					{
 						// Other models have at most one such output, present when bit 1 of
 						// Panel.Model (the dimmable output feature) is set.
-						if (AnchiseFunction.IsBitSet((short)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.Model, 1 /*HARDWARE_FEATURES_DIMMERABLE*/)) //se ha l'uscita dimmerabile
+						if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.Model, 1 /*HARDWARE_FEATURES_DIMMERABLE*/)) //se ha l'uscita dimmerabile
 						{
 							obj = new object[2];
 							obj[0] = i;
@@ -2072,7 +2065,7 @@ namespace PanelAnchise
             {
                 // Non-PRAESIDIA panels offer EXT only when bit 1 of Panel.Model, the dimmable
                 // output, is set.
-                if (AnchiseFunction.IsBitSet((short)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.Model, 1 /*HARDWARE_FEATURES_DIMMERABLE*/)) //se ha l'uscita dimmerabile
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.Model, 1 /*HARDWARE_FEATURES_DIMMERABLE*/)) //se ha l'uscita dimmerabile
                 {
                     obj = new object[2];
                     obj[0] = "EXT";

@@ -40,7 +40,7 @@ namespace PanelAnchise {
             this.listPuntOut = new System.Windows.Forms.ListView();
             this.panel4 = new System.Windows.Forms.Panel();
             this.lblOut = new System.Windows.Forms.Label();
-            this.imgLST_Talmenex_H = new System.Windows.Forms.ImageList(this.components);
+            this.imgLST_Inim_H = new System.Windows.Forms.ImageList(this.components);
             this.lblGruppo = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dgEquation)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
@@ -341,35 +341,35 @@ namespace PanelAnchise {
             // 
             // imgLST_Talmenex_H
             // 
-            this.imgLST_Talmenex_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
-            this.imgLST_Talmenex_H.TransparentColor = System.Drawing.Color.Transparent;
-            this.imgLST_Talmenex_H.Images.SetKeyName(0, "0_device_sens_fumo.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(1, "1_device_sens_temp.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(2, "2_device_sens_fumo_temp.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(3, "3_device_callpoint.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(4, "4_device_modulo_IN.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(5, "5_device_modulo_OUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(6, "6_device_sounder.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(7, "7_device_modulo_INOUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(8, "8_device_micromodulo.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(9, "9_device_term_IN.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(10, "10_device_sens_gas.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(11, "11_device_alimentatore.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(12, "12_device_lampada.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(13, "13_device_44_IN_OUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(14, "14_device_nac.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(15, "15_device_rele.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(16, "16_device_16io.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(17, "17_device_equaz.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(18, "18_device_ext.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(19, "19_device_psu.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(20, "20_device_evac.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(21, "21_device_evac_end.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(22, "22_device_mimic.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(23, "23_device_loop.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(24, "24_device_callpoint.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(25, "Talmenex_Evac1.png");
-            this.imgLST_Talmenex_H.Images.SetKeyName(26, "terminale OUT.gif");
+            this.imgLST_Inim_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
+            this.imgLST_Inim_H.TransparentColor = System.Drawing.Color.Transparent;
+            this.imgLST_Inim_H.Images.SetKeyName(0, "0_device_sens_fumo.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(1, "1_device_sens_temp.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(2, "2_device_sens_fumo_temp.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(3, "3_device_callpoint.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(4, "4_device_modulo_IN.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(5, "5_device_modulo_OUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(6, "6_device_sounder.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(7, "7_device_modulo_INOUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(8, "8_device_micromodulo.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(9, "9_device_term_IN.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(10, "10_device_sens_gas.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(11, "11_device_alimentatore.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(12, "12_device_lampada.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(13, "13_device_44_IN_OUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(14, "14_device_nac.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(15, "15_device_rele.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(16, "16_device_16io.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(17, "17_device_equaz.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(18, "18_device_ext.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(19, "19_device_psu.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(20, "20_device_evac.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(21, "21_device_evac_end.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(22, "22_device_mimic.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(23, "23_device_loop.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(24, "24_device_callpoint.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(25, "Talmenex_Evac1.png");
+            this.imgLST_Inim_H.Images.SetKeyName(26, "terminale OUT.gif");
             // 
             // lblGruppo
             // 
@@ -437,7 +437,7 @@ namespace PanelAnchise {
         private System.Windows.Forms.ListView listPuntOut;
         private System.Windows.Forms.Panel panel4;
         public System.Windows.Forms.Label lblOut;
-        private System.Windows.Forms.ImageList imgLST_Talmenex_H;
+        private System.Windows.Forms.ImageList imgLST_Inim_H;
         private System.Windows.Forms.Label lblGruppo;
     }
 }

@@ -926,7 +926,7 @@ namespace PanelAnchise {
             myList.BeginUpdate();
             myList.Clear();
             myList.Groups.Clear();
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
 
             //Carico l'elenco dei punti assegnati
             int indiceElemento = 0;
@@ -951,7 +951,7 @@ namespace PanelAnchise {
                                 // be true inside this branch.
                                 if (Convert.ToByte(myItem.protocollo_IN) != 0x04) {
                                     if (myItem.protocollo_IN == 4) {
-                                        indiceElemento = AnchiseGeneral.TalmenexDeviceIndex[myItem.commontype_IN];
+                                        indiceElemento = AnchiseGeneral.InimDeviceIndex[myItem.commontype_IN];
 
                                     }
                                     else {
@@ -1089,7 +1089,7 @@ namespace PanelAnchise {
             myList.BeginUpdate();
             myList.Clear();
             myList.Groups.Clear();
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
 
             //Carico l'elenco dei punti assegnati
             int indiceElemento = 0;

@@ -1016,11 +1016,11 @@ namespace PanelAnchise
                 }
                 else if (input.tipo == 150)
                 {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[input.indice].EvacGroups = 65535;
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[input.indice].EvacGroups = 65535;
                 }
                 else if (input.tipo == 151)
                 {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EndMsgGroups = 65535;
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EndMsgGroups = 65535;
                 }
 
                 // Types 61 and 62/70 are handled after the main chain, so they run in addition to
@@ -1544,11 +1544,11 @@ namespace PanelAnchise
                 }
                 else if (input.tipo == 150)
                 {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[input.indice].EvacGroups = 65535;
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[input.indice].EvacGroups = 65535;
                 }
                 else if (input.tipo == 151)
                 {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EndMsgGroups = 65535;
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EndMsgGroups = 65535;
                 }
             }
         }
@@ -1999,10 +1999,10 @@ namespace PanelAnchise
                         indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].ResetOutGroups;
                         break;
                     case 150:
-                        indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[_Main.pubCommnLine.indice].EvacGroups;
+                        indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[_Main.pubCommnLine.indice].EvacGroups;
                         break;
                     case 151:
-                        indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EndMsgGroups;
+                        indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EndMsgGroups;
                         break;
                     case 61:
                         indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[_Main.pubCommnLine.indice].CommonLinePrg.OutputGroup;

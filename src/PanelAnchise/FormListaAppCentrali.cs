@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using AnchiseFunction;
+using static PanelAnchise.AnchiseFunction;
 
 namespace PanelAnchise
 {

@@ -1,4 +1,4 @@
-using PanelAnchise.Database;
+using static PanelAnchise.Database;
 using System;
 using System.Data;
 

@@ -1074,33 +1074,10 @@ namespace PanelAnchise
                 // Apart from the path and access mode, every SaveAs argument is Missing, so Excel
                 // uses its defaults.
                 wb.SaveAs(tPath, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
-                // The workbook is closed before the COM references are released.
+                // The workbook is closed before Excel quits.
                 wb.Close();
                 System.Windows.Forms.MessageBox.Show("Export " + tPath + " OK!", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
-                // Each worksheet, the workbook and the application hold COM references. Releasing
-                // all of them, with Quit before the last release, lets the Excel process exit.
-                Marshal.ReleaseComObject(worksheet_LoopDeviceAll);
-                Marshal.ReleaseComObject(worksheet_LoopDevice_InGroup);
-                Marshal.ReleaseComObject(worksheet_LoopDevice_OutGroup);
-                Marshal.ReleaseComObject(worksheet_Group);
-                Marshal.ReleaseComObject(worksheet_Zones);
-                Marshal.ReleaseComObject(worksheet_Panel);
-                Marshal.ReleaseComObject(worksheet_Action_Prg);
-                Marshal.ReleaseComObject(worksheet_Action_ofAttivazioneDevice);
-                Marshal.ReleaseComObject(worksheet_Action_ofRipristinoDevice);
-                Marshal.ReleaseComObject(worksheet_AudioZones);
-                Marshal.ReleaseComObject(worksheet_EvacuationMatrix);
-                Marshal.ReleaseComObject(worksheet_Timer);
-                Marshal.ReleaseComObject(worksheet_TimersOn_Action);
-                Marshal.ReleaseComObject(worksheet_TimersOff_Action);
-                Marshal.ReleaseComObject(worksheet_TriggerAll);
-                Marshal.ReleaseComObject(worksheet_Triggerzone_Attivatori);
-                Marshal.ReleaseComObject(worksheet_Triggerzone_Attivabili);
-                Marshal.ReleaseComObject(worksheet_EquationAll);
-                Marshal.ReleaseComObject(worksheet_EquationItem);
-                Marshal.ReleaseComObject(wb);
                 excel.Quit();
-                Marshal.ReleaseComObject(excel);
             }
 
             catch (Exception ex)

@@ -5,8 +5,6 @@ using System.Net.Sockets;
 using NLog;
 using System.Net.NetworkInformation;
 using System.ServiceModel;
-using Microsoft.Web.Services3.Messaging;
-using RestSharp;
 using System.ServiceModel.Channels;
 using System.Net.Cache;
 using System.Security.Authentication;
@@ -15,7 +13,6 @@ using System.Drawing.Imaging;
 using System.Xml.Serialization;
 
 using Newtonsoft.Json;
-using static PanelAnchise.Utile;
 
 namespace PanelAnchise
 {

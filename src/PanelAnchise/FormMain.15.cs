@@ -9,18 +9,12 @@ using System.Threading;
 using System.Timers;
 using System.Web.UI.WebControls;
 using System.Windows.Forms;
-using ZzzzRangeBar;
-using Microsoft.Office.Interop;
-using Microsoft.Office.Interop.Excel;
 using Timer = System.Windows.Forms.Timer;
-using static PanelAnchise.UsbCommandTypes;
 using System.Media;
-using Microsoft.Web.Services3.Design;
 using System.Collections.Concurrent;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using RestSharp;
 using MetroFramework.Controls;
 
 

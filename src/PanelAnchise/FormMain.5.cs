@@ -1,25 +1,10 @@
-using AGauge;
-using AnchiseNotify;
 using ColorSlider;
-using Talmenex.Anchise;
-using TalmenexOnvifCTRL;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.Win32;
 using MetroFramework;
 using MetroFramework.Controls;
 using NLog;
-using PanelAnchise.MyPanels;
-using PanelAnchise.MyPanels.UCAnalytics;
-using PanelAnchise.MyPanels.UCConfig;
-using PanelAnchise.MyPanels.UCConfig.IASConfig;
-using PanelAnchise.MyPanels.UCEventi;
-using PanelAnchise.MyPanels.UCMain;
-using PanelAnchise.MyPanels.UCProgrammazione;
-using PanelAnchise.MyPanels.UCQrCODE;
-using PanelAnchise.MyPanels.UCReport;
-using PanelAnchise.MyPanels.UCTeam;
-using RestSharp;
 using System;
 using System.IO.Compression;
 using System.Linq;
@@ -28,13 +13,9 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Mail;
 using System.Net.NetworkInformation;
-using System.Text.Json;
-using System.Text.Json.Nodes;
 using System.Threading;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Forms;
-using ZzzzRangeBar;
 namespace PanelAnchise
 {
 	public partial class FormMain : System.Windows.Forms.Form
@@ -878,7 +859,7 @@ namespace PanelAnchise
 								// header is written, then 2 after the SMS attempt. Up to 3 tries
 								// are made until num2 is 2. The SMS result itself does not affect
 								// num2. flag is then set from num2.
-								if (ImpostaCanaleMemoriaDialer())
+								if (ImpostaCanaleMemoriaDialer(0))
 								{
 									_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.IPAddress;
 									_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.SerialeLocale.NumPorta;

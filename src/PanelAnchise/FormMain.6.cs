@@ -5,9 +5,7 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using static PanelAnchise.FormMain;
-using Md5;
 using System.Security.Cryptography;
-using Siticom;
 using System.Security.Policy;
 using NLog;
 using NLog.Layouts;
@@ -16,10 +14,6 @@ using System.Net.Http;
 using System.Speech.Synthesis;
 using System.Data.SqlTypes;
 using Microsoft.Win32;
-using MetroFramework.Forms;
-using Protocollo;
-using Talmenex_OnvifCtrl_2010;
-using PanelAnchise.CustomElm.Animation;
 
 namespace PanelAnchise
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Data;
 
 namespace PanelAnchise
@@ -52,7 +52,7 @@ namespace PanelAnchise
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOk);
             AnchiseGraphics.SetDefaultSecondaryButtonStyle(btnCancel);
             // Label
-            lblMsg.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
+            lblMsg.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             lblMsg.Font = AnchiseGraphics.sydatro_font_style_l;
             // Refresh
             this.Refresh();

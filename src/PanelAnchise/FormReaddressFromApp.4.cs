@@ -8,7 +8,6 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using MetroFramework.Forms;
 
 
 namespace PanelAnchise

@@ -1,5 +1,4 @@
-using AnchiseGeneral;
-using CaricTempCampo;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Linq;
 using System.Windows.Forms;

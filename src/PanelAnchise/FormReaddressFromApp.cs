@@ -382,10 +382,10 @@ namespace PanelAnchise
 					}
 				}
 				dg.Columns[0].HeaderText = "";
-				dg.Columns[1].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 100, TransLator: true);
-				dg.Columns[2].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 104, TransLator: true);
-				dg.Columns[4].HeaderText = StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 135, TransLator: true);
-				dg.Columns[5].HeaderText = StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 134, TransLator: true);
+				dg.Columns[1].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 100, bUsaMaiuscole: true);
+				dg.Columns[2].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 104, bUsaMaiuscole: true);
+				dg.Columns[4].HeaderText = StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 135, bUsaMaiuscole: true);
+				dg.Columns[5].HeaderText = StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 134, bUsaMaiuscole: true);
 			}
 			catch (Exception)
 			{
@@ -514,18 +514,18 @@ namespace PanelAnchise
 					if (dataSet.Tables[0].Rows[num30][3].ToString() != "")
 					{
 						// Both branches use the same image; column 5 is hidden below.
-						dg[5, num30].Value = new Bitmap(imgLST_Talmenex_H.Images[18]);
+						dg[5, num30].Value = new Bitmap(imgLST_Inim_H.Images[18]);
 					}
 					else
 					{
-						dg[5, num30].Value = new Bitmap(imgLST_Talmenex_H.Images[18]);
+						dg[5, num30].Value = new Bitmap(imgLST_Inim_H.Images[18]);
 					}
 					dg.Rows[dg.Rows.Count - 1].Cells[8].Value = dataSet.Tables[0].Rows[num30][5];
 				}
 				dg.Columns[0].HeaderText = "";
-				dg.Columns[1].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 100, TransLator: true);
-				dg.Columns[2].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 104, TransLator: true);
-				dg.Columns[8].HeaderText = StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 105, TransLator: true);
+				dg.Columns[1].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 100, bUsaMaiuscole: true);
+				dg.Columns[2].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 104, bUsaMaiuscole: true);
+				dg.Columns[8].HeaderText = StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 105, bUsaMaiuscole: true);
 				dg.Columns[3].Visible = false;
 				dg.Columns[4].Visible = false;
 				dg.Columns[5].Visible = false;

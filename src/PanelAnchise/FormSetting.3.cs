@@ -8,7 +8,6 @@ using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Web;
 using System.Windows.Forms;
-using static Net_Lib.NetObject;
 
 namespace PanelAnchise
 {

@@ -1,8 +1,5 @@
-using TalriRix;
-using TalriRix.R5022;
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Forms;
 using System;
 using System.Collections.Generic;
 using System.Data;

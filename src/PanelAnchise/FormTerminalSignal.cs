@@ -6,9 +6,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 
-using Talmenex.Anchise;
-using AnchiseMessage;
-using AnchiseDatabase;
 
 namespace PanelAnchise
 {

@@ -6,7 +6,7 @@ namespace PanelAnchise
     /// <summary>
     /// Shared holder for the current language, the registration date and the loaded UI text tables.
     /// </summary>
-    public class globaldatatype
+    public partial class globaldatatype
     {
         public string LinguaCorrente;
         public DateTime RegInim;

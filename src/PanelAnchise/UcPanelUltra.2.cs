@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
@@ -22,7 +22,7 @@ namespace PanelAnchise
 				if (Controls.Find(sUp, true).Length != 0)
 				{
 					var upButton = (Button)Controls.Find(sUp, true)[0];
-					if (upButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (upButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						addCount++;
 						break;
@@ -33,7 +33,7 @@ namespace PanelAnchise
 				if (Controls.Find(sDown, true).Length != 0)
 				{
 					var downButton = (Button)Controls.Find(sDown, true)[0];
-					if (downButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (downButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						addCount++;
 						break;
@@ -51,7 +51,7 @@ namespace PanelAnchise
 						string name = bt.Name;
 						if (name != null && name.Contains("btnBord"))
 						{
-							if (bt.BackColor == AnchiseGraphics.sydatro_color_secondary)
+							if (bt.BackColor == AnchiseGraphics.praesidia_color_secondary)
 							{
 								addCount++;
 								break;
@@ -76,7 +76,7 @@ namespace PanelAnchise
 				if (Controls.Find(sUp, true).Length != 0)
 				{
 					var upButton = (Button)Controls.Find(sUp, true)[0];
-					if (upButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (upButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						// FPMnull holds two entries per cabinet: upper at i*2 and lower at i*2+1.
 						// For example, the lower case of cabinet 2 is FPMnull[5].
@@ -91,7 +91,7 @@ namespace PanelAnchise
 				if (Controls.Find(sDown, true).Length != 0)
 				{
 					var downButton = (Button)Controls.Find(sDown, true)[0];
-					if (downButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (downButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[i * 2 + 1].presente = false;
 						_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[i * 2 + 1].Slot = 0;
@@ -115,7 +115,7 @@ namespace PanelAnchise
 				if (Controls.Find(sUp, true).Length != 0)
 				{
 					var upButton = (Button)Controls.Find(sUp, true)[0];
-					if (upButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (upButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						if (upButton.AccessibleName == "CPUBCK")
 						{
@@ -135,7 +135,7 @@ namespace PanelAnchise
 				if (Controls.Find(sDown, true).Length != 0)
 				{
 					var downButton = (Button)Controls.Find(sDown, true)[0];
-					if (downButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (downButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						if (downButton.AccessibleName == "CPUBCK")
 						{
@@ -162,7 +162,7 @@ namespace PanelAnchise
 				if (Controls.Find(sUp, true).Length != 0)
 				{
 					var upButton = (Button)Controls.Find(sUp, true)[0];
-					if (upButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (upButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						if (upButton.AccessibleName == "LED")
 						{
@@ -176,7 +176,7 @@ namespace PanelAnchise
 				if (Controls.Find(sDown, true).Length != 0)
 				{
 					var downButton = (Button)Controls.Find(sDown, true)[0];
-					if (downButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (downButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						if (downButton.AccessibleName == "LED")
 						{
@@ -216,7 +216,7 @@ namespace PanelAnchise
 				if (Controls.Find(sUp, true).Length != 0)
 				{
 					var upButton = (Button)Controls.Find(sUp, true)[0];
-					if (upButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (upButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						if (upButton.AccessibleName == "CPU")
 						{
@@ -230,7 +230,7 @@ namespace PanelAnchise
 				if (Controls.Find(sDown, true).Length != 0)
 				{
 					var downButton = (Button)Controls.Find(sDown, true)[0];
-					if (downButton.BackColor == AnchiseGraphics.sydatro_color_secondary)
+					if (downButton.BackColor == AnchiseGraphics.praesidia_color_secondary)
 					{
 						if (downButton.AccessibleName == "CPU")
 						{

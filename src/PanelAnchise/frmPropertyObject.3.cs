@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Core.PanelInterface;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {

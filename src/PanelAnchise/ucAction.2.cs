@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
 using MetroFramework.Controls;
-using PanelAnchise.Devices.modelli;
 using System.Linq;
 
 namespace PanelAnchise

@@ -1,6 +1,4 @@
-using AnchiseGeneral;
-using PanelAnchise.forms;
-using PanelAnchise.Model;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Data;
 using System.Windows.Forms;

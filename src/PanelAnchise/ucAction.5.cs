@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static AnchiseGeneral.Ram;
 
 namespace PanelAnchise {
     public partial class ucAction : UserControl {
@@ -487,11 +486,5 @@ namespace PanelAnchise {
             nudFor.Enabled = cmb.SelectedIndex >= 1;
         }
 
-        protected override void Dispose(bool disposing) {
-            if (disposing && components != null) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

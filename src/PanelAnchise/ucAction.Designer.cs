@@ -2,11 +2,14 @@ namespace PanelAnchise
 {
     partial class ucAction
     {
+#if false
         /// <summary> 
         /// Variabile di progettazione necessaria.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
+#endif
 
+#if false
         /// <summary> 
         /// Pulire le risorse in uso.
         /// </summary>
@@ -19,9 +22,11 @@ namespace PanelAnchise
             }
             base.Dispose(disposing);
         }
+#endif
 
         #region Codice generato da Progettazione componenti
 
+#if false
         /// <summary> 
         /// Metodo necessario per il supporto della finestra di progettazione. Non modificare 
         /// il contenuto del metodo con l'editor di codice.
@@ -819,6 +824,7 @@ namespace PanelAnchise
             this.ResumeLayout(false);
 
         }
+#endif
 
         #endregion
 

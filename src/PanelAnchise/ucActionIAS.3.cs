@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using PanelAnchise.Properties;
-using AnchiseGeneral.Accesso;
-using AnchiseGeneral.Accesso.Esteso;
 using NLog;
 
 namespace PanelAnchise

@@ -1,11 +1,9 @@
-using AnchiseGeneral;
-using CTRLCluster;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using System;
 using System.Text;
 using System.Windows.Forms;
-using static AnchiseGeneral.AnchiseFunction;
-using static PanelAnchise.AnchiseFunctionGUI;
+using static PanelAnchise.AnchiseFunction;
 
 namespace PanelAnchise
 {

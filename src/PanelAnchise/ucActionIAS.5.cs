@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using NLog;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 
 namespace PanelAnchise

@@ -1,7 +1,6 @@
 using System;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
-using FreeSvr;
 using System.Windows.Forms;
 using PanelAnchise.Properties;
 

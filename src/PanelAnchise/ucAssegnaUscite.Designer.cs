@@ -43,7 +43,7 @@ namespace PanelAnchise
             this.splitContainer2 = new System.Windows.Forms.SplitContainer();
             this.lblAllin = new System.Windows.Forms.Label();
             this.listIn = new System.Windows.Forms.ListView();
-            this.imgLST_Talmenex_H = new System.Windows.Forms.ImageList(this.components);
+            this.imgLST_Inim_H = new System.Windows.Forms.ImageList(this.components);
             this.splitContainer4 = new System.Windows.Forms.SplitContainer();
             this.lblGruppoIn = new System.Windows.Forms.Label();
             this.listPuntiIn = new System.Windows.Forms.ListView();
@@ -444,34 +444,34 @@ namespace PanelAnchise
             this.listIn.Location = new System.Drawing.Point(0, 0);
             this.listIn.Name = "listIn";
             this.listIn.Size = new System.Drawing.Size(248, 241);
-            this.listIn.SmallImageList = this.imgLST_Talmenex_H;
+            this.listIn.SmallImageList = this.imgLST_Inim_H;
             this.listIn.TabIndex = 12;
             this.listIn.UseCompatibleStateImageBehavior = false;
             // 
             // imgLST_Talmenex_H
             // 
-            this.imgLST_Talmenex_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
-            this.imgLST_Talmenex_H.TransparentColor = System.Drawing.Color.Transparent;
-            this.imgLST_Talmenex_H.Images.SetKeyName(0, "sens_ott.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(1, "sens_term.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(2, "sens_ott_term.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(3, "callpoint_stby.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(4, "modulo_IN_stby.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(5, "modulo_OUT_stby.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(6, "sirena_incendio_stdby-01Pic.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(7, "modulo_INOUT_stby.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(8, "micro_stby.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(9, "modulo_IN_conv_stby.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(10, "EG100-SensoreGas.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(11, "PSU_unit100.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(12, "lamp.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(13, "Multi_modulo100.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(14, "modulo 4io-01.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(15, "modulo 4rele-01.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(16, "modulo 16io-01.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(17, "equaz-01.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(18, "Extingus.png");
-            this.imgLST_Talmenex_H.Images.SetKeyName(19, "modulo alimentatore-01.gif");
+            this.imgLST_Inim_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
+            this.imgLST_Inim_H.TransparentColor = System.Drawing.Color.Transparent;
+            this.imgLST_Inim_H.Images.SetKeyName(0, "sens_ott.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(1, "sens_term.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(2, "sens_ott_term.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(3, "callpoint_stby.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(4, "modulo_IN_stby.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(5, "modulo_OUT_stby.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(6, "sirena_incendio_stdby-01Pic.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(7, "modulo_INOUT_stby.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(8, "micro_stby.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(9, "modulo_IN_conv_stby.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(10, "EG100-SensoreGas.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(11, "PSU_unit100.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(12, "lamp.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(13, "Multi_modulo100.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(14, "modulo 4io-01.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(15, "modulo 4rele-01.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(16, "modulo 16io-01.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(17, "equaz-01.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(18, "Extingus.png");
+            this.imgLST_Inim_H.Images.SetKeyName(19, "modulo alimentatore-01.gif");
             // 
             // splitContainer4
             // 
@@ -504,7 +504,7 @@ namespace PanelAnchise
             this.listPuntiIn.Location = new System.Drawing.Point(0, 0);
             this.listPuntiIn.Name = "listPuntiIn";
             this.listPuntiIn.Size = new System.Drawing.Size(248, 239);
-            this.listPuntiIn.SmallImageList = this.imgLST_Talmenex_H;
+            this.listPuntiIn.SmallImageList = this.imgLST_Inim_H;
             this.listPuntiIn.TabIndex = 13;
             this.listPuntiIn.UseCompatibleStateImageBehavior = false;
             this.listPuntiIn.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listPuntiIn_MouseDoubleClick);
@@ -552,7 +552,7 @@ namespace PanelAnchise
             this.listOut.Location = new System.Drawing.Point(0, 0);
             this.listOut.Name = "listOut";
             this.listOut.Size = new System.Drawing.Size(244, 242);
-            this.listOut.SmallImageList = this.imgLST_Talmenex_H;
+            this.listOut.SmallImageList = this.imgLST_Inim_H;
             this.listOut.TabIndex = 13;
             this.listOut.UseCompatibleStateImageBehavior = false;
             // 
@@ -587,7 +587,7 @@ namespace PanelAnchise
             this.listPuntOut.Location = new System.Drawing.Point(0, 0);
             this.listPuntOut.Name = "listPuntOut";
             this.listPuntOut.Size = new System.Drawing.Size(244, 239);
-            this.listPuntOut.SmallImageList = this.imgLST_Talmenex_H;
+            this.listPuntOut.SmallImageList = this.imgLST_Inim_H;
             this.listPuntOut.TabIndex = 13;
             this.listPuntOut.UseCompatibleStateImageBehavior = false;
             this.listPuntOut.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.listPuntOut_MouseDoubleClick);
@@ -685,6 +685,6 @@ namespace PanelAnchise
         private System.Windows.Forms.Label lblAllOut;
         private System.Windows.Forms.SplitContainer splitContainer5;
         private System.Windows.Forms.Label lblGruppoOut;
-        private System.Windows.Forms.ImageList imgLST_Talmenex_H;
+        private System.Windows.Forms.ImageList imgLST_Inim_H;
     }
 }

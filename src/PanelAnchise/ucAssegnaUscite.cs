@@ -574,7 +574,7 @@ namespace PanelAnchise
             // equation, 18 extinguishing, 19 PSU. For loop devices the class returned by
             // DeterminaClasseTipo picks the icon: class 1 uses 0, class 5 uses 6, class 6 uses 3,
             // and any other class uses 7.
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
 
             int indiceVett = 0;
 
@@ -661,7 +661,7 @@ namespace PanelAnchise
             myList.Clear();
             myList.Groups.Clear();
 
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
 
             int indiceVett = 0;
 
@@ -759,7 +759,7 @@ namespace PanelAnchise
             myList.Clear();
             myList.Groups.Clear();
 
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
 
             int indiceVett = 0;
 
@@ -888,7 +888,7 @@ namespace PanelAnchise
             myList.Clear();
             myList.Groups.Clear();
 
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
             indiceVett = 0;
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupIN != null)
         

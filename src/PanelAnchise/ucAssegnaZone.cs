@@ -314,7 +314,7 @@ namespace PanelAnchise
         {
             this.lsvPunti.Clear();
             this.lsvPunti.Groups.Clear();
-            this.lsvPunti.LargeImageList = imgLST_Talmenex_H;
+            this.lsvPunti.LargeImageList = imgLST_Inim_H;
 
             int POU = 0;
 
@@ -329,7 +329,7 @@ namespace PanelAnchise
                 {
                     if (p.protocollo == 4)
                     {
-                        immagine = AnchiseGeneral.TalmenexDeviceIndex[p.tipoDevice];
+                        immagine = AnchiseGeneral.InimDeviceIndex[p.tipoDevice];
                     }
                     else
                     {

@@ -1,5 +1,4 @@
-using AnchiseGeneral;
-using Talmenex_Logger;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.CodeDom;
 using System.Collections.Generic;

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AnchiseGeneral;
-using PanelAnchise.AnchiseLib;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {

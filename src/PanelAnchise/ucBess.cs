@@ -1,10 +1,9 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static PanelAnchise.AnchiseFunct;
 
 namespace PanelAnchise {
     public class ucBess : UserControl {

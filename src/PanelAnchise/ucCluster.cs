@@ -2,9 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
-using MetroFramework.Forms;
 using System.Net;
 using MetroFramework;
 using System.Data.OleDb;
@@ -14,7 +13,6 @@ using System.DirectoryServices;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using NLog;
-using TalmenexOnvif.Logic.Model;
 
 namespace PanelAnchise
 {
@@ -24,7 +22,7 @@ namespace PanelAnchise
         public Tag_RAM_Globale _Ram_Globale;
         public bool AggiornaStruttura = true;
 
-        public globaldatatype _DatiGlobali = new AnchiseGeneral.globaldatatype();
+        public globaldatatype _DatiGlobali = new globaldatatype();
         public int[] _A;
         public int oldRow = -1;
         public int selectedIndex = 0;

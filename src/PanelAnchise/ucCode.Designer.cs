@@ -1,6 +1,7 @@
 using System;
 using PanelAnchise.Properties;
 using NLog;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise {
 

@@ -1,5 +1,4 @@
-using AnchiseGeneral;
-using AnchiseLibrary;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Data;
 using System.Drawing;

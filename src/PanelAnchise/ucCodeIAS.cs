@@ -1,11 +1,10 @@
-using AnchiseFunctions;
+
 using Ionic.Zip;
 using MetroFramework.Controls;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using ZzzzRangeBar.RangeBar;
 
 namespace PanelAnchise
 {
@@ -438,7 +437,7 @@ namespace PanelAnchise
                             for (int i = 1; i < 15; i++)  //i= indice repeater
                             {
                                 // repeater
-                                if (AnchiseFunctions.AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[c].Nodo[p].Repeater[i].Flag.Enrolled, 0))
+                                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[c].Nodo[p].Repeater[i].Flag.Enrolled, 0))
                                 {
                                     for (int r = 0; r < 100; r++)
                                     {

@@ -1,6 +1,5 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-using Talmenex_Lan;
 
 using System;
 using System.Collections.Generic;
@@ -92,7 +91,7 @@ namespace PanelAnchise
                     if (cmbHeatSens2.SelectedValue != null)
                         heatSens2_val = cmbHeatSens2.SelectedValue.ToString();
 
-                    ImpostaEarlyWaringTalmenex(0, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
+                    ImpostaEarlyWaringInim(0, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     if (smokeSens_val != "")
                         cmbSmokeSens.SelectedValue = smokeSens_val;
                     if (smokeSens2_val != "")

@@ -1,10 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using OPCProxy;
 using NLog;
 using Newtonsoft.Json;
-using RestSharp;
 using MetroFramework.Controls;
 
 namespace PanelAnchise

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using NLog;
 using System.Security.Cryptography;
 using System.IO.Ports;
-using MetroFramework.Forms;
-using MetroFramework.Drawing;
-using PanelAnchise.ApplicationGUI;
 using Ionic.Zip;
 
 namespace PanelAnchise

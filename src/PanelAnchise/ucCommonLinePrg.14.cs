@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
@@ -373,7 +373,7 @@ namespace PanelAnchise
             }
         }
 
-        private void RiempiComboTypeTalmenex(ref System.Windows.Forms.ComboBox cb)
+        private void RiempiComboTypeInim(ref System.Windows.Forms.ComboBox cb)
         {
             DataSet ds = new DataSet();
 

@@ -386,13 +386,13 @@ namespace PanelAnchise
                 case 4:
                     // For Talmenex the combo is filled before the stored type is selected.
                     // Selecting a value that is not in the list has no effect.
-                    RiempiComboTypeTalmenex(ref this.cmbType);
+                    RiempiComboTypeInim(ref this.cmbType);
                     this.cmbType.SelectedValue = (object)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type;
-                    this.ImpostaCommonlineTalmenex(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);                  
-                    this.ImpostaEarlyWaringTalmenex(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
+                    this.ImpostaCommonlineInim(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);                  
+                    this.ImpostaEarlyWaringInim(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     this.ImpostaOggettiSensibilita(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     this.ImpostaPannelloSensibilitaToForm(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
-                    this.SetOptionDeviceToFormTalmenex(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
+                    this.SetOptionDeviceToFormInim(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     // Remote blink is offered only for type 10 devices on a multi-module. This
                     // code never hides it again.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type == 10)
@@ -423,7 +423,7 @@ namespace PanelAnchise
         /// checkboxes are hidden and the standby selector is shown first, so a device that is not a
         /// type-7 sounder never keeps the layout of a previous one.
         /// </summary>
-        private void ImpostaCommonlineTalmenex(Byte Classe, byte type)
+        private void ImpostaCommonlineInim(Byte Classe, byte type)
         {
             ckbA.Visible = false;
             ckbEW.Visible = false;
@@ -506,9 +506,9 @@ namespace PanelAnchise
                             this.ckbA.Visible = true;
                             this.ckbEW.Visible = true;
                             this.ckbPreA.Visible = true;
-                            RiempiComboSegnaliSounderTalmenexPlus(ref this.cmbSigForEW, Melodia);
-                            RiempiComboSegnaliSounderTalmenexPlus(ref this.cmbSigForPreal, Melodia);
-                            RiempiComboSegnaliSounderTalmenexPlus(ref this.cmbSigForAll, Melodia);
+                            RiempiComboSegnaliSounderInimPlus(ref this.cmbSigForEW, Melodia);
+                            RiempiComboSegnaliSounderInimPlus(ref this.cmbSigForPreal, Melodia);
+                            RiempiComboSegnaliSounderInimPlus(ref this.cmbSigForAll, Melodia);
                         }
                         // On panels where IsNewMoreInfo holds, bit 5 of MoreInfo replaces the
                         // signal lists with the radio lists. This runs after the sounder lists are

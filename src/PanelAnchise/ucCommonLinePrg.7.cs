@@ -1,4 +1,4 @@
-using AG = AnchiseGeneral;
+using AG = PanelAnchise.AnchiseGeneral;
 using System;
 using System.Windows.Forms;
 

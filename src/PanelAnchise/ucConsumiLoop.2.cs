@@ -101,7 +101,7 @@ namespace PanelAnchise
 						System.Windows.Forms.DataGridViewCell cellStsZonCod = new System.Windows.Forms.DataGridViewTextBoxCell();
 
 						cellSts1.Value = TypeDevice[ix];
-						cellSts2.Value = imgLST_Talmenex_H.Images[SetImage(ix)];
+						cellSts2.Value = imgLST_Inim_H.Images[SetImage(ix)];
 						// When NumeroTipi has entries, it is indexed by the same ix as TypeDevice,
 						// so it must be at least as long for every non-empty type.
 						if (NumeroTipi.Count > 0)

@@ -446,7 +446,7 @@ namespace PanelAnchise
                     DataGridViewComboBoxCell FlashF = new DataGridViewComboBoxCell();
 
                     Convenzionale.Value = Convenzionali[j];
-                    ImmagineRiga.Value = imgLST_Talmenex_H.Images[6];
+                    ImmagineRiga.Value = imgLST_Inim_H.Images[6];
 
                     // With a known detector count N, the choices run from 0 to N inclusive. For
                     // example, N = 32 gives 33 entries. With no count set, 0 to 239 are offered.

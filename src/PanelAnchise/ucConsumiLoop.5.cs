@@ -3,13 +3,12 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
     public partial class ucConsumiLoop : UserControl
     {
-        private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
         private void dgLoop_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {

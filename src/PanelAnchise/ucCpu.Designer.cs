@@ -24,7 +24,7 @@ namespace PanelAnchise {
     private System.Windows.Forms.Button btnCodici;
     private System.Windows.Forms.Button btnEditName;
     private System.Windows.Forms.Panel pnlMain;
-    private System.Windows.Forms.Button btnTalmenexEvac;
+    private System.Windows.Forms.Button btnInimEvac;
 
     /// <summary> 
     /// Clean up any resources being used.
@@ -49,7 +49,7 @@ namespace PanelAnchise {
       this.txtDescrizione = new System.Windows.Forms.TextBox();
       this.lblDescrizione = new System.Windows.Forms.Label();
       this.pnlMain = new System.Windows.Forms.Panel();
-      this.btnTalmenexEvac = new System.Windows.Forms.Button();
+      this.btnInimEvac = new System.Windows.Forms.Button();
       this.btnEditName = new System.Windows.Forms.Button();
       this.pcbCase = new System.Windows.Forms.PictureBox();
       this.btnMappe = new System.Windows.Forms.Button();
@@ -109,7 +109,7 @@ namespace PanelAnchise {
       // 
       // pnlMain
       // 
-      this.pnlMain.Controls.Add(this.btnTalmenexEvac);
+      this.pnlMain.Controls.Add(this.btnInimEvac);
       this.pnlMain.Controls.Add(this.btnEditName);
       this.pnlMain.Controls.Add(this.pcbCase);
       this.pnlMain.Controls.Add(this.btnMappe);
@@ -135,22 +135,22 @@ namespace PanelAnchise {
       // 
       // btnTalmenexEvac
       // 
-      this.btnTalmenexEvac.BackColor = System.Drawing.Color.Navy;
-      this.btnTalmenexEvac.Cursor = System.Windows.Forms.Cursors.Hand;
-      this.btnTalmenexEvac.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-      this.btnTalmenexEvac.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.btnTalmenexEvac.ForeColor = System.Drawing.Color.White;
-      this.btnTalmenexEvac.Image = global::PanelAnchise.Properties.Resources.cpu_IAS;
-      this.btnTalmenexEvac.Location = new System.Drawing.Point(553, 302);
-      this.btnTalmenexEvac.Name = "btnTalmenexEvac";
-      this.btnTalmenexEvac.Size = new System.Drawing.Size(107, 100);
-      this.btnTalmenexEvac.TabIndex = 45;
-      this.btnTalmenexEvac.Tag = "ucIasEvac";
-      this.btnTalmenexEvac.Text = "_Talmenex Evac";
-      this.btnTalmenexEvac.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-      this.btnTalmenexEvac.UseVisualStyleBackColor = false;
-      this.btnTalmenexEvac.Visible = false;
-      this.btnTalmenexEvac.Click += new System.EventHandler(this.btnSubSection_Click);
+      this.btnInimEvac.BackColor = System.Drawing.Color.Navy;
+      this.btnInimEvac.Cursor = System.Windows.Forms.Cursors.Hand;
+      this.btnInimEvac.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+      this.btnInimEvac.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.btnInimEvac.ForeColor = System.Drawing.Color.White;
+      this.btnInimEvac.Image = global::PanelAnchise.Properties.Resources.cpu_IAS;
+      this.btnInimEvac.Location = new System.Drawing.Point(553, 302);
+      this.btnInimEvac.Name = "btnTalmenexEvac";
+      this.btnInimEvac.Size = new System.Drawing.Size(107, 100);
+      this.btnInimEvac.TabIndex = 45;
+      this.btnInimEvac.Tag = "ucIasEvac";
+      this.btnInimEvac.Text = "_Talmenex Evac";
+      this.btnInimEvac.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+      this.btnInimEvac.UseVisualStyleBackColor = false;
+      this.btnInimEvac.Visible = false;
+      this.btnInimEvac.Click += new System.EventHandler(this.btnSubSection_Click);
       // 
       // btnEditName
       // 

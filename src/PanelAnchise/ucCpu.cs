@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -84,7 +84,7 @@ namespace PanelAnchise {
       AnchiseGraphics.SetDefaultCPUButtonStyle(btnZone);
       AnchiseGraphics.SetDefaultCPUButtonStyle(btnGruppi);
       AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
-      AnchiseGraphics.SetDefaultCPUButtonStyle(btnTalmenexEvac);
+      AnchiseGraphics.SetDefaultCPUButtonStyle(btnInimEvac);
       
       this.Refresh();
       this.Invalidate();

@@ -12,7 +12,7 @@ using System.IO;
 using System.Media;
 using System.Speech.Synthesis;
 using System.Windows.Threading;
-using PanelAnchise.WAV;
+using WAV;
 using WAV;
 
 namespace PanelAnchise
@@ -372,7 +372,7 @@ namespace PanelAnchise
             var wavBytes = CampioniWav
                 .SelectMany(v => BitConverter.GetBytes(v))
                 .ToArray();
-            PanelAnchise.WAV.WaveMemoryStream wms = new PanelAnchise.WAV.WaveMemoryStream(wavBytes, 8000, 16, 1);
+            WAV.WaveMemoryStream wms = new WAV.WaveMemoryStream(wavBytes, 8000, 16, 1);
             // SoundPlayer.Play is asynchronous, so this returns while the audio is still playing.
             System.Media.SoundPlayer sp = new System.Media.SoundPlayer(wms._waveStream);
             sp.Play();
@@ -437,7 +437,7 @@ namespace PanelAnchise
                         .SelectMany(v => BitConverter.GetBytes(v)).ToArray();
 
                     // This plays as 16-bit mono at 8000 Hz, the rate the encoder resampled to.
-                    PanelAnchise.WAV.WaveMemoryStream wms = new PanelAnchise.WAV.WaveMemoryStream(wavBytes, 8000, 16, 1);
+                    WAV.WaveMemoryStream wms = new WAV.WaveMemoryStream(wavBytes, 8000, 16, 1);
                     System.Media.SoundPlayer sp = new System.Media.SoundPlayer(wms._waveStream);
                     sp.Play();
                 }

@@ -399,10 +399,10 @@ namespace PanelAnchise
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnClear);
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnFormatSms);
-            lswVoiceMsg.BackColor = AnchiseGraphics.sydatro_bk_color_light;
-            lswVoiceMsg.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
-            lswSms.BackColor = AnchiseGraphics.sydatro_bk_color_light;
-            lswSms.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
+            lswVoiceMsg.BackColor = AnchiseGraphics.praesidia_bk_color_light;
+            lswVoiceMsg.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            lswSms.BackColor = AnchiseGraphics.praesidia_bk_color_light;
+            lswSms.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 
             AnchiseGraphics.SetDefaultTable(dgRubrica, false, false);
             AnchiseGraphics.SetDefaultTable(dgAzioni, false, false);

@@ -7,7 +7,7 @@ using System.Media;
 using System.Runtime.InteropServices;
 using System.Speech.Synthesis;
 using System.Windows.Forms;
-using PanelAnchise.WAV;
+using WAV;
 using WAV;
 
 namespace PanelAnchise

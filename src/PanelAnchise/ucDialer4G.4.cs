@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using MetroFramework;
 using MetroFramework.Controls;
-using System.Speech;
 using System.Runtime.InteropServices;
 using System.Web;
 using Newtonsoft.Json;
@@ -16,7 +15,6 @@ using PanelAnchise.Properties;
 using System.Security.Cryptography;
 using System.Net.Http;
 using System.Linq;
-using System.Text.Json;
 
 #endregion
 

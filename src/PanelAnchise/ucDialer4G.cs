@@ -1,6 +1,4 @@
-using AGauge;
-using AnchiseGeneral;
-using OSDP_OnVif_Nop___Soldabex;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -10,9 +8,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO.Pipes;
 using Newtonsoft.Json;
-using AnchiseFunction;
-using RestSharp;
-using System.Text.Json;
+using static PanelAnchise.AnchiseFunction;
 
 namespace PanelAnchise
 {
@@ -425,10 +421,10 @@ namespace PanelAnchise
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnClear);
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnFormatSms);
-            lswVoiceMsg.BackColor = AnchiseGraphics.sydatro_bk_color_light;
-            lswVoiceMsg.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
-            lswSms.BackColor = AnchiseGraphics.sydatro_bk_color_light;
-            lswSms.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
+            lswVoiceMsg.BackColor = AnchiseGraphics.praesidia_bk_color_light;
+            lswVoiceMsg.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            lswSms.BackColor = AnchiseGraphics.praesidia_bk_color_light;
+            lswSms.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             AnchiseGraphics.SetDefaultTable(dgRubrica, false, false);
             AnchiseGraphics.SetDefaultTable(dgAzioni, false, false);
             this.Refresh();

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MetroFramework.Controls;
-using MetroFramework.Forms;
 using MetroFramework;
 
 namespace PanelAnchise

@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

@@ -1,10 +1,9 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static PanelAnchise.Funzioni;
 
 namespace PanelAnchise
 {

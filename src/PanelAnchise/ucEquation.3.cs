@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -260,7 +260,7 @@ namespace PanelAnchise
 			// The item is written both into the raw EquationPrg buffer and into the RAM structure,
 			// and the two must stay in step.
 			this.EquationPrg[(long)((ulong)(index1 + 20U) + (ulong)num4 * 4UL)] = num1;
-			ramGlobale.LanCluster[index3].Nodo[index4].Equation[CurrentEquation].EquationItem[(int)num4].itype =(ushort)num1;
+			ramGlobale.LanCluster[index3].Nodo[index4].Equation[CurrentEquation].EquationItem[(int)num4].itype =(byte)num1;
 			this.EquationPrg[(long)((ulong)(index1 + 20U) + (ulong)num4 * 4UL) + 2L] = (byte)((uint)num2 % 256U);
 			this.EquationPrg[(long)((ulong)(index1 + 20U) + (ulong)num4 * 4UL) + 3L] = (byte)((uint)num2 / 256U);
 			ramGlobale.LanCluster[index3].Nodo[index4].Equation[CurrentEquation].EquationItem[(int)num4].ivalue = num2;
@@ -367,7 +367,7 @@ namespace PanelAnchise
 				t_equation_item[] tex1 = new t_equation_item[100];
 				for (int index1 = 0; index1 < 100; ++index1)
 				{
-					tex1[index1].itype = (ushort) 255;
+					tex1[index1].itype = (byte) 255;
                     tex1[index1].ivalue = (ushort)65535;
                 }
 				for (int index1 = 0; index1 < 100; ++index1)
@@ -616,7 +616,7 @@ namespace PanelAnchise
 						// byte plus the high byte times 256. They are converted to postfix form
 						// before being stored.
 						sourceItems[index2].itype =
-							(ushort)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)index2 * 4L];
+							(byte)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)index2 * 4L];
 						sourceItems[index2].ivalue = (ushort)((int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)index2 * 4L + 2L] + (int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)index2 * 4L + 3L] * 256);
 					}
 				}
@@ -676,11 +676,5 @@ namespace PanelAnchise
 			new FormEquationList(ref this._Main, ref this._Ram_Globale, this._A, this.oldRow).ShowDialog();
 		}
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && this.components != null)
-				this.components.Dispose();
-			base.Dispose(disposing);
-		}
 	}
 }

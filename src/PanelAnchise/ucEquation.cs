@@ -189,7 +189,6 @@ namespace PanelAnchise
         private System.Windows.Forms.Label lblAlert;
         private System.Windows.Forms.Button btnLoop;
 
-        private System.ComponentModel.IContainer components = null;
 
         #endregion
 

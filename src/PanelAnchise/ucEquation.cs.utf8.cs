@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Resources;
 
 // Graph
-using ScottPlot;
 
 
 namespace PanelAnchise

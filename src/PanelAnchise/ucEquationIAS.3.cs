@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Data;
 using System.Drawing;
@@ -755,7 +755,7 @@ namespace PanelAnchise
             this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b2].itype = byte.MaxValue;
             this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b2].ivalue = op;
             string text = this.to_infixAddItem(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b2]);
-            this.AppendText(ref this.txtEquation, text, Color.Red);
+            AppendText(ref this.txtEquation, text, Color.Red);
         }
 
         /// <summary>

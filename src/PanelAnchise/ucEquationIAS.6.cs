@@ -727,17 +727,6 @@ namespace PanelAnchise
         #endregion
         #region WindowsFormDesigner
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
 
         #endregion
     }

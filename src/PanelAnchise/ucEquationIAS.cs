@@ -8,8 +8,7 @@ using System.Drawing.Imaging;
 using System.Security.Principal;
 using System.Security.AccessControl;
 using System.Linq.Expressions;
-using static PanelAnchise.LanguageFunct;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using PanelAnchise.Properties;
 
 namespace PanelAnchise
@@ -331,7 +330,6 @@ namespace PanelAnchise
         private ImageList imageList2;
         private Label lblN;
         private Button btnFFT;
-        private System.ComponentModel.IContainer components = null;
 
         /// <summary>
         /// This is overwritten in the constructor with either 256 or 64. RiempiComboEquation lists

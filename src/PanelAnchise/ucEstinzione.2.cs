@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using NLog;
 using MetroFramework;
@@ -14,7 +14,6 @@ namespace PanelAnchise
     {
         #region Variable declarations and definitions
 
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Funzione per caricare la struttura PointToZoneExt.

@@ -4,13 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Ionic.Zip;
 using MetroFramework;
-using MetroFramework.Forms;
 using System.Net.Sockets;
 using MetroFramework.Controls;
-using MetroFramework.Components;
 using System.Management;
 using System.Data.SqlClient;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NAudio.Wave;
 using static System.Net.Mime.MediaTypeNames;
 using NLog;
@@ -21,7 +19,6 @@ namespace PanelAnchise
 {
     public partial class ucEstinzione : UserControl
     {
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
         /// <summary>
         /// Handles every group button of the extinguishing section. The button Tag (1..8) picks

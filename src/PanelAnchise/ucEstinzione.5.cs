@@ -1,15 +1,14 @@
 using System;
 using System.Windows.Forms;
 using NLog;
-using AnchiseGeneral;
-using AnchiseGraphics;
-using AnchiseFunctions;
+using static PanelAnchise.AnchiseGeneral;
+using static PanelAnchise.AnchiseGraphics;
+
 
 namespace PanelAnchise
 {
     public partial class ucEstinzione : UserControl
     {
-        private static Logger logger = AnchiseFunctions.LogCreator.CreateLogger();
 
         #region Metodi
         /// <summary>

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
-using MetroFramework.Forms;
 using MetroFramework.Controls;
 
 namespace PanelAnchise
@@ -266,7 +265,7 @@ namespace PanelAnchise
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[item4.Modulo_OUT].PanelOnly.GroupToExt = 0;
                                     break;
                                 case 150:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[item4.indice_OUT].EvacGroups = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[item4.indice_OUT].EvacGroups = 0;
                                     break;
                                 case 61:
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 0;
@@ -313,7 +312,7 @@ namespace PanelAnchise
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EndMsgGroups = 65535;
                                     break;
                                 case 150:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[item4.indice_OUT].EvacGroups = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[item4.indice_OUT].EvacGroups = 65535;
                                     break;
                                 case 61:
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 65535;
@@ -357,7 +356,7 @@ namespace PanelAnchise
             myList.BeginUpdate();
             myList.Clear();
             myList.Groups.Clear();
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
             int imageIndex = 0;
             string text = "";
             int num2 = 0;
@@ -494,7 +493,7 @@ namespace PanelAnchise
             myList.BeginUpdate();
             myList.Clear();
             myList.Groups.Clear();
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
             int imageIndex = 0;
             string text = "";
             int num2 = 0;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using MetroFramework;
 using System.Collections.Generic;
 using System.Linq;
-using MetroFramework.Forms;
 using NLog;
 
 namespace PanelAnchise

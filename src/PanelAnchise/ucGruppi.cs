@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using NLog;
 using System;
@@ -25,7 +25,7 @@ namespace PanelAnchise
         private TextBox txtActivation_time;
         private ListView listPuntiIn;
         private ListView listPuntOut;
-        private ImageList imgLST_Talmenex_H;
+        private ImageList imgLST_Inim_H;
         private DataGridView dgGruppi;
         public Label lblOut;
         public Label lblInput;
@@ -135,7 +135,7 @@ namespace PanelAnchise
         private Label lblScenario;
         private PictureBox pictureBox1;
         private PictureBox pictureBox2;
-        private Button btnTalmenexEvac;
+        private Button btnInimEvac;
         private ImageList imageListEvac;
         private Label lblN;
         private ComboBox cmbLogicMode;
@@ -147,7 +147,6 @@ namespace PanelAnchise
         private MetroCheckBox ckbDoorHolder;
         private Label lblDoorHolder;
 
-        private static Logger logger;
 
         public bool AggiornaStruttura = true;
 
@@ -252,13 +251,13 @@ namespace PanelAnchise
                         if (this._Main.ModalitaIAS)
                         {
                             this.pnlScenario.Visible = true;
-                            this.btnTalmenexEvac.Visible = true;
+                            this.btnInimEvac.Visible = true;
                         }
                     }
                     else
                     {
                         this.pnlScenario.Visible = false;
-                        this.btnTalmenexEvac.Visible = false;
+                        this.btnInimEvac.Visible = false;
                     }
                 }
 
@@ -369,7 +368,7 @@ namespace PanelAnchise
             ttMenuButton.SetToolTip(btnLabelExport, StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 180, true)); // Export Label
 
             lblScenario.Text = StringheFunct.CercaStringa(511, _DatiGlobali.StringheGlobali, 119, true); // Scenario
-            btnTalmenexEvac.Text = StringheFunct.CercaStringa(511, _DatiGlobali.StringheGlobali, 120, true); // EVAC
+            btnInimEvac.Text = StringheFunct.CercaStringa(511, _DatiGlobali.StringheGlobali, 120, true); // EVAC
 
             this.lblLogicMode.Text = StringheFunct.CercaStringa(516, _DatiGlobali.StringheGlobali, 113, true); // LOGIC MODE
             this.lblDoorHolder.Text = StringheFunct.CercaStringa(523, _DatiGlobali.StringheGlobali, 105, true); // Electromagnet

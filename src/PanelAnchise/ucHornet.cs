@@ -105,7 +105,7 @@ namespace PanelAnchise
         public void StructToForm()
         {
             //MODULO
-            txtSn.Text = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.SerialNumber.ToString(), 0xAu, 0x10u);
+            txtSn.Text = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.SerialNumber.ToString(), 0xA, 0x10);
             ckbEnrolled.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled);
             nudCanChannel.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.CanChannel;
             cmbAddress.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.Address.ToString();

@@ -5,13 +5,10 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 
-using AnchiseGraphics;
-using AnchiseGeneral;
-using AnchiseDimensions;
-using AnchiseFunctions;
+using static PanelAnchise.AnchiseGraphics;
+using static PanelAnchise.AnchiseGeneral;
 
-using AnchiseMessage;
-using static PanelAnchise.modemPU;
+
 using static System.Windows.Forms.AxHost;
 
 

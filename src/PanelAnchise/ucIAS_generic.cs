@@ -8,8 +8,6 @@ using System.Speech.Synthesis;
 using System.Windows.Forms;
 using MetroFramework.Controls;
 using NAudio.Wave;
-using QuasarexHelpers;
-using QuasarexLib;
 
 namespace PanelAnchise
 {

@@ -4,10 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 
 using System.Windows.Forms;
-using System.Windows.Media.Media3D;
 using MetroFramework.Controls;
 using System.ComponentModel.Design;
-using ZzzzRangeBar;
 using Microsoft.VisualBasic;
 
 namespace PanelAnchise

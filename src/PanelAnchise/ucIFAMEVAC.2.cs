@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
-using MetroFramework.Components;
 using System.Drawing;
 using MetroFramework.Controls;
-using _43_MIM301_Utility;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 

@@ -7,7 +7,7 @@ using System.Speech.Synthesis;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using Control = System.Windows.Forms.Control;
 using RadioButton = System.Windows.Forms.RadioButton;

@@ -6,7 +6,6 @@ using Forms = System.Windows.Forms;
 using DrawingC = System.Drawing;
 using System.Net.NetworkInformation;
 using NLog;
-using Inim.Tastiere;
 using System.Net.Sockets;
 
 

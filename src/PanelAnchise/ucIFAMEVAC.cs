@@ -1,7 +1,5 @@
-using AnchiseGeneral;
-using AnchiseGeneral.Models;
+using static PanelAnchise.AnchiseGeneral;
 using Gary.Perkin.UserControls;
-using Talmenex.Anchise.ChimeMsg.Csharp;
 using MetroFramework;
 using MetroFramework.Controls;
 using NAudio.Midi;

@@ -1,7 +1,5 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
-using PanelAnchise.PanelSettings;
-using onvifCam;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
-using static PanelAnchise.MyVmsConfig;
 
 namespace PanelAnchise
 {

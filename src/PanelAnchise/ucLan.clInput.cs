@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using NLog;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
@@ -253,16 +253,16 @@ namespace PanelAnchise
           // The combo value is built only from bits 0 to 3 of SIA_type. Bit 7 goes to its own
           // checkbox, and bits 4 to 6 are not shown.
           byte SIAOption = 0;
-          SIAOption = AnchiseGeneral.AnchiseFunction.SetBit(SIAOption, 0, AnchiseGeneral.AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 0));// Add Latency
-          SIAOption = AnchiseGeneral.AnchiseFunction.SetBit(SIAOption, 1, AnchiseGeneral.AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 1));// Ack Timeout
-          SIAOption = AnchiseGeneral.AnchiseFunction.SetBit(SIAOption, 2, AnchiseGeneral.AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 2));// CloseKE
-          SIAOption = AnchiseGeneral.AnchiseFunction.SetBit(SIAOption, 3, AnchiseGeneral.AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 3));// Close C99
+          SIAOption = AnchiseFunction.SetBit(SIAOption, 0, AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 0));// Add Latency
+          SIAOption = AnchiseFunction.SetBit(SIAOption, 1, AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 1));// Ack Timeout
+          SIAOption = AnchiseFunction.SetBit(SIAOption, 2, AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 2));// CloseKE
+          SIAOption = AnchiseFunction.SetBit(SIAOption, 3, AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 3));// Close C99
 
           // If no combo item has this value, SelectedValue does not select anything, and any
           // exception is swallowed by the empty catch.
           cmbSiaType.SelectedValue = SIAOption;
 
-          ckbSIA_SendMac.Checked   = AnchiseGeneral.AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 7); ;// Enable Send Mac
+          ckbSIA_SendMac.Checked   = AnchiseFunction.IsBitSet(LanPrg.LanServices.SIAFlag.SIA_type, 7); ;// Enable Send Mac
         }
         catch
         {
@@ -544,12 +544,12 @@ namespace PanelAnchise
           SIA = Convert.ToByte(cmbSiaType.SelectedValue);
           // Only bits 0 to 3 come from the combo. Bits 4 to 6 keep their stored value, and bit 7
           // is set from the Send MAC box below.
-          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseGeneral.AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 0, AnchiseGeneral.AnchiseFunction.IsBitSet(SIA, 0));// Add Latency
-          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseGeneral.AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 1, AnchiseGeneral.AnchiseFunction.IsBitSet(SIA, 1));// Ack Timeout
-          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseGeneral.AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 2, AnchiseGeneral.AnchiseFunction.IsBitSet(SIA, 2));// CloseKE
-          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseGeneral.AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 3, AnchiseGeneral.AnchiseFunction.IsBitSet(SIA, 3));// Close C99
+          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 0, AnchiseFunction.IsBitSet(SIA, 0));// Add Latency
+          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 1, AnchiseFunction.IsBitSet(SIA, 1));// Ack Timeout
+          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 2, AnchiseFunction.IsBitSet(SIA, 2));// CloseKE
+          LanPrg.LanServices.SIAFlag.SIA_type = AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 3, AnchiseFunction.IsBitSet(SIA, 3));// Close C99
         }
-        LanPrg.LanServices.SIAFlag.SIA_type = AnchiseGeneral.AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 7, ckbSIA_SendMac.Checked);// Enable Send Mac
+        LanPrg.LanServices.SIAFlag.SIA_type = AnchiseFunction.SetBit(LanPrg.LanServices.SIAFlag.SIA_type, 7, ckbSIA_SendMac.Checked);// Enable Send Mac
 
         //Rubrica
         FormToStructAddressBook(ref LanPrg);

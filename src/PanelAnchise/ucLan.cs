@@ -1,12 +1,6 @@
-using AnchiseGeneral;
-using MmsUtils;
+using static PanelAnchise.AnchiseGeneral;
 using Newtonsoft.Json;
-using Onvif.WebService;
-using onvif_services;
-using PanelAnchise.Onvif;
 using PanelAnchise.Properties;
-using PanelAnchise.Resources;
-using PanelAnchise.Utils;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -270,7 +264,6 @@ namespace PanelAnchise
         public ComboBox cmbSiaType;
         private Label lblSiaType;
         private CheckBox ckbSIA_SendMac;
-        private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
         public bool AggiornaStruttura = true;
         public globaldatatype _DatiGlobali = new globaldatatype();
         public bool loadForm = false;

@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using System;
 using System.ComponentModel;
@@ -15,7 +15,6 @@ namespace PanelAnchise
     public partial class ucLanCcom : UserControl
     {
         #region variabili di Stato
-        private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
         #endregion
         #region Procedure/Funzioncine   ------------------
@@ -31,7 +30,7 @@ namespace PanelAnchise
             try
             {
                 // Dichiarazioni - - - - - - - - - - - - - - - - - 
-              uc_contact = new UC.ucContact(_DatiGlobali, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels, _Ram_Globale, _A, 1);
+              uc_contact = new ucContact(_DatiGlobali, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels, _Ram_Globale, _A, 1);
               tableLayoutPanel1.Controls.Add(uc_contact);
 
                 // Riempimento Seriali  - - - - - - - - - - - - -
@@ -94,7 +93,7 @@ namespace PanelAnchise
                 this.pnlMapTab.Controls.Add(this.pnl_map);
 
                 // CLOUD ==================================== -------
-                pnl_cloud = new UC.ucCloud(ref _Main, ref _Ram_Globale, _A);
+                pnl_cloud = new ucCloud(ref _Main, ref _Ram_Globale, _A);
                 pnl_cloud.Dock = DockStyle.Fill;
                 this.pnlCloudTab.Controls.Add(this.pnl_cloud);
 

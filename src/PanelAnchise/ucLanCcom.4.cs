@@ -3,19 +3,9 @@ using System.Linq;
 using System.Net;
 using System.Text;
 using System.Windows.Forms;
-using AnchiseGeneral;
-using AnchiseGeneral.Enum_var;
+using static PanelAnchise.AnchiseGeneral;
 using PanelAnchise.Properties;
-using static AnchiseGeneral.AnchiseFunction;
-using static AnchiseGeneral.Enum_var.enum_all;
-using static AnchiseGeneral.Var_classes.DataBase_Var;
-using static AnchiseGeneral.Var_classes.EsitoOperazione;
-using static AnchiseGeneral.Var_classes.Ram_Cluster;
-using static AnchiseGeneral.Var_classes.Ram_Globale;
-using TimeZone = AnchiseGeneral.TimeZone;
-using static PanelAnchise.Variabili_Globali;
-using System.Text.Json;
-using AnchiseGeneral.Var_classes;
+using static PanelAnchise.AnchiseFunction;
 
 namespace PanelAnchise
 {

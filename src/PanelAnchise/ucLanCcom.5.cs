@@ -4,46 +4,13 @@ using System.Data;
 using System.IO;
 using System.Management;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
     public partial class ucLanCcom : UserControl
     {
-        public Tag_RAM_Globale _Ram_Globale;
-        public int[] _A;
 
-        public ucBacnet pnl_bacnet;
-        private ucContact uc_contact;
-        private System.Windows.Forms.Button btnEvacTab;
-        private System.Windows.Forms.CheckBox ckbSiaPointSet;
-        private System.Windows.Forms.CheckBox ckbSiaPointlabel;
-        private System.Windows.Forms.CheckBox ckbSIA_ZoneSet;
-        private System.Windows.Forms.CheckBox ckbSiaZoneLabel;
-        private System.Windows.Forms.CheckBox ckbSIA_IP2RX_compatible;
-        private System.Windows.Forms.CheckBox ckbSiaBlockSet;
-        private System.Windows.Forms.CheckBox ckbSiaPanelLabel;
-        private System.Windows.Forms.CheckBox ckbSiaEventLabel;
-        private System.Windows.Forms.Panel pnlEspa;
-        private System.Windows.Forms.DataGridView dgAzioni;
-        private System.Windows.Forms.Button btnActive;
-        private System.Windows.Forms.DataGridView dgRubrica;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Label;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Numero;
-        private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private System.Windows.Forms.ComboBox cmbRS232_2;
-        private System.Windows.Forms.ComboBox cmbRS232_1;
-        private System.Windows.Forms.ComboBox cmbRS485_2;
-        private System.Windows.Forms.ComboBox cmbRS485_1;
-        private System.Windows.Forms.Panel pnl485InGroups;
-        private System.Windows.Forms.Panel pnlLogPrinter;
-        private System.Windows.Forms.NumericUpDown nudNum485;
-        private System.Windows.Forms.Label lbl485;
-        private System.Windows.Forms.TextBox txtLabel;
-        public bool AggiornaStruttura;
-        public globaldatatype _DatiGlobali;
-        private bool updateOnChange;
-        public int oldRowContacts;
 
         private void dgRubrica_SelectionChanged(object sender, EventArgs e)
         {

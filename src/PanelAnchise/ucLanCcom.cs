@@ -1,9 +1,7 @@
-using AGauge;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using ZzzzRangeBar.RangeBarControl;
 
 namespace PanelAnchise
 {

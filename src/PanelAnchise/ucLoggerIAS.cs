@@ -1,5 +1,4 @@
 using NLog;
-using PanelAnchise.Cls.Main;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -2,14 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using NLog;
-using AnchiseInterface;
 using System.IO;
 
 namespace PanelAnchise
 {
     public partial class ucLoop : UserControl
     {
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
 
         /// <summary>

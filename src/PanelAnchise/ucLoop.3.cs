@@ -10,7 +10,6 @@ namespace PanelAnchise
 {
 	public partial class ucLoop : UserControl
 	{
-		private static Logger logger = LogManager.GetCurrentClassLogger();
 
 		public bool setLogicalAddress(byte point)
 		{

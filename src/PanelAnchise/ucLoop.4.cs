@@ -1,7 +1,5 @@
-using AnchiseGeneral;
-using Hornet;
+using static PanelAnchise.AnchiseGeneral;
 using InimOnvifCTRL_2010;
-using SerialManager;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,7 +13,6 @@ namespace PanelAnchise
     public partial class ucLoop : UserControl
     {
 
-        private static NLog.Logger logger;
 
         //
         //Stampa loopmap

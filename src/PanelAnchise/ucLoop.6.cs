@@ -1,11 +1,6 @@
-using ACCGlobals;
-using AnchiseComune;
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Forms;
-using MetroFramework.Interfaces;
 using NLog;
-using PanelAnchise.Comune;
 using PanelAnchise.Properties;
 using System;
 using System.Collections.Generic;
@@ -551,14 +546,14 @@ namespace PanelAnchise {
                                                     // imgLST_Talmenex_H is indexed by device type minus
                                                     // 1. Type must be 1 to the image count, or the index
                                                     // throws and ends the build through the catch.
-                                                    Bitmap bitmap = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Height);
+                                                    Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
                                                         // Clearing to white before drawing flattens any
                                                         // transparency, so the stored bytes show the icon on
                                                         // a white background.
                                                         graphics.Clear(Color.White);
-                                                        graphics.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                        graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
                                                     byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
@@ -568,11 +563,11 @@ namespace PanelAnchise {
                                             case 4:
                                                 {
                                                     objArray[1 + num2] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
-                                                    Bitmap bitmap = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Height);
+                                                    Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
                                                         graphics.Clear(Color.White);
-                                                        graphics.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                        graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
                                                     byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
@@ -697,11 +692,11 @@ namespace PanelAnchise {
                                                 case 3:
                                                     {
                                                         objArray[1 + i02] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
-                                                        Bitmap bitmap5 = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
+                                                        Bitmap bitmap5 = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
                                                         using (Graphics graphics5 = Graphics.FromImage(bitmap5))
                                                         {
                                                             graphics5.Clear(Color.White);
-                                                            graphics5.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                            graphics5.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter3 = new ImageConverter();
                                                         byte[] array5 = (byte[])converter3.ConvertTo(bitmap5, typeof(byte[]));
@@ -711,11 +706,11 @@ namespace PanelAnchise {
                                                 case 4:
                                                     {
                                                         objArray[1 + i02] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
-                                                        Bitmap bitmap5 = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
+                                                        Bitmap bitmap5 = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
                                                         using (Graphics graphics5 = Graphics.FromImage(bitmap5))
                                                         {
                                                             graphics5.Clear(Color.White);
-                                                            graphics5.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                            graphics5.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter3 = new ImageConverter();
                                                         byte[] array5 = (byte[])converter3.ConvertTo(bitmap5, typeof(byte[]));
@@ -900,11 +895,11 @@ namespace PanelAnchise {
                                                 {
                                                     // For loop type 3 the icon uses the type of device
                                                     // j, the branch point, not the child's.
-                                                    Bitmap bitmap = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Height);
+                                                    Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
                                                         graphics.Clear(Color.White);
-                                                        graphics.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                        graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
                                                     byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
@@ -924,11 +919,11 @@ namespace PanelAnchise {
                                             case 4:
                                                 {
                                                     objArray[1 + i % countColumn * 11] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type.ToString("000") + ")";
-                                                    Bitmap bitmap = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type - 1].Height);
+                                                    Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
                                                         graphics.Clear(Color.White);
-                                                        graphics.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                        graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
                                                     byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
@@ -1024,11 +1019,11 @@ namespace PanelAnchise {
                                         {
                                             case 3:
                                                 {
-                                                    Bitmap bitmap = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Height);
+                                                    Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
                                                         graphics.Clear(Color.White);
-                                                        graphics.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                        graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
                                                     byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
@@ -1048,11 +1043,11 @@ namespace PanelAnchise {
                                             case 4:
                                                 {
                                                     objArray[1 + num4] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type.ToString("000") + ")";
-                                                    Bitmap bitmap = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1].Height);
+                                                    Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
                                                         graphics.Clear(Color.White);
-                                                        graphics.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                        graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
                                                     byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
@@ -1135,11 +1130,11 @@ namespace PanelAnchise {
                                                     }
                                                 case 3:
                                                     {
-                                                        Bitmap bitmap7 = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
+                                                        Bitmap bitmap7 = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
                                                         using (Graphics graphics7 = Graphics.FromImage(bitmap7))
                                                         {
                                                             graphics7.Clear(Color.White);
-                                                            graphics7.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                            graphics7.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter7 = new ImageConverter();
                                                         byte[] array7 = (byte[])converter7.ConvertTo(bitmap7, typeof(byte[]));
@@ -1149,11 +1144,11 @@ namespace PanelAnchise {
                                                 case 4:
                                                     {
                                                         objArray[1 + num5] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
-                                                        Bitmap bitmap7 = new Bitmap(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
+                                                        Bitmap bitmap7 = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
                                                         using (Graphics graphics7 = Graphics.FromImage(bitmap7))
                                                         {
                                                             graphics7.Clear(Color.White);
-                                                            graphics7.DrawImage(imgLST_Talmenex_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
+                                                            graphics7.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter7 = new ImageConverter();
                                                         byte[] array7 = (byte[])converter7.ConvertTo(bitmap7, typeof(byte[]));

@@ -1,6 +1,4 @@
-using AnchiseComunication;
-using AnchiseGeneral;
-using GeniusControl;
+using static PanelAnchise.AnchiseGeneral;
 using Microsoft.Win32;
 using NLog;
 using onvif.services;
@@ -9,10 +7,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
-using System.Text.Json;
 using System.Threading;
 using System.Windows.Forms;
-using ZzzzRangeBar;
 using static PanelAnchise.ucLoop;
 using static PanelAnchise.ucLoopMap;
 
@@ -131,8 +127,8 @@ namespace PanelAnchise
         private System.Windows.Forms.ImageList imgLoopOrder;
         private System.Windows.Forms.PictureBox pcbSpace;
         private System.Windows.Forms.Button btnCheckLoop;
-        private System.Windows.Forms.ImageList imgLST_Talmenex_H;
-        private System.Windows.Forms.ImageList imgLST_Talmenex_H_Remote;
+        private System.Windows.Forms.ImageList imgLST_Inim_H;
+        private System.Windows.Forms.ImageList imgLST_Inim_H_Remote;
         private System.Windows.Forms.Label lblCheckLoop;
         private System.Windows.Forms.ImageList NoImg;
         private System.Windows.Forms.Button btnReaddressApp;
@@ -406,7 +402,7 @@ namespace PanelAnchise
         /// </summary>
         /// <param name="tipo"></param>
         /// <returns></returns>
-        public string TipoToStringaTalmenex(byte tipo)
+        public string TipoToStringaInim(byte tipo)
         {
             string StringaTipo = "";
             StringaTipo = StringheFunct.CercaStringa(110, _DatiGlobali.StringheGlobali, 100 + tipo, true);

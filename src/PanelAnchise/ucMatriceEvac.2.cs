@@ -1,10 +1,6 @@
-using AnchiseGeneral;
-using AnchiseGeneral.FuncImport;
+using static PanelAnchise.AnchiseGeneral;
 using Ionic.Zip;
 using NAudio.Wave.SampleProviders;
-using PanelAnchise.Direct;
-using PanelAnchise.UC;
-using PanelAnchise.Xml_Protocol;
 using System;
 using System.Collections.Generic;
 using System.Data;

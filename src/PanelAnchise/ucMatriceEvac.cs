@@ -19,13 +19,6 @@ namespace PanelAnchise
         /// </summary>
         public int[] _A;//_IndirizzoGerarchiaMachinePRG
         /// <summary>
-        /// 255 means no panel filter. Any other value is the single panel number to scan in
-        /// CaricaIngressiAppartenetiHornet.
-        /// </summary>
-        public byte _PanelFilter;
-        public List<IngressoUscite> Ingressi;
-        public List<IngressoUscite> IngressiNoGruppo;
-        /// <summary>
         /// Filled only by CaricaIngressiAppartenetiHornet, with the remote panels' inputs matched
         /// to groups.
         /// </summary>

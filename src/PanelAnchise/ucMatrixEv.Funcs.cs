@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 
 namespace PanelAnchise

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Reflection;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 
 namespace PanelAnchise

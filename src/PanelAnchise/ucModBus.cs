@@ -2,10 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using MetroFramework.Controls;
-using MetroFramework.Drawing;
 using MetroFramework;
-using MetroFramework.Interfaces;
-using MetroFramework.Components;
 
 namespace PanelAnchise
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using NLog;
-using PanelAnchise.Theme;
 
 namespace PanelAnchise
 {

@@ -1,10 +1,9 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using static PanelAnchise.ucNewPanel;
 
 namespace PanelAnchise
 {

@@ -1,4 +1,3 @@
-using Anchise;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -44,7 +43,7 @@ namespace PanelAnchise
 
                 // Highlighting the slot marks it as the target that addCanModule later finds by
                 // colour, so it must be set before addExpressModule runs.
-                bus_selected.BackColor = AnchiseGraphics.sydatro_color_secondary;
+                bus_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
                 _Main._select = 1;
                 addExpressModule();
             }
@@ -69,11 +68,11 @@ namespace PanelAnchise
 
             // The button is highlighted before deleteCard and reset to the empty-slot look
             // afterwards, together with its index, so it reads as a free slot.
-            bus_selected.BackColor = AnchiseGraphics.sydatro_color_secondary;
+            bus_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
 
             deleteCard(bus_selected);
 
-            bus_selected.BackColor = AnchiseGraphics.sydatro_empty_slot;
+            bus_selected.BackColor = AnchiseGraphics.praesidia_empty_slot;
             bus_selected.AccessibleName = null;
 
         }
@@ -82,7 +81,7 @@ namespace PanelAnchise
         {
             Button bus_selected = (Button)sender;
 
-            bus_selected.BackColor = AnchiseGraphics.sydatro_color_secondary;
+            bus_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
 
             // A blind cover ("Cieca") is an empty cabinet half that can receive a board; other
             // names identify the board already fitted.
@@ -406,7 +405,7 @@ namespace PanelAnchise
                         // The selected empty slot is found by its highlight colour, set before
                         // this dialog opened, so the colour doubles as the selection state; only
                         // the first highlighted board per panel is taken.
-                        if (c is Button && c.Name.Contains("btnBord") && c.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                        if (c is Button && c.Name.Contains("btnBord") && c.BackColor == AnchiseGraphics.praesidia_color_secondary)
                         {
                             name = c.Name;
                             break;
@@ -491,7 +490,7 @@ namespace PanelAnchise
                 {
                     Button btnCase = (Button)Controls.Find("btnUpCase_" + i.ToString(), true)[0];
 
-                    if (btnCase.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[i * 2].presente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[i * 2].Slot = 0;
@@ -511,7 +510,7 @@ namespace PanelAnchise
                 {
                     Button btnCase = (Button)Controls.Find("btnDownCase_" + i.ToString(), true)[0];
 
-                    if (btnCase.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[i * 2 + 1].presente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[i * 2 + 1].Slot = 1;
@@ -538,7 +537,7 @@ namespace PanelAnchise
                 {
                     Button btnCase = (Button)Controls.Find("btnUpCase_" + Cabinet_Loop.ToString(), true)[0];
 
-                    if (btnCase.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.isPresente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.WriteProgram = false;
@@ -560,7 +559,7 @@ namespace PanelAnchise
                 {
                     Button btnCase = (Button)Controls.Find("btnDownCase_" + Cabinet_Loop.ToString(), true)[0];
 
-                    if (btnCase.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.isPresente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.WriteProgram = false;
@@ -588,7 +587,7 @@ namespace PanelAnchise
                 {
                     btnCase = (Button)Controls.Find("btnUpCase_" + Cabinet_Loop.ToString(), true)[0];
 
-                    if (btnCase.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = Cabinet_Loop;
                         Slot = 0;
@@ -603,7 +602,7 @@ namespace PanelAnchise
                 {
                     btnCase = (Button)Controls.Find("btnDownCase_" + Cabinet_Loop.ToString(), true)[0];
 
-                    if (btnCase.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = Cabinet_Loop;
                         Slot = 1;
@@ -827,7 +826,7 @@ namespace PanelAnchise
             else
             {
 
-                bus_selected.BackColor = AnchiseGraphics.sydatro_color_secondary;
+                bus_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
                 _Main._select = 1;
                 addExpressModule();
             }
@@ -1032,15 +1031,15 @@ namespace PanelAnchise
                 Button btn = (Button)Controls.Find("btnBord" + i.ToString(), true)[0];
                 if (btn.Tag.ToString() != "0")
                 {
-                    if (btn.BackColor == AnchiseGraphics.sydatro_color_secondary)
+                    if (btn.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
-                        btn.BackColor = AnchiseGraphics.sydatro_color_primary;
+                        btn.BackColor = AnchiseGraphics.praesidia_color_primary;
                     }
                 }
             }
             // Only cabinet 0 halves are reset here.
-            btnUpCase_0.BackColor = AnchiseGraphics.sydatro_color_primary;
-            btnDownCase_0.BackColor = AnchiseGraphics.sydatro_color_primary;
+            btnUpCase_0.BackColor = AnchiseGraphics.praesidia_color_primary;
+            btnDownCase_0.BackColor = AnchiseGraphics.praesidia_color_primary;
         }
     }
 }

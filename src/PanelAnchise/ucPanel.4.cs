@@ -400,13 +400,5 @@ namespace PanelAnchise
             f.BackgroundImage = PanelAnchise.Properties.Resources.cabinet_add_module;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

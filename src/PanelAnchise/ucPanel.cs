@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
@@ -168,7 +168,6 @@ public partial class ucPanel : UserControl
 
     public bool[] IsFull = new bool[4];
 
-    private System.ComponentModel.IContainer components = null;
 
     public ucPanel(ref FormMain Main, ref Tag_RAM_Globale Ram_Globale, int[] A)
     {

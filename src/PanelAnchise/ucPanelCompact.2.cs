@@ -1,8 +1,8 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using static AnchiseGeneral;
-using static AnchiseFunction;
+using static PanelAnchise.AnchiseGeneral;
+using static PanelAnchise.AnchiseFunction;
 
 namespace PanelAnchise
 {

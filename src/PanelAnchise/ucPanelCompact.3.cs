@@ -1,16 +1,10 @@
-using AGauge3;
-using AnchiseComm;
-using AnchiseConfig;
-using AnchiseLogger;
-using CRapreloadInterface;
-using TalmenexOnvifCTRL2010FORMS;
+using static PanelAnchise.AnchiseComm;
 using Microsoft.VisualBasic;
 using MetroFramework;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NLog;
 using NLog.Targets;
-using PanelPopUp;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -26,20 +20,12 @@ using System.Security.Cryptography.X509Certificates;
 using System.Security.Policy;
 using System.Speech.Synthesis;
 using System.Text;
-using System.Text.Json;
 using System.Timers;
 using System.Windows.Forms;
 using System.Windows.Forms.Automation;
 using System.Windows.Forms.DataVisualization.Charting;
-using ucPanelCompactNS;
-using static AnchiseFunction;
-using static AnchiseComm.Comm;
-using static ucPanelCompact;
-using static PanelAnchise.UpdateDependency;
-using static onvif.services.OnvifInterface;
-using TRex.Metadata;
-using PanelAnchise.Model;
-using static PanelAnchise.Funzioni;
+using static PanelAnchise.AnchiseFunction;
+using static PanelAnchise.ucPanelCompact;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.CompilerServices;
 
@@ -123,7 +109,7 @@ namespace PanelAnchise
             // Fills MappaRam with the section addresses for these versions and this node. Every
             // offset below is the difference between a section address and LoopModulePrg, so this
             // call must come first.
-            AnchiseComm.Comm.CaricaAddress(
+            Comm.CaricaAddress(
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.PrgMapVersion,
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.StructVersion,
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.CmdVersion,
@@ -132,7 +118,7 @@ namespace PanelAnchise
                 panel,
                 ref _Ram_Globale,
                 true,
-                ref AnchiseComm.Comm.MappaRam);
+                ref Comm.MappaRam);
 
 
             int Puntatore = 0;
@@ -160,7 +146,7 @@ namespace PanelAnchise
             // and which advances Puntatore past it.
             for (byte Index = 0; Index < 2; Index++)
             {
-              AnchiseComm.Comm.leggiCOMMONLINE(ref _Ram_Globale, _tbuff, ref Puntatore, j, 0, 0xF1, 0, Index, cluster, panel, IsNewCommonLine);
+              AnchiseComm.leggiCOMMONLINE(ref _Ram_Globale, _tbuff, ref Puntatore, (byte)j, 0, 0xF1, 0, Index, cluster, panel, IsNewCommonLine);
 
               // Every label in this file is a fixed 20-byte field, so the cursor always moves by
               // 20 whatever the text length.
@@ -209,19 +195,19 @@ namespace PanelAnchise
 
               // Multi-byte values here are little-endian, low byte first. For example, bytes 10 27
               // give 0x2710 = 10000.
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TH1 = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TH0 = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TL1 = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TL0 = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.THI = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TD = (ushort)(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TP = (ushort)(_tbuff[Puntatore + 12] + _tbuff[Puntatore + 13] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TA = (ushort)(_tbuff[Puntatore + 14] + _tbuff[Puntatore + 15] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.TR = (ushort)(_tbuff[Puntatore + 16] + _tbuff[Puntatore + 17] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.Vp = (ushort)(_tbuff[Puntatore + 18] + _tbuff[Puntatore + 19] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.VHighQuiet = _tbuff[Puntatore + 20];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.VHighAlarm = _tbuff[Puntatore + 21];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].TalmenexPhy.VLow = _tbuff[Puntatore + 22];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TH1 = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TH0 = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TL1 = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TL0 = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.THI = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TD = (ushort)(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TP = (ushort)(_tbuff[Puntatore + 12] + _tbuff[Puntatore + 13] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TA = (ushort)(_tbuff[Puntatore + 14] + _tbuff[Puntatore + 15] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.TR = (ushort)(_tbuff[Puntatore + 16] + _tbuff[Puntatore + 17] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.Vp = (ushort)(_tbuff[Puntatore + 18] + _tbuff[Puntatore + 19] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.VHighQuiet = _tbuff[Puntatore + 20];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.VHighAlarm = _tbuff[Puntatore + 21];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[Index].InimPhy.VLow = _tbuff[Puntatore + 22];
               // The Talmenex block takes 23 bytes of data plus 1 padding byte, so the cursor moves
               // by 24.
               Puntatore = Puntatore + 24;
@@ -277,7 +263,7 @@ namespace PanelAnchise
             // From here on, each section is located on its own from the map (section address minus
             // LoopModulePrg, plus the 2-byte header). Sections therefore do not depend on the
             // length of the section read before them.
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.Codes - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.Codes - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 100 access codes of 26 bytes each: a 20-byte label, 5 digits and a level.
             _tbuff = new byte[2600];
@@ -298,7 +284,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.ZonePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.ZonePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 1000 zones of 26 bytes each = 26000.
             _tbuff = new byte[26000];              
@@ -346,7 +332,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.TimerPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.TimerPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 32 timers of 38 bytes each = 1216: a 20-byte label, then 18 bytes of time bands,
             // date, days and action ids.
@@ -427,7 +413,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.FestivePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.FestivePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 15 holidays of 25 bytes each = 375: a 20-byte label, day, month, year, a weekday
             // mask and Endurance.
@@ -480,7 +466,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.NacModulePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.NacModulePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 4 NAC records: a 48-byte common line, 10 bytes of thresholds and 16 bytes of
             // patterns, giving 74 × 4 = 296. With the new 50-byte common line it is 76 × 4 = 304.
@@ -494,7 +480,7 @@ namespace PanelAnchise
             {
               // riempiCommonLine reads the common line at the cursor but does not move it, so the
               // cursor is advanced here by the common-line size.
-              AnchiseComm.Comm.riempiCommonLine(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].NacsModule[0].NacPrg[Index].CommonLinePrg, _tbuff, Puntatore, IsNewCommonLine);
+              AnchiseComm.riempiCommonLine(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].NacsModule[0].NacPrg[Index].CommonLinePrg, _tbuff, Puntatore, IsNewCommonLine);
 
               if (IsNewCommonLine)
                 Puntatore += 50;
@@ -522,7 +508,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.PSUModulePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.PSUModulePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // This section is 8 bytes. Only the first 5 are used: a 32-bit delay and the CAN
             // channel.
@@ -540,7 +526,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.ExtinguishModulePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.ExtinguishModulePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // This section is 38 + 10×4 + 20×3 + 10 + 2 = 150 bytes of data inside a 152-byte
             // area.
@@ -604,7 +590,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.GroupsPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.GroupsPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 240 groups of 28 bytes each = 6720, or 30 bytes each = 7200 with the new common
             // line.
@@ -668,7 +654,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.GroupsMatrix - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.GroupsMatrix - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // A 240 × 240 byte matrix stored row by row: row Index, column Index2.
             _tbuff = new byte[57600];
@@ -694,7 +680,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.GroupsList - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.GroupsList - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 10000 group-list entries of 4 bytes each: GroupId, then NextGroup, both 16-bit.
             _tbuff = new byte[40000];
@@ -710,7 +696,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.EquationPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.EquationPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
 
 
@@ -765,7 +751,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.TriggerPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.TriggerPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 500 triggers of 34 bytes each = 17000: a 20-byte label and 14 bytes of fields.
             _tbuff = new byte[17000];              
@@ -810,7 +796,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.ActionList - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.ActionList - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 100 actions of 32 bytes each = 3200. Unlike the other records, the label comes after
             // the first 8 bytes, not first.
@@ -836,7 +822,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.PanelPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.PanelPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // The panel section is a 48-byte area: a 20-byte label, then 28 bytes of codes, flags,
             // times and priorities.
@@ -929,7 +915,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.HornetModulePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.HornetModulePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // The Hornet section is 20 bytes: serial, flags, bit rate, address, panel config and
             // CAN channel.
@@ -960,7 +946,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.NetWorkPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.NetWorkPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // The network section has 20 cluster entries of 36 bytes each (720), then mask,
             // gateway, IP, port, cluster and gateway id.
@@ -1013,7 +999,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.LedModulePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.LedModulePrg - Comm.MappaRam.LoopModulePrg);
             i += 2;
             // 30 LED entries of 10 bytes each, plus 4 trailing bytes = 304.
             _tbuff = new byte[304];
@@ -1035,7 +1021,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.ReleModulePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.ReleModulePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // Relay section: a common line of 48 bytes (or 50) and 4 patterns of 4 bytes = 64, or
             // 68 with the new common line.
@@ -1065,7 +1051,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.CustomButtonPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.CustomButtonPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 10 custom buttons of 34 bytes each = 340.
             _tbuff = new byte[340];
@@ -1110,7 +1096,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.CustomBmpPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.CustomBmpPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 10 custom bitmaps of 18 bytes each = 180. The last byte of each record is not read.
             _tbuff = new byte[180];
@@ -1144,7 +1130,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.CustomLabelPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.CustomLabelPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 10 custom labels of 64 bytes each = 640. The text field here is 50 bytes, not the
             // usual 20.
@@ -1183,7 +1169,7 @@ namespace PanelAnchise
             Puntatore = 0;
 
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.DialModulePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.DialModulePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // The dialer block is 4027 bytes. BuffToStruct maps it straight onto the DialerCompact
             // structure, so the buffer size must match that structure.
@@ -1195,7 +1181,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.ContactLabels - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.ContactLabels - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 32 contact labels of 20 bytes each. These overwrite the NumTel labels that
             // BuffToStruct may have just filled.
@@ -1210,7 +1196,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.DialActionLabels - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.DialActionLabels - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             _tbuff = new byte[32 * 20];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
@@ -1223,7 +1209,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.FilterAcceptEvent - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.FilterAcceptEvent - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 5 event filters of 166 bytes each = 830: 125 zone, 32 event, 3 cluster and 6 panel
             // mask bytes.
@@ -1259,12 +1245,12 @@ namespace PanelAnchise
             i = i + Puntatore;
 
             // The GUI style section is not imported. Only its 140-byte length is stepped over.
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.GuiStylePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.GuiStylePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             i = i + 140;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.SnapShotInfo - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.SnapShotInfo - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 1000 snapshot entries of 16 bytes each = 16000. Bytes 10–11 of each entry are not
             // read.
@@ -1291,7 +1277,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.FaultDatePrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.FaultDatePrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             _tbuff = new byte[4];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
@@ -1302,7 +1288,7 @@ namespace PanelAnchise
             i = i + Puntatore;
             Puntatore = 0;
 
-            i = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.MimicPrg - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+            i = System.Convert.ToInt32(Comm.MappaRam.MimicPrg - Comm.MappaRam.LoopModulePrg);
             i = i + 2;
             // 64 mimic entries of 224 bytes each = 14336: 5 inputs × 6 bytes, 32 outputs × 6 bytes
             // and 2 buzzer bytes.
@@ -1646,7 +1632,7 @@ namespace PanelAnchise
 
               // The checksum is located through the map and then shifted by j2, like the DNS
               // block.
-              Puntatore = System.Convert.ToInt32(AnchiseComm.Comm.MappaRam.Checksum - AnchiseComm.Comm.MappaRam.LoopModulePrg);
+              Puntatore = System.Convert.ToInt32(Comm.MappaRam.Checksum - Comm.MappaRam.LoopModulePrg);
               Puntatore = Puntatore + 2;
               Puntatore += j2;
               _tbuff = new byte[4];

@@ -609,7 +609,7 @@ namespace PanelAnchise
         /// The target screen name comes from the clicked button's Tag, so each button opens
         /// whatever control its Tag names. A missing Tag throws, and the click then does nothing.
         /// </summary>
-        private void btnTalmenexEvac_Click(object sender, EventArgs e)
+        private void btnInimEvac_Click(object sender, EventArgs e)
         {
             Button btn = (Button)sender;
 

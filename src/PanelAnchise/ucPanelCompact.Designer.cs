@@ -52,7 +52,7 @@ namespace PanelAnchise
             pcbMap = new System.Windows.Forms.PictureBox();
             pnlFastSettings = new System.Windows.Forms.Panel();
             pcbImage = new System.Windows.Forms.PictureBox();
-            btnTalmenexEvac = new System.Windows.Forms.Button();
+            btnInimEvac = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(pcbCloud)).BeginInit();
             pnlPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(pcbCCom)).BeginInit();
@@ -590,22 +590,22 @@ namespace PanelAnchise
             // 
             // btnTalmenexEvac
             // 
-            btnTalmenexEvac.BackColor = Color.DodgerBlue;
-            btnTalmenexEvac.Cursor = Cursors.Hand;
-            btnTalmenexEvac.FlatStyle = FlatStyle.Flat;
-            btnTalmenexEvac.Font = new Font("Segoe UI", 9.0f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
-            btnTalmenexEvac.ForeColor = Color.White;
-            btnTalmenexEvac.Image = (Image)Properties.Resources.cpu_IAS;
-            btnTalmenexEvac.Location = new Point(875, 422);
-            btnTalmenexEvac.Name = "btnTalmenexEvac";
-            btnTalmenexEvac.Size = new Size(125, 125);
-            btnTalmenexEvac.TabIndex = 59;
-            btnTalmenexEvac.Tag = "ucIasEvac";
-            btnTalmenexEvac.Text = "_Talmenex Evac";
-            btnTalmenexEvac.TextImageRelation = TextImageRelation.ImageAboveText;
-            btnTalmenexEvac.UseVisualStyleBackColor = false;
-            btnTalmenexEvac.Visible = false;
-            btnTalmenexEvac.Click += btnTalmenexEvac_Click;
+            btnInimEvac.BackColor = Color.DodgerBlue;
+            btnInimEvac.Cursor = Cursors.Hand;
+            btnInimEvac.FlatStyle = FlatStyle.Flat;
+            btnInimEvac.Font = new Font("Segoe UI", 9.0f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+            btnInimEvac.ForeColor = Color.White;
+            btnInimEvac.Image = (Image)Properties.Resources.cpu_IAS;
+            btnInimEvac.Location = new Point(875, 422);
+            btnInimEvac.Name = "btnTalmenexEvac";
+            btnInimEvac.Size = new Size(125, 125);
+            btnInimEvac.TabIndex = 59;
+            btnInimEvac.Tag = "ucIasEvac";
+            btnInimEvac.Text = "_Talmenex Evac";
+            btnInimEvac.TextImageRelation = TextImageRelation.ImageAboveText;
+            btnInimEvac.UseVisualStyleBackColor = false;
+            btnInimEvac.Visible = false;
+            btnInimEvac.Click += btnInimEvac_Click;
             // 
             // ucPanelCompact
             // 
@@ -613,7 +613,7 @@ namespace PanelAnchise
             AutoScaleMode = AutoScaleMode.Font;
             AutoScroll = true;
             BackColor = Color.WhiteSmoke;
-            Controls.Add(btnTalmenexEvac);
+            Controls.Add(btnInimEvac);
             Controls.Add(pnlFastSettings);
             Controls.Add(pcbCloud);
             Controls.Add(pnlFastSettingsPSU);

@@ -7,16 +7,10 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Media;
-using MetroFramework.Components;
-using Inim_ResizeControl;
-using AGauge;
-using PanelAnchise.Animation;
 using System.IO.Compression;
 using System.Drawing.Imaging;
 using System.Speech.Synthesis;
 using System.Media;
-using System.Speech.Synthesis.TtsEngine;
-using RestSharp;
 using Image = System.Drawing.Image;
 using Color = System.Drawing.Color;
 using System.Net.Http;
@@ -35,8 +29,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 
 
-using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Shared;
 
 
 namespace PanelAnchise

@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;

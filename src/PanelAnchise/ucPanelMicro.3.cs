@@ -75,7 +75,7 @@ namespace PanelAnchise
                         i = 0;
                         // ScriviDevice fills the device part of the record and advances calc_ind
                         // past it, so the loop header fields follow it directly.
-                        AnchiseComm.ScriviDevice(ref _Ram_Globale, ref BuffPrg, ref calc_ind, 0, 0, 241, i, jpm, cluster, panel, CL);
+                        AnchiseComm.ScriviDevice(ref _Ram_Globale, ref BuffPrg, ref calc_ind, 0, 0, 241, i, (byte)jpm, cluster, panel, CL);
                         ScriviStringa(_Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[i].LoopPrg[jpm].Label, ref BuffPrg, calc_ind);
                         // Labels always take 20 bytes, whatever the text length.
                         calc_ind += 20;

@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Text;
 using System.Windows.Forms;
@@ -596,7 +596,7 @@ namespace PanelAnchise
             _Main.AggiungiControl("ucLanCcom", "ucPanelMicro", _A, false);
         }
 
-        private void btnTalmenexEvac_Click(object sender, EventArgs e)
+        private void btnInimEvac_Click(object sender, EventArgs e)
         {
             // The target control name comes from the button's Tag. A missing Tag throws, and the
             // exception is swallowed, leaving the current page unchanged.
@@ -612,13 +612,5 @@ namespace PanelAnchise
             }
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

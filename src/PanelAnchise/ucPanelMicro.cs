@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Drawing.Imaging;
 using System.Web;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
 namespace PanelAnchise
 {
@@ -42,7 +42,6 @@ namespace PanelAnchise
         private System.Windows.Forms.Button btnTimers;
         private System.Windows.Forms.Button btnGruppi;
         private System.Windows.Forms.Button btnZone;
-        private System.ComponentModel.IContainer components = null;
         public globaldatatype _DatiGlobali = new globaldatatype();
         private System.Windows.Forms.PictureBox pcbImage;
         public System.Windows.Forms.Panel pnlFastSettings;
@@ -115,7 +114,7 @@ namespace PanelAnchise
         private void pcbDialer_MouseHover(object sender, EventArgs e)
         {
             PictureBox pcb = (PictureBox)sender;
-            pcb.BackColor = AnchiseGraphics.sydatro_color_primary;
+            pcb.BackColor = AnchiseGraphics.praesidia_color_primary;
         }
 
         private void pcbDialer_MouseLeave(object sender, EventArgs e)
@@ -238,7 +237,7 @@ namespace PanelAnchise
         {
             if (blink == 0)
             {
-                pcbCpu.BackColor = AnchiseGraphics.sydatro_color_primary;
+                pcbCpu.BackColor = AnchiseGraphics.praesidia_color_primary;
                 blink = 1;
             }
             else
@@ -250,7 +249,7 @@ namespace PanelAnchise
             else
                 if (blink == 2)
             {
-                pcbHornet.BackColor = AnchiseGraphics.sydatro_color_primary;
+                pcbHornet.BackColor = AnchiseGraphics.praesidia_color_primary;
                 blink = 3;
             }
             else
@@ -262,8 +261,8 @@ namespace PanelAnchise
             else
                 if (blink == 4)
             {
-                pcbLx.BackColor = AnchiseGraphics.sydatro_color_primary;
-                pcbTx.BackColor = AnchiseGraphics.sydatro_color_primary;
+                pcbLx.BackColor = AnchiseGraphics.praesidia_color_primary;
+                pcbTx.BackColor = AnchiseGraphics.praesidia_color_primary;
                 blink = 5;
             }
             else
@@ -276,7 +275,7 @@ namespace PanelAnchise
             else
                 if (blink == 6)
             {
-                pcbNac.BackColor = AnchiseGraphics.sydatro_color_primary;
+                pcbNac.BackColor = AnchiseGraphics.praesidia_color_primary;
                 blink = 7;
             }
             else
@@ -288,7 +287,7 @@ namespace PanelAnchise
             else
                 if (blink == 8)
             {
-                pcbPsu.BackColor = AnchiseGraphics.sydatro_color_primary;
+                pcbPsu.BackColor = AnchiseGraphics.praesidia_color_primary;
                 blink = 9;
             }
             else
@@ -300,7 +299,7 @@ namespace PanelAnchise
             else
                 if (blink == 10)
             {
-                pcbRelay.BackColor = AnchiseGraphics.sydatro_color_primary;
+                pcbRelay.BackColor = AnchiseGraphics.praesidia_color_primary;
                 blink = 11;
             }
             else
@@ -312,7 +311,7 @@ namespace PanelAnchise
             else
             if (blink == 12)
             {
-                pcbLed.BackColor = AnchiseGraphics.sydatro_color_primary;
+                pcbLed.BackColor = AnchiseGraphics.praesidia_color_primary;
                 blink = 13;
             }
             else

@@ -1,4 +1,4 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using NLog;
 using PanelAnchise.Properties;

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 
 namespace PanelAnchise

@@ -1,16 +1,12 @@
 #nullable disable
 using System;
-using _Ram_Globale = PanelAnchise._Ram;
-using _DatiGlobali = PanelAnchise._Dati;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Controls;
 using MetroFramework;
-using ZzzzRangeBar;
 using MetroColor = MetroFramework.MetroColorStyle;
 using MetroTheme = MetroFramework.MetroThemeStyle;
-using RestSharp;
 using Newtonsoft.Json;
 using Ionic.Zip;
 using InimOnvifCTRL_2010;
@@ -185,7 +181,7 @@ namespace PanelAnchise
                         case "5":
                         case "6":
                             //carico solo se emergenza
-                            if (_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type == 13)
                             {
                                 campi = new Object[25];
@@ -193,15 +189,15 @@ namespace PanelAnchise
                                 // becomes "007".
                                 campi[0] = (id_device).ToString("000");
                                 //label
-                                campi[1] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                campi[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                     .LoopModulePrg[mod_num].LoopPrg[can_num].Label;
                                 // The loop number is shown counting from 1, so loop 0, device 7
                                 // reads "1/007".
                                 campi[2] = (can_num + 1).ToString() + "/" + (id_device).ToString("000");
                                 //sematicAddress
-                                campi[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                campi[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                     .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].SerialNumber.ToString(), 10, 16);
-                                campi[4] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                campi[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                     .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Label;
                                 campi[5] = "";
                                 // The type column defaults to "0" here and is never replaced in
@@ -210,9 +206,9 @@ namespace PanelAnchise
                                 campi[7] = dsDB.Tables[0].Rows[x]["MODODIAGNOSI"].ToString();
                                 // The zone label is only looked up for zone numbers up to 1000.
                                 // Above that, slot 8 stays null and the cell shows empty.
-                                if (!(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                if (!(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                     .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Zona > 1000))
-                                    campi[8] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]].Zone[_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[8] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Zona].Label;
                                 // Stored times are second counts turned into dates by
                                 // SecondsToDateTime with mode 1. Each one is shown as the short
@@ -247,48 +243,48 @@ namespace PanelAnchise
                             campi = new Object[25];
                             campi[0] = id_device.ToString("000");
                             //label
-                            campi[1] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            campi[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Label;
                             // In the diagnostic branches, the part after the slash is the row
                             // position x, not id_device. Column 2 is hidden for kinds 7 and 8.
                             campi[2] = (can_num + 1).ToString() + "/" + x.ToString("000");
                             //sematicAddress
-                            campi[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            campi[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].SerialNumber.ToString(), 10, 16);
-                            campi[4] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            campi[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Label;
                             campi[5] = "";
                             campi[6] = "0";
                             // The type text depends on the loop type: 1, 2/3 and 4 each pick a
                             // different string from the string table, followed by the device type
                             // padded to three digits. Any other loop type keeps "0".
-                            switch (_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            switch (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Type)
                             {
                                 case 2:
                                 case 3:
-                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type.ToString("000") + ")";
                                     break;
                                 case 1:
-                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type.ToString("000") + ")";
 
                                     break;
                                 case 4:
-                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type.ToString("000") + ")";
                                     // For loop type 4, this line replaces the text built on the
                                     // line above, so the TipoToStringaInim result is what gets
                                     // shown.
-                                    campi[6] = TipoToStringaInim(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = TipoToStringaInim(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type);
                                     break;
                             }
                             campi[7] = dsDB.Tables[0].Rows[x]["MODODIAGNOSI"].ToString();
-                            if (!(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            if (!(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Zona > 1000))
-                                campi[8] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]].Zone[_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                campi[8] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                     .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Zona].Label;
                             campi[9] = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[x]["DEPLOYDATETIME"].ToString())).ToShortDateString();
                             campi[9] += " " + AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[x]["DEPLOYDATETIME"].ToString())).ToString("t");
@@ -315,40 +311,40 @@ namespace PanelAnchise
                             campi = new Object[25];
                             campi[0] = id_device.ToString("000");
                             //label
-                            campi[1] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            campi[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Label;
                             campi[2] = (can_num + 1).ToString() + "/" + x.ToString("000");
                             //sematicAddress
-                            campi[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            campi[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].SerialNumber.ToString(), 10, 16);
-                            campi[4] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            campi[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Label;
                             campi[5] = "";
                             campi[6] = "0";
-                            switch (_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            switch (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Type)
                             {
                                 case 2:
                                 case 3:
-                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type.ToString("000") + ")";
                                     break;
                                 case 1:
-                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type.ToString("000") + ")";
 
                                     break;
                                 case 4:
-                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type.ToString("000") + ")";
-                                    campi[6] = TipoToStringaInim(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                    campi[6] = TipoToStringaInim(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                         .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Type);
                                     break;
                             }
                             campi[7] = dsDB.Tables[0].Rows[x]["MODODIAGNOSI"].ToString();
-                            if (!(_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                            if (!(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                 .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Zona > 1000))
-                                campi[8] = _Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]].Zone[_Ram_Globale.LanCluster[MyAci[0]].Nodo[MyAci[1]]
+                                campi[8] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]
                                     .LoopModulePrg[mod_num].LoopPrg[can_num].Device[id_device].CommonLinePrg.Zona].Label;
                             campi[9] = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[x]["DEPLOYDATETIME"].ToString())).ToShortDateString();
                             campi[9] += " " + AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[x]["DEPLOYDATETIME"].ToString())).ToString("t");

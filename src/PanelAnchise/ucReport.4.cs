@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using NLog;
-using CrystalDecisions.Shared;
 using System.Data.OleDb;
 
 namespace PanelAnchise

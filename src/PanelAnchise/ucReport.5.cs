@@ -1,4 +1,3 @@
-using CrystalDecisions.Shared;
 using NLog;
 using System;
 using System.Data;

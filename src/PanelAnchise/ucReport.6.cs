@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using nsAZureClass;
 using NLog;
 using System.Drawing;
 
@@ -258,7 +257,7 @@ namespace PanelAnchise
                                             case 4:
                                                 myRow2[6] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) +
                                                     " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Device[i_dev].CommonLinePrg.Type.ToString("000") + ")";
-                                                myRow2[6] = TipoToStringaTalmenex(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Device[i_dev].CommonLinePrg.Type);
+                                                myRow2[6] = TipoToStringaInim(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Device[i_dev].CommonLinePrg.Type);
                                                 break;
 
                                         }

@@ -1,16 +1,11 @@
 using System.Windows.Forms;
-using AnchiseGeneral;
-using TalmenexNetLib;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using MetroFramework.Controls;
-using AnchiseSplitLib;
 using System.Net.NetworkInformation;
-using TalmenexNetLib._1;
-using MetroFramework.Forms;
 using System.Xml.Serialization;
 using System.Security;
 using System.Web;
-using System.Windows.Media.Animation;
 using System.Net.Http;
 using System.Diagnostics.Eventing.Reader;
 

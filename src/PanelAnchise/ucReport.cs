@@ -186,12 +186,12 @@ namespace PanelAnchise
             AnchiseGraphics.SetDefaultPanelColor(this.mainPanel);
             AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnContaminazione);
             AnchiseGraphics.SetDefaultTable(this.dgPoint, false, false);
-            this.dgPoint.RowTemplate.DefaultCellStyle.SelectionBackColor = AnchiseGraphics.sydatro_bk_color_light_secondary;
-            this.dgPoint.RowTemplate.DefaultCellStyle.SelectionForeColor = AnchiseGraphics.sydatro_font_color_dark;
-            this.lblTitle.Font = AnchiseGraphics.sydatro_font_style_l_b;
-            this.lblTitle.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
-            this.lblAlertPoint.Font = AnchiseGraphics.sydatro_font_style_m_b;
-            this.lblAlertPoint.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
+            this.dgPoint.RowTemplate.DefaultCellStyle.SelectionBackColor = AnchiseGraphics.praesidia_bk_color_light_secondary;
+            this.dgPoint.RowTemplate.DefaultCellStyle.SelectionForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            this.lblTitle.Font = AnchiseGraphics.praesidia_font_style_l_b;
+            this.lblTitle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            this.lblAlertPoint.Font = AnchiseGraphics.praesidia_font_style_m_b;
+            this.lblAlertPoint.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             this.Invalidate();
             this.Refresh();
         }

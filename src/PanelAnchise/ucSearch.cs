@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
-using TalmenexNetLib;
-using ZzzzRangeBar;
 
 
 namespace PanelAnchise

@@ -1,5 +1,4 @@
 using Ionic.Zip;
-using RestSharp;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -10,10 +9,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Threading.Tasks;
 using static PanelAnchise.AnchiseFunction;
-using static PanelAnchise.SERVIZI_FUNCT;
-using static PanelAnchise.SOLUZIONE_Module;
-using static PanelAnchise.Utility;
-using static PanelAnchise.ucDominio;
 
 namespace PanelAnchise
 {

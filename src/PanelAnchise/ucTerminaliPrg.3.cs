@@ -3,17 +3,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
 using MetroFramework;
-using Config;
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Threading;
-using MetroFramework.Forms;
 using NLog;
-using static PanelAnchise.ManageCT80;
 using static System.Windows.Forms.AxHost;
-using static AnchiseGeneral.GestMsg;
 using ThreadState = System.Threading.ThreadState;
 using System.Diagnostics.Eventing.Reader;
-using static AnchiseGeneral.AnchiseFunction;
+using static PanelAnchise.AnchiseFunction;
 
 namespace PanelAnchise
 {

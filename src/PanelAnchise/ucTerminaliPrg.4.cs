@@ -1,10 +1,10 @@
-using AnchiseGeneral;
+using static PanelAnchise.AnchiseGeneral;
+using static PanelAnchise.AnchiseEnums;
 using MetroFramework.Controls;
 using NLog;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static AnchiseGeneral.AnchiseEnums;
 
 namespace PanelAnchise
 {

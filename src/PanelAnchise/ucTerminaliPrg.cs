@@ -1,9 +1,5 @@
 using ColorSlider;
 using InimOnvifCTRL_2010;
-using Microsoft.Web.Services3.Addressing;
-using SELRIVEX_PRAESIDIA.Generale;
-using SELRIVEX_PRAESIDIA.Secsp_VideoAudio;
-using MSISDAItalia;
 using NAudio.Wave;
 using System;
 using System.Data;

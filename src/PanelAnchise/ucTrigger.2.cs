@@ -269,16 +269,5 @@ namespace PanelAnchise
             pnlAlert.Focus();
         }
 
-        /// <summary>
-        /// Disposes the designer's component container before the base control.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -1,7 +1,5 @@
-using AnchiseGeneral;
-using ClassTCPIP;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
-using SharedFunction;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -83,7 +81,7 @@ namespace PanelAnchise
             {
                 // The numeric constant in the initializer is overwritten by the tag string on the
                 // next line. Only the tag reaches the list.
-                data = new object[] { AnchiseFunction.BLOCK_POINT_BASE, null };
+                data = new object[] { AnchiseFunction.BLOCK_LOOP_BASE, null };
                 // PRAESIDIA and PRAESIDIA-ULTRA use string table 143 for the label. Other
                 // non-MICRO models use table 253.
                 data[0] = "POINT"; if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA") data[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 132); else data[1] = StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 102);
@@ -177,7 +175,7 @@ namespace PanelAnchise
             // This branch avoids indexing LanCluster or Nodo with 255.
             if (Cluster == 255 || Panel == 255)
             {
-                data = new object[] { AnchiseFunction.BLOCK_POINT_BASE, null };
+                data = new object[] { AnchiseFunction.BLOCK_LOOP_BASE, null };
                 data[0] = "POINT"; data[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 132);
                 ds.Tables[0].Rows.Add(data);
                 data = new object[] { AnchiseFunction.BLOCK_NAC_MODULE_BASE, null };
@@ -198,7 +196,7 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-MICRO")
                 {
 
-                    data = new object[] { AnchiseFunction.BLOCK_POINT_BASE, null };
+                    data = new object[] { AnchiseFunction.BLOCK_LOOP_BASE, null };
                     if (Cluster != 255 && Panel != 255) { if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA") data[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 132); else data[1] = StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 102); }
                     else data[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 132);
                     data[0] = "POINT"; 

@@ -278,8 +278,8 @@ namespace PanelAnchise
             item1 = new ListViewItem(StringheFunct.CercaStringa(220, _DatiGlobali.StringheGlobali, 112, true), 2);
             item1.Tag = NEW_TAG;
             lw.Items.Add(item1);
-            item1.ForeColor = AnchiseGraphics.sydatro_font_color_dark;
-            item1.BackColor = AnchiseGraphics.sydatro_bk_color_light;
+            item1.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            item1.BackColor = AnchiseGraphics.praesidia_bk_color_light;
         }
         /// <summary>
         /// Azioni da svolgere al cambio riga selezionato
@@ -531,7 +531,7 @@ namespace PanelAnchise
         {
             base.OnPaint(e);
 
-            e.Graphics.DrawLine(new Pen(new SolidBrush(AnchiseGraphics.sydatro_color_secondary), 2), new Point(pnlEdit.ClientRectangle.Left, pnlEdit.ClientRectangle.Top), new Point(pnlEdit.ClientRectangle.Right, pnlEdit.ClientRectangle.Top));
+            e.Graphics.DrawLine(new Pen(new SolidBrush(AnchiseGraphics.praesidia_color_secondary), 2), new Point(pnlEdit.ClientRectangle.Left, pnlEdit.ClientRectangle.Top), new Point(pnlEdit.ClientRectangle.Right, pnlEdit.ClientRectangle.Top));
         }
         #endregion
 

@@ -1408,7 +1408,7 @@ namespace PanelAnchise
                                         this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ExtinguishCompact.PanelOnly.GroupToExt = 0;
                                     break;
                                 case 150: // Ripetitore Talmenex: PSUM (alimentatore)
-                                    this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].TalmenexEvacPrg.EvacZonePrg[group_OUT.indice_OUT].EvacGroups = 0;
+                                    this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].InimEvacPrg.EvacZonePrg[group_OUT.indice_OUT].EvacGroups = 0;
                                     break;
                             }
                         }
@@ -1450,7 +1450,7 @@ namespace PanelAnchise
                                     this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Lan.EvacPrg.EndMsgGroups = 65535;
                                     break;
                                 case 150: // Evacuazione Talmenex: PSUM (alimentatore)
-                                    this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].TalmenexEvacPrg.EvacZonePrg[group_OUT.indice_OUT].EvacGroups = 65535;
+                                    this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].InimEvacPrg.EvacZonePrg[group_OUT.indice_OUT].EvacGroups = 65535;
                                     break;
                             }
                         }
@@ -1551,7 +1551,7 @@ namespace PanelAnchise
             this.lsvPoint.Clear();
             this.lsvPoint.Groups.Clear();
 
-            this.lsvPoint.LargeImageList = imgLST_Talmenex_H;
+            this.lsvPoint.LargeImageList = imgLST_Inim_H;
 
             // Icona del punto
             int imgIndex = 0;
@@ -1577,7 +1577,7 @@ namespace PanelAnchise
                         // cerco prima la classe del dispositiovo
                         if (Convert.ToByte(item.protocollo) == 4)
                         {
-                            imgIndex = AnchiseGeneral.TalmenexDeviceIndex[item.tipoDevice];
+                            imgIndex = AnchiseGeneral.InimDeviceIndex[item.tipoDevice];
                         }
                         else
                         {
@@ -3444,7 +3444,7 @@ namespace PanelAnchise
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
             this.lsvPoint = new System.Windows.Forms.ListView();
-            this.imgLST_Talmenex_H = new System.Windows.Forms.ImageList(this.components);
+            this.imgLST_Inim_H = new System.Windows.Forms.ImageList(this.components);
             this.dgZone = new System.Windows.Forms.DataGridView();
             this.pnlMain = new System.Windows.Forms.Panel();
             this.pnlFill = new System.Windows.Forms.Panel();
@@ -3517,7 +3517,7 @@ namespace PanelAnchise
             this.lsvPoint.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lsvPoint.ForeColor = System.Drawing.Color.DimGray;
             this.lsvPoint.HideSelection = false;
-            this.lsvPoint.LargeImageList = this.imgLST_Talmenex_H;
+            this.lsvPoint.LargeImageList = this.imgLST_Inim_H;
             this.lsvPoint.Location = new System.Drawing.Point(0, 0);
             this.lsvPoint.Name = "lsvPoint";
             this.lsvPoint.Size = new System.Drawing.Size(560, 235);
@@ -3527,62 +3527,62 @@ namespace PanelAnchise
             // 
             // imgLST_Talmenex_H
             // 
-            this.imgLST_Talmenex_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
-            this.imgLST_Talmenex_H.TransparentColor = System.Drawing.Color.Transparent;
-            this.imgLST_Talmenex_H.Images.SetKeyName(0, "0_device_sens_fumo.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(1, "1_device_sens_temp.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(2, "2_device_sens_fumo_temp.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(3, "3_device_callpoint.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(4, "4_device_modulo_IN.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(5, "5_device_modulo_OUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(6, "6_device_sounder.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(7, "7_device_modulo_INOUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(8, "8_device_micromodulo.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(9, "9_device_term_IN.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(10, "10_device_sens_gas.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(11, "11_device_alimentatore.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(12, "12_device_lampada.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(13, "13_device_44_IN_OUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(14, "14_device_nac.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(15, "15_device_rele.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(16, "16_device_16io.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(17, "17_device_equaz.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(18, "18_device_ext.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(19, "19_device_psu.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(20, "20_device_evac.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(21, "22_device_evac_end.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(22, "23_device_mimic.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(23, "24_device_loop.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(24, "25_device_callpoint.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(25, "00_device_sens_fumo_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(26, "01_device_sens_temp_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(27, "02_device_sens_fumo_temp_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(28, "03_device_callpoint_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(29, "04_device_modulo_IN_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(30, "05_device_modulo_OUT_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(31, "06_device_sounder_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(32, "07_device_modulo_INOUT_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(33, "08_device_micromodulo_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(34, "09_device_term_IN_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(35, "010_device_sens_gas_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(36, "011_device_alimentatore_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(37, "012_device_lampada_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(38, "013_device_44_IN_OUT_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(39, "014_device_nac_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(40, "015_device_rele_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(41, "016_device_16io_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(42, "017_device_equaz_01.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(43, "018_device_ext_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(44, "019_device_psu_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(45, "020_device_evac_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(46, "021_device_evac_end_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(47, "023_device_mimic_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(48, "024_device_loop_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(49, "025_device_callpoint_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(50, "terminale OUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(51, "terminale OUT_1.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(52, "bess.png");
-            this.imgLST_Talmenex_H.Images.SetKeyName(53, "bess_1.png");
+            this.imgLST_Inim_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
+            this.imgLST_Inim_H.TransparentColor = System.Drawing.Color.Transparent;
+            this.imgLST_Inim_H.Images.SetKeyName(0, "0_device_sens_fumo.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(1, "1_device_sens_temp.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(2, "2_device_sens_fumo_temp.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(3, "3_device_callpoint.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(4, "4_device_modulo_IN.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(5, "5_device_modulo_OUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(6, "6_device_sounder.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(7, "7_device_modulo_INOUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(8, "8_device_micromodulo.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(9, "9_device_term_IN.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(10, "10_device_sens_gas.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(11, "11_device_alimentatore.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(12, "12_device_lampada.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(13, "13_device_44_IN_OUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(14, "14_device_nac.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(15, "15_device_rele.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(16, "16_device_16io.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(17, "17_device_equaz.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(18, "18_device_ext.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(19, "19_device_psu.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(20, "20_device_evac.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(21, "22_device_evac_end.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(22, "23_device_mimic.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(23, "24_device_loop.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(24, "25_device_callpoint.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(25, "00_device_sens_fumo_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(26, "01_device_sens_temp_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(27, "02_device_sens_fumo_temp_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(28, "03_device_callpoint_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(29, "04_device_modulo_IN_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(30, "05_device_modulo_OUT_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(31, "06_device_sounder_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(32, "07_device_modulo_INOUT_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(33, "08_device_micromodulo_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(34, "09_device_term_IN_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(35, "010_device_sens_gas_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(36, "011_device_alimentatore_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(37, "012_device_lampada_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(38, "013_device_44_IN_OUT_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(39, "014_device_nac_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(40, "015_device_rele_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(41, "016_device_16io_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(42, "017_device_equaz_01.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(43, "018_device_ext_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(44, "019_device_psu_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(45, "020_device_evac_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(46, "021_device_evac_end_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(47, "023_device_mimic_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(48, "024_device_loop_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(49, "025_device_callpoint_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(50, "terminale OUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(51, "terminale OUT_1.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(52, "bess.png");
+            this.imgLST_Inim_H.Images.SetKeyName(53, "bess_1.png");
             // 
             // dgZone
             // 
@@ -4308,7 +4308,7 @@ namespace PanelAnchise
         private IContainer components = null;
         private ListView lsvPoint;
 
-        private ImageList imgLST_Talmenex_H;
+        private ImageList imgLST_Inim_H;
         private DataGridView dgZone;
 
         #endregion

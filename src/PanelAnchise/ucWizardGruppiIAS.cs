@@ -1106,7 +1106,7 @@ namespace PanelAnchise
             lsvPoint.Clear();
             lsvPoint.Groups.Clear();
 
-            lsvPoint.LargeImageList = imgLST_Talmenex_H;
+            lsvPoint.LargeImageList = imgLST_Inim_H;
 
             int iconaIndex = 0;
             int index = 0;
@@ -1129,7 +1129,7 @@ namespace PanelAnchise
                             // For protocol 4 the icon is looked up per device type in
                             // TalmenexDeviceIndex. tipoDevice must be a valid index into that
                             // table.
-                            iconaIndex = AnchiseGeneral.TalmenexDeviceIndex[ingres.tipoDevice];
+                            iconaIndex = AnchiseGeneral.InimDeviceIndex[ingres.tipoDevice];
                         }
                         else
                         {

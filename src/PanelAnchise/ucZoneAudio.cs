@@ -7,7 +7,7 @@ namespace PanelAnchise
     using System.Drawing;
     using System.Linq;
     using System.Windows.Forms;
-    using AnchiseGeneral;
+    using static PanelAnchise.AnchiseGeneral;
     using System.Xml.Serialization;
 
     public partial class ucZoneAudio : UserControl
@@ -278,7 +278,7 @@ namespace PanelAnchise
             try
             {
 
-            AnchiseControl.Tag_ElementoAudio[] _elementiAudio = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].AudioFile;
+            T_FlashMexDescriptor[] _elementiAudio = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].AudioFile;
             for (int i = 0; i < 60; i++)
             {
                 // Only audio slots that have a start address or a non-zero length are offered. The
@@ -301,7 +301,7 @@ namespace PanelAnchise
             try
             {
 
-            Tag_IFAMEchime[] _ifameVoce = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].IFAMEVACModulePrg.ComposedMexPanelPrg;
+            T_ComposedMexPanelPrg[] _ifameVoce = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].IFAMEVACModulePrg.ComposedMexPanelPrg;
             for (int i = 70; i < 78; i++)
             {
 
@@ -321,7 +321,7 @@ namespace PanelAnchise
             try
             {
 
-            AnchiseControl.Tag_ElementoAudio[] _elementiSDAudio = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].SdAudioFile;
+            T_SdMexDescriptor[] _elementiSDAudio = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].SdAudioFile;
 
             for (int i = 0; i < 40; i++)
             {

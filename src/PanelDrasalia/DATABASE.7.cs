@@ -1,11 +1,10 @@
-using DrasaliaGeneral;
-using PanelDrasalia.Cluster_Bus;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class Database
     {

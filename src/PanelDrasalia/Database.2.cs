@@ -1,10 +1,10 @@
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     internal partial class Database
     {

@@ -6,7 +6,7 @@ using System.Management;
 using System.Windows.Forms;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class Database
     {
@@ -17,7 +17,7 @@ namespace PanelDrasalia
         /// "Tabella" inside the returned DataSet. On any error the message is shown to the user and
         /// null is returned, so callers must check for null before reading the tables.
         /// </summary>
-        static public DataSet LoadLISTACONTROLLOINIZIALE_TESTATA(ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,int ID_CLUSTER,int ID_NODO, OleDbConnection miaConn)
+        static public DataSet LoadLISTACONTROLLOINIZIALE_TESTATA(ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,int ID_CLUSTER,int ID_NODO, OleDbConnection miaConn)
         {
             OleDbCommand comando;
             OleDbDataAdapter da;
@@ -78,7 +78,7 @@ namespace PanelDrasalia
         /// and the insert are not wrapped in a transaction, so a failing insert leaves the old row
         /// already removed.
         /// </summary>
-        static public bool SaveLISTACONTROLLOINIZIALE(ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale, int ID_CLUSTER, int ID_NODO,int ID_LISTA, OleDbConnection miaConn)
+        static public bool SaveLISTACONTROLLOINIZIALE(ref AnchiseGeneral.Tag_RAM_Globale RamGlobale, int ID_CLUSTER, int ID_NODO,int ID_LISTA, OleDbConnection miaConn)
         {
             OleDbCommand comando;
             OleDbDataAdapter da;

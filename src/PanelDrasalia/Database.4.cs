@@ -1,11 +1,11 @@
 using System;
 using System.Data.OleDb;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Data;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class Database
     {
@@ -552,17 +552,17 @@ namespace PanelDrasalia
                 // column.
                 byte CommChannels = 0;
 
-                if(DrasaliaFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.IP,0))
+                if(AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.IP,0))
                     CommChannels |= 1 << 0;
 
-                if (DrasaliaFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.GPRS, 0))
-                    CommChannels = (byte) DrasaliaFunction.SetBit(CommChannels, 1, true);
+                if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.GPRS, 0))
+                    CommChannels = (byte) AnchiseFunction.SetBit(CommChannels, 1, true);
 
-                if (DrasaliaFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.GSM, 0))
-                    CommChannels = (byte)DrasaliaFunction.SetBit(CommChannels, 2, true);
+                if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.GSM, 0))
+                    CommChannels = (byte)AnchiseFunction.SetBit(CommChannels, 2, true);
 
-                if (DrasaliaFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.PSTN, 0))
-                    CommChannels = (byte)DrasaliaFunction.SetBit(CommChannels, 3, true);
+                if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.PSTN, 0))
+                    CommChannels = (byte)AnchiseFunction.SetBit(CommChannels, 3, true);
 
 
                 SQLString = SQLString + CommChannels.ToString() + ",";

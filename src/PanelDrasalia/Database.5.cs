@@ -2,9 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class Database
     {

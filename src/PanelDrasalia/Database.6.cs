@@ -3,7 +3,7 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Data;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     internal partial class Database
     {
@@ -14,7 +14,7 @@ namespace PanelDrasalia
         /// applied before the failing one stay in memory, so the node can be left partly loaded.
         /// </summary>
         public static bool LoadGruppi(
-                                 ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                 ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                  int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO,
                                  OleDbConnection miaConn)
         {
@@ -102,13 +102,13 @@ namespace PanelDrasalia
         {
             OleDbConnection miaConn = new OleDbConnection();
 
-            if (ApriChiudiConnessione(ref miaConn, "", "", DrasaliaGeneral.PathDataDB(), true))
+            if (ApriChiudiConnessione(ref miaConn, "", "", AnchiseGeneral.PathDataDB(), true))
             {
                 string conn = miaConn.ConnectionString;
                 // The connection has to be closed before compacting, because CompactDatabase needs
                 // exclusive access to the source file.
                 miaConn.Close();
-                CompactAccessDB(conn, DrasaliaGeneral.PathDataDB());
+                CompactAccessDB(conn, AnchiseGeneral.PathDataDB());
             }
         }
 
@@ -150,7 +150,7 @@ namespace PanelDrasalia
         /// array is numbered from 0.
         /// </summary>
         public static bool LoadGroupMatrix(
-                                       ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                       ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                        int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO, int ID_ROW,
                                        OleDbConnection miaConn)
         {
@@ -205,7 +205,7 @@ namespace PanelDrasalia
         /// filter, so all rows of the node are loaded whatever value is passed.
         /// </summary>
         public static bool LoadGroupMatrix1(
-                                    ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                    ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                     int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO,int ID_ROW,
                                     OleDbConnection miaConn)
         {
@@ -264,7 +264,7 @@ namespace PanelDrasalia
         /// the empty marker, which is GroupId 0 together with NextGroup 65535.
         /// </summary>
         public static bool LoadGROUPLIST(
-                                  ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                  ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                   int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO,
                                   OleDbConnection miaConn)
         {
@@ -341,7 +341,7 @@ namespace PanelDrasalia
         /// LoadMYGROUPLIST_ITEM.
         /// </summary>
         public static bool LoadMYGROUPLIST(
-                                  ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                  ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                   int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO,
                                   OleDbConnection miaConn)
         {
@@ -396,7 +396,7 @@ namespace PanelDrasalia
         /// calling it twice for the same list duplicates every item.
         /// </summary>
         public static bool LoadMYGROUPLIST_ITEM(
-                                  ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                  ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                   int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO, int ID_MYGROUPLIST, int TYPE,
                                   OleDbConnection miaConn)
         {
@@ -431,8 +431,8 @@ namespace PanelDrasalia
                         {
                             // A fresh object is created for every row, so each list entry holds
                             // its own set of values.
-                            DrasaliaGeneral.T_GroupList_IN GroupIN;
-                            GroupIN = new DrasaliaGeneral.T_GroupList_IN();
+                            AnchiseGeneral.T_GroupList_IN GroupIN;
+                            GroupIN = new AnchiseGeneral.T_GroupList_IN();
 
                             GroupIN.A_panel_IN = Convert.ToInt32(drow["PANEL"]);
                             GroupIN.A_tipo_IN = Convert.ToInt32(drow["TIPO"]);
@@ -447,8 +447,8 @@ namespace PanelDrasalia
                         }
                         else if (Convert.ToByte(drow["TYPEIO"]) == 0)
                         {
-                            DrasaliaGeneral.T_GroupList_OUT GroupOUT;
-                            GroupOUT = new DrasaliaGeneral.T_GroupList_OUT();
+                            AnchiseGeneral.T_GroupList_OUT GroupOUT;
+                            GroupOUT = new AnchiseGeneral.T_GroupList_OUT();
 
                             GroupOUT.A_panel_OUT = Convert.ToInt32(drow["PANEL"]);
                             GroupOUT.A_tipo_OUT = Convert.ToInt32(drow["TIPO"]);
@@ -487,7 +487,7 @@ namespace PanelDrasalia
         /// actions.
         /// </summary>
         public static bool LoadTimer(
-                                    ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                    ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                     int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO,
                                     OleDbConnection miaConn)
         {
@@ -572,7 +572,7 @@ namespace PanelDrasalia
         /// bounds as bytes, so point addresses must fall between 0 and 255.
         /// </summary>
         public static bool LoadTrigger(
-                                  ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                  ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                   int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO,
                                   OleDbConnection miaConn)
         {
@@ -644,7 +644,7 @@ namespace PanelDrasalia
         /// labels that were stored with each event.
         /// </summary>
         public static bool LoadLoggerElements(
-                                  ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale,
+                                  ref AnchiseGeneral.Tag_RAM_Globale RamGlobale,
                                   int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO,
                                   OleDbConnection miaConn)
         {

@@ -1,18 +1,13 @@
-using PanelDrasalia;
+using PanelAnchise;
 using System;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Data.OleDb;
-using Public_GeneralVar;
-using static DrasaliaGeneral.DrasaliaGeneral;
 using System.IO;
 
-using static DrasaliaGeneral.DataBaseToStruct;
-using PanelDrasalia.Editor;
-using PanelDrasalia.ClientConfigChecker;
 using System.Diagnostics.Eventing;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     internal partial class Database
     {
@@ -61,7 +56,7 @@ namespace PanelDrasalia
             String sPath;
 
 
-            sPath = DrasaliaGeneral.PathData();
+            sPath = AnchiseGeneral.PathData();
             string sourceConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + "\\DB.mdb;Jet OLEDB:Database"; // Creiamo la stringa di connessione 
             string destConnection = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + sPath + "\\test1.mdb;Jet OLEDB:Database";  // Creiamo la stringa di connessione 
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class Database
     {
@@ -20,7 +20,7 @@ namespace PanelDrasalia
             /// returns false after showing the exception text in a message box. Nothing is thrown
             /// to the caller.
             /// </summary>
-            public static bool LoadLISTACONTROLLOINIZIALE(ref DrasaliaGeneral.Tag_RAM_Globale RamGlobale, int ID_CLUSTER, int ID_NODO,
+            public static bool LoadLISTACONTROLLOINIZIALE(ref AnchiseGeneral.Tag_RAM_Globale RamGlobale, int ID_CLUSTER, int ID_NODO,
                 int ID_LISTA, OleDbConnection miaConn)
             {
                 OleDbCommand mioCom;

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Network settings of one device; fields are public and mutable.

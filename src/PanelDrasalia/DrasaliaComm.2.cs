@@ -1,14 +1,13 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     using System;
     using System.Windows.Forms;
 
-    using static PanelDrasalia.DrasaliaGeneral;
+    using static PanelAnchise.AnchiseGeneral;
 
     /// <summary>Classe contenente il CANALE in comunicazione con il CLUSTER.</summary>
-    public class DrasaliaComm
+    public partial class AnchiseComm
     {
-        public globaldatatype _DatiGlobali;
 
         /// <summary>
         /// Rebuilds SP_RAM clusters start..stop-1 (stop exclusive, at most 20) from RamSorgente.
@@ -16,7 +15,7 @@ namespace PanelDrasalia
         /// slots afterwards. Source entries are marked not present as they are consumed. With
         /// SoloCentraliPresenti, existing destination nodes keep fields that are not copied here.
         /// </summary>
-        public void riordinaStructIAS(DrasaliaGeneral.Tag_RAM_Globale RamSorgente, ref DrasaliaGeneral.Tag_RAM_Globale SP_RAM, byte start, byte stop, bool SoloCentraliPresenti)
+        public void riordinaStructIAS(AnchiseGeneral.Tag_RAM_Globale RamSorgente, ref AnchiseGeneral.Tag_RAM_Globale SP_RAM, byte start, byte stop, bool SoloCentraliPresenti)
         {
             try
             {
@@ -205,7 +204,7 @@ namespace PanelDrasalia
                                         // the existing node.
                                         if (!SoloCentraliPresenti)
                                         {
-                                            DrasaliaGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[nodo], _DatiGlobali, RamSorgente.LanCluster[i].Nodo[nodo].MODELLO);
+                                            AnchiseGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[nodo], _DatiGlobali, RamSorgente.LanCluster[i].Nodo[nodo].MODELLO);
 
                                             // COPIA STRUTTURA NODO DI CAMPO IN DS RAM
                                             SP_RAM.LanCluster[clusterDest].Nodo[nodo] = RamSorgente.LanCluster[i].Nodo[nodo];
@@ -217,7 +216,7 @@ namespace PanelDrasalia
                                             // INIZIALIZZO TUTTI NODI CON ADDRESS 0
                                             if (!hornNodoPresent[clusterDest, nodo])
                                             {
-                                                DrasaliaGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[nodo], _DatiGlobali, RamSorgente.LanCluster[i].Nodo[nodo].MODELLO);
+                                                AnchiseGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[nodo], _DatiGlobali, RamSorgente.LanCluster[i].Nodo[nodo].MODELLO);
                                             }
 
                                             SP_RAM.LanCluster[clusterDest].Nodo[nodo].MODELLO = RamSorgente.LanCluster[i].Nodo[nodo].MODELLO;
@@ -249,8 +248,8 @@ namespace PanelDrasalia
                                         // default local serial setting before its fields are set.
                                         if (SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[nodo] == null)
                                         {
-                                            SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[nodo] = new DrasaliaSerialTcpSetting();
-                                            SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[nodo].SerialeLocale = default(DrasaliaSerialTcpSetting.Locale);
+                                            SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[nodo] = new AnchiseSerialTcpSetting();
+                                            SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[nodo].SerialeLocale = default(AnchiseSerialTcpSetting.Locale);
                                         }
 
                                         SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[nodo].IPAddress = RamSorgente.LanCluster[i].CanaleNodoIAS[nodo].IPAddress;
@@ -295,7 +294,7 @@ namespace PanelDrasalia
                                                     // Nodes placed this way are initialised with the
                                                     // PRAESIDIA model before the source data is copied
                                                     // in.
-                                                    DrasaliaGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[libero], _DatiGlobali, "PRAESIDIA");
+                                                    AnchiseGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[libero], _DatiGlobali, "PRAESIDIA");
 
                                                     // COPIA STRUTTURA NODO DI CAMPO IN DS RAM
                                                     SP_RAM.LanCluster[clusterDest].Nodo[libero] = RamSorgente.LanCluster[i].Nodo[nodo];
@@ -307,7 +306,7 @@ namespace PanelDrasalia
                                                     // INIZIALIZZO TUTTI NODI CON ADDRESS 0
                                                     if (!hornNodoPresent[clusterDest, libero])
                                                     {
-                                                        DrasaliaGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[libero], _DatiGlobali, "PRAESIDIA");
+                                                        AnchiseGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterDest].Nodo[libero], _DatiGlobali, "PRAESIDIA");
                                                     }
 
                                                     SP_RAM.LanCluster[clusterDest].Nodo[libero].MODELLO = RamSorgente.LanCluster[i].Nodo[nodo].MODELLO;
@@ -339,8 +338,8 @@ namespace PanelDrasalia
 
                                                 if (SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[libero] == null)
                                                 {
-                                                    SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[libero] = new DrasaliaSerialTcpSetting();
-                                                    SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[libero].SerialeLocale = default(DrasaliaSerialTcpSetting.Locale);
+                                                    SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[libero] = new AnchiseSerialTcpSetting();
+                                                    SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[libero].SerialeLocale = default(AnchiseSerialTcpSetting.Locale);
                                                 }
 
                                                 SP_RAM.LanCluster[clusterDest].CanaleNodoIAS[libero].IPAddress = RamSorgente.LanCluster[i].CanaleNodoIAS[nodo].IPAddress;
@@ -454,7 +453,7 @@ namespace PanelDrasalia
 
                                     if (!SoloCentraliPresenti)
                                     {
-                                        DrasaliaGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress], _DatiGlobali, "PRAESIDIA");
+                                        AnchiseGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress], _DatiGlobali, "PRAESIDIA");
 
                                         // COPIA STRUTTURA NODO DI CAMPO IN DS RAM
                                         SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress] = RamSorgente.LanCluster[clSorg].Nodo[nodo];
@@ -466,7 +465,7 @@ namespace PanelDrasalia
                                         // INIZIALIZZO TUTTI NODI CON ADDRESS 0
                                         if (!hornNodoPresent[clusterLibero, nodoAddress])
                                         {
-                                            DrasaliaGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress], _DatiGlobali, "PRAESIDIA");
+                                            AnchiseGeneral.inizailizzaNodo(ref SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress], _DatiGlobali, "PRAESIDIA");
                                         }
 
                                         SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress].MODELLO = RamSorgente.LanCluster[clSorg].Nodo[nodo].MODELLO;

@@ -1,14 +1,14 @@
 #region Using directives
 using System;
-using static DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 #endregion
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Classe per protocollo di comunicazione
     /// </summary>
-    public partial class DrasaliaComm
+    public partial class AnchiseComm
     {
         /// <summary>
         /// Legge l'intero packet
@@ -17,7 +17,7 @@ namespace PanelDrasalia
         /// <param name="CambiaClusterCanele"></param>
         /// <returns></returns>
         public Boolean LeggiCanStatusIAS(
-          ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel,
+          ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel,
           byte Cluster, byte Panel, Boolean CambiaClusterCanele, Boolean DaHornetGateway, byte HornetGateway)
         {
             Boolean flag;
@@ -111,16 +111,16 @@ namespace PanelDrasalia
                         // Each flag keeps its bit at the same position it has in the source byte.
                         // Presence keeps bit 0 (value 1), Ignore keeps bit 1 (value 2) and Channel
                         // keeps bit 2 (value 4). None of them becomes a plain 0/1.
-                        if (DrasaliaFunction.IsBitSet(_data[z + 8], 0))
-                            byt = DrasaliaFunction.SetBit(byt, 0, true);
+                        if (AnchiseFunction.IsBitSet(_data[z + 8], 0))
+                            byt = AnchiseFunction.SetBit(byt, 0, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CanStatusIAS.Modules[i].ModuleFlag.Presence = byt;
                         byt = new byte();
-                        if (DrasaliaFunction.IsBitSet(_data[z + 8], 1))
-                            byt = DrasaliaFunction.SetBit(byt, 1, true);
+                        if (AnchiseFunction.IsBitSet(_data[z + 8], 1))
+                            byt = AnchiseFunction.SetBit(byt, 1, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CanStatusIAS.Modules[i].ModuleFlag.Ignore = byt;
                         byt = new byte();
-                        if (DrasaliaFunction.IsBitSet(_data[z + 8], 2))
-                            byt = DrasaliaFunction.SetBit(byt, 2, true);
+                        if (AnchiseFunction.IsBitSet(_data[z + 8], 2))
+                            byt = AnchiseFunction.SetBit(byt, 2, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CanStatusIAS.Modules[i].ModuleFlag.Channel = byt;
 
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CanStatusIAS.Modules[i].Timeout = _data[z + 9];
@@ -328,12 +328,12 @@ namespace PanelDrasalia
                     byte[] temp = new byte[4];
                     // The bytes from AddressUiToByte are written in the order 3..0. This yields
                     // the same little-endian layout that the read side decodes.
-                    DrasaliaFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].Dialer.Message_Head[i].addr_inizio);
+                    AnchiseFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].Dialer.Message_Head[i].addr_inizio);
                     _data[z + 0] = temp[3];
                     _data[z + 1] = temp[2];
                     _data[z + 2] = temp[1];
                     _data[z + 3] = temp[0];
-                    DrasaliaFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].Dialer.Message_Head[i].addr_fine);
+                    AnchiseFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].Dialer.Message_Head[i].addr_fine);
                     _data[z + 4] = temp[3];
                     _data[z + 5] = temp[2];
                     _data[z + 6] = temp[1];
@@ -543,12 +543,12 @@ namespace PanelDrasalia
                 for (int i = (int)FromPanel; i < endPanel; i++)
                 {
                     byte[] temp = new byte[4];
-                    DrasaliaFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].DialerCompact.Message_Head[i].addr_inizio);
+                    AnchiseFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].DialerCompact.Message_Head[i].addr_inizio);
                     _data[z + 0] = temp[3];
                     _data[z + 1] = temp[2];
                     _data[z + 2] = temp[1];
                     _data[z + 3] = temp[0];
-                    DrasaliaFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].DialerCompact.Message_Head[i].addr_fine);
+                    AnchiseFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].DialerCompact.Message_Head[i].addr_fine);
                     _data[z + 4] = temp[3];
                     _data[z + 5] = temp[2];
                     _data[z + 6] = temp[1];

@@ -2,16 +2,16 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-    public partial class DrasaliaComm
+    public partial class AnchiseComm
     {
         /// <summary>
         /// Packs the action list selected by FromPanel into one fixed block and writes it to the
         /// panel at the action-list address. Returns true when the transfer reports bytes sent.
         /// Errors show a message box and return false.
         /// </summary>
-        public bool ScriviAction(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool ScriviAction(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -97,7 +97,7 @@ namespace PanelDrasalia
         /// Loads the IAS action table from the panel, or from the held memory image, into the
         /// node's ActionIAS array. Returns false on a short read or on any exception.
         /// </summary>
-        public bool LeggiActionIAS(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool LeggiActionIAS(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -203,7 +203,7 @@ namespace PanelDrasalia
         /// Writes the node's IAS action table to the panel as one 158000-byte block, in the same
         /// layout that LeggiActionIAS reads.
         /// </summary>
-        public bool ScriviActionIAS(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool ScriviActionIAS(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -279,7 +279,7 @@ namespace PanelDrasalia
         /// <summary>
         /// Reads the weekly timers, with two time bands, a date and day flags, into TimersIAS.
         /// </summary>
-        public bool LeggiTimerIAS(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool LeggiTimerIAS(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -362,48 +362,48 @@ namespace PanelDrasalia
                         // Each weekday flag keeps its bit at the same position it had in the panel
                         // byte. For example, Lunedi is stored as 0x02, not 0x01. The write side
                         // tests the same positions, so a reload gives back the same bytes.
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 0))
-                            dummy = DrasaliaFunction.SetBit(dummy, 0, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 0))
+                            dummy = AnchiseFunction.SetBit(dummy, 0, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Domenica = dummy;
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 1))
-                            dummy = DrasaliaFunction.SetBit(dummy, 1, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 1))
+                            dummy = AnchiseFunction.SetBit(dummy, 1, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Lunedi = dummy;
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 2))
-                            dummy = DrasaliaFunction.SetBit(dummy, 2, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 2))
+                            dummy = AnchiseFunction.SetBit(dummy, 2, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Martedi = dummy;
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 3))
-                            dummy = DrasaliaFunction.SetBit(dummy, 3, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 3))
+                            dummy = AnchiseFunction.SetBit(dummy, 3, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Mercoledi = dummy;
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 4))
-                            dummy = DrasaliaFunction.SetBit(dummy, 4, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 4))
+                            dummy = AnchiseFunction.SetBit(dummy, 4, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Giovedi = dummy;
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 5))
-                            dummy = DrasaliaFunction.SetBit(dummy, 5, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 5))
+                            dummy = AnchiseFunction.SetBit(dummy, 5, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Venerdi = dummy;
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 6))
-                            dummy = DrasaliaFunction.SetBit(dummy, 6, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 6))
+                            dummy = AnchiseFunction.SetBit(dummy, 6, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Sabato = dummy;
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 11], 7))
-                            dummy = DrasaliaFunction.SetBit(dummy, 7, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 11], 7))
+                            dummy = AnchiseFunction.SetBit(dummy, 7, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Festivi = dummy;
                         dummy = 0;
 
                         dummy = 0;
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 12], 0))
-                            dummy = DrasaliaFunction.SetBit(dummy, 0, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 12], 0))
+                            dummy = AnchiseFunction.SetBit(dummy, 0, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.NoFestivo = dummy;
                         dummy = 0;
                         // Enabled comes from bit 7 of byte 12 but is stored as bit 0. The write
                         // side maps it back to bit 7.
-                        if (DrasaliaFunction.IsBitSet(Temporaneo[Offset + 12], 7))
-                            dummy = DrasaliaFunction.SetBit(dummy, 0, true);
+                        if (AnchiseFunction.IsBitSet(Temporaneo[Offset + 12], 7))
+                            dummy = AnchiseFunction.SetBit(dummy, 0, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Enabled = dummy;
                         dummy = 0;
 
@@ -431,7 +431,7 @@ namespace PanelDrasalia
         /// Packs TimersIAS into the 38-byte layout read by LeggiTimerIAS and writes the whole
         /// block.
         /// </summary>
-        public bool ScriviTimerIAS(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool ScriviTimerIAS(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -490,27 +490,27 @@ namespace PanelDrasalia
 
                     // Each flag is tested at its own bit position, matching how LeggiTimerIAS
                     // stores it. A flag held as 0x01 in the Lunedi field would not be sent.
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Domenica, 0))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 0, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Lunedi, 1))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 1, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Martedi, 2))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 2, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Mercoledi, 3))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 3, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Giovedi, 4))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 4, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Venerdi, 5))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 5, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Sabato, 6))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 6, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Festivi, 7))
-                        Temporaneo[Offset + 11] = DrasaliaFunction.SetBit(Temporaneo[Offset + 11], 7, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Domenica, 0))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 0, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Lunedi, 1))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 1, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Martedi, 2))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 2, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Mercoledi, 3))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 3, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Giovedi, 4))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 4, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Venerdi, 5))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 5, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Sabato, 6))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 6, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Festivi, 7))
+                        Temporaneo[Offset + 11] = AnchiseFunction.SetBit(Temporaneo[Offset + 11], 7, true);
 
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.NoFestivo, 0))
-                        Temporaneo[Offset + 12] = DrasaliaFunction.SetBit(Temporaneo[Offset + 12], 0, true);
-                    if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Enabled, 0))
-                        Temporaneo[Offset + 12] = DrasaliaFunction.SetBit(Temporaneo[Offset + 12], 7, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.NoFestivo, 0))
+                        Temporaneo[Offset + 12] = AnchiseFunction.SetBit(Temporaneo[Offset + 12], 0, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].DayOfWeek.Enabled, 0))
+                        Temporaneo[Offset + 12] = AnchiseFunction.SetBit(Temporaneo[Offset + 12], 7, true);
 
                     Temporaneo[Offset + 14] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].StartActionId % 0x100);
                     Temporaneo[Offset + 15] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TimersIAS[abc].StartActionId / 0x100);
@@ -537,7 +537,7 @@ namespace PanelDrasalia
         /// <summary>
         /// Reads the periodic actions, a period and an action index each, into PeriodicActionIAS.
         /// </summary>
-        public bool LeggiPeriodicTimerIAS(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool LeggiPeriodicTimerIAS(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {
@@ -616,7 +616,7 @@ namespace PanelDrasalia
         /// <summary>
         /// Packs PeriodicActionIAS and writes the 20-byte block to the panel.
         /// </summary>
-        public bool ScriviPeriodicTimerIAS(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
+        public bool ScriviPeriodicTimerIAS(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
             try
             {

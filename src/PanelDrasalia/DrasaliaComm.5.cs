@@ -3,20 +3,18 @@ using System.Text;
 using System.Windows.Forms;
 
 using System.IO;
-using Outils;
 using System.ServiceModel.Channels;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
-using RestSharp;
-using static PanelDrasalia.DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using static System.Collections.Specialized.BitVector32;
 using System.Data.SqlClient;
 using System.Threading;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-    public partial class DrasaliaComm
+    public partial class AnchiseComm
     {
         #region Lettura blocchi
         /// <summary>
@@ -46,7 +44,7 @@ namespace PanelDrasalia
                 uint datasend = 800;
                 // The caller's count arrives split into two bytes and is rebuilt here so it can be
                 // divided across requests.
-                ushort tempLocADD = DrasaliaFunction.ToShort(numHigh, numLow);
+                ushort tempLocADD = AnchiseFunction.ToShort(numHigh, numLow);
                 byte NumLow = 0;
                 byte NumHigh = 0;
                 ushort carica2 = 400;//01-08-24 IL CARICO 1KB IN PRG CREA PROBLEMI PERCHE DEVE ESSERE LETTO IN DUE VOLTE
@@ -55,7 +53,7 @@ namespace PanelDrasalia
                 // now and 600 on the next pass.
                 if (tempLocADD > 400)
                 {
-                    DrasaliaFunction.FromShort(carica2, out NumHigh, out NumLow);
+                    AnchiseFunction.FromShort(carica2, out NumHigh, out NumLow);
                 }
                 while (total < i)
                 {
@@ -78,7 +76,7 @@ namespace PanelDrasalia
                         // The next request carries what is left of the count, and carica2 then
                         // equals the whole count. For a count of 1000, the second request carries
                         // 600 and any later one carries 0.
-                        DrasaliaFunction.FromShort(System.Convert.ToUInt16(tempLocADD - carica2), out NumHigh, out NumLow);
+                        AnchiseFunction.FromShort(System.Convert.ToUInt16(tempLocADD - carica2), out NumHigh, out NumLow);
                         carica2 += System.Convert.ToUInt16(tempLocADD - carica2);
                     }
                     else
@@ -93,7 +91,7 @@ namespace PanelDrasalia
                         AddresStart += (ushort)datasend;
                         NumLow = 0;
                         NumHigh = 0;
-                        DrasaliaFunction.FromShort(System.Convert.ToUInt16(tempLocADD - carica2), out NumHigh, out NumLow);
+                        AnchiseFunction.FromShort(System.Convert.ToUInt16(tempLocADD - carica2), out NumHigh, out NumLow);
                         carica2 += 400;
                     }
                     // Pumps the Windows message loop between chunks so the form stays responsive
@@ -207,7 +205,7 @@ namespace PanelDrasalia
         {
             try
             {
-                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
                 int i = counter;
                 int a = 0;
                 pb.Maximum = i;
@@ -312,7 +310,7 @@ namespace PanelDrasalia
 
             try
             {
-                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
                 int i = counter;
                 int a = 0;
                 pb.Maximum = i;
@@ -412,7 +410,7 @@ namespace PanelDrasalia
         {
             try
             {
-                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
                 int i = counter;
                 int a = 0;
                 pb.Maximum = i;
@@ -491,7 +489,7 @@ namespace PanelDrasalia
         /// </summary>
         private int LeggiPacketStructIAS(ref byte[] temp, uint AddresStart, uint counter, byte loc, byte Device, int LenPacket, int timeOUTSeriale, int timeOUTIP)
         {
-            string aa = "Leggo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+            string aa = "Leggo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
             uint i = 0;
             i = counter;
             int a = 0;
@@ -565,7 +563,7 @@ namespace PanelDrasalia
         /// </summary>
         private int LeggiPacketStructModuleIAS(ref byte[] temp, uint AddresStart, uint counter, byte loc, byte Device)
         {
-            string aa = "Leggo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+            string aa = "Leggo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
             uint i = 0;
             i = counter;
             int a = 0;
@@ -650,7 +648,7 @@ namespace PanelDrasalia
         /// </summary>
         private int LeggiPacketStructModuleLoop(ref byte[] temp, uint AddresStart, uint counter, byte loc, byte AdrressCommand)
         {
-            string aa = "Leggo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+            string aa = "Leggo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
             uint i = 0;
             i = counter;
             int a = 0;
@@ -706,7 +704,7 @@ namespace PanelDrasalia
         {
             try
             {
-                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
                 int i = counter;
                 int a = 0;
                 pb.Maximum = i;
@@ -789,7 +787,7 @@ namespace PanelDrasalia
         /// </summary>
         private int LeggiPacketStruct(ref byte[] temp, uint AddresStart, uint counter, byte loc, byte AdrressCommand, int timeOUTSeriale, int timeOUTIP)
         {
-            string aa = "Leggo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+            string aa = "Leggo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
             uint i = 0;
             i = counter;
             int a = 0;
@@ -849,7 +847,7 @@ namespace PanelDrasalia
         {
             try
             {
-                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + DrasaliaFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
+                string aa = "Scrivo " + counter.ToString() + " byte a 0x" + AnchiseFunction.ConvertAny2Any(AddresStart.ToString(), 10, 16);
                 int i = counter;
                 int a = 0;
 

@@ -1,11 +1,11 @@
 using System;
 
-namespace PanelDrasalia {
-    public partial class DrasaliaComm {
+namespace PanelAnchise {
+    public partial class AnchiseComm {
         /// <summary>
         /// Scrive il panel Repeter
         /// </summary>
-        public bool ScriviPanelRepeater(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway, byte IndexRepeater)
+        public bool ScriviPanelRepeater(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway, byte IndexRepeater)
         {
             AssegnaLabel(1, 18, Cluster, Panel, _SP_RAM, 0);
             // The buffer is freshly allocated, so every byte starts at zero. The flag bytes below
@@ -67,14 +67,14 @@ namespace PanelDrasalia {
             tempoK = 0;
             // Byte 25 packs eight panel flags, from bit 0 (BuzzerMute) to bit 7 (LockSilence).
             // Each source field counts as on only when its bit 0 is set.
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.BuzzerMute, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 0, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.ModBusTcpDisabled, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 1, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.stopPrealarmOnSilence, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 2, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.DimLCDOnMainFault, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 3, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.TwoAlarmSkipPrealarm, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 4, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.BackupPanel, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 5, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.IsPanel, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 6, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.LockSilence, 0)) mybuffer[amemorizzare + 5] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 5], 7, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.BuzzerMute, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 0, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.ModBusTcpDisabled, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 1, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.stopPrealarmOnSilence, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 2, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.DimLCDOnMainFault, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 3, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.TwoAlarmSkipPrealarm, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 4, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.BackupPanel, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 5, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.IsPanel, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 6, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.LockSilence, 0)) mybuffer[amemorizzare + 5] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 5], 7, true);
 
             // ClearSilenceTime is split little-endian into bytes 26 and 27. For example, 300
             // becomes 44 then 1.
@@ -83,13 +83,13 @@ namespace PanelDrasalia {
             // Byte 28 holds the gas options. Each source field is tested at the same bit it is
             // written to, except MuteGasAlarm and RestoreSounderOnGas, which are tested at bit 0.
             // This mirrors how the read path stores them.
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasAlarm, 0)) mybuffer[amemorizzare + 8] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 8], 0, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasPrealarm, 1)) mybuffer[amemorizzare + 8] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 8], 1, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasAlert, 2)) mybuffer[amemorizzare + 8] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 8], 2, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasAlarm, 3)) mybuffer[amemorizzare + 8] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 8], 3, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasPrelarm, 4)) mybuffer[amemorizzare + 8] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 8], 4, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasAlert, 5)) mybuffer[amemorizzare + 8] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 8], 5, true);
-            if (DrasaliaFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.RestoreSounderOnGas, 0)) mybuffer[amemorizzare + 8] = DrasaliaFunction.SetBit(mybuffer[amemorizzare + 8], 6, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasAlarm, 0)) mybuffer[amemorizzare + 8] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 8], 0, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasPrealarm, 1)) mybuffer[amemorizzare + 8] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 8], 1, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasAlert, 2)) mybuffer[amemorizzare + 8] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 8], 2, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasAlarm, 3)) mybuffer[amemorizzare + 8] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 8], 3, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasPrelarm, 4)) mybuffer[amemorizzare + 8] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 8], 4, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasAlert, 5)) mybuffer[amemorizzare + 8] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 8], 5, true);
+            if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.RestoreSounderOnGas, 0)) mybuffer[amemorizzare + 8] = AnchiseFunction.SetBit(mybuffer[amemorizzare + 8], 6, true);
 
             mybuffer[amemorizzare + 9] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.AfterExtinguishLockTime;
             mybuffer[amemorizzare + 10] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.EvacuateMode.Mode;
@@ -131,7 +131,7 @@ namespace PanelDrasalia {
         /// <summary>
         /// Legge il panel Repeter
         /// </summary>
-        public bool LeggiPanelRepeater(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway, byte IndexRepeater)
+        public bool LeggiPanelRepeater(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway, byte IndexRepeater)
         {
             try
             {
@@ -201,28 +201,28 @@ namespace PanelDrasalia {
                     // Each flag in byte 25 is unpacked into bit 0 of its own field, so each field
                     // reads back as 0 or 1. Writing the field back tests bit 0, which keeps the
                     // round trip consistent.
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 0)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 0)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.BuzzerMute = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 1)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 1)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.ModBusTcpDisabled = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 2)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 2)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.stopPrealarmOnSilence = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 3)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 3)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.DimLCDOnMainFault = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 4)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 4)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.TwoAlarmSkipPrealarm = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 5)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 5)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.BackupPanel = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 6)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 6)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.IsPanel = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 5], 7)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 5], 7)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.Flag.LockSilence = tempoH;
                     // Little-endian 16-bit value, low byte first. For example, bytes 0x2C and 0x01
                     // give 44 + 1 * 256 = 300.
@@ -233,25 +233,25 @@ namespace PanelDrasalia {
                     // Unlike the Flag group, most gas flags are stored at their own bit position.
                     // For example, a set bit 3 in byte 28 gives PopGasAlarm = 0x08, not 1. Only
                     // MuteGasAlarm and RestoreSounderOnGas land in bit 0.
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 8], 0)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 8], 0)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasAlarm = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 8], 1)) tempoH = DrasaliaFunction.SetBit(tempoH, 1, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 8], 1)) tempoH = AnchiseFunction.SetBit(tempoH, 1, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasPrealarm = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 8], 2)) tempoH = DrasaliaFunction.SetBit(tempoH, 2, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 8], 2)) tempoH = AnchiseFunction.SetBit(tempoH, 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.MuteGasAlert = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 8], 3)) tempoH = DrasaliaFunction.SetBit(tempoH, 3, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 8], 3)) tempoH = AnchiseFunction.SetBit(tempoH, 3, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasAlarm = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 8], 4)) tempoH = DrasaliaFunction.SetBit(tempoH, 4, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 8], 4)) tempoH = AnchiseFunction.SetBit(tempoH, 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasPrelarm = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 8], 5)) tempoH = DrasaliaFunction.SetBit(tempoH, 5, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 8], 5)) tempoH = AnchiseFunction.SetBit(tempoH, 5, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.PopGasAlert = tempoH;
                     tempoH = 0;
-                    if (DrasaliaFunction.IsBitSet(mybuffer[amemorizzare + 8], 6)) tempoH = DrasaliaFunction.SetBit(tempoH, 0, true);
+                    if (AnchiseFunction.IsBitSet(mybuffer[amemorizzare + 8], 6)) tempoH = AnchiseFunction.SetBit(tempoH, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.GasFlag.RestoreSounderOnGas = tempoH;
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.AfterExtinguishLockTime = mybuffer[amemorizzare + 9];
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[IndexRepeater].Panel.EvacuateMode.Mode = mybuffer[amemorizzare + 10];
@@ -298,7 +298,7 @@ namespace PanelDrasalia {
         /// <summary>
         /// Scrive la CommonLine su un buffer da inviare
         /// </summary>
-        public static bool ScriviCommonLine(ref DrasaliaGeneral.T_CommonLinePrg myCommnLine, ref byte[] buffer, int startAd, bool NewCommonLine)
+        public static bool ScriviCommonLine(ref AnchiseGeneral.T_CommonLinePrg myCommnLine, ref byte[] buffer, int startAd, bool NewCommonLine)
         {
             // This method writes one line record into a caller-owned buffer starting at startAd.
             // The record is 28 bytes, or 30 when NewCommonLine is true. The buffer must hold
@@ -335,20 +335,20 @@ namespace PanelDrasalia {
                 // byte. SigForStdby uses 0x01 and 0x02, SigForEW uses 0x04 and 0x08, and so on. A
                 // field whose value holds its bits in bits 0 and 1 contributes only if it uses
                 // those masks.
-                if ((tempo & 0x01) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 0, true);
-                if ((tempo & 0x02) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 1, true);
+                if ((tempo & 0x01) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 0, true);
+                if ((tempo & 0x02) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 1, true);
                 tempo = 0;
                 tempo = myCommnLine.Output.OutputSignals.ByBit.SigForEW;
-                if ((tempo & 0x04) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 2, true);
-                if ((tempo & 0x08) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 3, true);
+                if ((tempo & 0x04) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 2, true);
+                if ((tempo & 0x08) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 3, true);
                 tempo = 0;
                 tempo = myCommnLine.Output.OutputSignals.ByBit.SigForPreal;
-                if ((tempo & 0x10) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 4, true);
-                if ((tempo & 0x20) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 5, true);
+                if ((tempo & 0x10) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 4, true);
+                if ((tempo & 0x20) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 5, true);
                 tempo = 0;
                 tempo = myCommnLine.Output.OutputSignals.ByBit.SigForAll;
-                if ((tempo & 0x40) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 6, true);
-                if ((tempo & 0x80) != 0) buffer[memorizza + 12] = DrasaliaFunction.SetBit(buffer[memorizza + 12], 7, true);
+                if ((tempo & 0x40) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 6, true);
+                if ((tempo & 0x80) != 0) buffer[memorizza + 12] = AnchiseFunction.SetBit(buffer[memorizza + 12], 7, true);
 
                 buffer[memorizza + 13] = myCommnLine.OutputType;
                 tempo = 0;
@@ -356,111 +356,111 @@ namespace PanelDrasalia {
                 // Record byte 34 packs PreactiveMode (bits 0 and 1), OutDisableMode (bits 2 and
                 // 3), then one bit each for Enrolled, Unlatching, EvaluateAlert and
                 // UndisabledByZone.
-                if ((tempo & 0x01) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 0, true);
-                if ((tempo & 0x02) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 1, true);
+                if ((tempo & 0x01) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 0, true);
+                if ((tempo & 0x02) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 1, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.OutDisableMode;
-                if ((tempo & 0x04) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 2, true);
-                if ((tempo & 0x08) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 3, true);
+                if ((tempo & 0x04) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 2, true);
+                if ((tempo & 0x08) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 3, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.Enrolled;
-                if ((tempo & 0x10) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 4, true);
+                if ((tempo & 0x10) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 4, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.Unlatching;
-                if ((tempo & 0x20) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 5, true);
+                if ((tempo & 0x20) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 5, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.EvaluateAlert;
-                if ((tempo & 0x40) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 6, true);
+                if ((tempo & 0x40) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 6, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.UndisabledByZone;
-                if ((tempo & 0x80) != 0) buffer[memorizza + 14] = DrasaliaFunction.SetBit(buffer[memorizza + 14], 7, true);
+                if ((tempo & 0x80) != 0) buffer[memorizza + 14] = AnchiseFunction.SetBit(buffer[memorizza + 14], 7, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.MoreInfo;
                 // MoreInfo fills bits 0 to 5 of record byte 35, taken from the same bit positions
                 // of the field. Bits 6 and 7 hold Tacitabile and LogOutActivation.
-                if ((tempo & 0x01) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 0, true);
-                if ((tempo & 0x02) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 1, true);
-                if ((tempo & 0x04) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 2, true);
-                if ((tempo & 0x08) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 3, true);
-                if ((tempo & 0x10) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 4, true);
-                if ((tempo & 0x20) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 5, true);
+                if ((tempo & 0x01) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 0, true);
+                if ((tempo & 0x02) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 1, true);
+                if ((tempo & 0x04) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 2, true);
+                if ((tempo & 0x08) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 3, true);
+                if ((tempo & 0x10) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 4, true);
+                if ((tempo & 0x20) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 5, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.Tacitabile;
-                if ((tempo & 0x40) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 6, true);
+                if ((tempo & 0x40) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 6, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.LogOutActivation;
-                if ((tempo & 0x80) != 0) buffer[memorizza + 15] = DrasaliaFunction.SetBit(buffer[memorizza + 15], 7, true);
+                if ((tempo & 0x80) != 0) buffer[memorizza + 15] = AnchiseFunction.SetBit(buffer[memorizza + 15], 7, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.IsMultiModule;
                 // Record byte 36 holds eight single-bit flags. Each is tested at its destination
                 // bit, from 0x01 (IsMultiModule) to 0x80 (OutNoSupervision).
-                if ((tempo & 0x01) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 0, true);
+                if ((tempo & 0x01) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 0, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.PostResetFiltered;
-                if ((tempo & 0x02) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 1, true);
+                if ((tempo & 0x02) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 1, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.Filtered;
-                if ((tempo & 0x04) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 2, true);
+                if ((tempo & 0x04) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 2, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.UseVerify;
-                if ((tempo & 0x08) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 3, true);
+                if ((tempo & 0x08) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 3, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.NoSupervision;
-                if ((tempo & 0x10) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 4, true);
+                if ((tempo & 0x10) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 4, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.OutIgnoreReset;
-                if ((tempo & 0x20) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 5, true);
+                if ((tempo & 0x20) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 5, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.Inverted;
-                if ((tempo & 0x40) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 6, true);
+                if ((tempo & 0x40) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 6, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.OutNoSupervision;
-                if ((tempo & 0x80) != 0) buffer[memorizza + 16] = DrasaliaFunction.SetBit(buffer[memorizza + 16], 7, true);
+                if ((tempo & 0x80) != 0) buffer[memorizza + 16] = AnchiseFunction.SetBit(buffer[memorizza + 16], 7, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.OutputLatched;
                 // Record byte 37 uses bits 0 to 6. Bit 7 is never set here.
-                if ((tempo & 0x01) != 0) buffer[memorizza + 17] = DrasaliaFunction.SetBit(buffer[memorizza + 17], 0, true);
+                if ((tempo & 0x01) != 0) buffer[memorizza + 17] = AnchiseFunction.SetBit(buffer[memorizza + 17], 0, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.LowVolume;
-                if ((tempo & 0x02) != 0) buffer[memorizza + 17] = DrasaliaFunction.SetBit(buffer[memorizza + 17], 1, true);
+                if ((tempo & 0x02) != 0) buffer[memorizza + 17] = AnchiseFunction.SetBit(buffer[memorizza + 17], 1, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.LowLight;
-                if ((tempo & 0x04) != 0) buffer[memorizza + 17] = DrasaliaFunction.SetBit(buffer[memorizza + 17], 2, true);
+                if ((tempo & 0x04) != 0) buffer[memorizza + 17] = AnchiseFunction.SetBit(buffer[memorizza + 17], 2, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.IndicateSilenced;
-                if ((tempo & 0x08) != 0) buffer[memorizza + 17] = DrasaliaFunction.SetBit(buffer[memorizza + 17], 3, true);
+                if ((tempo & 0x08) != 0) buffer[memorizza + 17] = AnchiseFunction.SetBit(buffer[memorizza + 17], 3, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.NotSynchronized;
-                if ((tempo & 0x10) != 0) buffer[memorizza + 17] = DrasaliaFunction.SetBit(buffer[memorizza + 17], 4, true);
+                if ((tempo & 0x10) != 0) buffer[memorizza + 17] = AnchiseFunction.SetBit(buffer[memorizza + 17], 4, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.AlertToSupervise;
-                if ((tempo & 0x20) != 0) buffer[memorizza + 17] = DrasaliaFunction.SetBit(buffer[memorizza + 17], 5, true);
+                if ((tempo & 0x20) != 0) buffer[memorizza + 17] = AnchiseFunction.SetBit(buffer[memorizza + 17], 5, true);
                 tempo = 0;
 
                 tempo = myCommnLine.Flags.NonFireFault;
-                if ((tempo & 0x40) != 0) buffer[memorizza + 17] = DrasaliaFunction.SetBit(buffer[memorizza + 17], 6, true);
+                if ((tempo & 0x40) != 0) buffer[memorizza + 17] = AnchiseFunction.SetBit(buffer[memorizza + 17], 6, true);
 
                 buffer[memorizza + 18] = myCommnLine.EWSensitivity;
                 buffer[memorizza + 19] = myCommnLine.EW2Sensitivity;

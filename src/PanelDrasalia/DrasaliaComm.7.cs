@@ -1,13 +1,12 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using DrasaliaGeneral;
-using DrasaliaRete;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     //Classe che Gestisce le comunicazioni da e per il pannello DRASALIA
-    public partial class DrasaliaComm
+    public partial class AnchiseComm
     {
         //TEST_EV_BAt!!!*******++*******************************
         #region EV BATT
@@ -161,21 +160,21 @@ namespace PanelDrasalia
                             // Copying it in reverse turns it into the little-endian order that the
                             // read side decodes.
                             byte[] buffer = new Byte[4];
-                            DrasaliaFunction.AddressUiToByte(ref buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[moduli].DeviceInfoBackup[blocco].Lamp[punto].DeployDateTime);
+                            AnchiseFunction.AddressUiToByte(ref buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[moduli].DeviceInfoBackup[blocco].Lamp[punto].DeployDateTime);
                             int j = 0;
                             for (int i = 3; i >= 0; i--)
                             {
                                 myBuffer[(nmax + j)] = buffer[i];
                                 j++;
                             }
-                            DrasaliaFunction.AddressUiToByte(ref buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[moduli].DeviceInfoBackup[blocco].Lamp[punto].AutonomyDateTime);
+                            AnchiseFunction.AddressUiToByte(ref buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[moduli].DeviceInfoBackup[blocco].Lamp[punto].AutonomyDateTime);
                             j = 0;
                             for (int i = 3; i >= 0; i--)
                             {
                                 myBuffer[(nmax + j + 4)] = buffer[i];
                                 j++;
                             }
-                            DrasaliaFunction.AddressUiToByte(ref buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[moduli].DeviceInfoBackup[blocco].Lamp[punto].FunctionalDateTime);
+                            AnchiseFunction.AddressUiToByte(ref buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[moduli].DeviceInfoBackup[blocco].Lamp[punto].FunctionalDateTime);
                             j = 0;
                             for (int i = 3; i >= 0; i--)
                             {
@@ -260,7 +259,7 @@ namespace PanelDrasalia
                 // sent unchanged.
                 if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")
                 {
-                    myBuffer[1] = DrasaliaFunction.SetBit(myBuffer[1], 1, true);
+                    myBuffer[1] = AnchiseFunction.SetBit(myBuffer[1], 1, true);
                     switch (_SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[cLoopModule].PassingCmd[cCmd].Command)
                     {
                         case 100:
@@ -271,7 +270,7 @@ namespace PanelDrasalia
                         case 105:
                         case 106:
                         case 107:
-                            myBuffer[1] = DrasaliaFunction.SetBit(myBuffer[1], 1, false);
+                            myBuffer[1] = AnchiseFunction.SetBit(myBuffer[1], 1, false);
                             break;
                     }
                 }                
@@ -608,13 +607,13 @@ namespace PanelDrasalia
                             byte b1 = 0;
                             // Each option bit is kept in its original position, not moved down to
                             // bit 0. For example, IgnoreForBuzzer holds 0x04 when set.
-                            if (DrasaliaFunction.IsBitSet(myBuffer[nmax + 5], 0)) b1 = DrasaliaFunction.SetBit(b1, 0, true);
+                            if (AnchiseFunction.IsBitSet(myBuffer[nmax + 5], 0)) b1 = AnchiseFunction.SetBit(b1, 0, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[moduli].MimicOutput[output].Option.BlinkIfFirst = b1;
                             b1 = 0;
-                            if (DrasaliaFunction.IsBitSet(myBuffer[nmax + 5], 1)) b1 = DrasaliaFunction.SetBit(b1, 1, true);
+                            if (AnchiseFunction.IsBitSet(myBuffer[nmax + 5], 1)) b1 = AnchiseFunction.SetBit(b1, 1, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[moduli].MimicOutput[output].Option.IgnoreForBlink = b1;
                             b1 = 0;
-                            if (DrasaliaFunction.IsBitSet(myBuffer[nmax + 5], 2)) b1 = DrasaliaFunction.SetBit(b1, 2, true);
+                            if (AnchiseFunction.IsBitSet(myBuffer[nmax + 5], 2)) b1 = AnchiseFunction.SetBit(b1, 2, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[moduli].MimicOutput[output].Option.IgnoreForBuzzer = b1;
                             nmax += 6;
                         }                       
@@ -622,13 +621,13 @@ namespace PanelDrasalia
                         byte x = 0;
                         // The buzzer flags also keep their bit positions: BeepInAlarm is 0x01,
                         // BeepInFault 0x02 and BeepNewLedOn 0x04.
-                        if (DrasaliaFunction.IsBitSet(myBuffer[nmax], 0)) x = DrasaliaFunction.SetBit(x, 0, true);
+                        if (AnchiseFunction.IsBitSet(myBuffer[nmax], 0)) x = AnchiseFunction.SetBit(x, 0, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[moduli].Buzzer.BeepInAlarm = x;
                         x = 0;
-                        if (DrasaliaFunction.IsBitSet(myBuffer[nmax], 1)) x = DrasaliaFunction.SetBit(x, 1, true);
+                        if (AnchiseFunction.IsBitSet(myBuffer[nmax], 1)) x = AnchiseFunction.SetBit(x, 1, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[moduli].Buzzer.BeepInFault = x;
                         x = 0;
-                        if (DrasaliaFunction.IsBitSet(myBuffer[nmax], 2)) x = DrasaliaFunction.SetBit(x, 2, true);
+                        if (AnchiseFunction.IsBitSet(myBuffer[nmax], 2)) x = AnchiseFunction.SetBit(x, 2, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[moduli].Buzzer.BeepNewLedOn = x;
                         // The buzzer field takes 2 bytes, but only bits 0..2 of the first byte are
                         // decoded.

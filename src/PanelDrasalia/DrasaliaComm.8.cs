@@ -4,14 +4,12 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using static PanelDrasalia.DrasaliaLib;
-using static PanelDrasalia.DrasaliaProtocol;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-    public partial class DrasaliaComm
+    public partial class AnchiseComm
     {
-        public bool LeggiDeviceInCanStatusIAS(ref DrasaliaGeneral.Tag_RAM_Globale _SP_RAM,byte Cluster,byte Panel,bool CambiaClusterCanele,bool DaHornetGateway,byte HornetGateway,bool Dialer,bool Led,bool Lan)
+        public bool LeggiDeviceInCanStatusIAS(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM,byte Cluster,byte Panel,bool CambiaClusterCanele,bool DaHornetGateway,byte HornetGateway,bool Dialer,bool Led,bool Lan)
         {
             bool result = true;
 

@@ -7,11 +7,9 @@ using System.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 
-using PanelDrasalia;
-using PanelDrasalia.LAN;
+using PanelAnchise;
 using System.Xml.Linq;
-using CrystalDecisions.CrystalReports.Engine;
-using static PanelDrasalia.DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Data.OleDb;
 using System.Runtime.Remoting.Messaging;
 using System.Linq.Expressions;
@@ -19,12 +17,11 @@ using System.Web;
 using System.Runtime.Remoting.Contexts;
 using Ionic.Zlib;
 using onvif.services;
-using TelecamereOnvif;
 using NLog;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-    public partial class DrasaliaComm
+    public partial class AnchiseComm
     {
         public bool LeggiSchedaLAN_CLOUD(ref Tag_RAM_Globale _SP_RAM, byte Cluster, byte Panel)
         {
@@ -38,7 +35,7 @@ namespace PanelDrasalia
                 String[] FilesDwl = new String[7];
 
                 MyCloud_FTP.File_Directory[] FFolders = new MyCloud_FTP.File_Directory[1];
-                if (ftp.FtpListDir(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, ftp_file_path, ref FFolders) == 0)
+                if (ftp.FtpListDir(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, ftp_file_path, ref FFolders) == 0)
                 {
                     if (FFolders.Length != 0)
                     {
@@ -68,7 +65,7 @@ namespace PanelDrasalia
                 FilesDwl[6] = "/etc/map.xml";
                 // Downloaded files are read back from the MyArchive tree under the startup folder,
                 // so a nonzero result skips all loading and returns false.
-                if (ftp.FtpDownloadFile(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, FilesDwl, Application.StartupPath) == 0)
+                if (ftp.FtpDownloadFile(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, FilesDwl, Application.StartupPath) == 0)
                 {
                     // Copies left over from an earlier run are removed first. Without this, a file
                     // absent from this download would still be found and loaded instead of its
@@ -214,7 +211,7 @@ namespace PanelDrasalia
                 // When no local file was produced, the copy on the cloud is deleted so the panel
                 // does not keep stale settings. A result of 1 marks the call as failed, but the
                 // method carries on.
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/onvif.xml") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/onvif.xml") == 1) ret_val = false;
             }
 
             CreaFileOnvif_INI(_SP_RAM, Application.StartupPath + "\\preset.ini", Cluster, Panel);
@@ -240,7 +237,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/praesidia/preset.ini") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/praesidia/preset.ini") == 1) ret_val = false;
             }
 
             // Old local BACnet files are removed so that the File.Exists checks below only see
@@ -264,7 +261,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacpoint") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacpoint") == 1) ret_val = false;
             }
             // Only bacpoint adds the directory entry unconditionally. The files after it add the
             // entry only while the flag is still false.
@@ -290,7 +287,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacpoint") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacpoint") == 1) ret_val = false;
             }
 
             if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].Bacnet_lsz.Count > 0)
@@ -300,7 +297,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/baczone") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/baczone") == 1) ret_val = false;
             }
             if (File.Exists(Application.StartupPath + "\\baczone"))
             {
@@ -324,7 +321,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/baczone") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/baczone") == 1) ret_val = false;
             }
 
             if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].Bacnet_bo.Count > 0)
@@ -334,7 +331,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinout") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinout") == 1) ret_val = false;
             }
             if (File.Exists(Application.StartupPath + "\\bacbinout"))
             {
@@ -359,7 +356,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinout") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinout") == 1) ret_val = false;
             }
 
             if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].Bacnet_bi.Count > 0)
@@ -369,7 +366,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinin") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinin") == 1) ret_val = false;
             }
             if (File.Exists(Application.StartupPath + "\\bacbinin"))
             {
@@ -393,7 +390,7 @@ namespace PanelDrasalia
             }
             else
             {
-                if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinin") == 1) ret_val = false;
+                if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacbinin") == 1) ret_val = false;
             }
 
             // The identity is written only when at least one BACnet list is non-empty. It holds
@@ -434,7 +431,7 @@ namespace PanelDrasalia
                 }
                 else
                 {
-                    if (ftp.FtpDeleteFiles(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacnet_identity") == 1) ret_val = false;
+                    if (ftp.FtpDeleteFiles(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, "/etc/bacnet/bacnet_identity") == 1) ret_val = false;
                 }
 
             }
@@ -471,7 +468,7 @@ namespace PanelDrasalia
                     // Images are packaged only when the cloud folder can be listed. A failed
                     // listing leaves just map.xml in the archive.
                     MyCloud_FTP.File_Directory[] FFolders = new MyCloud_FTP.File_Directory[0];
-                    if (ftp.FtpListDir(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, ftp_file_path, ref FFolders) == 0)
+                    if (ftp.FtpListDir(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, ftp_file_path, ref FFolders) == 0)
                     {
                         if (FFolders.Length < 0)
                         {
@@ -523,7 +520,7 @@ namespace PanelDrasalia
             {
                 // The upload result replaces ret_val. A successful upload therefore returns true
                 // even if an earlier cloud delete reported failure.
-                if (ftp.FtpUploadFile(DrasaliaGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, Application.StartupPath + "\\MyArchive.zip", NFileToSend) == 1) ret_val = false; else ret_val = true;
+                if (ftp.FtpUploadFile(AnchiseGeneral.Url_Direct_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token, Application.StartupPath + "\\MyArchive.zip", NFileToSend) == 1) ret_val = false; else ret_val = true;
             }
 
             // The reset is requested only after success, it uses the login URL, and its result is
@@ -532,7 +529,7 @@ namespace PanelDrasalia
             {
                 if (Resetta)
                 {
-                    ftp.FtpReset(DrasaliaGeneral.Url_Login_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token);
+                    ftp.FtpReset(AnchiseGeneral.Url_Login_Cloud(), _SP_RAM.ID_Panel, _SP_RAM.ClientID, _SP_RAM.Token);
                 }
             }
 
@@ -555,7 +552,7 @@ namespace PanelDrasalia
                     var filename_img = Path.GetFileName(map.ImgFileName);
                     // FileData holds the background image bytes. A null or invalid array makes the
                     // conversion or Save throw, and the method then returns false.
-                    Image byteImage = DrasaliaFunction.ByteToImage(map.FileData);
+                    Image byteImage = AnchiseFunction.ByteToImage(map.FileData);
                     filename_img = System.Guid.NewGuid().ToString() + ".png";
                     byteImage.Save(offline_file_path + filename_img, System.Drawing.Imaging.ImageFormat.Png);
                     byteImage.Dispose();                          
@@ -622,7 +619,7 @@ namespace PanelDrasalia
 
                     foreach (var lan_obj in map.LanObj)
                     {
-                        byte pos = (byte)DrasaliaFunction.getPanelIndex(pCluster, lan_obj.Panel);
+                        byte pos = (byte)AnchiseFunction.getPanelIndex(pCluster, lan_obj.Panel);
                         for (int x = 0; x < lan_obj.ImgFileName.Length; x++)
                         {
 

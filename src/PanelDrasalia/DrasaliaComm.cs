@@ -3,14 +3,13 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO.Ports;
 using System.Linq;
-using PanelDrasalia;
+using PanelAnchise;
 using System.Windows;
-using System.Windows.Controls;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-    public partial class DrasaliaComm
+    public partial class AnchiseComm
     {
 //--------------------------------------------------------------------------------------------
         //--------------------------------------------------------------------------------------------
@@ -19,7 +18,7 @@ namespace PanelDrasalia
         // POPOLO LA STRUTTURA DELL'IMPIANTO 
         // - inserita logica che se riesce a leggere dal gateway il numero dei nodi li da per buoni e non scansiona 
         // altri indirizzi 
-        public Boolean LeggiImpiantoIAS(ref DrasaliaGeneral.Tag_RAM_Globale SP_RAM, byte FromZona, byte HowManyZone, Boolean SoloCentraliPresenti)
+        public Boolean LeggiImpiantoIAS(ref AnchiseGeneral.Tag_RAM_Globale SP_RAM, byte FromZona, byte HowManyZone, Boolean SoloCentraliPresenti)
         {
             // Scans the clusters selected by SP_RAM, rebuilds the plant description in MyTempoRam
             // and merges it back into SP_RAM through riordinaStructIAS. It returns false when the
@@ -27,7 +26,7 @@ namespace PanelDrasalia
             // load fails, or when an exception escapes. FromZona and HowManyZone are not read
             // here.
             Boolean MyRitorno = false;
-            DrasaliaGeneral.T_User _utente = new DrasaliaGeneral.T_User();
+            AnchiseGeneral.T_User _utente = new AnchiseGeneral.T_User();
 
             try
             {
@@ -38,13 +37,13 @@ namespace PanelDrasalia
                 // MyTempoRam collects the structure being rebuilt, while MyRam is a scratch area
                 // for the raw reads of node 0 of each cluster. Both start from the same global
                 // data, so they have the same array sizes.
-                DrasaliaGeneral.Tag_RAM_Globale MyTempoRam = new DrasaliaGeneral.Tag_RAM_Globale(_DatiGlobali);
+                AnchiseGeneral.Tag_RAM_Globale MyTempoRam = new AnchiseGeneral.Tag_RAM_Globale(_DatiGlobali);
                 // The user and both timeouts are carried over into each working copy so that reads
                 // through it behave like the caller's session.
                 MyTempoRam.CurrentUser = _utente;
                 MyTempoRam.TimeOutIP = SP_RAM.TimeOutIP;
                 MyTempoRam.TimeOUTSeriale = SP_RAM.TimeOUTSeriale;
-                DrasaliaGeneral.Tag_RAM_Globale MyRam = new DrasaliaGeneral.Tag_RAM_Globale(_DatiGlobali);
+                AnchiseGeneral.Tag_RAM_Globale MyRam = new AnchiseGeneral.Tag_RAM_Globale(_DatiGlobali);
                 MyRam.CurrentUser = _utente;
                 MyRam.TimeOutIP = SP_RAM.TimeOutIP;
                 MyRam.TimeOUTSeriale = SP_RAM.TimeOUTSeriale;
@@ -89,7 +88,7 @@ namespace PanelDrasalia
                 }
                 // ------------------
 
-                DrasaliaGeneral.T_FirmaRom MyFirmaRom = new DrasaliaGeneral.T_FirmaRom();
+                AnchiseGeneral.T_FirmaRom MyFirmaRom = new AnchiseGeneral.T_FirmaRom();
                 for (byte NCLuster = FromNumCluster; NCLuster < HowManyCluster; NCLuster++)
                 {
 
@@ -108,7 +107,7 @@ namespace PanelDrasalia
                             AssegnaCanaleIAS(NCLuster, SP_RAM.LanCluster[NCLuster].indexCanaleNodoIAS, SP_RAM);
                             // Node 0 of the scratch copy is set up for the detected model. Later
                             // reads fill its model-specific layout.
-                            DrasaliaGeneral.inizailizzaNodo(ref MyRam.LanCluster[NCLuster].Nodo[0], _DatiGlobali, "PRAESIDIA-ULTRA"); // inizializzo il nodo per lavorare con il panel ultra in locale
+                            AnchiseGeneral.inizailizzaNodo(ref MyRam.LanCluster[NCLuster].Nodo[0], _DatiGlobali, "PRAESIDIA-ULTRA"); // inizializzo il nodo per lavorare con il panel ultra in locale
                             canaleDaUtilizzare = Convert.ToByte(SP_RAM.LanCluster[NCLuster].indexCanaleNodoIAS);
                         }
                         else
@@ -117,13 +116,13 @@ namespace PanelDrasalia
                             if (SP_RAM.LanCluster[NCLuster].Nodo[SP_RAM.LanCluster[NCLuster].indexCanaleNodo].MODELLO == "PRAESIDIA")
                             {
                                 AssegnaCanale(NCLuster, SP_RAM.LanCluster[NCLuster].indexCanaleNodo, SP_RAM);
-                                DrasaliaGeneral.inizailizzaNodo(ref MyRam.LanCluster[NCLuster].Nodo[0], _DatiGlobali, "PRAESIDIA"); // inizializzo il nodo per lavorare con il panel in locale
+                                AnchiseGeneral.inizailizzaNodo(ref MyRam.LanCluster[NCLuster].Nodo[0], _DatiGlobali, "PRAESIDIA"); // inizializzo il nodo per lavorare con il panel in locale
                                 canaleDaUtilizzare = Convert.ToByte(SP_RAM.LanCluster[NCLuster].indexCanaleNodo);
                             }
                             else if (SP_RAM.LanCluster[NCLuster].Nodo[SP_RAM.LanCluster[NCLuster].indexCanaleNodo].MODELLO != "PRAESIDIA")
                             {
                                 AssegnaCanale(NCLuster, SP_RAM.LanCluster[NCLuster].indexCanaleNodo, SP_RAM);
-                                DrasaliaGeneral.inizailizzaNodo(ref MyRam.LanCluster[NCLuster].Nodo[0], _DatiGlobali, SP_RAM.LanCluster[NCLuster].Nodo[SP_RAM.LanCluster[NCLuster].indexCanaleNodo].MODELLO); // inizializzo il nodo per lavorare con il panel in locale
+                                AnchiseGeneral.inizailizzaNodo(ref MyRam.LanCluster[NCLuster].Nodo[0], _DatiGlobali, SP_RAM.LanCluster[NCLuster].Nodo[SP_RAM.LanCluster[NCLuster].indexCanaleNodo].MODELLO); // inizializzo il nodo per lavorare con il panel in locale
                                 canaleDaUtilizzare = Convert.ToByte(SP_RAM.LanCluster[NCLuster].indexCanaleNodo);
                             }
                         }
@@ -298,7 +297,7 @@ namespace PanelDrasalia
                             // A node that passes the version check and flags itself as a panel
                             // goes down the node-config (IAS) path. Any other node falls back to
                             // the Hornet bitmap path in the else branch.
-                            if (DrasaliaFunction.isGoodVersion(MyRam, NCLuster, 0, MyCfg, 0) && MyRam.LanCluster[NCLuster].Nodo[0].Panel.Flag.IsPanel == 1)
+                            if (AnchiseFunction.isGoodVersion(MyRam, NCLuster, 0, MyCfg, 0) && MyRam.LanCluster[NCLuster].Nodo[0].Panel.Flag.IsPanel == 1)
                             {
                                 // leggo la struttura idanet
                                 bool rtnStruIAS = LeggiNodeCfg(ref MyRam, 0, 1, NCLuster, 0, false, false, Convert.ToByte(canaleDaUtilizzare));
@@ -330,7 +329,7 @@ namespace PanelDrasalia
                                             // channel.
                                             if (MyRam.LanCluster[NCLuster].Nodo[0].NodeCfg[i].HasFPAM != 0)
                                             {
-                                                DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
+                                                AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
                                                 MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].MODELLO = "PRAESIDIA-ULTRA";
                                                 MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].FPAM_present = true;
                                                 isInitNode = true;
@@ -372,7 +371,7 @@ namespace PanelDrasalia
                                                 if (ritorno1IAS)
                                                 {
                                                     string Lipaddress = "";
-                                                    DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].NetWorkIASPrg.MyIP, ref Lipaddress);
+                                                    AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].NetWorkIASPrg.MyIP, ref Lipaddress);
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[i + 1].IPAddress = Lipaddress;
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].NetWorkIASPrg.MyPort.ToString();
                                                     if (Lipaddress != "0.0.0.0")
@@ -389,7 +388,7 @@ namespace PanelDrasalia
                                             {
                                                 // caso la centarle è ultra e farà da ponte con le centrali drasalia
                                                 if (!isInitNode)
-                                                    DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
+                                                    AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
 
                                                 MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].FPAM_present = true;
                                                 if (MyRam.LanCluster[NCLuster].Nodo[0].NodeCfg[i].HasFPMCPU != 0)
@@ -421,7 +420,7 @@ namespace PanelDrasalia
                                                     if (ritorno1)
                                                     {
                                                         string Lipaddress = "";
-                                                        DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
+                                                        AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyPort.ToString();
                                                         if (Lipaddress != "0.0.0.0")
@@ -439,7 +438,7 @@ namespace PanelDrasalia
                                             else if (MyRam.LanCluster[NCLuster].Nodo[0].NodeCfg[i].HasHornet != 0)
                                             {
                                                 if (!isInitNode)
-                                                    DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
+                                                    AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
 
                                                 MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].Hornet.Address = Convert.ToByte(i + 1);
 
@@ -489,7 +488,7 @@ namespace PanelDrasalia
                                                 if (isHorDanet)
                                                 {
                                                     string Lipaddress = "";
-                                                    DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
+                                                    AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyPort.ToString();
                                                     if (Lipaddress != "0.0.0.0")
@@ -515,7 +514,7 @@ namespace PanelDrasalia
                                                 // popolare le letture di rete ed hornet
                                                 if (MyRam.LanCluster[NCLuster].Nodo[0].NodeCfg[i].HasFPAM == 0)
                                                 {
-                                                    DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
+                                                    AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
 
                                                     MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].Hornet.Address = Convert.ToByte(i + 1);
 
@@ -529,7 +528,7 @@ namespace PanelDrasalia
                                                     if (isHorDanet)
                                                     {
                                                         string Lipaddress = "";
-                                                        DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
+                                                        AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyPort.ToString();
                                                         if (Lipaddress != "0.0.0.0")
@@ -572,7 +571,7 @@ namespace PanelDrasalia
                                             }
                                         }
                                         // inizializzo il nodo a 1 seondo il modello trovo in rete
-                                        DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[1], _DatiGlobali, modelnew);
+                                        AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[NCLuster].Nodo[1], _DatiGlobali, modelnew);
 
 
                                         // carico le modalità di comunicazione per permettere una comunicazione totale
@@ -624,7 +623,7 @@ namespace PanelDrasalia
                                                         if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] != null)
                                                         {
                                                             string ipAddressIAS = "";
-                                                            DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
+                                                            AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
                                                             // Stored placement and module data are kept only
                                                             // when the IAS address just read still matches the
                                                             // stored one. Data for a node that changed address
@@ -653,7 +652,7 @@ namespace PanelDrasalia
                                                         if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] != null)
                                                         {
                                                             string ipAddressIAS = "";
-                                                            DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
+                                                            AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
                                                             // verifica per riaggancio corretto degli IP delle centrali
                                                             if (ipAddressIAS == SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress)
                                                             {
@@ -669,7 +668,7 @@ namespace PanelDrasalia
                                                                 // dereferenced, so it only fills the slot for later
                                                                 // use.
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
-                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new DrasaliaSerialTcpSetting();
+                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
@@ -684,7 +683,7 @@ namespace PanelDrasalia
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyPort.ToString();
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = 2;
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
-                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new DrasaliaSerialTcpSetting();
+                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
@@ -696,12 +695,12 @@ namespace PanelDrasalia
                                                         else if (MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP != 0)
                                                         {
                                                             string ipAddressIAS = "";
-                                                            DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
+                                                            AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress = ipAddressIAS;
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyPort.ToString();
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = 2;
                                                             if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
-                                                                SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new DrasaliaSerialTcpSetting();
+                                                                SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
                                                             if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                             {
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
@@ -725,7 +724,7 @@ namespace PanelDrasalia
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
 
                                                         if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
-                                                            SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new DrasaliaSerialTcpSetting();
+                                                            SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
                                                         if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
                                                         {
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway = false;
@@ -765,7 +764,7 @@ namespace PanelDrasalia
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
 
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] == null)
-                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] = new DrasaliaSerialTcpSetting();
+                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] = new AnchiseSerialTcpSetting();
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = false;
@@ -799,7 +798,7 @@ namespace PanelDrasalia
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = true;
 
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] == null)
-                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] = new DrasaliaSerialTcpSetting();
+                                                                    SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] = new AnchiseSerialTcpSetting();
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = false;
@@ -827,13 +826,13 @@ namespace PanelDrasalia
                                                         if (MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP != 0)
                                                         {
                                                             string ipAddressIAS = "";
-                                                            DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
+                                                            AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress = ipAddressIAS;
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyPort.ToString();
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = 2;
 
                                                             if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
-                                                                SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new DrasaliaSerialTcpSetting();
+                                                                SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
                                                             if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                             {
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
@@ -966,7 +965,7 @@ namespace PanelDrasalia
                                                     MyRam.LanCluster[NCLuster].Nodo[0].Hornet.PanelConfig[j] = 0;
                                             }
 
-                                            if (DrasaliaFunction.IsBitSet(MyRam.LanCluster[NCLuster].Nodo[0].Hornet.PanelConfig[j], Convert.ToByte(i - (j * 8))))
+                                            if (AnchiseFunction.IsBitSet(MyRam.LanCluster[NCLuster].Nodo[0].Hornet.PanelConfig[j], Convert.ToByte(i - (j * 8))))
                                             {
                                                 GotPanel++;
 
@@ -1125,7 +1124,7 @@ namespace PanelDrasalia
 
                             // ho una struttura temporanea in MyTempoRam che deve consentirmi l'aggiunta di nuovi cluster in caso di nuovi gateway
                             // provo a pescarmi le informazione dalla struttura IAS appena scaricata
-                            List<DrasaliaGeneral.T_ClusterPrg> listGatewayIP = new List<DrasaliaGeneral.T_ClusterPrg>();
+                            List<AnchiseGeneral.T_ClusterPrg> listGatewayIP = new List<AnchiseGeneral.T_ClusterPrg>();
                             // MyPresentCluster is filled with 255 and not read afterwards.
                             byte[] MyPresentCluster = new byte[20];
 
@@ -1150,10 +1149,10 @@ namespace PanelDrasalia
 
                                 // gestisco i duplicati degli indirizzi IP
                                 var newList1 = listGatewayIP.Select(x => x.IP).Distinct().ToList();
-                                var newList2 = new List<DrasaliaGeneral.T_ClusterPrg>();
+                                var newList2 = new List<AnchiseGeneral.T_ClusterPrg>();
                                 foreach (Int32 i in newList1)
                                 {
-                                    foreach (DrasaliaGeneral.T_ClusterPrg t in listGatewayIP)
+                                    foreach (AnchiseGeneral.T_ClusterPrg t in listGatewayIP)
                                     {
                                         if (t.IP == i)
                                         {
@@ -1165,7 +1164,7 @@ namespace PanelDrasalia
                                 listGatewayIP = newList2;
                                 if (listGatewayIP.Count > 0)
                                 {
-                                    foreach (DrasaliaGeneral.T_ClusterPrg t in listGatewayIP)
+                                    foreach (AnchiseGeneral.T_ClusterPrg t in listGatewayIP)
                                     {
                                         // A free slot is the first absent cluster, and it is
                                         // marked present at once. If all 20 slots are taken,
@@ -1185,11 +1184,11 @@ namespace PanelDrasalia
                                         // cluster start clean.
                                         MyTest = false;
                                         MyTempoRam.LanCluster[iFreeCluster].indexCanaleNodo = 1;
-                                        DrasaliaGeneral.inizailizzaNodo(ref MyRam.LanCluster[iFreeCluster].Nodo[1], _DatiGlobali, "PRAESIDIA");
+                                        AnchiseGeneral.inizailizzaNodo(ref MyRam.LanCluster[iFreeCluster].Nodo[1], _DatiGlobali, "PRAESIDIA");
                                         // apertura canale di lavoro
-                                        MyRam.LanCluster[iFreeCluster].CanaleNodo[1] = new DrasaliaSerialTcpSetting();
+                                        MyRam.LanCluster[iFreeCluster].CanaleNodo[1] = new AnchiseSerialTcpSetting();
                                         string lipaddress = "";
-                                        DrasaliaFunction.IntToIp(t.IP, ref lipaddress);
+                                        AnchiseFunction.IntToIp(t.IP, ref lipaddress);
                                         // The shared channel is redirected to the gateway as an IP
                                         // connection (type 2) without a Hornet gateway. Node 1 of
                                         // the scratch cluster records the same settings.
@@ -1205,7 +1204,7 @@ namespace PanelDrasalia
                                         // at the start of the cluster loop.
                                         channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
 
-                                        DrasaliaGeneral.inizailizzaNodo(ref MyRam.LanCluster[iFreeCluster].Nodo[0], _DatiGlobali, "PRAESIDIA");
+                                        AnchiseGeneral.inizailizzaNodo(ref MyRam.LanCluster[iFreeCluster].Nodo[0], _DatiGlobali, "PRAESIDIA");
 
 
                                         // A model-detection failure prompts the operator. Either
@@ -1351,7 +1350,7 @@ namespace PanelDrasalia
                                             // The condition is the reverse of the one in the main
                                             // path: the Hornet path comes first, and the IAS
                                             // node-config path is in the else branch.
-                                            if (!DrasaliaFunction.isGoodVersion(MyRam, iFreeCluster, 0, MyCfg, 0) || !(MyRam.LanCluster[iFreeCluster].Nodo[0].Panel.Flag.IsPanel == 1))
+                                            if (!AnchiseFunction.isGoodVersion(MyRam, iFreeCluster, 0, MyCfg, 0) || !(MyRam.LanCluster[iFreeCluster].Nodo[0].Panel.Flag.IsPanel == 1))
                                             {
 
                                                 if (LeggiNetwork(ref MyRam, 0, 1, iFreeCluster, 0, false, false, Convert.ToByte(MyTempoRam.LanCluster[iFreeCluster].indexCanaleNodo)))
@@ -1368,7 +1367,7 @@ namespace PanelDrasalia
                                                         for (byte i = 0; i < 48; i++)
                                                         {
                                                             j = Convert.ToByte(i / 8);
-                                                            if (DrasaliaFunction.IsBitSet(MyRam.LanCluster[iFreeCluster].Nodo[0].Hornet.PanelConfig[j], Convert.ToByte(i - (j * 8))))
+                                                            if (AnchiseFunction.IsBitSet(MyRam.LanCluster[iFreeCluster].Nodo[0].Hornet.PanelConfig[j], Convert.ToByte(i - (j * 8))))
                                                             {
                                                                 GotPanel++;
                                                                 int ii = i + 1;
@@ -1499,7 +1498,7 @@ namespace PanelDrasalia
                                                             bool isInitNode = false;
                                                             if (MyRam.LanCluster[iFreeCluster].Nodo[0].NodeCfg[i].HasFPAM != 0)
                                                             {
-                                                                DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
+                                                                AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
                                                                 MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].MODELLO = "PRAESIDIA-ULTRA";
                                                                 MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].FPAM_present = true;
                                                                 isInitNode = true;
@@ -1543,7 +1542,7 @@ namespace PanelDrasalia
                                                                 if (ritorno1IAS)
                                                                 {
                                                                     string Lipaddress = "";
-                                                                    DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].NetWorkIASPrg.MyIP, ref Lipaddress);
+                                                                    AnchiseFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].NetWorkIASPrg.MyIP, ref Lipaddress);
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[i + 1].IPAddress = Lipaddress;
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].NetWorkIASPrg.MyPort.ToString();
                                                                     if (Lipaddress != "0.0.0.0")
@@ -1557,7 +1556,7 @@ namespace PanelDrasalia
                                                             {
                                                                 // caso la centarle è ultra e farà da ponte con le centrali drasalia
                                                                 if (!isInitNode)
-                                                                    DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
+                                                                    AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
 
                                                                 MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].FPAM_present = true;
 
@@ -1601,7 +1600,7 @@ namespace PanelDrasalia
                                                                     if (ritorno1)
                                                                     {
                                                                         string Lipaddress = "";
-                                                                        DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
+                                                                        AnchiseFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyPort.ToString();
                                                                         if (Lipaddress != "0.0.0.0")
@@ -1617,7 +1616,7 @@ namespace PanelDrasalia
                                                             else if (MyRam.LanCluster[iFreeCluster].Nodo[0].NodeCfg[i].HasHornet != 0)
                                                             {
                                                                 if (!isInitNode)
-                                                                    DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
+                                                                    AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
 
                                                                 MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].Hornet.Address = Convert.ToByte(i + 1);
 
@@ -1663,7 +1662,7 @@ namespace PanelDrasalia
                                                                 if (isHorDanet)
                                                                 {
                                                                     string Lipaddress = "";
-                                                                    DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
+                                                                    AnchiseFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyPort.ToString();
                                                                     if (Lipaddress != "0.0.0.0")
@@ -1688,7 +1687,7 @@ namespace PanelDrasalia
                                                                 // popolare le letture di rete ed hornet
                                                                 if (MyRam.LanCluster[iFreeCluster].Nodo[0].NodeCfg[i].HasFPAM == 0)
                                                                 {
-                                                                    DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
+                                                                    AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1], _DatiGlobali, "PRAESIDIA");
 
                                                                     MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].Hornet.Address = Convert.ToByte(i + 1);
 
@@ -1702,7 +1701,7 @@ namespace PanelDrasalia
                                                                     if (isHorDanet)
                                                                     {
                                                                         string Lipaddress = "";
-                                                                        DrasaliaFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
+                                                                        AnchiseFunction.IntToIp(MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyIP, ref Lipaddress);
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyPort.ToString();
                                                                         if (Lipaddress != "0.0.0.0")
@@ -1750,7 +1749,7 @@ namespace PanelDrasalia
                                                             }
                                                         }
                                                         // inizializzo il nodo a 1 seondo il modello trovo in rete
-                                                        DrasaliaGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[1], _DatiGlobali, modelnew);
+                                                        AnchiseGeneral.inizailizzaNodo(ref MyTempoRam.LanCluster[iFreeCluster].Nodo[1], _DatiGlobali, modelnew);
 
                                                         // carico le modalità di comunicazione per permettere una comunicazione totale
                                                         LeggiAndFindModelPanel(ref MyTempoRam, Convert.ToByte(iFreeCluster), Convert.ToByte(SP_RAM.LanCluster[iFreeCluster].indexCanaleNodo), Convert.ToByte(1), true, false);

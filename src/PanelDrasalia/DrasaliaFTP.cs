@@ -4,17 +4,17 @@ using System.IO;
 using System.Net;
 using System.Runtime.Serialization;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Request, response and stream are held in fields reused by every call. Two calls on one
     /// instance must not run at the same time.
     /// </summary>
-    public class DrasaliaFTP
+    public class AnchiseFTP
     {
         private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
-        public DrasaliaFTP(string hostIP, string userName = null, string password = null )
+        public AnchiseFTP(string hostIP, string userName = null, string password = null )
         {
             // Remote paths are appended straight to this prefix, so they must start with "/", as
             // in "/config/a.bin". The exception is renameDir, which inserts its own "/".

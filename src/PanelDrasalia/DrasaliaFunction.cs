@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-    using static DrasaliaGeneral;
+    using static PanelAnchise.AnchiseGeneral;
 
-    public partial class DrasaliaFunction
+    public partial class AnchiseFunction
     {
         #region conversioni
 
@@ -122,7 +122,7 @@ namespace PanelDrasalia
                                                     // Convert.ToByte throws when the type or protocol
                                                     // value is outside 0..255, and that ends the whole
                                                     // scan through the catch.
-                                                    switch (DrasaliaGeneral.DeterminaClasseTipo(Convert.ToByte(groupIn.commontype_IN), Convert.ToByte(groupIn.protocollo_IN)))
+                                                    switch (AnchiseGeneral.DeterminaClasseTipo(Convert.ToByte(groupIn.commontype_IN), Convert.ToByte(groupIn.protocollo_IN)))
                                                     {
                                                         case 1:
                                                         case 2:

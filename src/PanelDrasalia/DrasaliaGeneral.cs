@@ -6,13 +6,13 @@ using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
-using PanelDrasalia;
-using RestSharp;
-using static PanelDrasalia.DrasaliaFunction;
+using Janus;
+using PanelAnchise;
+using static PanelAnchise.AnchiseFunction;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-   public partial class DrasaliaGeneral
+   public partial class AnchiseGeneral
     {
         /// <summary>
         /// Hex form with a digit separator: 0x15C_2000 is 0x15C2000, or 22,814,720 in decimal. The
@@ -392,7 +392,7 @@ namespace PanelDrasalia
         public const byte PROTOCOL_LOOP_Argus = 1;
         public const byte PROTOCOL_LOOP_Wizmart = 2;
         public const byte PROTOCOL_LOOP_Apollo = 3;
-        public const byte PROTOCOL_LOOP_Talmenex = 4;
+        public const byte PROTOCOL_LOOP_Inim = 4;
         #endregion
 
         public const byte CUSTOMBUTTON_STRUCT_SIZE = 34;

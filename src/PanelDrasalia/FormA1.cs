@@ -1,11 +1,9 @@
 using MetroFramework.Controls;
-using MetroFramework.Forms;
-using Microsoft.Web.Services3.Messaging;
 using NAudio.CoreAudioApi;
 using NLog;
 using System.Speech.Synthesis;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormA1 : System.Windows.Forms.Form
     {

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class FormAddObject
     {
@@ -246,7 +246,7 @@ namespace PanelDrasalia
             // panel1
             // 
             this.panel1.BackColor = System.Drawing.Color.Gainsboro;
-            this.panel1.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.panel1.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel1.Controls.Add(this.btnClose);
             this.panel1.Controls.Add(this.lblTitle);
@@ -259,7 +259,7 @@ namespace PanelDrasalia
             // btnClose
             // 
             this.btnClose.BackColor = System.Drawing.Color.Gainsboro;
-            this.btnClose.BackgroundImage = global::PanelDrasalia.Properties.Resources.close;
+            this.btnClose.BackgroundImage = global::PanelAnchise.Properties.Resources.close;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightGray;

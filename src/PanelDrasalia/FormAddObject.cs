@@ -6,11 +6,11 @@ using System.Windows.Forms;
 using System.Reflection;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormAddObject : Form
     {
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public globaldatatype _DatiGlobali = new globaldatatype();
         public byte LogicAdd = 0xFF;
         public int[] _A;
@@ -24,7 +24,7 @@ namespace PanelDrasalia
         public bool _ModalitaIAS = false;
 
 
-        public FormAddObject(DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, int[] A, bool ModalitaIAS = false)
+        public FormAddObject(AnchiseGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, int[] A, bool ModalitaIAS = false)
         {
 
             InitializeComponent();
@@ -41,13 +41,13 @@ namespace PanelDrasalia
 
         public void ImpostaGrafica()
         {
-            lblTitle.Font = DrasaliaGraphics.praesidia_font_style_l_b;
-            lblTitle.ForeColor = DrasaliaGraphics.praesidia_font_color_title;
+            lblTitle.Font = AnchiseGraphics.praesidia_font_style_l_b;
+            lblTitle.ForeColor = AnchiseGraphics.praesidia_font_color_title;
 
-            DrasaliaGraphics.SetDefaultPanelColor(panelDialog);
-            DrasaliaGraphics.SetDefaultPanelColor(lswObject);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnOk);
-            DrasaliaGraphics.SetDefaultSecondaryButtonStyle(btnCancel);
+            AnchiseGraphics.SetDefaultPanelColor(panelDialog);
+            AnchiseGraphics.SetDefaultPanelColor(lswObject);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOk);
+            AnchiseGraphics.SetDefaultSecondaryButtonStyle(btnCancel);
 
             this.Refresh();
             this.Invalidate();

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class FormB1
     {
@@ -168,7 +168,7 @@ namespace PanelDrasalia
             // 
             // panel1
             // 
-            this.panel1.BackgroundImage = global::PanelDrasalia.Properties.Resources.B1;
+            this.panel1.BackgroundImage = global::PanelAnchise.Properties.Resources.B1;
             this.panel1.Controls.Add(this.txtNote1);
             this.panel1.Controls.Add(this.txtNomeDoc6);
             this.panel1.Controls.Add(this.txtNomeDoc5);
@@ -508,7 +508,7 @@ namespace PanelDrasalia
             // 
             // panel2
             // 
-            this.panel2.BackgroundImage = global::PanelDrasalia.Properties.Resources.B2;
+            this.panel2.BackgroundImage = global::PanelAnchise.Properties.Resources.B2;
             this.panel2.Controls.Add(this.txtA2NoteAzioni13);
             this.panel2.Controls.Add(this.txtA2NoteAzioni12);
             this.panel2.Controls.Add(this.txtA2NoteAzioni11);
@@ -844,7 +844,7 @@ namespace PanelDrasalia
             // 
             // panel3
             // 
-            this.panel3.BackgroundImage = global::PanelDrasalia.Properties.Resources.BA;
+            this.panel3.BackgroundImage = global::PanelAnchise.Properties.Resources.BA;
             this.panel3.Controls.Add(this.ckbA4_1Check14);
             this.panel3.Controls.Add(this.ckbA4_1Check13);
             this.panel3.Controls.Add(this.txtA4NoteAzioni2);
@@ -1319,7 +1319,7 @@ namespace PanelDrasalia
             // 
             // flowLayoutPanel1
             // 
-            this.flowLayoutPanel1.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.flowLayoutPanel1.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.flowLayoutPanel1.Controls.Add(this.btnBack);
             this.flowLayoutPanel1.Controls.Add(this.btnForw);
             this.flowLayoutPanel1.Controls.Add(this.btnPrint);
@@ -1334,7 +1334,7 @@ namespace PanelDrasalia
             // 
             this.btnBack.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnBack.BackColor = System.Drawing.Color.Crimson;
-            this.btnBack.BackgroundImage = global::PanelDrasalia.Properties.Resources.prev;
+            this.btnBack.BackgroundImage = global::PanelAnchise.Properties.Resources.prev;
             this.btnBack.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnBack.FlatAppearance.BorderSize = 0;
             this.btnBack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1352,7 +1352,7 @@ namespace PanelDrasalia
             // 
             this.btnForw.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnForw.BackColor = System.Drawing.Color.Crimson;
-            this.btnForw.BackgroundImage = global::PanelDrasalia.Properties.Resources.next1;
+            this.btnForw.BackgroundImage = global::PanelAnchise.Properties.Resources.next1;
             this.btnForw.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnForw.FlatAppearance.BorderSize = 0;
             this.btnForw.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1370,7 +1370,7 @@ namespace PanelDrasalia
             // 
             this.btnPrint.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnPrint.BackColor = System.Drawing.Color.Crimson;
-            this.btnPrint.BackgroundImage = global::PanelDrasalia.Properties.Resources.StampaWH;
+            this.btnPrint.BackgroundImage = global::PanelAnchise.Properties.Resources.StampaWH;
             this.btnPrint.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnPrint.FlatAppearance.BorderSize = 0;
             this.btnPrint.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1387,7 +1387,7 @@ namespace PanelDrasalia
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Crimson;
-            this.btnSave.BackgroundImage = global::PanelDrasalia.Properties.Resources.SalvaWH;
+            this.btnSave.BackgroundImage = global::PanelAnchise.Properties.Resources.SalvaWH;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSave.FlatAppearance.BorderSize = 0;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1403,7 +1403,7 @@ namespace PanelDrasalia
             // btnExit
             // 
             this.btnExit.BackColor = System.Drawing.Color.Transparent;
-            this.btnExit.BackgroundImage = global::PanelDrasalia.Properties.Resources.close;
+            this.btnExit.BackgroundImage = global::PanelAnchise.Properties.Resources.close;
             this.btnExit.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnExit.FlatAppearance.BorderSize = 0;
             this.btnExit.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightGray;
@@ -1472,7 +1472,7 @@ namespace PanelDrasalia
 
         #endregion
 
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         private Panel panel1;
         private Panel mainPanel;

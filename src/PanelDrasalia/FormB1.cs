@@ -5,7 +5,7 @@ using System.Data.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormB1 : Form
     {
@@ -18,7 +18,7 @@ namespace PanelDrasalia
         /// The graphics and tooltip texts are applied only after InitializeComponent has created
         /// the controls.
         /// </summary>
-        public FormB1(ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, int[] A)
+        public FormB1(ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, int[] A)
         {
             InitializeComponent();
             _Ram_Globale = Ram_Globale;
@@ -31,12 +31,12 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(this);
-            DrasaliaGraphics.SetDefaultPanelColor(mainPanel);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnSave);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnBack);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnForw);
+            AnchiseGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultPanelColor(mainPanel);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnSave);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnBack);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnForw);
             Invalidate();
             Refresh();
         }
@@ -59,7 +59,7 @@ namespace PanelDrasalia
         {
             if (!string.IsNullOrEmpty(_Ram_Globale.Soluzione.NOME_FILE))
                 return Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb";
-            return DrasaliaGeneral.PathDataDB();
+            return AnchiseGeneral.PathDataDB();
         }
 
         private void FormB1_Load(object sender, EventArgs e)
@@ -234,10 +234,10 @@ namespace PanelDrasalia
 
             txtNote1.Text = lista.Note1;
 
-            // The stored date is a count of seconds converted through DrasaliaFunction. It is shown
+            // The stored date is a count of seconds converted through AnchiseFunction. It is shown
             // in the short date format of the current culture, which is the same format the
             // TryParse in FormToStruct reads back.
-            DateTime dataIntervento = DrasaliaFunction.SecondsToDateTime(1, lista.DataIntervento);
+            DateTime dataIntervento = AnchiseFunction.SecondsToDateTime(1, lista.DataIntervento);
             txtDataIntervento2.Text = dataIntervento.ToShortDateString();
             // The page-3 date mirrors page 2 and is not saved separately.
             txtDataIntervento4.Text = dataIntervento.ToShortDateString();
@@ -373,7 +373,7 @@ namespace PanelDrasalia
             // culture, the stored date keeps its previous value rather than being cleared.
             if (DateTime.TryParse(txtDataIntervento2.Text, out dataIntervento))
             {
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.DataIntervento = DrasaliaFunction.DateTimeToSeconds(1, dataIntervento);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.DataIntervento = AnchiseFunction.DateTimeToSeconds(1, dataIntervento);
             }
 
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Note = txtNote2.Text;
@@ -387,19 +387,19 @@ namespace PanelDrasalia
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.GruppoVerificaFunz4 = txt2GruppoVerificaFunz4.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Note = txtNote4.Text;
 
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check1 = ckbA2Check1.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check2 = ckbA2Check2.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check3 = ckbA2Check3.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check4 = ckbA2Check4.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check5 = CodificaCoppia(ckbA2Check5, ckbA2_1Check5);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check6 = CodificaCoppia(ckbA2Check6, ckbA2_1Check6);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check7 = ckbA2Check7.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check8 = ckbA2Check8.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check9 = ckbA2Check9.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check10 = ckbA2Check10.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check11 = ckbA2Check11.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check12 = ckbA2Check12.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check13 = ckbA2Check13.Checked ? 1 : 0;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check1 = (byte)(ckbA2Check1.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check2 = (byte)(ckbA2Check2.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check3 = (byte)(ckbA2Check3.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check4 = (byte)(ckbA2Check4.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check5 = (byte)CodificaCoppia(ckbA2Check5, ckbA2_1Check5);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check6 = (byte)CodificaCoppia(ckbA2Check6, ckbA2_1Check6);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check7 = (byte)(ckbA2Check7.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check8 = (byte)(ckbA2Check8.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check9 = (byte)(ckbA2Check9.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check10 = (byte)(ckbA2Check10.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check11 = (byte)(ckbA2Check11.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check12 = (byte)(ckbA2Check12.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2Check13 = (byte)(ckbA2Check13.Checked ? 1 : 0);
 
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2NoteAzioni1 = txtA2NoteAzioni1.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2NoteAzioni2 = txtA2NoteAzioni2.Text;
@@ -410,21 +410,21 @@ namespace PanelDrasalia
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2NoteAzioni12 = txtA2NoteAzioni12.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A2NoteAzioni13 = txtA2NoteAzioni13.Text;
 
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check1 = ckbA4Check1.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check2 = ckbA4Check2.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check3 = ckbA4Check3.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check4 = ckbA4Check4.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check5 = CodificaCoppia(ckbA4Check5, ckbA4_1Check5);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check6 = CodificaCoppia(ckbA4Check6, ckbA4_1Check6);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check7 = CodificaCoppia(ckbA4Check7, ckbA4_1Check7);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check8 = CodificaCoppia(ckbA4Check8, ckbA4_1Check8);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check9 = ckbA4Check9.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check10 = CodificaCoppia(ckbA4Check10, ckbA4_1Check10);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check11 = ckbA4Check11.Checked ? 1 : 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check12 = CodificaCoppia(ckbA4Check12, ckbA4_1Check12);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check13 = CodificaCoppia(ckbA4Check13, ckbA4_1Check13);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check14 = CodificaCoppia(ckbA4Check14, ckbA4_1Check14);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check15 = ckbA4Check15.Checked ? 1 : 0;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check1 = (byte)(ckbA4Check1.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check2 = (byte)(ckbA4Check2.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check3 = (byte)(ckbA4Check3.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check4 = (byte)(ckbA4Check4.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check5 = (byte)CodificaCoppia(ckbA4Check5, ckbA4_1Check5);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check6 = (byte)CodificaCoppia(ckbA4Check6, ckbA4_1Check6);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check7 = (byte)CodificaCoppia(ckbA4Check7, ckbA4_1Check7);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check8 = (byte)CodificaCoppia(ckbA4Check8, ckbA4_1Check8);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check9 = (byte)(ckbA4Check9.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check10 = (byte)CodificaCoppia(ckbA4Check10, ckbA4_1Check10);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check11 = (byte)(ckbA4Check11.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check12 = (byte)CodificaCoppia(ckbA4Check12, ckbA4_1Check12);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check13 = (byte)CodificaCoppia(ckbA4Check13, ckbA4_1Check13);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check14 = (byte)CodificaCoppia(ckbA4Check14, ckbA4_1Check14);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4Check15 = (byte)(ckbA4Check15.Checked ? 1 : 0);
 
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4NoteAzioni1 = txtA4NoteAzioni1.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4NoteAzioni2 = txtA4NoteAzioni2.Text;
@@ -443,7 +443,7 @@ namespace PanelDrasalia
             if (ckbA4AsdTime1.Checked) asdTime = 1;
             else if (ckbA4AsdTime2.Checked) asdTime = 2;
             else if (ckbA4AsdTime3.Checked) asdTime = 3;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4AsdTime = asdTime;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.A4AsdTime = (byte)asdTime;
         }
 
         /// <summary>
@@ -530,7 +530,7 @@ namespace PanelDrasalia
                 FormToStruct();
                 // The start date is stamped with the current time on every save, after the fields
                 // have been copied into the structure.
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.DataDa = DrasaliaFunction.DateTimeToSeconds(1, DateTime.Now);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.DataDa = AnchiseFunction.DateTimeToSeconds(1, DateTime.Now);
 
                 OleDbConnection connessione = new OleDbConnection();
                 if (Database.ApriChiudiConnessione(ref connessione, "", "", PercorsoDatabase(), true))
@@ -589,7 +589,7 @@ namespace PanelDrasalia
                 DataTable tabella = new DataTable("Tabella");
                 OleDbConnection connessione = new OleDbConnection();
 
-                if (Database.ApriChiudiConnessione(ref connessione, "", "", DrasaliaGeneral.PathDataDB(), true))
+                if (Database.ApriChiudiConnessione(ref connessione, "", "", AnchiseGeneral.PathDataDB(), true))
                 {
                     dsOrigine = Database.LoadLISTACONTROLLOINIZIALE_B_DATASET(ref _Ram_Globale, _A[0], _A[1], connessione);
                     if (dsOrigine != null)
@@ -613,8 +613,8 @@ namespace PanelDrasalia
                         riga.Add(lista.presente);
                         // Date columns are sent to the report as short date strings, not as raw
                         // second counts.
-                        riga.Add(DrasaliaFunction.SecondsToDateTime(1, lista.DataDa).ToShortDateString());
-                        riga.Add(DrasaliaFunction.SecondsToDateTime(1, lista.DataA).ToShortDateString());
+                        riga.Add(AnchiseFunction.SecondsToDateTime(1, lista.DataDa).ToShortDateString());
+                        riga.Add(AnchiseFunction.SecondsToDateTime(1, lista.DataA).ToShortDateString());
                         riga.Add(lista.TipoVerifica);
                         riga.Add(lista.PaginaA2);
                         riga.Add(lista.PaginaA3);
@@ -653,7 +653,7 @@ namespace PanelDrasalia
                         riga.Add(lista.GruppoVerificaFunz2);
                         riga.Add(lista.GruppoVerificaFunz3);
                         riga.Add(lista.GruppoVerificaFunz4);
-                        riga.Add(DrasaliaFunction.SecondsToDateTime(1, lista.DataIntervento).ToShortDateString());
+                        riga.Add(AnchiseFunction.SecondsToDateTime(1, lista.DataIntervento).ToShortDateString());
                         riga.Add(lista.A2Check1);
                         riga.Add(lista.A2Check2);
                         riga.Add(lista.A2Check3);

@@ -1,13 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using Ionic.Zip;
 using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormMain : Form
     {
@@ -136,11 +136,11 @@ namespace PanelDrasalia
 
         public void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultColor(this);
             foreach (Control ctr in panelButtonMenu.Controls)
             {
                 if (ctr is Button)
-                    DrasaliaGraphics.SetDefaultMenuButtonStyle((Button)ctr);
+                    AnchiseGraphics.SetDefaultMenuButtonStyle((Button)ctr);
             }
             Refresh();
             Invalidate();
@@ -652,10 +652,10 @@ namespace PanelDrasalia
                         // The database file goes in at the archive root (empty directory path),
                         // and so do the solution files below, so a restore can move every
                         // extracted file flat into one folder.
-                        zip.AddFile(DrasaliaGeneral.PathDataDB(), "");
+                        zip.AddFile(AnchiseGeneral.PathDataDB(), "");
                         zip.Save();
 
-                        string folder = DrasaliaGeneral.PathData()+ "\\Data";
+                        string folder = AnchiseGeneral.PathData()+ "\\Data";
                         string[] filesInDir = Directory.GetFiles(folder);
                         foreach(var file in filesInDir) 
                         {
@@ -700,7 +700,7 @@ namespace PanelDrasalia
                                 AccessUtility a = new AccessUtility();
                                 string pathCurrent = "";
 
-                                pathCurrent = DrasaliaGeneral.PathDataDB();
+                                pathCurrent = AnchiseGeneral.PathDataDB();
 
                                 string pathfinal = System.IO.Path.GetDirectoryName(pathCurrent);
                                 // The temporary name is built from the current date and time with
@@ -732,8 +732,8 @@ namespace PanelDrasalia
                                 // takes its place, and only then is the old one deleted. A failure
                                 // partway leaves the live file renamed rather than lost, and the
                                 // empty catch hides it.
-                                System.IO.File.Move(DrasaliaGeneral.PathDataDB(), pathfinal1);
-                                System.IO.File.Move(pathfinal, DrasaliaGeneral.PathDataDB());
+                                System.IO.File.Move(AnchiseGeneral.PathDataDB(), pathfinal1);
+                                System.IO.File.Move(pathfinal, AnchiseGeneral.PathDataDB());
                                 System.IO.File.Delete(pathfinal1);
 
                             }
@@ -754,7 +754,7 @@ namespace PanelDrasalia
                                     }
                                     zip.ExtractAll(folderDest);
 
-                                    string folder = DrasaliaGeneral.PathData() + "\\Data";
+                                    string folder = AnchiseGeneral.PathData() + "\\Data";
                                     string[] filesInDir = Directory.GetFiles(folderDest);
                                     
                                     foreach (var file in filesInDir)
@@ -780,7 +780,7 @@ namespace PanelDrasalia
                         // file is neither .bdk nor .zip, so the current database is opened,
                         // brought to schema "1.24" and reloaded in each case.
                         OleDbConnection conn = new OleDbConnection();
-                        if (Database.ApriChiudiConnessione(ref conn, "", "", DrasaliaGeneral.PathDataDB(), true))
+                        if (Database.ApriChiudiConnessione(ref conn, "", "", AnchiseGeneral.PathDataDB(), true))
                         {
                             Database.UpdateDatabase("1.24", conn);
                             Database.LoadReportInt(ref _Ram_Globale, 1, conn);
@@ -856,7 +856,7 @@ namespace PanelDrasalia
                 lblReW.Visible = false;
                 
                 OleDbConnection cn = new OleDbConnection();
-                if (Database.ApriChiudiConnessione(ref cn, "", "", DrasaliaGeneral.PathDataDB(), true))
+                if (Database.ApriChiudiConnessione(ref cn, "", "", AnchiseGeneral.PathDataDB(), true))
                 {
                     Database.LoadReportInt(ref _Ram_Globale, 1, cn);
                 }
@@ -924,7 +924,7 @@ namespace PanelDrasalia
                     // shrinks it before it is copied.
                     if (!File.Exists(Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb"))
                     {
-                        accu.Export(DrasaliaGeneral.PathDataDB(), Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb", _Ram_Globale.Soluzione.ID_SOLUZIONE);
+                        accu.Export(AnchiseGeneral.PathDataDB(), Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb", _Ram_Globale.Soluzione.ID_SOLUZIONE);
                     }
                     Database.SaveProgrammazione(ref _Ram_Globale, ref pbbReW, ref lblReW, _DatiGlobali, _Ram_Globale.Soluzione.NOME_FILE);
                     accu.Compact(Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb");

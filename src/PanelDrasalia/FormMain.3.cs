@@ -2,10 +2,8 @@ using System;
 using System.Management;
 using System.Net;
 using System.Windows.Forms;
-using PanelDrasalia._Classi;
-using PanelDrasalia._Form;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormMain : Form
     {

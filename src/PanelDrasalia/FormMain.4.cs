@@ -5,7 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormMain : Form
     {
@@ -24,10 +24,10 @@ namespace PanelDrasalia
                 if (File_dialog.FileName != "")
                 {
                     //Elimina cartella associata al cluster
-                    DrasaliaComm.deleteFolderIfExists(DrasaliaComm.offline_file__map_path);
+                    AnchiseComm.deleteFolderIfExists(AnchiseComm.offline_file__map_path);
 
                     //Creo cartella associata al cluster  
-                    DrasaliaComm.createFolderIfNotExists(DrasaliaComm.offline_file__map_path);
+                    AnchiseComm.createFolderIfNotExists(AnchiseComm.offline_file__map_path);
 
 
                     List<string> lstFileName = new List<string>();
@@ -74,7 +74,7 @@ namespace PanelDrasalia
                                     readBuff[Mem] = 0;
                                     Mem++;
                                 }
-                                DrasaliaComm.LeggiStringa(ref _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName, readBuff, Mem, 80);
+                                AnchiseComm.LeggiStringa(ref _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName, readBuff, Mem, 80);
                                 // Since j starts at Mem, which is already the record start plus 20
                                 // or more, this loop runs only for the first record, so it never
                                 // advances Mem to the next record; each record is found from i *
@@ -91,28 +91,28 @@ namespace PanelDrasalia
                                     FileInfo fileInfo = new FileInfo(File_dialog.FileName);
                                     string nameFolder = fileInfo.DirectoryName;
 
-                                    //file con path reale di PDrasalia
+                                    //file con path reale di PAnchise
                                     if (File.Exists(nameFolder + "\\" + _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName)
                                         && PercorsoInCartella(nameFolder + "\\", nameFolder + "\\" + _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName)
-                                        && PercorsoInCartella(DrasaliaComm.offline_file__map_path, DrasaliaComm.offline_file__map_path + _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName))
+                                        && PercorsoInCartella(AnchiseComm.offline_file__map_path, AnchiseComm.offline_file__map_path + _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName))
                                     {
                                         Bitmap files = (Bitmap)Image.FromFile(nameFolder + "\\" + _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName, true);
                                         string Estensione_File = Path.GetExtension(nameFolder + "\\" + _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName);
                                         if (Estensione_File.Contains("."))
                                             Estensione_File = Estensione_File.Remove(0, 1);
 
-                                        byte[] byteimage = DrasaliaFunction.imageToByteArray(files, Estensione_File);
+                                        byte[] byteimage = AnchiseFunction.imageToByteArray(files, Estensione_File);
 
                                             
                                         _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileData = byteimage;
 
 
-                                        //Faccio copia file in locale con path reale di PDrasalia
+                                        //Faccio copia file in locale con path reale di PAnchise
                                         string nameFile = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].FileName;
                                         // An image is copied only once, so a later record that
                                         // shares the same file name reuses the first copy.
-                                        if (!File.Exists(DrasaliaComm.offline_file__map_path + nameFile))
-                                            File.Copy(nameFolder + "\\" + nameFile, DrasaliaComm.offline_file__map_path + nameFile);
+                                        if (!File.Exists(AnchiseComm.offline_file__map_path + nameFile))
+                                            File.Copy(nameFolder + "\\" + nameFile, AnchiseComm.offline_file__map_path + nameFile);
 
 
 

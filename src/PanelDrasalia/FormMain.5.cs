@@ -1,8 +1,8 @@
-using PanelDrasalia.Properties;
+using PanelAnchise.Properties;
 using System;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormMain : Form
     {
@@ -118,7 +118,7 @@ namespace PanelDrasalia
             // inOut 1 enters programming mode and 0 leaves it. Any other value sends no command.
             if (inOut == 1)
             {
-                res = channel.Command(0, 0, 0, _Code, 0, 0, AdrressCommand);
+                res = _Comm.channel.Command(0, 0, 0, _Code, 0, 0, AdrressCommand);
                 // Results 0, 1, 2 and 254 each show their own message. Any other result is not
                 // reported.
                 if (res == 0)
@@ -146,7 +146,7 @@ namespace PanelDrasalia
             else if (inOut == 0)
             {
                 // The result of leaving programming mode is stored but never shown.
-                res = channel.Command(0, 0, 1, _Code, 0, 0, AdrressCommand);
+                res = _Comm.channel.Command(0, 0, 1, _Code, 0, 0, AdrressCommand);
             }
         }
 

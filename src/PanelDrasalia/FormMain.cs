@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Speech.Recognition.SrgsGrammar;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormMain : Form
     {
@@ -556,9 +555,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 24; i++)
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Extinguish[i].BoardCfg.Position = Position;
                     bTrovato = true;
@@ -575,9 +574,9 @@ namespace PanelDrasalia
         {
             bool bTrovato = false;
             //c# viene gestito anche se il primo bit non è 0 ma x es 1
-            if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.BoardCfg_Flags.Enrolled, 0))
+            if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.BoardCfg_Flags.Enrolled, 0))
             {
-                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.SLot = Cabinet;
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.BoardCfg.Position = Position;
                 bTrovato = true;
@@ -588,9 +587,9 @@ namespace PanelDrasalia
         {
             bool bTrovato = false;
             //c# viene gestito anche se il primo bit non è 0 ma x es 1
-            if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.BoardCfg_Flags.Enrolled, 0))
+            if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.BoardCfg_Flags.Enrolled, 0))
             {
-                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.SLot = Cabinet;
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.BoardCfg.Position = Position;
                 bTrovato = true;
@@ -608,9 +607,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 4; i++)
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].BoardCfg.Position = Position;
 
@@ -632,7 +631,7 @@ namespace PanelDrasalia
                                 // loopModulo is the index of the module inside IOModule16.
                                 iu.tipo = 4;
                                 iu.tipoDevice = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[i].LinePrg[j].Type;
-                                DrasaliaFunction.CaricaUsciteInGruppoZero(ref _Ram_Globale, A, 0, iu);
+                                AnchiseFunction.CaricaUsciteInGruppoZero(ref _Ram_Globale, A, 0, iu);
                             }
                         }
                     }
@@ -649,9 +648,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 16; i++)
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[i].BoardCfg.Position = Position;
                     bTrovato = true;
@@ -668,9 +667,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 1; i++)//modulo singolo deve avere un indice per potere essere caricato con la funzione comune
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Hornet.BoardCfg.Position = Position;
                     bTrovato = true;
@@ -685,9 +684,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 16; i++)
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[i].BoardCfg.Position = Position;
                     bTrovato = true;
@@ -706,9 +705,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 8; i++)
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[i].BoardCfg.Position = Position;
                     // Loop 0 and loop 1 are both given Type 4 right away, so a new module is never
@@ -729,9 +728,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 32; i++)
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMAMPModulePrg[i].BoardCfg.Position = Position;
                     bTrovato = true;
@@ -746,9 +745,9 @@ namespace PanelDrasalia
             for (int i = 0; i < 16; i++)
             {
                 //c# viene gestito anche se il primo bit non è 0 ma x es 1
-                if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
+                if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0))
                 {
-                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                    _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMFFTModulePrg[i].BoardCfg.Position = Position;
                     bTrovato = true;
@@ -763,9 +762,9 @@ namespace PanelDrasalia
             bool bTrovato = false;
 
             //c# viene gestito anche se il primo bit non è 0 ma x es 1
-            if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0))
+            if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0))
             {
-                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.SLot = Cabinet;
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMEVACModulePrg.BoardCfg.Position = Position;
                 bTrovato = true;
@@ -779,9 +778,9 @@ namespace PanelDrasalia
             bool bTrovato = false;
 
             //c# viene gestito anche se il primo bit non è 0 ma x es 1
-            if (!Functions.DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0))
+            if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0))
             {
-                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
+                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled, 0, true);
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.SLot = Cabinet;
                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IFAMIDANETModulePrg.BoardCfg.Position = Position;
                 bTrovato = true;

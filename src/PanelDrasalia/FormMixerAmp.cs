@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Gary.Perkin.UserControls;
-using DrasaliaGeneral;
-using PanelDrasalia.Properties;
+using static PanelAnchise.AnchiseGeneral;
+using PanelAnchise.Properties;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Settings window for one amplifier module (IFAMAMPModulePrg[_numAmp]) or one EVAC input
@@ -19,9 +19,9 @@ namespace PanelDrasalia
 
         public globaldatatype _DatiGlobali = new globaldatatype();
 
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
 
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
 
         /// <summary>
         /// Plot limit and half the 31250 Hz rate given to every biquad section: 31250 / 2 = 15625,
@@ -47,7 +47,7 @@ namespace PanelDrasalia
 
         public int _typeForm = 0;
 
-        public DrasaliaComm _Comm;
+        public AnchiseComm _Comm;
 
         /// <summary>
         /// Three peaking sections: [0] low at 400 Hz, [1] mid at 2 kHz, [2] high at 8 kHz.
@@ -179,10 +179,10 @@ namespace PanelDrasalia
                 // raise ValueChanged, which redraws existing points.
                 if (typeForm == 0)
                 {
-                    DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnStandard);
-                    DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAnnunci);
-                    DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEmergency);
-                    DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnRealTIME);
+                    AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnStandard);
+                    AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAnnunci);
+                    AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEmergency);
+                    AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnRealTIME);
                     pnlRealTime.Visible = false;
                     btnUpdate.Visible = false;
                     SetGrafico();
@@ -193,20 +193,20 @@ namespace PanelDrasalia
                         // btnStandard_Click and ShowEqualizer and must stay aligned.
                         case ("_standard"):
                             {
-                                DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnStandard);
+                                AnchiseGraphics.SetDefaultSelectedButtonStyle(btnStandard);
                                 StructToEqualizer(1);
                                 break;
                             }
                         case ("_annunci"):
                             {
                                 StructToEqualizer(2);
-                                DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnAnnunci);
+                                AnchiseGraphics.SetDefaultSelectedButtonStyle(btnAnnunci);
                                 break;
                             }
                         case ("_emrgency"):
                             {
                                 StructToEqualizer(0);
-                                DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnEmergency);
+                                AnchiseGraphics.SetDefaultSelectedButtonStyle(btnEmergency);
                                 break;
                             }
 
@@ -273,8 +273,8 @@ namespace PanelDrasalia
 
                 chart1.ChartAreas[0].AxisY.Maximum = 10.0;
                 chart1.ChartAreas[0].AxisY.Minimum = -50.0;
-                chart1.ChartAreas[0].AxisX.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
-                chart1.ChartAreas[0].AxisY.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+                chart1.ChartAreas[0].AxisX.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+                chart1.ChartAreas[0].AxisY.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
                 chart1.ChartAreas[0].AxisX.IsMarginVisible = true;
                 chart1.ChartAreas[0].AxisX.LineDashStyle = ChartDashStyle.Solid;
                 chart1.ChartAreas[0].AxisX.MajorGrid.Enabled = true;
@@ -371,7 +371,7 @@ namespace PanelDrasalia
                 T_Biquad_Section[] array2 = section;
                 foreach (T_Biquad_Section t_Biquad_Section in array2)
                 {
-                    double[] array3 = t_Biquad_Section.Update_Magnitude(freqs, select: true);
+                    double[] array3 = t_Biquad_Section.Update_Magnitude(freqs, true);
                     for (int i = 0; i < freqs.Length; i++)
                         array[i] += array3[i];
                 }
@@ -527,10 +527,10 @@ namespace PanelDrasalia
         /// </summary>
         private void ShowEqualizer(string type)
         {
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnStandard);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAnnunci);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEmergency);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnRealTIME);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnStandard);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAnnunci);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEmergency);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnRealTIME);
             pnlRealTime.Visible = false;
             btnUpdate.Visible = false;
             if (_AmpEq != "")
@@ -553,20 +553,20 @@ namespace PanelDrasalia
             {
                 case ("_standard"):
                     {
-                        DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnStandard);
+                        AnchiseGraphics.SetDefaultSelectedButtonStyle(btnStandard);
                         StructToEqualizer(1);
                         break;
                     }
                 case ("_annunci"):
                     {
                         StructToEqualizer(2);
-                        DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnAnnunci);
+                        AnchiseGraphics.SetDefaultSelectedButtonStyle(btnAnnunci);
                         break;
                     }
                 case ("_emrgency"):
                     {
                         StructToEqualizer(0);
-                        DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnEmergency);
+                        AnchiseGraphics.SetDefaultSelectedButtonStyle(btnEmergency);
                         break;
                     }
             }
@@ -587,7 +587,7 @@ namespace PanelDrasalia
             try
             {
                 byte panel = 0;
-                _Comm = new DrasaliaComm(_Canale);
+                _Comm = new AnchiseComm(_Canale);
                 // Through a gateway the link settings come from the cluster's current channel
                 // (indexCanaleNodoIAS), and the node is reached by its Hornet address. Otherwise
                 // the node's own channel is used with panel 0.
@@ -613,7 +613,7 @@ namespace PanelDrasalia
                     panel = 0;
                 }
                 _Comm._myCanale.MaxTent = 3;
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -692,10 +692,10 @@ namespace PanelDrasalia
         /// </summary>
         private void btnRealTIME_Click(object sender, EventArgs e)
         {
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnStandard);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAnnunci);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEmergency);
-            DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnRealTIME);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnStandard);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAnnunci);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEmergency);
+            AnchiseGraphics.SetDefaultSelectedButtonStyle(btnRealTIME);
             btnUpdate.Visible = true;
             pnlRealTime.Visible = true;
         }
@@ -1301,7 +1301,7 @@ namespace PanelDrasalia
             // 
             this.btnUpdate.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnUpdate.BackColor = System.Drawing.Color.Crimson;
-            this.btnUpdate.BackgroundImage = global::PanelDrasalia.Properties.Resources.UpdateWH;
+            this.btnUpdate.BackgroundImage = global::PanelAnchise.Properties.Resources.UpdateWH;
             this.btnUpdate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnUpdate.FlatAppearance.BorderSize = 0;
             this.btnUpdate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1543,7 +1543,7 @@ namespace PanelDrasalia
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.Crimson;
-            this.btnCancel.BackgroundImage = global::PanelDrasalia.Properties.Resources.cancel;
+            this.btnCancel.BackgroundImage = global::PanelAnchise.Properties.Resources.cancel;
             this.btnCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCancel.ForeColor = System.Drawing.Color.White;
@@ -1557,7 +1557,7 @@ namespace PanelDrasalia
             // btnOk
             // 
             this.btnOk.BackColor = System.Drawing.Color.Green;
-            this.btnOk.BackgroundImage = global::PanelDrasalia.Properties.Resources.confirm;
+            this.btnOk.BackgroundImage = global::PanelAnchise.Properties.Resources.confirm;
             this.btnOk.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnOk.ForeColor = System.Drawing.Color.White;
@@ -1618,7 +1618,7 @@ namespace PanelDrasalia
             this.trc4.TabIndex = 324;
             this.trc4.Tag = "4";
             this.trc4.Text = "colorSlider1";
-            this.trc4.ThumbImage = global::PanelDrasalia.Properties.Resources.Fader25;
+            this.trc4.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc4.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc4.ThumbOuterColor = System.Drawing.Color.Transparent;
             this.trc4.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
@@ -1684,7 +1684,7 @@ namespace PanelDrasalia
             this.trc1.TabIndex = 323;
             this.trc1.Tag = "1";
             this.trc1.Text = "colorSlider1";
-            this.trc1.ThumbImage = global::PanelDrasalia.Properties.Resources.Fader25;
+            this.trc1.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc1.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc1.ThumbOuterColor = System.Drawing.Color.Transparent;
             this.trc1.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
@@ -1750,7 +1750,7 @@ namespace PanelDrasalia
             this.trc2.TabIndex = 322;
             this.trc2.Tag = "2";
             this.trc2.Text = "colorSlider1";
-            this.trc2.ThumbImage = global::PanelDrasalia.Properties.Resources.Fader25;
+            this.trc2.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc2.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc2.ThumbOuterColor = System.Drawing.Color.Transparent;
             this.trc2.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
@@ -1816,7 +1816,7 @@ namespace PanelDrasalia
             this.trc3.TabIndex = 321;
             this.trc3.Tag = "3";
             this.trc3.Text = "colorSlider1";
-            this.trc3.ThumbImage = global::PanelDrasalia.Properties.Resources.Fader25;
+            this.trc3.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc3.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc3.ThumbOuterColor = System.Drawing.Color.Transparent;
             this.trc3.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));

@@ -1,6 +1,6 @@
 using MetroFramework;
 
-namespace PanelDrasalia {
+namespace PanelAnchise {
     partial class FormOntruimingAlarm {
         /// <summary>
         /// Required designer variable.
@@ -270,7 +270,7 @@ namespace PanelDrasalia {
             // pnlTitle
             // 
             this.pnlTitle.BackColor = System.Drawing.Color.Gainsboro;
-            this.pnlTitle.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.pnlTitle.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.pnlTitle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlTitle.Controls.Add(this.btnClose);
             this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;
@@ -282,7 +282,7 @@ namespace PanelDrasalia {
             // btnClose
             // 
             this.btnClose.BackColor = System.Drawing.Color.Gainsboro;
-            this.btnClose.BackgroundImage = global::PanelDrasalia.Properties.Resources.close;
+            this.btnClose.BackgroundImage = global::PanelAnchise.Properties.Resources.close;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightGray;
@@ -304,7 +304,7 @@ namespace PanelDrasalia {
             this.dataGridViewImageColumn1.DefaultCellStyle = dataGridViewCellStyle4;
             this.dataGridViewImageColumn1.FillWeight = 7.614213F;
             this.dataGridViewImageColumn1.HeaderText = "";
-            this.dataGridViewImageColumn1.Image = global::PanelDrasalia.Properties.Resources.next;
+            this.dataGridViewImageColumn1.Image = global::PanelAnchise.Properties.Resources.next;
             this.dataGridViewImageColumn1.Name = "dataGridViewImageColumn1";
             this.dataGridViewImageColumn1.Width = 30;
             // 

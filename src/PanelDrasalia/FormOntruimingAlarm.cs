@@ -4,19 +4,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static DrasaliaGeneral.Constants;
 
 
-namespace PanelDrasalia {
+namespace PanelAnchise {
     public partial class FormOntruimingAlarm : Form {
         public globaldatatype _DatiGlobali = new globaldatatype();
         public byte _FromPanel;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
 
         public int[] _A;
         public byte _PanelRep = 0;
 
-        public FormOntruimingAlarm(int[] A, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, byte PanelRep) {
+        public FormOntruimingAlarm(int[] A, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, byte PanelRep) {
             InitializeComponent();
 
             _Ram_Globale = Ram_Globale;
@@ -69,7 +68,7 @@ namespace PanelDrasalia {
                 n = Convert.ToByte(i / 8);
                 // Group i is bit (i mod 8) of Mask byte i / 8; e.g. group 19 is bit 3 of Mask[2].
                 // 240 rows read Mask[0] through Mask[29].
-                dgZone.Rows[i].Cells[1].Tag = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].OntruimingAlarmPrg.Mask[n], Convert.ToByte(i - (n * 8))).ToString();
+                dgZone.Rows[i].Cells[1].Tag = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].OntruimingAlarmPrg.Mask[n], Convert.ToByte(i - (n * 8))).ToString();
                 bool bo = Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag.ToString());
                 if (bo) dgZone.Rows[i].Cells[1].Value = imgButton.Images[1];
                 else dgZone.Rows[i].Cells[1].Value = imgButton.Images[0];
@@ -164,7 +163,7 @@ namespace PanelDrasalia {
                 // Every one of the grid rows rewrites its bit, so groups left unticked are cleared
                 // in Mask, not just left as they were. Rows beyond the Mask length would throw
                 // here.
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].OntruimingAlarmPrg.Mask[n] = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].OntruimingAlarmPrg.Mask[n], Convert.ToByte(i - (n * 8)), Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag));
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].OntruimingAlarmPrg.Mask[n] = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].OntruimingAlarmPrg.Mask[n], Convert.ToByte(i - (n * 8)), Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag));
                 if (Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag)) bit.Add(i);
             }
 

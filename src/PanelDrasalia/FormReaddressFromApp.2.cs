@@ -1,9 +1,8 @@
 using System;
 using System.Windows.Forms;
-using DrasaliaApplicationLibrary;
 using System.Linq;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormReaddressFromApp : Form
     {
@@ -482,7 +481,7 @@ namespace PanelDrasalia
                 // The physical serial is read from the panel-memory grid on the same row as the
                 // hex text, and an empty cell is stored as 0. For example "1A" becomes 26.
                 if (dgLoop[1, rowIndex].Value.ToString() != "")
-                    FisiciRamStep1[ind] = Convert.ToUInt32(DrasaliaFunction.ConvertAny2Any(dgLoop[1, rowIndex].Value.ToString(), 16, 10));
+                    FisiciRamStep1[ind] = Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoop[1, rowIndex].Value.ToString(), 16, 10));
                 else FisiciRamStep1[ind] = 0;
             }
             else
@@ -491,7 +490,7 @@ namespace PanelDrasalia
                 TypeOperation.Add(dgFromApp[5, rowIndex].Value.ToString());
                 ValueOperation.Add(dgFromApp[6, rowIndex].Value.ToString());
                 if (dgLoop[1, rowIndex].Value.ToString() != "")
-                    FisiciRamStep1.Add(Convert.ToUInt32(DrasaliaFunction.ConvertAny2Any(dgLoop[1, rowIndex].Value.ToString(), 16, 10)));
+                    FisiciRamStep1.Add(Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoop[1, rowIndex].Value.ToString(), 16, 10)));
                 else FisiciRamStep1.Add(0);
             }
 
@@ -574,19 +573,19 @@ namespace PanelDrasalia
 
             //imposto il fisico
             uint fisico = 0;
-            fisico = Convert.ToUInt32(DrasaliaFunction.ConvertAny2Any(dgFromApp.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
+            fisico = Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgFromApp.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
             // Only the first temporary point whose serial matches is used. If none matches, the
             // MoreInfo and IsMultiModule flags keep their previous values.
-            foreach (DrasaliaGeneral.T_tppoint temp in _Ram_Globale.TempLoop[0].Tpoint)
+            foreach (AnchiseGeneral.T_tppoint temp in _Ram_Globale.TempLoop[0].Tpoint)
             {
                 if (temp.SerialNumeber == fisico)
                 {
                     // Older firmware or models pack the multi-module flag in bit 0 of byByte and
                     // MoreInfo in the remaining bits, so byByte 0x07 gives IsMultiModule 1 and
                     // MoreInfo 3. Newer ones let VariusToMoreInfo derive both.
-                    if (!DrasaliaFunction.IsNewMoreInfo(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[0].Panel.FirmaRom, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO))
+                    if (!AnchiseFunction.IsNewMoreInfo(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[0].Panel.FirmaRom, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO))
                     {
-                        if (DrasaliaFunction.IsBitSet(temp.byByte, 0))
+                        if (AnchiseFunction.IsBitSet(temp.byByte, 0))
                         {
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.IsMultiModule = 1;
                         }
@@ -596,7 +595,7 @@ namespace PanelDrasalia
                     }
                     else
                     {
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.MoreInfo = DrasaliaFunction.VariusToMoreInfo(temp, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.IsMultiModule);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.MoreInfo = AnchiseFunction.VariusToMoreInfo(temp, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.IsMultiModule);
                     }
                     break;
                 }
@@ -605,17 +604,17 @@ namespace PanelDrasalia
 
             // Initialisation runs after the MoreInfo flags are set and before the serial and label
             // are written. The serial and label must come after it, or they would be overwritten.
-            DrasaliaGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam], (byte)4);
+            AnchiseGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam], (byte)4);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = fisico;
             // The default label is looked up by device type, at offset 100 plus the type. Special
             // labels then replace it for type 1 with MoreInfo bit 0 set and for type 12 with
             // MoreInfo bit 5 set, and the three-digit address is appended, as in " 007".
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Label = StringheFunct.CercaStringa(324, _DatiGlobali.StringheGlobali, 100 + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type, true); ;
             /*serve per impostare il tipo del device e il label */
-            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.MoreInfo, 0))
+            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.MoreInfo, 0))
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type == 1)
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Label = StringheFunct.CercaStringa(324, _DatiGlobali.StringheGlobali, 116, true);
-            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.MoreInfo, 5))
+            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.MoreInfo, 5))
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type == 12)
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Label = StringheFunct.CercaStringa(324, _DatiGlobali.StringheGlobali, 117, true);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Label += " " + addressRam.ToString("000");
@@ -630,7 +629,7 @@ namespace PanelDrasalia
             for (int i=0;i<241;i++)
             {
                 if (LogicoRamInserito != i)
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].SerialNumber== fisico)
                         {
                             {
@@ -654,7 +653,7 @@ namespace PanelDrasalia
  
             //imposto il fisico
             uint fisico = 0;
-            fisico = Convert.ToUInt32(DrasaliaFunction.ConvertAny2Any(dgFromApp.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
+            fisico = Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgFromApp.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = fisico;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Label = dgFromApp.Rows[addressTemp].Cells[3].Value.ToString();
 
@@ -711,7 +710,7 @@ namespace PanelDrasalia
                 // Programming mode is entered before the loop command and left afterwards, even
                 // when commandToLoopAggiorna returns false.
                 commandInOutPrg(1);/*attivazione processo*/
-                if (commandToLoopAggiorna(107, 0))
+                if (commandToLoopAggiorna(107, 0, false, false, false))
                 {
                     // The grid is refilled and compared only when the loop command reports
                     // success; otherwise the previous grid contents stay on screen.
@@ -738,7 +737,7 @@ namespace PanelDrasalia
             try
             {
                 Cursor = Cursors.WaitCursor;
-                _Comm = new DrasaliaComm(this._Canale);
+                _Comm = new AnchiseComm(this._Canale);
 
                 // Behind a gateway the address, port, type and firmware come from the channel at
                 // indexCanaleNodo, while the gateway flag itself is read from the node's own
@@ -762,7 +761,7 @@ namespace PanelDrasalia
                     _Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[_A[0]].CanaleNodo[_A[1]].FirmwareVer;
                 }
                 _Comm._myCanale.MaxTent = 3;
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;

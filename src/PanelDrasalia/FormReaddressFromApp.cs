@@ -4,11 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Threading;
-using VariousCluster.Classi;
-using ZzzzFunction;
-using ZzzzGraphic;
-using DrasaliaPanel;
-using DrasaliaGraphics;
+using static PanelAnchise.AnchiseGraphics;
 using System.IO;
 using System.Drawing.Imaging;
 using System.Data.SqlClient;
@@ -18,31 +14,31 @@ using Ionic.Zip;
 using System.Linq;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormReaddressFromApp : System.Windows.Forms.Form
     {
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public string AppFilePath = "";
         public int[] _A;
         public byte nCent = 0;
         public byte nLoop = 0;
-        public DrasaliaComm _Comm;
+        public AnchiseComm _Comm;
         public FormMain _Main;
         public globaldatatype _DatiGlobali = new globaldatatype();
-        private DrasaliaGeneral.T_LoopDevPrg[] _appoggioLoop = new DrasaliaGeneral.T_LoopDevPrg[241];
-        private DrasaliaGeneral.T_tppoint[] _appoggioTemp = new DrasaliaGeneral.T_tppoint[241];
+        private AnchiseGeneral.T_LoopDevPrg[] _appoggioLoop = new AnchiseGeneral.T_LoopDevPrg[241];
+        private AnchiseGeneral.T_tppoint[] _appoggioTemp = new AnchiseGeneral.T_tppoint[241];
         private byte[] _appEmergency = new byte[241];
         public int ScrollingRowIndex = 0;
         public bool ok = true;
-        DrasaliaGeneral.T_tppoint[] _TempAGGIORNA = new DrasaliaGeneral.T_tppoint[241];
+        AnchiseGeneral.T_tppoint[] _TempAGGIORNA = new AnchiseGeneral.T_tppoint[241];
         public byte[,] grigliaFattoriali = new byte[241, 241];
         public List<List<byte[,]>> ListaListaGrigliePermutate = new List<List<byte[,]>>();
-        public DrasaliaFunction.Root _root = new DrasaliaFunction.Root();
-        public DrasaliaFunction.Systems _currentSys = new DrasaliaFunction.Systems();
-        public DrasaliaFunction.loops _currentLoop = new DrasaliaFunction.loops();
-        public DrasaliaFunction.zones _currentZone = new DrasaliaFunction.zones();
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseFunction.Root _root = new AnchiseFunction.Root();
+        public AnchiseFunction.Systems _currentSys = new AnchiseFunction.Systems();
+        public AnchiseFunction.loops _currentLoop = new AnchiseFunction.loops();
+        public AnchiseFunction.zones _currentZone = new AnchiseFunction.zones();
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
         public uint AddresVarius = 0;
         public int _CurrentStep = -1;
         public int _startLoopEmpty = 0;
@@ -85,7 +81,7 @@ namespace PanelDrasalia
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
         private System.Windows.Forms.ToolTip toolTip1;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
-        private System.Windows.Forms.ImageList imgLST_Talmenex_H;
+        private System.Windows.Forms.ImageList imgLST_Inim_H;
         private System.Windows.Forms.ImageList imageList2;
         private System.Windows.Forms.Button btnBack;
         private System.Windows.Forms.Button btnForward;
@@ -132,7 +128,7 @@ namespace PanelDrasalia
         #endregion
 
         //Costruttore
-        public FormReaddressFromApp(ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale,
+        public FormReaddressFromApp(ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale,
                                         globaldatatype DatiGlobali, int[] A,
                                         byte _nCent, byte _nLoop, ucLoop ucl)
         {
@@ -222,7 +218,7 @@ namespace PanelDrasalia
                         // The physical address is stored as hex text and is converted to a decimal
                         // value, then split big-endian. For example, "1A2B3C4D" becomes Address =
                         // {0x1A, 0x2B, 0x3C, 0x4D}.
-                        UInt32 ads = Convert.ToUInt32(DrasaliaFunction.ConvertAny2Any(_appAddress[sS, fF], 16, 10));
+                        UInt32 ads = Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(_appAddress[sS, fF], 16, 10));
                         _TempAGGIORNA[i].Address[0] = (byte)(ads >> 24);
                         _TempAGGIORNA[i].Address[1] = (byte)(ads >> 16);
                         _TempAGGIORNA[i].Address[2] = (byte)(ads >> 8);
@@ -333,11 +329,11 @@ namespace PanelDrasalia
         }
         public void AggiornaStruct(byte LogicAdd, byte logicNew)
         {
-            DrasaliaGeneral.T_LoopDevPrg _prg = new DrasaliaGeneral.T_LoopDevPrg();
-            _prg.CommonLinePrg = new DrasaliaGeneral.T_CommonLinePrg();
-            _prg.MainSensitivity = new DrasaliaGeneral.T_MainSensitivity();
-            _prg.SecondSensitivity = new DrasaliaGeneral.T_SecondSensitivity();
-            _prg.Options = new DrasaliaGeneral.T_OptionsLoopDevPrg();
+            AnchiseGeneral.T_LoopDevPrg _prg = new AnchiseGeneral.T_LoopDevPrg();
+            _prg.CommonLinePrg = new AnchiseGeneral.T_CommonLinePrg();
+            _prg.MainSensitivity = new AnchiseGeneral.T_MainSensitivity();
+            _prg.SecondSensitivity = new AnchiseGeneral.T_SecondSensitivity();
+            _prg.Options = new AnchiseGeneral.T_OptionsLoopDevPrg();
             // X, Y and Disegnato are read from the source device before the copy. They are written
             // onto the target afterwards, so the drawing position follows the moved device.
             _prg.Disegnato = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[LogicAdd].Disegnato;
@@ -349,14 +345,14 @@ namespace PanelDrasalia
             // The common-line layout depends on the panel ROM signature and the model. The same
             // flag must be passed to both the write call and the read call, or the buffer would be
             // parsed with the wrong layout.
-            bool newCommLine = DrasaliaFunction.IsNewCommonLine(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Repeater[0].Panel.FirmaRom, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].MODELLO);
+            bool newCommLine = AnchiseFunction.IsNewCommonLine(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Repeater[0].Panel.FirmaRom, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].MODELLO);
             // Settings are moved by serialising the device at LogicAdd into _DataPrg and then
             // parsing that same buffer as device logicNew. count must be reset between the two
             // calls so that parsing starts at offset 0. The 100-byte buffer must be large enough
             // for one device record.
-            DrasaliaComm.ScriviDevice(ref this._Ram_Globale, ref _DataPrg, ref count, 0, LogicAdd, Convert.ToByte(LogicAdd + 1), _A[3], Convert.ToByte(_A[4]), Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), newCommLine);
+            AnchiseComm.ScriviDevice(ref this._Ram_Globale, ref _DataPrg, ref count, 0, LogicAdd, Convert.ToByte(LogicAdd + 1), _A[3], Convert.ToByte(_A[4]), Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), newCommLine);
             count = 0;
-            DrasaliaComm.leggiCOMMONLINE(ref _Ram_Globale, _DataPrg, ref count, 0, logicNew, Convert.ToByte(logicNew + 1), _A[3], Convert.ToByte(_A[4]), Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), newCommLine);
+            AnchiseComm.leggiCOMMONLINE(ref _Ram_Globale, _DataPrg, ref count, 0, logicNew, Convert.ToByte(logicNew + 1), _A[3], Convert.ToByte(_A[4]), Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), newCommLine);
 
 
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[logicNew].Disegnato = _prg.Disegnato;
@@ -402,11 +398,11 @@ namespace PanelDrasalia
                     // Bit 4 of Enrolled marks a device as present. Present devices, including
                     // logical 0, get a row with their hex serial, label and zone. Absent devices
                     // get a blank row, except logical 0, which is left out.
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[j].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[j].CommonLinePrg.Flags.Enrolled, 4))
                     {
                         object[] row = new object[6];
                         row[0] = j.ToString("000");
-                        row[1] = DrasaliaFunction.ConvertAny2Any(Convert.ToString(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[j].SerialNumber), 10, 16);
+                        row[1] = AnchiseFunction.ConvertAny2Any(Convert.ToString(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[j].SerialNumber), 10, 16);
                         row[2] = _Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[j].CommonLinePrg.Label;
                         row[4] = "";
                         // The zone label is only looked up when Zona is 1000 or below. Otherwise
@@ -501,7 +497,7 @@ namespace PanelDrasalia
 
                 // A snapshot of the enrolled logicals and serials is taken before the grids are
                 // filled. Later steps compare against this starting state.
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     LogiciRamStart.Add(i);
                     FisiciRamStart.Add(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[this._A[3]].LoopPrg[this._A[4]].Device[i].SerialNumber);
@@ -616,7 +612,7 @@ namespace PanelDrasalia
                         dgFromApp.Left = 417;
                         btnUpApp.Left = 1019;
                         btnDownApp.Left = 1019;
-                        Image img = PanelDrasalia.Properties.Resources.splitter__settings_closed_green;
+                        Image img = PanelAnchise.Properties.Resources.splitter__settings_closed_green;
                         btnViewRam.BackgroundImage = img;
                     }
                     btnViewRam.Enabled = false;
@@ -633,15 +629,15 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultTable(dgLoopFromProcedure, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgLoop, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgFromApp, false, false);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btAggiornaAll);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btOk);
-            DrasaliaGraphics.SetDefaultSecondaryButtonStyle(btExit);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnBack);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnForward);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAcquireFromPanel);
+            AnchiseGraphics.SetDefaultTable(dgLoopFromProcedure, false, false);
+            AnchiseGraphics.SetDefaultTable(dgLoop, false, false);
+            AnchiseGraphics.SetDefaultTable(dgFromApp, false, false);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btAggiornaAll);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btOk);
+            AnchiseGraphics.SetDefaultSecondaryButtonStyle(btExit);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnBack);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnForward);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAcquireFromPanel);
             this.Refresh();
             this.Invalidate();
 

@@ -9,14 +9,14 @@ using System.IO;
 using System.IO.Ports;
 
 using NLog;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using Microsoft.Win32;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormSetting : Form
     {
-        private void CanaleToFormIAS(DrasaliaSerialTcpSetting _CanaleIAS)
+        private void CanaleToFormIAS(AnchiseSerialTcpSetting _CanaleIAS)
         {
             try
             {
@@ -87,7 +87,7 @@ namespace PanelDrasalia
             txtInt4.Text = _Ram_Globale.Report_Int.Int4;
             txtInt5.Text = _Ram_Globale.Report_Int.Int5;
             // The stored logo bytes are converted back to the preview image.
-            pcbImg.Image = DrasaliaFunction.byteArrayToImage(_Ram_Globale.Report_Int.File);
+            pcbImg.Image = AnchiseFunction.byteArrayToImage(_Ram_Globale.Report_Int.File);
             // Only "1" ticks these boxes. Any other value leaves them as they were and does not
             // untick them.
             if (_Ram_Globale.RequestSaveDB == "1") ckbRequestSaveDB.Checked = true;
@@ -181,11 +181,11 @@ namespace PanelDrasalia
                         PingReply reply = pingSender.Send(IPAddress.Parse(_IPCentrale));
                         if (reply.Status == IPStatus.Success)
                         {
-                            DrasaliaSerialTcpSetting _SettingsCanaleReder = new DrasaliaSerialTcpSetting();
+                            AnchiseSerialTcpSetting _SettingsCanaleReder = new AnchiseSerialTcpSetting();
                             _SettingsCanaleReder.TipoComm = 2;
                             _SettingsCanaleReder.IPAddress = _IPCentrale;
                             _SettingsCanaleReder.SerialeLocale.NumPorta = txtPort.Text;
-                            DrasaliaComm _Commreader = new DrasaliaComm(_SettingsCanaleReder);
+                            AnchiseComm _Commreader = new AnchiseComm(_SettingsCanaleReder);
                             if (_Commreader.open() >= 0)
                             {
                                 if (_Commreader.NewTestConnection(ref _Ram_Globale, Convert.ToByte(_A[0]), Convert.ToByte(_A[1])))
@@ -207,7 +207,7 @@ namespace PanelDrasalia
                 }
                 else if (rdbSeriale.Checked)
                 {
-                    DrasaliaSerialTcpSetting _SettingsCanaleReder = new DrasaliaSerialTcpSetting();
+                    AnchiseSerialTcpSetting _SettingsCanaleReder = new AnchiseSerialTcpSetting();
                     _SettingsCanaleReder.TipoComm = 1;
                     _SettingsCanaleReder.IPAddress = _IPCentrale;
                     // A port picked from the list takes priority. Otherwise the typed text is
@@ -221,7 +221,7 @@ namespace PanelDrasalia
                     _SettingsCanaleReder.SerialeLocale.StopBit = StopBits.One;
                     _SettingsCanaleReder.SerialeLocale.BaudRate = 115000;
                     _SettingsCanaleReder.hornetGateway = false;
-                    DrasaliaComm _Commreader = new DrasaliaComm(_SettingsCanaleReder);
+                    AnchiseComm _Commreader = new AnchiseComm(_SettingsCanaleReder);
                     if (_Commreader.openSenzaClose() >= 0)
                     {
                         if (_Commreader.NewTestConnection(ref _Ram_Globale, Convert.ToByte(_A[0]), Convert.ToByte(_A[1])))
@@ -240,16 +240,16 @@ namespace PanelDrasalia
                     MyCloud myCloud=new MyCloud();
                     // The login is tried only when the cloud test URL answers with 0. Any other
                     // result shows the generic failure message, and no login request is sent.
-                    rsl = myCloud.test(DrasaliaGeneral.Url_Test_Cloud());
+                    rsl = myCloud.test(AnchiseGeneral.Url_Test_Cloud());
                     if(rsl == 0)
                     {
                         string token = "";
                         // The client ID is the CPU ID, then the MAC address, then the Windows user
                         // name with special characters removed, joined in that order. The same
                         // machine and user always give the same ID.
-                        String clientID = DrasaliaFunction.RemoveScpecialChar(Environment.UserName);
-                        clientID = DrasaliaFunction.CPU_ID() + DrasaliaFunction.MAC_ADD() + clientID;
-                        rsl = myCloud.Login(DrasaliaGeneral.Url_Login_Cloud(), txtUser.Text,txtPwd.Text, clientID, ref token);
+                        String clientID = AnchiseFunction.RemoveScpecialChar(Environment.UserName);
+                        clientID = AnchiseFunction.CPU_ID() + AnchiseFunction.MAC_ADD() + clientID;
+                        rsl = myCloud.Login(AnchiseGeneral.Url_Login_Cloud(), txtUser.Text,txtPwd.Text, clientID, ref token);
                         if (rsl != 0)
                         {
                             fm = new FormDialogMessage(StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 146, true), 0);
@@ -257,8 +257,8 @@ namespace PanelDrasalia
                         }
                         else
                         {
-                            DrasaliaSerialTcpSetting _SettingsCanaleReder = new DrasaliaSerialTcpSetting();
-                            _Comm.channel = new DrasaliaChannel(4, _SettingsCanaleReder);
+                            AnchiseSerialTcpSetting _SettingsCanaleReder = new AnchiseSerialTcpSetting();
+                            _Comm.channel = new AnchiseChannel(4, _SettingsCanaleReder);
                             _Comm.channel.Token = token;
                             _Comm.channel.ClientID = clientID;
                             // With no panel selected, ID_Panel keeps its previous value in both
@@ -392,7 +392,7 @@ namespace PanelDrasalia
                     try
                     {
                         string ip_str = "";
-                        DrasaliaFunction.IntToIp(_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyIP, ref ip_str);
+                        AnchiseFunction.IntToIp(_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyIP, ref ip_str);
                         stringToIP(ip_str);
                     }
                     catch (Exception) { }
@@ -515,7 +515,7 @@ namespace PanelDrasalia
                     // A programmed address of 0 is treated as unset, so the address saved for the
                     // channel stays in the boxes.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NetWorkIASPrg.MyIP != 0) {
-                        DrasaliaFunction.IntToIp(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NetWorkIASPrg.MyIP, ref ip_str);
+                        AnchiseFunction.IntToIp(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NetWorkIASPrg.MyIP, ref ip_str);
                         stringToIP_IAS(ip_str);
                     }
 
@@ -551,11 +551,11 @@ namespace PanelDrasalia
                     PingReply reply = pingSender.Send(IPAddress.Parse(ipToString()));
                     if (reply.Status == IPStatus.Success)
                     {
-                        DrasaliaSerialTcpSetting _SettingsCanaleReder = new DrasaliaSerialTcpSetting();
+                        AnchiseSerialTcpSetting _SettingsCanaleReder = new AnchiseSerialTcpSetting();
                         _SettingsCanaleReder.TipoComm = 2;
                         _SettingsCanaleReder.IPAddress = ipToString();
                         _SettingsCanaleReder.SerialeLocale.NumPorta = txtPort.Text;
-                        DrasaliaComm _commReader = new DrasaliaComm(_SettingsCanaleReder);
+                        AnchiseComm _commReader = new AnchiseComm(_SettingsCanaleReder);
                         _commReader._DatiGlobali = _DatiGlobali;
                         if (_commReader.open() >= 0)
                         {
@@ -582,7 +582,7 @@ namespace PanelDrasalia
                         fm.ShowDialog();
                         return;
                     }
-                    DrasaliaSerialTcpSetting _SettingsCanaleReder = new DrasaliaSerialTcpSetting();
+                    AnchiseSerialTcpSetting _SettingsCanaleReder = new AnchiseSerialTcpSetting();
                     _SettingsCanaleReder.TipoComm = 1;
                     _SettingsCanaleReder.IPAddress = ipToString();
                     if (cmbSeriale.SelectedIndex >= 0) _SettingsCanaleReder.SerialeLocale.NumPorta = cmbSeriale.Items[cmbSeriale.SelectedIndex].ToString();
@@ -592,7 +592,7 @@ namespace PanelDrasalia
                     _SettingsCanaleReder.SerialeLocale.StopBit = StopBits.One;
                     _SettingsCanaleReder.SerialeLocale.BaudRate = 115000;
                     _SettingsCanaleReder.hornetGateway = false;
-                    DrasaliaComm _Commreader = new DrasaliaComm(_SettingsCanaleReder);
+                    AnchiseComm _Commreader = new AnchiseComm(_SettingsCanaleReder);
                     _Commreader._DatiGlobali = _DatiGlobali;
                     if (_Commreader.openSenzaClose() >= 0)
                     {

@@ -4,7 +4,6 @@ using MetroFramework.Controls;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using NLog;
-using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,7 +19,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class FormSetting : Form
     {
@@ -32,7 +31,7 @@ namespace PanelDrasalia
         /// ImpostaLingua and ImpostaGrafica run before _Main and _A are set, so neither one may
         /// touch them. The IAS visibility lines at the end need _Main.
         /// </summary>
-        public FormSetting(ref DrasaliaSerialTcpSetting Canale, ref DrasaliaComm Comm, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, FormMain Main)
+        public FormSetting(ref AnchiseSerialTcpSetting Canale, ref AnchiseComm Comm, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, FormMain Main)
         {
             InitializeComponent();
             this._Canale = Canale;
@@ -77,22 +76,22 @@ namespace PanelDrasalia
 
         public Color _Sfondo = Color.DimGray;
         public Color _Carattere = Color.White;
-        public DrasaliaSerialTcpSetting _Canale;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseSerialTcpSetting _Canale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         public string chimante = "";
-        public DrasaliaComm _Comm;
+        public AnchiseComm _Comm;
         public globaldatatype _DatiGlobali = new globaldatatype();
         public bool LoadInt = true;
         public FormMain _Main;
         public bool ModifyInt = false;
         public bool ModifyImg = false;
         public bool ModifyLng = false;
-        public DrasaliaSerialTcpSetting _CanaleIAS;
+        public AnchiseSerialTcpSetting _CanaleIAS;
         private string processToEnd = "PREVIDIA-STUDIO";
         private string updater = Application.StartupPath + "\\Update\\update.exe";
-        private string updateSuccess = "PanelDrasalia has been successfully updated";
-        private string updateCurrent = "No updates available for PanelDrasalia";
+        private string updateSuccess = "PanelAnchise has been successfully updated";
+        private string updateCurrent = "No updates available for PanelAnchise";
         private string updateInfoError = "Error in retrieving UpdateMe information";
 
         private IContainer components = null;
@@ -478,31 +477,31 @@ namespace PanelDrasalia
         }
         private void ImpostaGrafica()//Baoard: Graphics
         {
-            DrasaliaGraphics.SetDefaultColor(this);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnRemoteA);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnCheckConnection);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnWrite);
-            DrasaliaGraphics.SetDefaultCloudButtonStyle(btnLoginCloud);
-            DrasaliaGraphics.SetDefaultCloudButtonStyle(btnCheckConnectionCloud);
+            AnchiseGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnRemoteA);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnCheckConnection);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnWrite);
+            AnchiseGraphics.SetDefaultCloudButtonStyle(btnLoginCloud);
+            AnchiseGraphics.SetDefaultCloudButtonStyle(btnCheckConnectionCloud);
 
-            lblTitle.Font = DrasaliaGraphics.praesidia_font_style_l_b;
-            lblTitle.ForeColor = DrasaliaGraphics.praesidia_font_color_title;
+            lblTitle.Font = AnchiseGraphics.praesidia_font_style_l_b;
+            lblTitle.ForeColor = AnchiseGraphics.praesidia_font_color_title;
 
-            lblTitleCLuster.Font = DrasaliaGraphics.praesidia_font_style_m_b;
-            lblTitleCLuster.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            lblTitleCLuster.Font = AnchiseGraphics.praesidia_font_style_m_b;
+            lblTitleCLuster.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 
-            lblTipoConn.Font = DrasaliaGraphics.praesidia_font_style_m_b;
-            lblTipoConn.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            lblTipoConn.Font = AnchiseGraphics.praesidia_font_style_m_b;
+            lblTipoConn.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 
-            lblTitleAdvanced.Font = DrasaliaGraphics.praesidia_font_style_m_b;
-            lblTitleAdvanced.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            lblTitleAdvanced.Font = AnchiseGraphics.praesidia_font_style_m_b;
+            lblTitleAdvanced.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 
-            lblTitleSeriale.Font = DrasaliaGraphics.praesidia_font_style_m_b;
-            lblTitleSeriale.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            lblTitleSeriale.Font = AnchiseGraphics.praesidia_font_style_m_b;
+            lblTitleSeriale.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 
-            DrasaliaGraphics.SetDefaultTable(dgPanelCloud, false, false);
+            AnchiseGraphics.SetDefaultTable(dgPanelCloud, false, false);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnOk);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOk);
 
             //applico il refresh alla form
             this.Refresh();
@@ -761,8 +760,8 @@ namespace PanelDrasalia
         private void CreaFileImg(System.Drawing.Bitmap image, string ext)
         {
             byte[] temp;
-            temp = DrasaliaFunction.imageToByteArray(image, ext);
-            pcbImg.Image = DrasaliaFunction.byteArrayToImage(temp);
+            temp = AnchiseFunction.imageToByteArray(image, ext);
+            pcbImg.Image = AnchiseFunction.byteArrayToImage(temp);
             pcbImg.Tag = ext;
         }
         #endregion

@@ -13,7 +13,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using NLog;
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public class MyCloud
     {                

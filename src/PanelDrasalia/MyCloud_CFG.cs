@@ -12,9 +12,9 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
 using System.Windows.Forms;
-using static PanelDrasalia.MyCloud_CFG;
+using static PanelAnchise.MyCloud_CFG;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Comandi verso il CLOUD
@@ -133,7 +133,7 @@ namespace PanelDrasalia
                         req.Params = new Par_SAVECONFIGURATION();
 
                         // eliminazione caratteri non gestiti dal system pathfile
-                        if (MyParam.Path != "/class") MyParam.Name = DrasaliaFunction.RemoveScpecialChar(MyParam.Name);
+                        if (MyParam.Path != "/class") MyParam.Name = AnchiseFunction.RemoveScpecialChar(MyParam.Name);
                         
                         req.Params.Name = MyParam.Name;
                         req.Params.Info = MyParam.Info;

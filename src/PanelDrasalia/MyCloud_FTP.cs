@@ -13,12 +13,10 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Web;
-using RestSharp;
 using System.Security.Cryptography;
 using System.Collections;
-using System.Windows.Media.Animation;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Client for the cloud service's remote file operations on a panel. Every call is a single
@@ -1539,7 +1537,7 @@ namespace PanelDrasalia
 
             // The Checksum actually sent is the value from DateTimeToSeconds, or 0 when
             // NumeroFiles is 0.
-            myPar.Checksum = DrasaliaFunction.DateTimeToSeconds(1, DateTime.Now);
+            myPar.Checksum = AnchiseFunction.DateTimeToSeconds(1, DateTime.Now);
             if (NumeroFiles == 0)
                 myPar.Checksum = 0;
 
@@ -1589,7 +1587,7 @@ namespace PanelDrasalia
 
             // The Checksum actually sent is the value from DateTimeToSeconds, or 0 when
             // NumeroFiles is 0.
-            myPar.Checksum = DrasaliaFunction.DateTimeToSeconds(1, DateTime.Now);
+            myPar.Checksum = AnchiseFunction.DateTimeToSeconds(1, DateTime.Now);
             if (NumeroFiles == 0)
                 myPar.Checksum = 0;
 

@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Threading;
 using NAudio.Wave;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	/// <summary>
 	/// Singleton wrapping 16-bit mono capture; a worker thread turns buffered bytes into frames of

@@ -1,6 +1,6 @@
 using System;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	public class T_Biquad_Section
 	{

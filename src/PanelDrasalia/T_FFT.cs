@@ -2,7 +2,7 @@ using Fft_Utils;
 using System;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	/// <summary>
 	/// Power spectrum of one frame, zero-padded to a power of two.

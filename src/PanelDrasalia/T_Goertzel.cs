@@ -1,6 +1,6 @@
 using System;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	/// <summary>
 	/// Goertzel detector for one frequency, giving a power value every _Size samples.

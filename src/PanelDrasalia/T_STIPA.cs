@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	/// <summary>
 	/// Computes a STIPA value from a live signal: seven octave bands, each squared, low-passed and

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucConfOnvif
     {
@@ -344,7 +344,7 @@ namespace PanelDrasalia
             // btnRefreshImmagine
             // 
             this.btnRefreshImmagine.BackColor = System.Drawing.Color.Crimson;
-            this.btnRefreshImmagine.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_check_2;
+            this.btnRefreshImmagine.BackgroundImage = global::PanelAnchise.Properties.Resources.button_check_2;
             this.btnRefreshImmagine.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnRefreshImmagine.FlatAppearance.BorderSize = 0;
             this.btnRefreshImmagine.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -383,7 +383,7 @@ namespace PanelDrasalia
             // btnSnap
             // 
             this.btnSnap.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnSnap.BackgroundImage = global::PanelDrasalia.Properties.Resources.close;
+            this.btnSnap.BackgroundImage = global::PanelAnchise.Properties.Resources.close;
             this.btnSnap.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSnap.FlatAppearance.BorderSize = 0;
             this.btnSnap.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightGray;
@@ -410,7 +410,7 @@ namespace PanelDrasalia
             // btnAddPreset
             // 
             this.btnAddPreset.BackColor = System.Drawing.Color.Crimson;
-            this.btnAddPreset.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_edit;
+            this.btnAddPreset.BackgroundImage = global::PanelAnchise.Properties.Resources.button_edit;
             this.btnAddPreset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAddPreset.FlatAppearance.BorderSize = 0;
             this.btnAddPreset.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -427,7 +427,7 @@ namespace PanelDrasalia
             // btnLeggiPreset
             // 
             this.btnLeggiPreset.BackColor = System.Drawing.Color.Crimson;
-            this.btnLeggiPreset.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_update_WH;
+            this.btnLeggiPreset.BackgroundImage = global::PanelAnchise.Properties.Resources.button_update_WH;
             this.btnLeggiPreset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnLeggiPreset.FlatAppearance.BorderSize = 0;
             this.btnLeggiPreset.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -444,7 +444,7 @@ namespace PanelDrasalia
             // btnAddProfili
             // 
             this.btnAddProfili.BackColor = System.Drawing.Color.Crimson;
-            this.btnAddProfili.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_edit;
+            this.btnAddProfili.BackgroundImage = global::PanelAnchise.Properties.Resources.button_edit;
             this.btnAddProfili.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAddProfili.FlatAppearance.BorderSize = 0;
             this.btnAddProfili.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -461,7 +461,7 @@ namespace PanelDrasalia
             // btnLeggiProfili
             // 
             this.btnLeggiProfili.BackColor = System.Drawing.Color.Crimson;
-            this.btnLeggiProfili.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_update_WH;
+            this.btnLeggiProfili.BackgroundImage = global::PanelAnchise.Properties.Resources.button_update_WH;
             this.btnLeggiProfili.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnLeggiProfili.FlatAppearance.BorderSize = 0;
             this.btnLeggiProfili.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -488,7 +488,7 @@ namespace PanelDrasalia
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::PanelDrasalia.Properties.Resources.splitter_camera;
+            this.pictureBox1.Image = global::PanelAnchise.Properties.Resources.splitter_camera;
             this.pictureBox1.Location = new System.Drawing.Point(3, 3);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(305, 20);
@@ -589,7 +589,7 @@ namespace PanelDrasalia
             // btnLeggiUri
             // 
             this.btnLeggiUri.BackColor = System.Drawing.Color.Crimson;
-            this.btnLeggiUri.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_update_WH;
+            this.btnLeggiUri.BackgroundImage = global::PanelAnchise.Properties.Resources.button_update_WH;
             this.btnLeggiUri.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnLeggiUri.FlatAppearance.BorderSize = 0;
             this.btnLeggiUri.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -637,7 +637,7 @@ namespace PanelDrasalia
             // 
             // pictureBox2
             // 
-            this.pictureBox2.Image = global::PanelDrasalia.Properties.Resources.splitter_alert;
+            this.pictureBox2.Image = global::PanelAnchise.Properties.Resources.splitter_alert;
             this.pictureBox2.Location = new System.Drawing.Point(3, 3);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(305, 20);
@@ -765,7 +765,7 @@ namespace PanelDrasalia
             // 
             this.btnOnvifAdd.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnOnvifAdd.BackColor = System.Drawing.Color.Crimson;
-            this.btnOnvifAdd.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_onvif_add;
+            this.btnOnvifAdd.BackgroundImage = global::PanelAnchise.Properties.Resources.button_onvif_add;
             this.btnOnvifAdd.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOnvifAdd.FlatAppearance.BorderSize = 0;
             this.btnOnvifAdd.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -782,7 +782,7 @@ namespace PanelDrasalia
             // 
             this.btnOnvifDel.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnOnvifDel.BackColor = System.Drawing.Color.Crimson;
-            this.btnOnvifDel.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_onvif_del;
+            this.btnOnvifDel.BackgroundImage = global::PanelAnchise.Properties.Resources.button_onvif_del;
             this.btnOnvifDel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOnvifDel.FlatAppearance.BorderSize = 0;
             this.btnOnvifDel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -796,7 +796,7 @@ namespace PanelDrasalia
             // 
             // pictureBox11
             // 
-            this.pictureBox11.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_dclick;
+            this.pictureBox11.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_dclick;
             this.pictureBox11.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox11.Location = new System.Drawing.Point(21, 57);
             this.pictureBox11.Name = "pictureBox11";
@@ -828,7 +828,7 @@ namespace PanelDrasalia
             // 
             // pbArrow
             // 
-            this.pbArrow.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_select;
+            this.pbArrow.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_select;
             this.pbArrow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbArrow.Location = new System.Drawing.Point(225, 3);
             this.pbArrow.Name = "pbArrow";
@@ -838,7 +838,7 @@ namespace PanelDrasalia
             // 
             // pbLogo
             // 
-            this.pbLogo.BackgroundImage = global::PanelDrasalia.Properties.Resources.camera_logo;
+            this.pbLogo.BackgroundImage = global::PanelAnchise.Properties.Resources.camera_logo;
             this.pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogo.Location = new System.Drawing.Point(3, 285);
             this.pbLogo.Name = "pbLogo";
@@ -881,7 +881,7 @@ namespace PanelDrasalia
             // miniToolStrip
             // 
             this.miniToolStrip.AutoSize = false;
-            this.miniToolStrip.BackgroundImage = global::PanelDrasalia.Properties.Resources.G301;
+            this.miniToolStrip.BackgroundImage = global::PanelAnchise.Properties.Resources.G301;
             this.miniToolStrip.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.miniToolStrip.CanOverflow = false;
             this.miniToolStrip.Dock = System.Windows.Forms.DockStyle.None;

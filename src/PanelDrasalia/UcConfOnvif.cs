@@ -1,6 +1,4 @@
-using DrasaliaGeneral;
-using DrasaliaUtilityLibrary.Graphics;
-using FWC;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using onvif.services;
 using System;
@@ -14,7 +12,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucConfOnvif : UserControl
     {
@@ -91,19 +89,19 @@ namespace PanelDrasalia
             //----------------------------------------------------------------
             // Impostiamo i colori del form in base alla tabella dei colori
             //----------------------------------------------------------------
-            DrasaliaGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultColor(this);
 
             //----------------------------------------------------------------
             // Impostiamo lo sfondo e lo stile dei pulsanti come da specifiche
             //----------------------------------------------------------------
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnLeggiProfili);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAddProfili);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnLeggiPreset);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAddPreset);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnRefreshImmagine);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnOnvifAdd);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnOnvifDel);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnLeggiUri);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnLeggiProfili);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAddProfili);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnLeggiPreset);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAddPreset);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnRefreshImmagine);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOnvifAdd);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOnvifDel);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnLeggiUri);
 
             this.Refresh();
             this.Invalidate();
@@ -348,7 +346,7 @@ namespace PanelDrasalia
             Cursor = Cursors.WaitCursor;
             bool HasKs = true;
 
-            DrasaliaComm MioThreadComm = new DrasaliaComm();
+            AnchiseComm MioThreadComm = new AnchiseComm();
             try
             {
                 if (listOnvif.SelectedItems.Count > 0)
@@ -383,7 +381,7 @@ namespace PanelDrasalia
             bool ret = true;
             Cursor = Cursors.WaitCursor;
 
-            DrasaliaComm MioThreadComm = new DrasaliaComm();
+            AnchiseComm MioThreadComm = new AnchiseComm();
             try
             {
                 if (!MioThreadComm.LeggiXmlCamera(ref _RamGlobale, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), _DatiGlobali))

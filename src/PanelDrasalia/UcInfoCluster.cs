@@ -2,17 +2,16 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaliaErrors;
 using Microsoft.VisualBasic;
-using DrasaliaGeneral;
-using PanelDrasalia.Properties;
-namespace PanelDrasalia
+using static PanelAnchise.AnchiseGeneral;
+using PanelAnchise.Properties;
+namespace PanelAnchise
 {
     public class ucInfoCluster : UserControl
     {
 
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         private TextBox txtDescrizione;
         private Label lblDescrizione;
@@ -29,7 +28,7 @@ namespace PanelDrasalia
 
         private System.ComponentModel.IContainer components = null;
 
-        public ucInfoCluster(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucInfoCluster(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
             _Main = Main;
@@ -156,7 +155,7 @@ namespace PanelDrasalia
                 // other cluster from its panel, so each present node appears exactly once.
                 if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente && !_Ram_Globale.LanCluster[cluster].IsRepeater)
                 {
-                    DrasaliaFunction.IntToIp(_Ram_Globale.LanCluster[cluster].NetworkPrg[nodo].MyIP, ref _SIP);
+                    AnchiseFunction.IntToIp(_Ram_Globale.LanCluster[cluster].NetworkPrg[nodo].MyIP, ref _SIP);
                     arr = new object[2];
                     arr[0] = nodo;
                     arr[1] = _Ram_Globale.LanCluster[cluster].Nodo[nodo].Panel.Label + "(" + Convert.ToString(nodo) + ") " + _SIP;
@@ -168,7 +167,7 @@ namespace PanelDrasalia
                 }
                 else if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente & _Ram_Globale.LanCluster[cluster].IsRepeater)
                 {
-                    DrasaliaFunction.IntToIp(_Ram_Globale.LanCluster[cluster].NetworkPrg[nodo].MyIP, ref _SIP);
+                    AnchiseFunction.IntToIp(_Ram_Globale.LanCluster[cluster].NetworkPrg[nodo].MyIP, ref _SIP);
                     arr = new object[2];
                     arr[0] = nodo;
                     arr[1] = _Ram_Globale.LanCluster[cluster].Nodo[nodo].Repeater[0].Label + "(" + Convert.ToString(nodo) + ") " + _SIP;

@@ -6,23 +6,23 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel;
-using PanelDrasalia.Properties;
+using PanelAnchise.Properties;
 using System.Diagnostics;
 using System.IO;
 using PictureBox = System.Windows.Forms.PictureBox;
 using Label = System.Windows.Forms.Label;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public class frLanMapProperty : Form
     {
         static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
-        public DrasaliaGeneral.T_LanMap_Object lan_object;
-        public DrasaliaGeneral.T_LanMap_Link lan_link;
-        public DrasaliaGeneral.T_LanMap_Button lan_button;
+        public AnchiseGeneral.T_LanMap_Object lan_object;
+        public AnchiseGeneral.T_LanMap_Link lan_link;
+        public AnchiseGeneral.T_LanMap_Button lan_button;
         public globaldatatype _DatiGlobali = new globaldatatype();
         
         public PictureBox[] images_box_list = new PictureBox[8];
@@ -30,9 +30,9 @@ namespace PanelDrasalia
         public PictureBox[] label_box = new PictureBox[8];
 
         private string OFFLINE_FILE_PATH = Application.StartupPath + "\\map\\";
-        private List<DrasaliaGeneral.T_LanMap_Object> map_obj_list = new List<DrasaliaGeneral.T_LanMap_Object>();
-        private List<DrasaliaGeneral.T_LanMap_Button> map_btn_list = new List<DrasaliaGeneral.T_LanMap_Button>();
-        private Dictionary<int, DrasaliaGeneral.T_ZonaPrg> active_zone = new Dictionary<int, DrasaliaGeneral.T_ZonaPrg>();
+        private List<AnchiseGeneral.T_LanMap_Object> map_obj_list = new List<AnchiseGeneral.T_LanMap_Object>();
+        private List<AnchiseGeneral.T_LanMap_Button> map_btn_list = new List<AnchiseGeneral.T_LanMap_Button>();
+        private Dictionary<int, AnchiseGeneral.T_ZonaPrg> active_zone = new Dictionary<int, AnchiseGeneral.T_ZonaPrg>();
         private int current_panel;
         private int current_panel_address;
 
@@ -140,7 +140,7 @@ namespace PanelDrasalia
         /// Constructor for point markers. Only this variant fills images_box_list and label_box,
         /// which maskObject and the tooltips rely on.
         /// </summary>
-        public frLanMapProperty(ref FormMain Main,ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A, DrasaliaGeneral.T_LanMap_Object lan_object)
+        public frLanMapProperty(ref FormMain Main,ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A, AnchiseGeneral.T_LanMap_Object lan_object)
         {
             InitializeComponent();
             _A = A;
@@ -172,7 +172,7 @@ namespace PanelDrasalia
         /// Constructor for links. The state icon arrays stay empty, because maskLink hides that
         /// group.
         /// </summary>
-        public frLanMapProperty(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A, DrasaliaGeneral.T_LanMap_Link lan_link)
+        public frLanMapProperty(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A, AnchiseGeneral.T_LanMap_Link lan_link)
         {
             InitializeComponent();
             _A = A;
@@ -185,7 +185,7 @@ namespace PanelDrasalia
         /// <summary>
         /// Constructor for map buttons.
         /// </summary>
-        public frLanMapProperty(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A, DrasaliaGeneral.T_LanMap_Button lan_button)
+        public frLanMapProperty(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A, AnchiseGeneral.T_LanMap_Button lan_button)
         {
             InitializeComponent();
             _A = A;
@@ -242,7 +242,7 @@ namespace PanelDrasalia
         /// Fills the header and icons for a point marker. Must run after maskObject, which builds
         /// images_box.
         /// </summary>
-        private void StructMapObjectToForm(DrasaliaGeneral.T_LanMap_Object MapObj)
+        private void StructMapObjectToForm(AnchiseGeneral.T_LanMap_Object MapObj)
         {
             markerInfoLbl.Text = MapObj.Label + " | ";
             markerInfoLbl.Text += StringheFunct.CercaStringa(228, _DatiGlobali.StringheGlobali, 106) + " #";
@@ -282,7 +282,7 @@ namespace PanelDrasalia
         /// Fills the header and icon for a link. Without a file name, the embedded FileData bytes
         /// are shown instead.
         /// </summary>
-        private void StructMapObjectToForm(DrasaliaGeneral.T_LanMap_Link MapLink)
+        private void StructMapObjectToForm(AnchiseGeneral.T_LanMap_Link MapLink)
         {
             markerInfoLbl.Text = StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, 108) + ":";
             markerInfoLbl.Text += MapLink.Counter.ToString() + ";";
@@ -290,7 +290,7 @@ namespace PanelDrasalia
             iconBox.Tag = MapLink.ImgFileName;
             if (string.IsNullOrWhiteSpace(MapLink.ImgFileName))
             {
-                iconBox.Image = Resize(DrasaliaFunction.ByteToImage(MapLink.FileData), 34, 34, false);
+                iconBox.Image = Resize(AnchiseFunction.ByteToImage(MapLink.FileData), 34, 34, false);
             }
             else
             {
@@ -304,7 +304,7 @@ namespace PanelDrasalia
         /// Loads a button into the editor. The order of the assignments matters, because each
         /// combo's change handler refills the next combo.
         /// </summary>
-        private void StructMapObjectToForm(DrasaliaGeneral.T_LanMap_Button MapButton)
+        private void StructMapObjectToForm(AnchiseGeneral.T_LanMap_Button MapButton)
         {
             markerInfoLbl.Text = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 109) + "#";
             markerInfoLbl.Text += MapButton.Action.ToString() + ", ";
@@ -329,7 +329,7 @@ namespace PanelDrasalia
             }
             else
             {
-                iconBox.Image = (Bitmap)Resize(DrasaliaFunction.ByteToImage(MapButton.FileData), 34, 34, false);
+                iconBox.Image = (Bitmap)Resize(AnchiseFunction.ByteToImage(MapButton.FileData), 34, 34, false);
             }
             txtLabel.Text = MapButton.Label;
             // Setting the action first raises cmbActionSet_SelectedIndexChanged. That sets the
@@ -337,7 +337,7 @@ namespace PanelDrasalia
             cmbActionSet.SelectedIndex = MapButton.Action;
 
             //recupero posizione del panel partendo dai suoi
-            int panel_pos = DrasaliaFunction.getPanelIndex(_Ram_Globale.LanCluster[_A[0]], MapButton.Panel);
+            int panel_pos = AnchiseFunction.getPanelIndex(_Ram_Globale.LanCluster[_A[0]], MapButton.Panel);
             // Choosing the panel rebuilds the type list for that panel, so the type can only be
             // set after this.
             cmbPanel.SelectedValue = panel_pos;
@@ -382,7 +382,7 @@ namespace PanelDrasalia
         /// Writes position, size and state icons back to the object. A slot whose box Tag is null
         /// keeps its previous file name.
         /// </summary>
-        private void FormToStructMapObject(DrasaliaGeneral.T_LanMap_Object MapObj)
+        private void FormToStructMapObject(AnchiseGeneral.T_LanMap_Object MapObj)
         {
             formToRect(MapObj.Rect);
 
@@ -403,7 +403,7 @@ namespace PanelDrasalia
                     Image img = Image.FromFile(OFFLINE_FILE_PATH + (string)iconBox.Tag);
                     // The icon is stored pre-scaled to the marker's rectangle. Changing width or
                     // height without re-picking the image leaves the stored bytes at the old size.
-                    MapObj.FileData = DrasaliaFunction.ImageToByte((Bitmap)Resize(img, MapObj.Rect.width, MapObj.Rect.height, false));
+                    MapObj.FileData = AnchiseFunction.ImageToByte((Bitmap)Resize(img, MapObj.Rect.width, MapObj.Rect.height, false));
                     img.Dispose();
                 }
 
@@ -411,9 +411,9 @@ namespace PanelDrasalia
                 {
                     if (pointListBox.GetItemCheckState(i) == CheckState.Checked)
                     {
-                        foreach (DrasaliaGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
+                        foreach (AnchiseGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
                         {
-                            foreach (DrasaliaGeneral.T_LanMap_Object obj in map.LanObj)
+                            foreach (AnchiseGeneral.T_LanMap_Object obj in map.LanObj)
                             {
                                 // Copies by label across all maps of the panel. Clones give each
                                 // target its own array rather than a shared one.
@@ -433,23 +433,23 @@ namespace PanelDrasalia
         /// Writes a link back. FileData is rebuilt only when a file name is set; otherwise the
         /// existing bytes stay.
         /// </summary>
-        private void FormToStructMapObject(DrasaliaGeneral.T_LanMap_Link MapLink)
+        private void FormToStructMapObject(AnchiseGeneral.T_LanMap_Link MapLink)
         {
             formToRect(MapLink.Rect);
             MapLink.ImgFileName = (string)iconBox.Tag;
             if (!string.IsNullOrWhiteSpace(MapLink.ImgFileName))
             {
                 Image img = Image.FromFile(OFFLINE_FILE_PATH + MapLink.ImgFileName);
-                MapLink.FileData = DrasaliaFunction.ImageToByte((Bitmap)Resize(img, MapLink.Rect.width, MapLink.Rect.height, false));
+                MapLink.FileData = AnchiseFunction.ImageToByte((Bitmap)Resize(img, MapLink.Rect.width, MapLink.Rect.height, false));
                 img.Dispose();
             }
             // "All maps" takes precedence: when both boxes are checked, the current-map branch
             // never runs.
             if (linkSetToOther.CheckState == CheckState.Checked)
             {
-                foreach (DrasaliaGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
+                foreach (AnchiseGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
                 {
-                    foreach (DrasaliaGeneral.T_LanMap_Link link in map.LanLink)
+                    foreach (AnchiseGeneral.T_LanMap_Link link in map.LanLink)
                     {
                         link.ImgFileName = (string)MapLink.ImgFileName.Clone();
                         link.FileData = (byte[])MapLink.FileData.Clone();
@@ -460,10 +460,10 @@ namespace PanelDrasalia
             {
                 // The map is found by reference identity, so MapLink must be the very instance
                 // held in the maps list.
-                DrasaliaGeneral.T_LanMap map = getCurrentMap(MapLink);
+                AnchiseGeneral.T_LanMap map = getCurrentMap(MapLink);
                 if (map != null)
                 {
-                    foreach (DrasaliaGeneral.T_LanMap_Link link in map.LanLink)
+                    foreach (AnchiseGeneral.T_LanMap_Link link in map.LanLink)
                     {
                         link.ImgFileName = (string)MapLink.ImgFileName.Clone();
                         link.FileData = (byte[])MapLink.FileData.Clone();
@@ -479,7 +479,7 @@ namespace PanelDrasalia
         /// 132. The record's Counter field receives the cmbLoop choice for 132, the cmbCounter
         /// choice for other types, or the standard-action index for action 0.
         /// </summary>
-        private void FormToStructMapObject(DrasaliaGeneral.T_LanMap_Button MapButton)
+        private void FormToStructMapObject(AnchiseGeneral.T_LanMap_Button MapButton)
         {
             // -1 marks a field the chosen action does not use. With type -1 ("none") all three
             // values stay -1.
@@ -528,7 +528,7 @@ namespace PanelDrasalia
             {
                 MapButton.ImgFileName = (string)iconBox.Tag;
                 Image img = Image.FromFile(OFFLINE_FILE_PATH + MapButton.ImgFileName);
-                MapButton.FileData = DrasaliaFunction.ImageToByte((Bitmap)Resize(img, MapButton.Rect.width, MapButton.Rect.height, false));
+                MapButton.FileData = AnchiseFunction.ImageToByte((Bitmap)Resize(img, MapButton.Rect.width, MapButton.Rect.height, false));
                 img.Dispose();
             }              
 
@@ -538,9 +538,9 @@ namespace PanelDrasalia
             {
                 if (pointListBox.GetItemCheckState(i) == CheckState.Checked)
                 {
-                    foreach (DrasaliaGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
+                    foreach (AnchiseGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
                     {
-                        foreach(DrasaliaGeneral.T_LanMap_Button btn in map.LanBtn)
+                        foreach(AnchiseGeneral.T_LanMap_Button btn in map.LanBtn)
                         {
                             // Matching is by label, so every button on every map of this panel
                             // that shares the checked label gets the image.
@@ -624,7 +624,7 @@ namespace PanelDrasalia
                 ttState.Hide(pb);
                 int img_index = Array.IndexOf(images_box_list, pb);
                 int markerType = lan_object.Type;
-                string tooltip = StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, DrasaliaGeneral.POINT_STATE[markerType][img_index]);
+                string tooltip = StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, AnchiseGeneral.POINT_STATE[markerType][img_index]);
                 ttState.Show(tooltip, pb, pb.Size.Width, 0);
             }
             catch (Exception exc)
@@ -650,7 +650,7 @@ namespace PanelDrasalia
         /// Copies the rectangle into the spinners. Negative fields are set to 0 in the record
         /// itself as well as on screen.
         /// </summary>
-        private void rectToForm (DrasaliaGeneral.T_LanMap_Size rect)
+        private void rectToForm (AnchiseGeneral.T_LanMap_Size rect)
         {
             if (rect.x < 0) rect.x = 0;
             nudX.Value = Convert.ToDecimal(rect.x);
@@ -665,7 +665,7 @@ namespace PanelDrasalia
         /// <summary>
         /// Stored as UInt16. The spinner maximums (800, 600, 1000) keep values in range.
         /// </summary>
-        private void formToRect(DrasaliaGeneral.T_LanMap_Size rect)
+        private void formToRect(AnchiseGeneral.T_LanMap_Size rect)
         {
             rect.x = Convert.ToUInt16(nudX.Value);
             rect.y = Convert.ToUInt16(nudY.Value);
@@ -724,15 +724,15 @@ namespace PanelDrasalia
         /// Returns the map of this node that holds the exact marker instance, or null. Equality is
         /// by reference, not by content.
         /// </summary>
-        private DrasaliaGeneral.T_LanMap getCurrentMap(DrasaliaGeneral.T_LanMap_Marker marker)
+        private AnchiseGeneral.T_LanMap getCurrentMap(AnchiseGeneral.T_LanMap_Marker marker)
         {
-            foreach (DrasaliaGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
+            foreach (AnchiseGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
             {
-                foreach (DrasaliaGeneral.T_LanMap_Object obj in map.LanObj)
+                foreach (AnchiseGeneral.T_LanMap_Object obj in map.LanObj)
                     if (obj == marker) return map;
-                foreach (DrasaliaGeneral.T_LanMap_Link obj in map.LanLink)
+                foreach (AnchiseGeneral.T_LanMap_Link obj in map.LanLink)
                     if (obj == marker) return map;
-                foreach (DrasaliaGeneral.T_LanMap_Button obj in map.LanBtn)
+                foreach (AnchiseGeneral.T_LanMap_Button obj in map.LanBtn)
                     if (obj == marker) return map;
             }
             return null;
@@ -758,7 +758,7 @@ namespace PanelDrasalia
         /// <summary>
         /// True when any file name slot is not the empty string. null entries count as set.
         /// </summary>
-        private bool isChangedImage(DrasaliaGeneral.T_LanMap_Object MapObj)
+        private bool isChangedImage(AnchiseGeneral.T_LanMap_Object MapObj)
         {
             foreach (string s in MapObj.ImgFileName)
             {
@@ -801,16 +801,16 @@ namespace PanelDrasalia
                 // combo currently holds.
                 int cur_panel = Convert.ToInt32(cmbPanel.SelectedValue);
                 active_zone.Clear();
-                foreach (DrasaliaGeneral.T_LoopModulePrg loop in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg)
+                foreach (AnchiseGeneral.T_LoopModulePrg loop in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg)
                 {
-                    DrasaliaGeneral.T_LoopModulePrg loopModule = loop;
+                    AnchiseGeneral.T_LoopModulePrg loopModule = loop;
                     if (loopModule.BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
-                        foreach (DrasaliaGeneral.T_LoopPrg ls in loopModule.LoopPrg)
+                        foreach (AnchiseGeneral.T_LoopPrg ls in loopModule.LoopPrg)
                         {
-                            foreach (DrasaliaGeneral.T_LoopDevPrg devPrg in ls.Device)
+                            foreach (AnchiseGeneral.T_LoopDevPrg devPrg in ls.Device)
                             {
-                                DrasaliaGeneral.T_LoopDevPrg device = devPrg;
+                                AnchiseGeneral.T_LoopDevPrg device = devPrg;
                                 int zone_pos = device.CommonLinePrg.Zona;
                                 if (zone_pos <= 1000 && !active_zone.ContainsKey(zone_pos))
                                     active_zone.Add(zone_pos, _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Zone[zone_pos]);
@@ -819,14 +819,14 @@ namespace PanelDrasalia
                         }
                     }
                 }
-                foreach (DrasaliaGeneral.T_NacModulePrg nacs in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].NacsModule)
+                foreach (AnchiseGeneral.T_NacModulePrg nacs in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].NacsModule)
                 {
-                    DrasaliaGeneral.T_NacModulePrg nac_module = nacs;
+                    AnchiseGeneral.T_NacModulePrg nac_module = nacs;
                     if (nac_module.BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
-                        foreach (DrasaliaGeneral.T_LinePrg nac in nac_module.NacPrg)
+                        foreach (AnchiseGeneral.T_LinePrg nac in nac_module.NacPrg)
                         {
-                            DrasaliaGeneral.T_LinePrg device = nac;
+                            AnchiseGeneral.T_LinePrg device = nac;
                             int zone_pos = device.CommonLinePrg.Zona;
                             if (zone_pos <= 1000 && !active_zone.ContainsKey(zone_pos))
                                 active_zone.Add(zone_pos, _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Zone[zone_pos]);
@@ -834,12 +834,12 @@ namespace PanelDrasalia
                         
                     }
                 }
-                foreach (DrasaliaGeneral.T_16_IO_ModulePrg ios in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].IOModule16)
+                foreach (AnchiseGeneral.T_16_IO_ModulePrg ios in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].IOModule16)
                 {
-                    DrasaliaGeneral.T_16_IO_ModulePrg io_module = ios;
+                    AnchiseGeneral.T_16_IO_ModulePrg io_module = ios;
                     if (io_module.BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
-                        foreach (DrasaliaGeneral.T_CommonLinePrg io in io_module.LinePrg)
+                        foreach (AnchiseGeneral.T_CommonLinePrg io in io_module.LinePrg)
                         {
                             int zone_pos = io.Zona;
                             if (zone_pos <= 1000 && !active_zone.ContainsKey(zone_pos))
@@ -848,12 +848,12 @@ namespace PanelDrasalia
                         
                     }
                 }
-                foreach (DrasaliaGeneral.T_Relay_ModulePrg reles in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].RelayModule)
+                foreach (AnchiseGeneral.T_Relay_ModulePrg reles in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].RelayModule)
                 {
-                    DrasaliaGeneral.T_Relay_ModulePrg rele_module = reles;
+                    AnchiseGeneral.T_Relay_ModulePrg rele_module = reles;
                     if (rele_module.BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
-                        foreach (DrasaliaGeneral.T_CommonLinePrg rele in rele_module.RelePrg)
+                        foreach (AnchiseGeneral.T_CommonLinePrg rele in rele_module.RelePrg)
                         {
                             int zone_pos = rele.Zona;
                             if (zone_pos <= 1000 && !active_zone.ContainsKey(zone_pos))
@@ -862,14 +862,14 @@ namespace PanelDrasalia
                         
                     }
                 }
-                foreach (DrasaliaGeneral.T_PSUModulePrg psus in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].PSUModule)
+                foreach (AnchiseGeneral.T_PSUModulePrg psus in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].PSUModule)
                 {
-                    DrasaliaGeneral.T_PSUModulePrg psu_module = psus;
+                    AnchiseGeneral.T_PSUModulePrg psu_module = psus;
                     if (psu_module.BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
-                        foreach (DrasaliaGeneral.T_LinePrg nac in psu_module.NacPrg)
+                        foreach (AnchiseGeneral.T_LinePrg nac in psu_module.NacPrg)
                         {
-                            DrasaliaGeneral.T_LinePrg device = nac;
+                            AnchiseGeneral.T_LinePrg device = nac;
                             int zone_pos = device.CommonLinePrg.Zona;
                             if (zone_pos <= 1000 && !active_zone.ContainsKey(zone_pos))
                                 active_zone.Add(zone_pos, _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Zone[zone_pos]);
@@ -958,7 +958,7 @@ namespace PanelDrasalia
                 Image img = Image.FromFile(newPath);
                 // The stored name comes from moveUniqueImg, not from the file picked, so the Tag
                 // points at the copy under that name.
-                newPath = DrasaliaComm.moveUniqueImg(bmp);
+                newPath = AnchiseComm.moveUniqueImg(bmp);
                 bmp = (Bitmap) Resize(img, 34, 34, false);
                 img.Dispose();
                 
@@ -973,7 +973,7 @@ namespace PanelDrasalia
         /// give 0. Types 0x80 to 0x8b are the same codes as the 128 to 139 values in the type
         /// combo.
         /// </summary>
-        private int getIconFromType(DrasaliaGeneral.T_LanMap_Object obj)
+        private int getIconFromType(AnchiseGeneral.T_LanMap_Object obj)
         {
             int icon = 0;
             switch(obj.Type)
@@ -996,14 +996,14 @@ namespace PanelDrasalia
                     int module = obj.getRealModule();
                     int loop = obj.getRealLoop();
                     byte classe = 0;
-                    int cur_panel = DrasaliaFunction.getPanelIndex(_Ram_Globale.LanCluster[_A[0]], obj.Panel);
+                    int cur_panel = AnchiseFunction.getPanelIndex(_Ram_Globale.LanCluster[_A[0]], obj.Panel);
                     // A negative Classe means not yet known. It is worked out from the
                     // configuration once and cached on the object.
                     if (obj.Classe < 0)
                     {
                         try
                         {
-                            classe = DrasaliaGeneral.DeterminaClasseMap(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter],
+                            classe = AnchiseGeneral.DeterminaClasseMap(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter],
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Type);
                             obj.Classe = classe;
                         }
@@ -1023,21 +1023,21 @@ namespace PanelDrasalia
 
                     // Newer firmware on this node with MoreInfo bit 5 set chooses by the line type
                     // instead of the class.
-                    if (DrasaliaFunction.IsNewMoreInfo(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[0].Panel.FirmaRom, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO))
+                    if (AnchiseFunction.IsNewMoreInfo(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[0].Panel.FirmaRom, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO))
                     {
-                        if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 5))
+                        if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 5))
                         {
                             switch (_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Type)
                             {
                                 case (1):
-                                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 0))
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 0))
                                     {
                                         icon = 140;
                                     }
                                     else
                                     {
                                         icon = 133;
-                                        if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 4))
+                                        if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 4))
                                         {
                                             icon = 182;
                                         }
@@ -1072,10 +1072,10 @@ namespace PanelDrasalia
                             {
                                 case (1):
                                     icon = 63;
-                                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 0))
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 0))
                                     {
                                         icon = 140;
-                                    }else if(DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 4))
+                                    }else if(AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 4))
                                     {
                                         icon = 182;
                                     }
@@ -1119,11 +1119,11 @@ namespace PanelDrasalia
                         {
                             case (1):
                                 icon = 63;
-                                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 0))
+                                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 0))
                                 {
                                     icon = 140;
                                 }
-                                else if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 4))
+                                else if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg[module].LoopPrg[loop].Device[obj.Counter].CommonLinePrg.Flags.MoreInfo, 4))
                                 {
                                     icon = 182;
                                 }
@@ -1200,9 +1200,9 @@ namespace PanelDrasalia
             panelPointList.Visible = !panelPointList.Visible;
             if (lan_object != null)
             {
-                foreach (DrasaliaGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
+                foreach (AnchiseGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
                 {
-                    foreach (DrasaliaGeneral.T_LanMap_Object obj in map.LanObj)
+                    foreach (AnchiseGeneral.T_LanMap_Object obj in map.LanObj)
                     {
                         if (!pointListBox.Items.Contains(obj.Label) && obj != lan_object && obj.Type == lan_object.Type)
                         {
@@ -1214,9 +1214,9 @@ namespace PanelDrasalia
             }
             if (lan_button != null)
             {
-                foreach (DrasaliaGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
+                foreach (AnchiseGeneral.T_LanMap map in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.Maps)
                 {
-                    foreach (DrasaliaGeneral.T_LanMap_Button btn in map.LanBtn)
+                    foreach (AnchiseGeneral.T_LanMap_Button btn in map.LanBtn)
                     {
                         if (!pointListBox.Items.Contains(btn.Label) && btn != lan_button)
                         {
@@ -1352,7 +1352,7 @@ namespace PanelDrasalia
                         }
                         break;
                     case (0x81): //ZONE 
-                        foreach (KeyValuePair<int, DrasaliaGeneral.T_ZonaPrg> localZone in active_zone)
+                        foreach (KeyValuePair<int, AnchiseGeneral.T_ZonaPrg> localZone in active_zone)
                         {
                             myRow = new object[2];
                             myRow[0] = localZone.Value.Label;
@@ -1390,7 +1390,7 @@ namespace PanelDrasalia
                                     // On these models only the first loop of a module is listed,
                                     // and sum advances by one for that module.
                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].MODELLO != "PRAESIDIA-ULTRA"
-                                        && DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Panel.Model, 2))
+                                        && AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Panel.Model, 2))
                                     {
                                         break;
                                     }
@@ -1520,7 +1520,7 @@ namespace PanelDrasalia
                         {
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled == 1
                                 || (_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].MODELLO != "PRAESIDIA-ULTRA"
-                                && DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1)))
+                                && AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1)))
                             {
                                 myRow = new object[2];
                                 myRow[0] = _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Extinguish[i].Label;
@@ -1618,7 +1618,7 @@ namespace PanelDrasalia
             object[] myRow = new object[2];
             for (int i = 0; i < 100; i++)
             {
-                DrasaliaGeneral.T_ActionPRG action = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[0].Action[i];
+                AnchiseGeneral.T_ActionPRG action = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[0].Action[i];
                 if (action.ActionElement.What != 255)
                 {
                     myRow = new object[2];
@@ -1747,7 +1747,7 @@ namespace PanelDrasalia
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled == 1
                     || (_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].MODELLO != "PRAESIDIA-ULTRA"
-                    && DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1)))
+                    && AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1)))
                 {
                     myRow = new object[2];
                     myRow[0] = 139;
@@ -1773,7 +1773,7 @@ namespace PanelDrasalia
                         }
                         for (int l = 0; l < 241; l++)
                         {
-                            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].LoopModulePrg[i].LoopPrg[j].Device[l].CommonLinePrg.Flags.Enrolled, 4)) //controllo se enrolled.FA
+                            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].LoopModulePrg[i].LoopPrg[j].Device[l].CommonLinePrg.Flags.Enrolled, 4)) //controllo se enrolled.FA
                             {
                                 myRow = new object[2];
                                 myRow[0] = 132;
@@ -2823,7 +2823,7 @@ namespace PanelDrasalia
             // btnClose
             // 
             this.btnClose.BackColor = System.Drawing.Color.Gainsboro;
-            this.btnClose.BackgroundImage = global::PanelDrasalia.Properties.Resources.close;
+            this.btnClose.BackgroundImage = global::PanelAnchise.Properties.Resources.close;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightGray;
@@ -2860,7 +2860,7 @@ namespace PanelDrasalia
             // pnlTitle
             // 
             this.pnlTitle.BackColor = System.Drawing.Color.Gainsboro;
-            this.pnlTitle.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.pnlTitle.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.pnlTitle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlTitle.Controls.Add(this.markerInfoLbl);
             this.pnlTitle.Dock = DockStyle.Top;

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class frmPropertyObject
     {
@@ -487,7 +487,7 @@ namespace PanelDrasalia
             // btnStartActionID
             // 
             this.btnStartActionID.BackColor = System.Drawing.Color.Crimson;
-            this.btnStartActionID.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_edit;
+            this.btnStartActionID.BackgroundImage = global::PanelAnchise.Properties.Resources.button_edit;
             this.btnStartActionID.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnStartActionID.FlatAppearance.BorderSize = 0;
             this.btnStartActionID.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -697,7 +697,7 @@ namespace PanelDrasalia
             // pcbBmpSet
             // 
             this.pcbBmpSet.BackColor = System.Drawing.Color.Transparent;
-            this.pcbBmpSet.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_image_BK;
+            this.pcbBmpSet.BackgroundImage = global::PanelAnchise.Properties.Resources.button_image_BK;
             this.pcbBmpSet.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pcbBmpSet.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pcbBmpSet.InitialImage = null;
@@ -743,7 +743,7 @@ namespace PanelDrasalia
             // pcbBmpUnset
             // 
             this.pcbBmpUnset.BackColor = System.Drawing.Color.Transparent;
-            this.pcbBmpUnset.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_image_BK;
+            this.pcbBmpUnset.BackgroundImage = global::PanelAnchise.Properties.Resources.button_image_BK;
             this.pcbBmpUnset.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pcbBmpUnset.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pcbBmpUnset.InitialImage = ((System.Drawing.Image)(resources.GetObject("pcbBmpUnset.InitialImage")));
@@ -835,7 +835,7 @@ namespace PanelDrasalia
             // btnComm
             // 
             this.btnComm.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnComm.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_dialer;
+            this.btnComm.BackgroundImage = global::PanelAnchise.Properties.Resources.button_dialer;
             this.btnComm.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnComm.FlatAppearance.BorderSize = 0;
             this.btnComm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -853,7 +853,7 @@ namespace PanelDrasalia
             // btnModuli
             // 
             this.btnModuli.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnModuli.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_module;
+            this.btnModuli.BackgroundImage = global::PanelAnchise.Properties.Resources.button_module;
             this.btnModuli.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnModuli.FlatAppearance.BorderSize = 0;
             this.btnModuli.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -871,7 +871,7 @@ namespace PanelDrasalia
             // btnLoop
             // 
             this.btnLoop.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnLoop.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_loop;
+            this.btnLoop.BackgroundImage = global::PanelAnchise.Properties.Resources.button_loop;
             this.btnLoop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnLoop.FlatAppearance.BorderSize = 0;
             this.btnLoop.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -890,7 +890,7 @@ namespace PanelDrasalia
             // btnGuasti
             // 
             this.btnGuasti.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnGuasti.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_broken;
+            this.btnGuasti.BackgroundImage = global::PanelAnchise.Properties.Resources.button_broken;
             this.btnGuasti.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnGuasti.FlatAppearance.BorderSize = 0;
             this.btnGuasti.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -908,7 +908,7 @@ namespace PanelDrasalia
             // btnPunti
             // 
             this.btnPunti.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnPunti.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_devices;
+            this.btnPunti.BackgroundImage = global::PanelAnchise.Properties.Resources.button_devices;
             this.btnPunti.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnPunti.FlatAppearance.BorderSize = 0;
             this.btnPunti.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -926,7 +926,7 @@ namespace PanelDrasalia
             // btnTimer
             // 
             this.btnTimer.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnTimer.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_timers_dark;
+            this.btnTimer.BackgroundImage = global::PanelAnchise.Properties.Resources.button_timers_dark;
             this.btnTimer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnTimer.FlatAppearance.BorderSize = 0;
             this.btnTimer.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -944,7 +944,7 @@ namespace PanelDrasalia
             // btnGruppi
             // 
             this.btnGruppi.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnGruppi.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_group;
+            this.btnGruppi.BackgroundImage = global::PanelAnchise.Properties.Resources.button_group;
             this.btnGruppi.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnGruppi.FlatAppearance.BorderSize = 0;
             this.btnGruppi.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -962,7 +962,7 @@ namespace PanelDrasalia
             // btnZone
             // 
             this.btnZone.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnZone.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_zone;
+            this.btnZone.BackgroundImage = global::PanelAnchise.Properties.Resources.button_zone;
             this.btnZone.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnZone.FlatAppearance.BorderSize = 0;
             this.btnZone.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -980,7 +980,7 @@ namespace PanelDrasalia
             // btnPanel
             // 
             this.btnPanel.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.btnPanel.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_cabinet;
+            this.btnPanel.BackgroundImage = global::PanelAnchise.Properties.Resources.button_cabinet;
             this.btnPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnPanel.FlatAppearance.BorderSize = 0;
             this.btnPanel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -1680,7 +1680,7 @@ namespace PanelDrasalia
             // btnClose
             // 
             this.btnClose.BackColor = System.Drawing.Color.Gainsboro;
-            this.btnClose.BackgroundImage = global::PanelDrasalia.Properties.Resources.close;
+            this.btnClose.BackgroundImage = global::PanelAnchise.Properties.Resources.close;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatAppearance.MouseOverBackColor = System.Drawing.Color.LightGray;
@@ -1696,7 +1696,7 @@ namespace PanelDrasalia
             // pnlTitle
             // 
             this.pnlTitle.BackColor = System.Drawing.Color.Gainsboro;
-            this.pnlTitle.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.pnlTitle.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.pnlTitle.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlTitle.Controls.Add(this.lblTitle);
             this.pnlTitle.Dock = System.Windows.Forms.DockStyle.Top;

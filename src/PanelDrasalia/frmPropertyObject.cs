@@ -1,19 +1,15 @@
-using DrasaliaSistemi;
-using PanelDrasalia.frmEditPropertyDisplay;
 using System;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Drawing;
 using System.Security.AccessControl;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using BLL;
 using System.Security.Policy;
 using System.Net.Sockets;
-using CrystalDecisions.Shared;
 using System.Net.NetworkInformation;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class frmPropertyObject : Form
     {
@@ -33,7 +29,7 @@ namespace PanelDrasalia
                     MetroFramework.Controls.MetroCheckBox nomCheck = (MetroFramework.Controls.MetroCheckBox)Controls.Find("ckb" + Convert.ToString(c + 1), true)[0];
                     nomCheck.Checked = false;
                     Panel nomPanel = (Panel)Controls.Find("pnlV" + Convert.ToString(c + 1), true)[0];
-                    nomPanel.Visible = DrasaliaFunction.IsBitSet16(val, c);
+                    nomPanel.Visible = AnchiseFunction.IsBitSet16(val, c);
                 }
             }
             catch (Exception ex)
@@ -62,7 +58,7 @@ namespace PanelDrasalia
                     else
                         nomCheck = new MetroFramework.Controls.MetroCheckBox();
                     // Bit c maps to checkbox c + 1: bit 0 drives ckb1 and bit 15 drives ckb16.
-                    nomCheck.Checked = DrasaliaFunction.IsBitSet16(val, c);
+                    nomCheck.Checked = AnchiseFunction.IsBitSet16(val, c);
                 }
             }
             catch (Exception ex)
@@ -82,7 +78,7 @@ namespace PanelDrasalia
                 for (byte c = 0; c < 16; c++)
                 {
                     MetroFramework.Controls.MetroCheckBox nomCheck = (MetroFramework.Controls.MetroCheckBox)Controls.Find("ckb" + Convert.ToString(c + 1), true)[0];
-                    val = DrasaliaFunction.SetBit16(val, c, nomCheck.Checked);
+                    val = AnchiseFunction.SetBit16(val, c, nomCheck.Checked);
                 }
             }
             catch (Exception ex)
@@ -304,14 +300,14 @@ namespace PanelDrasalia
                         if (cmbCommonLine.SelectedValue != null)
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(cmbCommonLine.SelectedValue);
                         break;
-                    // The terminal number is converted to a Modbus address by DrasaliaFunction,
+                    // The terminal number is converted to a Modbus address by AnchiseFunction,
                     // which fills bms by ref. Convert.ToByte throws if the combo value is above
                     // 255.
                     case (720):
                         if (cmbNum.SelectedValue != null)
                         {
                             int bms = 0;
-                            DrasaliaFunction.IndexTerminaliToLineModbusAdd(ref bms, Convert.ToByte(cmbNum.SelectedValue));
+                            AnchiseFunction.IndexTerminaliToLineModbusAdd(ref bms, Convert.ToByte(cmbNum.SelectedValue));
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(bms);
                         }
                         break;
@@ -319,7 +315,7 @@ namespace PanelDrasalia
                         if (cmbNum.SelectedValue != null)
                         {
                             int numTerminale = 0;
-                            DrasaliaFunction.IndexTerminaliToTerminaliModbusAdd(ref numTerminale, Convert.ToByte(cmbNum.SelectedValue));
+                            AnchiseFunction.IndexTerminaliToTerminaliModbusAdd(ref numTerminale, Convert.ToByte(cmbNum.SelectedValue));
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(numTerminale);
                         }
                         break;

@@ -1,4 +1,4 @@
-using DrasaliaFunction;
+using static PanelAnchise.AnchiseFunction;
 
 using NLog;
 
@@ -9,7 +9,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucAction : System.Windows.Forms.UserControl
     {
@@ -56,25 +56,25 @@ namespace PanelDrasalia
             if (Block.SelectedValue == null) return;
             if (Block.SelectedValue.ToString() == "GROUP")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_GROUP;
+                commonlineIvalue = AnchiseFunction.BLOCK_GROUP;
                 // GROUP and ZONE indexes go through ToUInt16, so they may exceed 255. TIMER and
                 // EQUATION use ToByte, which throws OverflowException above 255.
                 indexCommonLine = Convert.ToUInt16(cmbCommonLine.SelectedValue.ToString());
             }
             else if (Block.SelectedValue.ToString() == "ZONE")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_ZONE;
+                commonlineIvalue = AnchiseFunction.BLOCK_ZONE;
                 indexCommonLine = Convert.ToUInt16(cmbCommonLine.SelectedValue.ToString());
             }
 
             else if (Block.SelectedValue.ToString() == "TIMER")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_TIMER;
+                commonlineIvalue = AnchiseFunction.BLOCK_TIMER;
                 indexCommonLine = Convert.ToByte(cmbCommonLine.SelectedValue.ToString());
             }
             else if (Block.SelectedValue.ToString() == "EQUATION")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_EQUATION;
+                commonlineIvalue = AnchiseFunction.BLOCK_EQUATION;
                 indexCommonLine = Convert.ToByte(cmbCommonLine.SelectedValue.ToString());
             }
             else if (Block.SelectedValue.ToString() == "POINT")
@@ -95,33 +95,33 @@ namespace PanelDrasalia
                 commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
                 // Module codes sit above a per-type base, and the module index is the code minus
                 // that base. ToByte throws if the code is below the base.
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                 RiempiComboNac(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(idxCluster), Convert.ToByte(idxCL), 0);
             }
             else if (Block.SelectedValue.ToString() == "PSU")
             {
                 Point.Enabled = true;
                 commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                 RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(idxCluster), Convert.ToByte(idxCL), 0);
             }
             else if (Block.SelectedValue.ToString() == "RELE")
             {
                 Point.Enabled = true;
                 commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                 RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(idxCluster), Convert.ToByte(idxCL), 0);
             }
             else if (Block.SelectedValue.ToString() == "LED")
             {
                 commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_LED_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
             }
             else if (Block.SelectedValue.ToString() == "16IO")
             {
                 Point.Enabled = true;
                 commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(idxCluster), Convert.ToByte(idxCL), 0);
             }
             else if (Block.SelectedValue.ToString() == "EXT")
@@ -241,7 +241,7 @@ namespace PanelDrasalia
                         // Only slots that IsLine accepts become rows. The row value is the idx
                         // returned by IsLine, not the slot number, while the label shows the
                         // 1-based slot.
-                        if (DrasaliaFunction.IsLine(i, ref idx))
+                        if (AnchiseFunction.IsLine(i, ref idx))
                         {
                             row = new object[2];
                             row[0] = idx;
@@ -551,7 +551,7 @@ namespace PanelDrasalia
             // The exact codes GROUP, ZONE, TIMER and EQUATION are tested before the range tests. A
             // code that matches one of them is therefore never handled as a point by the "< NAC
             // base" test.
-            if (commonlineIvalue == DrasaliaFunction.BLOCK_GROUP)
+            if (commonlineIvalue == AnchiseFunction.BLOCK_GROUP)
             {
                 Block.SelectedValue = "GROUP";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
@@ -561,25 +561,25 @@ namespace PanelDrasalia
                 // user had chosen the line.
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_ZONE)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_ZONE)
             {
                 Block.SelectedValue = "ZONE";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_TIMER)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_TIMER)
             {
                 Block.SelectedValue = "TIMER";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_EQUATION)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_EQUATION)
             {
                 Block.SelectedValue = "EQUATION";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
             }
-            else if (commonlineIvalue < DrasaliaFunction.BLOCK_NAC_MODULE_BASE)
+            else if (commonlineIvalue < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
             {
                 Block.SelectedValue = "POINT";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
@@ -593,7 +593,7 @@ namespace PanelDrasalia
                 RiempiComboPoint(ref Point, block, nac, Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_PSU_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_NAC_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_PSU_MODULE_BASE)
             {
                 // PRAESIDIA-MICRO panels show the NAC code range under the "IO" block type. The
                 // common line is then the base plus indexCommonLine, and no point list is loaded.
@@ -601,7 +601,7 @@ namespace PanelDrasalia
                 {
                     Block.SelectedValue = "NAC";
                     CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                    indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     CommonLine.SelectedValue = commonlineIvalue;
                     RiempiComboNac(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                     Point.Enabled = true;
@@ -610,10 +610,10 @@ namespace PanelDrasalia
                 {
                     Block.SelectedValue = "IO";
                     CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                    cmbCommonLine.SelectedValue = DrasaliaFunction.BLOCK_NAC_MODULE_BASE + indexCommonLine;
+                    cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_NAC_MODULE_BASE + indexCommonLine;
                 }
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_PSU_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_Extinguish_MODULE_BASE)
             {
                 Block.SelectedValue = "PSU";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
@@ -621,7 +621,7 @@ namespace PanelDrasalia
                 RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_RELE_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_Extinguish_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_RELE_MODULE_BASE)
             {
                 Block.SelectedValue = "EXT";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
@@ -629,7 +629,7 @@ namespace PanelDrasalia
                 RiempiComboExtPointIdx(ref Point);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_LED_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_RELE_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_LED_MODULE_BASE)
             {
                 // On PRAESIDIA-MICRO the relay range is shown as "RELE-M" with no point list.
                 if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-MICRO")
@@ -644,39 +644,39 @@ namespace PanelDrasalia
                 {
                     Block.SelectedValue = "RELE-M";
                     CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                    cmbCommonLine.SelectedValue = DrasaliaFunction.BLOCK_RELE_MODULE_BASE + indexCommonLine;
+                    cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_RELE_MODULE_BASE + indexCommonLine;
                 }
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_L_TERM)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_L_TERM)
             {
                 Block.SelectedValue = "16IO";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
-                indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_L_TERM && commonlineIvalue < DrasaliaFunction.BLOCK_T_TERM)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_L_TERM && commonlineIvalue < AnchiseFunction.BLOCK_T_TERM)
             {
                 Block.SelectedValue = "LINE";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                cmbCommonLine.SelectedValue = DrasaliaFunction.BLOCK_L_TERM + indexCommonLine;
+                cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_L_TERM + indexCommonLine;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_T_TERM && commonlineIvalue < DrasaliaFunction.BLOCK_CONV_EXP_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_T_TERM && commonlineIvalue < AnchiseFunction.BLOCK_CONV_EXP_BASE)
             {
                 Block.SelectedValue = "TERMINALI";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                cmbCommonLine.SelectedValue = DrasaliaFunction.BLOCK_T_TERM + indexCommonLine;
+                cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_T_TERM + indexCommonLine;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_DIALLER)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_DIALLER)
             {
                 Block.SelectedValue = "DIALER";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
-                indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_BESS)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_BESS)
             {
                 Block.SelectedValue = "BESS";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
@@ -684,7 +684,7 @@ namespace PanelDrasalia
                 // 5. The block selects the common line, offset from BLOCK_BESS.
                 int block = (int)(indexCommonLine / 20);
                 int point = (int)(indexCommonLine % 20);
-                CommonLine.SelectedValue = DrasaliaFunction.BLOCK_BESS + block;
+                CommonLine.SelectedValue = AnchiseFunction.BLOCK_BESS + block;
                 RiempiComboExtPointIdx(ref Point);
                 Point.Enabled = true;
                 // The point is selected only after RiempiComboExtPointIdx has bound the list. That

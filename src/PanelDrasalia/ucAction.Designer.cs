@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class   ucAction
     {
@@ -428,22 +428,22 @@ namespace PanelDrasalia
             if (Block == "GROUP")
             {
                 indexCommonLine = Convert.ToUInt16(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_GROUP;
+                commonlineIvalue = AnchiseFunction.BLOCK_GROUP;
             }
             else if (Block == "ZONE")
             {
                 indexCommonLine = Convert.ToUInt16(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_ZONE;
+                commonlineIvalue = AnchiseFunction.BLOCK_ZONE;
             }
             else if (Block == "TIMER")
             {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_TIMER;
+                commonlineIvalue = AnchiseFunction.BLOCK_TIMER;
             }
             else if (Block == "EQUATION")
             {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_EQUATION;
+                commonlineIvalue = AnchiseFunction.BLOCK_EQUATION;
             }
             else if (Block == "POINT")
             {
@@ -452,64 +452,64 @@ namespace PanelDrasalia
             else if (Block == "NAC")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
             }
             else if (Block == "PSU")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
             }
             else if (Block == "RELE")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
             }
             else if (Block == "16IO")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
             }
             else if (Block == "EXT")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_Extinguish_MODULE_BASE);
             }
             else if (Block == "DIALER")
             {
                 indexCommonLine = Convert.ToUInt16(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_DIALLER;
+                commonlineIvalue = AnchiseFunction.BLOCK_DIALLER;
             }
             else if (Block == "LINE")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_L_TERM);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_L_TERM);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
             }
             else if (Block == "TERMINALI")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_T_TERM);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_T_TERM);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_T_TERM);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_T_TERM);
             }
             else if (Block == "IO")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE);
             }
             else if (Block == "RELE-M")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_RELE_MODULE_BASE);
             }
             else if (Block == "BESS")
             {
-                indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_BESS);
+                indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_BESS);
                 int tmpB = indexCommonLine * 20;//valore per console può essere 0 20 o 40
                 if (cmbPuntoStart.SelectedValue != null) tmpB += Convert.ToByte(cmbPuntoStart.SelectedValue.ToString());
                 indexCommonLine = tmpB;
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_BESS);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_BESS);
             }
         }
     }

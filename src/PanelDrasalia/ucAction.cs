@@ -2,15 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using MetroFramework.Forms;
 using System.Net.Sockets;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog.Filters;
-using System.Windows.Documents;
-using static PanelDrasalia.FormMain;
+using static PanelAnchise.FormMain;
 using System.Drawing;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucAction : UserControl
     {
@@ -25,7 +23,6 @@ namespace PanelDrasalia
         public int oldRow = -1;
         public bool inAdd = false;
         public int freeAction = -1;
-        private System.ComponentModel.IContainer components = null;
 
         #endregion Properties
 
@@ -34,7 +31,7 @@ namespace PanelDrasalia
         /// so A needs at least two valid entries. OnOff and the global data are copied from Main at
         /// construction, so later changes in Main are not seen.
         /// </summary>
-        public ucAction(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucAction(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
             _Main = Main;
@@ -135,13 +132,13 @@ namespace PanelDrasalia
         /// </summary>
         void setGraphics()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultColor(flpTitle);
-            DrasaliaGraphics.SetDefaultColor(pnlLeft);
-            DrasaliaGraphics.SetDefaultColor(this.listAction);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnNew);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnDelete);
-            DrasaliaGraphics.SetDefaultTable(dgAction, true, false);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(flpTitle);
+            AnchiseGraphics.SetDefaultColor(pnlLeft);
+            AnchiseGraphics.SetDefaultColor(this.listAction);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnNew);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnDelete);
+            AnchiseGraphics.SetDefaultTable(dgAction, true, false);
             Refresh();
             Invalidate();
         }

@@ -1,6 +1,4 @@
-using DrasaliaGeneral;
-using DatabaseFilter;
-using iQ3Library;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework.Controls;
 using System;
 using System.Collections.Generic;
@@ -10,7 +8,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucActionIAS : UserControl
     {
@@ -61,37 +59,37 @@ namespace PanelDrasalia
             // Each branch picks the block type first, then reloads the common-line list for that
             // block, and only then selects the line. Selecting before reloading would find no
             // matching item.
-            if (commonlineIvalue == DrasaliaFunction.BLOCK_GROUP)
+            if (commonlineIvalue == AnchiseFunction.BLOCK_GROUP)
             {
                 Block.SelectedValue = "GROUP";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
                 // The handler is called directly because setting SelectedValue in code does not
                 // raise SelectionChangeCommitted.
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_ZONE)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_ZONE)
             {
                 Block.SelectedValue = "ZONE";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_TIMER)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_TIMER)
             {
                 Block.SelectedValue = "TIMER";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_EQUATION)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_EQUATION)
             {
                 Block.SelectedValue = "EQUATION";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
             }
-            else if (commonlineIvalue < DrasaliaFunction.BLOCK_NAC_MODULE_BASE)
+            else if (commonlineIvalue < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
             {
                 Block.SelectedValue = "POINT";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
                 byte modulo = 0, line = 0;
                 // A point index packs two lines per module, so index 5 means module 2, line 1.
@@ -101,62 +99,62 @@ namespace PanelDrasalia
                 RiempiComboPoint(ref Point, modulo, line, Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_PSU_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_NAC_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_PSU_MODULE_BASE)
             {
                 Block.SelectedValue = "NAC";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 // For NAC the module index is the offset from the NAC base. The other module
                 // branches below pass indexCommonLine as it was given.
-                indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                 CommonLine.SelectedValue = (commonlineIvalue);
                 RiempiComboNac(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_PSU_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_Extinguish_MODULE_BASE)
             {
                 Block.SelectedValue = "PSU";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
                 RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_RELE_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_Extinguish_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_RELE_MODULE_BASE)
             {
                 Block.SelectedValue = "EXT";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
                 RiempiComboExtPointIdx(ref Point);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_LED_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_RELE_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_LED_MODULE_BASE)
             {
 
                 Block.SelectedValue = "RELE";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
                 RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_HORNET)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_HORNET)
             {
                 Block.SelectedValue = "16IO";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
                 RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_DIALLER)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_DIALLER)
             {
                 Block.SelectedValue = "DIALER";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = commonlineIvalue;
                 RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
-            else if (commonlineIvalue == DrasaliaFunction.BLOCK_AUDIO_SOURCE)
+            else if (commonlineIvalue == AnchiseFunction.BLOCK_AUDIO_SOURCE)
             {
                 Block.SelectedValue = "AUDIO SOURCE";
-                CaricaCommonLine(ref cmbCommonLine, Block: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
+                CaricaCommonLine(ref cmbCommonLine, tipo: cmbBlock.SelectedValue.ToString(), Cluster: Convert.ToByte(Cluster), Panel: Convert.ToByte(Panel));
                 CommonLine.SelectedValue = indexCommonLine;
                 Point.Enabled = false;
             }
@@ -571,7 +569,6 @@ namespace PanelDrasalia
             StructToForm(oldRow);
         }
 
-        public int oldRow;
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -754,7 +751,7 @@ namespace PanelDrasalia
                 Byte selectPos = Convert.ToByte(i / 8);
                 // Zone i maps to bit (i % 8) of byte i / 8 in the mask; row 10 reads bit 2 of byte
                 // 1. The mask must hold at least ceil(RowCount / 8) bytes or indexing fails.
-                dgZone.Rows[i].Cells[1].Tag = (DrasaliaFunction.IsBitSet(ZoneMask[selectPos], Convert.ToByte(i - selectPos * 8))).ToString();
+                dgZone.Rows[i].Cells[1].Tag = (AnchiseFunction.IsBitSet(ZoneMask[selectPos], Convert.ToByte(i - selectPos * 8))).ToString();
                 bool b = Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag.ToString());
                 if (b) dgZone.Rows[i].Cells[1].Value = imageList2.Images[1]; else dgZone.Rows[i].Cells[1].Value = imageList2.Images[0];
             }
@@ -767,7 +764,7 @@ namespace PanelDrasalia
                 Byte selectPos = Convert.ToByte(i / 8);
                 // Same layout as StructToZoneAudio: row i writes bit (i % 8) of byte i / 8. Bits
                 // past the last grid row are left as they were.
-                ZoneMask[selectPos] = DrasaliaFunction.SetBit(ZoneMask[selectPos], Convert.ToByte(i - selectPos * 8), Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag));
+                ZoneMask[selectPos] = AnchiseFunction.SetBit(ZoneMask[selectPos], Convert.ToByte(i - selectPos * 8), Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag));
             }
         }
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucActionIAS : System.Windows.Forms.UserControl
     {
@@ -82,7 +82,7 @@ namespace PanelDrasalia
             // do not use this table and have no such row.
             obj = new Object[2];
             obj[0] = "<seleziona>";
-            obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 105, true);
+            obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 105, true);
             iDataSet.Tables[0].Rows.Add(obj);
 
             int k = 0;
@@ -107,7 +107,7 @@ namespace PanelDrasalia
                     if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") ||(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
                     {
                         cmbPuntoStart.Enabled = true;
-                        k = DrasaliaFunction.BLOCK_LOOP_BASE;
+                        k = AnchiseFunction.BLOCK_LOOP_BASE;
                         for (int j = 0; j < 8; j++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
@@ -130,11 +130,11 @@ namespace PanelDrasalia
                     {
                         //non è un praesidia
                         cmbPuntoStart.Enabled = true;
-                        k =  DrasaliaFunction.BLOCK_LOOP_BASE;
+                        k =  AnchiseFunction.BLOCK_LOOP_BASE;
                         int loop = 0;
                         int prgNum = 2;
                         //se non è una centrale speciale con 3 praesident perchè aspire aveva bisogno del loop 0 per i canali analogici
-                        if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model,(int) DrasaliaFunction.iasModel.SPECIAL))
+                        if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model,(int) AnchiseFunction.iasModel.SPECIAL))
                         {
                             prgNum = 1;
                         }
@@ -156,7 +156,7 @@ namespace PanelDrasalia
                 break;
                 case "NAC":
                 {
-                    k = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                    k = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
                     {
                         for (int j = 0; j < 16; j++)
@@ -170,7 +170,7 @@ namespace PanelDrasalia
                                     // BLOCK_NAC_MODULE_BASE, so it can be told apart from other
                                     // block values; SelectCommnLineBlock subtracts the same base.
                                     obj[0] = j + k;
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 116, true) + " " + (j + 1).ToString(); 
+                                    obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 116, true) + " " + (j + 1).ToString(); 
                                     iDataSet.Tables[0].Rows.Add(obj);
                                 }
                             }
@@ -182,7 +182,7 @@ namespace PanelDrasalia
                         {
                             obj = new Object[2];
                             obj[0] = j + k;
-                            obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 100, true);
+                            obj[1] = StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 100, true);
                             iDataSet.Tables[0].Rows.Add(obj);
                         }
                     }
@@ -193,7 +193,7 @@ namespace PanelDrasalia
                 break;
                 case "PSU":
                 {
-                    k = DrasaliaFunction.BLOCK_PSU_MODULE_BASE;
+                    k = AnchiseFunction.BLOCK_PSU_MODULE_BASE;
                     {
                         for (int j = 0; j < 4; j++)
                         {
@@ -203,7 +203,7 @@ namespace PanelDrasalia
                                 // The PSU value is the module index plus BLOCK_PSU_MODULE_BASE;
                                 // SelectCommnLineBlock subtracts the same base to index PSUModule.
                                 obj[0] = j + k;
-                                obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 117, true) + " " + (j + 1).ToString(); 
+                                obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 117, true) + " " + (j + 1).ToString(); 
                                 iDataSet.Tables[0].Rows.Add(obj);
                             }
                         }//for
@@ -215,7 +215,7 @@ namespace PanelDrasalia
                 break;
                 case "RELE":
                 {
-                    k = DrasaliaFunction.BLOCK_RELE_MODULE_BASE;    
+                    k = AnchiseFunction.BLOCK_RELE_MODULE_BASE;    
                     for (int j = 0; j < 16; j++)
                     {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
@@ -229,11 +229,11 @@ namespace PanelDrasalia
                                 obj[0] = j + k;
                                 if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")
                                 {
-                                obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 118, true) + " " + (j + 1).ToString(); 
+                                obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 118, true) + " " + (j + 1).ToString(); 
                                 }
                                 else
                                 {
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 101, true);
+                                    obj[1] = StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 101, true);
                                 }
                                 iDataSet.Tables[0].Rows.Add(obj);
                             }
@@ -252,7 +252,7 @@ namespace PanelDrasalia
                     // stays empty after being cleared above.
                     if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
                     {
-                        k = DrasaliaFunction.BLOCK_16_IO_MODULE_BASE;
+                        k = AnchiseFunction.BLOCK_16_IO_MODULE_BASE;
                         for (int j = 0; j < 4; j++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
@@ -264,7 +264,7 @@ namespace PanelDrasalia
                                     // BLOCK_16_IO_MODULE_BASE; SelectCommnLineBlock subtracts the
                                     // same base.
                                     obj[0] = j + k;
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 119, true) + " " + (j + 1).ToString(); 
+                                    obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 119, true) + " " + (j + 1).ToString(); 
                                     iDataSet.Tables[0].Rows.Add(obj);
                                 }
                             }
@@ -277,7 +277,7 @@ namespace PanelDrasalia
                 break;
                 case "EXT":
                 {
-                    k = DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE;    
+                    k = AnchiseFunction.BLOCK_Extinguish_MODULE_BASE;    
                     if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
                     {
                         for (int j = 0; j < 24; j++)
@@ -286,20 +286,20 @@ namespace PanelDrasalia
                             {
                                 obj = new Object[2];
                                 obj[0] = j + k;
-                                obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 159, true) + " " + (j + 1).ToString(); 
+                                obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 159, true) + " " + (j + 1).ToString(); 
                                 iDataSet.Tables[0].Rows.Add(obj);
                             }
                         }//for
                     }
                     else
                     {
-                        if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, (int)DrasaliaFunction.iasModel.EcoCAH))
+                        if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, (int)AnchiseFunction.iasModel.EcoCAH))
                         {
                             obj = new Object[2];
                             // Only one extinguishing entry is offered on non-PRAESIDIA panels,
                             // with value equal to the base itself, that is module 0.
                             obj[0] = k;
-                            obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 159, true) + " " + (1).ToString();
+                            obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 159, true) + " " + (1).ToString();
                             iDataSet.Tables[0].Rows.Add(obj);
                         }
                     }
@@ -310,7 +310,7 @@ namespace PanelDrasalia
                 break;
                 case "AUDIO SOURCE":
                 {
-                    k = DrasaliaFunction.BLOCK_AUDIO_SOURCE;    
+                    k = AnchiseFunction.BLOCK_AUDIO_SOURCE;    
                     // With no enrolled audio module the list holds only the "<seleziona>" row.
                     if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
@@ -323,29 +323,29 @@ namespace PanelDrasalia
                             // matching case keeps a null description but is still added.
                             switch (j)
                             {
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_NONE:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 131, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_NONE:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 131, true);
                                     break;
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_SOURCE1_CHIME:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 132, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_SOURCE1_CHIME:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 132, true);
                                     break;
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_SOURCE2_CHIME:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 133, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_SOURCE2_CHIME:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 133, true);
                                     break;
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_VOICE_MSG:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 134, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_VOICE_MSG:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 134, true);
                                     break;
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_USER_INPUT_REAL_TIME:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 135, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_USER_INPUT_REAL_TIME:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 135, true);
                                     break;
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_LIVE_SPEECH:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 136, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_LIVE_SPEECH:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 136, true);
                                     break;
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_SYNTH_SPEECH:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 137, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_SYNTH_SPEECH:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 137, true);
                                     break;
-                                case (int)DrasaliaFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_MUSIC:
-                                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 138, true);
+                                case (int)AnchiseFunction.IFAME_FILE_SELECT.Select_Sources.SELECT_MUSIC:
+                                    obj[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 138, true);
                                     break;
                             }
                             iDataSet.Tables[0].Rows.Add(obj);
@@ -517,7 +517,7 @@ namespace PanelDrasalia
             // Enrolled are listed, labelled with their index.
             for (int i = 0; i < 241; i++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, (int)DrasaliaFunction.ledBit.FORCED_RELEASE))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, (int)AnchiseFunction.ledBit.FORCED_RELEASE))
                 {
                     obj = new Object[2];
                     obj[0] = i;  
@@ -581,22 +581,22 @@ namespace PanelDrasalia
 
             if (  Block.SelectedValue.ToString() == "GROUP")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_GROUP;
+                commonlineIvalue = AnchiseFunction.BLOCK_GROUP;
                 indexCommonLine = Convert.ToUInt16(cmbCommonLine.SelectedValue.ToString());
             }
             else if (Block.SelectedValue.ToString() == "ZONE")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_ZONE;
+                commonlineIvalue = AnchiseFunction.BLOCK_ZONE;
                 indexCommonLine = Convert.ToUInt16(cmbCommonLine.SelectedValue.ToString());
             }
             else if (Block.SelectedValue.ToString() == "TIMER")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_TIMER;
+                commonlineIvalue = AnchiseFunction.BLOCK_TIMER;
                 indexCommonLine = Convert.ToByte(cmbCommonLine.SelectedValue.ToString());
             }
             else if (Block.SelectedValue.ToString() == "EQUATION")
             {
-                commonlineIvalue = DrasaliaFunction.BLOCK_EQUATION;
+                commonlineIvalue = AnchiseFunction.BLOCK_EQUATION;
                 indexCommonLine = Convert.ToByte(cmbCommonLine.SelectedValue.ToString());
             }
             else if (Block.SelectedValue.ToString() == "POINT") 
@@ -621,7 +621,7 @@ namespace PanelDrasalia
                 // Common-line values for NAC are offset by BLOCK_NAC_MODULE_BASE in
                 // CaricaCommonLine; subtracting it gives the module index used to index
                 // NacsModule. A value below the base makes the byte conversion throw.
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                 
                 RiempiComboNac(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
             }
@@ -631,7 +631,7 @@ namespace PanelDrasalia
                 commonlineIvalue =Convert.ToByte( CommonLine.SelectedValue);
                 // Reverses the BLOCK_PSU_MODULE_BASE offset added when the PSU list was filled,
                 // giving the PSUModule index.
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                 
                 RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
             }
@@ -641,14 +641,14 @@ namespace PanelDrasalia
                 commonlineIvalue =Convert.ToByte( CommonLine.SelectedValue);
                 // Reverses the BLOCK_RELE_MODULE_BASE offset added when the relay list was filled,
                 // giving the RelayModule index.
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                 
                 RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
             }
             else if (Block.SelectedValue.ToString() == "LED")
             {
                 commonlineIvalue =Convert.ToByte( CommonLine.SelectedValue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_LED_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
             }
             else if (Block.SelectedValue.ToString() == "16IO")
             {
@@ -656,7 +656,7 @@ namespace PanelDrasalia
                 commonlineIvalue =Convert.ToByte( CommonLine.SelectedValue);
                 // Reverses the BLOCK_16_IO_MODULE_BASE offset added when the 16IO list was filled,
                 // giving the IOModule16 index.
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 
                 RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
             }
@@ -683,17 +683,17 @@ namespace PanelDrasalia
             iDataSet.Tables[0].Columns.Add(iDataColumn1);
             Object[] obj = new Object[2];
             obj[0] = "0";
-            obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 162, true); 
+            obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 162, true); 
             iDataSet.Tables[0].Rows.Add(obj);
 
             obj = new Object[2];
             obj[0] = "1";
-            obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 163, true); 
+            obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 163, true); 
             iDataSet.Tables[0].Rows.Add(obj);
 
             obj = new Object[2];
             obj[0] = "2";
-            obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 164, true); 
+            obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 164, true); 
             iDataSet.Tables[0].Rows.Add(obj);
 
             
@@ -737,7 +737,7 @@ namespace PanelDrasalia
                 {
                     obj = new Object[2];
                     obj[0] = i;
-                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 116, true) + " " + (i + 1).ToString(); 
+                    obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 116, true) + " " + (i + 1).ToString(); 
                     iDataSet.Tables[0].Rows.Add(obj);
                 }
             }
@@ -772,7 +772,7 @@ namespace PanelDrasalia
                 {
                     obj = new Object[2];
                     obj[0] = i;
-                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 117, true) + " " + (i + 1).ToString(); 
+                    obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 117, true) + " " + (i + 1).ToString(); 
                     iDataSet.Tables[0].Rows.Add(obj);
                 }
             }
@@ -812,7 +812,7 @@ namespace PanelDrasalia
                 {
                     obj = new Object[2];
                     obj[0] = i;
-                    obj[1] = DrasaliaGeneral.StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 118, true) + " " + (i + 1).ToString(); 
+                    obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 118, true) + " " + (i + 1).ToString(); 
                     iDataSet.Tables[0].Rows.Add(obj);
                 }
             }

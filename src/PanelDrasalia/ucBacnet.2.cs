@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
-using PABVictorOLP;
 using System.Security.Principal;
 using System.Xml.XPath;
 using NLog;
-using DrasaliaGeneral;
-using MetroFramework.Forms;
+using static PanelAnchise.AnchiseGeneral;
 using System.Security;
 using System.Management;
 using System.Data.SqlClient;
@@ -15,14 +13,13 @@ using System.Xml.Schema;
 using System.Security.Cryptography;
 using System.Numerics;
 using NAudio.Wave;
-using bacnet_panel_drasalia;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucBacnet : System.Windows.Forms.UserControl
     {
-        public void AggiungiTERMINALI_L(int Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bo> MyBacnet_lspApp)
+        public void AggiungiTERMINALI_L(int Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bo> MyBacnet_lspApp)
         {
             // The list is emptied first, so the caller gets only this panel's terminal lines. The
             // duplicate check below only guards against repeats within this one call.
@@ -34,15 +31,15 @@ namespace PanelDrasalia
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalCfg.type[q]==2)
                 {
                     int idx = 0;
-                    // Only slots that DrasaliaFunction.IsLine accepts go further. The idx it fills
+                    // Only slots that AnchiseFunction.IsLine accepts go further. The idx it fills
                     // is not used here.
-                    if (DrasaliaFunction.IsLine(q,ref idx))
+                    if (AnchiseFunction.IsLine(q,ref idx))
                     {
                         // Slots 11 to 18 are listed only when expansion 0 is fitted (Type not
                         // zero). They map to counters 4 to 11, so q = 11 gives counter 4.
                         if (q >= 11 && q <= 18 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[0].Type!=0)
                         {
-                            DrasaliaGeneral.T_Bacnet_bo MyLinee = new DrasaliaGeneral.T_Bacnet_bo();
+                            AnchiseGeneral.T_Bacnet_bo MyLinee = new AnchiseGeneral.T_Bacnet_bo();
                             // Every terminal line object in this method has object type 146.
                             MyLinee.Type = 112+34;
                             // The counter is q minus 7, so slot 18 becomes counter 11.
@@ -79,7 +76,7 @@ namespace PanelDrasalia
                         }
                         else if (q >= 26 && q <= 33&& _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[1].Type != 0)
                         {
-                            DrasaliaGeneral.T_Bacnet_bo MyLinee = new DrasaliaGeneral.T_Bacnet_bo();
+                            AnchiseGeneral.T_Bacnet_bo MyLinee = new AnchiseGeneral.T_Bacnet_bo();
                             MyLinee.Type = 112 + 34;
                             // Slots 26 to 33 map to counters 12 to 19. For example, q = 26 gives
                             // 26 - 14 = 12.
@@ -107,7 +104,7 @@ namespace PanelDrasalia
                         }
                         else if (q>=41 && q<=48 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[2].Type!=0)
                         {
-                            DrasaliaGeneral.T_Bacnet_bo MyLinee = new DrasaliaGeneral.T_Bacnet_bo();
+                            AnchiseGeneral.T_Bacnet_bo MyLinee = new AnchiseGeneral.T_Bacnet_bo();
                             MyLinee.Type = 112 + 34;
                             // Slots 41 to 48 map to counters 20 to 27. For example, q = 41 gives
                             // 41 - 21 = 20.
@@ -135,7 +132,7 @@ namespace PanelDrasalia
                         }
                         else if (q >= 56 && q <= 63 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[3].Type != 0)
                         {
-                            DrasaliaGeneral.T_Bacnet_bo MyLinee = new DrasaliaGeneral.T_Bacnet_bo();
+                            AnchiseGeneral.T_Bacnet_bo MyLinee = new AnchiseGeneral.T_Bacnet_bo();
                             MyLinee.Type = 112 + 34;
                             // Slots 56 to 63 map to counters 28 to 35. For example, q = 63 gives
                             // 63 - 28 = 35.
@@ -168,7 +165,7 @@ namespace PanelDrasalia
                             // the counter.
                             if (q < 4)
                             {
-                                DrasaliaGeneral.T_Bacnet_bo MyLinee = new DrasaliaGeneral.T_Bacnet_bo();
+                                AnchiseGeneral.T_Bacnet_bo MyLinee = new AnchiseGeneral.T_Bacnet_bo();
                                 MyLinee.Type = 112 + 34;
                                 MyLinee.Counter = Convert.ToByte(q);
                                 MyLinee.Panel = Panel;
@@ -199,7 +196,7 @@ namespace PanelDrasalia
         }
 
 
-        public void AggiungiTERMINALI_T(int Block, byte Cluster, byte Panel, byte Nac,ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_lsp> MyBacnet_lspApp)
+        public void AggiungiTERMINALI_T(int Block, byte Cluster, byte Panel, byte Nac,ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_lsp> MyBacnet_lspApp)
         {
             // The list is emptied, so it holds only this panel's type-1 terminals when the method
             // returns.
@@ -214,7 +211,7 @@ namespace PanelDrasalia
                     // so slot 19 gives 4 and slot 24 gives 9.
                     if (q>=19 && q<=24 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[0].Type != 0)
                     {
-                        DrasaliaGeneral.T_Bacnet_lsp MyLinee = new DrasaliaGeneral.T_Bacnet_lsp();
+                        AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                         // Every terminal object built here has object type 145.
                         MyLinee.Type = 112 + 33;
                         MyLinee.Counter = Convert.ToByte(q - (8 + 3+4));
@@ -242,7 +239,7 @@ namespace PanelDrasalia
                     else if (q >= 34 && q <= 39 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[1].Type != 0)
                     {
 
-                        DrasaliaGeneral.T_Bacnet_lsp MyLinee = new DrasaliaGeneral.T_Bacnet_lsp();
+                        AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                         MyLinee.Type = 112 + 33;
                         // Slots 34 to 39 give counters 9 to 14. For example, q = 34 gives 34 - 25
                         // = 9.
@@ -270,7 +267,7 @@ namespace PanelDrasalia
                     }
                     else if (q >= 49 && q <= 54 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[2].Type != 0)
                     {
-                        DrasaliaGeneral.T_Bacnet_lsp MyLinee = new DrasaliaGeneral.T_Bacnet_lsp();
+                        AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                         MyLinee.Type = 112 + 33;
                         // Slots 49 to 54 give counters 14 to 19. For example, q = 49 gives 14.
                         MyLinee.Counter = Convert.ToByte(q - 35);
@@ -298,7 +295,7 @@ namespace PanelDrasalia
                     else if (q >= 64 && q <= 69 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[3].Type != 0)
                     {
 
-                        DrasaliaGeneral.T_Bacnet_lsp MyLinee = new DrasaliaGeneral.T_Bacnet_lsp();
+                        AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                         MyLinee.Type = 112 + 33;
                         // Slots 64 to 69 give counters 19 to 24. For example, q = 69 gives 24.
                         MyLinee.Counter = Convert.ToByte(q - 45);
@@ -329,7 +326,7 @@ namespace PanelDrasalia
                         // slots outside every range are skipped.
                         if (q >= 4 && q <= 8)
                         {
-                            DrasaliaGeneral.T_Bacnet_lsp MyLinee = new DrasaliaGeneral.T_Bacnet_lsp();
+                            AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                             MyLinee.Type = 112 + 33;
                             MyLinee.Counter = Convert.ToByte(q - 4);
                             MyLinee.Panel = Panel;
@@ -367,7 +364,7 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_lspApp"></param>
-        public void Aggiungi16IO(byte Block, byte Cluster, byte Panel, byte Nac,ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_lsp> MyBacnet_lspApp)
+        public void Aggiungi16IO(byte Block, byte Cluster, byte Panel, byte Nac,ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_lsp> MyBacnet_lspApp)
         {
             // The list is emptied first, so each call returns the lines of one I/O block only.
             MyBacnet_lspApp.Clear();
@@ -377,12 +374,12 @@ namespace PanelDrasalia
             {
                 // Bit 4 of the Enrolled flags marks a line as enrolled. Lines without it are
                 // skipped.
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
                 {
                     // In this list only lines of Type 1 are taken.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].IOModule16[Block].LinePrg[c].Type == 1)
                     {
-                        DrasaliaGeneral.T_Bacnet_lsp MyLinee = new DrasaliaGeneral.T_Bacnet_lsp();
+                        AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                         // The object type for 16-line I/O modules is 136.
                         MyLinee.Type = 112 + 24;
                         // The counter is Block × 16 + c, so block 2, line 5 gives 37. From block
@@ -422,14 +419,14 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_lspApp"></param>
-        public void AggiungiExtinguish(byte Block, byte Cluster, byte Panel, byte Nac,ref  System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_lsp> MyBacnet_lspApp)
+        public void AggiungiExtinguish(byte Block, byte Cluster, byte Panel, byte Nac,ref  System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_lsp> MyBacnet_lspApp)
         {
             MyBacnet_lspApp.Clear();
             // Here Enrolled is compared with 1 as a whole value, not tested as bit 4 like the
             // other items.
             if (_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Extinguish[Block].BoardCfg.BoardCfg_Flags.Enrolled == 1)
             {
-                DrasaliaGeneral.T_Bacnet_lsp MyLinee = new DrasaliaGeneral.T_Bacnet_lsp();
+                AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                 // Extinguishing boards use object type 138. The counter is the board index itself.
                 MyLinee.Type = 112 + 26;
                 MyLinee.Counter = Convert.ToByte(Block);
@@ -465,7 +462,7 @@ namespace PanelDrasalia
         /// <param name="Cluster"></param>
         /// <param name="Panel"></param>
         /// <param name="MyBacnet_biApp"></param>
-        public void AggiungiPoint(byte Block, byte loop, byte Cluster, byte Panel, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_biApp)
+        public void AggiungiPoint(byte Block, byte loop, byte Cluster, byte Panel, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_biApp)
         {
             // The list is emptied first, so it holds only the devices of the given loop.
             MyBacnet_biApp.Clear();
@@ -473,17 +470,17 @@ namespace PanelDrasalia
             // least that many entries.
             for (int c = 0; c < 241; c++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     byte TipoPunto = 0;
                     //GESTIONE TIPOPUNTO
-                    TipoPunto = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
+                    TipoPunto = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
 
                     // Classes 1, 2, 4 and 6 are listed as inputs. Devices whose line type is 11
                     // are listed as well, whatever their class.
                     if (TipoPunto == 1 || TipoPunto == 2 || TipoPunto == 4 || TipoPunto == 6 || _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Type == 11)
                     {
-                        DrasaliaGeneral.T_Bacnet_bi MyPunti = new DrasaliaGeneral.T_Bacnet_bi();
+                        AnchiseGeneral.T_Bacnet_bi MyPunti = new AnchiseGeneral.T_Bacnet_bi();
 
                         // The object type carries the loop position as Block × 2 + loop, so block
                         // 3, loop 1 gives 7. This assumes two loops per block.
@@ -525,15 +522,15 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_biApp"></param>
-        public void AggiungiNac(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_biApp)
+        public void AggiungiNac(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_biApp)
         {
             MyBacnet_biApp.Clear();
             // Sounder circuits are scanned from Nac up to index 3, four per module.
             for (int c = Nac; c < 4; c++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
-                    DrasaliaGeneral.T_Bacnet_bi MyNac = new DrasaliaGeneral.T_Bacnet_bi();
+                    AnchiseGeneral.T_Bacnet_bi MyNac = new AnchiseGeneral.T_Bacnet_bi();
                     // Sounder circuits use object type 133.
                     MyNac.Type = 71 + 62;
                     
@@ -573,15 +570,15 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_biApp"></param>
-        public void AggiungiPsu(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_biApp)
+        public void AggiungiPsu(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_biApp)
         {
             MyBacnet_biApp.Clear();
             // Power supplies have three channels per module, scanned from Nac up to 2.
             for (int c = Nac; c < 3; c++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
-                    DrasaliaGeneral.T_Bacnet_bi MyPsu = new DrasaliaGeneral.T_Bacnet_bi();
+                    AnchiseGeneral.T_Bacnet_bi MyPsu = new AnchiseGeneral.T_Bacnet_bi();
                     
                     // Power supplies use object type 135.
                     MyPsu.Type = 71 + 64;
@@ -620,15 +617,15 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_biApp"></param>
-        public void AggiungiRele(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_biApp)
+        public void AggiungiRele(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_biApp)
         {
             MyBacnet_biApp.Clear();
             // Relays are scanned from Nac up to 3, four per module.
             for (int c = Nac; c < 4; c++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
                 {
-                    DrasaliaGeneral.T_Bacnet_bi MyRele = new DrasaliaGeneral.T_Bacnet_bi();
+                    AnchiseGeneral.T_Bacnet_bi MyRele = new AnchiseGeneral.T_Bacnet_bi();
                     
                     // Relays use object type 134.
                     MyRele.Type = 71 + 63;
@@ -667,15 +664,15 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_biApp"></param>
-        public void Aggiungi16IO(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_biApp)
+        public void Aggiungi16IO(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_biApp)
         {
             MyBacnet_biApp.Clear();
             // Unlike the lsp overload, this one lists every enrolled line whatever its Type.
             for (int c = Nac; c < 16; c++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
                 {
-                    DrasaliaGeneral.T_Bacnet_bi MyInOut = new DrasaliaGeneral.T_Bacnet_bi();
+                    AnchiseGeneral.T_Bacnet_bi MyInOut = new AnchiseGeneral.T_Bacnet_bi();
                     // The object type is 136 here too, and the counter is Block × 16 + c. For
                     // example, block 1, line 0 gives 16.
                     MyInOut.Type = 112+24;
@@ -712,13 +709,13 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_biApp"></param>
-        public void AggiungiExtinguish(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_biApp)
+        public void AggiungiExtinguish(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_biApp)
         {
             MyBacnet_biApp.Clear();
             // Enrolled is compared with 1 as a value, not as bit 4.
             if (_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Extinguish[(int)Block].BoardCfg.BoardCfg_Flags.Enrolled == 1)
             {
-                DrasaliaGeneral.T_Bacnet_bi MyLed = new DrasaliaGeneral.T_Bacnet_bi();
+                AnchiseGeneral.T_Bacnet_bi MyLed = new AnchiseGeneral.T_Bacnet_bi();
                 // The board is listed with object type 138 and its index as the counter.
                 MyLed.Type = 65+73;
                 MyLed.Counter = Convert.ToByte(Block);
@@ -754,19 +751,19 @@ namespace PanelDrasalia
         /// <param name="Cluster"></param>
         /// <param name="Panel"></param>
         /// <param name="MyBacnet_boApp"></param>
-        public void AggiungiPoint(byte Block, byte loop, byte Cluster, byte Panel, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bo> MyBacnet_boApp)
+        public void AggiungiPoint(byte Block, byte loop, byte Cluster, byte Panel, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bo> MyBacnet_boApp)
         {
             // The list is emptied first, so it holds only this loop's output devices.
             MyBacnet_boApp.Clear();
             for (int c = 0; c < 241; c++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
                     {
                         byte TipoPunto = 0;
                         //GESTIONE TIPOPUNTO
-                        TipoPunto = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
+                        TipoPunto = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
                         // Classes 1, 3, 4 and 5 are listed as outputs, as are devices of line type
                         // 13. Classes 1 and 4 appear in both the input and the output lists.
                         if (TipoPunto == 1 || TipoPunto == 5 || TipoPunto == 3 || TipoPunto==4 || _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Type == 13)
@@ -775,7 +772,7 @@ namespace PanelDrasalia
                             // matched above. Those devices go to the input list.
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Type != 11)
                             {
-                                DrasaliaGeneral.T_Bacnet_bo MyPunti = new DrasaliaGeneral.T_Bacnet_bo();
+                                AnchiseGeneral.T_Bacnet_bo MyPunti = new AnchiseGeneral.T_Bacnet_bo();
 
                                 // The object type is Block × 2 + loop, the same encoding as the
                                 // input overload. For example, block 0, loop 1 gives 1.
@@ -817,7 +814,7 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_boApp"></param>
-        public void AggiungiNac(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bo> MyBacnet_boApp)
+        public void AggiungiNac(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bo> MyBacnet_boApp)
         {
             MyBacnet_boApp.Clear();
             // On a PRAESIDIA-MICRO node the sounder modules are not read. The list is filled by
@@ -826,12 +823,12 @@ namespace PanelDrasalia
             {
                 for (int c = Nac; c < 4; c++)
                 {
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                     {
                         // Only circuits of line type 1 become output objects.
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Type == 1)
                         {
-                            DrasaliaGeneral.T_Bacnet_bo MyNac = new DrasaliaGeneral.T_Bacnet_bo();
+                            AnchiseGeneral.T_Bacnet_bo MyNac = new AnchiseGeneral.T_Bacnet_bo();
                             MyNac.Type = 133;
                             // The counter is Block × 4 + c, so module 0, circuit 3 gives 3.
                             MyNac.Counter = Convert.ToByte(Block * 4 + c);
@@ -876,16 +873,16 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_boApp"></param>
-        public void AggiungiPsu(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bo> MyBacnet_boApp)
+        public void AggiungiPsu(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bo> MyBacnet_boApp)
         {
             MyBacnet_boApp.Clear();
             // Power-supply channels 0 to 2 are scanned from Nac. Each one gets counter Block × 3 +
             // c and type 135.
             for (int c = Nac; c < 3; c++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
-                    DrasaliaGeneral.T_Bacnet_bo MyPsu = new DrasaliaGeneral.T_Bacnet_bo();
+                    AnchiseGeneral.T_Bacnet_bo MyPsu = new AnchiseGeneral.T_Bacnet_bo();
                     MyPsu.Type =135;
                     MyPsu.Counter = Convert.ToByte(Block * 3 + c);
                     MyPsu.Panel = Panel;
@@ -921,7 +918,7 @@ namespace PanelDrasalia
         /// <param name="Panel"></param>
         /// <param name="Nac"></param>
         /// <param name="MyBacnet_boApp"></param>
-        public void AggiungiRele(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<DrasaliaGeneral.T_Bacnet_bo> MyBacnet_boApp)
+        public void AggiungiRele(byte Block, byte Cluster, byte Panel, byte Nac, ref System.Collections.Generic.List<AnchiseGeneral.T_Bacnet_bo> MyBacnet_boApp)
         {
             MyBacnet_boApp.Clear();
             // Ordinary panels list the enrolled relays of the given relay module. PRAESIDIA-MICRO
@@ -930,9 +927,9 @@ namespace PanelDrasalia
             {
                 for (int c = Nac; c < 4; c++)
                 {
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
                     {
-                        DrasaliaGeneral.T_Bacnet_bo MyRele = new DrasaliaGeneral.T_Bacnet_bo();
+                        AnchiseGeneral.T_Bacnet_bo MyRele = new AnchiseGeneral.T_Bacnet_bo();
                         MyRele.Type = 134;
                         // The counter is Block × 4 + c, so module 2, relay 0 gives 8.
                         MyRele.Counter = Convert.ToByte(Block * 4 + c);
@@ -965,7 +962,7 @@ namespace PanelDrasalia
                 // On PRAESIDIA-MICRO exactly one relay object is added, with counter 0. Its label
                 // is read from the node's own RelePrg, not from a relay module, and Nac and Block
                 // are ignored.
-                DrasaliaGeneral.T_Bacnet_bo MyRele = new DrasaliaGeneral.T_Bacnet_bo();
+                AnchiseGeneral.T_Bacnet_bo MyRele = new AnchiseGeneral.T_Bacnet_bo();
                 MyRele.Type = 134;
                 MyRele.Counter = 0;
                 MyRele.Panel = Panel;

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucBacnet : System.Windows.Forms.UserControl
     {
@@ -87,7 +87,7 @@ namespace PanelDrasalia
             {
                 // Bit 4 of the line's Enrolled flags marks the line as enrolled. Lines without it
                 // are skipped.
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[j].Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[j].Flags.Enrolled, 4))
                 {
                     // Only type 0 lines are published here.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].IOModule16[Block].LinePrg[j].Type == 0)
@@ -377,7 +377,7 @@ namespace PanelDrasalia
                                     {
                                         //
                                         // Se è Enrolled
-                                        if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[j].LoopPrg[i].Device[z].CommonLinePrg.Flags.Enrolled, 4))
+                                        if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[j].LoopPrg[i].Device[z].CommonLinePrg.Flags.Enrolled, 4))
                                         {
                                             //
                                             // filtro sulla zona, se corretto mostro altrimenti nulla
@@ -636,7 +636,7 @@ namespace PanelDrasalia
                     Panel = 1;
                 // Block codes below the NAC base are loop channels, two per loop module. For
                 // example, code 5 gives module 5 / 2 = 2 and channel 5 % 2 = 1.
-                if ((OGGETTO < DrasaliaFunction.BLOCK_NAC_MODULE_BASE))
+                if ((OGGETTO < AnchiseFunction.BLOCK_NAC_MODULE_BASE))
                 {
                     byte NumMod = 0;
                     byte NumMod1 = 0;
@@ -650,31 +650,31 @@ namespace PanelDrasalia
 
                     AggiungiPoint(NumMod, Channel,Convert.ToByte(_A[0]), Panel, ref MyBacnet_boApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_PSU_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_NAC_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_PSU_MODULE_BASE))
                 {
                     // In each range, the base is subtracted so the callee receives a board index
                     // starting at 0.
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     AggiungiNac(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_boApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_PSU_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_Extinguish_MODULE_BASE))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                     AggiungiPsu(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_boApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_RELE_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_Extinguish_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_RELE_MODULE_BASE))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_Extinguish_MODULE_BASE);
                     AggiungiExtinguish(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_boApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_16_IO_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_RELE_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_16_IO_MODULE_BASE))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                     AggiungiRele(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_boApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_HORNET))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_HORNET))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                     Aggiungi16IO(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_boApp);
                 }
                 else if ((tipo == 720)) // Terminali Locali
@@ -685,9 +685,9 @@ namespace PanelDrasalia
                 {
                     AggiungiTERMINALI_T(tipo, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_boApp);
                 }
-                 else if  ((OGGETTO == DrasaliaFunction.BLOCK_ACTION))
+                 else if  ((OGGETTO == AnchiseFunction.BLOCK_ACTION))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_ACTION);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_ACTION);
                     Panel = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                     if (Panel == 0)
                         Panel = 1;
@@ -714,7 +714,7 @@ namespace PanelDrasalia
                 byte Panel = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                 if (Panel == 0)
                     Panel = 1; ;
-                if (OGGETTO < DrasaliaFunction.BLOCK_NAC_MODULE_BASE)
+                if (OGGETTO < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
                 {
                     byte NumMod = 0;
                     byte NumMod1 = 0;
@@ -730,34 +730,34 @@ namespace PanelDrasalia
 
                     AggiungiPoint(NumMod, Channel, Convert.ToByte(_A[0]), Panel, ref MyBacnet_biApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_PSU_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_NAC_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_PSU_MODULE_BASE))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     AggiungiNac(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_biApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_PSU_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_Extinguish_MODULE_BASE))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                     AggiungiPsu(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_biApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_RELE_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_Extinguish_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_RELE_MODULE_BASE))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_Extinguish_MODULE_BASE);
                     AggiungiExtinguish(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_biApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_16_IO_MODULE_BASE))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_RELE_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_16_IO_MODULE_BASE))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                     AggiungiRele(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_biApp);
                 }
-                else if ((OGGETTO >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE) && (OGGETTO < DrasaliaFunction.BLOCK_HORNET))
+                else if ((OGGETTO >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE) && (OGGETTO < AnchiseFunction.BLOCK_HORNET))
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                     Aggiungi16IO(OGGETTO, Convert.ToByte(_A[0]), Panel, 0, ref MyBacnet_biApp);
                 }
-                else if (OGGETTO == DrasaliaFunction.BLOCK_ACTION)
+                else if (OGGETTO == AnchiseFunction.BLOCK_ACTION)
                 {
-                    OGGETTO = Convert.ToByte(OGGETTO - DrasaliaFunction.BLOCK_ACTION);
+                    OGGETTO = Convert.ToByte(OGGETTO - AnchiseFunction.BLOCK_ACTION);
                     Panel = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                     if (Panel == 0)
                         Panel = 1; 

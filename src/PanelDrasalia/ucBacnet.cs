@@ -4,23 +4,23 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucBacnet : UserControl
     {
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int _slot = 0;
         public int[] _A;
         public bool AggiornaStruttura = true;
-        public List<DrasaliaGeneral.T_Bacnet_lsp> MyBacnet_lsp;
-        public List<DrasaliaGeneral.T_Bacnet_lsz> MyBacnet_lsz;
-        public List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_bi;
-        public List<DrasaliaGeneral.T_Bacnet_bo> MyBacnet_bo;
-        public List<DrasaliaGeneral.T_Bacnet_lsp> MyBacnet_lspApp;
-        public List<DrasaliaGeneral.T_Bacnet_lsz> MyBacnet_lszApp;
-        public List<DrasaliaGeneral.T_Bacnet_bi> MyBacnet_biApp;
-        public List<DrasaliaGeneral.T_Bacnet_bo> MyBacnet_boApp;
+        public List<AnchiseGeneral.T_Bacnet_lsp> MyBacnet_lsp;
+        public List<AnchiseGeneral.T_Bacnet_lsz> MyBacnet_lsz;
+        public List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_bi;
+        public List<AnchiseGeneral.T_Bacnet_bo> MyBacnet_bo;
+        public List<AnchiseGeneral.T_Bacnet_lsp> MyBacnet_lspApp;
+        public List<AnchiseGeneral.T_Bacnet_lsz> MyBacnet_lszApp;
+        public List<AnchiseGeneral.T_Bacnet_bi> MyBacnet_biApp;
+        public List<AnchiseGeneral.T_Bacnet_bo> MyBacnet_boApp;
         public globaldatatype _DatiGlobali = new globaldatatype();
         public byte filtro = 0;
         public byte tipoFiltro = 0;
@@ -123,7 +123,7 @@ namespace PanelDrasalia
         /// Builds the page for one panel: _A[0] selects the LAN cluster and _A[1] the node whose
         /// BACnet lists are shown and written back.
         /// </summary>
-        public ucBacnet(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A, byte _tipoFiltro)
+        public ucBacnet(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A, byte _tipoFiltro)
         {
             try
             {
@@ -168,15 +168,15 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultTable(dgObjectLSZ, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgObjectBO, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgObject, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgLSZ, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgLSP, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgBO, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgBI, false, false);
-            DrasaliaGraphics.SetDefaultTable(dgObjectBI, false, false);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultTable(dgObjectLSZ, false, false);
+            AnchiseGraphics.SetDefaultTable(dgObjectBO, false, false);
+            AnchiseGraphics.SetDefaultTable(dgObject, false, false);
+            AnchiseGraphics.SetDefaultTable(dgLSZ, false, false);
+            AnchiseGraphics.SetDefaultTable(dgLSP, false, false);
+            AnchiseGraphics.SetDefaultTable(dgBO, false, false);
+            AnchiseGraphics.SetDefaultTable(dgBI, false, false);
+            AnchiseGraphics.SetDefaultTable(dgObjectBI, false, false);
             this.Refresh();
             this.Invalidate();
         }
@@ -216,7 +216,7 @@ namespace PanelDrasalia
 
             ind = 0;
 
-            MyBacnet_lsz = new List<DrasaliaGeneral.T_Bacnet_lsz>();
+            MyBacnet_lsz = new List<AnchiseGeneral.T_Bacnet_lsz>();
 
             foreach (var tmpLSZOutput in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Bacnet_lsz)
             {
@@ -234,7 +234,7 @@ namespace PanelDrasalia
 
             }
 
-            MyBacnet_lsp = new List<DrasaliaGeneral.T_Bacnet_lsp>();
+            MyBacnet_lsp = new List<AnchiseGeneral.T_Bacnet_lsp>();
 
             cont = 0;
 
@@ -266,7 +266,7 @@ namespace PanelDrasalia
                 ind++;
             }
 
-            MyBacnet_bi = new List<DrasaliaGeneral.T_Bacnet_bi>();
+            MyBacnet_bi = new List<AnchiseGeneral.T_Bacnet_bi>();
 
             cont = 0;
 
@@ -297,7 +297,7 @@ namespace PanelDrasalia
                 ind++;
             }
 
-            MyBacnet_bo = new List<DrasaliaGeneral.T_Bacnet_bo>();
+            MyBacnet_bo = new List<AnchiseGeneral.T_Bacnet_bo>();
 
             cont = 0;
 
@@ -329,10 +329,10 @@ namespace PanelDrasalia
             }
 
             // The App lists start empty on every call to StructToForm.
-            MyBacnet_lspApp = new List<DrasaliaGeneral.T_Bacnet_lsp>();
-            MyBacnet_lszApp = new List<DrasaliaGeneral.T_Bacnet_lsz>();
-            MyBacnet_biApp = new List<DrasaliaGeneral.T_Bacnet_bi>();
-            MyBacnet_boApp = new List<DrasaliaGeneral.T_Bacnet_bo>();
+            MyBacnet_lspApp = new List<AnchiseGeneral.T_Bacnet_lsp>();
+            MyBacnet_lszApp = new List<AnchiseGeneral.T_Bacnet_lsz>();
+            MyBacnet_biApp = new List<AnchiseGeneral.T_Bacnet_bi>();
+            MyBacnet_boApp = new List<AnchiseGeneral.T_Bacnet_bo>();
 
             // The grids are filled from the working lists, not from _Ram_Globale. Row i of each
             // grid matches element i of its list, and FormToStruct* depends on that.
@@ -430,7 +430,7 @@ namespace PanelDrasalia
 
             for (int i = 0; i < dgLSP.RowCount; i++)
             {
-                DrasaliaGeneral.T_Bacnet_lsp myT_Bacnet_lsp = MyBacnet_lsp[i];
+                AnchiseGeneral.T_Bacnet_lsp myT_Bacnet_lsp = MyBacnet_lsp[i];
 
                 // Column 2 must hold an integer in 0..65535. Otherwise Convert.ToUInt16 throws a
                 // FormatException or an OverflowException, and a null cell throws on ToString.
@@ -467,7 +467,7 @@ namespace PanelDrasalia
 
             for (int i = 0; i < dgLSZ.RowCount; i++)
             {
-                DrasaliaGeneral.T_Bacnet_lsz myT_Bacnet_lszOutput = MyBacnet_lsz[i];
+                AnchiseGeneral.T_Bacnet_lsz myT_Bacnet_lszOutput = MyBacnet_lsz[i];
 
                 myT_Bacnet_lszOutput.index = Convert.ToUInt16(dgLSZ.Rows[i].Cells[2].Value.ToString());
 
@@ -497,7 +497,7 @@ namespace PanelDrasalia
 
             for (int i = 0; i < dgBO.RowCount; i++)
             {
-                DrasaliaGeneral.T_Bacnet_bo myT_Bacnet_bo = MyBacnet_bo[i];
+                AnchiseGeneral.T_Bacnet_bo myT_Bacnet_bo = MyBacnet_bo[i];
 
                 myT_Bacnet_bo.index = Convert.ToUInt16(dgBO.Rows[i].Cells[2].Value.ToString());
 
@@ -526,7 +526,7 @@ namespace PanelDrasalia
 
             for (int i = 0; i < dgBI.RowCount; i++)
             {
-                DrasaliaGeneral.T_Bacnet_bi myT_Bacnet_bi = MyBacnet_bi[i];
+                AnchiseGeneral.T_Bacnet_bi myT_Bacnet_bi = MyBacnet_bi[i];
 
                 myT_Bacnet_bi.index = Convert.ToUInt16(dgBI.Rows[i].Cells[2].Value.ToString());
 
@@ -671,7 +671,7 @@ namespace PanelDrasalia
                         }
                     }
                 }
-                else if (tipo == DrasaliaFunction.BLOCK_NAC_MODULE_BASE)
+                else if (tipo == AnchiseFunction.BLOCK_NAC_MODULE_BASE)
                 {
                     // Any model other than "PRAESIDIA-MICRO" lists up to 16 enrolled NAC modules.
                     // That model gets a single fixed entry instead.
@@ -684,7 +684,7 @@ namespace PanelDrasalia
                                 author_row = new object[2];
                                 // Value is the family base plus the 0-based slot, and the shown
                                 // number is 1-based. Convert.ToByte throws if the sum is over 255.
-                                author_row[0] = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE + i);
+                                author_row[0] = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE + i);
                                 author_row[1] = StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 102, true) + " " + Convert.ToString(1 + i);
                                 User_RecordsSet.Tables[0].Rows.Add(author_row);
                             }
@@ -693,12 +693,12 @@ namespace PanelDrasalia
                     else
                     {
                         author_row = new object[2];
-                        author_row[0] = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                        author_row[0] = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                         author_row[1] = StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 102, true);
                         User_RecordsSet.Tables[0].Rows.Add(author_row);
                     }
                 }
-                else if (tipo == DrasaliaFunction.BLOCK_16_IO_MODULE_BASE)
+                else if (tipo == AnchiseFunction.BLOCK_16_IO_MODULE_BASE)
                 {
                     // Only the first four 16-I/O slots are scanned.
                     for (int i = 0; i < 4; i++)
@@ -706,13 +706,13 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                         {
                             author_row = new object[2];
-                            author_row[0] = Convert.ToByte(DrasaliaFunction.BLOCK_16_IO_MODULE_BASE + i);
+                            author_row[0] = Convert.ToByte(AnchiseFunction.BLOCK_16_IO_MODULE_BASE + i);
                             author_row[1] = StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 105, true) + " " + Convert.ToString(1 + i);
                             User_RecordsSet.Tables[0].Rows.Add(author_row);
                         }
                     }
                 }
-                else if (tipo == DrasaliaFunction.BLOCK_RELE_MODULE_BASE)
+                else if (tipo == AnchiseFunction.BLOCK_RELE_MODULE_BASE)
                 {
                     // Same model split as the NAC modules. On "PRAESIDIA-MICRO" the single entry
                     // takes the common relay line's label as its text.
@@ -723,7 +723,7 @@ namespace PanelDrasalia
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
                                 author_row = new object[2];
-                                author_row[0] = Convert.ToByte(DrasaliaFunction.BLOCK_RELE_MODULE_BASE + i);
+                                author_row[0] = Convert.ToByte(AnchiseFunction.BLOCK_RELE_MODULE_BASE + i);
                                 author_row[1] = StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 104, true) + " " + Convert.ToString(1 + i);
                                 User_RecordsSet.Tables[0].Rows.Add(author_row);
                             }
@@ -732,12 +732,12 @@ namespace PanelDrasalia
                     else
                     {
                         author_row = new object[2];
-                        author_row[0] = Convert.ToByte(DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                        author_row[0] = Convert.ToByte(AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                         author_row[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].RelePrg.CommonLinePrg.Label;
                         User_RecordsSet.Tables[0].Rows.Add(author_row);
                     }
                 }
-                else if (tipo == DrasaliaFunction.BLOCK_PSU_MODULE_BASE)
+                else if (tipo == AnchiseFunction.BLOCK_PSU_MODULE_BASE)
                 {
                     // Only the first four PSU slots are scanned.
                     for (int i = 0; i < 4; i++)
@@ -745,13 +745,13 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                         {
                             author_row = new object[2];
-                            author_row[0] = Convert.ToByte(DrasaliaFunction.BLOCK_PSU_MODULE_BASE + i);
+                            author_row[0] = Convert.ToByte(AnchiseFunction.BLOCK_PSU_MODULE_BASE + i);
                             author_row[1] = StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 103, true) + " " + Convert.ToString(1 + i);
                             User_RecordsSet.Tables[0].Rows.Add(author_row);
                         }
                     }
                 }
-                else if (tipo == DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE)
+                else if (tipo == AnchiseFunction.BLOCK_Extinguish_MODULE_BASE)
                 {
                     // Up to 24 extinguishing slots are scanned.
                     for (int i = 0; i < 24; i++)
@@ -759,16 +759,16 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].Extinguish[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                         {
                             author_row = new object[2];
-                            author_row[0] = Convert.ToByte(DrasaliaFunction.BLOCK_Extinguish_MODULE_BASE + i);
+                            author_row[0] = Convert.ToByte(AnchiseFunction.BLOCK_Extinguish_MODULE_BASE + i);
                             author_row[1] = StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 106, true) + " " + Convert.ToString(1 + i);
                             User_RecordsSet.Tables[0].Rows.Add(author_row);
                         }
                     }
                 }
-                else if (tipo == DrasaliaFunction.BLOCK_ACTION)
+                else if (tipo == AnchiseFunction.BLOCK_ACTION)
                 {
                     author_row = new object[2];
-                    author_row[0] = DrasaliaFunction.BLOCK_ACTION;
+                    author_row[0] = AnchiseFunction.BLOCK_ACTION;
                     author_row[1] = StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 107, true);
                     User_RecordsSet.Tables[0].Rows.Add(author_row);
                 }

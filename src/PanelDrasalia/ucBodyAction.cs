@@ -1,4 +1,4 @@
-namespace PanelDrasalia {
+namespace PanelAnchise {
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -8,11 +8,11 @@ namespace PanelDrasalia {
     using System.Windows.Forms;
     public class ucBodyAction : UserControl {
         public FormMain? _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale? _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale? _Ram_Globale;
         public bool AggiornaStruttura = true;
         public int[]? _A;
         public globaldatatype _DatiGlobali = new();
-        public DrasaliaGeneral.T_BodyActionPrg? _BodyAction;
+        public AnchiseGeneral.T_BodyActionPrg _BodyAction;
         public int typeBodyAction = 0;
         public int protocollo = -1;
         private Label lblZona;
@@ -63,7 +63,7 @@ namespace PanelDrasalia {
         /// loads the stored rule, so _A, _BodyAction and protocollo must be valid before it is
         /// called.
         /// </summary>
-        public ucBodyAction(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A, ref DrasaliaGeneral.T_BodyActionPrg BodyAction, int _protocollo) {
+        public ucBodyAction(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A, ref AnchiseGeneral.T_BodyActionPrg BodyAction, int _protocollo) {
             InitializeComponent();
             _Main = Main;
             _Ram_Globale = Ram_Globale;
@@ -98,7 +98,7 @@ namespace PanelDrasalia {
             lblPriorityEspa.Text = StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 144);
         }
         private void ImpostaGrafica() {
-            DrasaliaGraphics.SetDefaultColor(this); DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnGroupOut); DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnClear);
+            AnchiseGraphics.SetDefaultColor(this); AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnGroupOut); AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnClear);
             Refresh();
             Invalidate();
         }
@@ -392,15 +392,15 @@ namespace PanelDrasalia {
                 // are. Bit 0 of the combo value maps to bit 2 and bit 1 maps to bit 3. For
                 // example, a combo value of 2 sets bit 3 only.
                 if (cmbFlagWich.SelectedValue != null) {
-                    _BodyAction.Flags = DrasaliaFunction.SetBit(_BodyAction.Flags, 2, false);
-                    _BodyAction.Flags = DrasaliaFunction.SetBit(_BodyAction.Flags, 3, false);
+                    _BodyAction.Flags = AnchiseFunction.SetBit(_BodyAction.Flags, 2, false);
+                    _BodyAction.Flags = AnchiseFunction.SetBit(_BodyAction.Flags, 3, false);
 
                     byte flag = Convert.ToByte(cmbFlagWich.SelectedValue);
-                    if (DrasaliaFunction.IsBitSet(flag, 0)) _BodyAction.Flags = DrasaliaFunction.SetBit(_BodyAction.Flags, 2, true);
-                    if (DrasaliaFunction.IsBitSet(flag, 1)) _BodyAction.Flags = DrasaliaFunction.SetBit(_BodyAction.Flags, 3, true);
+                    if (AnchiseFunction.IsBitSet(flag, 0)) _BodyAction.Flags = AnchiseFunction.SetBit(_BodyAction.Flags, 2, true);
+                    if (AnchiseFunction.IsBitSet(flag, 1)) _BodyAction.Flags = AnchiseFunction.SetBit(_BodyAction.Flags, 3, true);
                 }
                 // Bit 0 of Flags holds the priority checkbox.
-                _BodyAction.Flags = DrasaliaFunction.SetBit(_BodyAction.Flags, 0, ckbPriority.Checked);
+                _BodyAction.Flags = AnchiseFunction.SetBit(_BodyAction.Flags, 0, ckbPriority.Checked);
             } catch (Exception ex) {
             }
         }
@@ -414,52 +414,52 @@ namespace PanelDrasalia {
         private void SetIndexBlock(ref int indexCommonLine, ref int commonlineIvalue, string Block) {
             if (Block == "GROUP") {
                 indexCommonLine = Convert.ToUInt16(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_GROUP;
+                commonlineIvalue = AnchiseFunction.BLOCK_GROUP;
             } else if (Block == "ZONE") {
                 indexCommonLine = Convert.ToUInt16(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_ZONE;
+                commonlineIvalue = AnchiseFunction.BLOCK_ZONE;
             } else if (Block == "TIMER") {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_TIMER;
+                commonlineIvalue = AnchiseFunction.BLOCK_TIMER;
             } else if (Block == "EQUATION") {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = DrasaliaFunction.BLOCK_EQUATION;
+                commonlineIvalue = AnchiseFunction.BLOCK_EQUATION;
             } else if (Block == "POINT") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
             } else if (Block == "NAC") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
             } else if (Block == "PSU") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
             } else if (Block == "RELE") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
             } else if (Block == "16IO") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
             } else if (Block == "LINE") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_L_TERM);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_L_TERM);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
             } else if (Block == "TERMINALI") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_T_TERM);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_T_TERM);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_T_TERM);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_T_TERM);
             } else if (Block == "IO") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE);
             } else if (Block == "RELE-M") {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_RELE_MODULE_BASE);
             } else if (Block == "191" || Block == "192" || Block == "193" || Block == "194") {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
             } else if (Block == "248") {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_MICRO_IO_BOARD);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_MICRO_IO_BOARD);
             }
         }
         /// <summary>
@@ -546,10 +546,10 @@ namespace PanelDrasalia {
                 // The reverse of the flag packing in FormToStruct: Flags bit 2 maps to combo bit 0
                 // and Flags bit 3 maps to combo bit 1.
                 byte tmpId = 0;
-                if (DrasaliaFunction.IsBitSet(_BodyAction.Flags, 2)) tmpId = DrasaliaFunction.SetBit(tmpId, 0, true);
-                if (DrasaliaFunction.IsBitSet(_BodyAction.Flags, 3)) tmpId = DrasaliaFunction.SetBit(tmpId, 1, true);
+                if (AnchiseFunction.IsBitSet(_BodyAction.Flags, 2)) tmpId = AnchiseFunction.SetBit(tmpId, 0, true);
+                if (AnchiseFunction.IsBitSet(_BodyAction.Flags, 3)) tmpId = AnchiseFunction.SetBit(tmpId, 1, true);
                 cmbFlagWich.SelectedValue = tmpId;
-                ckbPriority.Checked = DrasaliaFunction.IsBitSet(_BodyAction.Flags, 0);
+                ckbPriority.Checked = AnchiseFunction.IsBitSet(_BodyAction.Flags, 0);
             } catch (Exception ex) {
 
             }
@@ -585,7 +585,7 @@ namespace PanelDrasalia {
             Point.Enabled = false;
             // Codes below BLOCK_NAC_MODULE_BASE are loop addresses, two loops per board. For
             // example, the code 5 is board 2, loop 1.
-            if (indexCommonLine < DrasaliaFunction.BLOCK_NAC_MODULE_BASE) {
+            if (indexCommonLine < AnchiseFunction.BLOCK_NAC_MODULE_BASE) {
                 Block.SelectedValue = "POINT";
                 if (inOut == 1) {
                     if (cmbBlock.SelectedValue != null)
@@ -598,7 +598,7 @@ namespace PanelDrasalia {
                 loopP = Convert.ToByte(Convert.ToByte(indexCommonLine) % 2);
                 RiempiComboPoint(ref Point, Da, loopP, Convert.ToByte(cluster), Convert.ToByte(panel));
                 Point.Enabled = true;
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE && indexCommonLine < DrasaliaFunction.BLOCK_PSU_MODULE_BASE) {
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_NAC_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_PSU_MODULE_BASE) {
                 // On a PRAESIDIA-MICRO node the NAC code range is shown as the IO type, and the
                 // relay range further down as RELE-M.
                 if (_Ram_Globale.LanCluster[cluster].Nodo[panel].MODELLO != "PRAESIDIA-MICRO") {
@@ -608,7 +608,7 @@ namespace PanelDrasalia {
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
                     CommonLine.SelectedValue = indexCommonLine;
-                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     if (inOut == 0) {
                         panel = _A[1];
                         cluster = _A[0];
@@ -621,7 +621,7 @@ namespace PanelDrasalia {
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
                     CommonLine.SelectedValue = indexCommonLine;
-                    indexCommonLine = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                    indexCommonLine = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     if (inOut == 0) {
                         panel = _A[1];
                         cluster = _A[0];
@@ -629,16 +629,16 @@ namespace PanelDrasalia {
                     RiempiComboIO(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
                 }
 
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE && indexCommonLine < DrasaliaFunction.BLOCK_RELE_MODULE_BASE) {
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_PSU_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_RELE_MODULE_BASE) {
                 Block.SelectedValue = "PSU";
                 if (inOut == 1) {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
                 CommonLine.SelectedValue = indexCommonLine;
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                 RiempiComboPsu(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE && indexCommonLine < DrasaliaFunction.BLOCK_LED_MODULE_BASE) {
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_RELE_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_LED_MODULE_BASE) {
                 if (_Ram_Globale.LanCluster[cluster].Nodo[panel].MODELLO != "PRAESIDIA-MICRO") {
                     Block.SelectedValue = "RELE";
                     if (inOut == 1) {
@@ -646,7 +646,7 @@ namespace PanelDrasalia {
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
                     CommonLine.SelectedValue = indexCommonLine;
-                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                     if (inOut == 0) {
                         panel = _A[1];
                         cluster = _A[0];
@@ -659,14 +659,14 @@ namespace PanelDrasalia {
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
                     CommonLine.SelectedValue = indexCommonLine;
-                    indexCommonLine = DrasaliaFunction.BLOCK_RELE_MODULE_BASE;
+                    indexCommonLine = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                     if (inOut == 0) {
                         panel = _A[1];
                         cluster = _A[0];
                     }
                     RiempiComboRELE_T(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
                 }
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_LED_MODULE_BASE && indexCommonLine < DrasaliaFunction.BLOCK_16_IO_MODULE_BASE) {
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_LED_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_16_IO_MODULE_BASE) {
                 Block.SelectedValue = "LED";
                 if (inOut == 1) {
                     if (cmbBlock.SelectedValue != null)
@@ -674,30 +674,30 @@ namespace PanelDrasalia {
                 }
 
                 CommonLine.SelectedValue = indexCommonLine;
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_LED_MODULE_BASE);
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE && indexCommonLine < DrasaliaFunction.BLOCK_L_TERM) {
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_L_TERM) {
                 Block.SelectedValue = "16IO";
                 if (inOut == 1) {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
                 CommonLine.SelectedValue = indexCommonLine;
-                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 RiempiCombo16IO(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_L_TERM && indexCommonLine < DrasaliaFunction.BLOCK_T_TERM) {
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_L_TERM && indexCommonLine < AnchiseFunction.BLOCK_T_TERM) {
                 Block.SelectedValue = "LINE";
                 if (inOut == 1) {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
                 CommonLine.SelectedValue = indexCommonLine;
-                indexCommonLine = DrasaliaFunction.BLOCK_L_TERM;
+                indexCommonLine = AnchiseFunction.BLOCK_L_TERM;
                 if (inOut == 0) {
                     panel = _A[1];
                     cluster = _A[0];
                 }
                 RiempiComboLINE(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_T_TERM && indexCommonLine < DrasaliaFunction.BLOCK_CONV_EXP_1) {
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_T_TERM && indexCommonLine < AnchiseFunction.BLOCK_CONV_EXP_1) {
                 // This branch selects "TERMINALE", while SetIndexBlock and CaricaCommonLine check
                 // for "TERMINALI".
                 Block.SelectedValue = "TERMINALE";
@@ -706,13 +706,13 @@ namespace PanelDrasalia {
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
                 CommonLine.SelectedValue = indexCommonLine;
-                indexCommonLine = DrasaliaFunction.BLOCK_T_TERM;
+                indexCommonLine = AnchiseFunction.BLOCK_T_TERM;
                 if (inOut == 0) {
                     panel = _A[1];
                     cluster = _A[0];
                 }
                 RiempiComboTERMINALI(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
-            } else if (indexCommonLine >= DrasaliaFunction.BLOCK_CONV_EXP_1 && indexCommonLine <= DrasaliaFunction.BLOCK_CONV_EXP_4) {
+            } else if (indexCommonLine >= AnchiseFunction.BLOCK_CONV_EXP_1 && indexCommonLine <= AnchiseFunction.BLOCK_CONV_EXP_4) {
                 // The expansion codes BLOCK_CONV_EXP_1..4 are themselves the cmbBlock values. The
                 // expansion number passed on is the offset from BLOCK_CONV_EXP_1, from 0 to 3.
                 Block.SelectedValue = indexCommonLine;
@@ -725,8 +725,8 @@ namespace PanelDrasalia {
                     panel = _A[1];
                     cluster = _A[0];
                 }
-                RiempiComboLine_EXP(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0, Convert.ToByte(indexCommonLine - DrasaliaFunction.BLOCK_CONV_EXP_1));
-            } else if (indexCommonLine == DrasaliaFunction.BLOCK_MICRO_IO_BOARD) {
+                RiempiComboLine_EXP(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0, Convert.ToByte(indexCommonLine - AnchiseFunction.BLOCK_CONV_EXP_1));
+            } else if (indexCommonLine == AnchiseFunction.BLOCK_MICRO_IO_BOARD) {
                 Block.SelectedValue = "248";
                 if (inOut == 1) {
                     if (cmbBlock.SelectedValue != null)
@@ -795,22 +795,22 @@ namespace PanelDrasalia {
                     RiempiComboPoint(ref Point, tmpFullAdd, tmpBit, Convert.ToByte(cluster), Convert.ToByte(panel));
                 } else if (Block.SelectedValue.ToString() == "NAC") {
                     commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     RiempiComboNac(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
                 } else if (Block.SelectedValue.ToString() == "PSU") {
                     commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                     RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
                 } else if (Block.SelectedValue.ToString() == "RELE") {
                     commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                     RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
                 } else if (Block.SelectedValue.ToString() == "LED") {
                     commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_LED_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
                 } else if (Block.SelectedValue.ToString() == "16IO") {
                     commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
-                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                    indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                     RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
                 } else if (Block.SelectedValue.ToString() == "191") {
                     commonlineIvalue = Convert.ToByte(CommonLine.SelectedValue);
@@ -1034,7 +1034,7 @@ namespace PanelDrasalia {
         /// <summary>
         /// Only terminals that exist appear: 0..10 on the board, and 11..25, 26..40, 41..55 and
         /// 56..70 only when the matching ExpansionPrgs entry has a non-zero Type.
-        /// DrasaliaFunction.IsLine then filters them and sets the value stored for each row.
+        /// AnchiseFunction.IsLine then filters them and sets the value stored for each row.
         /// </summary>
         public void RiempiComboLINE(ref ComboBox cb, byte Block, byte Cluster, byte Panel, byte DaNac) {
             DataSet ds = new();
@@ -1067,7 +1067,7 @@ namespace PanelDrasalia {
                     }
                     if (valido) {
                         int indiceTerm = -1;
-                        if (DrasaliaFunction.IsLine(i, ref indiceTerm)) {
+                        if (AnchiseFunction.IsLine(i, ref indiceTerm)) {
                             row0 = new object[2] { indiceTerm, _Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label + " " + (i + 1).ToString() };
                             ds.Tables[0].Rows.Add(row0);
                         }
@@ -1107,7 +1107,7 @@ namespace PanelDrasalia {
                     }
                     if (valido) {
                         int indiceTerm = -1;
-                        if (DrasaliaFunction.IsTerminal(i, ref indiceTerm)) {
+                        if (AnchiseFunction.IsTerminal(i, ref indiceTerm)) {
                             row0 = new object[2] { indiceTerm, _Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label + " " + (i + 1).ToString() };
                             ds.Tables[0].Rows.Add(row0);
                         }
@@ -1149,7 +1149,7 @@ namespace PanelDrasalia {
                     }
                     if (valido) {
                         int indiceTerm = -1;
-                        if (DrasaliaFunction.IsIO(i, ref indiceTerm)) {
+                        if (AnchiseFunction.IsIO(i, ref indiceTerm)) {
                             row0 = new object[2] { indiceTerm, _Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label + " " + (i + 1).ToString() };
                             ds.Tables[0].Rows.Add(row0);
                         }
@@ -1199,7 +1199,7 @@ namespace PanelDrasalia {
             // and generic names.
             if (cmbPanel.SelectedValue.ToString() != "255") {
                 for (int i = 0; i < 241; i++) {
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4)) {
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4)) {
                         row0 = new object[2] { i, _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Label + " (" + Convert.ToString(i) + ")" };
                         ds.Tables[0].Rows.Add(row0);
                     }
@@ -1586,7 +1586,7 @@ namespace PanelDrasalia {
                         ds.Tables[0].Rows.Add(row0);
                     }
                 }
-                row0 = new object[2] { DrasaliaFunction.BLOCK_MICRO_IO_BOARD, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 105) };
+                row0 = new object[2] { AnchiseFunction.BLOCK_MICRO_IO_BOARD, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 105) };
                 ds.Tables[0].Rows.Add(row0);
                 row0 = new object[2] { "RELE-M", StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 103) };
                 ds.Tables[0].Rows.Add(row0);
@@ -1621,12 +1621,12 @@ namespace PanelDrasalia {
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "POINT":
-                    start = DrasaliaFunction.BLOCK_LOOP_BASE;
+                    start = AnchiseFunction.BLOCK_LOOP_BASE;
                     int loops = 2;
                     // Loops are numbered as board * 2 + loop. Bit 2 of the local panel's Model
                     // limits each board to one loop.
                     if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")
-                        if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 2)) loops = 1;
+                        if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 2)) loops = 1;
                     for (int i = 0; i < 8; i++) {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1) {
                             for (int l = 0; l < loops; l++) {
@@ -1637,7 +1637,7 @@ namespace PanelDrasalia {
                     }
                     break;
                 case "NAC":
-                    start = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     praesidia = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA";
                     for (int i = 0; i < 16; i++) {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled == 1) {
@@ -1647,7 +1647,7 @@ namespace PanelDrasalia {
                     }
                     break;
                 case "PSU":
-                    start = DrasaliaFunction.BLOCK_PSU_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_PSU_MODULE_BASE;
                     for (int i = 0; i < 4; i++) {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled == 1) {
                             row0 = new object[2] { i + start, StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 132) + " " + (i + 1).ToString() };
@@ -1656,7 +1656,7 @@ namespace PanelDrasalia {
                     }
                     break;
                 case "RELE":
-                    start = DrasaliaFunction.BLOCK_RELE_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                     praesidia = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA";
                     for (int i = 0; i < 16; i++) {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[i].BoardCfg.BoardCfg_Flags.Enrolled == 1) {
@@ -1668,7 +1668,7 @@ namespace PanelDrasalia {
                 case "LED":
                     break;
                 case "16IO":
-                    start = DrasaliaFunction.BLOCK_16_IO_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_16_IO_MODULE_BASE;
                     for (int i = 0; i < 4; i++) {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled == 1) {
                             row0 = new object[2] { i + start, StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 134) + " " + (i + 1).ToString() };
@@ -1677,39 +1677,39 @@ namespace PanelDrasalia {
                     }
                     break;
                 case "191":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_CONV_EXP_1, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 1" };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_CONV_EXP_1, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 1" };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "192":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_CONV_EXP_2, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 2" };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_CONV_EXP_2, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 2" };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "193":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_CONV_EXP_3, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 3" };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_CONV_EXP_3, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 3" };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "194":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_CONV_EXP_4, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 4" };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_CONV_EXP_4, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 106) + " 4" };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "248":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_MICRO_IO_BOARD, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 105) };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_MICRO_IO_BOARD, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 105) };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "LINE":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_L_TERM, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 100) };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_L_TERM, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 100) };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "TERMINALI":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_T_TERM, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 101) };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_T_TERM, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 101) };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "IO":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_NAC_MODULE_BASE, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 102) };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_NAC_MODULE_BASE, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 102) };
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "RELE-M":
-                    row0 = new object[2] { DrasaliaFunction.BLOCK_RELE_MODULE_BASE, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 103) };
+                    row0 = new object[2] { AnchiseFunction.BLOCK_RELE_MODULE_BASE, StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 103) };
                     ds.Tables[0].Rows.Add(row0);
                     break;
             }
@@ -1740,7 +1740,7 @@ namespace PanelDrasalia {
                     ds.Tables[0].Rows.Add(row0);
                     break;
                 case "POINT":
-                    start = DrasaliaFunction.BLOCK_LOOP_BASE;
+                    start = AnchiseFunction.BLOCK_LOOP_BASE;
                     for (int i = 0; i < 8; i++) {
                         for (int l = 0; l < 2; l++) {
                             row0 = new object[2] { i * 2 + l, StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 130) + (i + 1).ToString() + " " + StringheFunct.CercaStringa(226, _DatiGlobali.StringheGlobali, 108) + (l + 1).ToString() };
@@ -1749,21 +1749,21 @@ namespace PanelDrasalia {
                     }
                     break;
                 case "NAC":
-                    start = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     for (int i = 0; i < 16; i++) {
                         row0 = new object[2] { i + start, StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 131) + " " + (i + 1).ToString() };
                         ds.Tables[0].Rows.Add(row0);
                     }
                     break;
                 case "PSU":
-                    start = DrasaliaFunction.BLOCK_PSU_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_PSU_MODULE_BASE;
                     for (int i = 0; i < 4; i++) {
                         row0 = new object[2] { i + start, StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 132) + " " + (i + 1).ToString() };
                         ds.Tables[0].Rows.Add(row0);
                     }
                     break;
                 case "RELE":
-                    start = DrasaliaFunction.BLOCK_RELE_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                     for (int i = 0; i < 16; i++) {
                         row0 = new object[2] { i + start, StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 133) + " " + (i + 1).ToString() };
                         ds.Tables[0].Rows.Add(row0);
@@ -1772,7 +1772,7 @@ namespace PanelDrasalia {
                 case "LED":
                     break;
                 case "16IO":
-                    start = DrasaliaFunction.BLOCK_16_IO_MODULE_BASE;
+                    start = AnchiseFunction.BLOCK_16_IO_MODULE_BASE;
                     for (int i = 0; i < 4; i++) {
                         row0 = new object[2] { i + start, StringheFunct.CercaStringa(227, _DatiGlobali.StringheGlobali, 134) + " " + (i + 1).ToString() };
                         ds.Tables[0].Rows.Add(row0);
@@ -1798,7 +1798,7 @@ namespace PanelDrasalia {
             object[] row0 = new object[2];
             if (cmbPanel.SelectedValue.ToString() != "255") {
                 for (int i = DaDevice; i < 241; i++) {
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4)) {
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4)) {
                         row0 = new object[2] { i, _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Label + " (" + Convert.ToString(i) + ")" };
                         ds.Tables[0].Rows.Add(row0);
                     }
@@ -1996,54 +1996,54 @@ namespace PanelDrasalia {
             if (panel == 0) panel = _A[1];
             if (cluster == 0) cluster = _A[0];
             cluster = indiceClusterFromCombo(Convert.ToByte(cluster));
-            if (indexCommLine < DrasaliaFunction.BLOCK_NAC_MODULE_BASE) {
+            if (indexCommLine < AnchiseFunction.BLOCK_NAC_MODULE_BASE) {
                 byte Da = 0;
                 byte loopP = 0;
                 Da = Convert.ToByte(Convert.ToByte(indexCommLine) / 2);
                 loopP = Convert.ToByte(Convert.ToByte(indexCommLine) % 2);
                 RiempiComboPoint(ref cmbPuntoStop, Da, loopP, Convert.ToByte(Convert.ToByte(cmbPuntoStart.SelectedValue)), Convert.ToByte(cluster), Convert.ToByte(Convert.ToByte(panel)));
-            } else if (indexCommLine >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE && indexCommLine < DrasaliaFunction.BLOCK_PSU_MODULE_BASE) {
+            } else if (indexCommLine >= AnchiseFunction.BLOCK_NAC_MODULE_BASE && indexCommLine < AnchiseFunction.BLOCK_PSU_MODULE_BASE) {
                 if (_Ram_Globale.LanCluster[cluster].Nodo[panel].MODELLO != "PRAESIDIA-MICRO") {
-                    indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     RiempiComboNac(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
                 } else {
-                    indexCommLine = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                    indexCommLine = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     RiempiComboIO(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
                 }
-            } else if (indexCommLine >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE && indexCommLine < DrasaliaFunction.BLOCK_RELE_MODULE_BASE) {
-                indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+            } else if (indexCommLine >= AnchiseFunction.BLOCK_PSU_MODULE_BASE && indexCommLine < AnchiseFunction.BLOCK_RELE_MODULE_BASE) {
+                indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                 RiempiComboPsu(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
-            } else if (indexCommLine >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE && indexCommLine < DrasaliaFunction.BLOCK_16_IO_MODULE_BASE) {
+            } else if (indexCommLine >= AnchiseFunction.BLOCK_RELE_MODULE_BASE && indexCommLine < AnchiseFunction.BLOCK_16_IO_MODULE_BASE) {
                 if (_Ram_Globale.LanCluster[cluster].Nodo[panel].MODELLO != "PRAESIDIA-MICRO") {
-                    indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                    indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                     RiempiComboRele(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
                 } else {
-                    indexCommLine = DrasaliaFunction.BLOCK_RELE_MODULE_BASE;
+                    indexCommLine = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                     RiempiComboRELE_T(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
                 }
-            } else if (indexCommLine >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE && indexCommLine < DrasaliaFunction.BLOCK_16_IO_MODULE_BASE + 4) {
-                indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+            } else if (indexCommLine >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && indexCommLine < AnchiseFunction.BLOCK_16_IO_MODULE_BASE + 4) {
+                indexCommLine = Convert.ToByte(Convert.ToByte(indexCommLine) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 RiempiCombo16IO(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
-            } else if (indexCommLine >= DrasaliaFunction.BLOCK_L_TERM && indexCommLine < DrasaliaFunction.BLOCK_T_TERM) {
-                indexCommLine = DrasaliaFunction.BLOCK_L_TERM;
+            } else if (indexCommLine >= AnchiseFunction.BLOCK_L_TERM && indexCommLine < AnchiseFunction.BLOCK_T_TERM) {
+                indexCommLine = AnchiseFunction.BLOCK_L_TERM;
                 RiempiComboLINE(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
-            } else if (indexCommLine >= DrasaliaFunction.BLOCK_T_TERM && indexCommLine < DrasaliaFunction.BLOCK_CONV_EXP_BASE) {
-                indexCommLine = DrasaliaFunction.BLOCK_T_TERM;
+            } else if (indexCommLine >= AnchiseFunction.BLOCK_T_TERM && indexCommLine < AnchiseFunction.BLOCK_CONV_EXP_BASE) {
+                indexCommLine = AnchiseFunction.BLOCK_T_TERM;
                 RiempiComboTERMINALI(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
-            } else if (indexCommLine == DrasaliaFunction.BLOCK_CONV_EXP_1) {
-                indexCommLine = DrasaliaFunction.BLOCK_CONV_EXP_1;
+            } else if (indexCommLine == AnchiseFunction.BLOCK_CONV_EXP_1) {
+                indexCommLine = AnchiseFunction.BLOCK_CONV_EXP_1;
                 RiempiComboLine_EXP(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue), 0);
-            } else if (indexCommLine == DrasaliaFunction.BLOCK_CONV_EXP_2) {
-                indexCommLine = DrasaliaFunction.BLOCK_CONV_EXP_2;
+            } else if (indexCommLine == AnchiseFunction.BLOCK_CONV_EXP_2) {
+                indexCommLine = AnchiseFunction.BLOCK_CONV_EXP_2;
                 RiempiComboLine_EXP(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue), 1);
-            } else if (indexCommLine == DrasaliaFunction.BLOCK_CONV_EXP_3) {
-                indexCommLine = DrasaliaFunction.BLOCK_CONV_EXP_3;
+            } else if (indexCommLine == AnchiseFunction.BLOCK_CONV_EXP_3) {
+                indexCommLine = AnchiseFunction.BLOCK_CONV_EXP_3;
                 RiempiComboLine_EXP(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue), 2);
-            } else if (indexCommLine == DrasaliaFunction.BLOCK_CONV_EXP_4) {
-                indexCommLine = DrasaliaFunction.BLOCK_CONV_EXP_4;
+            } else if (indexCommLine == AnchiseFunction.BLOCK_CONV_EXP_4) {
+                indexCommLine = AnchiseFunction.BLOCK_CONV_EXP_4;
                 RiempiComboLine_EXP(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue), 3);
-            } else if (indexCommLine == DrasaliaFunction.BLOCK_MICRO_IO_BOARD) {
-                indexCommLine = DrasaliaFunction.BLOCK_MICRO_IO_BOARD;
+            } else if (indexCommLine == AnchiseFunction.BLOCK_MICRO_IO_BOARD) {
+                indexCommLine = AnchiseFunction.BLOCK_MICRO_IO_BOARD;
                 RiempiComboLine_BOARD(ref cmbPuntoStop, Convert.ToByte(indexCommLine), Convert.ToByte(cluster), Convert.ToByte(panel), Convert.ToByte(cmbPuntoStart.SelectedValue));
             }
         }
@@ -2849,7 +2849,7 @@ namespace PanelDrasalia {
             // 
             // panel1
             // 
-            this.panel1.BackgroundImage = global::PanelDrasalia.Properties.Resources.dialer_action_logo;
+            this.panel1.BackgroundImage = global::PanelAnchise.Properties.Resources.dialer_action_logo;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel1.Location = new System.Drawing.Point(32, 2);
             this.panel1.Name = "panel1";
@@ -2860,7 +2860,7 @@ namespace PanelDrasalia {
             // 
             this.btnClear.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnClear.BackColor = System.Drawing.Color.Crimson;
-            this.btnClear.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_clear;
+            this.btnClear.BackgroundImage = global::PanelAnchise.Properties.Resources.button_clear;
             this.btnClear.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnClear.FlatAppearance.BorderSize = 0;
             this.btnClear.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2876,7 +2876,7 @@ namespace PanelDrasalia {
             // btnGroupOut
             // 
             this.btnGroupOut.BackColor = System.Drawing.Color.Crimson;
-            this.btnGroupOut.BackgroundImage = PanelDrasalia.Properties.Resources.general_icons_edit;
+            this.btnGroupOut.BackgroundImage = PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnGroupOut.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnGroupOut.Enabled = false;
             this.btnGroupOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2892,7 +2892,7 @@ namespace PanelDrasalia {
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Image = global::PanelDrasalia.Properties.Resources.splitter_action_sx;
+            this.pictureBox3.Image = global::PanelAnchise.Properties.Resources.splitter_action_sx;
             this.pictureBox3.Location = new System.Drawing.Point(3, 103);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(276, 20);

@@ -6,13 +6,13 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data;
 
-namespace PanelDrasalia {
+namespace PanelAnchise {
     public partial class ucCloud : UserControl {
 
         #region Member
 
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         public bool AggiornaStruttura = true;
         public globaldatatype _DatiGlobali = new globaldatatype();
@@ -28,7 +28,7 @@ namespace PanelDrasalia {
         #endregion
 
         #region UserControl
-        public ucCloud(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A) {
+        public ucCloud(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A) {
             InitializeComponent();
 
             _Main = Main;
@@ -87,7 +87,7 @@ namespace PanelDrasalia {
             StructToForm();
         }
 
-        public void InitCloud(ref DrasaliaGeneral.T_Nodo Nodo) {
+        public void InitCloud(ref AnchiseGeneral.T_Nodo Nodo) {
             System.Text.Encoding utf8_encoding = (System.Text.Encoding)System.Text.Encoding.GetEncoding("utf-8").Clone();
             utf8_encoding.EncoderFallback = new System.Text.EncoderReplacementFallback(""); 
             string Temp_String = "Europe/Rome"; 
@@ -162,15 +162,15 @@ namespace PanelDrasalia {
         #region grafica
         void ImpostaGrafica() {
 
-            DrasaliaGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultColor(this);
 
-            this.lblAdvCloudOpt.ForeColor = DrasaliaGraphics.sydatro_btn_color_cloud;
-            this.lblAdvCloudEnabled.ForeColor = DrasaliaGraphics.sydatro_btn_color_cloud;
+            this.lblAdvCloudOpt.ForeColor = AnchiseGraphics.sydatro_btn_color_cloud;
+            this.lblAdvCloudEnabled.ForeColor = AnchiseGraphics.sydatro_btn_color_cloud;
 
-            DrasaliaGraphics.SetDefaultTableCloud(dgEventi);
-            DrasaliaGraphics.SetDefaultTableCloud(dgEventiFast);
+            AnchiseGraphics.SetDefaultTableCloud(dgEventi);
+            AnchiseGraphics.SetDefaultTableCloud(dgEventiFast);
 
-            DrasaliaGraphics.SetDefaultCloudButtonStyle(btnAdvCloud);
+            AnchiseGraphics.SetDefaultCloudButtonStyle(btnAdvCloud);
 
             this.Refresh();
             this.Invalidate();
@@ -193,9 +193,9 @@ namespace PanelDrasalia {
 
                 if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
                       (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA")) {
-                    ckb.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_], Convert.ToByte(bit_));
+                    ckb.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_], Convert.ToByte(bit_));
                 } else {
-                    ckb.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_], Convert.ToByte(bit_));
+                    ckb.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_], Convert.ToByte(bit_));
                 }
             }
         }
@@ -214,9 +214,9 @@ namespace PanelDrasalia {
 
                 if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
                       (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA") ) {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_] = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_], Convert.ToByte(bit_), ckb.Checked);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_] = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_], Convert.ToByte(bit_), ckb.Checked);
                 } else {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_] = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_], Convert.ToByte(bit_), ckb.Checked);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_] = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_], Convert.ToByte(bit_), ckb.Checked);
                 }
             }
         }
@@ -231,9 +231,9 @@ namespace PanelDrasalia {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.KeepAliveTimeout = Convert.ToByte(nudKeepAliveTimeoutMax.Value);
 
 
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMLanEnabled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMLanEnabled, 0, ckbIFMLanEnabled.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMDialEnabled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMDialEnabled, 0, ckbIFMDialEnabled.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.GetTime = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.GetTime, 0, ckbGetTimeMax.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMLanEnabled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMLanEnabled, 0, ckbIFMLanEnabled.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMDialEnabled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMDialEnabled, 0, ckbIFMDialEnabled.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.GetTime = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.GetTime, 0, ckbGetTimeMax.Checked);
 
                 byte[] Sw_D = new byte[255];
                 byte[] Sw_D_1 = new byte[255];
@@ -264,10 +264,10 @@ namespace PanelDrasalia {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.KeepAliveTimeout = Convert.ToByte(nudKeepAliveTimeout.Value);
 
                 // accedo ai bit cloud compact
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.Ethernet = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.Ethernet, 0, ckbEthernet.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.GetTime = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.GetTime, 0, ckbGetTime.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.SIM = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.SIM, 0, ckbSim.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.BackupPorts = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0, ckbBackupPorts.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.Ethernet = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.Ethernet, 0, ckbEthernet.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.GetTime = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.GetTime, 0, ckbGetTime.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.SIM = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.SIM, 0, ckbSim.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.BackupPorts = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0, ckbBackupPorts.Checked);
 
                 byte[] Sw_D = new byte[255];
                 byte[] Sw_D_1 = new byte[255];
@@ -343,9 +343,9 @@ namespace PanelDrasalia {
                 } catch (Exception) {
                 }
 
-                ckbIFMLanEnabled.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMLanEnabled, 0);
-                ckbIFMDialEnabled.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMDialEnabled, 0);
-                ckbGetTimeMax.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.GetTime, 0);
+                ckbIFMLanEnabled.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMLanEnabled, 0);
+                ckbIFMDialEnabled.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.IFMDialEnabled, 0);
+                ckbGetTimeMax.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.Flags.GetTime, 0);
 
                 //mostro l'ifm se piu di un em è collegata
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer4G.BoardCfg.BoardCfg_Flags.Enrolled > 1) {
@@ -363,10 +363,10 @@ namespace PanelDrasalia {
                 } catch (Exception) {
                 }
 
-                ckbEthernet.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.Ethernet, 0);
-                ckbGetTime.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.GetTime, 0);
-                ckbSim.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.SIM, 0);
-                ckbBackupPorts.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0);
+                ckbEthernet.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.Ethernet, 0);
+                ckbGetTime.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.GetTime, 0);
+                ckbSim.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.SIM, 0);
+                ckbBackupPorts.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0);
 
 
                 byte[] Sw_D = new byte[255];
@@ -418,10 +418,10 @@ namespace PanelDrasalia {
                 byte val = Convert.ToByte( dgEventi.Rows[i].Cells[13].Value);
                 byte ind_byte = Convert.ToByte(val / 8);
 
-                MskEvent[ind_byte] = DrasaliaFunction.SetBit(MskEvent[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[5].Value));
-                MskEvent1[ind_byte] = DrasaliaFunction.SetBit(MskEvent1[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[7].Value));
-                MskEvent2[ind_byte] = DrasaliaFunction.SetBit(MskEvent2[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[9].Value));
-                MskEvent3[ind_byte] = DrasaliaFunction.SetBit(MskEvent3[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[11].Value));
+                MskEvent[ind_byte] = AnchiseFunction.SetBit(MskEvent[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[5].Value));
+                MskEvent1[ind_byte] = AnchiseFunction.SetBit(MskEvent1[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[7].Value));
+                MskEvent2[ind_byte] = AnchiseFunction.SetBit(MskEvent2[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[9].Value));
+                MskEvent3[ind_byte] = AnchiseFunction.SetBit(MskEvent3[ind_byte], Convert.ToByte(val - (ind_byte * 8)), Convert.ToBoolean(dgEventi.Rows[i].Cells[11].Value));
             }
         }
 
@@ -884,10 +884,10 @@ namespace PanelDrasalia {
                         byte ind_byte = 0;
 
                         ind_byte = Convert.ToByte(i / 8);
-                        datarow[5] = DrasaliaFunction.IsBitSet(MskEvent[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
-                        datarow[6] = DrasaliaFunction.IsBitSet(MskEvent1[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
-                        datarow[7] = DrasaliaFunction.IsBitSet(MskEvent2[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
-                        datarow[8] = DrasaliaFunction.IsBitSet(MskEvent3[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
+                        datarow[5] = AnchiseFunction.IsBitSet(MskEvent[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
+                        datarow[6] = AnchiseFunction.IsBitSet(MskEvent1[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
+                        datarow[7] = AnchiseFunction.IsBitSet(MskEvent2[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
+                        datarow[8] = AnchiseFunction.IsBitSet(MskEvent3[ind_byte], Convert.ToByte(i - (ind_byte * 8)));
                         datarow[9] = i;
 
                         if (i == 0) {

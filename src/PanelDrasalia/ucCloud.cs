@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucCloud
     {
@@ -176,7 +176,7 @@ namespace PanelDrasalia
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Image = global::PanelDrasalia.Properties.Resources.splitter__settings_cloud;
+            this.pictureBox3.Image = global::PanelAnchise.Properties.Resources.splitter__settings_cloud;
             this.pictureBox3.Location = new System.Drawing.Point(0, 50);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(289, 20);
@@ -447,7 +447,7 @@ namespace PanelDrasalia
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::PanelDrasalia.Properties.Resources.splitter__settings_cloud;
+            this.pictureBox1.Image = global::PanelAnchise.Properties.Resources.splitter__settings_cloud;
             this.pictureBox1.Location = new System.Drawing.Point(0, 50);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(289, 20);
@@ -816,7 +816,7 @@ namespace PanelDrasalia
             // btnAdvCloud
             // 
             this.btnAdvCloud.BackColor = System.Drawing.Color.DeepSkyBlue;
-            this.btnAdvCloud.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_open_dettails;
+            this.btnAdvCloud.BackgroundImage = global::PanelAnchise.Properties.Resources.button_open_dettails;
             this.btnAdvCloud.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAdvCloud.FlatAppearance.BorderSize = 0;
             this.btnAdvCloud.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -851,7 +851,7 @@ namespace PanelDrasalia
             // 
             // pictureBox7
             // 
-            this.pictureBox7.Image = global::PanelDrasalia.Properties.Resources.checked_partial_cloud;
+            this.pictureBox7.Image = global::PanelAnchise.Properties.Resources.checked_partial_cloud;
             this.pictureBox7.Location = new System.Drawing.Point(7, 0);
             this.pictureBox7.Name = "pictureBox7";
             this.pictureBox7.Size = new System.Drawing.Size(50, 44);
@@ -893,7 +893,7 @@ namespace PanelDrasalia
             // 
             this.pictureBox2.BackColor = System.Drawing.Color.Transparent;
             this.pictureBox2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.pictureBox2.Image = global::PanelDrasalia.Properties.Resources.logo_cloud;
+            this.pictureBox2.Image = global::PanelAnchise.Properties.Resources.logo_cloud;
             this.pictureBox2.Location = new System.Drawing.Point(13, 8);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(289, 137);
@@ -928,7 +928,7 @@ namespace PanelDrasalia
             // 
             // splitter1
             // 
-            this.splitter1.Image = global::PanelDrasalia.Properties.Resources.splitter_adv_cloud;
+            this.splitter1.Image = global::PanelAnchise.Properties.Resources.splitter_adv_cloud;
             this.splitter1.Location = new System.Drawing.Point(27, 12);
             this.splitter1.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.splitter1.Name = "splitter1";
@@ -939,7 +939,7 @@ namespace PanelDrasalia
             // btnAdvancedViewOpt
             // 
             this.btnAdvancedViewOpt.BackColor = System.Drawing.Color.Transparent;
-            this.btnAdvancedViewOpt.BackgroundImage = global::PanelDrasalia.Properties.Resources.splitter_cloud_closed;
+            this.btnAdvancedViewOpt.BackgroundImage = global::PanelAnchise.Properties.Resources.splitter_cloud_closed;
             this.btnAdvancedViewOpt.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAdvancedViewOpt.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnAdvancedViewOpt.FlatAppearance.BorderSize = 0;
@@ -1142,7 +1142,7 @@ namespace PanelDrasalia
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Image = global::PanelDrasalia.Properties.Resources.splitter_adv_cloud;
+            this.pictureBox4.Image = global::PanelAnchise.Properties.Resources.splitter_adv_cloud;
             this.pictureBox4.Location = new System.Drawing.Point(27, 13);
             this.pictureBox4.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.pictureBox4.Name = "pictureBox4";
@@ -1153,7 +1153,7 @@ namespace PanelDrasalia
             // btnAdvancedViewEnabled
             // 
             this.btnAdvancedViewEnabled.BackColor = System.Drawing.Color.Transparent;
-            this.btnAdvancedViewEnabled.BackgroundImage = global::PanelDrasalia.Properties.Resources.splitter_cloud_closed;
+            this.btnAdvancedViewEnabled.BackgroundImage = global::PanelAnchise.Properties.Resources.splitter_cloud_closed;
             this.btnAdvancedViewEnabled.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAdvancedViewEnabled.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnAdvancedViewEnabled.FlatAppearance.BorderSize = 0;

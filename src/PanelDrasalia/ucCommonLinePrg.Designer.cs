@@ -1,7 +1,7 @@
 using System;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia {
+namespace PanelAnchise {
     public partial class ucCommonLinePrg : System.Windows.Forms.UserControl {
         public FormMain _Main;
         public int[] _A;
@@ -26,23 +26,23 @@ namespace PanelDrasalia {
         #endregion var Aviso sfondo evidenziato
 
         #region Logica Struttura Tra Form E Controllo
-        DrasaliaGeneral.T_CommonLinePrg _MyCommnArrivo = new DrasaliaGeneral.T_CommonLinePrg();
-        DrasaliaGeneral.T_LoopDevPrg _MyLoopDevArrivo = new DrasaliaGeneral.T_LoopDevPrg();
+        AnchiseGeneral.T_CommonLinePrg _MyCommnArrivo = new AnchiseGeneral.T_CommonLinePrg();
+        AnchiseGeneral.T_LoopDevPrg _MyLoopDevArrivo = new AnchiseGeneral.T_LoopDevPrg();
         #endregion
 
         #region Event
 
-        public event ucCommonLinePrg.EventHandler onUpdateLogico = new ucCommonLinePrg.EventHandler((c, e) => { });
-        public event ucCommonLinePrg.EventHandler onClearSelected = new ucCommonLinePrg.EventHandler((c, e) => { });
+        public event EventHandler onUpdateLogico = new EventHandler((c, e) => { });
+        public event EventHandler onClearSelected = new EventHandler((c, e) => { });
 
 
-        public event ucCommonLinePrg.EventHandler onChangeApolloType = new ucCommonLinePrg.EventHandler((c, e) => { });
+        public event EventHandler onChangeApolloType = new EventHandler((c, e) => { });
 
         #endregion
 
 
         public bool NoLoad = false;
-        public ucCommonLinePrg(int[] A, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale,
+        public ucCommonLinePrg(int[] A, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale,
             globaldatatype DatiGlobali, int tipoCline, FormMain Main, bool inSingleLine = true) {
             try {
                 _Main = Main;
@@ -53,7 +53,7 @@ namespace PanelDrasalia {
                 _tipoCline = tipoCline;
                 isCompact = (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA");
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA") isCompact = false;
-                isExtCompact = (isCompact && DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1));
+                isExtCompact = (isCompact && AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1));
 
                 InitializeComponent();
                 ImpostaLingua();
@@ -436,17 +436,17 @@ namespace PanelDrasalia {
 
         #region Grafica
         private void ImpostaGrafica() {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnZone);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnLogicSwap);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnViewOutG);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditLabel1);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnMimic);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnZone);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnLogicSwap);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnViewOutG);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditLabel1);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnMimic);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnRealtime);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnRealtime);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnApplyAll);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnApplyAll);
 
             this.Refresh();
             this.Invalidate();

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucContact
     {
@@ -719,7 +719,7 @@ namespace PanelDrasalia
             // 
             // splitter1
             // 
-            this.splitter1.Image = global::PanelDrasalia.Properties.Resources.splitter_SIA_set;
+            this.splitter1.Image = global::PanelAnchise.Properties.Resources.splitter_SIA_set;
             this.splitter1.Location = new System.Drawing.Point(3, 7);
             this.splitter1.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.splitter1.Name = "splitter1";
@@ -753,7 +753,7 @@ namespace PanelDrasalia
             // 
             // splitterLabel
             // 
-            this.splitterLabel.Image = global::PanelDrasalia.Properties.Resources.splitter_label_500;
+            this.splitterLabel.Image = global::PanelAnchise.Properties.Resources.splitter_label_500;
             this.splitterLabel.Location = new System.Drawing.Point(3, 3);
             this.splitterLabel.Name = "splitterLabel";
             this.splitterLabel.Size = new System.Drawing.Size(318, 20);
@@ -762,7 +762,7 @@ namespace PanelDrasalia
             // 
             // splitterPhone
             // 
-            this.splitterPhone.Image = global::PanelDrasalia.Properties.Resources.splitter__phone;
+            this.splitterPhone.Image = global::PanelAnchise.Properties.Resources.splitter__phone;
             this.splitterPhone.Location = new System.Drawing.Point(3, 135);
             this.splitterPhone.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
             this.splitterPhone.Name = "splitterPhone";
@@ -772,7 +772,7 @@ namespace PanelDrasalia
             // 
             // splitterAutentication
             // 
-            this.splitterAutentication.Image = global::PanelDrasalia.Properties.Resources.splitter__settings_1;
+            this.splitterAutentication.Image = global::PanelAnchise.Properties.Resources.splitter__settings_1;
             this.splitterAutentication.Location = new System.Drawing.Point(3, 311);
             this.splitterAutentication.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
             this.splitterAutentication.Name = "splitterAutentication";

@@ -1,11 +1,11 @@
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucContact : UserControl
     {
@@ -90,8 +90,8 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnGroupByPreExt);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnGroupByPreExt);
             this.Refresh();
             this.Invalidate();
         }
@@ -261,7 +261,7 @@ namespace PanelDrasalia
             }
             //mail client - SIA IP (version 0 or 4)
 
-            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.Presence, 0))
+            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.Presence, 0))
             {
                 riga = new object[2];
                 riga[0] = 4;
@@ -327,7 +327,7 @@ namespace PanelDrasalia
                     {
                         if (i < byteArray.Length)
                         {
-                            txtKeyHex.Text += DrasaliaFunction.ConvertAny2Any(byteArray[i].ToString(), 10, 16) + " ";
+                            txtKeyHex.Text += AnchiseFunction.ConvertAny2Any(byteArray[i].ToString(), 10, 16) + " ";
                         }
                         else
                         {
@@ -882,7 +882,7 @@ namespace PanelDrasalia
             else if (_ucCall == 1)
             {
                 //mail client - SIA IP (version 0 or 4)
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.Presence, 0))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.Presence, 0))
                 {
                     riga = new object[2];
                     riga[0] = 4;

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public class ucContact4G : UserControl
     {
@@ -34,8 +34,8 @@ namespace PanelDrasalia
 
         void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnGroupByPreExt);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnGroupByPreExt);
             this.Refresh();
             this.Invalidate();
         }
@@ -318,7 +318,7 @@ namespace PanelDrasalia
                     for (int j = 0; j < i; j++)
                     {
                         if (j < byteArray.Length)
-                            txtKeyHex.Text += DrasaliaFunction.ConvertAny2Any(byteArray[j].ToString(), 10, 16) + " ";
+                            txtKeyHex.Text += AnchiseFunction.ConvertAny2Any(byteArray[j].ToString(), 10, 16) + " ";
                         else
                             txtKeyHex.Text += "20 ";
                     }
@@ -1321,7 +1321,7 @@ namespace PanelDrasalia
             // 
             // splitter1
             // 
-            this.splitter1.Image = global::PanelDrasalia.Properties.Resources.splitter_SIA_set;
+            this.splitter1.Image = global::PanelAnchise.Properties.Resources.splitter_SIA_set;
             this.splitter1.Location = new System.Drawing.Point(3, 7);
             this.splitter1.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.splitter1.Name = "splitter1";
@@ -1354,7 +1354,7 @@ namespace PanelDrasalia
             // 
             // splitterLabel
             // 
-            this.splitterLabel.Image = global::PanelDrasalia.Properties.Resources.splitter_label_500;
+            this.splitterLabel.Image = global::PanelAnchise.Properties.Resources.splitter_label_500;
             this.splitterLabel.Location = new System.Drawing.Point(3, 3);
             this.splitterLabel.Name = "splitterLabel";
             this.splitterLabel.Size = new System.Drawing.Size(318, 20);
@@ -1400,7 +1400,7 @@ namespace PanelDrasalia
             // 
             // splitterPhone
             // 
-            this.splitterPhone.Image = global::PanelDrasalia.Properties.Resources.splitter__phone;
+            this.splitterPhone.Image = global::PanelAnchise.Properties.Resources.splitter__phone;
             this.splitterPhone.Location = new System.Drawing.Point(3, 135);
             this.splitterPhone.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
             this.splitterPhone.Name = "splitterPhone";
@@ -1410,7 +1410,7 @@ namespace PanelDrasalia
             // 
             // splitterAutentication
             // 
-            this.splitterAutentication.Image = global::PanelDrasalia.Properties.Resources.splitter__settings_1;
+            this.splitterAutentication.Image = global::PanelAnchise.Properties.Resources.splitter__settings_1;
             this.splitterAutentication.Location = new System.Drawing.Point(3, 347);
             this.splitterAutentication.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
             this.splitterAutentication.Name = "splitterAutentication";

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucDataOra
     {
@@ -346,7 +346,7 @@ namespace PanelDrasalia
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.Crimson;
-            this.btnCancel.BackgroundImage = global::PanelDrasalia.Properties.Resources.cancel;
+            this.btnCancel.BackgroundImage = global::PanelAnchise.Properties.Resources.cancel;
             this.btnCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnCancel.FlatAppearance.BorderSize = 0;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -361,7 +361,7 @@ namespace PanelDrasalia
             // btnOk
             // 
             this.btnOk.BackColor = System.Drawing.Color.Green;
-            this.btnOk.BackgroundImage = global::PanelDrasalia.Properties.Resources.confirm;
+            this.btnOk.BackgroundImage = global::PanelAnchise.Properties.Resources.confirm;
             this.btnOk.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOk.FlatAppearance.BorderSize = 0;
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -440,7 +440,7 @@ namespace PanelDrasalia
             // btnEditFaultTime
             // 
             this.btnEditFaultTime.BackColor = System.Drawing.Color.Crimson;
-            this.btnEditFaultTime.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icons_edit;
+            this.btnEditFaultTime.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditFaultTime.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditFaultTime.FlatAppearance.BorderColor = System.Drawing.Color.DodgerBlue;
             this.btnEditFaultTime.FlatAppearance.BorderSize = 0;
@@ -457,7 +457,7 @@ namespace PanelDrasalia
             // btnEditFaultData
             // 
             this.btnEditFaultData.BackColor = System.Drawing.Color.Crimson;
-            this.btnEditFaultData.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icons_edit;
+            this.btnEditFaultData.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditFaultData.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditFaultData.FlatAppearance.BorderColor = System.Drawing.Color.DodgerBlue;
             this.btnEditFaultData.FlatAppearance.BorderSize = 0;
@@ -474,7 +474,7 @@ namespace PanelDrasalia
             // btnEditPnlTime
             // 
             this.btnEditPnlTime.BackColor = System.Drawing.Color.Crimson;
-            this.btnEditPnlTime.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icons_edit;
+            this.btnEditPnlTime.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditPnlTime.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditPnlTime.FlatAppearance.BorderColor = System.Drawing.Color.DodgerBlue;
             this.btnEditPnlTime.FlatAppearance.BorderSize = 0;
@@ -491,7 +491,7 @@ namespace PanelDrasalia
             // btnEditPnlData
             // 
             this.btnEditPnlData.BackColor = System.Drawing.Color.Crimson;
-            this.btnEditPnlData.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icons_edit;
+            this.btnEditPnlData.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditPnlData.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditPnlData.FlatAppearance.BorderColor = System.Drawing.Color.DodgerBlue;
             this.btnEditPnlData.FlatAppearance.BorderSize = 0;
@@ -519,7 +519,7 @@ namespace PanelDrasalia
             // btnOk2
             // 
             this.btnOk2.BackColor = System.Drawing.Color.Green;
-            this.btnOk2.BackgroundImage = global::PanelDrasalia.Properties.Resources.confirm;
+            this.btnOk2.BackgroundImage = global::PanelAnchise.Properties.Resources.confirm;
             this.btnOk2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOk2.FlatAppearance.BorderSize = 0;
             this.btnOk2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -534,7 +534,7 @@ namespace PanelDrasalia
             // btnCancel2
             // 
             this.btnCancel2.BackColor = System.Drawing.Color.Crimson;
-            this.btnCancel2.BackgroundImage = global::PanelDrasalia.Properties.Resources.cancel;
+            this.btnCancel2.BackgroundImage = global::PanelAnchise.Properties.Resources.cancel;
             this.btnCancel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnCancel2.FlatAppearance.BorderSize = 0;
             this.btnCancel2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -558,7 +558,7 @@ namespace PanelDrasalia
             // 
             // pbLogo
             // 
-            this.pbLogo.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icon_panel_time;
+            this.pbLogo.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icon_panel_time;
             this.pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogo.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pbLogo.Location = new System.Drawing.Point(0, 0);
@@ -584,7 +584,7 @@ namespace PanelDrasalia
             // 
             this.btnWrite.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnWrite.BackColor = System.Drawing.Color.Green;
-            this.btnWrite.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_write_WR;
+            this.btnWrite.BackgroundImage = global::PanelAnchise.Properties.Resources.button_write_WR;
             this.btnWrite.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnWrite.FlatAppearance.BorderSize = 0;
             this.btnWrite.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -601,7 +601,7 @@ namespace PanelDrasalia
             // 
             this.btnSetPCdata.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnSetPCdata.BackColor = System.Drawing.Color.Crimson;
-            this.btnSetPCdata.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_set_date;
+            this.btnSetPCdata.BackgroundImage = global::PanelAnchise.Properties.Resources.button_set_date;
             this.btnSetPCdata.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnSetPCdata.FlatAppearance.BorderSize = 0;
             this.btnSetPCdata.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -618,7 +618,7 @@ namespace PanelDrasalia
             // 
             this.btnSetPcTime.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnSetPcTime.BackColor = System.Drawing.Color.Crimson;
-            this.btnSetPcTime.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_set_time;
+            this.btnSetPcTime.BackgroundImage = global::PanelAnchise.Properties.Resources.button_set_time;
             this.btnSetPcTime.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnSetPcTime.FlatAppearance.BorderSize = 0;
             this.btnSetPcTime.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

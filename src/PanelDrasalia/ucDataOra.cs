@@ -7,17 +7,17 @@ using System.Linq;
 using System.Windows.Forms;
 using NLog;
 using MetroFramework.Controls;
-using PanelDrasalia.Properties;
+using PanelAnchise.Properties;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucDataOra : UserControl
     {
         private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
-        public DrasaliaComm _Comm;
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
+        public AnchiseComm _Comm;
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         public globaldatatype _DatiGlobali = new globaldatatype();
 
@@ -25,7 +25,7 @@ namespace PanelDrasalia
         public List<object[]> list = new List<object[]>();
         private int control_selected = 0;
 
-        public ucDataOra(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucDataOra(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             _Ram_Globale = Ram_Globale;
             _A = A;
@@ -48,25 +48,25 @@ namespace PanelDrasalia
         }
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultColor(flpTitle);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(flpTitle);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnSetPCdata);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnSetPcTime);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditFaultData);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditFaultTime);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditPnlData);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditPnlTime);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnSetPCdata);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnSetPcTime);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditFaultData);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditFaultTime);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditPnlData);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditPnlTime);
 
-            DrasaliaGraphics.SetDefaultTable(dgData, false, false);
+            AnchiseGraphics.SetDefaultTable(dgData, false, false);
 
-            DrasaliaGraphics.SetDefaultConfirmButtonStyle(btnOk);
-            DrasaliaGraphics.SetDefaultConfirmButtonStyle(btnOk2);
-            DrasaliaGraphics.SetDefaultConfirmButtonStyle(btnWrite);
+            AnchiseGraphics.SetDefaultConfirmButtonStyle(btnOk);
+            AnchiseGraphics.SetDefaultConfirmButtonStyle(btnOk2);
+            AnchiseGraphics.SetDefaultConfirmButtonStyle(btnWrite);
 
 
-            DrasaliaGraphics.SetDefaultCancelButtonStyle(btnCancel);
-            DrasaliaGraphics.SetDefaultCancelButtonStyle(btnCancel2);
+            AnchiseGraphics.SetDefaultCancelButtonStyle(btnCancel);
+            AnchiseGraphics.SetDefaultCancelButtonStyle(btnCancel2);
 
             Refresh();
             Invalidate();
@@ -103,7 +103,7 @@ namespace PanelDrasalia
             {
                 DateTime val;
                 if (DateTime.TryParse(txtFaultDataPrg.Text + " " + txtFaultTimePrg.Text, out val))
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FaultDataPrg = DrasaliaFunction.DateTimeToSeconds(1, val);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FaultDataPrg = AnchiseFunction.DateTimeToSeconds(1, val);
             }
             else
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FaultDataPrg = UInt32.MaxValue;
@@ -133,9 +133,9 @@ namespace PanelDrasalia
                     // 3600 at the start and -3600 at the end.
                     Int16 TotalSeconds = Convert.ToInt16(delta.TotalSeconds);
 
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[i * 2].DateTime = DrasaliaFunction.DateTimeToSeconds(1, Convert.ToDateTime(element[1]));
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[i * 2].DateTime = AnchiseFunction.DateTimeToSeconds(1, Convert.ToDateTime(element[1]));
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[i * 2].Offset = TotalSeconds;
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[i * 2 + 1].DateTime = DrasaliaFunction.DateTimeToSeconds(1, Convert.ToDateTime(element[2]));
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[i * 2 + 1].DateTime = AnchiseFunction.DateTimeToSeconds(1, Convert.ToDateTime(element[2]));
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[i * 2 + 1].Offset = Convert.ToInt16(TotalSeconds * -1);
 
                 }
@@ -155,8 +155,8 @@ namespace PanelDrasalia
             {
                 ckbFaultDataPrg.Checked = true;
 
-                txtFaultDataPrg.Text = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FaultDataPrg).ToString("d");
-                txtFaultTimePrg.Text = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FaultDataPrg).ToString("t");
+                txtFaultDataPrg.Text = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FaultDataPrg).ToString("d");
+                txtFaultTimePrg.Text = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FaultDataPrg).ToString("t");
             }
 
             // Daylight saving shows as enabled only if all 10 offsets are nonzero, meaning all 5
@@ -179,7 +179,7 @@ namespace PanelDrasalia
                 // values.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[0].DateTime != UInt32.MaxValue)
                 {
-                    DateTime newTime = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[0].DateTime);
+                    DateTime newTime = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DaylightSavingItem[0].DateTime);
                     cmbYear.SelectedValue = newTime.Year.ToString();
                     cmbYear_SelectionChangeCommitted(cmbYear, EventArgs.Empty);
                 }
@@ -198,7 +198,7 @@ namespace PanelDrasalia
             {
                 DateTime newTime;
                 if (DateTime.TryParse(txtData.Text + " " + txtTime.Text, out newTime))
-                    val = DrasaliaFunction.DateTimeToSeconds(1, newTime);
+                    val = AnchiseFunction.DateTimeToSeconds(1, newTime);
 
             }
         }
@@ -332,7 +332,7 @@ namespace PanelDrasalia
         }
 
         /// <summary>
-        /// Sends the panel date/time as a 76-byte log element over a fresh DrasaliaComm. A success
+        /// Sends the panel date/time as a 76-byte log element over a fresh AnchiseComm. A success
         /// or failure dialog is shown afterwards. Exceptions are logged as warnings, and no dialog
         /// is shown for them.
         /// </summary>
@@ -346,8 +346,8 @@ namespace PanelDrasalia
                 FormToStructDataOra(ref val);
                 if (val != 0)
                 {
-                    _Comm = new DrasaliaComm(_Canale);
-                    DrasaliaGeneral.T_LogElement temp = new DrasaliaGeneral.T_LogElement();
+                    _Comm = new AnchiseComm(_Canale);
+                    AnchiseGeneral.T_LogElement temp = new AnchiseGeneral.T_LogElement();
                     temp.TimeDate = val;           //Data/Ora
                     temp.EventId = 241;                  //Cambio Data/Ora
                     temp.Cluster = _Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyCluster;       //Cluster
@@ -384,7 +384,7 @@ namespace PanelDrasalia
 
                     _Comm._myCanale.MaxTent = 3;
                     _Comm._myCanale.MaxTent = 3;
-                    _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                    _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                     _Comm.channel.Token = _Ram_Globale.Token;
                     _Comm.channel.ClientID = _Ram_Globale.ClientID;
                     _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -400,7 +400,7 @@ namespace PanelDrasalia
                         if (_Comm._myCanale.TipoComm == 4)
                         {
                             MyCloud c = new MyCloud();
-                            Int32 er = c.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle);
+                            Int32 er = c.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle);
                             if (er != 0)
                             {
                                 f = new FormDialogMessage(StringheFunct.CercaStringa(312, _DatiGlobali.StringheGlobali, 101), 0);
@@ -415,7 +415,7 @@ namespace PanelDrasalia
                         byte[] o = new byte[4];
 
                         // Splits the 32-bit seconds value into the 4-byte buffer o.
-                        DrasaliaFunction.AddressUiToByte(ref o, val);
+                        AnchiseFunction.AddressUiToByte(ref o, val);
 
                         int i2 = 0;
 
@@ -480,8 +480,8 @@ namespace PanelDrasalia
                 FormToStructDataOra(ref val);
                 if (val != 0)
                 {
-                    _Comm = new DrasaliaComm(_Canale);
-                    DrasaliaGeneral.T_LogElement temp = new DrasaliaGeneral.T_LogElement();
+                    _Comm = new AnchiseComm(_Canale);
+                    AnchiseGeneral.T_LogElement temp = new AnchiseGeneral.T_LogElement();
                     temp.TimeDate = val;           //Data/Ora
                     temp.EventId = 241;                  //Cambio Data/Ora
                     temp.Cluster = _Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyCluster;       //Cluster
@@ -517,7 +517,7 @@ namespace PanelDrasalia
 
                     _Comm._myCanale.MaxTent = 3;
                     _Comm._myCanale.MaxTent = 3;
-                    _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                    _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                     _Comm.channel.Token = _Ram_Globale.Token;
                     _Comm.channel.ClientID = _Ram_Globale.ClientID;
                     _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -527,7 +527,7 @@ namespace PanelDrasalia
                         if (_Comm._myCanale.TipoComm == 4)
                         {
                             MyCloud c = new MyCloud();
-                            Int32 er = c.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle);
+                            Int32 er = c.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle);
                             if (er != 0)
                             {
                                 f = new FormDialogMessage(StringheFunct.CercaStringa(312, _DatiGlobali.StringheGlobali, 101), 0);
@@ -541,7 +541,7 @@ namespace PanelDrasalia
                         byte[] element = new byte[180];
                         byte[] o = new byte[4];
 
-                        DrasaliaFunction.AddressUiToByte(ref o, val);
+                        AnchiseFunction.AddressUiToByte(ref o, val);
 
                         int i2 = 0;
 

@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaliaGeneral;
-using PanelDrasalia;
+using static PanelAnchise.AnchiseGeneral;
+using PanelAnchise;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucDialer : UserControl
     {
@@ -288,12 +288,12 @@ namespace PanelDrasalia
             // First every tab button goes back to the default style and every context button is
             // hidden. Then only the chosen tab turns its own ones back on. A key that matches no
             // case leaves no tab selected and no buttons shown.
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAddressTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnVocalTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnActionTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnOptionTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnMsgTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnSmsTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAddressTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnVocalTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnActionTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOptionTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnMsgTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnSmsTab);
 
 
             //tolgo i bottoni
@@ -310,13 +310,13 @@ namespace PanelDrasalia
             {
                 case "_address":
 
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnAddressTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(btnAddressTab);
 
                     this.pnlAddressTab.BringToFront();
                     break;
                 case "_vocal":
 
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnVocalTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(btnVocalTab);
                     this.btnLoadFrom.Visible = true;
                     this.btnTextToSpech.Visible = true;
                     this.btnRecFrom.Visible = true;
@@ -326,7 +326,7 @@ namespace PanelDrasalia
                     break;
                 case "_action":
 
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnActionTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(btnActionTab);
 
                     //new aggiungo bottoni
                     btnActionAdd.Visible = true;
@@ -337,18 +337,18 @@ namespace PanelDrasalia
                     pnlActionTab.BringToFront();
                     break;
                 case "_option":
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnOptionTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(btnOptionTab);
                     this.pnlOptionTab.BringToFront();
                     break;
                 case "_msg":
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnMsgTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(btnMsgTab);
                     btnFormatSms.Visible = true;
 
                     this.pnlMsgTab.BringToFront();
                     break;
                 case "_sms":
 
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnSmsTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(btnSmsTab);
                     this.pnlSmsTab.BringToFront();
                     break;
 

@@ -10,10 +10,9 @@ using System.Speech.Synthesis;
 
 using Design = System.ComponentModel.Design;
 using System.Runtime.InteropServices;
-using DrasaliaGeneral;
-using MetroFramework.Forms;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucDialer4G : UserControl
     {
@@ -407,19 +406,19 @@ namespace PanelDrasalia
                 uc_contact.ckbSiaZoneLabel.Checked = (DialPrg.NumTel[index].Opzioni.SIA_ZoneLabel & 32) != 0;
                 uc_contact.ckbSiaPanelLabel.Checked = (DialPrg.NumTel[index].Opzioni.SIA_PanelLabel & 64) != 0;
 
-                uc_contact.ckbSIA_SendMac.Checked = DrasaliaFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_SendMac, 0);
+                uc_contact.ckbSIA_SendMac.Checked = AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_SendMac, 0);
 
                 byte a = 0;
                 // Only the low three bits of SIA_Type are copied, giving a value from 0 to 7 for
                 // the SIA type combo.
-                a = DrasaliaFunction.SetBit(a, 0, DrasaliaFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 0));
-                a = DrasaliaFunction.SetBit(a, 1, DrasaliaFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 1));
-                a = DrasaliaFunction.SetBit(a, 2, DrasaliaFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 2));
+                a = AnchiseFunction.SetBit(a, 0, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 0));
+                a = AnchiseFunction.SetBit(a, 1, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 1));
+                a = AnchiseFunction.SetBit(a, 2, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 2));
                 // The value is a byte, so the combo's ValueMember must hold values of the same
                 // type for the selection to match.
                 uc_contact.cmbSiaType.SelectedValue = a;
 
-                uc_contact.ckbLanBackup.Checked = DrasaliaFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.LanBackup, 0);
+                uc_contact.ckbLanBackup.Checked = AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.LanBackup, 0);
 
                 // SelectedValue is set to 255 while the type is loaded and back to 0 afterwards,
                 // so the contact control can tell that the type change comes from loading and not
@@ -554,7 +553,7 @@ namespace PanelDrasalia
                 {
                     // Each key byte is shown in base 16 followed by a space, so a byte of 171
                     // shows as "AB ".
-                    uc_contact.txtKeyHex.Text += DrasaliaFunction.ConvertAny2Any(DialPrg.NumTel[index].Key[i].ToString(), 10, 16) + " ";
+                    uc_contact.txtKeyHex.Text += AnchiseFunction.ConvertAny2Any(DialPrg.NumTel[index].Key[i].ToString(), 10, 16) + " ";
                 }
 
                 // For type 0 the visible key box follows whether the key is printable, the same

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucElettricParam
     {
@@ -182,7 +182,7 @@ namespace PanelDrasalia
             // 
             // pnlNetwork
             // 
-            this.pnlNetwork.BackgroundImage = global::PanelDrasalia.Properties.Resources.elettric_param_hidden;
+            this.pnlNetwork.BackgroundImage = global::PanelAnchise.Properties.Resources.elettric_param_hidden;
             this.pnlNetwork.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlNetwork.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlNetwork.Controls.Add(this.lblAdvancedAlert);
@@ -209,7 +209,7 @@ namespace PanelDrasalia
             // 
             this.btnViewAdvanced.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.btnViewAdvanced.BackColor = System.Drawing.Color.Crimson;
-            this.btnViewAdvanced.BackgroundImage = global::PanelDrasalia.Properties.Resources.impianto_advanced_view;
+            this.btnViewAdvanced.BackgroundImage = global::PanelAnchise.Properties.Resources.impianto_advanced_view;
             this.btnViewAdvanced.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnViewAdvanced.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnViewAdvanced.FlatAppearance.BorderSize = 0;
@@ -224,7 +224,7 @@ namespace PanelDrasalia
             // pictureBox1
             // 
             this.pictureBox1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox1.Image = global::PanelDrasalia.Properties.Resources.InimLoopTx;
+            this.pictureBox1.Image = global::PanelAnchise.Properties.Resources.InimLoopTx;
             this.pictureBox1.Location = new System.Drawing.Point(240, 14);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(340, 247);
@@ -235,7 +235,7 @@ namespace PanelDrasalia
             // pictureBox2
             // 
             this.pictureBox2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox2.Image = global::PanelDrasalia.Properties.Resources.InimLoopTx1;
+            this.pictureBox2.Image = global::PanelAnchise.Properties.Resources.InimLoopTx1;
             this.pictureBox2.Location = new System.Drawing.Point(240, 267);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(340, 244);
@@ -246,7 +246,7 @@ namespace PanelDrasalia
             // pictureBox3
             // 
             this.pictureBox3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox3.Image = global::PanelDrasalia.Properties.Resources.InimRx;
+            this.pictureBox3.Image = global::PanelAnchise.Properties.Resources.InimRx;
             this.pictureBox3.Location = new System.Drawing.Point(586, 14);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(305, 497);
@@ -257,7 +257,7 @@ namespace PanelDrasalia
             // panel2
             // 
             this.panel2.BackColor = System.Drawing.Color.Gainsboro;
-            this.panel2.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.panel2.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel2.Controls.Add(this.lblLoopLabel);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;

@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucElettricParam : UserControl
     {
@@ -19,7 +19,7 @@ namespace PanelDrasalia
         /// Holds the loop tree that this control reads and writes in place. Every access goes
         /// through LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].
         /// </summary>
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         /// <summary>
         /// Index path to the edited loop. _A[4] also selects which resistance threshold of the
         /// module is shown and saved: 0 uses ResistenceThreshold1, 1 uses ResistenceThreshold2, and
@@ -38,7 +38,7 @@ namespace PanelDrasalia
         /// Language and styling are applied here, but the data is only loaded in the Load event.
         /// Until then the grid is empty and FormToStruct must not run.
         /// </summary>
-        public ucElettricParam(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucElettricParam(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
             this._Main = Main;
@@ -58,9 +58,9 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultTable(dgParam, false, false);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnViewAdvanced);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultTable(dgParam, false, false);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnViewAdvanced);
             this.Refresh();
             this.Invalidate();
         }
@@ -93,7 +93,7 @@ namespace PanelDrasalia
                 }
 
                 // Only bit 0 of Enrolled is changed. The other bits keep their values.
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].LoopFlags.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].LoopFlags.Enrolled, 0x00, ckbEnrolled.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].LoopFlags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].LoopFlags.Enrolled, 0x00, ckbEnrolled.Checked);
                 if (_A[4] == 0)
                 {
                     // nudResistenceThreshold has a maximum of 255, so the value fits a byte. The
@@ -248,7 +248,7 @@ namespace PanelDrasalia
                 }
 
                 // The toggle reflects bit 0 of Enrolled only.
-                ckbEnrolled.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].LoopFlags.Enrolled, 0x00);
+                ckbEnrolled.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].LoopFlags.Enrolled, 0x00);
                 if (_A[4] == 0)
                 {
                     nudResistenceThreshold.Value = Convert.ToDecimal(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].ResistenceThreshold1);

@@ -2,14 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Text;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucEquation : UserControl
     {
-        private RichTextBox txtEquation;
 
         //++ Riferimento ad aree standard equazioni
         private string ConvertToText(uint idx)
@@ -118,48 +117,48 @@ namespace PanelDrasalia
                 case 0x20:
 
                     // For type 0x20 items, byte 3 selects the loop or module block and byte 2 is
-                    // the index inside it. The block ranges come from the DrasaliaFunction base
+                    // the index inside it. The block ranges come from the AnchiseFunction base
                     // constants and are tested in ascending order.
                     byte r = EquationPrg[idx + 3];
                     byte l = EquationPrg[idx + 2];
                     // Below the NAC base, r is a loop number and l is the point address. The
                     // address is shown as stored and the loop is shown 1-based.
-                    if(r< DrasaliaFunction.BLOCK_NAC_MODULE_BASE)
+                    if(r< AnchiseFunction.BLOCK_NAC_MODULE_BASE)
                     {
                         s = "POINT ";
                         s += (Convert.ToString(EquationPrg[idx + 2]));
                         s += (" LOOP " + Convert.ToString(EquationPrg[idx + 3] + 1));
                     }
-                    else if (r >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE && r < DrasaliaFunction.BLOCK_PSU_MODULE_BASE)
+                    else if (r >= AnchiseFunction.BLOCK_NAC_MODULE_BASE && r < AnchiseFunction.BLOCK_PSU_MODULE_BASE)
                     {
                         // On the PRAESIDIA-MICRO model, a NAC-range item is shown as a numbered IO
-                        // channel from DrasaliaFunction.IndexIO instead of a module and output
+                        // channel from AnchiseFunction.IndexIO instead of a module and output
                         // pair.
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-MICRO")
                         {
                             // The module number is the offset from the block base, 1-based. For
                             // example, r equal to BLOCK_NAC_MODULE_BASE + 2 gives "NAC MODULE 3".
-                            s = "NAC MODULE " + Convert.ToString(r - DrasaliaFunction.BLOCK_NAC_MODULE_BASE + 1);
+                            s = "NAC MODULE " + Convert.ToString(r - AnchiseFunction.BLOCK_NAC_MODULE_BASE + 1);
                             s += (" NAC " + Convert.ToString(EquationPrg[idx + 2] % 256 + 1));// -- Aggiunto mod 256 per lasciare invariato indice delle uscite x equazioni convenute
                         }
                         else
                         {
                             int out_io= 0;
-                            DrasaliaFunction.IndexIO(l, ref out_io);
+                            AnchiseFunction.IndexIO(l, ref out_io);
                             s = "IO " + out_io.ToString();
                         }
 
                     }
-                    else if (r >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE && r < DrasaliaFunction.BLOCK_RELE_MODULE_BASE)
+                    else if (r >= AnchiseFunction.BLOCK_PSU_MODULE_BASE && r < AnchiseFunction.BLOCK_RELE_MODULE_BASE)
                     {
-                        s = "PSU MODULE " + Convert.ToString(r- DrasaliaFunction.BLOCK_PSU_MODULE_BASE + 1);
+                        s = "PSU MODULE " + Convert.ToString(r- AnchiseFunction.BLOCK_PSU_MODULE_BASE + 1);
                         s += (" PSU " + Convert.ToString(EquationPrg[idx + 2] % 256 + 1));// '++ Modifica 02-04-21 Visualizzazione uscite selezionate su schede
                     }
-                    else if (r >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE && r < DrasaliaFunction.BLOCK_LED_MODULE_BASE )
+                    else if (r >= AnchiseFunction.BLOCK_RELE_MODULE_BASE && r < AnchiseFunction.BLOCK_LED_MODULE_BASE )
                     {
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-MICRO")
                         {
-                            s = "RELE MODULE " + Convert.ToString(r - DrasaliaFunction.BLOCK_RELE_MODULE_BASE + 1);
+                            s = "RELE MODULE " + Convert.ToString(r - AnchiseFunction.BLOCK_RELE_MODULE_BASE + 1);
                             s += (" RELE " + Convert.ToString(EquationPrg[idx + 2] % 256 + 1));// '++ Modifica 02-04-21 Visualizzazione uscite selezionate su schede
                         }
                         else
@@ -169,28 +168,28 @@ namespace PanelDrasalia
                             s+="RELE";
                         }
                     }
-                    else if (r >= DrasaliaFunction.BLOCK_LED_MODULE_BASE && r < DrasaliaFunction.BLOCK_16_IO_MODULE_BASE)
+                    else if (r >= AnchiseFunction.BLOCK_LED_MODULE_BASE && r < AnchiseFunction.BLOCK_16_IO_MODULE_BASE)
                     {
-                        s = "LED MODULE " + Convert.ToString(r - DrasaliaFunction.BLOCK_LED_MODULE_BASE + 1);
+                        s = "LED MODULE " + Convert.ToString(r - AnchiseFunction.BLOCK_LED_MODULE_BASE + 1);
                         s += (" LED " + Convert.ToString(EquationPrg[idx + 2] % 256 + 1));// '++ Modifica 02-04-21 Visualizzazione uscite selezionate su schede
                     }
-                    else if (r >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE && r <DrasaliaFunction.BLOCK_L_TERM)
+                    else if (r >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && r <AnchiseFunction.BLOCK_L_TERM)
                     {
-                        s = "16IO MODULE " + Convert.ToString(r - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE + 1);
+                        s = "16IO MODULE " + Convert.ToString(r - AnchiseFunction.BLOCK_16_IO_MODULE_BASE + 1);
                         s += (" IO " + Convert.ToString(EquationPrg[idx + 2] % 256 + 1));// '++ Modifica 02-04-21 Visualizzazione uscite selezionate su schede
                     }
-                    else if (r >= DrasaliaFunction.BLOCK_L_TERM && r < DrasaliaFunction.BLOCK_T_TERM)
+                    else if (r >= AnchiseFunction.BLOCK_L_TERM && r < AnchiseFunction.BLOCK_T_TERM)
                     {
                         byte index_line = 0;
                         // The name is written only when the lookup succeeds. On failure s stays
                         // empty and only the state suffix below is shown.
-                        if (DrasaliaFunction.IndexTerminaliToLine(ref index_line, l))
+                        if (AnchiseFunction.IndexTerminaliToLine(ref index_line, l))
                             s = "LINE " + Convert.ToString(index_line);
                     }
-                    else if (r >= DrasaliaFunction.BLOCK_T_TERM)
+                    else if (r >= AnchiseFunction.BLOCK_T_TERM)
                     {
                         byte index_line = 0;
-                        if (DrasaliaFunction.IndexTerminaliToTerminal(ref index_line, l))
+                        if (AnchiseFunction.IndexTerminaliToTerminal(ref index_line, l))
                             s = "TERMINAL " + Convert.ToString(index_line);
                     }
                     // The state suffix is added after every block branch above, so a point, NAC,
@@ -785,7 +784,7 @@ namespace PanelDrasalia
                         byte value = (byte)(postfix[idx].ivalue % 256);
                         value = Convert.ToByte(postfix[idx].ivalue & 0xFF);
                         type = Convert.ToByte((postfix[idx].ivalue >> 8) & 0xFF);
-                        if (type < DrasaliaFunction.BLOCK_NAC_MODULE_BASE)
+                        if (type < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
                         {
                             s = "POINT ";
                             in_stack[++stack_ptr] = "POINT ";
@@ -795,38 +794,38 @@ namespace PanelDrasalia
 
                             in_stack[stack_ptr] += (" LOOP " + Convert.ToString(type + 1));
                         }
-                        else if (type >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE && type < DrasaliaFunction.BLOCK_PSU_MODULE_BASE)
+                        else if (type >= AnchiseFunction.BLOCK_NAC_MODULE_BASE && type < AnchiseFunction.BLOCK_PSU_MODULE_BASE)
                         {
-                            s = "NAC MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_NAC_MODULE_BASE + 1);
-                            in_stack[++stack_ptr] = "NAC MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_NAC_MODULE_BASE + 1);
+                            s = "NAC MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_NAC_MODULE_BASE + 1);
+                            in_stack[++stack_ptr] = "NAC MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_NAC_MODULE_BASE + 1);
                             s += (" NAC " + Convert.ToString(value + 1));
                             in_stack[stack_ptr] += (" NAC " + Convert.ToString(value + 1));
                         }
-                        else if (type >= DrasaliaFunction.BLOCK_PSU_MODULE_BASE && type < DrasaliaFunction.BLOCK_RELE_MODULE_BASE)
+                        else if (type >= AnchiseFunction.BLOCK_PSU_MODULE_BASE && type < AnchiseFunction.BLOCK_RELE_MODULE_BASE)
                         {
-                            s = "PSU MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_PSU_MODULE_BASE + 1);
-                            in_stack[++stack_ptr] = "PSU MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_PSU_MODULE_BASE + 1);
+                            s = "PSU MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_PSU_MODULE_BASE + 1);
+                            in_stack[++stack_ptr] = "PSU MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_PSU_MODULE_BASE + 1);
                             s += (" PSU " + Convert.ToString(value + 1));
                             in_stack[stack_ptr] += (" PSU " + Convert.ToString(value + 1));
                         }
-                        else if (type >= DrasaliaFunction.BLOCK_RELE_MODULE_BASE && type < DrasaliaFunction.BLOCK_LED_MODULE_BASE)
+                        else if (type >= AnchiseFunction.BLOCK_RELE_MODULE_BASE && type < AnchiseFunction.BLOCK_LED_MODULE_BASE)
                         {
-                            s = "RELE MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_RELE_MODULE_BASE + 1);
-                            in_stack[++stack_ptr] = "RELE MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_RELE_MODULE_BASE + 1);
+                            s = "RELE MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_RELE_MODULE_BASE + 1);
+                            in_stack[++stack_ptr] = "RELE MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_RELE_MODULE_BASE + 1);
                             s += (" RELE " + Convert.ToString(value + 1));
                             in_stack[stack_ptr] += (" RELE " + Convert.ToString(value + 1));
                         }
-                        else if (type >= DrasaliaFunction.BLOCK_LED_MODULE_BASE && type < DrasaliaFunction.BLOCK_16_IO_MODULE_BASE)
+                        else if (type >= AnchiseFunction.BLOCK_LED_MODULE_BASE && type < AnchiseFunction.BLOCK_16_IO_MODULE_BASE)
                         {
-                            s = "LED MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_LED_MODULE_BASE + 1);
-                            in_stack[++stack_ptr] = "LED MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_LED_MODULE_BASE + 1);
+                            s = "LED MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_LED_MODULE_BASE + 1);
+                            in_stack[++stack_ptr] = "LED MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_LED_MODULE_BASE + 1);
                             s += (" LED " + Convert.ToString(value + 1));
                             in_stack[stack_ptr] += (" LED " + Convert.ToString(value + 1));
                         }
-                        else if (type >= DrasaliaFunction.BLOCK_16_IO_MODULE_BASE)
+                        else if (type >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE)
                         {
-                            s = "16IO MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE + 1);
-                            in_stack[++stack_ptr] = "16IO MODULE " + Convert.ToString(type - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE + 1);
+                            s = "16IO MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_16_IO_MODULE_BASE + 1);
+                            in_stack[++stack_ptr] = "16IO MODULE " + Convert.ToString(type - AnchiseFunction.BLOCK_16_IO_MODULE_BASE + 1);
                             s += (" IO " + Convert.ToString(value + 1));
                             in_stack[stack_ptr] += (" IO " + Convert.ToString(value + 1));
                         }

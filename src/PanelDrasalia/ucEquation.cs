@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucEquation : UserControl
     {
@@ -55,45 +55,45 @@ namespace PanelDrasalia
                 val = Convert.ToByte(cmbCommonLine.SelectedValue);
                 // Module combos carry an absolute block number, and subtracting the type's base
                 // gives the module index. A value below the base would make Convert.ToByte throw.
-                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                 RiempiComboNac(ref cmbNum, Convert.ToByte(block), Convert.ToByte(loop), Convert.ToByte(tipo_am), 0);
             }
 
             else if (btnSelect.Tag.ToString() == "PSU")
             {
                 val = Convert.ToByte(cmbCommonLine.SelectedValue);
-                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                 RiempiComboPsu(ref cmbNum, Convert.ToByte(block), Convert.ToByte(loop), Convert.ToByte(tipo_am), 0);
             }
 
             else if (btnSelect.Tag.ToString() == "RELE")
             {
                 val = Convert.ToByte(cmbCommonLine.SelectedValue);
-                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                 RiempiComboRele(ref cmbNum, Convert.ToByte(block), Convert.ToByte(loop), Convert.ToByte(tipo_am), 0);
             }
 
             else if (btnSelect.Tag.ToString() == "LED")
             {
                 val = Convert.ToByte(cmbCommonLine.SelectedValue);
-                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - DrasaliaFunction.BLOCK_LED_MODULE_BASE);
+                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
             }
             else if (btnSelect.Tag.ToString() == "16IO")
             {
                 val = Convert.ToByte(cmbCommonLine.SelectedValue);
-                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                block = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 RiempiCombo16IO(ref cmbNum, Convert.ToByte(block), Convert.ToByte(loop), Convert.ToByte(tipo_am), 0);
             }
 
             else if (btnSelect.Tag.ToString() == "LINE")
             {
                 val = Convert.ToByte(cmbCommonLine.SelectedValue);
-                block = DrasaliaFunction.BLOCK_L_TERM;
+                block = AnchiseFunction.BLOCK_L_TERM;
             }
             else if (btnSelect.Tag.ToString() == "TERMINALI")
             {
                 val = Convert.ToByte(cmbCommonLine.SelectedValue);
-                block = DrasaliaFunction.BLOCK_T_TERM;
+                block = AnchiseFunction.BLOCK_T_TERM;
             }
             else if (btnSelect.Tag.ToString() == "EXT")
             {
@@ -235,7 +235,7 @@ namespace PanelDrasalia
             object[] riga = new object[2];
             for (int i = 0; i < 241; i++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     riga = new object[2];
                     riga[0] = i;
@@ -489,7 +489,7 @@ namespace PanelDrasalia
 
                 ASCIIEncoding asc = new ASCIIEncoding();
 
-                DrasaliaGeneral.t_equation_item[] eq = new DrasaliaGeneral.t_equation_item[100];
+                AnchiseGeneral.t_equation_item[] eq = new AnchiseGeneral.t_equation_item[100];
                 string_to_equation(txtEquation.Text, ref eq);
                 byte index = 0;
                 for (int i = 0; i < 100; i++)
@@ -540,8 +540,8 @@ namespace PanelDrasalia
         /// </summary>
         private void btnCheck_Click(object sender, EventArgs e)
         {
-            DrasaliaGeneral.t_equation_item[] eq = new DrasaliaGeneral.t_equation_item[100];
-            DrasaliaGeneral.t_equation_item[] eq_infix = new DrasaliaGeneral.t_equation_item[100];
+            AnchiseGeneral.t_equation_item[] eq = new AnchiseGeneral.t_equation_item[100];
+            AnchiseGeneral.t_equation_item[] eq_infix = new AnchiseGeneral.t_equation_item[100];
 
             for (int i = 0; i < 100; i++)
             {
@@ -584,7 +584,7 @@ namespace PanelDrasalia
         /// It returns -1 for stack underflow, an unknown operator code, or more or fewer than one
         /// result left. Otherwise it returns the value of the final stack entry.
         /// </summary>
-        public int parse_equation(ref DrasaliaGeneral.t_equation_item[] postfix_buffer)
+        public int parse_equation(ref AnchiseGeneral.t_equation_item[] postfix_buffer)
         {
             int s = 0;
             int i = 0;
@@ -653,7 +653,7 @@ namespace PanelDrasalia
         /// Example: 3 operands and 2 operators passes. Order is not checked here; parse_equation
         /// checks it.
         /// </summary>
-        public bool eq_check_error(DrasaliaGeneral.t_equation_item[] eq)
+        public bool eq_check_error(AnchiseGeneral.t_equation_item[] eq)
         {
             int num_op = 0, num_num = 0, i = 0;
 

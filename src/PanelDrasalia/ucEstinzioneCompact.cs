@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using MetroFramework;
 using MetroFramework.Controls;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucEstinzioneCompact : UserControl
     {
@@ -414,7 +414,7 @@ namespace PanelDrasalia
                                 {
                                     // A device takes part only when bit 4 of its CommonLinePrg
                                     // enrolled flags is set.
-                                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[InLoop].LoopPrg[InLine].Device[InDevice].CommonLinePrg.Flags.Enrolled, 4))
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[InLoop].LoopPrg[InLine].Device[InDevice].CommonLinePrg.Flags.Enrolled, 4))
                                     {
                                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[InLoop].LoopPrg[InLine].Device[InDevice].CommonLinePrg.Zona == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[InZE].Zona)
                                         {
@@ -441,7 +441,7 @@ namespace PanelDrasalia
 
                     byte blockId;
                     //First NAC
-                    blockId = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                    blockId = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     // There are 16 NAC modules with 4 lines each, and only enrolled modules are
                     // scanned. These entries get a Block but no Point.
                     for (int InNac = 0; InNac < 16; InNac++)
@@ -466,7 +466,7 @@ namespace PanelDrasalia
                     }
 
                     //SECOND: PSU
-                    blockId = DrasaliaFunction.BLOCK_PSU_MODULE_BASE;
+                    blockId = AnchiseFunction.BLOCK_PSU_MODULE_BASE;
                     // There are 4 PSU modules. Each has 3 NAC lines, which are read through NacPrg
                     // like the NAC modules.
                     for (int InNac = 0; InNac < 4; InNac++)
@@ -492,7 +492,7 @@ namespace PanelDrasalia
 
 
                     //THIRD: Relay
-                    blockId = DrasaliaFunction.BLOCK_RELE_MODULE_BASE;
+                    blockId = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                     // There are 16 relay modules with 4 lines each. Relay lines store Zona and
                     // Mode directly in RelePrg rather than in a CommonLinePrg.
                     for (int InRele = 0; InRele < 16; InRele++)
@@ -517,7 +517,7 @@ namespace PanelDrasalia
                     }
 
                     //Fourth: IO16
-                    blockId = DrasaliaFunction.BLOCK_16_IO_MODULE_BASE;
+                    blockId = AnchiseFunction.BLOCK_16_IO_MODULE_BASE;
                     // There are 4 IO16 modules. Only LinePrg entries 0 to 3 are compared with the
                     // zone.
                     for (int InIO16 = 0; InIO16 < 4; InIO16++)

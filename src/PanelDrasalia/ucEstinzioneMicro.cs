@@ -4,12 +4,11 @@ using System;
 using MetroFramework;
 using System.Data;
 using System.Drawing;
-using DrasaliaFirmware;
 using System.Speech.Synthesis;
 using System.Numerics;
 using System.Management;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 { 
     public partial class ucEstinzioneMicro : UserControl
     {
@@ -36,15 +35,15 @@ namespace PanelDrasalia
             row = new Object[2];
             // The values are the block base codes; DescCommonline later splits a stored code back
             // into block and offset using these same bases.
-            row[0] = DrasaliaFunction.BLOCK_L_TERM;
+            row[0] = AnchiseFunction.BLOCK_L_TERM;
             row[1] = StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 100, true);
             comboDataSet.Tables[0].Rows.Add(row);
             row = new Object[2];
-            row[0] = DrasaliaFunction.BLOCK_T_TERM;
+            row[0] = AnchiseFunction.BLOCK_T_TERM;
             row[1] = StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 101, true);
             comboDataSet.Tables[0].Rows.Add(row);
             row = new Object[2];
-            row[0] = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+            row[0] = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
             row[1] = StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 102, true);
             comboDataSet.Tables[0].Rows.Add(row);
             cb.DataSource = comboDataSet.Tables[0];
@@ -102,10 +101,10 @@ namespace PanelDrasalia
             // is 11. The value is the slot number i, so the list can have gaps.
             for (int i = 0; i < 241; i++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     byte Btipo = 0;
-                    Btipo = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Device[i], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Type);
+                    Btipo = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Device[i], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Type);
                     if ((Btipo == 2) || (Btipo == 4) || (Btipo == 6) || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Type == 11))
                     {
                         row = new Object[2];
@@ -279,7 +278,7 @@ namespace PanelDrasalia
                 if (byte.TryParse(cmbCommonLine.SelectedValue.ToString(), out value))
                 {
                 }
-                if (value == (DrasaliaFunction.BLOCK_L_TERM))
+                if (value == (AnchiseFunction.BLOCK_L_TERM))
                 {
                     if (byte.TryParse(cmbCommonLine.SelectedValue.ToString(), out value))
                     {
@@ -289,7 +288,7 @@ namespace PanelDrasalia
                         RiempiComboLINE(ref cmbNum, Convert.ToByte(cluster), Convert.ToByte(loop), Convert.ToByte(panel), Convert.ToByte(0));
                     }
                 }
-                else if (value == (DrasaliaFunction.BLOCK_T_TERM))
+                else if (value == (AnchiseFunction.BLOCK_T_TERM))
                 {
                     if (byte.TryParse(cmbCommonLine.SelectedValue.ToString(), out value))
                     {
@@ -297,7 +296,7 @@ namespace PanelDrasalia
                         RiempiComboTERMINALI(ref cmbNum, Convert.ToByte(cluster), Convert.ToByte(loop), Convert.ToByte(panel), Convert.ToByte(0));
                     }
                 }
-                else if (value == (DrasaliaFunction.BLOCK_NAC_MODULE_BASE))
+                else if (value == (AnchiseFunction.BLOCK_NAC_MODULE_BASE))
                 {
                     if (byte.TryParse(cmbCommonLine.SelectedValue.ToString(), out value))
                     {
@@ -385,7 +384,7 @@ namespace PanelDrasalia
                     if (Aggiungi)
                     {
                         int index = -1;
-                        if (DrasaliaFunction.IsLine(i, ref index))
+                        if (AnchiseFunction.IsLine(i, ref index))
                         {
                             row = new Object[2];
                             row[0] = index;
@@ -468,7 +467,7 @@ namespace PanelDrasalia
                     if (Aggiungi)
                     {
                         int index = -1;
-                        if (DrasaliaFunction.IsTerminal(i, ref index))
+                        if (AnchiseFunction.IsTerminal(i, ref index))
                         {
                             row = new Object[2];
                             row[0] = index;
@@ -548,7 +547,7 @@ namespace PanelDrasalia
                     if (Aggiungi)
                     {
                         int index = -1;
-                        if (DrasaliaFunction.IsIO(i, ref index))
+                        if (AnchiseFunction.IsIO(i, ref index))
                         {
                             row = new Object[2];
                             row[0] = index;
@@ -831,30 +830,30 @@ namespace PanelDrasalia
         public int DescCommonline(string tipo, byte commonlineIvalue, byte Point, ref string DescCommonline, ref string DescPoint)
         {
             int iCommmonline = 0;
-            if (commonlineIvalue >= DrasaliaFunction.BLOCK_L_TERM && commonlineIvalue < DrasaliaFunction.BLOCK_T_TERM)
+            if (commonlineIvalue >= AnchiseFunction.BLOCK_L_TERM && commonlineIvalue < AnchiseFunction.BLOCK_T_TERM)
             {
-                iCommmonline = Convert.ToByte((commonlineIvalue) - DrasaliaFunction.BLOCK_L_TERM);
+                iCommmonline = Convert.ToByte((commonlineIvalue) - AnchiseFunction.BLOCK_L_TERM);
                 DescCommonline = StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 100, true);
                 byte line = 0;
                 // The point is stored as a terminal-area index, so it is converted to a line index
                 // before the label lookup.
-                DrasaliaFunction.IndexTerminaliToLine(ref line, Point);
+                AnchiseFunction.IndexTerminaliToLine(ref line, Point);
                 DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[line].CommonLinePrg.Label;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_T_TERM && commonlineIvalue < DrasaliaFunction.BLOCK_CONV_EXP_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_T_TERM && commonlineIvalue < AnchiseFunction.BLOCK_CONV_EXP_BASE)
             {
-                iCommmonline = Convert.ToByte((commonlineIvalue) - DrasaliaFunction.BLOCK_T_TERM);
+                iCommmonline = Convert.ToByte((commonlineIvalue) - AnchiseFunction.BLOCK_T_TERM);
                 DescCommonline = StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 101, true);
                 byte iterminal = 0;
-                DrasaliaFunction.IndexTerminaliToTerminal(ref iterminal, Point);
+                AnchiseFunction.IndexTerminaliToTerminal(ref iterminal, Point);
                 DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[iterminal].CommonLinePrg.Label;
             }
-            else if (commonlineIvalue >= DrasaliaFunction.BLOCK_NAC_MODULE_BASE && commonlineIvalue < DrasaliaFunction.BLOCK_PSU_MODULE_BASE)
+            else if (commonlineIvalue >= AnchiseFunction.BLOCK_NAC_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_PSU_MODULE_BASE)
             {
-                iCommmonline = Convert.ToByte((commonlineIvalue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                iCommmonline = Convert.ToByte((commonlineIvalue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                 DescCommonline = StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 102, true);
                 byte iIo = 0;
-                DrasaliaFunction.IndexIOToIO(ref iIo, Point);
+                AnchiseFunction.IndexIOToIO(ref iIo, Point);
                 DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[iIo].CommonLinePrg.Label;
             }
             // The raw point number is always prepended, even when no range matched. In that case

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucEvac
     {
@@ -432,7 +432,7 @@ namespace PanelDrasalia
             // 
             // splitterSettingsLoop1
             // 
-            this.splitterSettingsLoop1.Image = global::PanelDrasalia.Properties.Resources.splitter__camera_512;
+            this.splitterSettingsLoop1.Image = global::PanelAnchise.Properties.Resources.splitter__camera_512;
             this.splitterSettingsLoop1.Location = new System.Drawing.Point(8, 2);
             this.splitterSettingsLoop1.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
             this.splitterSettingsLoop1.Name = "splitterSettingsLoop1";
@@ -443,7 +443,7 @@ namespace PanelDrasalia
             // btnViewInG1
             // 
             this.btnViewInG1.BackColor = System.Drawing.Color.Crimson;
-            this.btnViewInG1.BackgroundImage = global::PanelDrasalia.Properties.Resources.group_no_select;
+            this.btnViewInG1.BackgroundImage = global::PanelAnchise.Properties.Resources.group_no_select;
             this.btnViewInG1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnViewInG1.FlatAppearance.BorderSize = 0;
             this.btnViewInG1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -462,7 +462,7 @@ namespace PanelDrasalia
             // btnEndMsgGroups
             // 
             this.btnEndMsgGroups.BackColor = System.Drawing.Color.Crimson;
-            this.btnEndMsgGroups.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_edit;
+            this.btnEndMsgGroups.BackgroundImage = global::PanelAnchise.Properties.Resources.button_edit;
             this.btnEndMsgGroups.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnEndMsgGroups.FlatAppearance.BorderSize = 0;
             this.btnEndMsgGroups.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -511,7 +511,7 @@ namespace PanelDrasalia
             // 
             // pbArrow
             // 
-            this.pbArrow.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_select;
+            this.pbArrow.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_select;
             this.pbArrow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbArrow.Location = new System.Drawing.Point(169, 3);
             this.pbArrow.Name = "pbArrow";
@@ -521,7 +521,7 @@ namespace PanelDrasalia
             // 
             // pbLogo
             // 
-            this.pbLogo.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icon_point;
+            this.pbLogo.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icon_point;
             this.pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogo.Location = new System.Drawing.Point(3, 285);
             this.pbLogo.Name = "pbLogo";
@@ -551,7 +551,7 @@ namespace PanelDrasalia
             // 
             // panel2
             // 
-            this.panel2.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icon_evac;
+            this.panel2.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icon_evac;
             this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel2.Location = new System.Drawing.Point(13, 7);
             this.panel2.Name = "panel2";
@@ -562,7 +562,7 @@ namespace PanelDrasalia
             // 
             this.btnInfo.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnInfo.BackColor = System.Drawing.Color.Transparent;
-            this.btnInfo.BackgroundImage = global::PanelDrasalia.Properties.Resources.group_alert_1;
+            this.btnInfo.BackgroundImage = global::PanelAnchise.Properties.Resources.group_alert_1;
             this.btnInfo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnInfo.FlatAppearance.BorderSize = 0;
             this.btnInfo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -3,13 +3,10 @@ using System.Data;
 using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
-using DrasaliaGeneral;
-using ZzzzRangeBar;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
-using PanelDrasalia.DataBaseLocal;
-using PanelDrasalia.EasyProg.NuoviStampati;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Gestione per programmazione Evaquazione mulptipla per Praesidia e Vivaldi
@@ -17,7 +14,7 @@ namespace PanelDrasalia
     public partial class ucEvac : UserControl
     {
         private Tag_RAM_Globale _RamGlobale;
-        private DrasaliaGeneral.globaldatatype _DatiGlobali;
+        private globaldatatype _DatiGlobali;
         public FormMain _Main;
         /// <summary>
         /// _A[0] selects the LanCluster and _A[1] selects the Nodo whose evacuation settings this
@@ -88,9 +85,9 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(this);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEndMsgGroups);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnViewInG1);
+            AnchiseGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEndMsgGroups);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnViewInG1);
 
             this.Refresh();
             this.Invalidate();
@@ -418,7 +415,7 @@ namespace PanelDrasalia
             else
             {
                 // The network type is listed only when this presence bit is set.
-                if (DrasaliaFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.Presence, 1))
+                if (AnchiseFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.Presence, 1))
                 {
                     rw = new object[2];
                     rw[0] = 1;
@@ -501,7 +498,7 @@ namespace PanelDrasalia
                     cmbMsgForActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForActive;
                     cmbMsgForAlert.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForAlert;
                     // Only bit 0 of the flag is shown in the check box.
-                    ckbSilenceble.Checked = DrasaliaFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Flag.Silenceble, 0);
+                    ckbSilenceble.Checked = AnchiseFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Flag.Silenceble, 0);
 
                 }
                 else
@@ -529,7 +526,7 @@ namespace PanelDrasalia
                     cmbMsgForPreActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForPreActive;
                     cmbMsgForActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForActive;
                     cmbMsgForAlert.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForAlert;
-                    ckbSilenceble.Checked = DrasaliaFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Flag.Silenceble, 0);
+                    ckbSilenceble.Checked = AnchiseFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Flag.Silenceble, 0);
                 }
                 else
                 {
@@ -548,7 +545,7 @@ namespace PanelDrasalia
 
             // Users without level 0 rights see no group number or edit button. They see an icon
             // that depends on how many groups are linked: none, one, or more than one.
-            if (!DrasaliaFunction.ControllaLivelloUser(_RamGlobale, 0, _RamGlobale.CurrentUser.IDUser))
+            if (!AnchiseFunction.ControllaLivelloUser(_RamGlobale, 0, _RamGlobale.CurrentUser.IDUser))
             {
                 txtEndMsgGroups.Visible = false;
                 btnEndMsgGroups.Visible = false;
@@ -611,7 +608,7 @@ namespace PanelDrasalia
                     _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForAlert = Convert.ToByte(cmbMsgForAlert.SelectedValue);
                     // Only bit 0 of the flag is changed, so any other bits in Flag.Silenceble are
                     // kept.
-                    _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Flag.Silenceble = DrasaliaFunction.SetBit(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Flag.Silenceble, 0, ckbSilenceble.Checked);
+                    _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Flag.Silenceble = AnchiseFunction.SetBit(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Flag.Silenceble, 0, ckbSilenceble.Checked);
                 }
                 else _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EndMsgGroups = Convert.ToUInt16(txtEndMsgGroups.Text);
             }
@@ -624,7 +621,7 @@ namespace PanelDrasalia
                     _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForPreActive = Convert.ToByte(cmbMsgForPreActive.SelectedValue);
                     _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForActive = Convert.ToByte(cmbMsgForActive.SelectedValue);
                     _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForAlert = Convert.ToByte(cmbMsgForAlert.SelectedValue);
-                    _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Flag.Silenceble = DrasaliaFunction.SetBit(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Flag.Silenceble, 0, ckbSilenceble.Checked);
+                    _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Flag.Silenceble = AnchiseFunction.SetBit(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Flag.Silenceble, 0, ckbSilenceble.Checked);
                 }
                 else _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EndMsgGroups = Convert.ToUInt16(txtEndMsgGroups.Text);
             }
@@ -860,7 +857,7 @@ namespace PanelDrasalia
                 // count icon.
                 txtEndMsgGroups.Text = IDGroup.ToString();
 
-                if (DrasaliaFunction.ControllaLivelloUser(_RamGlobale, 0, _RamGlobale.CurrentUser.IDUser))
+                if (AnchiseFunction.ControllaLivelloUser(_RamGlobale, 0, _RamGlobale.CurrentUser.IDUser))
                 {
                     txtEndMsgGroups.Text = Convert.ToString(IDGroup);
                 }
@@ -920,12 +917,12 @@ namespace PanelDrasalia
         {
             if (_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA")
             {
-                FormDialogImage f = new FormDialogImage(PanelDrasalia.Properties.Resources.Collegamento_PASO_2);
+                FormDialogImage f = new FormDialogImage(PanelAnchise.Properties.Resources.Collegamento_PASO_2);
                 f.ShowDialog();
             }
             else
             {
-                FormDialogImage f = new FormDialogImage(PanelDrasalia.Properties.Resources.Collegamento_C_COM_PASO_CCOM_NEW);
+                FormDialogImage f = new FormDialogImage(PanelAnchise.Properties.Resources.Collegamento_C_COM_PASO_CCOM_NEW);
                 f.ShowDialog();
             }
         }

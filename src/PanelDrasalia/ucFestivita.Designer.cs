@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucFestivita
     {
@@ -254,7 +254,7 @@ namespace PanelDrasalia
             // 
             // pbPeriodicsArrow
             // 
-            this.pbPeriodicsArrow.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_select;
+            this.pbPeriodicsArrow.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_select;
             this.pbPeriodicsArrow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbPeriodicsArrow.Location = new System.Drawing.Point(210, 3);
             this.pbPeriodicsArrow.Name = "pbPeriodicsArrow";
@@ -264,7 +264,7 @@ namespace PanelDrasalia
             // 
             // pbHolidayLogo
             // 
-            this.pbHolidayLogo.BackgroundImage = global::PanelDrasalia.Properties.Resources.holiday_logo;
+            this.pbHolidayLogo.BackgroundImage = global::PanelAnchise.Properties.Resources.holiday_logo;
             this.pbHolidayLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbHolidayLogo.Location = new System.Drawing.Point(3, 285);
             this.pbHolidayLogo.Name = "pbHolidayLogo";
@@ -341,7 +341,7 @@ namespace PanelDrasalia
             // btnEditName
             // 
             this.btnEditName.BackColor = System.Drawing.Color.Crimson;
-            this.btnEditName.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icons_edit;
+            this.btnEditName.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditName.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnEditName.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -356,7 +356,7 @@ namespace PanelDrasalia
             // 
             // imgLabel
             // 
-            this.imgLabel.Image = global::PanelDrasalia.Properties.Resources.splitter_label;
+            this.imgLabel.Image = global::PanelAnchise.Properties.Resources.splitter_label;
             this.imgLabel.Location = new System.Drawing.Point(13, 4);
             this.imgLabel.Name = "imgLabel";
             this.imgLabel.Size = new System.Drawing.Size(276, 20);
@@ -387,7 +387,7 @@ namespace PanelDrasalia
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::PanelDrasalia.Properties.Resources.splitter_calendar_dx;
+            this.pictureBox1.Image = global::PanelAnchise.Properties.Resources.splitter_calendar_dx;
             this.pictureBox1.Location = new System.Drawing.Point(13, 4);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(275, 20);
@@ -600,7 +600,7 @@ namespace PanelDrasalia
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Image = global::PanelDrasalia.Properties.Resources.splitter_timer_500;
+            this.pictureBox3.Image = global::PanelAnchise.Properties.Resources.splitter_timer_500;
             this.pictureBox3.Location = new System.Drawing.Point(13, 4);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(275, 20);

@@ -4,15 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucFestivita : UserControl
     {
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
 
-        private DrasaliaSerialTcpSetting myCanale = new DrasaliaSerialTcpSetting();
+        private AnchiseSerialTcpSetting myCanale = new AnchiseSerialTcpSetting();
 
         public bool AggiornaStruttura = true; //Variabile che se settata a false impedisce che venga eseguito il codice FormToStruct()
 
@@ -23,7 +23,7 @@ namespace PanelDrasalia
         private string viewMode = "_holiday";
 
         //Inizializzazione unit
-        public  ucFestivita(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public  ucFestivita(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             //Inizializzazione degli oggetti di scambio
             _Ram_Globale = Ram_Globale;
@@ -69,12 +69,12 @@ namespace PanelDrasalia
         //Imposta i colori di default i vari oggetti
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultColor(pnlLeft);
-            DrasaliaGraphics.SetDefaultColor(listViewHoliday);
-            DrasaliaGraphics.SetDefaultColor(pnlFill);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(pnlLeft);
+            AnchiseGraphics.SetDefaultColor(listViewHoliday);
+            AnchiseGraphics.SetDefaultColor(pnlFill);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
 
             //Aggiorna lo Usercotrol
             this.Refresh();
@@ -139,15 +139,15 @@ namespace PanelDrasalia
             nudEndurance.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].Endurance;
 
             //Seleziono gli spunta flag con cui riempio il campo DayOfWeek nella struttura
-            ckbDomenica.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Domenica, 0);
+            ckbDomenica.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Domenica, 0);
             // Each weekday has its own field, with its own bit from 0 (Sunday) to 6 (Saturday),
             // and the same bit numbers are used when writing back.
-            ckbLunedi.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Lunedi, 1);
-            ckbMartedi.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Martedi, 2);
-            ckbMercoledi.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Mercoledi, 3);
-            ckbGiovedi.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Giovedi, 4);
-            ckbVenerdi.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Venerdi, 5);
-            ckbSabato.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Sabato, 6);
+            ckbLunedi.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Lunedi, 1);
+            ckbMartedi.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Martedi, 2);
+            ckbMercoledi.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Mercoledi, 3);
+            ckbGiovedi.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Giovedi, 4);
+            ckbVenerdi.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Venerdi, 5);
+            ckbSabato.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Sabato, 6);
         }
 
         //Riempio tutti gli oggetti della componente a aprtire dalla Struttura
@@ -173,15 +173,15 @@ namespace PanelDrasalia
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].Endurance = Convert.ToByte(nudEndurance.Text);
 
             //Preelevo il valore di tutti gli spunta flag e li inserisce nel campo DayOfWeek nella struttura
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Domenica = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Domenica, 0, ckbDomenica.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Domenica = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Domenica, 0, ckbDomenica.Checked);
             // The weekday bit positions here must stay the same as the ones read in
             // StructToFestivita.
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Lunedi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Lunedi, 1, ckbLunedi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Martedi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Martedi, 2, ckbMartedi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Mercoledi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Mercoledi, 3, ckbMercoledi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Giovedi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Giovedi, 4, ckbGiovedi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Venerdi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Venerdi, 5, ckbVenerdi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Sabato = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Sabato, 6, ckbSabato.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Lunedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Lunedi, 1, ckbLunedi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Martedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Martedi, 2, ckbMartedi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Mercoledi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Mercoledi, 3, ckbMercoledi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Giovedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Giovedi, 4, ckbGiovedi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Venerdi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Venerdi, 5, ckbVenerdi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Sabato = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Sabato, 6, ckbSabato.Checked);
         }
 
         // Riempie la list view fetivita

@@ -7,7 +7,7 @@ using System.Text.RegularExpressions;
 using System.Media;
 using NLog;
 
-namespace PanelDrasalia {
+namespace PanelAnchise {
     public partial class ucGruppi : UserControl {
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace PanelDrasalia {
             // 
             this.btnOpenMultiprogram.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnOpenMultiprogram.BackColor = System.Drawing.Color.Crimson;
-            this.btnOpenMultiprogram.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_table_view;
+            this.btnOpenMultiprogram.BackgroundImage = global::PanelAnchise.Properties.Resources.button_table_view;
             this.btnOpenMultiprogram.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOpenMultiprogram.FlatAppearance.BorderSize = 0;
             this.btnOpenMultiprogram.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -523,7 +523,7 @@ namespace PanelDrasalia {
             // 
             this.btnRealtime.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnRealtime.BackColor = System.Drawing.Color.Crimson;
-            this.btnRealtime.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_realtime;
+            this.btnRealtime.BackgroundImage = global::PanelAnchise.Properties.Resources.button_realtime;
             this.btnRealtime.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnRealtime.FlatAppearance.BorderSize = 0;
             this.btnRealtime.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -568,7 +568,7 @@ namespace PanelDrasalia {
             // 
             this.btnFind.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnFind.BackColor = System.Drawing.Color.Crimson;
-            this.btnFind.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_find;
+            this.btnFind.BackgroundImage = global::PanelAnchise.Properties.Resources.button_find;
             this.btnFind.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnFind.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFind.ForeColor = System.Drawing.Color.White;
@@ -584,7 +584,7 @@ namespace PanelDrasalia {
             // 
             this.btnHide.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnHide.BackColor = System.Drawing.Color.Crimson;
-            this.btnHide.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_hide;
+            this.btnHide.BackgroundImage = global::PanelAnchise.Properties.Resources.button_hide;
             this.btnHide.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnHide.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnHide.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -610,7 +610,7 @@ namespace PanelDrasalia {
             // 
             this.btnSelectAll.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnSelectAll.BackColor = System.Drawing.Color.Crimson;
-            this.btnSelectAll.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_select_all;
+            this.btnSelectAll.BackgroundImage = global::PanelAnchise.Properties.Resources.button_select_all;
             this.btnSelectAll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnSelectAll.FlatAppearance.BorderSize = 0;
             this.btnSelectAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -628,7 +628,7 @@ namespace PanelDrasalia {
             // 
             this.btnInverti.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnInverti.BackColor = System.Drawing.Color.Crimson;
-            this.btnInverti.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_inv_select;
+            this.btnInverti.BackgroundImage = global::PanelAnchise.Properties.Resources.button_inv_select;
             this.btnInverti.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnInverti.FlatAppearance.BorderSize = 0;
             this.btnInverti.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -646,7 +646,7 @@ namespace PanelDrasalia {
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnDelete.BackColor = System.Drawing.Color.Crimson;
-            this.btnDelete.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_clear;
+            this.btnDelete.BackgroundImage = global::PanelAnchise.Properties.Resources.button_clear;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnDelete.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -712,7 +712,7 @@ namespace PanelDrasalia {
             // 
             this.btnLabelImport.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnLabelImport.BackColor = System.Drawing.Color.Crimson;
-            this.btnLabelImport.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_label_import;
+            this.btnLabelImport.BackgroundImage = global::PanelAnchise.Properties.Resources.button_label_import;
             this.btnLabelImport.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnLabelImport.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnLabelImport.ForeColor = System.Drawing.Color.White;
@@ -727,7 +727,7 @@ namespace PanelDrasalia {
             // 
             this.btnLabelExport.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnLabelExport.BackColor = System.Drawing.Color.Crimson;
-            this.btnLabelExport.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_label_export;
+            this.btnLabelExport.BackgroundImage = global::PanelAnchise.Properties.Resources.button_label_export;
             this.btnLabelExport.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnLabelExport.FlatAppearance.BorderSize = 0;
             this.btnLabelExport.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -776,7 +776,7 @@ namespace PanelDrasalia {
             // 
             // pbLogoLegend
             // 
-            this.pbLogoLegend.BackgroundImage = global::PanelDrasalia.Properties.Resources.previdia_connected;
+            this.pbLogoLegend.BackgroundImage = global::PanelAnchise.Properties.Resources.previdia_connected;
             this.pbLogoLegend.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogoLegend.Location = new System.Drawing.Point(9, 434);
             this.pbLogoLegend.Name = "pbLogoLegend";
@@ -1098,7 +1098,7 @@ namespace PanelDrasalia {
             // btnGroupOut
             // 
             this.btnGroupOut.BackColor = System.Drawing.Color.Crimson;
-            this.btnGroupOut.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_view;
+            this.btnGroupOut.BackgroundImage = global::PanelAnchise.Properties.Resources.button_view;
             this.btnGroupOut.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnGroupOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnGroupOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1114,7 +1114,7 @@ namespace PanelDrasalia {
             // btnEditName
             // 
             this.btnEditName.BackColor = System.Drawing.Color.Crimson;
-            this.btnEditName.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_edit;
+            this.btnEditName.BackgroundImage = global::PanelAnchise.Properties.Resources.button_edit;
             this.btnEditName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditName.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1129,7 +1129,7 @@ namespace PanelDrasalia {
             // 
             // imgLabel
             // 
-            this.imgLabel.BackgroundImage = global::PanelDrasalia.Properties.Resources.splitter__display_label;
+            this.imgLabel.BackgroundImage = global::PanelAnchise.Properties.Resources.splitter__display_label;
             this.imgLabel.Location = new System.Drawing.Point(13, 4);
             this.imgLabel.Name = "imgLabel";
             this.imgLabel.Size = new System.Drawing.Size(276, 20);
@@ -1258,7 +1258,7 @@ namespace PanelDrasalia {
             // 
             // imgAlert
             // 
-            this.imgAlert.BackgroundImage = global::PanelDrasalia.Properties.Resources.splitter__settings_1;
+            this.imgAlert.BackgroundImage = global::PanelAnchise.Properties.Resources.splitter__settings_1;
             this.imgAlert.Location = new System.Drawing.Point(13, 4);
             this.imgAlert.Name = "imgAlert";
             this.imgAlert.Size = new System.Drawing.Size(275, 20);
@@ -1361,7 +1361,7 @@ namespace PanelDrasalia {
             // 
             // imgProtected
             // 
-            this.imgProtected.BackgroundImage = global::PanelDrasalia.Properties.Resources.splitter_alert;
+            this.imgProtected.BackgroundImage = global::PanelAnchise.Properties.Resources.splitter_alert;
             this.imgProtected.Location = new System.Drawing.Point(13, 7);
             this.imgProtected.Name = "imgProtected";
             this.imgProtected.Size = new System.Drawing.Size(275, 20);
@@ -1384,7 +1384,7 @@ namespace PanelDrasalia {
             // 
             // omgCluster
             // 
-            this.omgCluster.BackgroundImage = global::PanelDrasalia.Properties.Resources.splitter__display_sounder;
+            this.omgCluster.BackgroundImage = global::PanelAnchise.Properties.Resources.splitter__display_sounder;
             this.omgCluster.Location = new System.Drawing.Point(13, 5);
             this.omgCluster.Name = "omgCluster";
             this.omgCluster.Size = new System.Drawing.Size(275, 20);
@@ -1687,7 +1687,7 @@ namespace PanelDrasalia {
             // 
             // pictureBox1
             // 
-            this.pictureBox1.BackgroundImage = global::PanelDrasalia.Properties.Resources.splitter__display_ias;
+            this.pictureBox1.BackgroundImage = global::PanelAnchise.Properties.Resources.splitter__display_ias;
             this.pictureBox1.Location = new System.Drawing.Point(5, 1);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(275, 20);
@@ -1776,7 +1776,7 @@ namespace PanelDrasalia {
             // 
             // pbArrow1
             // 
-            this.pbArrow1.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_dclick;
+            this.pbArrow1.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_dclick;
             this.pbArrow1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbArrow1.Location = new System.Drawing.Point(8, 554);
             this.pbArrow1.Name = "pbArrow1";
@@ -1808,7 +1808,7 @@ namespace PanelDrasalia {
             // 
             // pbArrow
             // 
-            this.pbArrow.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_select;
+            this.pbArrow.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_select;
             this.pbArrow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbArrow.Location = new System.Drawing.Point(193, 3);
             this.pbArrow.Name = "pbArrow";
@@ -1818,7 +1818,7 @@ namespace PanelDrasalia {
             // 
             // pbLogo
             // 
-            this.pbLogo.BackgroundImage = global::PanelDrasalia.Properties.Resources.group_logo;
+            this.pbLogo.BackgroundImage = global::PanelAnchise.Properties.Resources.group_logo;
             this.pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogo.Location = new System.Drawing.Point(8, 285);
             this.pbLogo.Name = "pbLogo";

@@ -1,7 +1,7 @@
 using NLog;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucGruppi : UserControl
     {

@@ -6,11 +6,10 @@ using System.Windows.Forms;
 using MetroFramework.Controls;
 using NLog;
 
-namespace PanelDrasalia;
+namespace PanelAnchise;
 
 public partial class ucGruppi : UserControl
 {
-	private static Logger logger;
 
 	/// <summary>
 	/// Both fillers bind to a table whose "Indice" values are strings, so SelectedValue matches
@@ -92,7 +91,7 @@ public partial class ucGruppi : UserControl
 			// Held at -1 while the controls are filled from the structure and set back to 0
 			// afterwards.
 			inStructTuForm = -1;
-			if (!DrasaliaFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
+			if (!AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
 			{
 				btnGroupOut.Visible = false;
 			}
@@ -131,21 +130,21 @@ public partial class ucGruppi : UserControl
 			inStructTuForm = 0;
 			// Only the low four bits of EvacScenario are copied, so the value is between 0 and 15.
 			byte b = 0;
-			if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 0))
+			if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 0))
 			{
-				b = DrasaliaFunction.SetBit(b, 0, stato: true);
+				b = AnchiseFunction.SetBit(b, 0, stato: true);
 			}
-			if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 1))
+			if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 1))
 			{
-				b = DrasaliaFunction.SetBit(b, 1, stato: true);
+				b = AnchiseFunction.SetBit(b, 1, stato: true);
 			}
-			if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 2))
+			if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 2))
 			{
-				b = DrasaliaFunction.SetBit(b, 2, stato: true);
+				b = AnchiseFunction.SetBit(b, 2, stato: true);
 			}
-			if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 3))
+			if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario, 3))
 			{
-				b = DrasaliaFunction.SetBit(b, 3, stato: true);
+				b = AnchiseFunction.SetBit(b, 3, stato: true);
 			}
 			cmbScenario.SelectedValue = b;
 			cmbLogicMode.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].LogicMode;
@@ -203,9 +202,9 @@ public partial class ucGruppi : UserControl
 		{
 			if (!isInRealTimeMode)
 			{
-				SelezionaTutti(chkSeleziona: false);
-				btnRealtime.BackColor = DrasaliaGraphics.praesidia_btn_color_OK;
-				_Comm = new DrasaliaComm(_Canale);
+				SelezionaTutti(false);
+				btnRealtime.BackColor = AnchiseGraphics.praesidia_btn_color_OK;
+				_Comm = new AnchiseComm(_Canale);
 				isInRealTimeMode = true;
 				scGroupPoint.Visible = false;
 				pnlGroupSettings.Visible = false;
@@ -217,7 +216,7 @@ public partial class ucGruppi : UserControl
 					return;
 				}
 				lblConnectionStatus.Text = StringheFunct.CercaStringa(309, _DatiGlobali.StringheGlobali, 110);
-				pbLogoLegend.BackgroundImage = PanelDrasalia.Properties.Resources.previdia_unconnected;
+				pbLogoLegend.BackgroundImage = PanelAnchise.Properties.Resources.previdia_unconnected;
 			}
 			else
 			{
@@ -277,7 +276,7 @@ public partial class ucGruppi : UserControl
 				hornet = 0;
 			}
 			_Comm._myCanale.MaxTent = 3;
-			_Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+			_Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
 			_Comm.channel.Token = _Ram_Globale.Token;
 			_Comm.channel.ClientID = _Ram_Globale.ClientID;
 			_Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -289,7 +288,7 @@ public partial class ucGruppi : UserControl
 				if (_Comm._myCanale.TipoComm == 4)
 				{
 					MyCloud myCloud = new MyCloud();
-					if (myCloud.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+					if (myCloud.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
 					{
 						return false;
 					}
@@ -320,11 +319,11 @@ public partial class ucGruppi : UserControl
 	{
 		for (int i = 0; i < 1000; i++)
 		{
-			int num = DrasaliaFunction.ListIndexof(listGroup, i);
+			int num = AnchiseFunction.ListIndexof(listGroup, i);
 			if (num != -1)
 			{
 				listGroup.Items[num].BackColor = listGroup.BackColor;
-				listGroup.Items[num].ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+				listGroup.Items[num].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 			}
 		}
 	}
@@ -346,11 +345,11 @@ public partial class ucGruppi : UserControl
 				bool flag = false;
 				for (int num = 7; num >= 0; num--)
 				{
-					if (!DrasaliaFunction.IsBitSet(legend, Convert.ToByte(num)))
+					if (!AnchiseFunction.IsBitSet(legend, Convert.ToByte(num)))
 					{
 						continue;
 					}
-					if (DrasaliaFunction.IsBitSet(bufferTem[i], Convert.ToByte(num)))
+					if (AnchiseFunction.IsBitSet(bufferTem[i], Convert.ToByte(num)))
 					{
 						if (Controls.Find("pnlBit" + (num + 1), searchAllChildren: true).Length != 0)
 						{
@@ -363,25 +362,25 @@ public partial class ucGruppi : UserControl
 						}
 						flag = true;
 					}
-					else if (!flag && dgGruppi.Rows[i].DefaultCellStyle.BackColor != DrasaliaGraphics.praesidia_bk_color_light_secondary)
+					else if (!flag && dgGruppi.Rows[i].DefaultCellStyle.BackColor != AnchiseGraphics.praesidia_bk_color_light_secondary)
 					{
-						dgGruppi.Rows[i].DefaultCellStyle.BackColor = DrasaliaGraphics.praesidia_bk_color_light_secondary;
-						dgGruppi.Rows[i].DefaultCellStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+						dgGruppi.Rows[i].DefaultCellStyle.BackColor = AnchiseGraphics.praesidia_bk_color_light_secondary;
+						dgGruppi.Rows[i].DefaultCellStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 					}
 				}
 				continue;
 			}
-			int num2 = DrasaliaFunction.ListIndexof(listGroup, i);
+			int num2 = AnchiseFunction.ListIndexof(listGroup, i);
 			if (num2 == -1)
 			{
 				continue;
 			}
 			// The item is reset first, so it keeps the default colours when no enabled bit is set.
 			listGroup.Items[num2].BackColor = listGroup.BackColor;
-			listGroup.Items[num2].ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+			listGroup.Items[num2].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 			for (int num3 = 7; num3 >= 0; num3--)
 			{
-				if (DrasaliaFunction.IsBitSet(legend, Convert.ToByte(num3)) && DrasaliaFunction.IsBitSet(bufferTem[i], Convert.ToByte(num3)) && Controls.Find("pnlBit" + (num3 + 1), searchAllChildren: true).Length != 0)
+				if (AnchiseFunction.IsBitSet(legend, Convert.ToByte(num3)) && AnchiseFunction.IsBitSet(bufferTem[i], Convert.ToByte(num3)) && Controls.Find("pnlBit" + (num3 + 1), searchAllChildren: true).Length != 0)
 				{
 					Panel panel2 = (Panel)Controls.Find("pnlBit" + (num3 + 1), searchAllChildren: true)[0];
 					listGroup.Items[num2].BackColor = panel2.BackColor;
@@ -403,14 +402,14 @@ public partial class ucGruppi : UserControl
 		{
 			if (AggiornaStruttura)
 			{
-				GroupToStruct(oldRow, updateDescrizione: true);
+				GroupToStruct(oldRow, true);
 				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")
 				{
-					DrasaliaFunction.CreaGrupList(ref _Ram_Globale, _A);
+					AnchiseFunction.CreaGrupList(ref _Ram_Globale, _A);
 				}
 				else
 				{
-					DrasaliaFunction.CreaGrupList_COMPACT(ref _Ram_Globale, _A);
+					AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, _A);
 				}
 			}
 		}

@@ -4,23 +4,23 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     using System.ComponentModel;
     public class ucGruppiIAS : UserControl
 	{
 		public FormMain _Main;
 		public globaldatatype _DatiGlobali = new globaldatatype();
-		public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+		public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
 		public int[] _A;
-		public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
-		public DrasaliaComm _Comm;
+		public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
+		public AnchiseComm _Comm;
 		public List<IngressoUscite> Uscite = new List<IngressoUscite>();
 		private List<IngressoUscite> Ingresso = new List<IngressoUscite>();
 		public int oldRow = -1;
 		public int inStructTuForm = -1;
 		private bool updateOnChange = true;
-		private DrasaliaSerialTcpSetting myCanale = new DrasaliaSerialTcpSetting();
+		private AnchiseSerialTcpSetting myCanale = new AnchiseSerialTcpSetting();
 		public bool isInRealTimeMode = false;
 		public bool AggiornaStruttura = true;
 		public byte legend = 23;
@@ -35,7 +35,7 @@ namespace PanelDrasalia
 		/// the point lists show. Any exception during setup is logged and leaves the control partly
 		/// initialised.
 		/// </summary>
-		public ucGruppiIAS(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+		public ucGruppiIAS(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
 		{
 			try
 			{
@@ -47,7 +47,7 @@ namespace PanelDrasalia
                 cbHideEmpty_Checked = Main.hideEmpty;
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA") isCompact = true;
                 // Extended compact requires a compact model with bit 1 of Panel.Model set.
-                isExtCompact = isCompact && DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1);
+                isExtCompact = isCompact && AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1);
 				InitializeComponent();
 				ImpostaBuffer(listGroup);
 				ImpostaBuffer(listPuntiIn);
@@ -56,14 +56,14 @@ namespace PanelDrasalia
 				ImpostaGrafica();
 				setVisibilitaLegend(legend);
                 // Users below the required level cannot open the group output overview.
-                if (!DrasaliaFunction.ControllaLivelloUser(_Ram_Globale,0,_Ram_Globale.CurrentUser.IDUser))
+                if (!AnchiseFunction.ControllaLivelloUser(_Ram_Globale,0,_Ram_Globale.CurrentUser.IDUser))
                 {
                     btnGroupOut.Visible = false;
                 }
 
-                bool demoMode = DrasaliaFunction.isDemoMode(_Ram_Globale, _A[0], _A[1], 0);
+                bool demoMode = AnchiseFunction.isDemoMode(_Ram_Globale, _A[0], _A[1], 0);
                 byte[] offline = { 10, 10, 10, 10 };
-                bool goodVersion = DrasaliaFunction.isGoodVersion(_Ram_Globale, _A[0], _A[1], offline, 0);
+                bool goodVersion = AnchiseFunction.isGoodVersion(_Ram_Globale, _A[0], _A[1], offline, 0);
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA")
                     isCompact = true;
             }
@@ -92,21 +92,21 @@ namespace PanelDrasalia
 
 		private void ImpostaGrafica()
 		{
-			DrasaliaGraphics.SetDefaultColor(pnlMain);
-			DrasaliaGraphics.SetDefaultColor(flpTitle);
-            DrasaliaGraphics.SetDefaultColor(pnlLeft);
-            DrasaliaGraphics.SetDefaultColor(listGroup);
-            DrasaliaGraphics.SetDefaultTable(dgGruppi, false, false);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnHide);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnInverti);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnOpenMultiprogram);
-			DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnApplyAll);
-			DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnAttivation);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnFind);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnSelectAll);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnGroupOut);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
-            DrasaliaGraphics.SetDefaultSecondaryButtonStyle(btnCancel);
+			AnchiseGraphics.SetDefaultColor(pnlMain);
+			AnchiseGraphics.SetDefaultColor(flpTitle);
+            AnchiseGraphics.SetDefaultColor(pnlLeft);
+            AnchiseGraphics.SetDefaultColor(listGroup);
+            AnchiseGraphics.SetDefaultTable(dgGruppi, false, false);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnHide);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnInverti);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOpenMultiprogram);
+			AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnApplyAll);
+			AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnAttivation);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnFind);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnSelectAll);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnGroupOut);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
+            AnchiseGraphics.SetDefaultSecondaryButtonStyle(btnCancel);
             this.Refresh();
             this.Invalidate();
         }
@@ -154,7 +154,7 @@ namespace PanelDrasalia
 
         void ResetLoadButton()
         {
-            btnHide.BackColor = cbHideEmpty_Checked? DrasaliaGraphics.praesidia_btn_color_OK : DrasaliaGraphics.praesidia_color_secondary;
+            btnHide.BackColor = cbHideEmpty_Checked? AnchiseGraphics.praesidia_btn_color_OK : AnchiseGraphics.praesidia_color_secondary;
         }
 
         /// <summary>
@@ -167,7 +167,7 @@ namespace PanelDrasalia
             if (_A[9] > 0)
             {
                 if (isInTableViewMode) return;
-                int idx = DrasaliaFunction.ListIndexof(listGroup, _A[9]);
+                int idx = AnchiseFunction.ListIndexof(listGroup, _A[9]);
                 listGroup.EnsureVisible(idx);
                 listGroup.Items[idx].Selected = true;
                 _A[9] = 0;
@@ -178,12 +178,12 @@ namespace PanelDrasalia
         /// Collects every group, from 0 to 239, whose output list contains an entry equal to elem.
         /// Each group is added at most once, and the list passed in is cleared first.
         /// </summary>
-        void TrovaGruppiUscitePresente(ref List<int> uscitaInGruppi, DrasaliaGeneral.T_GroupList_OUT elem)
+        void TrovaGruppiUscitePresente(ref List<int> uscitaInGruppi, AnchiseGeneral.T_GroupList_OUT elem)
         {
             uscitaInGruppi.Clear();
             for (int nGroup = 0; nGroup < 240; nGroup++)
             {
-                foreach (DrasaliaGeneral.T_GroupList_OUT cl in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[nGroup].GroupOUT)               
+                foreach (AnchiseGeneral.T_GroupList_OUT cl in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[nGroup].GroupOUT)               
                     if (cl.Equals(elem))
                     {
                         uscitaInGruppi.Add(nGroup);
@@ -248,13 +248,13 @@ namespace PanelDrasalia
             // remaining indexes refer to.
             if (tipo == "_in")
             {
-                List<DrasaliaGeneral.T_GroupList_IN> myRsRemoveElem = new List<DrasaliaGeneral.T_GroupList_IN>();
+                List<AnchiseGeneral.T_GroupList_IN> myRsRemoveElem = new List<AnchiseGeneral.T_GroupList_IN>();
                 foreach (int index in myrowIndex)
                 {
                     // The entry is copied field by field. List.Remove later matches it against the
                     // stored entry by Equals.
-                    DrasaliaGeneral.T_GroupList_IN elem = new DrasaliaGeneral.T_GroupList_IN();
-                    DrasaliaGeneral.T_GroupList_IN myValue= _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupIN[index];
+                    AnchiseGeneral.T_GroupList_IN elem = new AnchiseGeneral.T_GroupList_IN();
+                    AnchiseGeneral.T_GroupList_IN myValue= _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupIN[index];
                     elem.A_panel_IN = myValue.A_panel_IN;
                     elem.A_tipo_IN = myValue.A_tipo_IN;
                     elem.indice_IN = myValue.indice_IN;
@@ -319,7 +319,7 @@ namespace PanelDrasalia
 					}
                     myRsRemoveElem.Add(elem);
                 }
-				foreach (DrasaliaGeneral.T_GroupList_IN elem in myRsRemoveElem)
+				foreach (AnchiseGeneral.T_GroupList_IN elem in myRsRemoveElem)
 				{
 					_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupIN.Remove(elem);
 				}					
@@ -330,11 +330,11 @@ namespace PanelDrasalia
                     // pr counts selected outputs that appear in no group other than this one.
                     // Removing those would leave them unassigned, so the user is asked first.
                     int pr = 0;
-                    List<DrasaliaGeneral.T_GroupList_OUT> myRsRemoveElem = new List<DrasaliaGeneral.T_GroupList_OUT>();
+                    List<AnchiseGeneral.T_GroupList_OUT> myRsRemoveElem = new List<AnchiseGeneral.T_GroupList_OUT>();
                     foreach (int index in myrowIndex)
                     {
-                        DrasaliaGeneral.T_GroupList_OUT elem = new DrasaliaGeneral.T_GroupList_OUT();
-                        DrasaliaGeneral.T_GroupList_OUT myValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT[index];
+                        AnchiseGeneral.T_GroupList_OUT elem = new AnchiseGeneral.T_GroupList_OUT();
+                        AnchiseGeneral.T_GroupList_OUT myValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT[index];
                         elem.A_panel_OUT = myValue.A_panel_OUT;
                         elem.A_tipo_OUT = myValue.A_tipo_OUT;
                         elem.indice_OUT = myValue.indice_OUT;
@@ -369,8 +369,8 @@ namespace PanelDrasalia
                     }
                     foreach (int index in myrowIndex)
                     {
-                        DrasaliaGeneral.T_GroupList_OUT elem = new DrasaliaGeneral.T_GroupList_OUT();
-                        DrasaliaGeneral.T_GroupList_OUT myValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT[index];
+                        AnchiseGeneral.T_GroupList_OUT elem = new AnchiseGeneral.T_GroupList_OUT();
+                        AnchiseGeneral.T_GroupList_OUT myValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT[index];
                         elem.A_panel_OUT = myValue.A_panel_OUT;
                         elem.A_tipo_OUT = myValue.A_tipo_OUT;
                         elem.indice_OUT = myValue.indice_OUT;
@@ -415,7 +415,7 @@ namespace PanelDrasalia
                                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[elem.Modulo_OUT].PanelOnly.GroupToExt = 0;
                                         break;
                                     case 150:
-                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[elem.Modulo_OUT].EvacGroups = 0;
+                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[elem.Modulo_OUT].EvacGroups = 0;
                                         break;
                                 }
                             }
@@ -454,13 +454,13 @@ namespace PanelDrasalia
                                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EndMsgGroups = 65535;
                                         break;
                                     case 150:
-                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TalmenexEvacPrg.EvacZonePrg[elem.Modulo_OUT].EvacGroups = 65535;
+                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[elem.Modulo_OUT].EvacGroups = 65535;
                                         break;
                                 }
                             }
                        myRsRemoveElem.Add (elem);
 					}
-					foreach (DrasaliaGeneral.T_GroupList_OUT elem in myRsRemoveElem)
+					foreach (AnchiseGeneral.T_GroupList_OUT elem in myRsRemoveElem)
 					{
 						_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT.Remove(elem);
 					}
@@ -494,19 +494,19 @@ namespace PanelDrasalia
             myList.BeginUpdate();
             myList.Clear();
             myList.Groups.Clear();
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
 			string txt = "";
             int icoInt = 0;
             int idxListItem = 0;
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[0].GroupIN != null)
             {
-                foreach (DrasaliaGeneral.T_GroupList_IN elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupIN)
+                foreach (AnchiseGeneral.T_GroupList_IN elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupIN)
                 {
                     int myItemCount = (int)myList.Items.Count;
 
                     #region definisco stringa
 
-                    txt = DrasaliaFunction.CreaStringInIAS(_Ram_Globale, _DatiGlobali, _A, elem);
+                    txt = AnchiseFunction.CreaStringInIAS(_Ram_Globale, _DatiGlobali, _A, elem);
                     #endregion
 
                     switch (elem.A_tipo_IN)
@@ -519,11 +519,11 @@ namespace PanelDrasalia
                             {
                                 if (elem.protocollo_IN == 4)
                                 {
-                                    icoInt = DrasaliaGeneral.TalmenexDeviceIndex[elem.commontype_IN];
+                                    icoInt = AnchiseGeneral.InimDeviceIndex[elem.commontype_IN];
                                 }
                                 else
                                 {
-                                    switch (DrasaliaGeneral.DeterminaClasseTipo(Convert.ToByte(elem.commontype_IN), Convert.ToByte(elem.protocollo_IN)))
+                                    switch (AnchiseGeneral.DeterminaClasseTipo(Convert.ToByte(elem.commontype_IN), Convert.ToByte(elem.protocollo_IN)))
                                     {
                                         case 1:
                                             icoInt = 0;
@@ -619,7 +619,7 @@ namespace PanelDrasalia
             for (int nAction = 0; nAction < 100; nAction++)
 			{
 				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.What != 255)
-					if (DrasaliaFunction.BLOCK_GROUP == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Block)
+					if (AnchiseFunction.BLOCK_GROUP == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Block)
 						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Idx == myGruppo)
 						{
 							txt = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].Label;
@@ -642,19 +642,19 @@ namespace PanelDrasalia
             myList.BeginUpdate();
             myList.Clear();
             myList.Groups.Clear();
-            myList.LargeImageList = imgLST_Talmenex_H;
+            myList.LargeImageList = imgLST_Inim_H;
             string txt = "";
             int icoInt = 0;
             int idxListItem = 0;
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT != null)
-                foreach (DrasaliaGeneral.T_GroupList_OUT elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT)
+                foreach (AnchiseGeneral.T_GroupList_OUT elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT)
                 {
 
                     #region definisco stringa
 
                     int myItemCount = (int)myList.Items.Count;
 
-                    txt = DrasaliaFunction.CreaStringOutIAS(_Ram_Globale, _DatiGlobali, _A, elem);
+                    txt = AnchiseFunction.CreaStringOutIAS(_Ram_Globale, _DatiGlobali, _A, elem);
 
                     #endregion
 
@@ -664,7 +664,7 @@ namespace PanelDrasalia
                         case 1:
                             if (Convert.ToByte(elem.protocollo_OUT) != 4)
                             {
-                                switch (DrasaliaGeneral.DeterminaClasseTipo(Convert.ToByte(elem.commontype_OUT), Convert.ToByte(elem.protocollo_OUT)))
+                                switch (AnchiseGeneral.DeterminaClasseTipo(Convert.ToByte(elem.commontype_OUT), Convert.ToByte(elem.protocollo_OUT)))
                                 {
                                     case 1:
                                         icoInt = 0;
@@ -750,7 +750,7 @@ namespace PanelDrasalia
             for (int nAction = 0; nAction < 100; nAction++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.What != 255)
-                    if (DrasaliaFunction.BLOCK_GROUP == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Block)
+                    if (AnchiseFunction.BLOCK_GROUP == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Block)
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Idx == indexGruppo)
                         {
                             universita++;
@@ -759,12 +759,12 @@ namespace PanelDrasalia
             return universita;
         }
 
-        void trovaGruppiUscitePresente(ref List<int> uscitaInGruppi, DrasaliaGeneral.T_GroupList_OUT elem)
+        void trovaGruppiUscitePresente(ref List<int> uscitaInGruppi, AnchiseGeneral.T_GroupList_OUT elem)
         {
             uscitaInGruppi.Clear();
             for (int nGroup = 0; nGroup < 240; nGroup++)
             {
-                foreach (DrasaliaGeneral.T_GroupList_OUT cl in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[nGroup].GroupOUT)
+                foreach (AnchiseGeneral.T_GroupList_OUT cl in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[nGroup].GroupOUT)
                     if (cl.Equals(elem))
                     {
                         uscitaInGruppi.Add(nGroup);
@@ -779,14 +779,14 @@ namespace PanelDrasalia
 		/// </summary>
 		void setVisibilitaLegend(byte legend)
 		{
-			pnlLBit1.Visible = DrasaliaFunction.IsBitSet(legend, 0);
-			pnlLBit2.Visible = DrasaliaFunction.IsBitSet(legend, 1);
-			pnlLBit3.Visible = DrasaliaFunction.IsBitSet(legend, 2);
-			pnlLBit4.Visible = DrasaliaFunction.IsBitSet(legend, 3);
-			pnlLBit5.Visible = DrasaliaFunction.IsBitSet(legend, 4);
-			pnlLBit6.Visible = DrasaliaFunction.IsBitSet(legend, 5);
-			pnlLBit7.Visible = DrasaliaFunction.IsBitSet(legend, 6);
-			pnlLBit8.Visible = DrasaliaFunction.IsBitSet(legend, 7);
+			pnlLBit1.Visible = AnchiseFunction.IsBitSet(legend, 0);
+			pnlLBit2.Visible = AnchiseFunction.IsBitSet(legend, 1);
+			pnlLBit3.Visible = AnchiseFunction.IsBitSet(legend, 2);
+			pnlLBit4.Visible = AnchiseFunction.IsBitSet(legend, 3);
+			pnlLBit5.Visible = AnchiseFunction.IsBitSet(legend, 4);
+			pnlLBit6.Visible = AnchiseFunction.IsBitSet(legend, 5);
+			pnlLBit7.Visible = AnchiseFunction.IsBitSet(legend, 6);
+			pnlLBit8.Visible = AnchiseFunction.IsBitSet(legend, 7);
 		}
 
 
@@ -896,7 +896,7 @@ namespace PanelDrasalia
                 return 0;
             }
             int it = 0;
-            foreach (DrasaliaGeneral.T_GroupList_OUT gl in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT)
+            foreach (AnchiseGeneral.T_GroupList_OUT gl in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT)
             {
                 if (gl.A_tipo_OUT != 1)
                 {
@@ -971,10 +971,10 @@ namespace PanelDrasalia
 		public int isPuntoInOut(byte Cluter, byte Panel, byte Modulo, byte Loop, byte Punto)
 		{
 			int etichetta_valore = -1;
-			if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[Modulo].LoopPrg[Loop].Device[Punto].CommonLinePrg.Flags.Enrolled, 4))
+			if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[Modulo].LoopPrg[Loop].Device[Punto].CommonLinePrg.Flags.Enrolled, 4))
 			{
 				byte tipo_classe = 0;
-				tipo_classe = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[(int)Modulo].LoopPrg[(int)Loop].Device[(int)Punto], _Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[(int)Modulo].LoopPrg[(int)Loop].Type);
+				tipo_classe = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[(int)Modulo].LoopPrg[(int)Loop].Device[(int)Punto], _Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[(int)Modulo].LoopPrg[(int)Loop].Type);
 				if (tipo_classe == 1 || tipo_classe == 2 || tipo_classe == 4 || tipo_classe == 6 || 11 == _Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[Modulo].LoopPrg[Loop].Device[Punto].CommonLinePrg.Type)
 				{
 					etichetta_valore = 0;
@@ -999,11 +999,11 @@ namespace PanelDrasalia
 			int idx = 0;
             try
             {
-                foreach (DrasaliaGeneral.T_MyGroupList ul in _Ram_Globale.LanCluster[coordinate[0]].Nodo[coordinate[1]].MyGrupListIAS)
+                foreach (AnchiseGeneral.T_MyGroupList ul in _Ram_Globale.LanCluster[coordinate[0]].Nodo[coordinate[1]].MyGrupListIAS)
                 {
                     int i = -1;
                     int found = -1;
-                    foreach (DrasaliaGeneral.T_GroupList_IN g in ul.GroupIN)
+                    foreach (AnchiseGeneral.T_GroupList_IN g in ul.GroupIN)
                     {
                         i++;
                         if (g.commontype_IN == _Ram_Globale.LanCluster[coordinate[0]].Nodo[coordinate[1]].LoopModulePrg[coordinate[2]].LoopPrg[coordinate[3]].Device[coordinate[4]].CommonLinePrg.Type)
@@ -1017,7 +1017,7 @@ namespace PanelDrasalia
                     }
                     if (found >= 0)
 					{
-                        idx = DrasaliaFunction.ListIndexof(listGroup, idx);
+                        idx = AnchiseFunction.ListIndexof(listGroup, idx);
                         SelezionaTutti(false);
 						listGroup.Items[idx].Selected = true;
                         listGroup.Refresh();
@@ -1038,7 +1038,7 @@ namespace PanelDrasalia
 					}
 					i = -1;
 					found = -1;
-					foreach (DrasaliaGeneral.T_GroupList_OUT g in ul.GroupOUT)
+					foreach (AnchiseGeneral.T_GroupList_OUT g in ul.GroupOUT)
 					{
 						i++;
 						if (g.commontype_OUT == _Ram_Globale.LanCluster[coordinate[0]].Nodo[coordinate[1]].LoopModulePrg[(int)coordinate[2]].LoopPrg[(int)coordinate[3]].Device[(int)coordinate[4]].CommonLinePrg.Type)
@@ -1052,7 +1052,7 @@ namespace PanelDrasalia
 					}
 					if (found >= 0)
 					{
-                        idx = DrasaliaFunction.ListIndexof(listGroup, idx);
+                        idx = AnchiseFunction.ListIndexof(listGroup, idx);
                         SelezionaTutti(false);
                         listGroup.Items[idx].Selected = true;
                         listGroup.Refresh();
@@ -1087,8 +1087,8 @@ namespace PanelDrasalia
 		/// </summary>
 		void switchOffRealtime()
 		{
-			btnRealtime.BackColor = DrasaliaGraphics.praesidia_btn_color_primary;
-            btnRealtime.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+			btnRealtime.BackColor = AnchiseGraphics.praesidia_btn_color_primary;
+            btnRealtime.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             pnlLegend.Visible = false;
             DisplaySettings(listGroup.SelectedItems.Count);
 			pnlNoSelect.Visible = (listGroup.SelectedItems.Count == 0);
@@ -1372,7 +1372,7 @@ namespace PanelDrasalia
 			int wizardElement = 0;
 			if (lv.Name.Contains("PuntiIn"))
 			{
-				DrasaliaGeneral.T_GroupList_IN elem = new DrasaliaGeneral.T_GroupList_IN();
+				AnchiseGeneral.T_GroupList_IN elem = new AnchiseGeneral.T_GroupList_IN();
 				int actionIndex = -1;
 				foreach (ListViewItem item in listPuntiIn.Items)
 				{
@@ -1426,7 +1426,7 @@ namespace PanelDrasalia
 
 			else if (lv.Name.Contains("PuntOut"))
 			{
-				DrasaliaGeneral.T_GroupList_OUT elem = new DrasaliaGeneral.T_GroupList_OUT();
+				AnchiseGeneral.T_GroupList_OUT elem = new AnchiseGeneral.T_GroupList_OUT();
 
 				foreach (ListViewItem item in listPuntOut.Items)
 				{
@@ -1640,7 +1640,7 @@ namespace PanelDrasalia
                     // The list position can differ from the group number when empty groups are
                     // hidden. If the group has no item, the lookup fails and only the list refresh
                     // is skipped.
-                    listGroup.Items[DrasaliaFunction.ListIndexof(listGroup, index)].Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GruppiIAS[index].Label + " (" + Convert.ToString(index + 1) + ")";
+                    listGroup.Items[AnchiseFunction.ListIndexof(listGroup, index)].Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GruppiIAS[index].Label + " (" + Convert.ToString(index + 1) + ")";
                 }
                 catch(Exception)
 				{
@@ -1684,7 +1684,7 @@ namespace PanelDrasalia
             if (index < 240)
             {
                 inStructTuForm = -1;
-                if (!DrasaliaFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
+                if (!AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                 {
                     btnGroupOut.Visible = false;
                 }
@@ -1717,7 +1717,7 @@ namespace PanelDrasalia
         }
 
         /// <summary>
-        /// Toggles real-time mode. On entry it creates a new DrasaliaComm and swaps the settings
+        /// Toggles real-time mode. On entry it creates a new AnchiseComm and swaps the settings
         /// panels for the legend. The timer is enabled only if the first poll succeeds; otherwise
         /// the legend shows the disconnected status and no polling starts.
         /// </summary>
@@ -1727,8 +1727,8 @@ namespace PanelDrasalia
             {
                 if (!isInRealTimeMode)
                 {
-                    btnRealtime.BackColor = DrasaliaGraphics.praesidia_btn_color_OK;
-                    _Comm = new DrasaliaComm(_Canale);
+                    btnRealtime.BackColor = AnchiseGraphics.praesidia_btn_color_OK;
+                    _Comm = new AnchiseComm(_Canale);
                     isInRealTimeMode = true;
                     scGroupPoint.Visible = false;
                     pnlGroupSettings.Visible = false;
@@ -1810,7 +1810,7 @@ namespace PanelDrasalia
                 }
                 // Each request is retried up to three times before the read counts as failed.
                 _Comm._myCanale.MaxTent = 3;
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -1827,7 +1827,7 @@ namespace PanelDrasalia
                 if (_Comm._myCanale.TipoComm == 4)
                 {
                     MyCloud cloud_ = new MyCloud();
-                    if (cloud_.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token,
+                    if (cloud_.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token,
                         _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0) return false;
                 }
 
@@ -1854,11 +1854,11 @@ namespace PanelDrasalia
         {
             for (int i = 0; i < 240; i++)
             {
-                int indxGruppoByte = DrasaliaFunction.ListIndexof(listGroup, i);
+                int indxGruppoByte = AnchiseFunction.ListIndexof(listGroup, i);
                 if (indxGruppoByte == -1)
                 { continue; }
                 listGroup.Items[indxGruppoByte].BackColor = listGroup.BackColor;
-                listGroup.Items[indxGruppoByte].ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+                listGroup.Items[indxGruppoByte].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             }
         }
         /// <summary>
@@ -1882,8 +1882,8 @@ namespace PanelDrasalia
 					bool flagged = false;
 					for (int bit = 7; bit >= 0; bit--)
 					{
-						if (!DrasaliaFunction.IsBitSet(this.legend, Convert.ToByte(bit))) continue;
-						if (DrasaliaFunction.IsBitSet(bufferTem[i], Convert.ToByte(bit)))
+						if (!AnchiseFunction.IsBitSet(this.legend, Convert.ToByte(bit))) continue;
+						if (AnchiseFunction.IsBitSet(bufferTem[i], Convert.ToByte(bit)))
 						{
 							// The legend swatch is found by name, so pnlBit1..pnlBit8 must keep
 							// those names. If a swatch is missing, that bit only marks the row as
@@ -1905,10 +1905,10 @@ namespace PanelDrasalia
 						{
 							if (!flagged)
 							{
-								if (dgGruppi.Rows[i].DefaultCellStyle.BackColor != DrasaliaGraphics.praesidia_bk_color_light_secondary)
+								if (dgGruppi.Rows[i].DefaultCellStyle.BackColor != AnchiseGraphics.praesidia_bk_color_light_secondary)
 								{
-									dgGruppi.Rows[i].DefaultCellStyle.BackColor = DrasaliaGraphics.praesidia_bk_color_light_secondary;
-									dgGruppi.Rows[i].DefaultCellStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+									dgGruppi.Rows[i].DefaultCellStyle.BackColor = AnchiseGraphics.praesidia_bk_color_light_secondary;
+									dgGruppi.Rows[i].DefaultCellStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 								}
 							}
 						}
@@ -1917,17 +1917,17 @@ namespace PanelDrasalia
 				else
 				{
 					// A group hidden by the hide-empty filter has no item and is skipped.
-					int indxGruppoByte = DrasaliaFunction.ListIndexof(listGroup, i);
+					int indxGruppoByte = AnchiseFunction.ListIndexof(listGroup, i);
 					if (indxGruppoByte == -1)
 					{ continue; }
 					// The item is reset to the neutral colour first, so a state that has cleared
 					// since the previous poll does not leave its colour behind.
 					listGroup.Items[indxGruppoByte].BackColor = listGroup.BackColor;
-					listGroup.Items[indxGruppoByte].ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+					listGroup.Items[indxGruppoByte].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 					for (int bit = 7; bit >= 0; bit--)
 					{
-						if (!DrasaliaFunction.IsBitSet(this.legend, Convert.ToByte(bit))) continue;
-						if (DrasaliaFunction.IsBitSet(bufferTem[i], Convert.ToByte(bit)))
+						if (!AnchiseFunction.IsBitSet(this.legend, Convert.ToByte(bit))) continue;
+						if (AnchiseFunction.IsBitSet(bufferTem[i], Convert.ToByte(bit)))
 						{
 							if (this.Controls.Find("pnlBit" + (bit + 1).ToString(), true).Length != 0)
 							{
@@ -2021,7 +2021,7 @@ namespace PanelDrasalia
             this.txtActivation_time = new System.Windows.Forms.TextBox();
             this.scGroupPoint = new System.Windows.Forms.SplitContainer();
             this.listPuntiIn = new System.Windows.Forms.ListView();
-            this.imgLST_Talmenex_H = new System.Windows.Forms.ImageList(this.components);
+            this.imgLST_Inim_H = new System.Windows.Forms.ImageList(this.components);
             this.panel2 = new System.Windows.Forms.Panel();
             this.lblInput = new System.Windows.Forms.Label();
             this.listPuntOut = new System.Windows.Forms.ListView();
@@ -2299,7 +2299,7 @@ namespace PanelDrasalia
             this.listPuntiIn.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.listPuntiIn.ForeColor = System.Drawing.Color.DimGray;
             this.listPuntiIn.HideSelection = false;
-            this.listPuntiIn.LargeImageList = this.imgLST_Talmenex_H;
+            this.listPuntiIn.LargeImageList = this.imgLST_Inim_H;
             this.listPuntiIn.Location = new System.Drawing.Point(0, 28);
             this.listPuntiIn.Name = "listPuntiIn";
             this.listPuntiIn.Size = new System.Drawing.Size(80, 18);
@@ -2309,39 +2309,39 @@ namespace PanelDrasalia
             // 
             // imgLST_Talmenex_H
             // 
-            this.imgLST_Talmenex_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
-            this.imgLST_Talmenex_H.TransparentColor = System.Drawing.Color.Transparent;
-            this.imgLST_Talmenex_H.Images.SetKeyName(0, "0_device_sens_fumo.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(1, "1_device_sens_temp.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(2, "2_device_sens_fumo_temp.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(3, "3_device_callpoint.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(4, "4_device_modulo_IN.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(5, "5_device_modulo_OUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(6, "6_device_sounder.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(7, "7_device_modulo_INOUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(8, "8_device_micromodulo.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(9, "9_device_term_IN.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(10, "10_device_sens_gas.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(11, "11_device_alimentatore.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(12, "12_device_lampada.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(13, "13_device_44_IN_OUT.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(14, "14_device_nac.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(15, "15_device_rele.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(16, "16_device_16io.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(17, "17_device_equaz.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(18, "18_device_ext.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(19, "19_device_psu.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(20, "20_device_evac.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(21, "21_device_evac_end.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(22, "22_device_mimic.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(23, "23_device_loop.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(24, "24_device_callpoint.gif");
-            this.imgLST_Talmenex_H.Images.SetKeyName(25, "Talmenex_Evac1.png");
+            this.imgLST_Inim_H.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imgLST_Talmenex_H.ImageStream")));
+            this.imgLST_Inim_H.TransparentColor = System.Drawing.Color.Transparent;
+            this.imgLST_Inim_H.Images.SetKeyName(0, "0_device_sens_fumo.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(1, "1_device_sens_temp.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(2, "2_device_sens_fumo_temp.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(3, "3_device_callpoint.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(4, "4_device_modulo_IN.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(5, "5_device_modulo_OUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(6, "6_device_sounder.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(7, "7_device_modulo_INOUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(8, "8_device_micromodulo.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(9, "9_device_term_IN.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(10, "10_device_sens_gas.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(11, "11_device_alimentatore.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(12, "12_device_lampada.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(13, "13_device_44_IN_OUT.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(14, "14_device_nac.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(15, "15_device_rele.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(16, "16_device_16io.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(17, "17_device_equaz.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(18, "18_device_ext.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(19, "19_device_psu.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(20, "20_device_evac.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(21, "21_device_evac_end.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(22, "22_device_mimic.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(23, "23_device_loop.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(24, "24_device_callpoint.gif");
+            this.imgLST_Inim_H.Images.SetKeyName(25, "Talmenex_Evac1.png");
             // 
             // panel2
             // 
             this.panel2.BackColor = System.Drawing.Color.Gainsboro;
-            this.panel2.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.panel2.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel2.Controls.Add(this.lblInput);
             this.panel2.Dock = System.Windows.Forms.DockStyle.Top;
@@ -2372,7 +2372,7 @@ namespace PanelDrasalia
             this.listPuntOut.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.listPuntOut.ForeColor = System.Drawing.Color.DimGray;
             this.listPuntOut.HideSelection = false;
-            this.listPuntOut.LargeImageList = this.imgLST_Talmenex_H;
+            this.listPuntOut.LargeImageList = this.imgLST_Inim_H;
             this.listPuntOut.Location = new System.Drawing.Point(0, 28);
             this.listPuntOut.Name = "listPuntOut";
             this.listPuntOut.Size = new System.Drawing.Size(66, 18);
@@ -2383,7 +2383,7 @@ namespace PanelDrasalia
             // panel4
             // 
             this.panel4.BackColor = System.Drawing.Color.Gainsboro;
-            this.panel4.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.panel4.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.panel4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel4.Controls.Add(this.lblOut);
             this.panel4.Dock = System.Windows.Forms.DockStyle.Top;
@@ -2434,7 +2434,7 @@ namespace PanelDrasalia
             // 
             this.btnOpenMultiprogram.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnOpenMultiprogram.BackColor = System.Drawing.Color.Crimson;
-            this.btnOpenMultiprogram.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_multiprogram;
+            this.btnOpenMultiprogram.BackgroundImage = global::PanelAnchise.Properties.Resources.button_multiprogram;
             this.btnOpenMultiprogram.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOpenMultiprogram.FlatAppearance.BorderSize = 0;
             this.btnOpenMultiprogram.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2451,7 +2451,7 @@ namespace PanelDrasalia
             // 
             this.btnRealtime.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnRealtime.BackColor = System.Drawing.Color.Crimson;
-            this.btnRealtime.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_realtime;
+            this.btnRealtime.BackgroundImage = global::PanelAnchise.Properties.Resources.button_realtime;
             this.btnRealtime.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnRealtime.FlatAppearance.BorderSize = 0;
             this.btnRealtime.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2468,7 +2468,7 @@ namespace PanelDrasalia
             // 
             this.btnAttivation.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnAttivation.BackColor = System.Drawing.Color.Crimson;
-            this.btnAttivation.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_stampa;
+            this.btnAttivation.BackgroundImage = global::PanelAnchise.Properties.Resources.button_stampa;
             this.btnAttivation.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAttivation.FlatAppearance.BorderSize = 0;
             this.btnAttivation.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2496,7 +2496,7 @@ namespace PanelDrasalia
             // 
             this.btnFind.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnFind.BackColor = System.Drawing.Color.Crimson;
-            this.btnFind.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_find;
+            this.btnFind.BackgroundImage = global::PanelAnchise.Properties.Resources.button_find;
             this.btnFind.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnFind.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnFind.ForeColor = System.Drawing.Color.White;
@@ -2513,7 +2513,7 @@ namespace PanelDrasalia
             // 
             this.btnHide.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnHide.BackColor = System.Drawing.Color.Crimson;
-            this.btnHide.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_hide;
+            this.btnHide.BackgroundImage = global::PanelAnchise.Properties.Resources.button_hide;
             this.btnHide.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnHide.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnHide.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2539,7 +2539,7 @@ namespace PanelDrasalia
             // 
             this.btnSelectAll.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnSelectAll.BackColor = System.Drawing.Color.Crimson;
-            this.btnSelectAll.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_select_all;
+            this.btnSelectAll.BackgroundImage = global::PanelAnchise.Properties.Resources.button_select_all;
             this.btnSelectAll.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnSelectAll.FlatAppearance.BorderSize = 0;
             this.btnSelectAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2557,7 +2557,7 @@ namespace PanelDrasalia
             // 
             this.btnInverti.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnInverti.BackColor = System.Drawing.Color.Crimson;
-            this.btnInverti.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_inv_select;
+            this.btnInverti.BackgroundImage = global::PanelAnchise.Properties.Resources.button_inv_select;
             this.btnInverti.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnInverti.FlatAppearance.BorderSize = 0;
             this.btnInverti.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2575,7 +2575,7 @@ namespace PanelDrasalia
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnDelete.BackColor = System.Drawing.Color.Crimson;
-            this.btnDelete.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_clear;
+            this.btnDelete.BackgroundImage = global::PanelAnchise.Properties.Resources.button_clear;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnDelete.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2613,7 +2613,7 @@ namespace PanelDrasalia
             // 
             // pbLogoLegend
             // 
-            this.pbLogoLegend.BackgroundImage = global::PanelDrasalia.Properties.Resources.previdia_connected;
+            this.pbLogoLegend.BackgroundImage = global::PanelAnchise.Properties.Resources.previdia_connected;
             this.pbLogoLegend.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogoLegend.Location = new System.Drawing.Point(9, 434);
             this.pbLogoLegend.Name = "pbLogoLegend";
@@ -2919,7 +2919,7 @@ namespace PanelDrasalia
             // btnGroupOut
             // 
             this.btnGroupOut.BackColor = System.Drawing.Color.Crimson;
-            this.btnGroupOut.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_view;
+            this.btnGroupOut.BackgroundImage = global::PanelAnchise.Properties.Resources.button_view;
             this.btnGroupOut.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnGroupOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnGroupOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2935,7 +2935,7 @@ namespace PanelDrasalia
             // btnEditName
             // 
             this.btnEditName.BackColor = System.Drawing.Color.Crimson;
-            this.btnEditName.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icons_edit;
+            this.btnEditName.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditName.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -2950,7 +2950,7 @@ namespace PanelDrasalia
             // 
             // imgLabel
             // 
-            this.imgLabel.Image = global::PanelDrasalia.Properties.Resources.splitter_label;
+            this.imgLabel.Image = global::PanelAnchise.Properties.Resources.splitter_label;
             this.imgLabel.Location = new System.Drawing.Point(13, 4);
             this.imgLabel.Name = "imgLabel";
             this.imgLabel.Size = new System.Drawing.Size(276, 20);
@@ -3014,7 +3014,7 @@ namespace PanelDrasalia
             // 
             // imgAlert
             // 
-            this.imgAlert.Image = global::PanelDrasalia.Properties.Resources.splitter_timer;
+            this.imgAlert.Image = global::PanelAnchise.Properties.Resources.splitter_timer;
             this.imgAlert.Location = new System.Drawing.Point(13, 4);
             this.imgAlert.Name = "imgAlert";
             this.imgAlert.Size = new System.Drawing.Size(275, 20);
@@ -3034,7 +3034,7 @@ namespace PanelDrasalia
             // 
             // imgProtected
             // 
-            this.imgProtected.Image = global::PanelDrasalia.Properties.Resources.splitter_alert;
+            this.imgProtected.Image = global::PanelAnchise.Properties.Resources.splitter_alert;
             this.imgProtected.Location = new System.Drawing.Point(13, 7);
             this.imgProtected.Name = "imgProtected";
             this.imgProtected.Size = new System.Drawing.Size(275, 20);
@@ -3095,7 +3095,7 @@ namespace PanelDrasalia
             // 
             // pbArrow1
             // 
-            this.pbArrow1.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_dclick;
+            this.pbArrow1.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_dclick;
             this.pbArrow1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbArrow1.Location = new System.Drawing.Point(8, 554);
             this.pbArrow1.Name = "pbArrow1";
@@ -3127,7 +3127,7 @@ namespace PanelDrasalia
             // 
             // pbArrow
             // 
-            this.pbArrow.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_select;
+            this.pbArrow.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_select;
             this.pbArrow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbArrow.Location = new System.Drawing.Point(193, 3);
             this.pbArrow.Name = "pbArrow";
@@ -3137,7 +3137,7 @@ namespace PanelDrasalia
             // 
             // pbLogo
             // 
-            this.pbLogo.BackgroundImage = global::PanelDrasalia.Properties.Resources.group_logo;
+            this.pbLogo.BackgroundImage = global::PanelAnchise.Properties.Resources.group_logo;
             this.pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogo.Location = new System.Drawing.Point(8, 285);
             this.pbLogo.Name = "pbLogo";
@@ -3263,7 +3263,7 @@ namespace PanelDrasalia
         private System.Windows.Forms.TextBox txtActivation_time;
         private System.Windows.Forms.ListView listPuntiIn;
         private System.Windows.Forms.ListView listPuntOut;
-        private System.Windows.Forms.ImageList imgLST_Talmenex_H;
+        private System.Windows.Forms.ImageList imgLST_Inim_H;
         private System.Windows.Forms.DataGridView dgGruppi;
         public System.Windows.Forms.Label lblOut;
         public System.Windows.Forms.Label lblInput;

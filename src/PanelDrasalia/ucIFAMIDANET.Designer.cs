@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucIFAMIDANET
     {
@@ -217,7 +217,7 @@ namespace PanelDrasalia
             // pnlBoard
             // 
             this.pnlBoard.BackColor = System.Drawing.Color.Transparent;
-            this.pnlBoard.BackgroundImage = global::PanelDrasalia.Properties.Resources.modulo_IFAMIDANET;
+            this.pnlBoard.BackgroundImage = global::PanelAnchise.Properties.Resources.modulo_IFAMIDANET;
             this.pnlBoard.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlBoard.ForeColor = System.Drawing.Color.Transparent;
             this.pnlBoard.Location = new System.Drawing.Point(0, 50);
@@ -341,7 +341,7 @@ namespace PanelDrasalia
             this.btnDiagnosticaTab.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnDiagnosticaTab.AutoSize = true;
             this.btnDiagnosticaTab.BackColor = System.Drawing.Color.Crimson;
-            this.btnDiagnosticaTab.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_switch_options;
+            this.btnDiagnosticaTab.BackgroundImage = global::PanelAnchise.Properties.Resources.button_switch_options;
             this.btnDiagnosticaTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnDiagnosticaTab.FlatAppearance.BorderSize = 0;
             this.btnDiagnosticaTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -363,7 +363,7 @@ namespace PanelDrasalia
             this.btnAudioTab.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnAudioTab.AutoSize = true;
             this.btnAudioTab.BackColor = System.Drawing.Color.Crimson;
-            this.btnAudioTab.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_switch_vocal;
+            this.btnAudioTab.BackgroundImage = global::PanelAnchise.Properties.Resources.button_switch_vocal;
             this.btnAudioTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAudioTab.FlatAppearance.BorderSize = 0;
             this.btnAudioTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -394,7 +394,7 @@ namespace PanelDrasalia
             // 
             this.btnUpdate.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnUpdate.BackColor = System.Drawing.Color.Crimson;
-            this.btnUpdate.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_update_WH;
+            this.btnUpdate.BackgroundImage = global::PanelAnchise.Properties.Resources.button_update_WH;
             this.btnUpdate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnUpdate.FlatAppearance.BorderSize = 0;
             this.btnUpdate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -411,7 +411,7 @@ namespace PanelDrasalia
             // 
             this.btnDelete.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.btnDelete.BackColor = System.Drawing.Color.Crimson;
-            this.btnDelete.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_clear_WH;
+            this.btnDelete.BackgroundImage = global::PanelAnchise.Properties.Resources.button_clear_WH;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnDelete.FlatAppearance.BorderSize = 0;
             this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;

@@ -1,12 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using RestSharp;
 using MetroFramework.Controls;
-using PanelDrasalia;
-using DrasaliaGeneral;
+using PanelAnchise;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucIFAMIDANET : UserControl
     {
@@ -22,8 +21,8 @@ namespace PanelDrasalia
         public int oldRowContacts = -1;
         public int oldRow = -1;
         public string _current = "";
-        public DrasaliaComm _Comm;
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseComm _Comm;
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
 
         /// <summary>
         /// _A[0] selects the LAN cluster and _A[1] selects the node inside it; every read and write
@@ -146,7 +145,7 @@ namespace PanelDrasalia
         private void StructToForm()
         {
             // The serial number is converted from its decimal text to base 16 for display.
-            this.txtSn.Text = DrasaliaFunction.ConvertAny2Any(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].IFAMIDANETModulePrg.BoardCfg.SerialNumber.ToString(), 10, 16);
+            this.txtSn.Text = AnchiseFunction.ConvertAny2Any(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].IFAMIDANETModulePrg.BoardCfg.SerialNumber.ToString(), 10, 16);
             this.lblEthernetSpeed.Text = StringheFunct.CercaStringa(505,this._DatiGlobali.StringheGlobali, 101,true) + ": " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].IFAMIDANETModulePrg.EthernetSpeed;
             this.lblAddress.Text = StringheFunct.CercaStringa(505, this._DatiGlobali.StringheGlobali, 102,true) + ": " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].IFAMIDANETModulePrg.Address;
         }
@@ -164,12 +163,12 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnDiagnosticaTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnAudioTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnDelete);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnUpdate);
-            DrasaliaGraphics.SetDefaultTable(this.dgDiagnostica, true, false);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnDiagnosticaTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnAudioTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnDelete);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnUpdate);
+            AnchiseGraphics.SetDefaultTable(this.dgDiagnostica, true, false);
             this.Refresh();
             this.Invalidate();
         }
@@ -197,8 +196,8 @@ namespace PanelDrasalia
         /// </summary>
         private void SwitchToPanel(string type)
         {
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnAudioTab);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnDiagnosticaTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnAudioTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnDiagnosticaTab);
 
             this.btnDelete.Visible = false;
             this.btnUpdate.Visible = false;
@@ -209,13 +208,13 @@ namespace PanelDrasalia
             switch (type)
             {
                 case "_Diagnostica":
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnDiagnosticaTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnDiagnosticaTab);
 
                     this.btnDelete.Visible = true;
                     this.btnUpdate.Visible = true;
                     break;
                 case "_Audio":
-                    DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnAudioTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnAudioTab);
 
                     this.btnDelete.Visible = false;
                     this.btnUpdate.Visible = true;
@@ -272,7 +271,7 @@ namespace PanelDrasalia
             {
                 byte panel;
 
-                this._Comm = new DrasaliaComm(this._Canale);
+                this._Comm = new AnchiseComm(this._Canale);
 
                 // Through a gateway, the connection settings come from the cluster's channel at
                 // indexCanaleNodoIAS, and the node's Hornet address is used as the panel.
@@ -307,10 +306,10 @@ namespace PanelDrasalia
 
                 // The channel is built only after all _myCanale fields are filled, because its
                 // constructor receives that settings object. The session values are copied from
-                // the global state for every poll, since a new DrasaliaComm is created on each
+                // the global state for every poll, since a new AnchiseComm is created on each
                 // call.
                 this._Comm._myCanale.MaxTent = 3;
-                this._Comm.channel = new DrasaliaChannel(this._Comm._myCanale.TipoComm, this._Comm._myCanale);
+                this._Comm.channel = new AnchiseChannel(this._Comm._myCanale.TipoComm, this._Comm._myCanale);
                 this._Comm.channel.Token = this._Ram_Globale.Token;
                 this._Comm.channel.ClientID = this._Ram_Globale.ClientID;
                 this._Comm.channel.ID_Panel = this._Ram_Globale.ID_Panel;

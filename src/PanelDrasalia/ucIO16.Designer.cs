@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucIO16
     {
@@ -320,7 +320,7 @@ namespace PanelDrasalia
             // 
             this.button1.Anchor = System.Windows.Forms.AnchorStyles.Left;
             this.button1.BackColor = System.Drawing.Color.Crimson;
-            this.button1.BackgroundImage = PanelDrasalia.Properties.Resources.button_edit;
+            this.button1.BackgroundImage = PanelAnchise.Properties.Resources.button_edit;
             this.button1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.button1.FlatAppearance.BorderSize = 0;
             this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -388,7 +388,7 @@ namespace PanelDrasalia
             // 
             // pnlNac
             // 
-            this.pnlNac.BackgroundImage = PanelDrasalia.Properties.Resources.modulo_16io_real;
+            this.pnlNac.BackgroundImage = PanelAnchise.Properties.Resources.modulo_16io_real;
             this.pnlNac.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlNac.Controls.Add(this.pcbIO16);
             this.pnlNac.Controls.Add(this.pcbIO14);

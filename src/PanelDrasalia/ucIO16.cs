@@ -2,12 +2,12 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using onvif.services;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucIO16 : UserControl
     {
@@ -17,14 +17,14 @@ namespace PanelDrasalia
 
         public FormMain _Main;
         public globaldatatype _DatiGlobali = new globaldatatype();
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
 
         private ucCommonLinePrg comm_line = new ucCommonLinePrg();
         private int oldRow = -1;
         public int selectedIndex = 0;
 
-        public ucIO16(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucIO16(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
 
@@ -72,7 +72,7 @@ namespace PanelDrasalia
             // Picture names are 1-based while selIndex is 0-based, so channel 0 is pcbIO1.
             // Find(...)[0] throws if no such picture exists.
             PictureBox p = (PictureBox)(Controls.Find("pcbIO" + Convert.ToString(selIndex + 1), true)[0]);
-            p.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_red;
+            p.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_red;
             p.Refresh();
             // Set before StructToNac because that method loads the channel at oldRow.
             oldRow = selIndex;
@@ -91,9 +91,9 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(this.pnlMain);
+            AnchiseGraphics.SetDefaultColor(this.pnlMain);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(button1);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(button1);
             this.Refresh();
             this.Invalidate();
         }
@@ -132,7 +132,7 @@ namespace PanelDrasalia
 
         public void StructToForm()
         {
-            string w_SerNum = DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[_A[3]].BoardCfg.SerialNumber.ToString(), 10, 16);
+            string w_SerNum = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[_A[3]].BoardCfg.SerialNumber.ToString(), 10, 16);
             // Pads to eight digits, so "FF" becomes "000000FF".
             w_SerNum = w_SerNum.PadLeft(8, '0');
             txtSn.Text = w_SerNum;
@@ -231,28 +231,28 @@ namespace PanelDrasalia
 
         private void ResetButtonBackColor()
         {
-            pcbIO1.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO2.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO3.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO4.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO5.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO6.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO7.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO8.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO9.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO10.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO11.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO12.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO13.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO14.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO15.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
-            pcbIO16.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
+            pcbIO1.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO2.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO3.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO4.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO5.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO6.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO7.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO8.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO9.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO10.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO11.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO12.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO13.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO14.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO15.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
+            pcbIO16.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
         }
 
         private void pcbIO16_MouseMove(object sender, MouseEventArgs e)
         {
             PictureBox b = (PictureBox)sender;
-            b.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_red;
+            b.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_red;
         }
 
         private void pcbNac_MouseLeave(object sender, EventArgs e)
@@ -263,7 +263,7 @@ namespace PanelDrasalia
             byte currRow = Convert.ToByte(b.Tag.ToString());
             // Only the selected channel stays red after the pointer leaves. While oldRow is -1
             // nothing is reset.
-            if (oldRow != currRow && oldRow != -1) b.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_white;
+            if (oldRow != currRow && oldRow != -1) b.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_white;
 
         }
 
@@ -272,7 +272,7 @@ namespace PanelDrasalia
             // All pictures are set back to white, then only the clicked one is drawn red.
             ResetButtonBackColor();
             PictureBox b = (PictureBox)sender;
-            b.BackgroundImage = PanelDrasalia.Properties.Resources.general_icon_selected_red;
+            b.BackgroundImage = PanelAnchise.Properties.Resources.general_icon_selected_red;
             byte currRow = Convert.ToByte(b.Tag.ToString());
             if (oldRow >= 0)
             {

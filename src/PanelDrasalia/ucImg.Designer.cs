@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucImg
     {
@@ -156,7 +156,7 @@ namespace PanelDrasalia
             // btnNewImage
             // 
             this.btnNewImage.BackColor = System.Drawing.Color.Crimson;
-            this.btnNewImage.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_add_image;
+            this.btnNewImage.BackgroundImage = global::PanelAnchise.Properties.Resources.button_add_image;
             this.btnNewImage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnNewImage.FlatAppearance.BorderSize = 0;
             this.btnNewImage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -171,7 +171,7 @@ namespace PanelDrasalia
             // btnEliminImage
             // 
             this.btnEliminImage.BackColor = System.Drawing.Color.Crimson;
-            this.btnEliminImage.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_delete_image;
+            this.btnEliminImage.BackgroundImage = global::PanelAnchise.Properties.Resources.button_delete_image;
             this.btnEliminImage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEliminImage.FlatAppearance.BorderSize = 0;
             this.btnEliminImage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -186,7 +186,7 @@ namespace PanelDrasalia
             // btnClearImage
             // 
             this.btnClearImage.BackColor = System.Drawing.Color.Crimson;
-            this.btnClearImage.BackgroundImage = global::PanelDrasalia.Properties.Resources.button_clear_WH1;
+            this.btnClearImage.BackgroundImage = global::PanelAnchise.Properties.Resources.button_clear_WH1;
             this.btnClearImage.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnClearImage.FlatAppearance.BorderSize = 0;
             this.btnClearImage.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -222,7 +222,7 @@ namespace PanelDrasalia
             // 
             // pictureBox6
             // 
-            this.pictureBox6.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_dclick;
+            this.pictureBox6.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_dclick;
             this.pictureBox6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pictureBox6.Location = new System.Drawing.Point(8, 554);
             this.pictureBox6.Name = "pictureBox6";
@@ -232,7 +232,7 @@ namespace PanelDrasalia
             // 
             // pbArrow
             // 
-            this.pbArrow.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_select;
+            this.pbArrow.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_select;
             this.pbArrow.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbArrow.Location = new System.Drawing.Point(169, 3);
             this.pbArrow.Name = "pbArrow";
@@ -242,7 +242,7 @@ namespace PanelDrasalia
             // 
             // pbLogo
             // 
-            this.pbLogo.BackgroundImage = global::PanelDrasalia.Properties.Resources.zone_help_logo;
+            this.pbLogo.BackgroundImage = global::PanelAnchise.Properties.Resources.zone_help_logo;
             this.pbLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pbLogo.Location = new System.Drawing.Point(3, 285);
             this.pbLogo.Name = "pbLogo";

@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using NLog;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucImg : UserControl
     {
@@ -15,7 +15,7 @@ namespace PanelDrasalia
 
         #region Public members
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         public bool AggiornaStruttura = true;
         public globaldatatype _DatiGlobali = new globaldatatype();
@@ -43,7 +43,7 @@ namespace PanelDrasalia
         public int oldRowList = -1;
         #endregion
 
-        public ucImg(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucImg(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
             _Main = Main;
@@ -66,13 +66,13 @@ namespace PanelDrasalia
         }
 
         private void ImpostaGrafica() {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultColor(flpTitle);
-            DrasaliaGraphics.SetDefaultColor(pnlFill);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(flpTitle);
+            AnchiseGraphics.SetDefaultColor(pnlFill);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnClearImage);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEliminImage);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnNewImage);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnClearImage);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEliminImage);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnNewImage);
            
   
             //Aggiorna
@@ -102,7 +102,7 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Img[indexRepeater].Descrittore[i].lenImg != 0)
                         {
                             int indice = i + DEFAULT_IMG_NUM;
-                            Image img = DrasaliaFunction.byteArrayToImage(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Img[indexRepeater].File[i].file);
+                            Image img = AnchiseFunction.byteArrayToImage(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Img[indexRepeater].File[i].file);
                             myImageList.Images.Add(indice.ToString(), img);
                         }
                 
@@ -112,7 +112,7 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ImgIAS.Descrittore[i].lenImg != 0)
                         {
                             int indice = i + DEFAULT_IMG_NUM;
-                            Image img = DrasaliaFunction.byteArrayToImage(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ImgIAS.File[i].file);
+                            Image img = AnchiseFunction.byteArrayToImage(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ImgIAS.File[i].file);
                             myImageList.Images.Add(indice.ToString(), img);
                         }
                     }
@@ -425,7 +425,7 @@ namespace PanelDrasalia
                         }
 
                     }
-                    byte[] dati = DrasaliaFunction.imageToByteArray(image, ext);
+                    byte[] dati = AnchiseFunction.imageToByteArray(image, ext);
                     try
                     {
                         // RemoveByKey is wrapped in try so that replacing a slot that had no
@@ -472,7 +472,7 @@ namespace PanelDrasalia
                         }
 
                     }
-                    byte[] dati = DrasaliaFunction.imageToByteArray(image, ext);
+                    byte[] dati = AnchiseFunction.imageToByteArray(image, ext);
                     try
                     {
                         myImageList.Images.RemoveByKey((index + DEFAULT_IMG_NUM).ToString());

@@ -1,18 +1,10 @@
-using AGauge.LEDS;
-using AGauge.Needle;
-using AGauge.Ring;
-using DrasaliaGeocoding;
-using DrasaliaGeneral;
-using DrasaliaGraphics;
-using DrasaliaProtocol;
-using FontAwesome.Sharp;
+using static PanelAnchise.AnchiseGeneral;
+using static PanelAnchise.AnchiseGraphics;
 using InimOnvifCTRL_2010;
-using Inim_ResizeControl;
 using Ionic.Zip;
 using MetroFramework;
-using MetroFramework.Forms;
 using NLog;
-using PanelDrasalia.Properties;
+using PanelAnchise.Properties;
 using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -26,11 +18,10 @@ using System.Timers;
 using System.Windows.Forms;
 using Timer = System.Timers.Timer;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucLan : UserControl
     {
-        private static Logger logger;
 
         /// <summary>
         /// Syncs each fold button's open or closed image and each advanced panel's visibility with
@@ -66,14 +57,14 @@ namespace PanelDrasalia
         /// </summary>
         private void SwitchToPanel(string type)
         {
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnFrontTab);
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnAddressTab);
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnActionTab);
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnOnvifTab);
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnBacnetTab);
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnEvacTab);
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultPrimaryButtonStyle(this.btnMapTab);
-            DrasaliaGraphics.DrasaliaGraphics.SetDefaultCloudButtonStyle(this.btnCloudTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnFrontTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnAddressTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnActionTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnOnvifTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnBacnetTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnEvacTab);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(this.btnMapTab);
+            AnchiseGraphics.SetDefaultCloudButtonStyle(this.btnCloudTab);
             this.pnlFrontTab.Visible = false;
             this.pnlCloudTab.Visible = false;
             this.pnlAddressTab.Visible = false;
@@ -115,7 +106,7 @@ namespace PanelDrasalia
             switch (type)
             {
                 case "_front":
-                    DrasaliaGraphics.DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnFrontTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnFrontTab);
                     this.pnlFrontTab.Visible = true;
                     this.btnGmail.Visible = true;
                     this.btnGmail.Enabled = true;
@@ -127,11 +118,11 @@ namespace PanelDrasalia
                     this.pnlCloudTab.Visible = true;
                     break;
                 case "_address":
-                    DrasaliaGraphics.DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnAddressTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnAddressTab);
                     this.pnlAddressTab.Visible = true;
                     break;
                 case "_action":
-                    DrasaliaGraphics.DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnActionTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnActionTab);
                     // The address book is flushed into the structure first, so the action grid
                     // headers read labels that were just edited and not stale ones.
                     this.FormToStructAddressBook(ref this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Lan);
@@ -155,23 +146,23 @@ namespace PanelDrasalia
                     this.pnlActionTab.Visible = true;
                     break;
                 case "_onvif":
-                    DrasaliaGraphics.DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnOnvifTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnOnvifTab);
                     this.pnlOnvifTab.Visible = true;
                     this.btnOnvifAdd.Visible = true;
                     this.btnOnvifDel.Visible = true;
                     break;
                 case "_bacnet":
-                    DrasaliaGraphics.DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnBacnetTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnBacnetTab);
                     this.pnlBacnetTab.Visible = true;
                     this.btnCaricaFileLic.Visible = true;
                     this.btnActive.Visible = true;
                     break;
                 case "_evac":
-                    DrasaliaGraphics.DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnEvacTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnEvacTab);
                     this.pnlEvacTab.Visible = true;
                     break;
                 case "_map":
-                    DrasaliaGraphics.DrasaliaGraphics.SetDefaultSelectedButtonStyle(this.btnMapTab);
+                    AnchiseGraphics.SetDefaultSelectedButtonStyle(this.btnMapTab);
                     this.pnlMapTab.Visible = true;
                     this.btnNewMap.Visible = true;
                     this.btnChangeImage.Visible = true;

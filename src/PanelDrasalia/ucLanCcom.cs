@@ -1,7 +1,4 @@
-using AGauge;
-using DrasaliaGeneral;
-using DrasaliaXML;
-using Inim_ResizeControl;
+using static PanelAnchise.AnchiseGeneral;
 using KnobControl;
 using System;
 using System.CodeDom.Compiler;
@@ -12,9 +9,8 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Timers;
 using System.Windows.Forms;
-using ZzzzRangeBar;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	public partial class ucLanCcom : UserControl
 	{
@@ -141,7 +137,7 @@ namespace PanelDrasalia
 			}
 			// When this user-level check returns true, the plain text box stays visible and the
 			// button icon is left unchanged.
-			if (DrasaliaFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
+			if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
 			{
 				return;
 			}
@@ -347,7 +343,7 @@ namespace PanelDrasalia
 			}
 			// The channel is rebuilt on every call so it carries the current token, client id,
 			// panel id and tunneling setting.
-			_Main._Comm.channel = new DrasaliaChannel(_Main._Comm._myCanale.TipoComm, _Main._Comm._myCanale);
+			_Main._Comm.channel = new AnchiseChannel(_Main._Comm._myCanale.TipoComm, _Main._Comm._myCanale);
 			_Main._Comm.channel.Token = _Ram_Globale.Token;
 			_Main._Comm.channel.ClientID = _Ram_Globale.ClientID;
 			_Main._Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -414,7 +410,7 @@ namespace PanelDrasalia
 			{
 				num = 1;
 			}
-			_Main._Comm.channel = new DrasaliaChannel(_Main._Comm._myCanale.TipoComm, _Main._Comm._myCanale);
+			_Main._Comm.channel = new AnchiseChannel(_Main._Comm._myCanale.TipoComm, _Main._Comm._myCanale);
 			_Main._Comm.channel.Token = _Ram_Globale.Token;
 			_Main._Comm.channel.ClientID = _Ram_Globale.ClientID;
 			_Main._Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -465,7 +461,7 @@ namespace PanelDrasalia
 		private void ckbSmartLAdd1_CheckedChanged(object sender, EventArgs e)
 		{
 			CheckBox checkBox = (CheckBox)sender;
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.SmartLevelPrg.AddressMask = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.SmartLevelPrg.AddressMask, Convert.ToByte(checkBox.Tag.ToString()), checkBox.Checked);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.SmartLevelPrg.AddressMask = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.SmartLevelPrg.AddressMask, Convert.ToByte(checkBox.Tag.ToString()), checkBox.Checked);
 			RiempiComboSmartLevel(ref cmbCurrentSmartLevel);
 			if (oldRowOutput >= 0)
 			{
@@ -515,7 +511,7 @@ namespace PanelDrasalia
 			dataSet.Tables[0].Rows.Add(values);
 			for (byte b = 0; b < 4; b++)
 			{
-				if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.SmartLevelPrg.AddressMask, b))
+				if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.SmartLevelPrg.AddressMask, b))
 				{
 					// The value is level * 3 + output. For example, level bit 2 gives values 6, 7
 					// and 8, shown as level 3 outputs (1), (2) and (3).
@@ -602,9 +598,9 @@ namespace PanelDrasalia
 				num2 = Index % 3;
 			}
 			txtLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Label;
-			ckbTacitabile.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile, 0);
-			ckbLogOutActivation.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation, 0);
-			ckbOutputLatched.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched, 0);
+			ckbTacitabile.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile, 0);
+			ckbLogOutActivation.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation, 0);
+			ckbOutputLatched.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched, 0);
 			txtOutputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].OutputGroup);
 		}
 
@@ -637,9 +633,9 @@ namespace PanelDrasalia
 				num2 = Index % 3;
 			}
 			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Label = txtLabel.Text;
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile, 0, ckbTacitabile.Checked);
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation, 0, ckbLogOutActivation.Checked);
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched, 0, ckbOutputLatched.Checked);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile, 0, ckbTacitabile.Checked);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation, 0, ckbLogOutActivation.Checked);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched, 0, ckbOutputLatched.Checked);
 			// The group text must parse as a UInt16, or Convert throws.
 			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].OutputGroup = Convert.ToUInt16(txtOutputGroups.Text);
 		}
@@ -701,7 +697,7 @@ namespace PanelDrasalia
 			button2 = btnViewOutGSmart;
 			// This follows the same rule as the input and output group buttons: when the check
 			// returns true, the text box stays and the icon is not updated.
-			if (DrasaliaFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
+			if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
 			{
 				return;
 			}

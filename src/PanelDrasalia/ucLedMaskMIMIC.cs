@@ -5,7 +5,7 @@ using MetroFramework;
 using MetroFramework.Controls;
 using System.Data;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 
     public class ucLedMaskMIMIC : System.Windows.Forms.UserControl
@@ -109,7 +109,7 @@ namespace PanelDrasalia
 
         public FormMain _Main;
         public int[] _A;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         /// <summary>
         /// Not read anywhere in this class.
         /// </summary>
@@ -132,7 +132,7 @@ namespace PanelDrasalia
         /// The indices into the global RAM are read from Main.A. The _A[8] entry selects the LED,
         /// which is shown one-based in lblNumLed.
         /// </summary>
-        public ucLedMaskMIMIC(Int32[] A, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, int tipoCline, FormMain Main)
+        public ucLedMaskMIMIC(Int32[] A, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, int tipoCline, FormMain Main)
         {
             this.InitializeComponent();
             _Main = Main;
@@ -164,8 +164,8 @@ namespace PanelDrasalia
         }
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(this);
-            lblNumLed.ForeColor = DrasaliaGraphics.praesidia_font_color_title;
+            AnchiseGraphics.SetDefaultColor(this);
+            lblNumLed.ForeColor = AnchiseGraphics.praesidia_font_color_title;
             this.Refresh();
             this.Invalidate();
         }
@@ -696,19 +696,19 @@ namespace PanelDrasalia
                 for (byte i = 0; i < 16; i += 1)
                 {
                     Label l = (Label)this.Controls.Find("lbl" + Convert.ToString(i + 1), true)[0];
-                    l.Visible = DrasaliaFunction.IsBitSet16(val, (byte)i);
+                    l.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1), true)[0];
-                    c.Visible = DrasaliaFunction.IsBitSet16(val, (byte)i);
+                    c.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
                     // Changing the register or line always clears the bits already ticked. Callers
                     // that restore a saved mask must call MaskToForm after this.
                     c.Checked = false;
                     if (LenMask == 3)
                     {
                         c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_1", true)[0];
-                        c.Visible = DrasaliaFunction.IsBitSet16(val, (byte)i);
+                        c.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
                         c.Checked = false;
                         c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_2", true)[0];
-                        c.Visible = DrasaliaFunction.IsBitSet16(val, (byte)i);
+                        c.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
                         c.Checked = false;
                     }
                 }
@@ -729,7 +729,7 @@ namespace PanelDrasalia
                 for (byte i = 0; i < 16; i += 1)
                 {
                     Label l = (Label)this.Controls.Find("lbl" + Convert.ToString(i + 1), true)[0];
-                    l.Visible = DrasaliaFunction.IsBitSet16(val, (byte)i);
+                    l.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
                     switch (Convert.ToInt32(cmbRegistro.SelectedValue))
                     {
                         case 600:
@@ -1319,7 +1319,7 @@ namespace PanelDrasalia
             // flags is set, and its slot index is the value that the register formula uses.
             for (Int32 i = 0; i < 241; i++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     objman = new object[] { i, _Ram_Globale.LanCluster[_A[0]].Nodo[panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Label };
                     StatusSet.Tables[0].Rows.Add(objman);
@@ -1552,7 +1552,7 @@ namespace PanelDrasalia
                     else if (mask == 2)
                         c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_2", true)[0];
 
-                    c.Checked = DrasaliaFunction.IsBitSet16(val, (byte)i);
+                    c.Checked = AnchiseFunction.IsBitSet16(val, (byte)i);
                 }
             }
             catch (Exception ex)
@@ -1570,7 +1570,7 @@ namespace PanelDrasalia
                 for (byte i = 0; i < 16; i += 1)
                 {
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1), true)[0];
-                    val = DrasaliaFunction.SetBit16(val, (byte)i, c.Checked);
+                    val = AnchiseFunction.SetBit16(val, (byte)i, c.Checked);
                 }
             }
             catch (Exception ex)
@@ -1584,7 +1584,7 @@ namespace PanelDrasalia
                 for (byte i = 0; i < 16; i += 1)
                 {
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_1", true)[0];
-                    val = DrasaliaFunction.SetBit16(val, (byte)i, c.Checked);
+                    val = AnchiseFunction.SetBit16(val, (byte)i, c.Checked);
                 }
             }
             catch (Exception ex)
@@ -1598,7 +1598,7 @@ namespace PanelDrasalia
                 for (byte i = 0; i < 16; i += 1)
                 {
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_2", true)[0];
-                    val = DrasaliaFunction.SetBit16(val, (byte)i, c.Checked);
+                    val = AnchiseFunction.SetBit16(val, (byte)i, c.Checked);
                 }
             }
             catch (Exception ex)
@@ -2145,7 +2145,7 @@ namespace PanelDrasalia
             // 
             // splitter1
             // 
-            this.splitter1.Image = global::PanelDrasalia.Properties.Resources.splitter_lamp;
+            this.splitter1.Image = global::PanelAnchise.Properties.Resources.splitter_lamp;
             this.splitter1.Location = new System.Drawing.Point(6, 7);
             this.splitter1.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
             this.splitter1.Name = "splitter1";
@@ -2425,7 +2425,7 @@ namespace PanelDrasalia
             // pcb1
             // 
             this.pcb1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.pcb1.Image = PanelDrasalia.Properties.Resources.LedYellow;
+            this.pcb1.Image = PanelAnchise.Properties.Resources.LedYellow;
             this.pcb1.Location = new System.Drawing.Point(4, 3);
             this.pcb1.Name = "pcb1";
             this.pcb1.Size = new System.Drawing.Size(18, 20);
@@ -2685,7 +2685,7 @@ namespace PanelDrasalia
             // pcb2
             // 
             this.pcb2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-            this.pcb2.Image = PanelDrasalia.Properties.Resources.LedGreen2;
+            this.pcb2.Image = PanelAnchise.Properties.Resources.LedGreen2;
             this.pcb2.Location = new System.Drawing.Point(4, 3);
             this.pcb2.Name = "pcb2";
             this.pcb2.Size = new System.Drawing.Size(18, 20);
@@ -2930,7 +2930,7 @@ namespace PanelDrasalia
             // 
             // pcb3
             // 
-            this.pcb3.Image = PanelDrasalia.Properties.Resources.LedYellow;
+            this.pcb3.Image = PanelAnchise.Properties.Resources.LedYellow;
             this.pcb3.Location = new System.Drawing.Point(3, 3);
             this.pcb3.Name = "pcb3";
             this.pcb3.Size = new System.Drawing.Size(18, 20);

@@ -2,12 +2,12 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucLogicProgram : UserControl
     {
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
 
 
@@ -15,7 +15,7 @@ namespace PanelDrasalia
         /// The ref parameters are only copied into fields, so later reassignment by the caller is
         /// not seen here. _A is passed on unchanged to every opened editor.
         /// </summary>
-        public ucLogicProgram(ref FormMain Main,  ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucLogicProgram(ref FormMain Main,  ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
             _Main = Main;

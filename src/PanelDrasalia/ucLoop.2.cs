@@ -11,11 +11,10 @@ using System.Net;
 using Ionic.Zip;
 using NLog;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucLoop : UserControl
     {
-        private static Logger logger = LogManager.GetCurrentClassLogger();
 
         #region flag command
         public bool commandToLoopAggiorna(UInt16 tipoLettura, byte point, bool Restore, bool acquisisci, bool reindirizza)
@@ -25,7 +24,7 @@ namespace PanelDrasalia
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                _Comm = new DrasaliaComm(_Canale);
+                _Comm = new AnchiseComm(_Canale);
                 if (_Ram_Globale.LanCluster[_A[0]].CanaleNodo[_A[1]].hornetGateway)
                 {
                     _Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[_A[0]].CanaleNodo[_Ram_Globale.LanCluster[_A[0]].indexCanaleNodo].IPAddress;
@@ -49,7 +48,7 @@ namespace PanelDrasalia
                 }
 
                 _Comm._myCanale.MaxTent = 3;
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -60,7 +59,7 @@ namespace PanelDrasalia
                     if (_Comm._myCanale.TipoComm == MyTypeComm.Cloud)
                     {
                         MyCloud cc = new MyCloud();
-                        if (cc.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+                        if (cc.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
                         {
                             this.Cursor = Cursors.Default;
                             return false;
@@ -132,10 +131,10 @@ namespace PanelDrasalia
                     //reset stato e comando passanti sul loop
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].Status = 0;
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].Command = tipoLettura;
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop, 0, Convert.ToBoolean(nCanale));
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop, 0, Convert.ToBoolean(nCanale));
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA")
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop, 1, true);
-                    DrasaliaFunction.AddressUiToByte(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].Address, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].LoopPrg[nCanale].Device[point].SerialNumber);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].PassingOptions.Loop, 1, true);
+                    AnchiseFunction.AddressUiToByte(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].Address, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].LoopPrg[nCanale].Device[point].SerialNumber);
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].Bytes.ByLoopCmd.Data[0] = point;
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].Bytes.ByMemory.Address = point;
                     bck=_Comm.WriteAggiorna(30, ref _Ram_Globale, ref _Main.pbbReW, nLoop, nCanale, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), 0, ref _Main.lblReW);
@@ -222,7 +221,7 @@ namespace PanelDrasalia
                                 //con aggiorna comand prima acquisisci indirizzo poi riposto in sw tutti gli indirizzi
                                 byte[] i = new byte[4];
                                 //modifica comando di scrittura con il valore precedentemente acquisito
-                                DrasaliaFunction.AddressUiToByte(ref i, AddresVarius); //convert in addres uint to byte
+                                AnchiseFunction.AddressUiToByte(ref i, AddresVarius); //convert in addres uint to byte
                                 int j = 3;
                                 for (byte z = 0; z < i.Length; z++)
                                 {
@@ -277,7 +276,7 @@ namespace PanelDrasalia
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled = 0;
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Label = "";
-                    DrasaliaGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i], 4);
+                    AnchiseGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i], 4);
                 }
             }
         }
@@ -316,7 +315,7 @@ namespace PanelDrasalia
             f = 0;
             while (true)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[n].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[n].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[n].Father == j && H[n] == 0)
                     {
@@ -503,7 +502,7 @@ namespace PanelDrasalia
             SolId = Convert.ToInt32(ID);
             Task t = Task.Factory.StartNew(() =>
             {
-                bres = myD.GetConfiguration(DrasaliaGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, SolId, sPathSol);
+                bres = myD.GetConfiguration(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, SolId, sPathSol);
             });
             while (!t.IsCompleted)
             {

@@ -10,33 +10,22 @@ using System.Management;
 using System.Security.Cryptography;
 using System.IO.Ports;
 using System.Numerics;
-using DrasaliaFunction.Properties;
-using DrasaliaFunction;
+using static PanelAnchise.AnchiseFunction;
 using System.Drawing.Drawing2D;
-using DrasaliaControl;
-using DrasaliaDevice;
-using ZzzzRangeBarNET;
 using MetroFramework;
-using MetroFramework.Components;
 using MetroFramework.Controls;
-using MetroFramework.Drawing;
-using MetroFramework.Forms;
-using MetroFramework.Interfaces;
-using MetroFramework.Native;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Runtime.Serialization.Json;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
-using static DrasaliaFunction.DrasaliaFunction;
-using MyCad;
+using static PanelAnchise.AnchiseFunction;
 using System.Diagnostics.Eventing.Reader;
 using System.Drawing.Printing;
 using static System.Net.Mime.MediaTypeNames;
 using System.Runtime.CompilerServices;
 using System.Web;
-using System.Windows.Ink;
 using System.Reflection;
 using NAudio.CoreAudioApi;
-using static PanelDrasalia.DrasaliaFunction.HornetModule;
+
 using System.Windows.Forms.DataVisualization.Charting;
 using Newtonsoft.Json;
 using System.Speech.Synthesis;
@@ -45,7 +34,7 @@ using NAudio.Wave;
 using NLog;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucLoop : UserControl
     {
@@ -56,13 +45,13 @@ namespace PanelDrasalia
 
             // Resets the scratch loop to 241 points, each with a 4-byte address, before any file
             // is chosen; 241 matches the device count walked in ListModification and trovaFigli.
-            _Ram_Globale.TempLoop[0].Tpoint = new DrasaliaGeneral.T_tppoint[241];
+            _Ram_Globale.TempLoop[0].Tpoint = new AnchiseGeneral.T_tppoint[241];
             for (Int32 c = 0; c < 241; c++)
             {
-                _Ram_Globale.TempLoop[0].Tpoint[c] = new DrasaliaGeneral.T_tppoint();
+                _Ram_Globale.TempLoop[0].Tpoint[c] = new AnchiseGeneral.T_tppoint();
                 _Ram_Globale.TempLoop[0].Tpoint[c].Address = new byte[4];
             }
-            opz = new FormDialogOptions(DrasaliaGeneral.StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 110, true), DrasaliaGeneral.StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 139, true), DrasaliaGeneral.StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 140, true), null);
+            opz = new FormDialogOptions(StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 110, true), StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 139, true), StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 140, true), null);
             opz.ShowDialog();
             if (opz.DialogResult == DialogResult.Yes)
             {
@@ -88,7 +77,7 @@ namespace PanelDrasalia
                     MyCloud_CFG.Lista_Soluzioni_PATH[] Listasoluzioni = null;
                     byte request_done = 0;
                     MyCloud_CFG mycloud_cfg = new MyCloud_CFG();
-                    request_done = mycloud_cfg.ListConfigurations(DrasaliaGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, "", ref Listasoluzioni, "/class/");
+                    request_done = mycloud_cfg.ListConfigurations(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, "", ref Listasoluzioni, "/class/");
                     // A non-zero result leaves the table empty, so the list dialog shows no rows
                     // and no file is downloaded.
                     if (request_done == 0)
@@ -118,12 +107,12 @@ namespace PanelDrasalia
                 using (StreamReader sr = new StreamReader(f_da_leggere))
                 {
                     String result = sr.ReadToEnd();
-                    DrasaliaFunction.Root root = new DrasaliaFunction.Root();
+                    AnchiseFunction.Root root = new AnchiseFunction.Root();
                     // The file text is re-encoded as UTF-8 before DataContractJsonSerializer reads
                     // it, since that serializer expects UTF-8 bytes.
                     MemoryStream stream1 = new MemoryStream(UTF8Encoding.UTF8.GetBytes(result));
                     var ser = new DataContractJsonSerializer(root.GetType());
-                    root = ser.ReadObject(stream1) as DrasaliaFunction.Root;
+                    root = ser.ReadObject(stream1) as AnchiseFunction.Root;
 
                     FormListaAppCentrali scelta = new FormListaAppCentrali(root, _DatiGlobali);
                     try
@@ -153,10 +142,10 @@ namespace PanelDrasalia
                                 byte myModulo = Convert.ToByte(_A[3]);
                                 byte myLoop = Convert.ToByte(_A[4]);
 
-                                // A fresh DrasaliaComm is built for the write phase so the channel
+                                // A fresh AnchiseComm is built for the write phase so the channel
                                 // settings below reflect the selected node, not whatever _Comm
                                 // held from earlier.
-                                _Comm = new DrasaliaComm(_Canale);
+                                _Comm = new AnchiseComm(_Canale);
                                 // When the node sits behind a Hornet gateway, transport settings
                                 // (IP, port, comm type, serial, firmware) come from the cluster's
                                 // indexCanaleNodo channel, while hornetGateway itself still comes
@@ -183,7 +172,7 @@ namespace PanelDrasalia
                                 // Each command to the panel is tried at most three times on this
                                 // channel.
                                 _Comm._myCanale.MaxTent = 3;
-                                _Comm.channel = new DrasaliaFunction.DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                                 _Comm.channel.Token = _Ram_Globale.Token;
                                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -211,7 +200,7 @@ namespace PanelDrasalia
                                     //Leggi il loop
                                     if (commandToLoopAggiorna(105, 0, false, false, false))
                                     {
-                                        FormDialogMessage appoggio = new FormDialogMessage(DrasaliaGeneral.StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 104, true), 2);
+                                        FormDialogMessage appoggio = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 104, true), 2);
                                         appoggio.ShowDialog();
                                         AggiornaStruttura = false;
                                         oldRow = -1;
@@ -226,7 +215,7 @@ namespace PanelDrasalia
                                     }
                                     else
                                     {
-                                        FormDialogMessage appoggio = new FormDialogMessage(DrasaliaGeneral.StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
+                                        FormDialogMessage appoggio = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
                                         appoggio.ShowDialog();
                                     }
 
@@ -295,7 +284,7 @@ namespace PanelDrasalia
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[c].SerialNumber != _appoggioLoop[c].SerialNumber)
                     {                        
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(byte)Module].DeviceInfoBackup[(byte)loop].Lamp[c].DeployDateTime = DrasaliaFunction.DateTimeToSeconds(1, DateTime.Now);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(byte)Module].DeviceInfoBackup[(byte)loop].Lamp[c].DeployDateTime = AnchiseFunction.DateTimeToSeconds(1, DateTime.Now);
                     }
 
                 }

@@ -1,4 +1,4 @@
-using DrasaliaFTP;
+using static PanelAnchise.AnchiseFTP;
 using Ionic.Zip;
 using Newtonsoft.Json;
 using NLog;
@@ -11,11 +11,10 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	public partial class ucLoop : System.Windows.Forms.UserControl
 	{
-		private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
 		/// <summary>
 		/// Collects enrolled devices 0 to 240 whose Father is Padre. In the same forward pass it
@@ -200,7 +199,7 @@ namespace PanelDrasalia
 					MyCloud_CFG.Lista_Soluzioni_PATH[] array = null;
 					byte b = 0;
 					var myCloud_CFG = new MyCloud_CFG();
-					b = myCloud_CFG.ListConfigurations(DrasaliaGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, "", ref array, "/class/");
+					b = myCloud_CFG.ListConfigurations(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, "", ref array, "/class/");
 					// The grid is filled only when the listing returns 0. Otherwise FormQuickLink
 					// gets an empty table and nothing is imported.
 					if (b == 0) ScriviFileClass_Cloud(array, ref dataSet);
@@ -288,7 +287,7 @@ namespace PanelDrasalia
 					var obj5 = new loops();
 					obj5.panel = _A[1];
 					obj5.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Label;
-					var obj6 = new DrasaliaFTP.Points();
+					var obj6 = new AnchiseFTP.Points();
 					obj6.list = new List<List>();
 					obj6.add = new List<Add>();
 					obj6.swap = new List<Swap>();
@@ -298,7 +297,7 @@ namespace PanelDrasalia
 					{
 						// Only devices with bit 4 of Enrolled set are exported. The tree searches
 						// above accept any nonzero Enrolled value.
-						if (!DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Flags.Enrolled, 4)) continue;
+						if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Flags.Enrolled, 4)) continue;
 						var obj7 = new List();
 						obj7.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Label;
 						obj7.logic_addr = l;
@@ -306,7 +305,7 @@ namespace PanelDrasalia
 						// kept for the "Unassigned Points" zone added below.
 						obj7.zone = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Zona + 1;
 						obj7.cloud_uid = 0;
-						var text4 = DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].SerialNumber.ToString(), 10, 16);
+						var text4 = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].SerialNumber.ToString(), 10, 16);
 						// This adds one leading zero only. A 7-digit hex serial becomes 8 digits;
 						// shorter ones stay shorter than 8.
 						if (text4.Length < 8) text4 = "0" + text4;
@@ -333,7 +332,7 @@ namespace PanelDrasalia
 						obj3.zones.Add(obj9);
 					}
 
-					obj5.points = new DrasaliaFTP.Points();
+					obj5.points = new AnchiseFTP.Points();
 					obj5.points = obj6;
 					obj3.loops.Add(obj5);
 					var text5 = "";
@@ -368,7 +367,7 @@ namespace PanelDrasalia
 							}
 
 							long length = new FileInfo(text).Length;
-							new MyCloud().LeggiQuotaInstallatore(DrasaliaGeneral.Url_Direct_Cloud(), _Ram_Globale.ClientID, _Ram_Globale.Token, ref _Ram_Globale.QuotaAssigned, ref _Ram_Globale.QuotaUsed);
+							new MyCloud().LeggiQuotaInstallatore(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ClientID, _Ram_Globale.Token, ref _Ram_Globale.QuotaAssigned, ref _Ram_Globale.QuotaUsed);
 							Thread.Sleep(1500);
 							// Quota is in units of 1,000,000 bytes and is checked against the JSON
 							// file's size. Example: 50 assigned and 49.5 used allows files under
@@ -383,7 +382,7 @@ namespace PanelDrasalia
 								var myCloud_CFG = new MyCloud_CFG();
 								var task = Task.Factory.StartNew(delegate
 								{
-									bRes = myCloud_CFG.SaveConfiguration(DrasaliaGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, text, Path.GetFileName(text), "", "/class");
+									bRes = myCloud_CFG.SaveConfiguration(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, text, Path.GetFileName(text), "", "/class");
 								});
 								// DoEvents keeps the form responsive while the upload runs on
 								// another thread. The bar steps by 1 per pass and stops at

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucLoop : UserControl
     {

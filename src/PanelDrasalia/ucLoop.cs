@@ -4,12 +4,11 @@ using System.Data;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using ZzzzRangeBar;
-using static DrasaliaGeneral;
-using static ucLoopMap;
+using static PanelAnchise.AnchiseGeneral;
+using static PanelAnchise.ucLoopMap;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucLoop : UserControl
     {
@@ -43,7 +42,7 @@ namespace PanelDrasalia
 
             // Bit 4 of Flags.Enrolled is the enrolment test used throughout this control.
             for (int i = 0; i < 241; i++)
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     uint phaddr = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].SerialNumber;
 
@@ -66,7 +65,7 @@ namespace PanelDrasalia
                     // turns on byByte bit 3.
                     for (byte u = 0; u < 6; u++)
                     {
-                        if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.MoreInfo, u)) _Ram_Globale.TempLoop[0].Tpoint[IndiceLoop].byByte = DrasaliaFunction.SetBit(_Ram_Globale.TempLoop[0].Tpoint[IndiceLoop].byByte, Convert.ToByte(u + 1), true);
+                        if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.MoreInfo, u)) _Ram_Globale.TempLoop[0].Tpoint[IndiceLoop].byByte = AnchiseFunction.SetBit(_Ram_Globale.TempLoop[0].Tpoint[IndiceLoop].byByte, Convert.ToByte(u + 1), true);
 
                     }
 
@@ -119,7 +118,7 @@ namespace PanelDrasalia
         {
             Figli.Clear();
             for (int i = 0; i < 241; i++)
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].Father == Padre)
                     {
@@ -134,7 +133,7 @@ namespace PanelDrasalia
         {
             Figli.Clear();
             for (int i = 0; i < 241; i++)
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].Father == Padre)
                     {
@@ -170,7 +169,7 @@ namespace PanelDrasalia
         {
             try
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     // Disegnato stops a node from being placed twice, whether it is reached as a
                     // root, as a first child or by the outer scan.
@@ -246,7 +245,7 @@ namespace PanelDrasalia
             }
             for (int t = 0; t < 241; t++)
             {
-                if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[t].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[t].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     // A Father that is not an enrolled device is rewritten to 255. This changes
                     // the stored device data and makes that device a root.
@@ -292,7 +291,7 @@ namespace PanelDrasalia
                 {
                     // Once the roots are done, any undrawn node whose father is already drawn
                     // starts a new column below that father's row.
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[start].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[start].CommonLinePrg.Flags.Enrolled, 4))
                     {
                         if (!_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[start].Disegnato)
                         {
@@ -324,7 +323,7 @@ namespace PanelDrasalia
             {
                 if (!(Padre == 255))
                 {
-                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[Padre].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[Padre].CommonLinePrg.Flags.Enrolled, 4))
                     {
                         return true;
                     }
@@ -528,7 +527,7 @@ namespace PanelDrasalia
                         buffer = buffer + _Ram_Globale.TempLoop[nCent].Tpoint[t].Address[3].ToString() + "|";
 
                         // The serial is converted from its decimal text to base 16 for the log.
-                        buffer = buffer + DrasaliaFunction.ConvertAny2Any(Convert.ToString(_Ram_Globale.TempLoop[nCent].Tpoint[t].SerialNumeber), 10, 16) + "|";
+                        buffer = buffer + AnchiseFunction.ConvertAny2Any(Convert.ToString(_Ram_Globale.TempLoop[nCent].Tpoint[t].SerialNumeber), 10, 16) + "|";
 
                         buffer = buffer + _Ram_Globale.TempLoop[nCent].Tpoint[t].Father.ToString() + "|";
                         buffer = buffer + Environment.NewLine;
@@ -674,7 +673,7 @@ namespace PanelDrasalia
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                _Comm = new DrasaliaComm(_Canale);
+                _Comm = new AnchiseComm(_Canale);
                 // Through a gateway, the address, port, type, serial settings and firmware come
                 // from the channel at indexCanaleNodo, while hornetGateway is still taken from the
                 // node's own channel.
@@ -702,7 +701,7 @@ namespace PanelDrasalia
 
                 _Comm._myCanale.MaxTent = 3;
 
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;

@@ -1,4 +1,4 @@
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using System;
 using System.Collections.Generic;
@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Draws one loop's devices as a tree. Each device sits in a cell of a 241 by 241 grid, and its
@@ -27,7 +27,7 @@ namespace PanelDrasalia
         /// the handle is destroyed.
         /// </summary>
         public int curentIndex;
-        public DrasaliaComm _Comm;
+        public AnchiseComm _Comm;
         public Panel pnlMain;
         private PictureBox pbLineT;
         private PictureBox pbLineFiglio;
@@ -48,7 +48,7 @@ namespace PanelDrasalia
         /// device cell size by the result.
         /// </summary>
         public double _zoom = 0.25;
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
         public delegate void EventHandler(object sender, EventArgs args);
         /// <summary>
         /// Starts with an empty handler, so raising the event needs no null check.
@@ -246,7 +246,7 @@ namespace PanelDrasalia
         {
             foreach (Control c in pnlMain.Controls)
                 if (c is Label)
-                    if (c.BackColor == DrasaliaGraphics.sydatro_color_secondary)
+                    if (c.BackColor == AnchiseGraphics.praesidia_color_secondary)
                         c.BackColor = Color.Transparent;
         }
 
@@ -260,7 +260,7 @@ namespace PanelDrasalia
             {
                 Label lbl = (Label)sender;
                 ClearLabelBack();
-                lbl.BackColor = DrasaliaGraphics.sydatro_color_secondary;
+                lbl.BackColor = AnchiseGraphics.praesidia_color_secondary;
                 onSelectedPoint(lbl, new EventArgs());
             }
             catch (Exception)
@@ -749,7 +749,7 @@ namespace PanelDrasalia
                 PictureBox picV = new PictureBox();
                 btDevice.ContextMenuStrip = tsmMenu;
                 Label lblInfoToolTip = new Label();
-                lblInfoToolTip.ForeColor = DrasaliaGraphics.sydatro_font_color_dark;
+                lblInfoToolTip.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
                 lblInfoToolTip.AutoSize = false;
                 lblInfoToolTip.Font = ChangeFontSize(lblInfoToolTip.Font, 6.0F);
                 lblInfoToolTip.Width = 130;
@@ -769,7 +769,7 @@ namespace PanelDrasalia
                 lblInfoToolTip.Text += nodo.ToString("000");
                 lblInfoToolTip.Text += Environment.NewLine;
                 // The serial number is shown in base 16.
-                lblInfoToolTip.Text += DrasaliaFunction.ConvertAny2Any(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].SerialNumber.ToString(), 10, 16);
+                lblInfoToolTip.Text += AnchiseFunction.ConvertAny2Any(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].SerialNumber.ToString(), 10, 16);
                 lblInfoToolTip.Text += Environment.NewLine;
                 // Labels longer than 10 characters are split over two lines at character 10.
                 if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Label.Length > 10)
@@ -798,21 +798,21 @@ namespace PanelDrasalia
                         btDevice.ImageIndex = 14;
                     // These checks index the loop with _A[4] rather than LoopNum, so they assume
                     // LoopNum is the loop in _A.
-                    if (DrasaliaFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.MoreInfo, 0) &&
+                    if (AnchiseFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.MoreInfo, 0) &&
                         this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Type == 1)
                     {
                         btDevice.ImageIndex = 15; //"FA100.png"
                     }
-                    if (DrasaliaFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.MoreInfo, 5) &&
+                    if (AnchiseFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.MoreInfo, 5) &&
                         this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Type == 12)
                     {
                         btDevice.ImageIndex = 16; //"traslatore_viaradio.png"
                     }
                     // Checked last, so the radio icons override the type and multi-module icons
                     // chosen above.
-                    if (DrasaliaFunction.IsNewMoreInfo(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[0].Panel.FirmaRom, this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO))
+                    if (AnchiseFunction.IsNewMoreInfo(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[0].Panel.FirmaRom, this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO))
                     {
-                        if (DrasaliaFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.MoreInfo, 5))
+                        if (AnchiseFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Flags.MoreInfo, 5))
                         {
                             switch (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[nodo].CommonLinePrg.Type)
                             {
@@ -847,7 +847,7 @@ namespace PanelDrasalia
                     // imgLST_Inim_H_Remote.
                     if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Type < 4)
                     {
-                        if (DrasaliaFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Flags.MoreInfo, 4))
+                        if (AnchiseFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Flags.MoreInfo, 4))
                         {
                             btDevice.ImageList = imgLST_Inim_H_Remote;
                         }
@@ -860,7 +860,7 @@ namespace PanelDrasalia
                     try
                     {
                         btDevice.ImageList = imageListNoInim;
-                        btDevice.ImageIndex = DrasaliaGeneral.DeterminaClasse(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo], this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Type) - 1;
+                        btDevice.ImageIndex = AnchiseGeneral.DeterminaClasse(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo], this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Type) - 1;
                     }
                     catch (Exception)
                     {
@@ -1165,7 +1165,7 @@ namespace PanelDrasalia
         {
             byte indice = Convert.ToByte(this.tsmMenu.Tag.ToString());
             this.Led[indice] = true;
-            this._Comm = new DrasaliaComm(this._Canale);
+            this._Comm = new AnchiseComm(this._Canale);
             this.pollaPoint();
             this._Comm.close();
         }
@@ -1207,7 +1207,7 @@ namespace PanelDrasalia
         {
             byte indice = Convert.ToByte(this.tsmMenu.Tag.ToString());
             this.Output[indice] = true;
-            this._Comm = new DrasaliaComm(this._Canale);
+            this._Comm = new AnchiseComm(this._Canale);
             this.pollaPoint();
             this._Comm.close();
         }
@@ -1244,7 +1244,7 @@ namespace PanelDrasalia
                     this._Comm._myCanale.FirmwareVer = this._Ram_Globale.LanCluster[_A[0]].CanaleNodo[_A[1]].FirmwareVer;
                 }
                 this._Comm._myCanale.MaxTent = 3;
-                this._Comm.channel = new DrasaliaChannel(this._Comm._myCanale.TipoComm, this._Comm._myCanale);
+                this._Comm.channel = new AnchiseChannel(this._Comm._myCanale.TipoComm, this._Comm._myCanale);
                 this._Comm.channel.Token = this._Ram_Globale.Token;
                 this._Comm.channel.ClientID = this._Ram_Globale.ClientID;
                 this._Comm.channel.ID_Panel = this._Ram_Globale.ID_Panel;

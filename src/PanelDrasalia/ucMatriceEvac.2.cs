@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucMatriceEvac : System.Windows.Forms.UserControl
     {
@@ -62,13 +62,13 @@ namespace PanelDrasalia
                                             #region ciclo di quelli enrollati
                                             // Only bit 4 of the Enrolled flags byte marks a device
                                             // as enrolled on the loop.
-                                            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Flags.Enrolled, 4) == true)
+                                            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Flags.Enrolled, 4) == true)
                                             {
                                                 byte _type = 0;
                                                 // The class depends on both the device and the loop
                                                 // type, and it is the value that filtroType is
                                                 // compared against for loop devices.
-                                                _type = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j],
+                                                _type = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j],
                                                                                         _Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Type);
                                                 bool tipoOk;
                                                 // Classes 3, 4 and 5 always pass. Any other class
@@ -108,7 +108,7 @@ namespace PanelDrasalia
                                                         ig.loopModulo = moduloLoop;
                                                         ig.loopOnModulo = i;
                                                         ig.indice = j;
-                                                        ig.tipo = (Byte)DrasaliaGeneral.A_tipo.dispositivi;
+                                                        ig.tipo = (Byte)AnchiseGeneral.A_tipo.dispositivi;
                                                         // protocollo carries the node index, so outputs from
                                                         // different panels can be told apart.
                                                         ig.protocollo = indice;
@@ -134,14 +134,14 @@ namespace PanelDrasalia
                                                             // compared with. Only the one that matches is
                                                             // stored, so the stored records never share an
                                                             // instance.
-                                                            foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                                            foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                                             {
                                                                 IngressoUscite ig2 = new IngressoUscite();
                                                                 ig2.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Zona;
                                                                 ig2.loopModulo = moduloLoop;
                                                                 ig2.loopOnModulo = i;
                                                                 ig2.indice = j;
-                                                                ig2.tipo = (Byte)DrasaliaGeneral.A_tipo.dispositivi;
+                                                                ig2.tipo = (Byte)AnchiseGeneral.A_tipo.dispositivi;
                                                                 ig2.protocollo = indice;
                                                                 ig2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Type; //tipo device di programmazione
                                                                 ig2.gruppo = -1;
@@ -204,7 +204,7 @@ namespace PanelDrasalia
                                             // Loop_OUT 0 to match a NAC circuit.
                                             ing.loopOnModulo = 0; //in nac non ci sonoi due loop
                                             ing.indice = j;
-                                            ing.tipo = (Byte)DrasaliaGeneral.A_tipo.nac;
+                                            ing.tipo = (Byte)AnchiseGeneral.A_tipo.nac;
 
                                             ing.protocollo = indice;
                                             //loop
@@ -216,14 +216,14 @@ namespace PanelDrasalia
 
                                             foreach (int myG in indiceGruppi)
                                             {
-                                                foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                                foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                                 {
                                                     IngressoUscite ing2 = new IngressoUscite();
                                                     ing2.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].NacsModule[moduloNac].NacPrg[j].CommonLinePrg.Zona;
                                                     ing2.loopModulo = moduloNac;
                                                     ing2.loopOnModulo = 0;
                                                     ing2.indice = j;
-                                                    ing2.tipo = (Byte)DrasaliaGeneral.A_tipo.nac;
+                                                    ing2.tipo = (Byte)AnchiseGeneral.A_tipo.nac;
                                                     ing2.protocollo = indice;
                                                     ing2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].NacsModule[moduloNac].NacPrg[j].CommonLinePrg.Type; //tipo device di programmazione
                                                     ing2.gruppo = -1;
@@ -270,7 +270,7 @@ namespace PanelDrasalia
                                             ing.loopModulo = io16;
                                             ing.loopOnModulo = 0; //in io16 non ci sonoi due loop
                                             ing.indice = j;
-                                            ing.tipo = (Byte)DrasaliaGeneral.A_tipo.staticIo16;
+                                            ing.tipo = (Byte)AnchiseGeneral.A_tipo.staticIo16;
                                             ing.protocollo = indice;
                                             //io16
                                             ing.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].IOModule16[io16].LinePrg[j].Type; //tipo device di programmazione
@@ -280,14 +280,14 @@ namespace PanelDrasalia
 
                                             foreach (int myG in indiceGruppi)
                                             {
-                                                foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                                foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                                 {
                                                     IngressoUscite ing2 = new IngressoUscite();
                                                     ing2.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].IOModule16[io16].LinePrg[j].Zona;
                                                     ing2.loopModulo = io16;
                                                     ing2.loopOnModulo = 0;
                                                     ing2.indice = j;
-                                                    ing2.tipo = (Byte)DrasaliaGeneral.A_tipo.staticIo16;
+                                                    ing2.tipo = (Byte)AnchiseGeneral.A_tipo.staticIo16;
                                                     ing2.protocollo = indice;
                                                     ing2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].IOModule16[io16].LinePrg[j].Type; //tipo device di programmazione
                                                     ing2.gruppo = -1;
@@ -330,7 +330,7 @@ namespace PanelDrasalia
                                         ing.loopModulo = rele;
                                         ing.loopOnModulo = 0; //in rele non ci sonoi due loop
                                         ing.indice = j;
-                                        ing.tipo = (Byte)DrasaliaGeneral.A_tipo.staticRele;
+                                        ing.tipo = (Byte)AnchiseGeneral.A_tipo.staticRele;
                                         ing.protocollo = indice;
                                         // tipoDevice takes the relay's programmed type, so a group
                                         // record only matches while it holds that same type.
@@ -341,14 +341,14 @@ namespace PanelDrasalia
 
                                         foreach (int myG in indiceGruppi)
                                         {
-                                            foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                            foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                             {
                                                 IngressoUscite ing2 = new IngressoUscite();
                                                 ing2.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].RelayModule[rele].RelePrg[j].Zona;
                                                 ing2.loopModulo = rele;
                                                 ing2.loopOnModulo = 0;
                                                 ing2.indice = j;
-                                                ing2.tipo = (Byte)DrasaliaGeneral.A_tipo.staticRele;
+                                                ing2.tipo = (Byte)AnchiseGeneral.A_tipo.staticRele;
                                                 ing2.protocollo = indice;
                                                 ing2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].RelayModule[rele].RelePrg[j].Type; //tipo device di programmazione
                                                 ing2.gruppo = -1;
@@ -389,7 +389,7 @@ namespace PanelDrasalia
                                         ing.loopModulo = psu;
                                         ing.loopOnModulo = 0;
                                         ing.indice = j;
-                                        ing.tipo = (Byte)DrasaliaGeneral.A_tipo.ausiliaries;
+                                        ing.tipo = (Byte)AnchiseGeneral.A_tipo.ausiliaries;
                                         ing.protocollo = indice;
                                         // The type is fixed at 1 here and not read from the PSU
                                         // line, so group records for PSU outputs must store
@@ -401,14 +401,14 @@ namespace PanelDrasalia
 
                                         foreach (int myG in indiceGruppi)
                                         {
-                                            foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                            foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                             {
                                                 IngressoUscite ing2 = new IngressoUscite();
                                                 ing2.cabinet = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].PSUModule[psu].NacPrg[j].CommonLinePrg.Zona;
                                                 ing2.loopModulo = psu;
                                                 ing2.loopOnModulo = 0;
                                                 ing2.indice = j;
-                                                ing2.tipo = (Byte)DrasaliaGeneral.A_tipo.ausiliaries;
+                                                ing2.tipo = (Byte)AnchiseGeneral.A_tipo.ausiliaries;
                                                 ing2.protocollo = indice;
                                                 ing2.tipoDevice = 1; //tipo device di programmazione base generica
                                                 ing2.gruppo = -1;
@@ -449,7 +449,7 @@ namespace PanelDrasalia
                                 ing.loopModulo = extSys;
                                 ing.loopOnModulo = 0; //in extinguish non ci sonoi due loop
                                 ing.indice = 0;
-                                ing.tipo = (Byte)DrasaliaGeneral.A_tipo.extinguishZoneOut;
+                                ing.tipo = (Byte)AnchiseGeneral.A_tipo.extinguishZoneOut;
                                 ing.protocollo = indice;
                                 // tipoDevice is always 0, so a group record must store commontype
                                 // 0 to match.
@@ -460,14 +460,14 @@ namespace PanelDrasalia
 
                                 foreach (int myG in indiceGruppi)
                                 {
-                                    foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                    foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                     {
                                         IngressoUscite ing2 = new IngressoUscite();
                                         ing2.cabinet = 65535;
                                         ing2.loopModulo = extSys;
                                         ing2.loopOnModulo = 0;
                                         ing2.indice = 0;
-                                        ing2.tipo = (Byte)DrasaliaGeneral.A_tipo.extinguishZoneOut;
+                                        ing2.tipo = (Byte)AnchiseGeneral.A_tipo.extinguishZoneOut;
                                         ing2.protocollo = indice;
                                         ing2.tipoDevice = 0; //tipo device di programmazione
                                         ing2.gruppo = -1;
@@ -510,7 +510,7 @@ namespace PanelDrasalia
                                 ing.indice = j;
                                 // The remoteEvacLoopOut tipo keeps these apart from the remote
                                 // cabinet output below, which also uses indice 0.
-                                ing.tipo = (Byte)DrasaliaGeneral.A_tipo.remoteEvacLoopOut;
+                                ing.tipo = (Byte)AnchiseGeneral.A_tipo.remoteEvacLoopOut;
                                 ing.protocollo = indice;
                                 ing.tipoDevice = 0; //tipo device di programmazione
                                 ing.gruppo = -1;
@@ -519,14 +519,14 @@ namespace PanelDrasalia
 
                                 foreach (int myG in indiceGruppi)
                                 {
-                                    foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                    foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                     {
                                         IngressoUscite ing2 = new IngressoUscite();
                                         ing2.cabinet = 65535;
                                         ing2.loopModulo = 0;
                                         ing2.loopOnModulo = 0;
                                         ing2.indice = j;
-                                        ing2.tipo = (Byte)DrasaliaGeneral.A_tipo.remoteEvacLoopOut;
+                                        ing2.tipo = (Byte)AnchiseGeneral.A_tipo.remoteEvacLoopOut;
                                         ing2.protocollo = indice;
                                         ing2.tipoDevice = 0; //tipo device di programmazione
                                         ing2.gruppo = -1;
@@ -556,7 +556,7 @@ namespace PanelDrasalia
                                 // This is a distinct tipo, so a group entry for zone 0 of
                                 // remoteEvacLoopOut never matches this point, and the reverse is
                                 // also true.
-                                ing.tipo = (Byte)DrasaliaGeneral.A_tipo.remoteEvacLoopOutRemote;
+                                ing.tipo = (Byte)AnchiseGeneral.A_tipo.remoteEvacLoopOutRemote;
                                 ing.protocollo = indice;
                                 ing.tipoDevice = 0; //tipo device di programmazione
                                 ing.gruppo = -1;
@@ -565,14 +565,14 @@ namespace PanelDrasalia
 
                                 foreach (int myG in indiceGruppi)
                                 {
-                                    foreach (DrasaliaGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
+                                    foreach (AnchiseGeneral.T_GroupList_OUT aa in _Ram_Globale.LanCluster[_A[0]].Nodo[indice].MyGrupList[myG].GroupOUT)
                                     {
                                         IngressoUscite ing2 = new IngressoUscite();
                                         ing2.cabinet = 65535;
                                         ing2.loopModulo = 0;
                                         ing2.loopOnModulo = 0;
                                         ing2.indice = 0;
-                                        ing2.tipo = (Byte)DrasaliaGeneral.A_tipo.remoteEvacLoopOutRemote;
+                                        ing2.tipo = (Byte)AnchiseGeneral.A_tipo.remoteEvacLoopOutRemote;
                                         ing2.protocollo = indice;
                                         ing2.tipoDevice = 0; //tipo device di programmazione
                                         ing2.gruppo = -1;

@@ -5,9 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucMatriceEvac : System.Windows.Forms.UserControl
     {
@@ -32,7 +32,7 @@ namespace PanelDrasalia
                     label += "  (L" + Convert.ToString(p.loopModulo * 2 + (p.loopOnModulo + 1)) + "P" + p.indice.ToString() + ")";
                     label += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].CommonLinePrg.Label;
                     // The serial number is shown converted from base 10 to base 16.
-                    label += " " + DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].SerialNumber.ToString(), 10,16);
+                    label += " " + AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].SerialNumber.ToString(), 10,16);
                     break;
                 case (int)EIngressiUscite.Nac:
                     // Module and line numbers are shown 1-based (loopModulo + 1, indice + 1),
@@ -129,7 +129,7 @@ namespace PanelDrasalia
                     label = _Ram_Globale.LanCluster[_A[0]].Nodo[p.protocollo].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Label;
                     label += "  (L" + Convert.ToString(p.loopModulo * 2 + (p.loopOnModulo + 1)) + "P" + p.indice.ToString() + ")";
                     label += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[p.protocollo].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].CommonLinePrg.Label;
-                    label += " " + DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[p.protocollo].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].SerialNumber.ToString(), 10, 16);
+                    label += " " + AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[p.protocollo].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].SerialNumber.ToString(), 10, 16);
                      // The suffix shows p.protocollo as is, not 1-based, followed directly by the
                      // panel label with no space.
                      label += " (" + StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 118, true) + " " + p.protocollo.ToString() + ")" + _Ram_Globale.LanCluster[_A[0]].Nodo[p.protocollo].Panel.Label;

@@ -1,31 +1,21 @@
-using nsGrupIN;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using nsgrupOUT;
 using System.Data;
-using AGauge;
 using System.Drawing;
 using System.IO.Ports;
 using static System.Windows.Forms.LinkLabel;
-using nsAG;
-using nsInfoBlocchiIN;
 using System.Runtime.Remoting.Messaging;
 using System.Security.Policy;
 // 
 // Using delle NameSpace per le classi di utilità
 //
-using PanelDrasalia.Util.Network;
-using PanelDrasalia.Util.Color;
-using PanelDrasalia.Util.Logger;
 using Newtonsoft.Json;
 using System.Net.Http;
-using PanelDrasalia.Util.ucConfPage;
 using System.Linq.Expressions;
-using PanelDrasalia.Util;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucMatriceEvac : System.Windows.Forms.UserControl
     {

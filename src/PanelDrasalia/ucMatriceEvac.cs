@@ -1,6 +1,5 @@
 using Ionic.Zip;
 using NLog;
-using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,13 +17,11 @@ using Panel = System.Windows.Forms.Panel;
 using Point = System.Drawing.Point;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucMatriceEvac : System.Windows.Forms.UserControl
     {
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
-        public int[] _A;
 
         private Label lblType;
         private ComboBox cmbType;
@@ -53,7 +50,6 @@ namespace PanelDrasalia
         public List<IngressoUscite> Ingressi = new List<IngressoUscite>();
         public List<IngressoUscite> UsciteNOGruppo = new List<IngressoUscite>();
         public List<IngressoUscite> IngressiNoGruppo = new List<IngressoUscite>();
-        public List<IngressoUscite> IngressiHornet = new List<IngressoUscite>();
         public List<IngressoUscite> UsciteHornet = new List<IngressoUscite>();
         public int IndexVertical = 1;
 
@@ -63,7 +59,7 @@ namespace PanelDrasalia
         /// _A[0] selects the LAN cluster and _A[1] the node inside it. Both are used as indices on
         /// every lookup, so they must lie within those arrays.
         /// </summary>
-        public ucMatriceEvac(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucMatriceEvac(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             _Ram_Globale = Ram_Globale;
             _A = A;
@@ -88,12 +84,12 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultColor(flpTitle);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(flpTitle);
 
-            DrasaliaGraphics.SetDefaultTable(dgMatrix, false, false);
+            AnchiseGraphics.SetDefaultTable(dgMatrix, false, false);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
 
             // The control is refreshed after the colours and styles are applied, so the new
             // styling is drawn at once.
@@ -147,10 +143,10 @@ namespace PanelDrasalia
                                 {
                                     // A device on the loop counts as enrolled when bit 4 of its
                                     // Enrolled flags is set.
-                                    if ((DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[icNum].LoopPrg[icLoop].Device[icAdd].CommonLinePrg.Flags.Enrolled, 4)))
+                                    if ((AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[icNum].LoopPrg[icLoop].Device[icAdd].CommonLinePrg.Flags.Enrolled, 4)))
                                     {
                                         byte mClassRet = 0;
-                                        mClassRet = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[icNum].LoopPrg[icLoop].Device[icAdd], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[icNum].LoopPrg[icLoop].Type);
+                                        mClassRet = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[icNum].LoopPrg[icLoop].Device[icAdd], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[icNum].LoopPrg[icLoop].Type);
                                         // A device counts as an output when its class is 3, 4 or
                                         // 5, or when its common type is 13, whatever its class.
                                         if ((mClassRet == 3) || (mClassRet == 4) || (mClassRet == 5) || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[icNum].LoopPrg[icLoop].Device[icAdd].CommonLinePrg.Type == 13))

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Mixer screen for one panel, selected by _A[0] (cluster) and _A[1] (node) in the shared RAM
@@ -16,11 +16,11 @@ namespace PanelDrasalia
     public class ucMixer : UserControl
     {
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
-        public DrasaliaComm _Comm;
+        public AnchiseComm _Comm;
         public globaldatatype _DatiGlobali = new globaldatatype();
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
         /// <summary>
         /// Set to 1 to make the next poll read all mixer volumes. LeggiMixer clears it when it
         /// issues the read.
@@ -55,7 +55,7 @@ namespace PanelDrasalia
         /// SystemZonesNum. The mixer starts stopped, with no pending play/stop request (both fields
         /// set to 255).
         /// </summary>
-        public ucMixer(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucMixer(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
 
@@ -65,10 +65,10 @@ namespace PanelDrasalia
             _DatiGlobali = _Main._DatiGlobali;
             // A throws if _A[0] or _A[1] is outside 0..255.
             CreaMixer(Convert.ToByte(_A[0]), Convert.ToByte(_A[1]));
-            DrasaliaGraphics.SetDefaultTableS(dgAudioFile, false, false);
-            DrasaliaGraphics.SetDefaultTableS(dgSDcard, false, false);
-            DrasaliaGraphics.SetDefaultTableS(dgCompMsg, false, false);
-            DrasaliaGraphics.SetDefaultTableS(dgIasServer, false, false);
+            AnchiseGraphics.SetDefaultTableS(dgAudioFile, false, false);
+            AnchiseGraphics.SetDefaultTableS(dgSDcard, false, false);
+            AnchiseGraphics.SetDefaultTableS(dgCompMsg, false, false);
+            AnchiseGraphics.SetDefaultTableS(dgIasServer, false, false);
 
             Refresh();
             Invalidate();
@@ -685,7 +685,7 @@ namespace PanelDrasalia
             for (int i = 0; i < dgZone.RowCount; i++)
             {
                 byte DivBy8 = Convert.ToByte(i / 8);
-                ZoneMask[DivBy8] = DrasaliaFunction.SetBit(ZoneMask[DivBy8], Convert.ToByte(i - (DivBy8 * 8)), Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag));
+                ZoneMask[DivBy8] = AnchiseFunction.SetBit(ZoneMask[DivBy8], Convert.ToByte(i - (DivBy8 * 8)), Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag));
             }
 
             foreach (byte b in ZoneMask)
@@ -710,7 +710,7 @@ namespace PanelDrasalia
             {
                 byte DivBy8 = 0;
                 DivBy8 = Convert.ToByte(i / 8);
-                dgZone.Rows[i].Cells[1].Tag = DrasaliaFunction.IsBitSet(ZoneMask[DivBy8], Convert.ToByte(i - (DivBy8 * 8))).ToString();
+                dgZone.Rows[i].Cells[1].Tag = AnchiseFunction.IsBitSet(ZoneMask[DivBy8], Convert.ToByte(i - (DivBy8 * 8))).ToString();
                 bool Valore = Convert.ToBoolean(dgZone.Rows[i].Cells[1].Tag.ToString());
                 if (Valore)
                     dgZone.Rows[i].Cells[1].Value = imgButton.Images[1];
@@ -1260,7 +1260,7 @@ namespace PanelDrasalia
                                 DivBy8 = Convert.ToByte(j / 8);
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8] != 0)
                                 {
-                                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
                                         for (int k = 0; k < 32; k++)
                                         {
@@ -1303,7 +1303,7 @@ namespace PanelDrasalia
                                 DivBy8 = Convert.ToByte(j / 8);
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8] != 0)
                                 {
-                                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
                                         for (int k = 0; k < 32; k++)
                                         {
@@ -1339,7 +1339,7 @@ namespace PanelDrasalia
                                 DivBy8 = Convert.ToByte(j / 8);
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8] != 0)
                                 {
-                                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
                                         for (int k = 0; k < 32; k++)
                                         {
@@ -1463,7 +1463,7 @@ namespace PanelDrasalia
                                 DivBy8 = Convert.ToByte(j / 8);
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8] != 0)
                                 {
-                                    if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
                                         for (int k = 0; k < 32; k++)
                                         {
@@ -1558,7 +1558,7 @@ namespace PanelDrasalia
             try
             {
                 byte Panel = 0;
-                _Comm = new DrasaliaComm(_Canale);
+                _Comm = new AnchiseComm(_Canale);
                 // When the node is reached through a gateway, the link settings (address, port,
                 // type, firmware) come from the channel at indexCanaleNodoIAS. The target panel is
                 // this node's Hornet.Address. Without a gateway, the node's own channel entry is
@@ -1586,7 +1586,7 @@ namespace PanelDrasalia
                 }
                 _Comm._myCanale.MaxTent = 3;
 
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -1600,7 +1600,7 @@ namespace PanelDrasalia
                     if (_Comm._myCanale.TipoComm == 4)
                     {
                         MyCloud c = new MyCloud();
-                        if (c.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+                        if (c.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
                         {
                             _Comm.close();
                             InLeggiMixier = false;
@@ -1617,7 +1617,7 @@ namespace PanelDrasalia
                     byte LunghezzaL, LunghezzaH;
                     LunghezzaL = 0;
                     LunghezzaH = 0;
-                    DrasaliaFunction.FromShort(Convert.ToUInt16(Lunghezza / 2), out LunghezzaL, out LunghezzaH);
+                    AnchiseFunction.FromShort(Convert.ToUInt16(Lunghezza / 2), out LunghezzaL, out LunghezzaH);
                     // Channel state is read only once in every three polls (counts 0, 1, 2). That
                     // keeps traffic down while volume reads and play/stop commands below still go
                     // out on every poll.
@@ -1647,22 +1647,22 @@ namespace PanelDrasalia
                                 // == 1, so the stored value must stay exactly 0 or 1.
                                 Byte FlagsChannel = 0;
                                 FlagsChannel = 0;
-                                FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 0));
+                                FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 0));
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].LiveVoice = FlagsChannel;
                                 FlagsChannel = 0;
-                                FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 1));
+                                FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 1));
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].PlayingMex = FlagsChannel;
                                 FlagsChannel = 0;
-                                FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 2));
+                                FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 2));
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].Pause = FlagsChannel;
                                 FlagsChannel = 0;
-                                FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 3));
+                                FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 3));
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].Quiet = FlagsChannel;
                                 FlagsChannel = 0;
-                                FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 4));
+                                FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 4));
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].EndMexPlayback = FlagsChannel;
                                 FlagsChannel = 0;
-                                FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 5));
+                                FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 5));
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].NowPlaying = FlagsChannel;
                                 Array.Copy(Buffer, j + 3, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone, 0, 125);
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].Priority = Buffer[j + 125 + 3];
@@ -1681,7 +1681,7 @@ namespace PanelDrasalia
                             Lunghezza = Convert.ToUInt16(Buffer.Length);
                             LunghezzaL = 0;
                             LunghezzaH = 0;
-                            DrasaliaFunction.FromShort(Convert.ToUInt16(Lunghezza / 2), out LunghezzaL, out LunghezzaH);
+                            AnchiseFunction.FromShort(Convert.ToUInt16(Lunghezza / 2), out LunghezzaL, out LunghezzaH);
 
                             // The external block uses the same 172-byte record layout as the
                             // internal one. ret turns true only when both blocks have been read.
@@ -1695,22 +1695,22 @@ namespace PanelDrasalia
 
                                     Byte FlagsChannel = 0;
                                     FlagsChannel = 0;
-                                    FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 0));
+                                    FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 0));
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].LiveVoice = FlagsChannel;
                                     FlagsChannel = 0;
-                                    FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 1));
+                                    FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 1));
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].PlayingMex = FlagsChannel;
                                     FlagsChannel = 0;
-                                    FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 2));
+                                    FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 2));
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].Pause = FlagsChannel;
                                     FlagsChannel = 0;
-                                    FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 3));
+                                    FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 3));
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].Quiet = FlagsChannel;
                                     FlagsChannel = 0;
-                                    FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 4));
+                                    FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 4));
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].EndMexPlayback = FlagsChannel;
                                     FlagsChannel = 0;
-                                    FlagsChannel = DrasaliaFunction.SetBit(FlagsChannel, 0, DrasaliaFunction.IsBitSet(Buffer[j + 2], 5));
+                                    FlagsChannel = AnchiseFunction.SetBit(FlagsChannel, 0, AnchiseFunction.IsBitSet(Buffer[j + 2], 5));
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].NowPlaying = FlagsChannel;
                                     Array.Copy(Buffer, j + 3, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone, 0, 125);
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].Priority = Buffer[j + 125 + 3];
@@ -2338,7 +2338,7 @@ namespace PanelDrasalia
             // btnCancel
             // 
             this.btnCancel.BackColor = System.Drawing.Color.Crimson;
-            this.btnCancel.BackgroundImage = global::PanelDrasalia.Properties.Resources.cancel;
+            this.btnCancel.BackgroundImage = global::PanelAnchise.Properties.Resources.cancel;
             this.btnCancel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnCancel.ForeColor = System.Drawing.Color.White;
@@ -2352,7 +2352,7 @@ namespace PanelDrasalia
             // btnOk
             // 
             this.btnOk.BackColor = System.Drawing.Color.Green;
-            this.btnOk.BackgroundImage = global::PanelDrasalia.Properties.Resources.confirm;
+            this.btnOk.BackgroundImage = global::PanelAnchise.Properties.Resources.confirm;
             this.btnOk.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnOk.ForeColor = System.Drawing.Color.White;
@@ -2413,7 +2413,7 @@ namespace PanelDrasalia
             // btnAudioZone
             // 
             this.btnAudioZone.BackColor = System.Drawing.Color.Silver;
-            this.btnAudioZone.BackgroundImage = global::PanelDrasalia.Properties.Resources.zona_audio;
+            this.btnAudioZone.BackgroundImage = global::PanelAnchise.Properties.Resources.zona_audio;
             this.btnAudioZone.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAudioZone.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnAudioZone.FlatAppearance.BorderSize = 0;
@@ -2677,7 +2677,7 @@ namespace PanelDrasalia
             // 
             // panel3
             // 
-            this.panel3.BackgroundImage = global::PanelDrasalia.Properties.Resources.Source_Line;
+            this.panel3.BackgroundImage = global::PanelAnchise.Properties.Resources.Source_Line;
             this.panel3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel3.Controls.Add(this.pcbCM8);
             this.panel3.Controls.Add(this.pcbCM7);
@@ -2790,7 +2790,7 @@ namespace PanelDrasalia
             // 
             // pnlIasServer
             // 
-            this.pnlIasServer.BackgroundImage = global::PanelDrasalia.Properties.Resources.Source_Line;
+            this.pnlIasServer.BackgroundImage = global::PanelAnchise.Properties.Resources.Source_Line;
             this.pnlIasServer.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlIasServer.Controls.Add(this.pcbIS8);
             this.pnlIasServer.Controls.Add(this.pcbIS7);
@@ -2903,7 +2903,7 @@ namespace PanelDrasalia
             // 
             // pnlAudio
             // 
-            this.pnlAudio.BackgroundImage = global::PanelDrasalia.Properties.Resources.Source_Line;
+            this.pnlAudio.BackgroundImage = global::PanelAnchise.Properties.Resources.Source_Line;
             this.pnlAudio.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlAudio.Controls.Add(this.pcbAD8);
             this.pnlAudio.Controls.Add(this.pcbAD7);
@@ -3016,7 +3016,7 @@ namespace PanelDrasalia
             // 
             // pnlSd
             // 
-            this.pnlSd.BackgroundImage = global::PanelDrasalia.Properties.Resources.Source_Line;
+            this.pnlSd.BackgroundImage = global::PanelAnchise.Properties.Resources.Source_Line;
             this.pnlSd.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlSd.Controls.Add(this.pcbSD8);
             this.pnlSd.Controls.Add(this.pcbSD7);
@@ -3160,7 +3160,7 @@ namespace PanelDrasalia
             // btnStop
             // 
             this.btnStop.BackColor = System.Drawing.Color.Silver;
-            this.btnStop.BackgroundImage = global::PanelDrasalia.Properties.Resources.gi_stop_empty;
+            this.btnStop.BackgroundImage = global::PanelAnchise.Properties.Resources.gi_stop_empty;
             this.btnStop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnStop.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnStop.FlatAppearance.BorderSize = 0;
@@ -3183,7 +3183,7 @@ namespace PanelDrasalia
             // btnPlay
             // 
             this.btnPlay.BackColor = System.Drawing.Color.Silver;
-            this.btnPlay.BackgroundImage = global::PanelDrasalia.Properties.Resources.gi_play_empty;
+            this.btnPlay.BackgroundImage = global::PanelAnchise.Properties.Resources.gi_play_empty;
             this.btnPlay.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnPlay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnPlay.FlatAppearance.BorderSize = 0;

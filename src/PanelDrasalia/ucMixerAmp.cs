@@ -6,19 +6,19 @@ using System.Windows.Forms;
 using System.Net;
 using System.Net.Http;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public class ucMixerAmp : UserControl
     {
         public FormMain _Main;
         public int _Amp = 0;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         public globaldatatype _DatiGlobali = new globaldatatype();
         public bool AggiornaStruttura = true;
         public bool ChangeVolumi = false;
-        public DrasaliaComm _Comm;
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseComm _Comm;
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
         /// <summary>
         /// Inside this class, the name EventHandler means the nested delegate declared at the
         /// bottom, not System.EventHandler. The designer code spells out the System type for the
@@ -94,7 +94,7 @@ namespace PanelDrasalia
 
 
 
-        public ucMixerAmp(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A, int Amp)
+        public ucMixerAmp(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A, int Amp)
         {
             InitializeComponent();
             _Main = Main;
@@ -465,7 +465,7 @@ namespace PanelDrasalia
             try
             {
                 byte HornetPanelIndex = 0;
-                _Comm = new DrasaliaComm(_Canale);
+                _Comm = new AnchiseComm(_Canale);
                 /* GESTIONE RETE WIRELESS E GATEWAY HORNET */
                 if (_Ram_Globale.LanCluster[_A[0]].CanaleNodoIAS[_A[1]].hornetGateway)
                 {
@@ -493,7 +493,7 @@ namespace PanelDrasalia
                 // MaxTent is handed to the channel with the rest of _myCanale. The loop below adds
                 // up to 8 open-and-send rounds on top of it.
                 _Comm._myCanale.MaxTent = 3;
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
 
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
@@ -516,7 +516,7 @@ namespace PanelDrasalia
                         if (_Comm._myCanale.TipoComm == 4)
                         {
                             MyCloud AxMyCloud = new MyCloud();
-                            if (AxMyCloud.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, out _Comm.channel.Handle) != 0) return false;
+                            if (AxMyCloud.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0) return false;
 
                         }
                         if (AttivaLocalAudio == 0)
@@ -1197,7 +1197,7 @@ namespace PanelDrasalia
             // btnStipa
             // 
             this.btnStipa.BackColor = System.Drawing.Color.Silver;
-            this.btnStipa.BackgroundImage = global::PanelDrasalia.Properties.Resources.sound_meter;
+            this.btnStipa.BackgroundImage = global::PanelAnchise.Properties.Resources.sound_meter;
             this.btnStipa.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnStipa.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnStipa.FlatAppearance.BorderSize = 0;
@@ -1266,7 +1266,7 @@ namespace PanelDrasalia
             this.trcMusicVol.TabIndex = 278;
             this.trcMusicVol.Tag = "2";
             this.trcMusicVol.Text = "colorSlider1";
-            this.trcMusicVol.ThumbImage = global::PanelDrasalia.Properties.Resources.Fader25;
+            this.trcMusicVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcMusicVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcMusicVol.ThumbOuterColor = System.Drawing.Color.Transparent;
             this.trcMusicVol.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
@@ -1332,7 +1332,7 @@ namespace PanelDrasalia
             this.trcVoiceVol.TabIndex = 277;
             this.trcVoiceVol.Tag = "1";
             this.trcVoiceVol.Text = "colorSlider1";
-            this.trcVoiceVol.ThumbImage = global::PanelDrasalia.Properties.Resources.Fader25;
+            this.trcVoiceVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcVoiceVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcVoiceVol.ThumbOuterColor = System.Drawing.Color.Transparent;
             this.trcVoiceVol.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
@@ -1398,7 +1398,7 @@ namespace PanelDrasalia
             this.trcEmerVol.TabIndex = 276;
             this.trcEmerVol.Tag = "0";
             this.trcEmerVol.Text = "colorSlider1";
-            this.trcEmerVol.ThumbImage = global::PanelDrasalia.Properties.Resources.Fader25;
+            this.trcEmerVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcEmerVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcEmerVol.ThumbOuterColor = System.Drawing.Color.Transparent;
             this.trcEmerVol.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
@@ -1452,7 +1452,7 @@ namespace PanelDrasalia
             // 
             // panel4
             // 
-            this.panel4.BackgroundImage = global::PanelDrasalia.Properties.Resources.Source_Line;
+            this.panel4.BackgroundImage = global::PanelAnchise.Properties.Resources.Source_Line;
             this.panel4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel4.Controls.Add(this.pcbIC8);
             this.panel4.Controls.Add(this.pcbIC7);
@@ -1565,7 +1565,7 @@ namespace PanelDrasalia
             // 
             // pnlLocalSource
             // 
-            this.pnlLocalSource.BackgroundImage = global::PanelDrasalia.Properties.Resources.Source_Line;
+            this.pnlLocalSource.BackgroundImage = global::PanelAnchise.Properties.Resources.Source_Line;
             this.pnlLocalSource.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlLocalSource.Controls.Add(this.pcbEC8);
             this.pnlLocalSource.Controls.Add(this.pcbEC7);
@@ -1679,7 +1679,7 @@ namespace PanelDrasalia
             // btnStop
             // 
             this.btnStop.BackColor = System.Drawing.Color.Silver;
-            this.btnStop.BackgroundImage = global::PanelDrasalia.Properties.Resources.gi_stop_empty;
+            this.btnStop.BackgroundImage = global::PanelAnchise.Properties.Resources.gi_stop_empty;
             this.btnStop.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnStop.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnStop.Enabled = false;
@@ -1702,7 +1702,7 @@ namespace PanelDrasalia
             // btnPlay
             // 
             this.btnPlay.BackColor = System.Drawing.Color.Silver;
-            this.btnPlay.BackgroundImage = global::PanelDrasalia.Properties.Resources.gi_play_empty;
+            this.btnPlay.BackgroundImage = global::PanelAnchise.Properties.Resources.gi_play_empty;
             this.btnPlay.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnPlay.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnPlay.Enabled = false;
@@ -1736,7 +1736,7 @@ namespace PanelDrasalia
             // btnSetting
             // 
             this.btnSetting.BackColor = System.Drawing.Color.Silver;
-            this.btnSetting.BackgroundImage = global::PanelDrasalia.Properties.Resources.Setting_white;
+            this.btnSetting.BackgroundImage = global::PanelAnchise.Properties.Resources.Setting_white;
             this.btnSetting.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnSetting.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnSetting.FlatAppearance.BorderSize = 0;

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucModuleFilterIAS
     {
@@ -149,7 +149,7 @@ namespace PanelDrasalia
             // pnlTitleModule
             // 
             this.pnlTitleModule.BackColor = System.Drawing.Color.Gainsboro;
-            this.pnlTitleModule.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.pnlTitleModule.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.pnlTitleModule.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlTitleModule.Controls.Add(this.lblModule);
             this.pnlTitleModule.Dock = System.Windows.Forms.DockStyle.Top;
@@ -442,7 +442,7 @@ namespace PanelDrasalia
             // pnlTitleDevice
             // 
             this.pnlTitleDevice.BackColor = System.Drawing.Color.Gainsboro;
-            this.pnlTitleDevice.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.pnlTitleDevice.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.pnlTitleDevice.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlTitleDevice.Controls.Add(this.lblDevice);
             this.pnlTitleDevice.Dock = System.Windows.Forms.DockStyle.Top;
@@ -613,7 +613,7 @@ namespace PanelDrasalia
             // pnlTitleType
             // 
             this.pnlTitleType.BackColor = System.Drawing.Color.Gainsboro;
-            this.pnlTitleType.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.pnlTitleType.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.pnlTitleType.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlTitleType.Controls.Add(this.lblType);
             this.pnlTitleType.Dock = System.Windows.Forms.DockStyle.Top;

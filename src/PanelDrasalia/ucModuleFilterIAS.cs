@@ -2,9 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
-    using static DrasaliaGeneral;
+    using static PanelAnchise.AnchiseGeneral;
 
     public partial class ucModuleFilterIAS : UserControl
     {
@@ -80,12 +80,12 @@ namespace PanelDrasalia
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA") is_max = true;
 
             // Bit 2 of Panel.Model set, with is_max false, marks a node without a second loop.
-            is_2Loop = is_max || !DrasaliaFunction.IsBitSet(
+            is_2Loop = is_max || !AnchiseFunction.IsBitSet(
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 2);
 
             // Bit 1 of Panel.Model enables the built-in extinguishing entry, but only when is_max
             // is false.
-            have_extinguish = DrasaliaFunction.IsBitSet(
+            have_extinguish = AnchiseFunction.IsBitSet(
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 1) && !is_max;
 
 
@@ -102,9 +102,9 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultPanelColor(flpDevice);
-            DrasaliaGraphics.SetDefaultPanelColor(flpModule);
-            DrasaliaGraphics.SetDefaultPanelColor(flpType);
+            AnchiseGraphics.SetDefaultPanelColor(flpDevice);
+            AnchiseGraphics.SetDefaultPanelColor(flpModule);
+            AnchiseGraphics.SetDefaultPanelColor(flpType);
 
             this.Refresh();
             this.Invalidate();

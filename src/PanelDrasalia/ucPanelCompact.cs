@@ -1,25 +1,20 @@
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using CrystalDecisions.Windows.Forms;
 using MetroFramework.Controls;
 using KnobControl;
-using ScottPlot;
 using System.Security.Policy;
 using System.Security.Cryptography;
 using System.Net.NetworkInformation;
 using Ionic.Zip;
-using ZzzzRangeBar;
-using AGauge;
 using ColorSlider;
-using static System.Windows.Forms.DataVisualization.Charting.Axis.ThemeLookup;
+
 using System.Windows.Forms.DataVisualization.Charting;
-using IPData;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucPanelCompact : UserControl
     {

@@ -7,13 +7,12 @@ using System.Text;
 using System.Windows.Forms;
 using MetroFramework.Controls;
 using NLog;
-using RestSharp;
 using System.Xml.Serialization;
-using PanelDrasalia.Properties;
+using PanelAnchise.Properties;
 using System.Security.Policy;
 using System.Drawing.Drawing2D;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucPanelMicro : UserControl
     {
@@ -71,7 +70,7 @@ namespace PanelDrasalia
 
                         // A fresh map is created before CaricaAddress fills it. Every later
                         // "MappaRam.X - MappaRam.LoopModulePrg" offset is computed from this map.
-                        Comm.MappaRam = new DrasaliaComm.RamMap();
+                        Comm.MappaRam = new AnchiseComm.RamMap();
                         if (version == 1)
                         {
                             _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.PrgMapVersion = 1;
@@ -115,7 +114,7 @@ namespace PanelDrasalia
 
                         // newCommonLine widens several blocks (loop, NAC, groups, relay), so it
                         // must be known before any of the buffers below are sized.
-                        newCommonLine = DrasaliaFunction.IsNewCommonLine(_Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom, _Ram_Globale.LanCluster[cluster].Nodo[panel].MODELLO);
+                        newCommonLine = AnchiseFunction.IsNewCommonLine(_Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom, _Ram_Globale.LanCluster[cluster].Nodo[panel].MODELLO);
                         // These are the sizes of the two-loop block: 2 × 14556 = 29112 plus 12 for
                         // the older common line, and 2 × 15038 = 30076 plus 12 for the newer one.
                         byte[] data = new byte[29124];
@@ -128,7 +127,7 @@ namespace PanelDrasalia
                         for (byte j = 0; j < 2; j++)
                         {
                             // COMMONLINE + PARAMETERS
-                            DrasaliaComm.leggiCOMMONLINE(ref _Ram_Globale, data, ref indirizzo, 0, 0, 241, 0, j, cluster, panel, newCommonLine);
+                            AnchiseComm.leggiCOMMONLINE(ref _Ram_Globale, data, ref indirizzo, 0, 0, 241, 0, j, cluster, panel, newCommonLine);
                             LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].Label, data, indirizzo);
                             indirizzo += 20;
 
@@ -144,33 +143,33 @@ namespace PanelDrasalia
                             indirizzo++;
 
                             // CICLO LOOP FLAG (5 BIT * 8)
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 0))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);               // Il nuovo è impostato
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 0))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);               // Il nuovo è impostato
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].LoopFlags.EvalDirty = newFlag; // Assegno il valore impostato al registro
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 1))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 1))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].LoopFlags.SkipNotEnrolled = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 2))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 2))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].LoopFlags.DoppioDriving = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 3))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 3))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].LoopFlags.ReCheckLoop = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 4))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 4))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].LoopFlags.Wires = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 5))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 5))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].LoopFlags.Enrolled = newFlag;
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[0].LoopPrg[j].MaxNumLedOn = data[indirizzo + 1];
@@ -297,11 +296,11 @@ namespace PanelDrasalia
 
                             // CICLO ZONE FLAG (5 BIT * 8)
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 4], 0))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 4], 0))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].Flags.TwoPrealarmForceAlarm = 1;
                             else
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].Flags.TwoPrealarmForceAlarm = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 4], 1))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 4], 1))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].Flags.CorrelationTypeB = 1;
                             else
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].Flags.CorrelationTypeB = 0;
@@ -310,24 +309,24 @@ namespace PanelDrasalia
                             // same byte. Both are shifted down to start at bit 0. Example:
                             // 0b0000_0110 gives ClearAir 2 and BypassZone 1.
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 0))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 1))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 0))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 1))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].ClearAir, 1, true);
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 2))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 3))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 1, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 4))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 2, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 5))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 3, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 6))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 4, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 7))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 5, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 2))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 3))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 4))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 2, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 5))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 3, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 6))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 4, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 7))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Zone[i].BypassZone, 5, true);
 
                             indirizzo += 6;
                         }
@@ -368,53 +367,53 @@ namespace PanelDrasalia
                             // Each day flag keeps its bit position, so a set Monday flag is stored
                             // as 2, not 1, and Saturday as 64. Enabled, read from bit 7 of the
                             // next byte, is stored as 1.
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 0))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 0, true);                            // Domenica
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 0))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 0, true);                            // Domenica
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Domenica = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 1))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 1, true);                            // Lunedì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 1))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 1, true);                            // Lunedì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Lunedi = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 2))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 2, true);                            // Martedì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 2))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 2, true);                            // Martedì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Martedi = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 3))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 3, true);                            // Mercoledì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 3))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 3, true);                            // Mercoledì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Mercoledi = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 4))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 4, true);                            // Giovedì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 4))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 4, true);                            // Giovedì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Giovedi = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 5))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 5, true);                            // Venerdì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 5))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 5, true);                            // Venerdì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Venerdi = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 6))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 6, true);                            // Sabato
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 6))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 6, true);                            // Sabato
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Sabato = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 11], 7))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 7, true);                            // Festivo
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 11], 7))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 7, true);                            // Festivo
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Festivi = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 12], 0))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 0, true);                            // NonFestivo
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 12], 0))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 0, true);                            // NonFestivo
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.NoFestivo = newDOW;
 
                             newDOW = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 12], 7))
-                                newDOW = DrasaliaFunction.SetBit(newDOW, 0, true);                            // Timer Attivo Nel Day Of week
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 12], 7))
+                                newDOW = AnchiseFunction.SetBit(newDOW, 0, true);                            // Timer Attivo Nel Day Of week
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Timers[i].DayOfWeek.Enabled = newDOW;
 
 
@@ -448,38 +447,38 @@ namespace PanelDrasalia
 
                             byte newFest = new byte();
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 0))
-                                newFest = DrasaliaFunction.SetBit(newFest, 0, true);                            // Domenica
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 0))
+                                newFest = AnchiseFunction.SetBit(newFest, 0, true);                            // Domenica
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].DayOfWeek.Domenica = newFest;
 
                             newFest = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 1))
-                                newFest = DrasaliaFunction.SetBit(newFest, 1, true);                            // Lunedì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 1))
+                                newFest = AnchiseFunction.SetBit(newFest, 1, true);                            // Lunedì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].DayOfWeek.Lunedi = newFest;
 
                             newFest = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 2))
-                                newFest = DrasaliaFunction.SetBit(newFest, 2, true);                            // Martedì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 2))
+                                newFest = AnchiseFunction.SetBit(newFest, 2, true);                            // Martedì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].DayOfWeek.Martedi = newFest;
 
                             newFest = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 3))
-                                newFest = DrasaliaFunction.SetBit(newFest, 3, true);                            // Mercoledì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 3))
+                                newFest = AnchiseFunction.SetBit(newFest, 3, true);                            // Mercoledì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].DayOfWeek.Mercoledi = newFest;
 
                             newFest = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 4))
-                                newFest = DrasaliaFunction.SetBit(newFest, 4, true);                            // Giovedì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 4))
+                                newFest = AnchiseFunction.SetBit(newFest, 4, true);                            // Giovedì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].DayOfWeek.Giovedi = newFest;
 
                             newFest = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 5))
-                                newFest = DrasaliaFunction.SetBit(newFest, 5, true);                            // Venerdì
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 5))
+                                newFest = AnchiseFunction.SetBit(newFest, 5, true);                            // Venerdì
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].DayOfWeek.Venerdi = newFest;
 
                             newFest = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 6))
-                                newFest = DrasaliaFunction.SetBit(newFest, 6, true);                            // Sabato
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 6))
+                                newFest = AnchiseFunction.SetBit(newFest, 6, true);                            // Sabato
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].DayOfWeek.Sabato = newFest;
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Festivita[i].Endurance = data[indirizzo + 4];
@@ -503,7 +502,7 @@ namespace PanelDrasalia
                         Array.Copy(xx, addr, data, 0, data.Length);
                         for (int i = 0; i < 4; i++)
                         {
-                            DrasaliaComm.riempiCommonLine(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].NacsModule[0].NacPrg[i].CommonLinePrg, data, indirizzo, newCommonLine);
+                            AnchiseComm.riempiCommonLine(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].NacsModule[0].NacPrg[i].CommonLinePrg, data, indirizzo, newCommonLine);
                             if (newCommonLine)
                                 indirizzo += 50;
                             else
@@ -598,8 +597,8 @@ namespace PanelDrasalia
                         indirizzo += 10;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo], 0))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                        if (AnchiseFunction.IsBitSet(data[indirizzo], 0))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].ExtinguishCompact.ModuleOnly.Flag.UseConfirm = newFlag;
                         indirizzo++;
 
@@ -633,44 +632,44 @@ namespace PanelDrasalia
                             // Bits 0 to 4 keep their bit position in the stored value, while bits
                             // 5 to 7 are stored as 1. Code that reads these flags must treat any
                             // non-zero value as set.
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 0))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);                  // HornetGroup
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 0))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);                  // HornetGroup
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.HornetGroup = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 1))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);                  // ClusterGroup
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 1))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 1, true);                  // ClusterGroup
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.ClusterGroup = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 2))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 2, true);                  // LampDimmer
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 2))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 2, true);                  // LampDimmer
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.LampDimmer = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 3))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 3, true);                  // force_deactivation
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 3))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 3, true);                  // force_deactivation
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.force_deactivation = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 4))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 4, true);                  // Protected
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 4))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 4, true);                  // Protected
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.Protected = newFlag;
 
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 5))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);                  // LampFuncTest
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 5))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);                  // LampFuncTest
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.LampFuncTest = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 6))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);                  // LampBattTest
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 6))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);                  // LampBattTest
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.LampBattTest = newFlag;
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 6], 7))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);                  // LampRestMode 
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 6], 7))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);                  // LampRestMode 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Flags.LampRestMode = newFlag;
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Gruppi[i].Dimming = data[indirizzo + 7];
@@ -807,22 +806,22 @@ namespace PanelDrasalia
                             newFlag = 0;
                             // Bits 0 to 1 form Mode, bit 2 sets ActivationEvt and bits 4 to 5 form
                             // Signal. Bit 3 and bits 6 to 7 are ignored.
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 13], 0))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 13], 1))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 13], 0))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 13], 1))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.Mode = newFlag;
 
                             newFlag = 0;
                             // ActivationEvt is only ever set here, never cleared, so a value
                             // already in memory survives when the bit is 0.
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 13], 2))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.ActivationEvt = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.ActivationEvt, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 13], 2))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.ActivationEvt = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.ActivationEvt, 0, true);
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 13], 4))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 13], 5))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 13], 4))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 13], 5))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.Signal = newFlag;
 
 
@@ -874,80 +873,80 @@ namespace PanelDrasalia
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.CustomerCodes[4] = data[indirizzo + 4];
                         
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 0))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // BuzzerMute
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 0))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // BuzzerMute
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.BuzzerMute = newFlag;
 
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 1))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // ModBusTcpDisabled
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 1))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // ModBusTcpDisabled
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.ModBusTcpDisabled = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 2))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // stopPrealarmOnSilence
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 2))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // stopPrealarmOnSilence
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.stopPrealarmOnSilence = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 3))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // DimLCDOnMainFault
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 3))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // DimLCDOnMainFault
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.DimLCDOnMainFault = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 4))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // TwoAlarmSkipPrealarm
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 4))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // TwoAlarmSkipPrealarm
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.TwoAlarmSkipPrealarm = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 5))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // BackupPanel
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 5))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // BackupPanel
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.BackupPanel = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 6))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // IsPanel
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 6))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // IsPanel
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.IsPanel = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 7))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // LockSilence
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 7))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // LockSilence
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.LockSilence = newFlag;
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.ClearSilenceTime = (ushort)(data[indirizzo + 6] + data[indirizzo + 7] * 256);
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 8], 0))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);              // MuteGasAlarm
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 8], 0))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);              // MuteGasAlarm
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasAlarm = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 8], 1))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);              // MuteGasPrealarm
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 8], 1))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 1, true);              // MuteGasPrealarm
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasPrealarm = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 8], 2))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 2, true);              // MuteGasAlert
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 8], 2))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 2, true);              // MuteGasAlert
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasAlert = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 8], 3))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 3, true);              // PopGasAlarm
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 8], 3))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 3, true);              // PopGasAlarm
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasAlarm = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 8], 4))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 4, true);              // PopGasPrelarm
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 8], 4))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 4, true);              // PopGasPrelarm
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasPrelarm = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 8], 5))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 5, true);              // PopGasAlert
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 8], 5))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 5, true);              // PopGasAlert
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasAlert = newFlag;
 
                         newFlag = 0;
-                        if (DrasaliaFunction.IsBitSet(data[indirizzo + 8], 6))
-                            newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);             // RestoreSounderOnGas
+                        if (AnchiseFunction.IsBitSet(data[indirizzo + 8], 6))
+                            newFlag = AnchiseFunction.SetBit(newFlag, 0, true);             // RestoreSounderOnGas
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.RestoreSounderOnGas = newFlag;
 
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.AfterExtinguishLockTime = data[indirizzo + 9];
@@ -1138,7 +1137,7 @@ namespace PanelDrasalia
 
                             // isPresente mirrors the Enabled bit so the UI shows the button only
                             // when the file enables it.
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 12], 0))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 12], 0))
                             {
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[i].Flags.Enabled = 1;
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[i].isPresente = true;
@@ -1150,16 +1149,16 @@ namespace PanelDrasalia
                             }
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 12], 1))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 12], 2))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 12], 3))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 2, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 12], 1))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 12], 2))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 12], 3))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 2, true);
                             // Bits 1 to 4 form a 4-bit access level. Example: bits 1 and 3 set
                             // give level 5.
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 12], 4))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 3, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 12], 4))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 3, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[i].Flags.Level = newFlag;
 
                             indirizzo += 14;
@@ -1186,7 +1185,7 @@ namespace PanelDrasalia
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[i].IdBmpSet = data[indirizzo + 14];
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[i].IdBmpUnset = data[indirizzo + 15];
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 16], 0))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 16], 0))
                             {
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[i].Flags.Enabled = 1;
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[i].isPresente = true;
@@ -1222,13 +1221,13 @@ namespace PanelDrasalia
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[i].Color = Convert.ToUInt32(((Convert.ToUInt32(data[indirizzo + 9]) * 256 + data[indirizzo + 8]) * 256 + data[indirizzo + 7]) * 256) + data[indirizzo + 6];
 
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 10], 0))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 10], 1))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 10], 0))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 10], 1))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[i].Stile.Font = newFlag;
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 10], 2))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 10], 2))
                             {
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[i].Stile.Enabled = 1;
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[i].isPresente = true;
@@ -1404,21 +1403,21 @@ namespace PanelDrasalia
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].Mask = (ushort)(data[indirizzo + 2] + data[indirizzo + 3] * 256);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].BmsPanel = data[indirizzo + 4];
                                 newFlag = 0;
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 0))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 0))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                                 // BlinkIfFirst is stored as 1, while IgnoreForBlink is stored as 2
                                 // and IgnoreForBuzzer as 4. The buzzer flags below keep their bit
                                 // positions the same way.
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].Option.BlinkIfFirst = newFlag;
 
                                 newFlag = 0;
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 1))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 1))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].Option.IgnoreForBlink = newFlag;
 
                                 newFlag = 0;
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 5], 2))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 2, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 2))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 2, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].Option.IgnoreForBuzzer = newFlag;
 
                                 indirizzo += 6;
@@ -1426,16 +1425,16 @@ namespace PanelDrasalia
 
                             // 3 buzzer
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 0))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 0))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].Buzzer.BeepInAlarm = newFlag;
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 1))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 1))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].Buzzer.BeepInFault = newFlag;
                             newFlag = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 2))
-                                newFlag = DrasaliaFunction.SetBit(newFlag, 2, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 2))
+                                newFlag = AnchiseFunction.SetBit(newFlag, 2, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].Buzzer.BeepNewLedOn = newFlag;
                             indirizzo += 2;
 
@@ -1560,17 +1559,17 @@ namespace PanelDrasalia
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.SIM = 0;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.BackupPorts = 0;
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 0))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.Ethernet = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.Ethernet, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 0))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.Ethernet = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.Ethernet, 0, true);
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 1))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.SIM = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.SIM, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 1))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.SIM = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.SIM, 0, true);
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 2))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.GetTime = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.GetTime, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 2))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.GetTime = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.GetTime, 0, true);
 
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo], 3))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.BackupPorts = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo], 3))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.BackupPorts = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0, true);
                             indirizzo += 1;
 
 
@@ -1631,45 +1630,45 @@ namespace PanelDrasalia
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.BitRate = Convert.ToByte(data[indirizzo + 2]);
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.IsMaster = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 0))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 0))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.IsMaster = 1;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.TBD = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 1))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 1))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.TBD = 1;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.DataBit = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 2))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 2))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.DataBit = 1;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Stop = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 3))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 3))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Stop = 1;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = 0;
                             // HandShake is built from bits 4 to 5 and Parity from bits 5 to 6, so
                             // bit 5 feeds both fields.
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 4))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 5))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 4))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 5))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 1, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 5))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 3], 6))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 5))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 6))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 1, true);
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.AppendZoneLabel = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 4], 0))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 4], 0))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.AppendZoneLabel = 1;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.AppendPanelLabel = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 4], 1))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 4], 1))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.AppendPanelLabel = 1;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.DiscardEventLabel = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 4], 2))
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 4], 2))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.DiscardEventLabel = 1;
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType = 0;
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 4], 6))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType, 0, true);
-                            if (DrasaliaFunction.IsBitSet(data[indirizzo + 4], 7))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType, 1, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 4], 6))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 4], 7))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.SupervisionType, 1, true);
                             indirizzo += 5;
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.WWO_Prg.Dummy = Convert.ToByte(data[indirizzo]);
@@ -1704,31 +1703,31 @@ namespace PanelDrasalia
                             {
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[k].EvacGroups = Convert.ToUInt16(data[indirizzo] + data[indirizzo + 1] * 256);
                                 newFlag = 0;
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 0))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 1))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 0))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 1))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[k].Message.MsgForStdby = newFlag;
 
                                 newFlag = 0;
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 2))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 3))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 2))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 3))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[k].Message.MsgForAlert = newFlag;
 
                                 newFlag = 0;
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 4))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 5))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 4))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 5))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[k].Message.MsgForPreActive = newFlag;
 
                                 newFlag = 0;
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 6))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 0, true);
-                                if (DrasaliaFunction.IsBitSet(data[indirizzo + 2], 7))
-                                    newFlag = DrasaliaFunction.SetBit(newFlag, 1, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 6))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
+                                if (AnchiseFunction.IsBitSet(data[indirizzo + 2], 7))
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[k].Message.MsgForActive = newFlag;
 
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[k].Flag.Silenceble = Convert.ToByte(data[indirizzo + 3]);

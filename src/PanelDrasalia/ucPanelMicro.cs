@@ -1,9 +1,9 @@
 using System;
 using System.Text;
 using System.Windows.Forms;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucPanelMicro : UserControl
     {
@@ -43,23 +43,23 @@ namespace PanelDrasalia
                 // value is a multiple of 4 (0, 4, 8, 12). Anything that reads these fields must
                 // use the same masked positions.
                 byte TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
                 myCommnLine.Output.OutputSignals.ByBit.SigForStdby = (byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
                 myCommnLine.Output.OutputSignals.ByBit.SigForEW = (byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 5)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 5, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
                 myCommnLine.Output.OutputSignals.ByBit.SigForPreal = (byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 6)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 6, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 12], 7)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 7, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
                 myCommnLine.Output.OutputSignals.ByBit.SigForAll = (byte)TMPr;
                 #endregion
                 // Offset 13 lies between the output-signal byte (12) and the flag bytes (14–17),
@@ -68,100 +68,100 @@ namespace PanelDrasalia
 
                 #region Flags
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
                 myCommnLine.Flags.PreactiveMode = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
                 myCommnLine.Flags.OutDisableMode = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
                 myCommnLine.Flags.Enrolled = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 5)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 5, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
                 myCommnLine.Flags.Unlatching = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 6)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 6, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
                 myCommnLine.Flags.EvaluateAlert = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 14], 7)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 7, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
                 myCommnLine.Flags.UndisabledByZone = (Byte)TMPr;
 
                 TMPr = 0;
                 // MoreInfo takes bits 0–5 of the byte in place, giving a range of 0–63. Bits 6 and
                 // 7 are read as separate flags below.
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 5)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 5, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
                 myCommnLine.Flags.MoreInfo = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 6)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 6, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
                 myCommnLine.Flags.Tacitabile = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 15], 7)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 7, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
                 myCommnLine.Flags.LogOutActivation = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
                 myCommnLine.Flags.IsMultiModule = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
                 myCommnLine.Flags.PostResetFiltered = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
                 myCommnLine.Flags.Filtered = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
                 myCommnLine.Flags.UseVerify = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
                 myCommnLine.Flags.NoSupervision = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 5)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 5, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
                 myCommnLine.Flags.OutIgnoreReset = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 6)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 6, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
                 myCommnLine.Flags.Inverted = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 16], 7)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 7, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
                 myCommnLine.Flags.OutNoSupervision = (Byte)TMPr;
                 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 17], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
                 myCommnLine.Flags.OutputLatched = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 17], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
                 myCommnLine.Flags.LowVolume = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 17], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
                 myCommnLine.Flags.LowLight = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 17], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
                 myCommnLine.Flags.IndicateSilenced = (Byte)TMPr;
 
                 TMPr = 0;
-                if (DrasaliaFunction.IsBitSet(buffer[Pos + 17], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
                 // Bits 5–7 of the byte at Pos + 17 are not read.
                 myCommnLine.Flags.NotSynchronized = (Byte)TMPr;
 
@@ -233,38 +233,38 @@ namespace PanelDrasalia
                     // keeps its bits in place, so HeatSensitivity is 0, 8, 16 or 24, and Mode is a
                     // multiple of 32.
                     byte TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].MainSensitivity.MainSensitivityByBit.SmokeSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].MainSensitivity.MainSensitivityByBit.HeatSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 5)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 5, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 6)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 6, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos], 7)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 7, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].MainSensitivity.MainSensitivityByBit.Mode = TMPr;
 
                     TMPr = 0;
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 5)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 5, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 6)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 6, true);
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 1], 7)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 7, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].SecondSensitivity.SecondSensitivityByBit.Mode = TMPr;
 
                     #endregion
@@ -276,31 +276,31 @@ namespace PanelDrasalia
                     // Options are single bits kept in place, so FollowTimer is 0 or 2 and LedBlink
                     // is 0 or 64. Bit 7 is not read.
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 3], 0)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 0, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.FollowGuarded = TMPr;
                     
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 3], 1)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 1, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.FollowTimer = TMPr;
                     
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 3], 2)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 2, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.RepeatitionOutput = TMPr;
                     
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 3], 3)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 3, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.NoIncRemoteNum = TMPr;
                     
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 3], 4)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 4, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.LedAutoDrived = TMPr;
                     
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 3], 5)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 5, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.RemoteBlink = TMPr;
                     
                     TMPr = 0;
-                    if (DrasaliaFunction.IsBitSet(buffer[Pos + 3], 6)) TMPr = DrasaliaFunction.SetBit((byte)(TMPr), 6, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.LedBlink = TMPr;
                     #endregion
 

@@ -1,10 +1,10 @@
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucPanelUltra : UserControl
     {
@@ -37,7 +37,7 @@ namespace PanelDrasalia
             {
                 // Painting the slot in the secondary colour is the selection marker that
                 // addCanModule later searches for. It must be set before the dialog opens.
-                _selectedExpressButton.BackColor = DrasaliaGraphics.praesidia_color_secondary;
+                _selectedExpressButton.BackColor = AnchiseGraphics.praesidia_color_secondary;
                 _Main._select = 1;
                 addExpressModule();
             }
@@ -55,9 +55,9 @@ namespace PanelDrasalia
             Button _selectedExpressButton = getButtonFromStripMenu(sender as ToolStripMenuItem);
             // The slot turns back to the empty-slot colour once deleteCard has cleared the
             // configuration.
-            _selectedExpressButton.BackColor = DrasaliaGraphics.praesidia_color_secondary;
+            _selectedExpressButton.BackColor = AnchiseGraphics.praesidia_color_secondary;
             deleteCard(_selectedExpressButton);
-            _selectedExpressButton.BackColor = DrasaliaGraphics.praesidia_empty_slot;
+            _selectedExpressButton.BackColor = AnchiseGraphics.praesidia_empty_slot;
             // A null AccessibleName makes openModule ignore this button until a new module is
             // placed.
             _selectedExpressButton.AccessibleName = null;
@@ -65,7 +65,7 @@ namespace PanelDrasalia
         private void btnUpCase_Click(object sender, EventArgs e)
         {
             Button Case1_selected = (Button)sender;
-            Case1_selected.BackColor = DrasaliaGraphics.praesidia_color_secondary;
+            Case1_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
             // "Cieca" marks a case with no board in it. Outside demo mode the only thing offered
             // is a backup CPU, after a yes/no question.
             if (Case1_selected.AccessibleName == "Cieca")
@@ -359,7 +359,7 @@ namespace PanelDrasalia
                     {
                         if (ctrl is Button)
                         {
-                            if (ctrl.Name.Contains("btnBord") && ctrl.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                            if (ctrl.Name.Contains("btnBord") && ctrl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                             {
                                 selectedButtonName = ctrl.Name;
                                 break;
@@ -447,7 +447,7 @@ namespace PanelDrasalia
                 if (this.Controls.Find("btnUpCase_" + i, true).Length > 0)
                 {
                     Button lbl = (Button)this.Controls.Find("btnUpCase_" + i, true)[0];
-                    if (lbl.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[(i * 2)].presente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[(i * 2)].Slot = 0;
@@ -462,7 +462,7 @@ namespace PanelDrasalia
                 if (this.Controls.Find("btnDownCase_" + i, true).Length > 0)
                 {
                     Button lbl = (Button)this.Controls.Find("btnDownCase_" + i, true)[0];
-                    if (lbl.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[(i * 2) + 1].presente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FPMnull[(i * 2) + 1].Slot = 1;
@@ -487,7 +487,7 @@ namespace PanelDrasalia
                 if (this.Controls.Find("btnUpCase_" + i, true).Length > 0)
                 {
                     Button lbl = (Button)this.Controls.Find("btnUpCase_" + i, true)[0];
-                    if (lbl.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.isPresente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.WriteProgram = false;
@@ -503,7 +503,7 @@ namespace PanelDrasalia
                 if (this.Controls.Find("btnDownCase_" + i, true).Length > 0)
                 {
                     Button lbl = (Button)this.Controls.Find("btnDownCase_" + i, true)[0];
-                    if (lbl.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.isPresente = true;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].cpuBck.WriteProgram = false;
@@ -531,7 +531,7 @@ namespace PanelDrasalia
                 if (this.Controls.Find("btnUpCase_" + i, true).Length > 0)
                 {
                     lbl = (Button)this.Controls.Find("btnUpCase_" + i, true)[0];
-                    if (lbl.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = i;
                         Slot = 0;
@@ -543,7 +543,7 @@ namespace PanelDrasalia
                 if (this.Controls.Find("btnDownCase_" + i, true).Length > 0)
                 {
                     lbl = (Button)this.Controls.Find("btnDownCase_" + i, true)[0];
-                    if (lbl.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = i;
                         Slot = 1;
@@ -737,7 +737,7 @@ namespace PanelDrasalia
             // Outside demo mode, clicking an empty slot does nothing.
             if (isDemoMode)
             {
-                bus_selected.BackColor = DrasaliaGraphics.praesidia_color_secondary;
+                bus_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
                 _Main._select = 1;
                 addExpressModule();
             }
@@ -758,9 +758,9 @@ namespace PanelDrasalia
                 for (int i = 1; i < _Ram_Globale.LanCluster[0].Nodo[_Main.A[1]].Repeater.Length; i++)
                 {
                     //  Se il flag di enroll del repeater è impostato controllo il successivo altrimenti setto il bit di enroll
-                    if (!DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_Main.A[0]].Nodo[_Main.A[1]].Repeater[i].Flag.Enrolled, 0))
+                    if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_Main.A[0]].Nodo[_Main.A[1]].Repeater[i].Flag.Enrolled, 0))
                     {
-                        _Ram_Globale.LanCluster[_Main.A[0]].Nodo[_Main.A[1]].Repeater[i].Flag.Enrolled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_Main.A[0]].Nodo[_Main.A[1]].Repeater[i].Flag.Enrolled, 0, true);
+                        _Ram_Globale.LanCluster[_Main.A[0]].Nodo[_Main.A[1]].Repeater[i].Flag.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_Main.A[0]].Nodo[_Main.A[1]].Repeater[i].Flag.Enrolled, 0, true);
                         break;
                     }
                 }
@@ -918,15 +918,15 @@ namespace PanelDrasalia
                 Button bus_selected = (Button)this.Controls.Find("btnBord" + i, true)[0];
                 if (bus_selected.Tag.ToString() != "0")
                 {
-                    if (bus_selected.BackColor == DrasaliaGraphics.praesidia_color_secondary)
+                    if (bus_selected.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
-                        bus_selected.BackColor = DrasaliaGraphics.praesidia_color_primary;
+                        bus_selected.BackColor = AnchiseGraphics.praesidia_color_primary;
                     }
                 }
             }
             // Only cabinet 0's cases are reset here.
-            btnUpCase_0.BackColor = DrasaliaGraphics.praesidia_color_primary;
-            btnDownCase_0.BackColor = DrasaliaGraphics.praesidia_color_primary;
+            btnUpCase_0.BackColor = AnchiseGraphics.praesidia_color_primary;
+            btnDownCase_0.BackColor = AnchiseGraphics.praesidia_color_primary;
         }
     }
 }

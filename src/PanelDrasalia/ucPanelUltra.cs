@@ -3,11 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DrasaliaGeneral;
-using DrasaliadDataBaseUtility;
+using static PanelAnchise.AnchiseGeneral;
 using System.Drawing.Drawing2D;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucPanelUltra : UserControl
     {
@@ -18,10 +17,6 @@ namespace PanelDrasalia
         /// the node inside it.
         /// </summary>
         public int[] _A;
-        public Panel pnlCabinet0;
-        public Panel pnlCabinet1;
-        public Panel pnlCabinet2;
-        public Panel pnlCabinet3;
 
         #region variables and components initialization
         /// <summary>
@@ -36,160 +31,15 @@ namespace PanelDrasalia
         public Button[] CabinetList = new Button[8];
 
         #region cabinet0
-        private System.Windows.Forms.Label lblStato8_0;
-        private System.Windows.Forms.Label lblStato7_0;
-        private System.Windows.Forms.Label lblStato6_0;
-        private System.Windows.Forms.Label lblStato5_0;
-        private System.Windows.Forms.Label lblStato4_0;
-        private System.Windows.Forms.Label lblStato3_0;
-        private System.Windows.Forms.Label lblStato2_0;
-        private System.Windows.Forms.Label lblStato1_0;
-        private System.Windows.Forms.PictureBox pcbStato8_0;
-        private System.Windows.Forms.PictureBox pcbStato6_0;
-        private System.Windows.Forms.PictureBox pcbStato5_0;
-        private System.Windows.Forms.PictureBox pcbStato4_0;
-        private System.Windows.Forms.PictureBox pcbStato3_0;
-        private System.Windows.Forms.PictureBox pcbStato2_0;
-        private System.Windows.Forms.PictureBox pcbStato1_0;
-        private System.Windows.Forms.Button btnBord7_0;
-        private System.Windows.Forms.Button btnBord6_0;
-        private System.Windows.Forms.Button btnBord4_0;
-        private System.Windows.Forms.Button btnBord3_0;
-        private System.Windows.Forms.Button btnBord8_0;
-        private System.Windows.Forms.Button btnBord5_0;
-        private System.Windows.Forms.Button btnBord2_0;
-        private System.Windows.Forms.Button btnBord1_0;
-        private System.Windows.Forms.Button btnDownCase_0;
-        private System.Windows.Forms.Button btnUpCase_0;
         #endregion
         #region cabinet1
-        private System.Windows.Forms.Label lblStato8_1;
-        private System.Windows.Forms.Label lblStato7_1;
-        private System.Windows.Forms.Label lblStato6_1;
-        private System.Windows.Forms.Label lblStato5_1;
-        private System.Windows.Forms.Label lblStato4_1;
-        private System.Windows.Forms.Label lblStato3_1;
-        private System.Windows.Forms.Label lblStato2_1;
-        private System.Windows.Forms.Label lblStato1_1;
-        private System.Windows.Forms.PictureBox pcbStato8_1;
-        private System.Windows.Forms.PictureBox pcbStato7_1;
-        private System.Windows.Forms.PictureBox pcbStato6_1;
-        private System.Windows.Forms.PictureBox pcbStato5_1;
-        private System.Windows.Forms.PictureBox pcbStato4_1;
-        private System.Windows.Forms.PictureBox pcbStato3_1;
-        private System.Windows.Forms.PictureBox pcbStato2_1;
-        private System.Windows.Forms.PictureBox pcbStato1_1;
-        private System.Windows.Forms.Button btnBord7_1;
-        private System.Windows.Forms.Button btnBord6_1;
-        private System.Windows.Forms.Button btnBord4_1;
-        private System.Windows.Forms.Button btnBord3_1;
-        private System.Windows.Forms.Button btnBord8_1;
-        private System.Windows.Forms.Button btnBord5_1;
-        private System.Windows.Forms.Button btnBord2_1;
-        private System.Windows.Forms.Button btnBord1_1;
-        private System.Windows.Forms.Button btnDownCase_1;
-        private System.Windows.Forms.Button btnUpCase_1;
         #endregion
         #region cabinet2
-        private System.Windows.Forms.Label lblStato8_2;
-        private System.Windows.Forms.Label lblStato7_2;
-        private System.Windows.Forms.Label lblStato6_2;
-        private System.Windows.Forms.Label lblStato5_2;
-        private System.Windows.Forms.Label lblStato4_2;
-        private System.Windows.Forms.Label lblStato3_2;
-        private System.Windows.Forms.Label lblStato2_2;
-        private System.Windows.Forms.Label lblStato1_2;
-        private System.Windows.Forms.PictureBox pcbStato8_2;
-        private System.Windows.Forms.PictureBox pcbStato7_2;
-        private System.Windows.Forms.PictureBox pcbStato6_2;
-        private System.Windows.Forms.PictureBox pcbStato5_2;
-        private System.Windows.Forms.PictureBox pcbStato4_2;
-        private System.Windows.Forms.PictureBox pcbStato3_2;
-        private System.Windows.Forms.PictureBox pcbStato2_2;
-        private System.Windows.Forms.PictureBox pcbStato1_2;
-        private System.Windows.Forms.Button btnBord7_2;
-        private System.Windows.Forms.Button btnBord6_2;
-        private System.Windows.Forms.Button btnBord4_2;
-        private System.Windows.Forms.Button btnBord3_2;
-        private System.Windows.Forms.Button btnBord8_2;
-        private System.Windows.Forms.Button btnBord5_2;
-        private System.Windows.Forms.Button btnBord2_2;
-        private System.Windows.Forms.Button btnBord1_2;
-        private System.Windows.Forms.Button btnDownCase_2;
-        private System.Windows.Forms.Button btnUpCase_2;
         #endregion
         #region cabinet3
-        private System.Windows.Forms.Label lblStato8_3;
-        private System.Windows.Forms.Label lblStato7_3;
-        private System.Windows.Forms.Label lblStato6_3;
-        private System.Windows.Forms.Label lblStato5_3;
-        private System.Windows.Forms.Label lblStato4_3;
-        private System.Windows.Forms.Label lblStato3_3;
-        private System.Windows.Forms.Label lblStato2_3;
-        private System.Windows.Forms.Label lblStato1_3;
-        private System.Windows.Forms.PictureBox pcbStato8_3;
-        private System.Windows.Forms.PictureBox pcbStato7_3;
-        private System.Windows.Forms.PictureBox pcbStato6_3;
-        private System.Windows.Forms.PictureBox pcbStato5_3;
-        private System.Windows.Forms.PictureBox pcbStato4_3;
-        private System.Windows.Forms.PictureBox pcbStato3_3;
-        private System.Windows.Forms.PictureBox pcbStato2_3;
-        private System.Windows.Forms.PictureBox pcbStato1_3;
-        private System.Windows.Forms.Button btnBord7_3;
-        private System.Windows.Forms.Button btnBord6_3;
-        private System.Windows.Forms.Button btnBord4_3;
-        private System.Windows.Forms.Button btnBord3_3;
-        private System.Windows.Forms.Button btnBord8_3;
-        private System.Windows.Forms.Button btnBord5_3;
-        private System.Windows.Forms.Button btnBord2_3;
-        private System.Windows.Forms.Button btnBord1_3;
-        private System.Windows.Forms.Button btnDownCase_3;
-        private System.Windows.Forms.Button btnUpCase_3;
         #endregion
 
-        private ImageList imgBoard;
-        public ImageList imgCase;
 
-        private System.Windows.Forms.PictureBox pcbCab0;
-        private System.Windows.Forms.PictureBox pcbCab1;
-        private System.Windows.Forms.PictureBox pcbCab2;
-        private System.Windows.Forms.PictureBox pcbCab3;
-        public System.Windows.Forms.Button addCabinet1;
-        public System.Windows.Forms.Button addCabinet2;
-        public System.Windows.Forms.Button addCabinet3;
-        private System.Windows.Forms.ContextMenuStrip contextMenuExpressModule;
-        private System.Windows.Forms.ToolStripMenuItem tsmModuleApri;
-        private System.Windows.Forms.ToolStripMenuItem tsmModuleCambia;
-        private System.Windows.Forms.ToolStripMenuItem tsmModuleElimina;
-        private System.Windows.Forms.ContextMenuStrip contextMenuRepeater;
-        private System.Windows.Forms.ToolStripMenuItem tsmRepeaterApri;
-        private System.Windows.Forms.ToolStripMenuItem tsmRepeaterElimina;
-        private System.Windows.Forms.PictureBox pcbStato7_0;
-        private System.Windows.Forms.Button btnPSU100_0;
-        private System.Windows.Forms.Button btnPSU100_1;
-        private System.Windows.Forms.Button btnPSU100_2;
-        private System.Windows.Forms.Button btnPSU100_3;
-        private System.Windows.Forms.FlowLayoutPanel panelRepeater;
-        public System.Windows.Forms.Button btnRepeater1;
-        public System.Windows.Forms.Button btnRepeater2;
-        public System.Windows.Forms.Button btnRepeater3;
-        public System.Windows.Forms.Button btnRepeater4;
-        public System.Windows.Forms.Button btnRepeater5;
-        public System.Windows.Forms.Button btnRepeater6;
-        public System.Windows.Forms.Button btnRepeater7;
-        public System.Windows.Forms.Button btnRepeater8;
-        public System.Windows.Forms.Button btnRepeater9;
-        public System.Windows.Forms.Button btnRepeater10;
-        public System.Windows.Forms.Button btnRepeater11;
-        public System.Windows.Forms.Button btnRepeater12;
-        public System.Windows.Forms.Button btnRepeater13;
-        public System.Windows.Forms.Button btnRepeater14;
-        public System.Windows.Forms.Button btnAddRepeater;
-        private System.Windows.Forms.Label lblStato0_0;
-        private System.Windows.Forms.Label lblStato0_1;
-        private System.Windows.Forms.Label lblStato0_2;
-        private System.Windows.Forms.Label lblStato0_3;
-        private System.Windows.Forms.Button btnPrint;
 
         public bool isDemoMode = true;
         public bool AggiornaStruttura = true;
@@ -200,7 +50,6 @@ namespace PanelDrasalia
         /// </summary>
         public bool[] IsFull = new bool[4];
 
-        private System.ComponentModel.IContainer components = null;
         #endregion
         public ucPanelUltra(ref FormMain Main, ref Tag_RAM_Globale Ram_Globale, int[] A)
         {
@@ -241,7 +90,7 @@ namespace PanelDrasalia
             foreach (Button repBtn in RepeaterList) repBtn.Visible = false;
             // Demo mode is read again on load from the global RAM for cluster _A[0] and node
             // _A[1], so the default of true only holds until this point.
-            isDemoMode = DrasaliaFunction.isDemoMode(_Ram_Globale, _A[0], _A[1], 0);
+            isDemoMode = AnchiseFunction.isDemoMode(_Ram_Globale, _A[0], _A[1], 0);
 
 
             // Outside demo mode the editing controls are taken away: module buttons lose their
@@ -327,13 +176,13 @@ namespace PanelDrasalia
 
         public void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultColor(this);
             // Only Label controls directly inside each cabinet panel get the default text style;
             // labels nested deeper are not reached.
-            foreach (Control myControl in pnlCabinet0.Controls) if (myControl is Label) DrasaliaGraphics.SetDefaultTextStyle(myControl);
-            foreach (Control myControl in pnlCabinet1.Controls) if (myControl is Label) DrasaliaGraphics.SetDefaultTextStyle(myControl);
-            foreach (Control myControl in pnlCabinet2.Controls) if (myControl is Label) DrasaliaGraphics.SetDefaultTextStyle(myControl);
-            foreach (Control myControl in pnlCabinet3.Controls) if (myControl is Label) DrasaliaGraphics.SetDefaultTextStyle(myControl);
+            foreach (Control myControl in pnlCabinet0.Controls) if (myControl is Label) AnchiseGraphics.SetDefaultTextStyle(myControl);
+            foreach (Control myControl in pnlCabinet1.Controls) if (myControl is Label) AnchiseGraphics.SetDefaultTextStyle(myControl);
+            foreach (Control myControl in pnlCabinet2.Controls) if (myControl is Label) AnchiseGraphics.SetDefaultTextStyle(myControl);
+            foreach (Control myControl in pnlCabinet3.Controls) if (myControl is Label) AnchiseGraphics.SetDefaultTextStyle(myControl);
 
             this.Refresh();
             this.Invalidate();

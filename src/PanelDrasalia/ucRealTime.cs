@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Data;
 using System.Threading;
-using ClientDLL;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     /// <summary>
     /// Live view of one control-panel point. It polls the point's analog value and status bits,
@@ -17,13 +16,13 @@ namespace PanelDrasalia
     public class ucRealTime: System.Windows.Forms.UserControl
     {
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         /// <summary>
         /// Address path into _Ram_Globale. [0] is the cluster, [1] the panel, [3] the module (or
         /// NAC module) and [4] the loop. [9] is used only by _tipoCline 6.
         /// </summary>
         public int[] _A;
-        public DrasaliaComm _Comm;
+        public AnchiseComm _Comm;
         private System.Windows.Forms.DataVisualization.Charting.Chart chart1;
         private System.ComponentModel.BackgroundWorker thrPolling;
         private System.Windows.Forms.Timer timer1;
@@ -83,7 +82,7 @@ namespace PanelDrasalia
         private Label lblContamination;
         private Label lblSmoke;
         public globaldatatype _DatiGlobali = new globaldatatype();
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
         /// <summary>
         /// For _tipoCline 0 this is module*2+loop. For example, module 3 loop 1 gives 7, and
         /// cmbModulo uses the same value as its key. For 1 it is BLOCK_NAC_MODULE_BASE plus the NAC
@@ -190,7 +189,7 @@ namespace PanelDrasalia
         /// straight into the shared global RAM structure, which is not copied.
         /// </summary>
         public ucRealTime(ref FormMain Main, 
-                          ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, 
+                          ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, 
                           int [] A,int tipoCline)
         {
             InitializeComponent();
@@ -206,10 +205,10 @@ namespace PanelDrasalia
         }
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(this);
-            DrasaliaGraphics.SetDefaultTable(dgValori, false,false);
-            dgValori.RowTemplate.DefaultCellStyle.SelectionBackColor = DrasaliaGraphics.praesidia_bk_color_light_secondary;
-            dgValori.RowTemplate.DefaultCellStyle.SelectionForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            AnchiseGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultTable(dgValori, false,false);
+            dgValori.RowTemplate.DefaultCellStyle.SelectionBackColor = AnchiseGraphics.praesidia_bk_color_light_secondary;
+            dgValori.RowTemplate.DefaultCellStyle.SelectionForeColor = AnchiseGraphics.praesidia_font_color_dark;
             this.Refresh();
             this.Invalidate();
         }
@@ -264,7 +263,7 @@ namespace PanelDrasalia
         {
             // Model name of the panel. For _tipoCline 1 and 6, "_max_panel" decides whether the
             // module selector is shown at all.
-            string mod = DrasaliaFunction.getGeneralModel(_Ram_Globale, _A[0], _A[1], 0);
+            string mod = AnchiseFunction.getGeneralModel(_Ram_Globale, _A[0], _A[1], 0);
             if (_tipoCline == 0)
             {
                 // Block key module*2+loop. It must be set before cmbModulo.SelectedValue, because
@@ -292,7 +291,7 @@ namespace PanelDrasalia
                 // Needs type and IsMultiModule already set, because CalcolaScala reads both
                 // fields.
                 IndiceScala = CalcolaScala();
-                byte classe = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Type);
+                byte classe = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Type);
                 // Alarm history is only offered for class 1 devices on a loop of type 4.
                 if (classe==1 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Type == 4)
                     btnAllarmHistory.Visible = true;
@@ -301,7 +300,7 @@ namespace PanelDrasalia
                 // A type 1 device with bit 0 of MoreInfo set is treated as FA100. It gets the
                 // five-trace chart3 panel and the alarm-history button regardless of the test
                 // above.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Type == 1 && DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Flags.MoreInfo,0))
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Type == 1 && AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Flags.MoreInfo,0))
                 {
                     isFA100 = true;
                     pnlFA100.Visible = isFA100;
@@ -319,7 +318,7 @@ namespace PanelDrasalia
 
                 // NAC modules sit in a block range that starts at BLOCK_NAC_MODULE_BASE, so the
                 // block key is base plus the module index.
-                block = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE+_A[3]);
+                block = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE+_A[3]);
                 if (_Main.pubCommnLine.indice >= 0)
                     point = Convert.ToByte(_Main.pubCommnLine.indice);
                 type = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[point].CommonLinePrg.Type;
@@ -387,7 +386,7 @@ namespace PanelDrasalia
 
                 // BESS blocks start at BLOCK_BESS, and the index comes from _A[9] instead of
                 // _A[3].
-                block = Convert.ToByte(DrasaliaFunction.BLOCK_BESS + _A[9]);
+                block = Convert.ToByte(AnchiseFunction.BLOCK_BESS + _A[9]);
                 if (_Main.pubCommnLine.indice >= 0)
                     point = Convert.ToByte(_Main.pubCommnLine.indice);
                 // Type is forced to 0, so the type 7 test below always selects scale 3.
@@ -406,7 +405,7 @@ namespace PanelDrasalia
             }
             // A new channel wrapper is created per load. pollaPoint fills in its address fields
             // before every use.
-            _Comm = new DrasaliaComm(_Canale);
+            _Comm = new AnchiseComm(_Canale);
             SetGrafico();
         }
         /// <summary>
@@ -485,7 +484,7 @@ namespace PanelDrasalia
                                 continue;
 
                             arrValues = new object[2];
-                            arrValues[0] = DrasaliaFunction.BLOCK_NAC_MODULE_BASE +  i;
+                            arrValues[0] = AnchiseFunction.BLOCK_NAC_MODULE_BASE +  i;
                             arrValues[1] = StringheFunct.CercaStringa(239, _DatiGlobali.StringheGlobali, 111)+ " " + (i + 1).ToString();
                             dsTxt.Tables[0].Rows.Add(arrValues);
                         }
@@ -540,7 +539,7 @@ namespace PanelDrasalia
                     for (int i = 0; i < 241; i++)
                     {
 
-                        if (!DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4 ))
+                        if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4 ))
                             continue;
 
                         arrValues = new object[2];
@@ -733,7 +732,7 @@ namespace PanelDrasalia
 
                 // The channel is rebuilt on every poll so token, client and tunnelling settings
                 // from _Ram_Globale are picked up fresh.
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -750,7 +749,7 @@ namespace PanelDrasalia
                     if (_Comm._myCanale.TipoComm == 4)
                     {
                         MyCloud myClass = new MyCloud();
-                        if (myClass.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+                        if (myClass.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
                             return false;
                     }
                     ret = true;
@@ -784,7 +783,7 @@ namespace PanelDrasalia
                                 VALUE = 0;
                             // NAC commands address a flat output index, module*4 + point. For
                             // example, module 2 point 3 gives 11, with block 0.
-                            byte j = Convert.ToByte(this.block - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                            byte j = Convert.ToByte(this.block - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                             j = Convert.ToByte(Convert.ToByte(j * 4) + this.point);
                             _Comm.cmdSetobjectStatus(ref _Ram_Globale, ref Buffer, Convert.ToByte(_A[3]), 0, j, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), false, _Comm._myCanale.hornetGateway, 0, 133, 1, VALUE, 0);
                         }
@@ -814,7 +813,7 @@ namespace PanelDrasalia
                         }
                         else if (_tipoCline == 1)
                         {
-                            byte j = Convert.ToByte(this.block - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                            byte j = Convert.ToByte(this.block - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                             j = Convert.ToByte(Convert.ToByte(j * 4) + this.point);
                             _Comm.cmdSetobjectStatus(ref _Ram_Globale, ref Buffer, Convert.ToByte(_A[3]), 0, j, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), false, _Comm._myCanale.hornetGateway, 0, 133, 0, PV, 0);
                         }
@@ -825,25 +824,25 @@ namespace PanelDrasalia
                             // group. Block is then forced to 0 in every case. If none of the three
                             // matches, the object code stays 0 and the index stays 0.
                             byte isTLI = 0;
-                            block = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                            block = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                             int npvInBlock = -1;
-                            if (DrasaliaFunction.IsLine(Convert.ToByte(point), ref npvInBlock))
+                            if (AnchiseFunction.IsLine(Convert.ToByte(point), ref npvInBlock))
                             {
-                                block = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                                block = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                                 pointInBlock = Convert.ToByte(npvInBlock);
                                 isTLI =146;
                                 block = 0;
                             }
-                            else if (DrasaliaFunction.IsTerminal(Convert.ToByte(point), ref npvInBlock))
+                            else if (AnchiseFunction.IsTerminal(Convert.ToByte(point), ref npvInBlock))
                             {
-                                block = Convert.ToByte(DrasaliaFunction.BLOCK_T_TERM);
+                                block = Convert.ToByte(AnchiseFunction.BLOCK_T_TERM);
                                 pointInBlock = Convert.ToByte(npvInBlock);
                                 isTLI =145;
                                 block = 0;
                             }
-                            else if (DrasaliaFunction.IsIO(Convert.ToByte(point), ref npvInBlock))
+                            else if (AnchiseFunction.IsIO(Convert.ToByte(point), ref npvInBlock))
                             {
-                                block = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                                block = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                                 pointInBlock = Convert.ToByte(npvInBlock);
                                 block = 0;
                                 isTLI = 133;
@@ -870,25 +869,25 @@ namespace PanelDrasalia
                         else if (_tipoCline == 50)
                         {
                             byte isTLI = 0;
-                            block = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                            block = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                             int npvInBlock = -1;
-                            if (DrasaliaFunction.IsLine(Convert.ToByte(point), ref npvInBlock))
+                            if (AnchiseFunction.IsLine(Convert.ToByte(point), ref npvInBlock))
                             {
-                                block = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                                block = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                                 pointInBlock = Convert.ToByte(npvInBlock);
                                 isTLI = 146;
                                 block = 0;
                             }
-                            else if (DrasaliaFunction.IsTerminal(Convert.ToByte(point), ref npvInBlock))
+                            else if (AnchiseFunction.IsTerminal(Convert.ToByte(point), ref npvInBlock))
                             {
-                                block = Convert.ToByte(DrasaliaFunction.BLOCK_T_TERM);
+                                block = Convert.ToByte(AnchiseFunction.BLOCK_T_TERM);
                                 pointInBlock = Convert.ToByte(npvInBlock);
                                 isTLI = 145;
                                 block = 0;
                             }
-                            else if (DrasaliaFunction.IsIO(Convert.ToByte(point), ref npvInBlock))
+                            else if (AnchiseFunction.IsIO(Convert.ToByte(point), ref npvInBlock))
                             {
-                                block = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                                block = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                                 pointInBlock = Convert.ToByte(npvInBlock);
                                 block = 0;
                                 isTLI = 133;
@@ -911,22 +910,22 @@ namespace PanelDrasalia
                             // used for the commands.
                             if (_tipoCline == 50)
                             {
-                                block = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                                block = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                                 pointInBlock = 0;
                                 int npvInBlock = -1;
-                                if (DrasaliaFunction.IsLine(Convert.ToByte(point), ref npvInBlock))
+                                if (AnchiseFunction.IsLine(Convert.ToByte(point), ref npvInBlock))
                                 {
-                                    block = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                                    block = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                                     pointInBlock = Convert.ToByte(npvInBlock);
                                 }
-                                else if (DrasaliaFunction.IsTerminal(Convert.ToByte(point), ref npvInBlock))
+                                else if (AnchiseFunction.IsTerminal(Convert.ToByte(point), ref npvInBlock))
                                 {
-                                    block = Convert.ToByte(DrasaliaFunction.BLOCK_T_TERM);
+                                    block = Convert.ToByte(AnchiseFunction.BLOCK_T_TERM);
                                     pointInBlock = Convert.ToByte(npvInBlock);
                                 }
-                                else if (DrasaliaFunction.IsIO(Convert.ToByte(point), ref npvInBlock))
+                                else if (AnchiseFunction.IsIO(Convert.ToByte(point), ref npvInBlock))
                                 {
-                                    block = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                                    block = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                                     pointInBlock = Convert.ToByte(npvInBlock);
                                 }
                                 ret = true;
@@ -994,12 +993,12 @@ namespace PanelDrasalia
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Command = 48;
                             // Bit 0 selects the second loop. Bit 1 is also set on every model
                             // except plain PRAESIDIA.
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop, 0, Convert.ToBoolean(loop));
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop, 0, Convert.ToBoolean(loop));
                             if(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA")
-                                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop, 1,true);
+                                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop, 1,true);
                             // The device is addressed by its serial number, and memory address is
                             // the point index.
-                            DrasaliaFunction.AddressUiToByte(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Address, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].SerialNumber);
+                            AnchiseFunction.AddressUiToByte(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Address, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].SerialNumber);
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Bytes.ByLoopCmd.Data[0] = 42;
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Bytes.ByMemory.Address = point;
 
@@ -1090,7 +1089,7 @@ namespace PanelDrasalia
                 {
                     for (int x = 0; x < 8; x++)
                     {
-                        if (DrasaliaFunction.IsBitSet(valori[conta], Convert.ToByte(x)))
+                        if (AnchiseFunction.IsBitSet(valori[conta], Convert.ToByte(x)))
                         {
                             dg.Rows.Add();
                             dg.Rows[dg.Rows.Count-1].Cells["Val"].Value = i+x;
@@ -1249,21 +1248,21 @@ namespace PanelDrasalia
                             break;
                     }
                 }
-                if (DrasaliaFunction.IsBitSet(b10, 0))
+                if (AnchiseFunction.IsBitSet(b10, 0))
                 {
                     dg.Rows.Add();
                     dg.Rows[dg.Rows.Count - 1].Cells["Descrizione"].Value = StringheFunct.CercaStringa(246, _DatiGlobali.StringheGlobali, 139);
                     DataGridViewImageCell cell_1 = (DataGridViewImageCell)dg.Rows[dg.Rows.Count - 1].Cells["SelCol"];
                     cell_1.Value = imageList1.Images[1];
                 }
-                if (DrasaliaFunction.IsBitSet(b10, 1))
+                if (AnchiseFunction.IsBitSet(b10, 1))
                 {
                     dg.Rows.Add();
                     dg.Rows[dg.Rows.Count - 1].Cells["Descrizione"].Value = StringheFunct.CercaStringa(246, _DatiGlobali.StringheGlobali, 140);
                     DataGridViewImageCell cell_1 = (DataGridViewImageCell)dg.Rows[dg.Rows.Count - 1].Cells["SelCol"];
                     cell_1.Value = imageList1.Images[1];
                 }
-                if (DrasaliaFunction.IsBitSet(b10, 2))
+                if (AnchiseFunction.IsBitSet(b10, 2))
                 {
                     dg.Rows.Add();
                     dg.Rows[dg.Rows.Count - 1].Cells["Descrizione"].Value = StringheFunct.CercaStringa(246, _DatiGlobali.StringheGlobali, 141);
@@ -1275,10 +1274,10 @@ namespace PanelDrasalia
                 // Bits 4 and 5 of b10 form a value 0..3, with bit 4 as the low bit. For example,
                 // both bits set shows 3. The row appears only when the value is non-zero. The same
                 // applies to bits 6 and 7 below.
-                if (DrasaliaFunction.IsBitSet(b10, 4))
-                    value=DrasaliaFunction.SetBit(value, 0, true);
-                if (DrasaliaFunction.IsBitSet(b10, 5))
-                    value=DrasaliaFunction.SetBit(value, 1, true);
+                if (AnchiseFunction.IsBitSet(b10, 4))
+                    value=AnchiseFunction.SetBit(value, 0, true);
+                if (AnchiseFunction.IsBitSet(b10, 5))
+                    value=AnchiseFunction.SetBit(value, 1, true);
                 if (value> 0)
                 {
                     dg.Rows.Add();
@@ -1287,10 +1286,10 @@ namespace PanelDrasalia
                     cell_1.Value = imageList1.Images[1];
                 }
                 value = 0;
-                if (DrasaliaFunction.IsBitSet(b10, 6))
-                    value = DrasaliaFunction.SetBit(value, 0, true);
-                if (DrasaliaFunction.IsBitSet(b10, 7))
-                    value = DrasaliaFunction.SetBit(value, 1, true);
+                if (AnchiseFunction.IsBitSet(b10, 6))
+                    value = AnchiseFunction.SetBit(value, 0, true);
+                if (AnchiseFunction.IsBitSet(b10, 7))
+                    value = AnchiseFunction.SetBit(value, 1, true);
                 if (value > 0)
                 {
                     dg.Rows.Add();
@@ -1310,8 +1309,8 @@ namespace PanelDrasalia
                 dg.Columns[0].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 100);
                 dg.Columns[0].SortMode = DataGridViewColumnSortMode.Automatic;
                 dg.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;
-                dg.RowsDefaultCellStyle.SelectionBackColor = DrasaliaGraphics.praesidia_color_primary;
-                dg.RowsDefaultCellStyle.SelectionForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+                dg.RowsDefaultCellStyle.SelectionBackColor = AnchiseGraphics.praesidia_color_primary;
+                dg.RowsDefaultCellStyle.SelectionForeColor = AnchiseGraphics.praesidia_font_color_dark;
                 dg.Columns[1].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 101);
                 dg.ClearSelection();
                 // Selection is cleared row by row so the grid opens with nothing highlighted.
@@ -1371,7 +1370,7 @@ namespace PanelDrasalia
                     byte[] valori = { buffer[12], buffer[13], buffer[14], buffer[15], buffer[16], buffer[17] };
                     RiempiGrid(ref dgValori, valori, buffer[10]);
                     dgValori.Visible = true;
-                    if (DrasaliaGeneral.DeterminaClasseMap(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[point], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Type) == 1)
+                    if (AnchiseGeneral.DeterminaClasseMap(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[point], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Type) == 1)
                     {
 
                         lblContaminazione.Visible = true;
@@ -1425,28 +1424,28 @@ namespace PanelDrasalia
                     // shows it depends on the configured terminal type.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[point] == 1)
                     {
-                        btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[22], 2));
+                        btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[22], 2));
                     }
                     else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[point] == 2)
                     {
-                        btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[22], 2));
+                        btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[22], 2));
                     }
                     else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[point] == 3)
                     {
-                        btnDisableZoneSet(DrasaliaFunction.IsBitSet(buffer[22], 2));
+                        btnDisableZoneSet(AnchiseFunction.IsBitSet(buffer[22], 2));
                     }
 
                 }
                 if (_tipoCline != 50)
                 {
-                    btnLedSet(DrasaliaFunction.IsBitSet(buffer[10], 0));
-                    btnDisableZoneSet(DrasaliaFunction.IsBitSet(buffer[10], 1));
-                    btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[10], 2));
-                    ckbAllarme.Checked = DrasaliaFunction.IsBitSet(buffer[12], 0);
-                    ckbEw.Checked = DrasaliaFunction.IsBitSet(buffer[12], 1);
-                    ckbLed.Checked = DrasaliaFunction.IsBitSet(buffer[10], 0);
+                    btnLedSet(AnchiseFunction.IsBitSet(buffer[10], 0));
+                    btnDisableZoneSet(AnchiseFunction.IsBitSet(buffer[10], 1));
+                    btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[10], 2));
+                    ckbAllarme.Checked = AnchiseFunction.IsBitSet(buffer[12], 0);
+                    ckbEw.Checked = AnchiseFunction.IsBitSet(buffer[12], 1);
+                    ckbLed.Checked = AnchiseFunction.IsBitSet(buffer[10], 0);
                     ckbFault.Checked = false;
-                    ckbDisable.Checked = DrasaliaFunction.IsBitSet(buffer[10], 2);
+                    ckbDisable.Checked = AnchiseFunction.IsBitSet(buffer[10], 2);
                     ckbOut.Checked = false;
                     // Reply byte 11 holds the output state as 15 for off and 3 for on. Other
                     // values leave the button as it was.
@@ -1457,8 +1456,8 @@ namespace PanelDrasalia
                 }
                 else
                 {
-                    btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[22], 2));
-                    ckbDisable.Checked = DrasaliaFunction.IsBitSet(buffer[22], 2);
+                    btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[22], 2));
+                    ckbDisable.Checked = AnchiseFunction.IsBitSet(buffer[22], 2);
                 }
             }
             catch (Exception ex)
@@ -1617,23 +1616,23 @@ namespace PanelDrasalia
                     this.block = Convert.ToByte(cmbModulo.SelectedValue.ToString());
                 
                     buffer = new byte[18];
-                    btnLedSet(DrasaliaFunction.IsBitSet(buffer[10], 0));
-                    btnDisableZoneSet(DrasaliaFunction.IsBitSet(buffer[10], 1));
-                    btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[10], 2));
-                    btnOutSet(DrasaliaFunction.IsBitSet(buffer[11], 0));
+                    btnLedSet(AnchiseFunction.IsBitSet(buffer[10], 0));
+                    btnDisableZoneSet(AnchiseFunction.IsBitSet(buffer[10], 1));
+                    btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[10], 2));
+                    btnOutSet(AnchiseFunction.IsBitSet(buffer[11], 0));
                     RiempiComboPoint(ref cmbPoint,Module,loop, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]));
                 }
                 else if(_tipoCline==1)
                 {
-                    Module = Convert.ToByte(Convert.ToByte(cmbModulo.SelectedValue.ToString()) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    Module = Convert.ToByte(Convert.ToByte(cmbModulo.SelectedValue.ToString()) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     loop = 0;
                     this.block = Convert.ToByte(Convert.ToByte(cmbModulo.SelectedValue.ToString()));
 
                     buffer = new byte[18];
-                    btnLedSet(DrasaliaFunction.IsBitSet(buffer[10], 0));
-                    btnDisableZoneSet(DrasaliaFunction.IsBitSet(buffer[10], 1));
-                    btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[10], 2));
-                    btnOutSet(DrasaliaFunction.IsBitSet(buffer[11], 0));
+                    btnLedSet(AnchiseFunction.IsBitSet(buffer[10], 0));
+                    btnDisableZoneSet(AnchiseFunction.IsBitSet(buffer[10], 1));
+                    btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[10], 2));
+                    btnOutSet(AnchiseFunction.IsBitSet(buffer[11], 0));
                     RiempiComboPoint(ref cmbPoint, Module, loop, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]));
                 }
                 else if (_tipoCline == 50)
@@ -1643,10 +1642,10 @@ namespace PanelDrasalia
                     this.block = Convert.ToByte(Convert.ToByte(cmbModulo.SelectedValue.ToString()));
 
                     buffer = new byte[18];
-                    btnLedSet(DrasaliaFunction.IsBitSet(buffer[10], 0));
-                    btnDisableZoneSet(DrasaliaFunction.IsBitSet(buffer[10], 1));
-                    btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[10], 2));
-                    btnOutSet(DrasaliaFunction.IsBitSet(buffer[11], 0));
+                    btnLedSet(AnchiseFunction.IsBitSet(buffer[10], 0));
+                    btnDisableZoneSet(AnchiseFunction.IsBitSet(buffer[10], 1));
+                    btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[10], 2));
+                    btnOutSet(AnchiseFunction.IsBitSet(buffer[11], 0));
                     RiempiComboPoint(ref cmbPoint, Module, loop, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]));
                 }
         }
@@ -1692,8 +1691,8 @@ namespace PanelDrasalia
                 chart1.ChartAreas[0].AxisY.Minimum = 0;
                 lblAnalog.Text = StringheFunct.CercaStringa(239, _DatiGlobali.StringheGlobali, 108) + "  :";
             }
-            chart1.ChartAreas[0].AxisX.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
-            chart1.ChartAreas[0].AxisY.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            chart1.ChartAreas[0].AxisX.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            chart1.ChartAreas[0].AxisY.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             chart1.ChartAreas[0].AxisX.IsMarginVisible = false;
             chart1.ChartAreas[0].AxisX.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.NotSet;
             chart1.ChartAreas[0].AxisX.MajorGrid.Enabled = false;
@@ -1763,8 +1762,8 @@ namespace PanelDrasalia
                 chart3.ChartAreas[0].AxisY.Minimum = 0;
                
             }
-            chart3.ChartAreas[0].AxisX.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
-            chart3.ChartAreas[0].AxisY.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            chart3.ChartAreas[0].AxisX.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            chart3.ChartAreas[0].AxisY.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             chart3.ChartAreas[0].AxisX.IsMarginVisible = false;
             chart3.ChartAreas[0].AxisX.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.NotSet;
             chart3.ChartAreas[0].AxisX.MajorGrid.Enabled = false;
@@ -1836,7 +1835,7 @@ namespace PanelDrasalia
                     if (type == 11)
                         IsMultiModule = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Flags.IsMultiModule;
                     this.IndiceScala = CalcolaScala();
-                    byte classe = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Type);
+                    byte classe = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Type);
                     if (classe == 1 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Type == 4)
                         btnAllarmHistory.Visible = true;
                     else
@@ -1852,7 +1851,7 @@ namespace PanelDrasalia
                     chart2.Visible = false;
                     lblLegendH1.Visible = false;
                     lblLegendH2.Visible = false;
-                    if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Type == 1 && DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Flags.MoreInfo, 0))
+                    if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Type == 1 && AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].LoopPrg[loop].Device[point].CommonLinePrg.Flags.MoreInfo, 0))
                     {
                         isFA100 = true;
                        
@@ -1870,7 +1869,7 @@ namespace PanelDrasalia
                 {
                     btnAllarmHistory.Visible = false;
                     point = Convert.ToByte(Convert.ToByte(cmbPoint.SelectedValue.ToString()));
-                    Module = Convert.ToByte(Convert.ToByte(cmbModulo.SelectedValue.ToString()) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    Module = Convert.ToByte(Convert.ToByte(cmbModulo.SelectedValue.ToString()) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     loop = 0;
                     this.block = Convert.ToByte(Convert.ToByte(cmbModulo.SelectedValue.ToString()));
                     this.type = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[Module].NacPrg[point].CommonLinePrg.Type;
@@ -1888,9 +1887,9 @@ namespace PanelDrasalia
                 SetGrafico();
                 // Zeroed buffer so the state buttons below show off until real data arrives.
                 buffer = new byte[18];
-                btnLedSet(DrasaliaFunction.IsBitSet(buffer[10], 0));
-                btnDisableZoneSet(DrasaliaFunction.IsBitSet(buffer[10], 1));
-                btnDisablePointSet(DrasaliaFunction.IsBitSet(buffer[10], 2));
+                btnLedSet(AnchiseFunction.IsBitSet(buffer[10], 0));
+                btnDisableZoneSet(AnchiseFunction.IsBitSet(buffer[10], 1));
+                btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[10], 2));
                 btnOutSet(false);
                 ckbAllarme.Checked = false;
                 ckbEw.Checked = false;
@@ -2186,8 +2185,8 @@ namespace PanelDrasalia
                     chart2.ChartAreas[0].AxisY.Maximum = Convert.ToDouble(RtScaleInfo1[0] * 255);
                 chart2.ChartAreas[0].AxisY.Minimum = 0;
             }
-            chart2.ChartAreas[0].AxisX.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
-            chart2.ChartAreas[0].AxisY.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            chart2.ChartAreas[0].AxisX.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+            chart2.ChartAreas[0].AxisY.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
             chart2.ChartAreas[0].AxisX.IsMarginVisible = false;
             chart2.ChartAreas[0].AxisX.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.NotSet;
             chart2.ChartAreas[0].AxisX.MajorGrid.Enabled = false;
@@ -2199,8 +2198,8 @@ namespace PanelDrasalia
                 chart2.ChartAreas[1].Visible = true;
                 chart2.ChartAreas[1].AxisY.Maximum = Convert.ToDouble(RtScaleInfo1[0] * 255);
                 chart2.ChartAreas[1].AxisY.Minimum = 0;
-                chart2.ChartAreas[1].AxisX.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
-                chart2.ChartAreas[1].AxisY.LabelStyle.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+                chart2.ChartAreas[1].AxisX.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+                chart2.ChartAreas[1].AxisY.LabelStyle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
                 chart2.ChartAreas[1].AxisX.IsMarginVisible = false;
                 chart2.ChartAreas[1].AxisX.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.NotSet;
                 chart2.ChartAreas[1].AxisX.MajorGrid.Enabled = false;
@@ -2278,7 +2277,7 @@ namespace PanelDrasalia
             try
             {
                 this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
-                _Comm = new DrasaliaComm(_Canale);
+                _Comm = new AnchiseComm(_Canale);
                 if (_Ram_Globale.LanCluster[_A[0]].CanaleNodo[_A[1]].hornetGateway)
                 {
                     _Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[_A[0]].CanaleNodo[_Ram_Globale.LanCluster[_A[0]].indexCanaleNodo].IPAddress;
@@ -2300,7 +2299,7 @@ namespace PanelDrasalia
                 _Comm._myCanale.MaxTent = 3;
                 _Comm._myCanale.MaxTent = 3;
 
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
                 _Comm.channel.Token = _Ram_Globale.Token;
                 _Comm.channel.ClientID = _Ram_Globale.ClientID;
                 _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -2310,7 +2309,7 @@ namespace PanelDrasalia
                     if (_Comm._myCanale.TipoComm == 4)
                     {
                         MyCloud myClass = new MyCloud();
-                        if (myClass.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+                        if (myClass.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
                             return false;
                     }
                     ret = true;
@@ -2319,7 +2318,7 @@ namespace PanelDrasalia
 
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Status = 0;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Command = 0x64;
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop, 0, Convert.ToBoolean(loop));
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].PassingOptions.Loop, 0, Convert.ToBoolean(loop));
                         // The device is addressed by point number here, with the remaining address
                         // bytes set to 0xFF, unlike the serial-number addressing used for FA100
                         // realtime.

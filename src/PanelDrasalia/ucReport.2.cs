@@ -5,39 +5,14 @@ using System.Windows.Forms;
 
 using MetroFramework.Controls;
 using NLog;
-using MetroFramework.Component;
-using PanelTest;
 
 using Ionic.Zip;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucReport : UserControl
     {
-        public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
-        public int[] _A;
-        public ComboBox cmbModulo;
-        public DataGridView dgLampade;
-        ComboBox cmbDal;
-        ComboBox cmbAl;
-        public MetroTabControl mtbReport;
-        public MetroTabPage mtbEmergencyLight;
-        public TabPage mtbTestReport;
-        public TabPage mtbDiagnostica;
-        MetroRadioButton rdbRptE1;
-        MetroRadioButton rdbRptT1;
-        public DataGridView dgPoint;
-        MetroRadioButton rdbRptD4;
-        MetroRadioButton rdbRptD3;
-        MetroRadioButton rdbRptD2;
-        MetroRadioButton rdbRptD1;
-        Button btnContaminazione;
-        public ComboBox cmbModuloD;
 
-        public globaldatatype _DatiGlobali;
-        public string TipoReport;
-        private static Logger logger = LogManager.GetCurrentClassLogger();
         /// <summary>
         /// Prints the appendix checklist for the initial inspection of the selected node as a
         /// single-row table built from the values held in memory.
@@ -55,15 +30,15 @@ namespace PanelDrasalia
 
             // The print form is still shown when the connection fails or the load returns null; in
             // that case ds1 holds no table.
-            if (DrasaliaGeneral.Database.ApriChiudiConnessione(ref cnn
+            if (Database.ApriChiudiConnessione(ref cnn
                                                    , ""
                                                    , ""
-                                                   , DrasaliaGeneral.PathDataDB()
+                                                   , AnchiseGeneral.PathDataDB()
                                                    , true))
             {
                 // The node is picked by _A[0] as the cluster index and _A[1] as the node index;
                 // the same pair is used for every field read below.
-                ds = DrasaliaGeneral.Database.LoadLISTACONTROLLOINIZIALE_DATASET(
+                ds = Database.LoadLISTACONTROLLOINIZIALE_DATASET(
                           ref _Ram_Globale,
                           _A[0],
                           _A[1],
@@ -98,10 +73,10 @@ namespace PanelDrasalia
 
                     // Dates are stored as seconds and printed with ToShortDateString, so their
                     // layout follows the current culture.
-                    DateTime d = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.DataDa);
+                    DateTime d = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.DataDa);
                     r[c1] = d.ToShortDateString(); c1++;
 
-                    d = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.DataA);
+                    d = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.DataA);
                     r[c1] = d.ToShortDateString(); c1++;
 
                     r[c1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.TipoVerifica; c1++;
@@ -152,7 +127,7 @@ namespace PanelDrasalia
                     r[c1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.GruppoVerificaFunz3; c1++;
                     r[c1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.GruppoVerificaFunz4; c1++;
 
-                    d = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.DataIntervento);
+                    d = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.DataIntervento);
                     r[c1] = d.ToShortDateString(); c1++;
 
                     r[c1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check1; c1++;

@@ -3,27 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CrystalDecisions.Shared;
-using ModbusRTUClass;
 using NLog;
-using PanelDrasalia.GUI_Pannelli;
-using PanelDrasalia.Classi;
-using PanelDrasalia.DataBaseCommandHelper;
-using PanelDrasalia.CommonClassLibrary;
-using PanelDrasalia.Classi.Style;
-using PanelDrasalia.CommonClassLibrary.EventClaseLogicalHandler;
-using PanelDrasalia.Sintesi;
-using PanelDrasalia.Classi.ProtocolloModbus;
 using InimOnvifCTRL_2010;
-using InimOnvifCTRL_2010.InimClassOnvif;
-using InimOnvifCTRL_2010.InimStructure;
-using InimAvTcp;
-using InimAvTcp.TcpClientHelper;
-using InimAvTcp.TcpPacketAtp;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucReport : UserControl
     {
@@ -130,11 +115,11 @@ namespace PanelDrasalia
                         {
                             // A device is listed only when bit 4 of its Enrolled flags is set.
                             // Slots without it are skipped in every report type.
-                            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Flags.Enrolled, 4))
+                            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Flags.Enrolled, 4))
                             {
                                 //appena trovo uno che è in enroll allora lo ficco dentro
                                 byte classviewpriority = 0;
-                                classviewpriority = DrasaliaGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Type);
+                                classviewpriority = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l], _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Type);
 
                                 // Only the contamination report filters on the class, keeping
                                 // class 1 alone. The certification and error reports below take
@@ -147,7 +132,7 @@ namespace PanelDrasalia
                                     // The Loop/Address text is built as "n/ddd", with the device
                                     // slot padded to three digits.
                                     row[2] = ((startAddress + 1).ToString() + "/" + l.ToString("000"));
-                                    row[3] = DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].SerialNumber.ToString(), MAX_NUM_READ, 16);
+                                    row[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].SerialNumber.ToString(), MAX_NUM_READ, 16);
                                     row[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Label;
                                     row[5] = "";
                                     row[6] = "0";
@@ -182,14 +167,14 @@ namespace PanelDrasalia
                                     // The date and the short time are formatted from two separate
                                     // conversions of the same seconds value and joined with a
                                     // space.
-                                    row[9] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime).ToShortDateString();
-                                    row[9] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime)).ToString("t");
+                                    row[9] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime).ToShortDateString();
+                                    row[9] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime)).ToString("t");
 
-                                    row[10] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime).ToShortDateString();
-                                    row[10] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime)).ToString("t");
+                                    row[10] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime).ToShortDateString();
+                                    row[10] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime)).ToString("t");
 
-                                    row[11] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime).ToShortDateString();
-                                    row[11] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime)).ToString("t");
+                                    row[11] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime).ToShortDateString();
+                                    row[11] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime)).ToString("t");
 
                                     row[12] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].Autonomy;
 
@@ -224,7 +209,7 @@ namespace PanelDrasalia
                                     row[0] = l.ToString("000");
                                     row[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Label;
                                     row[2] = ((startAddress + 1).ToString() + "/" + l.ToString("000"));
-                                    row[3] = DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].SerialNumber.ToString(), MAX_NUM_READ, 16);
+                                    row[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].SerialNumber.ToString(), MAX_NUM_READ, 16);
                                     row[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Label;
                                     row[5] = "";
                                     row[6] = "0";
@@ -249,14 +234,14 @@ namespace PanelDrasalia
                                     if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Zona <= 1000))
                                         row[8] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Zona].Label;
 
-                                    row[9] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime).ToShortDateString();
-                                    row[9] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime)).ToString("t");
+                                    row[9] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime).ToShortDateString();
+                                    row[9] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime)).ToString("t");
 
-                                    row[10] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime).ToShortDateString();
-                                    row[10] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime)).ToString("t");
+                                    row[10] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime).ToShortDateString();
+                                    row[10] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime)).ToString("t");
 
-                                    row[11] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime).ToShortDateString();
-                                    row[11] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime)).ToString("t");
+                                    row[11] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime).ToShortDateString();
+                                    row[11] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime)).ToString("t");
 
                                     row[12] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].Autonomy;
 
@@ -285,7 +270,7 @@ namespace PanelDrasalia
                                     row[0] = l.ToString("000");
                                     row[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Label;
                                     row[2] = ((startAddress + 1).ToString() + "/" + l.ToString("000"));
-                                    row[3] = DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].SerialNumber.ToString(), MAX_NUM_READ, 16);
+                                    row[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].SerialNumber.ToString(), MAX_NUM_READ, 16);
                                     row[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Label;
                                     row[5] = "";
                                     row[6] = "0";
@@ -310,14 +295,14 @@ namespace PanelDrasalia
                                     if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Zona <= 1000))
                                         row[8] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].LoopPrg[i].Device[l].CommonLinePrg.Zona].Label;
 
-                                    row[9] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime).ToShortDateString();
-                                    row[9] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime)).ToString("t");
+                                    row[9] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime).ToShortDateString();
+                                    row[9] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].DeployDateTime)).ToString("t");
 
-                                    row[10] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime).ToShortDateString();
-                                    row[10] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime)).ToString("t");
+                                    row[10] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime).ToShortDateString();
+                                    row[10] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].FunctionalDateTime)).ToString("t");
 
-                                    row[11] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime).ToShortDateString();
-                                    row[11] += " " + (DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime)).ToString("t");
+                                    row[11] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime).ToShortDateString();
+                                    row[11] += " " + (AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].AutonomyDateTime)).ToString("t");
 
                                     row[12] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j].DeviceInfoBackup[i].Lamp[l].Autonomy;
 

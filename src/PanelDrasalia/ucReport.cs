@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ionic.Zip;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 using NLog;
 using MetroFramework.Controls;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucReport : UserControl
     {
@@ -61,7 +61,7 @@ namespace PanelDrasalia
                     object[] row = { PointPrg.ToString("000"),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Label,
                                    (iLoopPrg + 1).ToString() + "/" + i.ToString("000"),
-                                   DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].SerialNumber.ToString(), MAX_NUM_READ, 16),
+                                   AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].SerialNumber.ToString(), MAX_NUM_READ, 16),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Label,
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Zona].Label,
                                    "",
@@ -73,7 +73,7 @@ namespace PanelDrasalia
 
                     // TimeDate is a seconds count turned into a DateTime. The date and time are
                     // then formatted separately with the current culture.
-                    DateTime dataConv = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[i].TimeDate);
+                    DateTime dataConv = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[i].TimeDate);
                     row[6] = dataConv.ToShortDateString();
                     row[7] = dataConv.ToString("t");
                     ds.Tables[0].Rows.Add(row);
@@ -202,7 +202,7 @@ namespace PanelDrasalia
                     object[] row = { PointPrg.ToString("000"),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Label,
                                    (iLoopPrg + 1).ToString() + "/" + i.ToString("000"),
-                                   DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].SerialNumber.ToString(), MAX_NUM_READ, 16),
+                                   AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].SerialNumber.ToString(), MAX_NUM_READ, 16),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Label,
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Zona].Label,
                                    "",
@@ -214,7 +214,7 @@ namespace PanelDrasalia
 
                     // TIMEDATE must parse as a UInt32 seconds value. The same conversion as the
                     // log path is used.
-                    DateTime dataConv = DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["TIMEDATE"].ToString()));
+                    DateTime dataConv = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["TIMEDATE"].ToString()));
                     row[6] = dataConv.ToShortDateString();
                     row[7] = dataConv.ToString("t");
                     ds.Tables[0].Rows.Add(row);

@@ -5,20 +5,20 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
   public class ucReportDoc : System.Windows.Forms.UserControl
   {
         public FormMain      _Main           = null;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale  = null;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale  = null;
         public int[]         _A              = null;
-        public DrasaliaComm   _Comm           = null;
+        public AnchiseComm   _Comm           = null;
         public globaldatatype _DatiGlobali   = new globaldatatype();
-        public DrasaliaSerialTcpSetting _Canale    = new DrasaliaSerialTcpSetting();
+        public AnchiseSerialTcpSetting _Canale    = new AnchiseSerialTcpSetting();
         public string        TipoReport      = "1";
         MetroFramework.Controls.MetroRadioButton rdbRptE6;
           #region inizializzazione
-            public ucReportDoc(ref FormMain Main,ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale,int[] A)
+            public ucReportDoc(ref FormMain Main,ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale,int[] A)
             {
               this._Main=Main;
               this._Ram_Globale=Ram_Globale;
@@ -31,10 +31,10 @@ namespace PanelDrasalia
               private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
             private void ImpostaGrafica()
             {
-              DrasaliaGraphics.SetDefaultColor(this);
-              DrasaliaGraphics.SetDefaultPanelColor(mainPanel);
-              this.lblTitle.Font = DrasaliaGraphics.sydatro_font_style_xl;
-              this.lblTitle.ForeColor = DrasaliaGraphics.sydatro_font_color_dark;
+              AnchiseGraphics.SetDefaultColor(this);
+              AnchiseGraphics.SetDefaultPanelColor(mainPanel);
+              this.lblTitle.Font = AnchiseGraphics.sydatro_font_style_xl;
+              this.lblTitle.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
               this.Invalidate();
               this.Refresh();
             }
@@ -129,7 +129,7 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[m].EventId == 152)
                         {
                           riga[0] = m;
-                          DateTime dataInizio = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[m].TimeDate);
+                          DateTime dataInizio = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[m].TimeDate);
                           riga[1] = dataInizio.ToShortDateString() + " " + dataInizio.ToString("t");
                           ds.Tables["tabella"].Rows.Add(riga);
                         }
@@ -139,7 +139,7 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[m].EventId == 153)
                         {
                           riga[0] = m;
-                          DateTime dataFine = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[m].TimeDate);
+                          DateTime dataFine = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[m].TimeDate);
                           riga[1] = dataFine.ToShortDateString() + " " + dataFine.ToString("t");
                           ds.Tables["tabella"].Rows.Add(riga);
                         }
@@ -256,7 +256,7 @@ namespace PanelDrasalia
                     try
                     {
                         this.Cursor = Cursors.WaitCursor;
-                        _Comm = new DrasaliaComm(_Canale);
+                        _Comm = new AnchiseComm(_Canale);
 
                         if (_Ram_Globale.LanCluster[_A[0]].CanaleNodo[_A[1]].hornetGateway)
                         {
@@ -389,14 +389,14 @@ namespace PanelDrasalia
                     private void new_MouseLeave(object sender, EventArgs e)
                     {
                       PictureBox pct = (PictureBox)sender;
-                      if (pct.Name == "btnNewA") { pct.Image = PanelDrasalia.Properties.Resources.A1_thumb; }
-                      else if (pct.Name == "btnNewB") { pct.Image = PanelDrasalia.Properties.Resources.B1_thumb; }
+                      if (pct.Name == "btnNewA") { pct.Image = PanelAnchise.Properties.Resources.A1_thumb; }
+                      else if (pct.Name == "btnNewB") { pct.Image = PanelAnchise.Properties.Resources.B1_thumb; }
                     }
                     private void new_MouseHover(object sender, MouseEventArgs e)
                     {
                       PictureBox pct = (PictureBox)sender;
-                      if (pct.Name == "btnNewA") { pct.Image = PanelDrasalia.Properties.Resources.A1_thumbnew; }
-                      else if (pct.Name == "btnNewB") { pct.Image = PanelDrasalia.Properties.Resources.B1_thumbnew; }
+                      if (pct.Name == "btnNewA") { pct.Image = PanelAnchise.Properties.Resources.A1_thumbnew; }
+                      else if (pct.Name == "btnNewB") { pct.Image = PanelAnchise.Properties.Resources.B1_thumbnew; }
                     }
             #endregion
 
@@ -472,7 +472,7 @@ namespace PanelDrasalia
             // pnlRpt3
             // 
             this.pnlRpt3.BackColor = System.Drawing.Color.Crimson;
-            this.pnlRpt3.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow_red;
+            this.pnlRpt3.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow_red;
             this.pnlRpt3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlRpt3.Controls.Add(this.lblRptT3);
             this.pnlRpt3.Location = new System.Drawing.Point(359, 58);
@@ -483,7 +483,7 @@ namespace PanelDrasalia
             // pnlRptT2
             // 
             this.pnlRptT2.BackColor = System.Drawing.Color.Crimson;
-            this.pnlRptT2.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow_red;
+            this.pnlRptT2.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow_red;
             this.pnlRptT2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlRptT2.Controls.Add(this.lblRptT2);
             this.pnlRptT2.Location = new System.Drawing.Point(29, 58);
@@ -515,7 +515,7 @@ namespace PanelDrasalia
             // btnOpenA
             // 
             this.btnOpenA.BackColor = System.Drawing.Color.DimGray;
-            this.btnOpenA.BackgroundImage = global::PanelDrasalia.Properties.Resources.ApriWH;
+            this.btnOpenA.BackgroundImage = global::PanelAnchise.Properties.Resources.ApriWH;
             this.btnOpenA.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOpenA.FlatAppearance.BorderSize = 0;
             this.btnOpenA.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -561,7 +561,7 @@ namespace PanelDrasalia
             // btnOpenB
             // 
             this.btnOpenB.BackColor = System.Drawing.Color.DimGray;
-            this.btnOpenB.BackgroundImage = global::PanelDrasalia.Properties.Resources.ApriWH;
+            this.btnOpenB.BackgroundImage = global::PanelAnchise.Properties.Resources.ApriWH;
             this.btnOpenB.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOpenB.FlatAppearance.BorderSize = 0;
             this.btnOpenB.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -578,7 +578,7 @@ namespace PanelDrasalia
             // btnNewB
             // 
             this.btnNewB.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.btnNewB.Image = global::PanelDrasalia.Properties.Resources.B1_thumb;
+            this.btnNewB.Image = global::PanelAnchise.Properties.Resources.B1_thumb;
             this.btnNewB.Location = new System.Drawing.Point(359, 97);
             this.btnNewB.Name = "btnNewB";
             this.btnNewB.Size = new System.Drawing.Size(300, 300);
@@ -592,7 +592,7 @@ namespace PanelDrasalia
             // btnNewA
             // 
             this.btnNewA.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.btnNewA.Image = global::PanelDrasalia.Properties.Resources.A1_thumb;
+            this.btnNewA.Image = global::PanelAnchise.Properties.Resources.A1_thumb;
             this.btnNewA.Location = new System.Drawing.Point(29, 97);
             this.btnNewA.Name = "btnNewA";
             this.btnNewA.Size = new System.Drawing.Size(300, 300);

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucReportLamp
     {
@@ -319,7 +319,7 @@ namespace PanelDrasalia
             // 
             this.btnOpen.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnOpen.BackColor = System.Drawing.Color.Crimson;
-            this.btnOpen.BackgroundImage = global::PanelDrasalia.Properties.Resources.ApriWH;
+            this.btnOpen.BackgroundImage = global::PanelAnchise.Properties.Resources.ApriWH;
             this.btnOpen.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOpen.FlatAppearance.BorderSize = 0;
             this.btnOpen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -337,7 +337,7 @@ namespace PanelDrasalia
             // 
             this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.btnSave.BackColor = System.Drawing.Color.Crimson;
-            this.btnSave.BackgroundImage = global::PanelDrasalia.Properties.Resources.SalvaWH;
+            this.btnSave.BackgroundImage = global::PanelAnchise.Properties.Resources.SalvaWH;
             this.btnSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnSave.FlatAppearance.BorderSize = 0;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -370,7 +370,7 @@ namespace PanelDrasalia
             // btnReadLogger
             // 
             this.btnReadLogger.BackColor = System.Drawing.Color.Green;
-            this.btnReadLogger.BackgroundImage = global::PanelDrasalia.Properties.Resources.UpdateWH;
+            this.btnReadLogger.BackgroundImage = global::PanelAnchise.Properties.Resources.UpdateWH;
             this.btnReadLogger.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnReadLogger.Cursor = System.Windows.Forms.Cursors.Default;
             this.btnReadLogger.FlatAppearance.BorderSize = 0;
@@ -386,7 +386,7 @@ namespace PanelDrasalia
             // btnWriteCal
             // 
             this.btnWriteCal.BackColor = System.Drawing.Color.Green;
-            this.btnWriteCal.BackgroundImage = global::PanelDrasalia.Properties.Resources.WriteLamp;
+            this.btnWriteCal.BackgroundImage = global::PanelAnchise.Properties.Resources.WriteLamp;
             this.btnWriteCal.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnWriteCal.Cursor = System.Windows.Forms.Cursors.Default;
             this.btnWriteCal.FlatAppearance.BorderSize = 0;

@@ -5,21 +5,20 @@ using System.Data.OleDb;
 using System.Security.Principal;
 using System.Drawing;
 using System.Windows.Forms;
-using DrasaliaSolution;
 using System.Data.SqlClient;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucReportLamp : UserControl
     {
         private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         public globaldatatype _DatiGlobali = new globaldatatype();
-        public DrasaliaComm _Comm;
+        public AnchiseComm _Comm;
 
         /// <summary>
         /// The report type is kept as text and must match a radio Tag. "1" is the initial list, and
@@ -27,10 +26,10 @@ namespace PanelDrasalia
         /// </summary>
         public String TipoReport = "1";
 
-        public DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
+        public AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
 
         //Costruttore 
-        public ucReportLamp(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucReportLamp(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             _Main = Main;
             _Ram_Globale = Ram_Globale;
@@ -77,23 +76,23 @@ namespace PanelDrasalia
         private void ImpostaGrafica()
         {
 
-            DrasaliaGraphics.SetDefaultColor(this);
-            DrasaliaGraphics.SetDefaultPanelColor(mainPanel);
+            AnchiseGraphics.SetDefaultColor(this);
+            AnchiseGraphics.SetDefaultPanelColor(mainPanel);
 
-            DrasaliaGraphics.SetDefaultTable(dgLampade, false, false);
-            dgLampade.RowTemplate.DefaultCellStyle.SelectionBackColor = DrasaliaGraphics.praesidia_bk_color_light_secondary;
-            dgLampade.RowTemplate.DefaultCellStyle.SelectionForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            AnchiseGraphics.SetDefaultTable(dgLampade, false, false);
+            dgLampade.RowTemplate.DefaultCellStyle.SelectionBackColor = AnchiseGraphics.praesidia_bk_color_light_secondary;
+            dgLampade.RowTemplate.DefaultCellStyle.SelectionForeColor = AnchiseGraphics.praesidia_font_color_dark;
 
-            lblAlert.Font = DrasaliaGraphics.praesidia_font_style_l_b;
-            lblAlert.ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+            lblAlert.Font = AnchiseGraphics.praesidia_font_style_l_b;
+            lblAlert.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnSave);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnOpen);
-            DrasaliaGraphics.SetDefaultConfirmButtonStyle(btnConfirmPrint);
-            DrasaliaGraphics.SetDefaultConfirmButtonStyle(btnReadLogger);
-            DrasaliaGraphics.SetDefaultConfirmButtonStyle(btnWriteCal);
-            DrasaliaGraphics.SetDefaultCancelButtonStyle(btnCancelPrint);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnSave);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnOpen);
+            AnchiseGraphics.SetDefaultConfirmButtonStyle(btnConfirmPrint);
+            AnchiseGraphics.SetDefaultConfirmButtonStyle(btnReadLogger);
+            AnchiseGraphics.SetDefaultConfirmButtonStyle(btnWriteCal);
+            AnchiseGraphics.SetDefaultCancelButtonStyle(btnCancelPrint);
 
             
             Invalidate(); Refresh();
@@ -546,7 +545,7 @@ namespace PanelDrasalia
             bool res = false;
             Cursor = Cursors.WaitCursor;
 
-            _Comm = new DrasaliaComm(_Canale);
+            _Comm = new AnchiseComm(_Canale);
 
             //CAMBIO CANALE
             if (_Ram_Globale.LanCluster[_A[0]].CanaleNodo[_A[1]].hornetGateway)
@@ -577,9 +576,9 @@ namespace PanelDrasalia
             _Comm._myCanale.MaxTent = 3;
             _Comm._myCanale.MaxTent = 3;
 
-            // The channel is created only after _myCanale is fully set, because DrasaliaChannel
+            // The channel is created only after _myCanale is fully set, because AnchiseChannel
             // takes its type and settings at construction.
-            _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
+            _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale);
             _Comm.channel.Token = _Ram_Globale.Token;
             _Comm.channel.ClientID = _Ram_Globale.ClientID;
             _Comm.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -594,7 +593,7 @@ namespace PanelDrasalia
                 if (_Comm._myCanale.TipoComm == 4)
                 {
                     MyCloud clo = new MyCloud();
-                    if (clo.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+                    if (clo.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
                         return;
                 }
 
@@ -678,7 +677,7 @@ namespace PanelDrasalia
 
         private void closePrint()
         {
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnPrint);
             btnReadLogger.Visible = true;
             flpEdit.Visible = true;
             btnCancelPrint.Visible = false;
@@ -692,7 +691,7 @@ namespace PanelDrasalia
         /// </summary>
         private void openPrint()
         {
-            DrasaliaGraphics.SetDefaultSecondaryButtonStyle(btnPrint);
+            AnchiseGraphics.SetDefaultSecondaryButtonStyle(btnPrint);
             btnReadLogger.Visible = false;
             flpEdit.Visible = false;
             btnConfirmPrint.Visible = true;
@@ -732,7 +731,7 @@ namespace PanelDrasalia
 
                 DataSet dsdettagli= new DataSet();
                 OleDbConnection con = new OleDbConnection();
-                String xpath = DrasaliaGeneral.PathDataDB();
+                String xpath = AnchiseGeneral.PathDataDB();
 
                 // When the current solution names a database file, the .mdb in the application's
                 // Data folder is used instead of the default path.
@@ -767,7 +766,7 @@ namespace PanelDrasalia
 
             if (_Ram_Globale.Soluzione.ID_SOLUZIONE == -1)
             {
-                FormDialogMessage f1 = new FormDialogMessage(StringheFunct.CercaStringa(eTABELLE.TABELLA05, _DatiGlobali.StringheGlobali, DrasaliaGeneral.StringAdd1 + (int)SoluzioneMessaggi.Salvataggio, true), (int)eMessageIcon.Warning);
+                FormDialogMessage f1 = new FormDialogMessage(StringheFunct.CercaStringa(eTABELLE.TABELLA05, _DatiGlobali.StringheGlobali, AnchiseGeneral.StringAdd1 + (int)SoluzioneMessaggi.Salvataggio, true), (int)eMessageIcon.Warning);
                 f1.ShowDialog();
             }
             else if (dgLampade.RowCount > 0 && cmbModulo.SelectedValue != null)
@@ -780,7 +779,7 @@ namespace PanelDrasalia
 
                 if (indexCommonLine == 255)
                 {
-                    FormDialogMessage f2 = new FormDialogMessage(StringheFunct.CercaStringa(eTABELLE.TABELLA03, _DatiGlobali.StringheGlobali, DrasaliaGeneral.StringAdd1 + (int)FunzioniMessaggi.ModuleSelect, true), (int)eMessageIcon.Warning);
+                    FormDialogMessage f2 = new FormDialogMessage(StringheFunct.CercaStringa(eTABELLE.TABELLA03, _DatiGlobali.StringheGlobali, AnchiseGeneral.StringAdd1 + (int)FunzioniMessaggi.ModuleSelect, true), (int)eMessageIcon.Warning);
                     f2.ShowDialog();
                 }
                 else
@@ -807,7 +806,7 @@ namespace PanelDrasalia
                     }
 
                     OleDbConnection con = new OleDbConnection();
-                    String xpath = DrasaliaGeneral.PathDataDB();
+                    String xpath = AnchiseGeneral.PathDataDB();
 
                     if (_Ram_Globale.Soluzione.NOME_FILE != "")
                         xpath = System.Windows.Forms.Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb";
@@ -819,7 +818,7 @@ namespace PanelDrasalia
                         // the matching layout.
                         if (Database.SaveDEVICE_TEST(ref _Ram_Globale, _A[0], _A[1], a, b, con, ds1, Convert.ToInt32(TipoReport)))
                         {
-                            FormDialogMessage f3 = new FormDialogMessage(StringheFunct.CercaStringa(eTABELLE.TABELLA06, _DatiGlobali.StringheGlobali, DrasaliaGeneral.StringAdd1 + (int)ParametriMessagi.Save, true), (int)eMessageIcon.Information);
+                            FormDialogMessage f3 = new FormDialogMessage(StringheFunct.CercaStringa(eTABELLE.TABELLA06, _DatiGlobali.StringheGlobali, AnchiseGeneral.StringAdd1 + (int)ParametriMessagi.Save, true), (int)eMessageIcon.Information);
                             f3.ShowDialog();
                         }
                     }
@@ -931,7 +930,7 @@ namespace PanelDrasalia
                         {
                             // A device is listed only when bit 4 of its Enrolled flags is set and
                             // its type is 13.
-                            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[j].Device[k].CommonLinePrg.Flags.Enrolled, 4))
+                            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[j].Device[k].CommonLinePrg.Flags.Enrolled, 4))
                             {
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[j].Device[k].CommonLinePrg.Type == 13)
                                 {
@@ -952,7 +951,7 @@ namespace PanelDrasalia
                                     riga[2] = ((i) * 2 + (j + 1)) + "/" + (k).ToString("000");
                                     // The serial number is converted from decimal text to base 16
                                     // for display.
-                                    riga[3] = DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[j].Device[k].SerialNumber.ToString(), 10, 16);
+                                    riga[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[j].Device[k].SerialNumber.ToString(), 10, 16);
                                     riga[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[j].Device[k].CommonLinePrg.Label;
                                     riga[5] = "";
                                     riga[6] = "0";
@@ -968,21 +967,21 @@ namespace PanelDrasalia
                                     // zero.
                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].DeployDateTime != 0)
                                     {
-                                        riga[9] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].DeployDateTime).ToShortDateString();
-                                        riga[9] += " " + DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].DeployDateTime).ToString("t");
+                                        riga[9] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].DeployDateTime).ToShortDateString();
+                                        riga[9] += " " + AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].DeployDateTime).ToString("t");
                                     }
 
-                                    riga[10] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].FunctionalDateTime).ToShortDateString();
-                                    riga[10] += " " + DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].FunctionalDateTime).ToString("t");
+                                    riga[10] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].FunctionalDateTime).ToShortDateString();
+                                    riga[10] += " " + AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].FunctionalDateTime).ToString("t");
 
-                                    riga[11] = DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].AutonomyDateTime).ToShortDateString();
-                                    riga[11] += " " + DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].AutonomyDateTime).ToString("t");
+                                    riga[11] = AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].AutonomyDateTime).ToShortDateString();
+                                    riga[11] += " " + AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].AutonomyDateTime).ToString("t");
 
                                     // If the autonomy test is the same as or later than the
                                     // functional test, the functional-test column shows the
                                     // autonomy date, since that test is treated as the more recent
                                     // check.
-                                    if (DateTime.Compare(DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].AutonomyDateTime), DrasaliaFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].FunctionalDateTime)) >= 0)
+                                    if (DateTime.Compare(AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].AutonomyDateTime), AnchiseFunction.SecondsToDateTime(1, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].DeviceInfoBackup[j].Lamp[k].FunctionalDateTime)) >= 0)
                                     {
                                         riga[10] = riga[11];
                                     }
@@ -1135,7 +1134,7 @@ namespace PanelDrasalia
                         // Here the prefix is the loop within its module (1 or 2), not the loop
                         // number across all modules used in RiempiGridReport.
                         riga[2] = (row + 1) + "/" + (k).ToString("000");
-                        riga[3] = DrasaliaFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[col].LoopPrg[row].Device[k].SerialNumber.ToString(), 10, 16);
+                        riga[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[col].LoopPrg[row].Device[k].SerialNumber.ToString(), 10, 16);
                         riga[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[col].LoopPrg[row].Device[k].CommonLinePrg.Label;
                         riga[5] = "";
                         riga[6] = "0";
@@ -1144,21 +1143,21 @@ namespace PanelDrasalia
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[col].LoopPrg[row].Device[k].CommonLinePrg.Zona <= 1000)
                             riga[8] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[col].LoopPrg[row].Device[k].CommonLinePrg.Zona].Label;
 
-                        riga[9] = DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["DEPLOYDATETIME"].ToString())).ToShortDateString();
-                        riga[9] += " " + DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["DEPLOYDATETIME"].ToString())).ToString("t");
+                        riga[9] = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["DEPLOYDATETIME"].ToString())).ToShortDateString();
+                        riga[9] += " " + AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["DEPLOYDATETIME"].ToString())).ToString("t");
 
-                        riga[10] = DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["FUNCTIONALDATETIME"].ToString())).ToShortDateString();
-                        riga[10] += " " + DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["FUNCTIONALDATETIME"].ToString())).ToString("t");
+                        riga[10] = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["FUNCTIONALDATETIME"].ToString())).ToShortDateString();
+                        riga[10] += " " + AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["FUNCTIONALDATETIME"].ToString())).ToString("t");
 
-                        riga[11] = DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["AUTONOMYDATETIME"].ToString())).ToShortDateString();
-                        riga[11] += " " + DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["AUTONOMYDATETIME"].ToString())).ToString("t");
+                        riga[11] = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["AUTONOMYDATETIME"].ToString())).ToShortDateString();
+                        riga[11] += " " + AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["AUTONOMYDATETIME"].ToString())).ToString("t");
                         riga[12] = dsDB.Tables[0].Rows[i]["AUTONOMY"].ToString();
                         riga[13] = dsDB.Tables[0].Rows[i]["SORVEGLIANZA"].ToString();
                         riga[14] = dsDB.Tables[0].Rows[i]["ANOMALIE"].ToString();
                         riga[15] = dsDB.Tables[0].Rows[i]["AZIONI"].ToString();
-                        riga[16] = DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["NEXTDATETIME"].ToString())).ToShortDateString();
+                        riga[16] = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["NEXTDATETIME"].ToString())).ToShortDateString();
                         riga[17] = dsDB.Tables[0].Rows[i]["REPAIRPART"].ToString();
-                        riga[19] = DrasaliaFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["NOWDATETIME"].ToString())).ToShortDateString();
+                        riga[19] = AnchiseFunction.SecondsToDateTime(1, Convert.ToUInt32(dsDB.Tables[0].Rows[i]["NOWDATETIME"].ToString())).ToShortDateString();
                         riga[20] = dsDB.Tables[0].Rows[i]["CONTAALLARMI"].ToString();
                         riga[21] = dsDB.Tables[0].Rows[i]["CONTAMINAZIONE"].ToString();
                         riga[22] = dsDB.Tables[0].Rows[i]["ID_LOOP"].ToString();
@@ -1419,7 +1418,7 @@ namespace PanelDrasalia
                 {
                     // The text in column 9 must parse as a date under the current culture.
                     // Otherwise Convert.ToDateTime throws and stops the rest of the update.
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Convert.ToByte(r.Cells["loop_module"].Value.ToString())].DeviceInfoBackup[Convert.ToByte(r.Cells["loop_prg"].Value.ToString())].Lamp[(Convert.ToByte(row1[0]))].DeployDateTime = DrasaliaFunction.DateTimeToSeconds(1, Convert.ToDateTime(row1[9]));
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Convert.ToByte(r.Cells["loop_module"].Value.ToString())].DeviceInfoBackup[Convert.ToByte(r.Cells["loop_prg"].Value.ToString())].Lamp[(Convert.ToByte(row1[0]))].DeployDateTime = AnchiseFunction.DateTimeToSeconds(1, Convert.ToDateTime(row1[9]));
                     pos++;
 
                 }

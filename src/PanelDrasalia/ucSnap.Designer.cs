@@ -1,6 +1,6 @@
-using PanelDrasalia.Properties;
+using PanelAnchise.Properties;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	partial class ucSnap
 	{

@@ -2,14 +2,14 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using PanelDrasalia.Properties;
+using PanelAnchise.Properties;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
 	public partial class ucSnap : UserControl
 	{
 		public FormMain _Main;
-		public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+		public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
 		public globaldatatype _DatiGlobali = new globaldatatype();
 		public int[] _A;
 		public bool AggiornaStruttura = true;
@@ -18,7 +18,7 @@ namespace PanelDrasalia
 		string viewMode = "_snap";
 
 
-		public ucSnap(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+		public ucSnap(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
 		{
 
 			InitializeComponent();
@@ -41,7 +41,7 @@ namespace PanelDrasalia
 			IndexRepeater = _Main.IndexRepeater;
 			RiempiListSnap(listViewSnap);
 
-			string model = DrasaliaFunction.getGeneralModel(_Ram_Globale, _A[0], _A[1], IndexRepeater);
+			string model = AnchiseFunction.getGeneralModel(_Ram_Globale, _A[0], _A[1], IndexRepeater);
 			switch (model)
 			{
 				case "_max_panel":
@@ -70,17 +70,17 @@ namespace PanelDrasalia
 
 		private void ImpostaGrafica()
 		{
-			DrasaliaGraphics.SetDefaultColor(pnlMain);
-			DrasaliaGraphics.SetDefaultColor(pnlLeft);
-			DrasaliaGraphics.SetDefaultColor(listViewSnap);
-			DrasaliaGraphics.SetDefaultColor(pnlFill);
+			AnchiseGraphics.SetDefaultColor(pnlMain);
+			AnchiseGraphics.SetDefaultColor(pnlLeft);
+			AnchiseGraphics.SetDefaultColor(listViewSnap);
+			AnchiseGraphics.SetDefaultColor(pnlFill);
 
-			DrasaliaGraphics.SetDefaultSelectedButtonStyle(btnEditCam);
-			DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditMap);
-			DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnDeleteMap);
-			DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditMap);
+			AnchiseGraphics.SetDefaultSelectedButtonStyle(btnEditCam);
+			AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditMap);
+			AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnDeleteMap);
+			AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditMap);
 
-			DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnCheck);
+			AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnCheck);
 			Refresh();
 			Invalidate();
 		}
@@ -419,7 +419,7 @@ namespace PanelDrasalia
 				// block is chosen, generic points 1 to 240 are listed instead.
 				for (int i = 0; i < 241; i++)
 				{
-					if (!DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
+					if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[cluster].Nodo[panel].LoopModulePrg[block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, 4))
 						continue;
 
 					s = new object[2];
@@ -1377,7 +1377,7 @@ namespace PanelDrasalia
 					// when that bit is clear.
 					int aggiungendo = 2;
 					if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")
-						if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 2))
+						if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Model, 2))
 							aggiungendo = 1;
 					else aggiungendo = 2;
 
@@ -1568,14 +1568,14 @@ namespace PanelDrasalia
 		{
 			label1.Visible = !res;
 			label2.Visible = !res;
-			btnCheck.BackColor = (res) ? DrasaliaGraphics.praesidia_btn_color_OK : DrasaliaGraphics.praesidia_btn_color_secondary;
+			btnCheck.BackColor = (res) ? AnchiseGraphics.praesidia_btn_color_OK : AnchiseGraphics.praesidia_btn_color_secondary;
 			btnCheck.BackgroundImage = (res) ? Resources.button_check_2_OK : Resources.button_check_2_ERR;
 		}
 		private void CheckReset()
 		{
 			label1.Visible = false;
 			label2.Visible = false;
-			btnCheck.BackColor = DrasaliaGraphics.praesidia_color_secondary;
+			btnCheck.BackColor = AnchiseGraphics.praesidia_color_secondary;
 			btnCheck.BackgroundImage = Resources.button_check_2;
 		}
 
@@ -1591,7 +1591,7 @@ namespace PanelDrasalia
 			else
 				SnapsToStructRep(index, false);
 
-			DrasaliaGeneral.T_SnapshotInfo snap;
+			AnchiseGeneral.T_SnapshotInfo snap;
 			if (IndexRepeater == 0) snap = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[index];
 			else snap = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].SnapshotInfo[index];
 
@@ -1702,7 +1702,7 @@ namespace PanelDrasalia
 		/// </summary>
 		private void ucSnap_VisibleChanged(object sender, EventArgs e)
 		{
-			string model = DrasaliaFunction.getGeneralModel(_Ram_Globale, _A[0], _A[1], IndexRepeater);
+			string model = AnchiseFunction.getGeneralModel(_Ram_Globale, _A[0], _A[1], IndexRepeater);
 			if (model == "_max_panel" || model == "_compact_panel")
 			{
 				if (AggiornaStruttura)

@@ -1,4 +1,4 @@
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucSoglie
     {
@@ -120,7 +120,7 @@ namespace PanelDrasalia
             // panel2
             // 
             this.panel2.BackColor = System.Drawing.Color.Gainsboro;
-            this.panel2.BackgroundImage = global::PanelDrasalia.Properties.Resources.shadow;
+            this.panel2.BackgroundImage = global::PanelAnchise.Properties.Resources.shadow;
             this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel2.Controls.Add(this.label7);
             this.panel2.Location = new System.Drawing.Point(0, 0);
@@ -352,7 +352,7 @@ namespace PanelDrasalia
             // panel1
             // 
             this.panel1.BackColor = System.Drawing.Color.Transparent;
-            this.panel1.BackgroundImage = global::PanelDrasalia.Properties.Resources.general_icon_scale;
+            this.panel1.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icon_scale;
             this.panel1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel1.Location = new System.Drawing.Point(61, 30);
             this.panel1.Name = "panel1";
@@ -371,7 +371,7 @@ namespace PanelDrasalia
             // 
             // pcbRealTime
             // 
-            this.pcbRealTime.BackgroundImage = global::PanelDrasalia.Properties.Resources.arrow_left_scale;
+            this.pcbRealTime.BackgroundImage = global::PanelAnchise.Properties.Resources.arrow_left_scale;
             this.pcbRealTime.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.pcbRealTime.Location = new System.Drawing.Point(21, 158);
             this.pcbRealTime.Name = "pcbRealTime";

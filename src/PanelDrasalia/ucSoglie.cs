@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucSoglie : UserControl
     {
@@ -56,7 +56,7 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlSfonfo);
+            AnchiseGraphics.SetDefaultColor(pnlSfonfo);
 
         }
 

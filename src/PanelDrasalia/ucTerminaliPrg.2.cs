@@ -1,21 +1,15 @@
 using System;
 using MetroFramework;
 using MetroFramework.Controls;
-using MetroFramework.Components;
-using MetroFramework.Drawing;
-using MetroFramework.Interfaces;
-using MetroFramework.Native;
 using System.Xml.Serialization;
-using MetroFramework.Animation;
 using System.ServiceModel;
-using PanelDrasalia.net.inim.domotica.service.server;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using NLog;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucTerminaliPrg : UserControl
     {

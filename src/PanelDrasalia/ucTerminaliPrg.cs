@@ -2,10 +2,9 @@ using System;
 using System.Windows.Forms;
 using NLog;
 
-using ZzzzRangeBar;
 
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucTerminaliPrg : UserControl
     {
@@ -16,8 +15,8 @@ namespace PanelDrasalia
         /// </summary>
         public bool pollaPoint()
         {
-            DrasaliaSerialTcpSetting _com = new DrasaliaSerialTcpSetting();
-            DrasaliaComm _Connection = new DrasaliaComm(_com);
+            AnchiseSerialTcpSetting _com = new AnchiseSerialTcpSetting();
+            AnchiseComm _Connection = new AnchiseComm(_com);
             bool Answ = false;
 
 
@@ -52,7 +51,7 @@ namespace PanelDrasalia
             // Each request is tried at most three times.
             _Connection._myCanale.MaxTent = 3;
 
-            _Connection.channel = new DrasaliaChannel(_Connection._myCanale.TipoComm, _Connection._myCanale);
+            _Connection.channel = new AnchiseChannel(_Connection._myCanale.TipoComm, _Connection._myCanale);
             _Connection.channel.Token = _Ram_Globale.Token;
             _Connection.channel.ClientID = _Ram_Globale.ClientID;
             _Connection.channel.ID_Panel = _Ram_Globale.ID_Panel;
@@ -65,31 +64,31 @@ namespace PanelDrasalia
                 // A cloud link needs DirectOpen to fill the channel handle before any read. If it
                 // fails the method returns false without calling close on the connection opened
                 // above.
-                if (_Connection._myCanale.TipoComm == (int)DrasaliaConst.CommType.INTERNET_SOCKET) // In Cloud bisogna fare prima una connect
+                if (_Connection._myCanale.TipoComm == (int)AnchiseConst.CommType.INTERNET_SOCKET) // In Cloud bisogna fare prima una connect
                 {
                     MyCloud Cloud = new MyCloud();
-                    if (Cloud.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Connection.channel.ClientID, _Connection.channel.Token, _Connection.channel.ID_Panel, ref _Connection.channel.Handle) != 0) return false;
+                    if (Cloud.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Connection.channel.ClientID, _Connection.channel.Token, _Connection.channel.ID_Panel, ref _Connection.channel.Handle) != 0) return false;
                 }
 
                 // Defaults to the L terminal block with the raw index as address. An index that is
                 // neither line, terminal nor IO is polled that way.
-                int blocco = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                int blocco = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                 byte IndirizzoPolling = Convert.ToByte(indiceCommonline);
                 int numero = -1;
 
-                if (DrasaliaFunction.IsLine(Convert.ToByte(indiceCommonline), ref numero))
+                if (AnchiseFunction.IsLine(Convert.ToByte(indiceCommonline), ref numero))
                 {
-                    blocco = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                    blocco = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
                     IndirizzoPolling = Convert.ToByte(numero);
                 }
-                else if (DrasaliaFunction.IsTerminal(Convert.ToByte(indiceCommonline), ref numero))
+                else if (AnchiseFunction.IsTerminal(Convert.ToByte(indiceCommonline), ref numero))
                 {
-                    blocco = Convert.ToByte(DrasaliaFunction.BLOCK_T_TERM);
+                    blocco = Convert.ToByte(AnchiseFunction.BLOCK_T_TERM);
                     IndirizzoPolling = Convert.ToByte(numero);
                 }
-                else if (DrasaliaFunction.IsIO(Convert.ToByte(indiceCommonline), ref numero))
+                else if (AnchiseFunction.IsIO(Convert.ToByte(indiceCommonline), ref numero))
                 {
-                    blocco = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                    blocco = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     IndirizzoPolling = Convert.ToByte(numero);
                 }
                 // Answ is true once the link opened, whether or not the real-time read below

@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucTimer : UserControl
     {
@@ -553,7 +553,7 @@ namespace PanelDrasalia
             // btnEditName
             // 
             btnEditName.BackColor = Color.Crimson;
-            btnEditName.BackgroundImage = PanelDrasalia.Properties.Resources.general_icons_edit;
+            btnEditName.BackgroundImage = PanelAnchise.Properties.Resources.general_icons_edit;
             btnEditName.BackgroundImageLayout = ImageLayout.Zoom;
             btnEditName.Cursor = Cursors.Hand;
             btnEditName.FlatStyle = FlatStyle.Flat;
@@ -568,7 +568,7 @@ namespace PanelDrasalia
             // 
             // imgLabel
             // 
-            imgLabel.Image = PanelDrasalia.Properties.Resources.splitter_label;
+            imgLabel.Image = PanelAnchise.Properties.Resources.splitter_label;
             imgLabel.Location = new Point(13, 4);
             imgLabel.Name = "imgLabel";
             imgLabel.Size = new Size(276, 20);
@@ -612,7 +612,7 @@ namespace PanelDrasalia
             // 
             // imgAlert
             // 
-            imgAlert.Image = PanelDrasalia.Properties.Resources.splitter_timer;
+            imgAlert.Image = PanelAnchise.Properties.Resources.splitter_timer;
             imgAlert.Location = new Point(13, 4);
             imgAlert.Name = "imgAlert";
             imgAlert.Size = new Size(275, 20);
@@ -861,7 +861,7 @@ namespace PanelDrasalia
             // 
             // pictureBox1
             // 
-            pictureBox1.Image = PanelDrasalia.Properties.Resources.splitter_calendar;
+            pictureBox1.Image = PanelAnchise.Properties.Resources.splitter_calendar;
             pictureBox1.Location = new Point(13, 4);
             pictureBox1.Name = "pictureBox1";
             pictureBox1.Size = new Size(275, 20);
@@ -1087,7 +1087,7 @@ namespace PanelDrasalia
             // btnStartActionID
             // 
             btnStartActionID.BackColor = Color.Crimson;
-            btnStartActionID.BackgroundImage = PanelDrasalia.Properties.Resources.button_edit;
+            btnStartActionID.BackgroundImage = PanelAnchise.Properties.Resources.button_edit;
             btnStartActionID.BackgroundImageLayout = ImageLayout.Stretch;
             btnStartActionID.FlatAppearance.BorderSize = 0;
             btnStartActionID.FlatStyle = FlatStyle.Flat;
@@ -1104,7 +1104,7 @@ namespace PanelDrasalia
             // 
             // pictureBox3
             // 
-            pictureBox3.Image = PanelDrasalia.Properties.Resources.splitter_action;
+            pictureBox3.Image = PanelAnchise.Properties.Resources.splitter_action;
             pictureBox3.Location = new Point(13, 4);
             pictureBox3.Name = "pictureBox3";
             pictureBox3.Size = new Size(275, 20);
@@ -1149,7 +1149,7 @@ namespace PanelDrasalia
             // btnStopActionID
             // 
             btnStopActionID.BackColor = Color.Crimson;
-            btnStopActionID.BackgroundImage = PanelDrasalia.Properties.Resources.button_edit;
+            btnStopActionID.BackgroundImage = PanelAnchise.Properties.Resources.button_edit;
             btnStopActionID.BackgroundImageLayout = ImageLayout.Stretch;
             btnStopActionID.FlatAppearance.BorderSize = 0;
             btnStopActionID.FlatStyle = FlatStyle.Flat;
@@ -1219,7 +1219,7 @@ namespace PanelDrasalia
             // 
             // pictureBox8
             // 
-            pictureBox8.Image = PanelDrasalia.Properties.Resources.splitter_timer;
+            pictureBox8.Image = PanelAnchise.Properties.Resources.splitter_timer;
             pictureBox8.Location = new Point(28, 107);
             pictureBox8.Name = "pictureBox8";
             pictureBox8.Size = new Size(276, 20);
@@ -1228,7 +1228,7 @@ namespace PanelDrasalia
             // 
             // pictureBox7
             // 
-            pictureBox7.Image = PanelDrasalia.Properties.Resources.splitter_action_sx;
+            pictureBox7.Image = PanelAnchise.Properties.Resources.splitter_action_sx;
             pictureBox7.Location = new Point(28, 0);
             pictureBox7.Name = "pictureBox7";
             pictureBox7.Size = new Size(276, 20);
@@ -1238,7 +1238,7 @@ namespace PanelDrasalia
             // btnPeriodicAction
             // 
             btnPeriodicAction.BackColor = Color.Crimson;
-            btnPeriodicAction.BackgroundImage = PanelDrasalia.Properties.Resources.button_edit;
+            btnPeriodicAction.BackgroundImage = PanelAnchise.Properties.Resources.button_edit;
             btnPeriodicAction.BackgroundImageLayout = ImageLayout.Stretch;
             btnPeriodicAction.FlatAppearance.BorderSize = 0;
             btnPeriodicAction.FlatStyle = FlatStyle.Flat;
@@ -1277,7 +1277,7 @@ namespace PanelDrasalia
             // 
             // pbPeriodicsArrow
             // 
-            pbPeriodicsArrow.BackgroundImage = PanelDrasalia.Properties.Resources.zone_select;
+            pbPeriodicsArrow.BackgroundImage = PanelAnchise.Properties.Resources.zone_select;
             pbPeriodicsArrow.BackgroundImageLayout = ImageLayout.Zoom;
             pbPeriodicsArrow.Location = new Point(182, 3);
             pbPeriodicsArrow.Name = "pbPeriodicsArrow";
@@ -1287,7 +1287,7 @@ namespace PanelDrasalia
             // 
             // pbPeriodicsLogo
             // 
-            pbPeriodicsLogo.BackgroundImage = PanelDrasalia.Properties.Resources.timer_periodics_empty;
+            pbPeriodicsLogo.BackgroundImage = PanelAnchise.Properties.Resources.timer_periodics_empty;
             pbPeriodicsLogo.BackgroundImageLayout = ImageLayout.Zoom;
             pbPeriodicsLogo.Location = new Point(3, 285);
             pbPeriodicsLogo.Name = "pbPeriodicsLogo";
@@ -1319,7 +1319,7 @@ namespace PanelDrasalia
             // 
             // pbArrow
             // 
-            pbArrow.BackgroundImage = PanelDrasalia.Properties.Resources.zone_select;
+            pbArrow.BackgroundImage = PanelAnchise.Properties.Resources.zone_select;
             pbArrow.BackgroundImageLayout = ImageLayout.Zoom;
             pbArrow.Location = new Point(196, 3);
             pbArrow.Name = "pbArrow";
@@ -1329,7 +1329,7 @@ namespace PanelDrasalia
             // 
             // pbLogo
             // 
-            pbLogo.BackgroundImage = PanelDrasalia.Properties.Resources.timer_logo;
+            pbLogo.BackgroundImage = PanelAnchise.Properties.Resources.timer_logo;
             pbLogo.BackgroundImageLayout = ImageLayout.Zoom;
             pbLogo.Location = new Point(3, 285);
             pbLogo.Name = "pbLogo";
@@ -1368,7 +1368,7 @@ namespace PanelDrasalia
             // 
             // pbLogoLegend
             // 
-            pbLogoLegend.BackgroundImage = PanelDrasalia.Properties.Resources.previdia_connected;
+            pbLogoLegend.BackgroundImage = PanelAnchise.Properties.Resources.previdia_connected;
             pbLogoLegend.BackgroundImageLayout = ImageLayout.Zoom;
             pbLogoLegend.Location = new Point(16, 300);
             pbLogoLegend.Name = "pbLogoLegend";
@@ -1389,7 +1389,7 @@ namespace PanelDrasalia
             // 
             // pictureBox2
             // 
-            pictureBox2.BackgroundImage = PanelDrasalia.Properties.Resources.arrow_left;
+            pictureBox2.BackgroundImage = PanelAnchise.Properties.Resources.arrow_left;
             pictureBox2.BackgroundImageLayout = ImageLayout.Zoom;
             pictureBox2.Location = new Point(178, 233);
             pictureBox2.Name = "pictureBox2";
@@ -1479,7 +1479,7 @@ namespace PanelDrasalia
             btnTimer.Anchor = AnchorStyles.Left;
             btnTimer.AutoSize = true;
             btnTimer.BackColor = Color.Crimson;
-            btnTimer.BackgroundImage = PanelDrasalia.Properties.Resources.button_switch_timer;
+            btnTimer.BackgroundImage = PanelAnchise.Properties.Resources.button_switch_timer;
             btnTimer.BackgroundImageLayout = ImageLayout.Zoom;
             btnTimer.FlatAppearance.BorderSize = 0;
             btnTimer.FlatStyle = FlatStyle.Flat;
@@ -1500,7 +1500,7 @@ namespace PanelDrasalia
             btnRealtime.Anchor = AnchorStyles.Left;
             btnRealtime.AutoSize = true;
             btnRealtime.BackColor = Color.Crimson;
-            btnRealtime.BackgroundImage = PanelDrasalia.Properties.Resources.button_switch_realtime;
+            btnRealtime.BackgroundImage = PanelAnchise.Properties.Resources.button_switch_realtime;
             btnRealtime.BackgroundImageLayout = ImageLayout.Zoom;
             btnRealtime.FlatAppearance.BorderSize = 0;
             btnRealtime.FlatStyle = FlatStyle.Flat;
@@ -1521,7 +1521,7 @@ namespace PanelDrasalia
             // 
             btnPreriodiche.AutoSize = true;
             btnPreriodiche.BackColor = Color.Crimson;
-            btnPreriodiche.BackgroundImage = PanelDrasalia.Properties.Resources.button_switch_periodics;
+            btnPreriodiche.BackgroundImage = PanelAnchise.Properties.Resources.button_switch_periodics;
             btnPreriodiche.BackgroundImageLayout = ImageLayout.Zoom;
             btnPreriodiche.FlatAppearance.BorderSize = 0;
             btnPreriodiche.FlatStyle = FlatStyle.Flat;
@@ -1542,7 +1542,7 @@ namespace PanelDrasalia
             btnHolidays.Anchor = AnchorStyles.Left;
             btnHolidays.AutoSize = true;
             btnHolidays.BackColor = Color.Crimson;
-            btnHolidays.BackgroundImage = PanelDrasalia.Properties.Resources.button_switch_calendar;
+            btnHolidays.BackgroundImage = PanelAnchise.Properties.Resources.button_switch_calendar;
             btnHolidays.BackgroundImageLayout = ImageLayout.Zoom;
             btnHolidays.FlatAppearance.BorderSize = 0;
             btnHolidays.FlatStyle = FlatStyle.Flat;
@@ -1573,7 +1573,7 @@ namespace PanelDrasalia
             // 
             btnHide.Anchor = AnchorStyles.Left;
             btnHide.BackColor = Color.Crimson;
-            btnHide.BackgroundImage = PanelDrasalia.Properties.Resources.button_hide;
+            btnHide.BackgroundImage = PanelAnchise.Properties.Resources.button_hide;
             btnHide.BackgroundImageLayout = ImageLayout.Zoom;
             btnHide.FlatStyle = FlatStyle.Flat;
             btnHide.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
@@ -1589,7 +1589,7 @@ namespace PanelDrasalia
             // 
             btnClean.Anchor = AnchorStyles.Left;
             btnClean.BackColor = Color.Crimson;
-            btnClean.BackgroundImage = PanelDrasalia.Properties.Resources.button_clear;
+            btnClean.BackgroundImage = PanelAnchise.Properties.Resources.button_clear;
             btnClean.BackgroundImageLayout = ImageLayout.Zoom;
             btnClean.FlatStyle = FlatStyle.Flat;
             btnClean.ForeColor = Color.White;

@@ -1,20 +1,19 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Neptune_Peridia;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucTimer : UserControl
     {
         private static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
-        private DrasaliaSerialTcpSetting _Canale = new DrasaliaSerialTcpSetting();
-        private DrasaliaSerialTcpSetting myCanale = new DrasaliaSerialTcpSetting();
-        private DrasaliaComm _Comm;
+        private AnchiseSerialTcpSetting _Canale = new AnchiseSerialTcpSetting();
+        private AnchiseSerialTcpSetting myCanale = new AnchiseSerialTcpSetting();
+        private AnchiseComm _Comm;
         private byte legend = 3;
         public bool AggiornaStruttura = true;
         public globaldatatype _DatiGlobali = new globaldatatype();
@@ -27,7 +26,7 @@ namespace PanelDrasalia
 
         private string viewMode = "_timer";
 
-        public ucTimer(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A, globaldatatype DatiGlobali)
+        public ucTimer(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A, globaldatatype DatiGlobali)
         {
             _Ram_Globale = Ram_Globale;
             _A = A;
@@ -128,22 +127,22 @@ namespace PanelDrasalia
 
         private void ImpostaGrafica()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultColor(flpTitle);
-            DrasaliaGraphics.SetDefaultColor(pnlLeft);
-            DrasaliaGraphics.SetDefaultColor(listViewTimer);
-            DrasaliaGraphics.SetDefaultColor(listViewPeriodics);
-            DrasaliaGraphics.SetDefaultColor(pnlFill);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnRealtime);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnPreriodiche);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnHolidays);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnClean);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnHide);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnStopActionID);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnStartActionID);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnPeriodicAction);
-            DrasaliaGraphics.SetDefaultSecondaryButtonStyle(btnPeriodicAction);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(flpTitle);
+            AnchiseGraphics.SetDefaultColor(pnlLeft);
+            AnchiseGraphics.SetDefaultColor(listViewTimer);
+            AnchiseGraphics.SetDefaultColor(listViewPeriodics);
+            AnchiseGraphics.SetDefaultColor(pnlFill);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnRealtime);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnPreriodiche);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnHolidays);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnClean);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnHide);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnEditName);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnStopActionID);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnStartActionID);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnPeriodicAction);
+            AnchiseGraphics.SetDefaultSecondaryButtonStyle(btnPeriodicAction);
             Refresh();
             Invalidate();
         }
@@ -171,10 +170,10 @@ namespace PanelDrasalia
         {
             // Bit 0 of legend shows the first status swatch and bit 1 the second. With legend = 3,
             // both are shown.
-            pnlBit1.Visible = DrasaliaFunction.IsBitSet(legend, 0);
-            lblBit1.Visible = DrasaliaFunction.IsBitSet(legend, 0);
-            pnlBit2.Visible = DrasaliaFunction.IsBitSet(legend, 1);
-            lblBit2.Visible = DrasaliaFunction.IsBitSet(legend, 1);
+            pnlBit1.Visible = AnchiseFunction.IsBitSet(legend, 0);
+            lblBit1.Visible = AnchiseFunction.IsBitSet(legend, 0);
+            pnlBit2.Visible = AnchiseFunction.IsBitSet(legend, 1);
+            lblBit2.Visible = AnchiseFunction.IsBitSet(legend, 1);
         }
 
         private void RiempiComboMinuti(ref ComboBox cb)
@@ -283,10 +282,10 @@ namespace PanelDrasalia
 
         private void ResetLoadButton()
         {
-            btnTimer.BackColor = DrasaliaGraphics.praesidia_color_secondary;
-            btnPreriodiche.BackColor = DrasaliaGraphics.praesidia_color_secondary;
-            btnHolidays.BackColor = DrasaliaGraphics.praesidia_color_secondary;
-            btnRealtime.BackColor = DrasaliaGraphics.praesidia_color_secondary;
+            btnTimer.BackColor = AnchiseGraphics.praesidia_color_secondary;
+            btnPreriodiche.BackColor = AnchiseGraphics.praesidia_color_secondary;
+            btnHolidays.BackColor = AnchiseGraphics.praesidia_color_secondary;
+            btnRealtime.BackColor = AnchiseGraphics.praesidia_color_secondary;
         }
 
         private void SetModeView()
@@ -310,7 +309,7 @@ namespace PanelDrasalia
                         pnlTimerSettings.Visible = false;
                         listViewPeriodics.Visible = false;
                         pnlPeriodicsNoSelected.Visible = false;
-                        btnTimer.BackColor = DrasaliaGraphics.praesidia_btn_color_selected;
+                        btnTimer.BackColor = AnchiseGraphics.praesidia_btn_color_selected;
                         break;
                     }
 
@@ -324,7 +323,7 @@ namespace PanelDrasalia
                         pnlNoSelect.Visible = false;
                         listViewPeriodics.Visible = false;
                         pnlPeriodicsNoSelected.Visible = false;
-                        btnTimer.BackColor = DrasaliaGraphics.praesidia_btn_color_selected;
+                        btnTimer.BackColor = AnchiseGraphics.praesidia_btn_color_selected;
                         break;
                     }
 
@@ -339,7 +338,7 @@ namespace PanelDrasalia
                         pnlAzioniPeriodiche.Visible = false;
                         pnlNoSelect.Visible = false;
                         pnlTimerSettings.Visible = false;
-                        btnPreriodiche.BackColor = DrasaliaGraphics.praesidia_btn_color_selected;
+                        btnPreriodiche.BackColor = AnchiseGraphics.praesidia_btn_color_selected;
                         break;
                     }
 
@@ -354,7 +353,7 @@ namespace PanelDrasalia
                         pnlNoSelect.Visible = false;
                         pnlTimerSettings.Visible = false;
                         pnlPeriodicsNoSelected.Visible = false;
-                        btnPreriodiche.BackColor = DrasaliaGraphics.praesidia_btn_color_selected;
+                        btnPreriodiche.BackColor = AnchiseGraphics.praesidia_btn_color_selected;
                         break;
                     }
 
@@ -369,7 +368,7 @@ namespace PanelDrasalia
                         pnlTimerSettings.Visible = false;
                         listViewPeriodics.Visible = false;
                         pnlPeriodicsNoSelected.Visible = false;
-                        btnRealtime.BackColor = DrasaliaGraphics.praesidia_btn_color_selected;
+                        btnRealtime.BackColor = AnchiseGraphics.praesidia_btn_color_selected;
                         break;
                     }
 
@@ -379,7 +378,7 @@ namespace PanelDrasalia
                         // until the next mode change.
                         pnlTimer.Visible = false;
                         pnlHolidays.Visible = true;
-                        btnHolidays.BackColor = DrasaliaGraphics.praesidia_btn_color_selected;
+                        btnHolidays.BackColor = AnchiseGraphics.praesidia_btn_color_selected;
                         break;
                     }
             }
@@ -412,7 +411,7 @@ namespace PanelDrasalia
             {
                 var items = new object[2];
                 items[0] = i.ToString("000");
-                items[1] = global::PanelDrasalia.StringheFunct.CercaStringa(140, _DatiGlobali.StringheGlobali, 121) + " " + (i + 1).ToString();
+                items[1] = global::PanelAnchise.StringheFunct.CercaStringa(140, _DatiGlobali.StringheGlobali, 121) + " " + (i + 1).ToString();
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[i].Flag.Enabled == 0)
                     listViewPeriodics.Items.Add(items[1].ToString(), 1);
                 else
@@ -533,16 +532,16 @@ namespace PanelDrasalia
                 cmbMinStart2.SelectedIndex = tim.Fascia2.MinStart;
                 cmbOraStop2.SelectedIndex = tim.Fascia2.OraStop;
                 cmbMinStop2.SelectedIndex = tim.Fascia2.MinStop;
-                ckbEnrolled.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Enabled, 0);
-                ckbDomenica.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Domenica, 00);
-                ckbLunedi.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Lunedi, 01);
-                ckbMartedi.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Martedi, 2);
-                ckbMercoledi.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Mercoledi, 3);
-                ckbGiovedi.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Giovedi,4);
-                ckbVenerdi.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Venerdi, 5);
-                ckbSabato.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Sabato, 6);
-                ckbFestivi.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.Festivi, 7);
-                ckbNoFestivi.Checked = DrasaliaFunction.IsBitSet(tim.DayOfWeek.NoFestivo, 0);
+                ckbEnrolled.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Enabled, 0);
+                ckbDomenica.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Domenica, 00);
+                ckbLunedi.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Lunedi, 01);
+                ckbMartedi.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Martedi, 2);
+                ckbMercoledi.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Mercoledi, 3);
+                ckbGiovedi.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Giovedi,4);
+                ckbVenerdi.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Venerdi, 5);
+                ckbSabato.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Sabato, 6);
+                ckbFestivi.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.Festivi, 7);
+                ckbNoFestivi.Checked = AnchiseFunction.IsBitSet(tim.DayOfWeek.NoFestivo, 0);
                 cmbStartActionID.SelectedValue = Convert.ToString(tim.StartActionId);
                 cmbStopActionID.SelectedValue = Convert.ToString(tim.StopActionId);
             }
@@ -582,16 +581,16 @@ namespace PanelDrasalia
                 if (cmbStopActionID.SelectedValue is object) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].StopActionId = Convert.ToUInt16(cmbStopActionID.SelectedValue);
                 // Each day is stored in its own field, at the bit with the same number as the day,
                 // Sunday 0 to Saturday 6 and holidays 7. NoFestivo and Enabled use bit 0.
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Domenica = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Domenica, 0, ckbDomenica.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Lunedi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Lunedi, 1, ckbLunedi.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Martedi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Martedi, 2, ckbMartedi.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Mercoledi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Mercoledi, 3, ckbMercoledi.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Giovedi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Giovedi, 4, ckbGiovedi.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Venerdi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Venerdi, 5, ckbVenerdi.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Sabato = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Sabato, 6, ckbSabato.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Festivi = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Festivi, 7, ckbFestivi.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.NoFestivo = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.NoFestivo, 0, ckbNoFestivi.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Enabled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Enabled, 0, ckbEnrolled.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Domenica = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Domenica, 0, ckbDomenica.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Lunedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Lunedi, 1, ckbLunedi.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Martedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Martedi, 2, ckbMartedi.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Mercoledi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Mercoledi, 3, ckbMercoledi.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Giovedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Giovedi, 4, ckbGiovedi.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Venerdi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Venerdi, 5, ckbVenerdi.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Sabato = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Sabato, 6, ckbSabato.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Festivi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Festivi, 7, ckbFestivi.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.NoFestivo = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.NoFestivo, 0, ckbNoFestivi.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Enabled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Enabled, 0, ckbEnrolled.Checked);
             }
             catch (Exception ex)
             {
@@ -603,16 +602,16 @@ namespace PanelDrasalia
         {
             // Values are loaded only when bit 0 of Enabled is set. Otherwise the fields are reset
             // to "no action", with zero period and zero delay.
-            if (DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Enabled, 0))
+            if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Enabled, 0))
             {
                 cmbPeriodicAction.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].ActionIdx;
-                ckbPeriodicEnrolled.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Enabled, 0);
+                ckbPeriodicEnrolled.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Enabled, 0);
                 // The delay box is enabled by the "Now" checkbox. It is first checked when the
                 // delay is above zero, so that the handler does not clear the delay, and then the
                 // stored Now bit is applied.
                 ckblPeriodicNow.Checked = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Delay > 0;
                 ckblPeriodicNow_CheckedChanged(ckblPeriodicNow, EventArgs.Empty);
-                ckblPeriodicNow.Checked = DrasaliaFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Now, 1);
+                ckblPeriodicNow.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Now, 1);
                 nudlblPeriodicPeriod.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Period;
                 nudPeriodicDelay.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Delay;
             }
@@ -634,8 +633,8 @@ namespace PanelDrasalia
             if (ckbPeriodicEnrolled.Checked)
             {
                 if (cmbPeriodicAction.SelectedValue is object) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].ActionIdx = Convert.ToUInt16(cmbPeriodicAction.SelectedValue);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Enabled = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Enabled, 0, ckbPeriodicEnrolled.Checked);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Now = DrasaliaFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Now, 1, ckblPeriodicNow.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Enabled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Enabled, 0, ckbPeriodicEnrolled.Checked);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Now = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Now, 1, ckblPeriodicNow.Checked);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Period = Convert.ToUInt16(nudlblPeriodicPeriod.Value);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Delay = Convert.ToUInt16(nudPeriodicDelay.Value);
             }
@@ -658,14 +657,14 @@ namespace PanelDrasalia
                     isInRealTimeMode = true;
                     // A new channel object is created on each start. pollaPoint fills in its
                     // address from the node data.
-                    _Comm = new DrasaliaComm(_Canale);
+                    _Comm = new AnchiseComm(_Canale);
                     if (pollaPoint())
                     {
                         timer1.Enabled = true;
                         lblConnectionStatus.Text = StringheFunct.CercaStringa(309, _DatiGlobali.StringheGlobali, 109);
                         lblLegendSelect.Visible = true;
                         pictureBox2.Visible = true;
-                        pbLogoLegend.BackgroundImage = PanelDrasalia.Properties.Resources.previdia_connected;
+                        pbLogoLegend.BackgroundImage = PanelAnchise.Properties.Resources.previdia_connected;
                     }
                     else
                     {
@@ -675,7 +674,7 @@ namespace PanelDrasalia
                         lblConnectionStatus.Text = StringheFunct.CercaStringa(309, _DatiGlobali.StringheGlobali, 110);
                         lblLegendSelect.Visible = false;
                         pictureBox2.Visible = false;
-                        pbLogoLegend.BackgroundImage = PanelDrasalia.Properties.Resources.previdia_unconnected;
+                        pbLogoLegend.BackgroundImage = PanelAnchise.Properties.Resources.previdia_unconnected;
                     }
                 }
                 else
@@ -736,7 +735,7 @@ namespace PanelDrasalia
 
                 // Each read gets up to 3 attempts.
                 _Comm._myCanale.MaxTent = 3;
-                _Comm.channel = new DrasaliaChannel(_Comm._myCanale.TipoComm, _Comm._myCanale) { Token = _Ram_Globale.Token, ClientID = _Ram_Globale.ClientID, ID_Panel = _Ram_Globale.ID_Panel, Tunneling = _Ram_Globale.Tunneling };
+                _Comm.channel = new AnchiseChannel(_Comm._myCanale.TipoComm, _Comm._myCanale) { Token = _Ram_Globale.Token, ClientID = _Ram_Globale.ClientID, ID_Panel = _Ram_Globale.ID_Panel, Tunneling = _Ram_Globale.Tunneling };
                 if (_Comm.openSenzaClose() >= 0)
                 {
                     // Channel type 4 goes through the cloud. The direct session must be opened
@@ -745,7 +744,7 @@ namespace PanelDrasalia
                     {
                         // 'READ PANEL da cloud'
                         var myCloud = new MyCloud();
-                        var reply = myCloud.DirectOpen(DrasaliaGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle);
+                        var reply = myCloud.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle);
                         if (reply != 0)
                             return false;
                     }
@@ -783,7 +782,7 @@ namespace PanelDrasalia
                 if (listViewTimer.Items[i].BackColor != listViewTimer.BackColor)
                 {
                     listViewTimer.Items[i].BackColor = listViewTimer.BackColor;
-                    listViewTimer.Items[i].ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+                    listViewTimer.Items[i].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
                 }
             }
 
@@ -814,7 +813,7 @@ namespace PanelDrasalia
                 if (listViewTimer.Items[i].BackColor != listViewTimer.BackColor)
                 {
                     listViewTimer.Items[i].BackColor = listViewTimer.BackColor;
-                    listViewTimer.Items[i].ForeColor = DrasaliaGraphics.praesidia_font_color_dark;
+                    listViewTimer.Items[i].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
                 }
             }
 
@@ -827,7 +826,7 @@ namespace PanelDrasalia
                 {
                     // The second state is tested first, so a timer flagged in both words takes the
                     // pnlBit2 colours.
-                    if (DrasaliaFunction.IsBitSet16(ReportletTimers[t + 2], Convert.ToByte(j)))
+                    if (AnchiseFunction.IsBitSet16(ReportletTimers[t + 2], Convert.ToByte(j)))
                     {
                         // The colours are read from the legend swatches, so changing pnlBit1 or
                         // pnlBit2 in the designer also changes the highlight colours.
@@ -835,7 +834,7 @@ namespace PanelDrasalia
                         listViewTimer.Items[i + j].BackColor = p.BackColor;
                         listViewTimer.Items[i + j].ForeColor = p.ForeColor;
                     }
-                    else if (DrasaliaFunction.IsBitSet16(ReportletTimers[t], Convert.ToByte(j)))
+                    else if (AnchiseFunction.IsBitSet16(ReportletTimers[t], Convert.ToByte(j)))
                     {
                         var p = (Panel)Controls.Find("pnlBit1", true)[0];
                         listViewTimer.Items[i + j].BackColor = p.BackColor;

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using DrasaliaGeneral;
+using static PanelAnchise.AnchiseGeneral;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucTrigger : UserControl
     {
@@ -243,9 +243,9 @@ namespace PanelDrasalia
             ds.Tables[0].Columns.Add(c2);
             object[] o = new object[2];
 
-            o = new object[2]; o[0] = 255; o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 123, true);
+            o = new object[2]; o[0] = 255; o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 123, true);
             ds.Tables[0].Rows.Add(o);
-            o = new object[2]; o[0] = 0; o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 124, true);
+            o = new object[2]; o[0] = 0; o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 124, true);
             ds.Tables[0].Rows.Add(o);
             int nPresenti = 0;
             // Counting stops at two, because the only question is whether more than one cluster is
@@ -290,7 +290,7 @@ namespace PanelDrasalia
             object[] o = new object[2];
             o = new object[2];
             o[0] = 255;
-            o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 123, true);
+            o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 123, true);
             ds.Tables[0].Rows.Add(o);
             // Row 0 is offered only for the node's own cluster _A[0]. Elsewhere,
             // cmbPanel_SelectionChangeCommitted turns 0 into this node's own panel.
@@ -298,7 +298,7 @@ namespace PanelDrasalia
             {
                 o = new object[2];
                 o[0] = 0;
-                o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 155, true);
+                o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 155, true);
                 ds.Tables[0].Rows.Add(o);
 
             }
@@ -394,11 +394,11 @@ namespace PanelDrasalia
             ds.Tables[0].Columns.Add(c2);
             object[] o = new object[2];
 
-            o = new object[2]; o[0] = 255; o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 137, true);
+            o = new object[2]; o[0] = 255; o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 137, true);
             ds.Tables[0].Rows.Add(o);
             for (int i = 0; i < 49; i++)
             {
-                o = new object[2]; o[0] = i + 1; o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 106, true) + (i + 1).ToString();
+                o = new object[2]; o[0] = i + 1; o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 106, true) + (i + 1).ToString();
                 ds.Tables[0].Rows.Add(o);
             }
 
@@ -693,9 +693,9 @@ _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Option.Signal=0;
             ds.Tables[0].Columns.Add(c2);
             object[] o = new object[2];
 
-            o[0] = -1; o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 123, true); ds.Tables[0].Rows.Add(o);
+            o[0] = -1; o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 123, true); ds.Tables[0].Rows.Add(o);
             object[] p = new object[2];
-            p[0] = -2; p[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 125, true); ds.Tables[0].Rows.Add(p);
+            p[0] = -2; p[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 125, true); ds.Tables[0].Rows.Add(p);
 
             cmb.DataSource = ds.Tables[0];
             cmb.DisplayMember = "Descrizione";
@@ -714,11 +714,11 @@ _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Option.Signal=0;
             ds.Tables[0].Columns.Add(c2);
             object[] o = new object[2];
 
-            o[0] = 0; o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 126, true); ds.Tables[0].Rows.Add(o);
+            o[0] = 0; o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 126, true); ds.Tables[0].Rows.Add(o);
             object[] p = new object[2];
-            p[0] = 1; p[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 127, true); ds.Tables[0].Rows.Add(p);
+            p[0] = 1; p[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 127, true); ds.Tables[0].Rows.Add(p);
             p = new object[2];
-            p[0] = 2; p[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 128, true); ds.Tables[0].Rows.Add(p);
+            p[0] = 2; p[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 128, true); ds.Tables[0].Rows.Add(p);
 
 
             cmb.DataSource = ds.Tables[0];
@@ -764,11 +764,11 @@ _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Option.Signal=0;
             ds.Tables[0].Columns.Add(c2);
             object[] o = new object[2];
 
-            o[0] = 1; o[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 129, true); ds.Tables[0].Rows.Add(o);
+            o[0] = 1; o[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 129, true); ds.Tables[0].Rows.Add(o);
             object[] p = new object[2];
-            p[0] = 2; p[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 130, true); ds.Tables[0].Rows.Add(p);
+            p[0] = 2; p[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 130, true); ds.Tables[0].Rows.Add(p);
             p = new object[2];
-            p[0] = 3; p[1] = DrasaliaGeneral.StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 131, true); ds.Tables[0].Rows.Add(p);
+            p[0] = 3; p[1] = StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 131, true); ds.Tables[0].Rows.Add(p);
 
 
             cmb.DataSource = ds.Tables[0];

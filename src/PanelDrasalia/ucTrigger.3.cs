@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     partial class ucTrigger
     {
@@ -47,7 +47,7 @@ namespace PanelDrasalia
                 case "POINT":
                     // For points, the row value comes from the two loop counters alone, not from
                     // start.
-                    start = DrasaliaFunction.BLOCK_LOOP_BASE;
+                    start = AnchiseFunction.BLOCK_LOOP_BASE;
                     for (int j = 0; j < 8; j++)
                     {
                         for (int i = 0; i < 2; i++)
@@ -65,7 +65,7 @@ namespace PanelDrasalia
                 case "NAC":
                     // The row value is the module base plus the 0-based index, so the last NAC
                     // module is base + 15.
-                    byte IndiceNac = DrasaliaFunction.BLOCK_NAC_MODULE_BASE;
+                    byte IndiceNac = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     start = IndiceNac;
                     start = IndiceNac;
                     for (int i = 0; i < 16; i++)
@@ -78,7 +78,7 @@ namespace PanelDrasalia
                     break;
                 case "PSU":
                     // Four PSU modules, with values from base to base + 3.
-                    byte IndicePSU = DrasaliaFunction.BLOCK_PSU_MODULE_BASE;
+                    byte IndicePSU = AnchiseFunction.BLOCK_PSU_MODULE_BASE;
                     start = IndicePSU;
                     start = IndicePSU;
                     for (int i = 0; i < 4; i++)
@@ -91,7 +91,7 @@ namespace PanelDrasalia
                     break;
                 case "RELE":
                     // Sixteen relay modules, with values from base to base + 15.
-                    byte IndiceRELE = DrasaliaFunction.BLOCK_RELE_MODULE_BASE;
+                    byte IndiceRELE = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                     start = IndiceRELE;
                     start = IndiceRELE;
                     for (int i = 0; i < 16; i++)
@@ -107,7 +107,7 @@ namespace PanelDrasalia
                     break;
                 case "16IO":
                     // Four 16-I/O modules, with values from base to base + 3.
-                    byte IndiceMOD16IO = DrasaliaFunction.BLOCK_16_IO_MODULE_BASE;
+                    byte IndiceMOD16IO = AnchiseFunction.BLOCK_16_IO_MODULE_BASE;
                     start = IndiceMOD16IO;
                     start = IndiceMOD16IO;
                     for (int i = 0; i < 4; i++)
@@ -182,7 +182,7 @@ namespace PanelDrasalia
                 // at least 241 entries. Only devices with bit 4 of Flags.Enrolled set are listed.
                 for (int j = 0; j < 241; j++)
                 {
-                    if (DrasaliaFunction.IsBitSet((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[j].CommonLinePrg.Flags.Enrolled), 4))
+                    if (AnchiseFunction.IsBitSet((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[j].CommonLinePrg.Flags.Enrolled), 4))
                     {
                         SourceRow = new Object[2];
                         SourceRow[0] = j;
@@ -235,7 +235,7 @@ namespace PanelDrasalia
             {
                 for (int j = DaDevice; j < 241; j++)
                 {
-                    if (DrasaliaFunction.IsBitSet((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[j].CommonLinePrg.Flags.Enrolled), 4))
+                    if (AnchiseFunction.IsBitSet((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[j].CommonLinePrg.Flags.Enrolled), 4))
                     {
                         SourceRow = new Object[2];
                         SourceRow[0] = j;
@@ -485,7 +485,7 @@ namespace PanelDrasalia
                         int value = -1;
                         // Only terminals that IsLine accepts are listed. The row value is the
                         // number IsLine returns, not j.
-                        if (DrasaliaFunction.IsLine(j, ref value))
+                        if (AnchiseFunction.IsLine(j, ref value))
                         {
                             SourceRow = new Object[2];
                             SourceRow[0] = value;
@@ -685,7 +685,7 @@ namespace PanelDrasalia
                     if (E1)
                     {
                         int value = -1;
-                        if (DrasaliaFunction.IsTerminal(j, ref value))
+                        if (AnchiseFunction.IsTerminal(j, ref value))
                         {
                             SourceRow = new Object[2];
                             SourceRow[0] = value;
@@ -758,7 +758,7 @@ namespace PanelDrasalia
                     if (E1)
                     {
                         int value = -1;
-                        if (DrasaliaFunction.IsIO(j, ref value))
+                        if (AnchiseFunction.IsIO(j, ref value))
                         {
                             SourceRow = new Object[2];
                             SourceRow[0] = value;

@@ -4,12 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PanelDrasalia
+namespace PanelAnchise
 {
     public partial class ucTrigger : UserControl
     {
         public FormMain _Main;
-        public DrasaliaGeneral.Tag_RAM_Globale _Ram_Globale;
+        public AnchiseGeneral.Tag_RAM_Globale _Ram_Globale;
         public int[] _A;
         public globaldatatype _DatiGlobali = new globaldatatype();
 
@@ -67,7 +67,6 @@ namespace PanelDrasalia
         private System.Windows.Forms.ComboBox cmbCommonLineOut;
         private System.Windows.Forms.ComboBox cmbSignal;
         private System.Windows.Forms.ImageList imageList1;
-        private System.ComponentModel.IContainer components = null;
 
         public bool AggiornaStruttura = true;
 
@@ -80,7 +79,7 @@ namespace PanelDrasalia
             InitializeComponent();
         }
 
-        public ucTrigger(ref FormMain Main, ref DrasaliaGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
+        public ucTrigger(ref FormMain Main, ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, int[] A)
         {
             InitializeComponent();
             _Main = Main;
@@ -94,13 +93,13 @@ namespace PanelDrasalia
 
         private void setGraphics()
         {
-            DrasaliaGraphics.SetDefaultColor(pnlMain);
-            DrasaliaGraphics.SetDefaultColor(flpTitle);
-            DrasaliaGraphics.SetDefaultColor(pnlLeft);
-            DrasaliaGraphics.SetDefaultColor(listView1);
+            AnchiseGraphics.SetDefaultColor(pnlMain);
+            AnchiseGraphics.SetDefaultColor(flpTitle);
+            AnchiseGraphics.SetDefaultColor(pnlLeft);
+            AnchiseGraphics.SetDefaultColor(listView1);
 
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnNew);
-            DrasaliaGraphics.SetDefaultPrimaryButtonStyle(btnDelete);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnNew);
+            AnchiseGraphics.SetDefaultPrimaryButtonStyle(btnDelete);
 
             this.Refresh();
             this.Invalidate();
@@ -485,51 +484,51 @@ namespace PanelDrasalia
             else if (Block == "NAC")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(commonlineIvalue - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
             }
             else if (Block == "PSU")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_PSU_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
             }
             else if (Block == "RELE")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
             }
             else if (Block == "16IO")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_16_IO_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
             }
             else if (Block == "LINE")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_L_TERM);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_L_TERM);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_L_TERM);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_L_TERM);
             }
             else if (Block == "TERMINALI")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_T_TERM);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_T_TERM);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_T_TERM);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_T_TERM);
             }
             else if (Block == "IO")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_NAC_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_NAC_MODULE_BASE);
             }
             else if (Block == "RELE-M")
             {
                 commonlineIvalue = Convert.ToByte(commonlineIvalue);
-                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_RELE_MODULE_BASE);
+                indexCommonLine = Convert.ToByte(Convert.ToByte(commonlineIvalue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_RELE_MODULE_BASE);
             }
             else if (Block == "240")
             {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_ACTION);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_ACTION);
             }
             else if (Block == "191" ||
                 Block == "192" ||
@@ -542,12 +541,12 @@ namespace PanelDrasalia
             else if (Block == "248")
             {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_MICRO_IO_BOARD);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_MICRO_IO_BOARD);
             }
             else if (Block == "239")
             {
                 indexCommonLine = Convert.ToByte(commonlineIvalue);
-                commonlineIvalue = Convert.ToByte(DrasaliaFunction.BLOCK_COUNTERS);
+                commonlineIvalue = Convert.ToByte(AnchiseFunction.BLOCK_COUNTERS);
             }
 
             #endregion
@@ -669,7 +668,7 @@ namespace PanelDrasalia
                     if (vComm >= 0 && vComm != 255)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Uscita.block = Convert.ToByte(vComm);
-                        if (vComm == DrasaliaFunction.BLOCK_ACTION || vComm == DrasaliaFunction.BLOCK_COUNTERS)
+                        if (vComm == AnchiseFunction.BLOCK_ACTION || vComm == AnchiseFunction.BLOCK_COUNTERS)
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Uscita.address = Convert.ToByte(ic);
                     }
                     else

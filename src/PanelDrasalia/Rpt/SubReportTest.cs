@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PanelDrasalia.Rpt
+namespace PanelAnchise.Rpt
 {
     /// <summary>
     /// Strongly typed wrapper over the embedded ReportLamapdeManutenzione.rpt. It exposes five
@@ -34,7 +34,7 @@ namespace PanelDrasalia.Rpt
             // This string must equal the default namespace plus the .rpt file name, because the
             // report is loaded from the embedded resource by this name. Renaming the namespace or
             // the file without changing this breaks loading at run time.
-            get { return "PanelDrasalia.Rpt.ReportLamapdeManutenzione.rpt"; }
+            get { return "PanelAnchise.Rpt.ReportLamapdeManutenzione.rpt"; }
             set { }
         }
 
@@ -175,7 +175,7 @@ namespace PanelDrasalia.Rpt
         {
             // Must equal the namespace plus file name of the embedded resource, otherwise
             // ReportLamapdeRevisione cannot be loaded.
-            get { return "PanelDrasalia.Rpt.ReportLamapdeRevisione.rpt"; }
+            get { return "PanelAnchise.Rpt.ReportLamapdeRevisione.rpt"; }
             set { }
         }
 
@@ -297,7 +297,7 @@ namespace PanelDrasalia.Rpt
         {
             // Must match the embedded resource path exactly, or ReportLamapdeVerificaGen fails to
             // load.
-            get { return "PanelDrasalia.Rpt.ReportLamapdeVerificaGen.rpt"; }
+            get { return "PanelAnchise.Rpt.ReportLamapdeVerificaGen.rpt"; }
             set { }
         }
 

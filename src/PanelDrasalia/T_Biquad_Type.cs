@@ -1,0 +1,13 @@
+namespace PanelAnchise
+{
+	/// <summary>
+	/// Response of a T_Biquad_Section.
+	/// </summary>
+	public enum T_Biquad_Type
+	{
+		LowPass,
+		HighPass,
+		PeakEQ,
+		ParametricEQ
+	}
+}

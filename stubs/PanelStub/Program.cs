@@ -1,0 +1,243 @@
+// Stand-in for the fire panel: a loopback TCP server that answers the frames of the program's own
+// AnchiseChannel (frame layout at the top of src/PanelAnchise/AnchiseChannel.cs).
+// It keeps one sparse memory per cluster/panel/loc/board/target (reads return what was written,
+// zeros elsewhere, with the firmware signature preloaded), answers the PIN command 253 (and the IAS
+// access command 69/253), the connection test, panel information (command 24), enter/leave
+// programming (0/1), and serves every other command as a plain read or write of its memory.
+// Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA]
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace PanelStub
+{
+    class Program
+    {
+        const byte FUN_WRITE = 0x00, FUN_READ = 0x01, FUN_COMMAND = 0x02, FUN_TEST = 0x03, NO_CODE = 0xFF;
+        const byte STATUS_OK = 4, WRONG_PIN = 1, BAD_FRAME = 255;
+
+        static byte[] _pin;                 // null: any PIN is accepted
+        static string _model = "PRAESIDIA";
+        static readonly object _lock = new object();
+        // image key (destination, cluster, panel, board selector, target) -> 4 KB pages by address >> 12
+        static readonly Dictionary<ulong, Dictionary<uint, byte[]>> _memoria = new Dictionary<ulong, Dictionary<uint, byte[]>>();
+
+        static int Main(string[] args)
+        {
+            int porta = 6001;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "--port") porta = int.Parse(args[i + 1]);
+                else if (args[i] == "--pin")
+                {
+                    _pin = new byte[5];
+                    for (int k = 0; k < 5; k++) _pin[k] = k < args[i + 1].Length ? (byte)(args[i + 1][k] - '0') : (byte)0xFE;
+                }
+                else if (args[i] == "--model") _model = args[i + 1].ToUpperInvariant();
+                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA]"); return 1; }
+            }
+            TcpListener server = new TcpListener(IPAddress.Loopback, porta);
+            server.Start();
+            Console.WriteLine("PanelStub " + _model + " listening on 127.0.0.1:" + porta);
+            while (true)
+            {
+                Socket s = server.AcceptSocket();
+                Thread t = new Thread(() => Servi(s));
+                t.IsBackground = true;
+                t.Start();
+            }
+        }
+
+        /// <summary>Answers the frames of one connection until the client closes it.</summary>
+        static void Servi(Socket s)
+        {
+            try
+            {
+                s.NoDelay = true;
+                while (true)
+                {
+                    byte[] h = new byte[14];
+                    if (!Ricevi(s, h, 14)) break;
+                    if (Crc8(h, 0, 13) != h[13]) break;       // out of step: drop the link, the client reconnects
+                    byte fun = h[4], code = h[5];
+                    int num = h[7] | (h[8] << 8);
+                    uint addr = (uint)(h[9] | (h[10] << 8) | (h[11] << 16) | (h[12] << 24));
+                    byte[] par = new byte[0];
+                    int corpo = 0;
+                    if (code != NO_CODE)
+                    {
+                        byte[] p = new byte[1];
+                        if (!Ricevi(s, p, 1)) break;
+                        par = new byte[p[0]];
+                        if (!Ricevi(s, par, par.Length)) break;
+                        corpo = 1 + par.Length;
+                    }
+                    byte[] dati = new byte[fun == FUN_WRITE ? num : 0];
+                    if (!Ricevi(s, dati, dati.Length)) break;
+                    corpo += dati.Length;
+                    byte stato = STATUS_OK;
+                    byte[] risposta = new byte[0];
+                    if (corpo > 0)
+                    {
+                        byte[] c = new byte[1];
+                        if (!Ricevi(s, c, 1)) break;
+                        byte[] tutto = new byte[corpo];
+                        if (code != NO_CODE) { tutto[0] = (byte)par.Length; Array.Copy(par, 0, tutto, 1, par.Length); }
+                        Array.Copy(dati, 0, tutto, corpo - dati.Length, dati.Length);
+                        if (Crc8(tutto, 0, corpo) != c[0]) stato = BAD_FRAME;
+                    }
+                    if (stato == STATUS_OK)
+                        risposta = Esegui(h, fun, code, num, addr, par, dati, ref stato);
+                    s.Send(Risposta(h, stato, risposta));
+                }
+            }
+            catch (Exception) { }
+            try { s.Close(); } catch (Exception) { }
+        }
+
+        static byte[] Esegui(byte[] h, byte fun, byte code, int num, uint addr, byte[] par, byte[] dati, ref byte stato)
+        {
+            ulong chiave = h[0] | ((ulong)h[1] << 8) | ((ulong)h[2] << 16) | ((ulong)h[3] << 24) | ((ulong)h[6] << 32);
+            if (fun == FUN_COMMAND || fun == FUN_TEST)
+            {
+                if (code == 253 || (code == 69 && par.Length > 0 && par[0] == 253))
+                {
+                    stato = PinGiusto(par, code == 253 ? 0 : 1) ? STATUS_OK : WRONG_PIN;
+                    return new byte[0];
+                }
+                if (code == 24) return InfoPannello();
+                if (num == 0) return new byte[0];    // enter/leave programming and other plain commands
+            }
+            lock (_lock)
+            {
+                if (fun == FUN_WRITE) Scrivi(chiave, addr, dati);
+                return fun == FUN_WRITE && code == NO_CODE ? new byte[0] : Leggi(chiave, addr, num);
+            }
+        }
+
+        static bool PinGiusto(byte[] par, int da)
+        {
+            if (_pin == null) return true;
+            for (int k = 0; k < 5; k++)
+                if (da + k >= par.Length || par[da + k] != _pin[k]) return false;
+            return true;
+        }
+
+        /// <summary>75 bytes: [8] brand 0, [10] model (3 compact, else 0).</summary>
+        static byte[] InfoPannello()
+        {
+            byte[] info = new byte[75];
+            info[8] = 0;
+            info[10] = _model == "COMPACT" ? (byte)3 : (byte)0;
+            return info;
+        }
+
+        static Dictionary<uint, byte[]> Immagine(ulong chiave)
+        {
+            Dictionary<uint, byte[]> img;
+            if (!_memoria.TryGetValue(chiave, out img))
+            {
+                img = new Dictionary<uint, byte[]>();
+                _memoria[chiave] = img;
+                Firma(img);
+            }
+            return img;
+        }
+
+        /// <summary>
+        /// Firmware signature, 62 bytes: 50-byte text, LanguageAvailable u16, Brand, LoopsAvailable,
+        /// PrgMapVersion, StructVersion, CmdVersion, RtMapVersion (u16, little-endian). PRAESIDIA at
+        /// 232, the other models at 4324; versions 1/1/1/1 (MICRO 5/6/5/6, its only map).
+        /// </summary>
+        static void Firma(Dictionary<uint, byte[]> img)
+        {
+            string testo;
+            ushort[] ver = { 1, 1, 1, 1 };
+            switch (_model)
+            {
+                case "COMPACT": testo = "FW001PFPMCPU - UI: 1.00 PanelStub"; break;
+                case "MICRO": testo = "FW001PPRAEMC - UI: 1.00 PanelStub"; ver = new ushort[] { 5, 6, 5, 6 }; break;
+                case "ULTRA": testo = "PanelStub ULTRA - UI: 1.00"; break;
+                default: testo = "PanelStub PRAESIDIA - UI: 1.00"; break;
+            }
+            byte[] f = new byte[62];
+            Encoding.ASCII.GetBytes(testo, 0, testo.Length, f, 0);
+            f[50] = 1;      // LanguageAvailable
+            f[52] = 0;      // Brand
+            f[53] = 8;      // LoopsAvailable
+            for (int k = 0; k < 4; k++) f[54 + k * 2] = (byte)ver[k];
+            ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
+        }
+
+        static void Scrivi(ulong chiave, uint addr, byte[] dati)
+        {
+            ScriviImg(Immagine(chiave), addr, dati);
+        }
+
+        static void ScriviImg(Dictionary<uint, byte[]> img, uint addr, byte[] dati)
+        {
+            for (int k = 0; k < dati.Length; k++)
+            {
+                uint a = addr + (uint)k;
+                byte[] pagina;
+                if (!img.TryGetValue(a >> 12, out pagina)) { pagina = new byte[4096]; img[a >> 12] = pagina; }
+                pagina[a & 0xFFF] = dati[k];
+            }
+        }
+
+        static byte[] Leggi(ulong chiave, uint addr, int num)
+        {
+            Dictionary<uint, byte[]> img = Immagine(chiave);
+            byte[] dati = new byte[num];
+            for (int k = 0; k < num; k++)
+            {
+                uint a = addr + (uint)k;
+                byte[] pagina;
+                if (img.TryGetValue(a >> 12, out pagina)) dati[k] = pagina[a & 0xFFF];
+            }
+            return dati;
+        }
+
+        /// <summary>Header echo with bytes 7..8 = data length, CRC, status, data, CRC over status and data.</summary>
+        static byte[] Risposta(byte[] h, byte stato, byte[] dati)
+        {
+            byte[] r = new byte[14 + 1 + dati.Length + 1];
+            Array.Copy(h, r, 13);
+            r[7] = (byte)(dati.Length & 0xFF);
+            r[8] = (byte)(dati.Length >> 8);
+            r[13] = Crc8(r, 0, 13);
+            r[14] = stato;
+            Array.Copy(dati, 0, r, 15, dati.Length);
+            r[15 + dati.Length] = Crc8(r, 14, 1 + dati.Length);
+            return r;
+        }
+
+        static bool Ricevi(Socket s, byte[] buf, int n)
+        {
+            int letti = 0;
+            while (letti < n)
+            {
+                int k = s.Receive(buf, letti, n - letti, SocketFlags.None);
+                if (k <= 0) return false;
+                letti += k;
+            }
+            return true;
+        }
+
+        /// <summary>CRC-8, polynomial 0x07, initial value 0 (the same as AnchiseChannel.crc8_calc).</summary>
+        static byte Crc8(byte[] b, int da, int len)
+        {
+            byte crc = 0;
+            for (int i = da; i < da + len; i++)
+            {
+                crc ^= b[i];
+                for (int k = 0; k < 8; k++)
+                    crc = (crc & 0x80) != 0 ? (byte)((crc << 1) ^ 0x07) : (byte)(crc << 1);
+            }
+            return crc;
+        }
+    }
+}
