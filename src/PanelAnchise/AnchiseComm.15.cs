@@ -239,7 +239,7 @@ namespace PanelAnchise
                 _dati = _dati + _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.device_name + Environment.NewLine;
                 _dati = _dati + _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.bacnet_pass;
 
-                StreamWriter sw = new StreamWriter(new System.IO.FileStream(Application.StartupPath + "\\bacnet_identity ", FileMode.Create, FileAccess.Write));
+                StreamWriter sw = new StreamWriter(new System.IO.FileStream(Application.StartupPath + "\\bacnet_identity", FileMode.Create, FileAccess.Write));
                 sw.Write(_dati);
                 sw.Close();
 

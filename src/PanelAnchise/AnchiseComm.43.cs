@@ -332,7 +332,7 @@ namespace PanelAnchise
 
                     // One progress-bar step per decoded module. The bar's maximum must cover
                     // LimitS - FromPanel.
-                    pb.Value++;
+                    if (pb.Value < pb.Maximum) pb.Value++;
 
                 }
                 return ReturnValue;

@@ -163,8 +163,13 @@ namespace PanelAnchise
                         _scritto = ScriviMicro(ref _SP_RAM, Cluster, Panel, gw, Gateway);
                     else
                     {
-                        _scritto = ScriviLongBuffer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
-                        if (_scritto && _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA" && _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
+                        // PRAESIDIA: the areas Read 4 decodes. Compact: the program area is cleared
+                        // (ScriviLongBuffer sends zeros on this model) and its boards written again.
+                        bool max = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || ultra;
+                        _scritto = max || ScriviLongBuffer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                        if (_scritto) _scritto = ScriviPanel(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+                        if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, Panel, 1, Cluster, Panel, false, gw, Gateway);
+                        if (_scritto && !max)
                             _scritto = WritePerifericheCompact(Address, ref _SP_RAM, ref _pb, start, stop, Cabinet, Cluster, Panel, Gateway, ref _label);
                     }
                     break;

@@ -231,8 +231,9 @@ namespace PanelAnchise
         private ToolTip ttMenuButton;
         private System.ComponentModel.IContainer components = null;
 
-        [DllImport("user32.DLL", EntryPoint = "ReleaseCapture")]
-        public static extern bool ReleaseCapture();
+        // user32 has no ReleaseCapture under Mono (EntryPointNotFoundException on every click): the form lets the
+        // mouse go itself; Mono answers the SendMessage below without moving the window.
+        public bool ReleaseCapture() { Capture = false; return true; }
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
         /// <summary>

@@ -39,6 +39,8 @@ namespace PanelAnchise
         private List<string[]> righe = new List<string[]>();
         private int rigaStampa;
         private int paginaStampa;
+        /// <summary>The PDF file of the last print when no printer is installed (stubs/Printing).</summary>
+        public string FileStampa = "";
 
         public FormStampe(AnchiseGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali)
         {
@@ -126,9 +128,14 @@ namespace PanelAnchise
             {
                 PrintDocument doc = new PrintDocument();
                 doc.DocumentName = Titolo;
-                doc.DefaultPageSettings.Landscape = intestazioni.Length > 8;
                 doc.BeginPrint += delegate { rigaStampa = 0; paginaStampa = 0; };
                 doc.PrintPage += new PrintPageEventHandler(doc_PrintPage);
+                if (FilePrinter.NoPrinter)
+                {
+                    FileStampa = FilePrinter.Print(doc, intestazioni.Length > 8);
+                    return;
+                }
+                doc.DefaultPageSettings.Landscape = intestazioni.Length > 8;
                 PrintDialog dialog = new PrintDialog();
                 dialog.Document = doc;
                 dialog.UseEXDialog = true;

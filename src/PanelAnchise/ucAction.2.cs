@@ -48,12 +48,12 @@ namespace PanelAnchise
                 txtLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].Label;
                 int tmpBlock = 0;
                 int tmpIdx = 0;
-                cmbCluster.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].Cluster;
+                cmbCluster.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].Cluster.ToString();
                 // The handler is raised by hand because setting SelectedValue in code does not
                 // fire SelectionChangeCommitted. It has to run before cmbPanel is set, since it
                 // decides which panel values cmbPanel can hold.
                 cmbCluster_SelectionChangeCommitted(cmbCluster, EventArgs.Empty);
-                cmbPanel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].Panel;
+                cmbPanel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].Panel.ToString();
 
                 //setto cmbWhat
                 if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA") && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA"))

@@ -309,7 +309,7 @@ namespace PanelAnchise {
             for (int i = 1; i < 9; i++) {
                 switch (i) {
                     case 1:
-                        cmbLvByExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByExt;
+                        cmbLvByExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByExt.ToString();
                         // When ControllaLivelloUser passes, the raw group id is shown in the
                         // disabled text box. Otherwise the text box and edit button are hidden and
                         // an icon button shows how many groups are assigned.
@@ -327,7 +327,7 @@ namespace PanelAnchise {
                         }
                         break;
                     case 2:
-                        cmbLvByPreExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByPreExt;
+                        cmbLvByPreExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByPreExt.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser)) {
                             txtGroupByPreExt.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.GroupByPreExt);
                         }
@@ -342,7 +342,7 @@ namespace PanelAnchise {
                         }
                         break;
                     case 3:
-                        cmbLvByAutoExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByAutoExt;
+                        cmbLvByAutoExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByAutoExt.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser)) {
                             txtGroupByAutoExt.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.GroupByAutoExt);
                         }
@@ -357,7 +357,7 @@ namespace PanelAnchise {
                         }
                         break;
                     case 4:
-                        cmbLvByManualExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByManualExt;
+                        cmbLvByManualExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByManualExt.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser)) {
                             txtGroupByManualExt.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.GroupByManualExt);
                         }
@@ -372,7 +372,7 @@ namespace PanelAnchise {
                         }
                         break;
                     case 5:
-                        cmbLvByManualStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByManualStop;
+                        cmbLvByManualStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByManualStop.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser)) {
                             txtGroupByManualStop.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.GroupByManualStop);
                         }
@@ -387,7 +387,7 @@ namespace PanelAnchise {
                         }
                         break;
                     case 6:
-                        cmbLvByExternalStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByExternalStop;
+                        cmbLvByExternalStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByExternalStop.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser)) {
                             txtGroupByExternalStop.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.GroupByExternalStop);
                         }
@@ -402,7 +402,7 @@ namespace PanelAnchise {
                         }
                         break;
                     case 7:
-                        cmbLvByFault.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByFault;
+                        cmbLvByFault.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.LevelByFault.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser)) {
                             txtGroupByFault.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[_A[9]].PanelOnly.GroupByFault);
                         }
@@ -605,6 +605,8 @@ namespace PanelAnchise {
         private void ucBess_Resize(object sender, EventArgs e)
         {
 
+            // Mono lays the view out at the end of InitializeComponent, before the line editor exists.
+            if (comm_line == null) return;
             bool singleCol = pnlMain.Size.Width < 1200;
             comm_line.MoveAllToSingleCol(singleCol);
 

@@ -260,7 +260,7 @@ namespace PanelAnchise
                     RiempiComboTypeNac(ref cmbType);
                     RiempiComboModeNac(ref cmbMode);
                     RiempiCombo_cmbOutputType(ref cmbOutputType);
-                    cmbType.SelectedValue = isExtCompact && _A[5] == 3 ? 8 : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type;
+                    cmbType.SelectedValue = Convert.ToString(isExtCompact && _A[5] == 3 ? 8 : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type);
                     if (cmbType.SelectedValue.ToString() != "0")
                     {
                         cmbType_SelectionChangeCommitted(cmbType, EventArgs.Empty);

@@ -318,7 +318,7 @@ namespace PanelAnchise
                     case 1:
                         // The level combo gets the raw stored value. It selects an item only if
                         // the combo's value type matches it.
-                        cmbLvByExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByExt;
+                        cmbLvByExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByExt.ToString();
 
                         //controllo caricamento gruppi se presente user o meno
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -347,7 +347,7 @@ namespace PanelAnchise
                         break;
 
                     case 2:
-                        cmbLvByPreExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByPreExt;
+                        cmbLvByPreExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByPreExt.ToString();
 
                         //controllo caricamento gruppi se presente user o meno
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -369,7 +369,7 @@ namespace PanelAnchise
                         break;
 
                     case 3:
-                        cmbLvByAutoExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByAutoExt;
+                        cmbLvByAutoExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByAutoExt.ToString();
 
                         //controllo caricamento gruppi se presente user o meno
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -391,7 +391,7 @@ namespace PanelAnchise
                         }
                         break;
                     case 4:
-                        cmbLvByManualExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByManualExt;
+                        cmbLvByManualExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByManualExt.ToString();
 
                         //controllo caricamento gruppi se presente user o meno
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -413,7 +413,7 @@ namespace PanelAnchise
                         }
                         break;
                     case 5:
-                        cmbLvByManualStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByManualStop;
+                        cmbLvByManualStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByManualStop.ToString();
 
                         //controllo caricamento gruppi se presente user o meno
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -435,7 +435,7 @@ namespace PanelAnchise
                         }
                         break;
                     case 6:
-                        cmbLvByExternalStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByExternalStop;
+                        cmbLvByExternalStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByExternalStop.ToString();
 
                         //controllo caricamento gruppi se presente user o meno
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -457,7 +457,7 @@ namespace PanelAnchise
                         }
                         break;
                     case 7:
-                        cmbLvByFault.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByFault;
+                        cmbLvByFault.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelOnly.LevelByFault.ToString();
 
                         //controllo caricamento gruppi se presente user o meno
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))

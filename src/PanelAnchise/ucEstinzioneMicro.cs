@@ -34,7 +34,7 @@ namespace PanelAnchise
                     ((CheckBox)this.ckbValveTime).Checked = true;
                 this.nudValveTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.ValveTime;
                 nudValveTime.Visible = ((CheckBox)this.ckbValveTime).Checked;
-                this.cmbNumero.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZonaToExtMicro.Number;
+                this.cmbNumero.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZonaToExtMicro.Number.ToString();
                 this.dgPointToExt.Columns["DescCommon"].HeaderText = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 135, true);
                 this.dgPointToExt.Columns["DescIndice"].HeaderText = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 169, true);
                 this.dgPointToExt.Columns["DescAzione"].HeaderText = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 134, true);
@@ -92,7 +92,7 @@ namespace PanelAnchise
                 switch (t)
                 {
                     case 1:
-                        this.cmbLvByExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByExt;
+                        this.cmbLvByExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByExt.ToString();
                         // Users who pass the check see and edit the raw group value. Everyone else
                         // gets only a view button whose icon shows how many groups are set.
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -113,7 +113,7 @@ namespace PanelAnchise
                         }
                             break;
                     case 2:
-                        this.cmbLvByPreExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByPreExt;
+                        this.cmbLvByPreExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByPreExt.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                         {
                             this.txtGroupByPreExt.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.GroupByPreExt);
@@ -130,7 +130,7 @@ namespace PanelAnchise
                         }
                             break;
                     case 3:
-                        this.cmbLvByAutoExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByAutoExt;
+                        this.cmbLvByAutoExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByAutoExt.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                         {
                             this.txtGroupByAutoExt.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.GroupByAutoExt);
@@ -147,7 +147,7 @@ namespace PanelAnchise
                         }
                             break;
                     case 4:
-                        this.cmbLvByManualExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByManualExt;
+                        this.cmbLvByManualExt.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByManualExt.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                         {
                             this.txtGroupByManualExt.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.GroupByManualExt);
@@ -164,7 +164,7 @@ namespace PanelAnchise
                         }
                             break;
                     case 5:
-                        this.cmbLvByManualStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByManualStop;
+                        this.cmbLvByManualStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByManualStop.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                         {
                             this.txtGroupByManualStop.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.GroupByManualStop);
@@ -181,7 +181,7 @@ namespace PanelAnchise
                         }
                             break;
                     case 6:
-                        this.cmbLvByExternalStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByExternalStop;
+                        this.cmbLvByExternalStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByExternalStop.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                         {
                             this.txtGroupByExternalStop.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.GroupByExternalStop);
@@ -198,7 +198,7 @@ namespace PanelAnchise
                         }
                             break;
                     case 7:
-                        this.cmbLvByFault.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByFault;
+                        this.cmbLvByFault.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.LevelByFault.ToString();
                         if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                         {
                             this.txtGroupByFault.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelOnly.GroupByFault);

@@ -63,6 +63,15 @@ namespace PanelAnchise
             }
         }
 
+        /// <summary>
+        /// The edits go back into the model when the view is closed, as in the other pages.
+        /// </summary>
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            FormToStruct();
+            base.OnHandleDestroyed(e);
+        }
+
         public void FormToStruct()
         {
             if (!AggiornaStruttura) return;

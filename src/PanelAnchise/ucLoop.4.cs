@@ -729,6 +729,8 @@ namespace PanelAnchise
 
         private void flpRight_Resize(object sender, EventArgs e)
         {
+            // Mono lays the view out at the end of InitializeComponent, before the line editor exists.
+            if (comm_line == null) return;
             comm_line.pnlIn.Height = flpRight.Height;
         }
 

@@ -520,6 +520,8 @@ namespace PanelAnchise
         {
             // Below 1200 px of width, the line editor collapses into a single column and the
             // right-hand panel is hidden.
+            // Mono lays the view out at the end of InitializeComponent, before the line editor exists.
+            if (comm_line == null) return;
             bool compact = pnlMain.Size.Width < 1200 ? true : false;
             comm_line.MoveAllToSingleCol(compact);
             flpRight.Visible = !compact;

@@ -56,6 +56,15 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].SystemInvestigateTime = Convert.ToUInt16(nudInvestigateTime.Value);
         }
 
+        /// <summary>
+        /// The edits go back into the model when the view is closed, as in the other pages.
+        /// </summary>
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            FormToStruct();
+            base.OnHandleDestroyed(e);
+        }
+
         private static void SetValue(NumericUpDown nud, decimal v)
         {
             nud.Value = Math.Max(nud.Minimum, Math.Min(nud.Maximum, v));

@@ -390,6 +390,8 @@ namespace PanelAnchise
         {
             // Below 1200 px width the editor folds into one column and the right-hand panel is
             // hidden.
+            // Mono lays the view out at the end of InitializeComponent, before the line editor exists.
+            if (comm_line == null) return;
             bool val = (pnlMain.Size.Width < 1200 );
             comm_line.MoveAllToSingleCol(val);
             flpRight.Visible = !val;

@@ -134,7 +134,7 @@ namespace PanelAnchise
                 {
                     // This indexes GrupList directly. An id that is neither 0xffff nor a valid
                     // index throws here, and the exception reaches the caller.
-                    T_Groups ggs = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[id_GroupName];
+                    T_GroupList ggs = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[id_GroupName];
                     int  val = ggs.GroupId;
                     elementiTrovati = elementiTrovati + 1;
                     id_GroupName = ggs.NextGroup;

@@ -154,7 +154,7 @@ namespace PanelAnchise
                     SetComboType();
                     // The combo is bound on string "Indice" values but is given a byte here.
                     // Nothing the shown code does converts between the two.
-                    cmbType.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[indiceCommonline];
+                    cmbType.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[indiceCommonline]);
                     LoadT = true;
                     SetTypeTerminal(true);
 
@@ -219,7 +219,7 @@ namespace PanelAnchise
 
                 SetComboType();
                 LoadT = true;
-                cmbType.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[indiceCommonline];
+                cmbType.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[indiceCommonline]);
                 SetTypeTerminal(true);
 
                 StructToForm(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].CommonLinePrg, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Zone, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg);

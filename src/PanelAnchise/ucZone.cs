@@ -79,6 +79,15 @@ namespace PanelAnchise
         }
 
         /// <summary>
+        /// The edits go back into the model when the view is closed, as in the other pages.
+        /// </summary>
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            FormToStruct();
+            base.OnHandleDestroyed(e);
+        }
+
+        /// <summary>
         /// A cell that does not hold a number from 0 to 65535 keeps the stored value.
         /// </summary>
         private static UInt16 ToUInt16(object v, UInt16 old)

@@ -1602,8 +1602,9 @@ namespace PanelAnchise
         //we import some functions from other libraries
         [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SendMessage")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
-        public static extern bool ReleaseCapture();
+        // user32 has no ReleaseCapture under Mono (EntryPointNotFoundException on every click): the form lets the
+        // mouse go itself; Mono answers the SendMessage below without moving the window.
+        public bool ReleaseCapture() { Capture = false; return true; }
 
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
