@@ -74,7 +74,7 @@ namespace PanelAnchise
         {
             T_STIPA stipa = new T_STIPA();
             stipa.OneShot = true;
-            int frame = 1024;
+            int frame = 1500;
             stipa.FrameSize_In = frame;
             double[] dataIn = new double[frame];
             double[] dataOut = new double[frame];

@@ -882,7 +882,7 @@ namespace PanelAnchise
             cb.DataSource = dsSource.Tables[0];
             // The default is "all", so the first grid built in the constructor covers every
             // enrolled loop.
-            cb.SelectedValue = 255;
+            cb.SelectedValue = "255";
 
         }
         #endregion

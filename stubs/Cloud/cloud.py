@@ -102,7 +102,7 @@ def answer(req, body):
             return err(ERR_NOT_FOUND, "unknown panel")
         h = uuid.uuid4().hex
         handles[h] = pid
-        return ok({"Handle": h})
+        return ok(h)
     if m == "DirectClose":
         handles.pop(p.get("Handle"), None)
         return ok("OK")

@@ -150,6 +150,7 @@ namespace System.Data.OleDb
             if (connection == null) throw new InvalidOperationException("ExecuteNonQuery: Connection property has not been initialized.");
             inner.Connection = connection.Inner;
             inner.CommandText = JetSql.ToSqlite(CommandText);
+            if (parameters.Count > 0) inner.CommandText = JetSql.Positional(inner.CommandText);
             inner.Parameters.Clear();
             foreach (OleDbParameter p in parameters)
                 inner.Parameters.Add(new SqliteParameter { Value = p.Value });
@@ -216,6 +217,8 @@ namespace System.Data.OleDb
             sql = Regex.Replace(sql, @"^\s*DELETE\s+\*\s*FROM\b", "DELETE FROM", Opt);
             // Jet ignores spaces around a [bracketed] name; SQLite keeps them
             sql = Regex.Replace(sql, @"\[\s*([^\]]*?)\s*\]", "[$1]");
+            // Jet reads [TABLE.COLUMN] as the column of that table; SQLite as one name
+            sql = Regex.Replace(sql, @"\[(\w+)\.(\w+)\]", "[$1].[$2]");
             if (!Regex.IsMatch(sql, @"^\s*(CREATE|ALTER)\s+TABLE\b", Opt)) return sql;
 
             // Jet's text types STRING and MEMO -> TEXT (else SQLite gives them numeric affinity and "007" would be stored as 7)
@@ -237,6 +240,13 @@ namespace System.Data.OleDb
                     return Savepoint + string.Concat(cols.Select(c => " ALTER TABLE " + m.Groups[1].Value + " ADD COLUMN " + c + ";")) + " RELEASE jet;";
             }
             return sql;
+        }
+
+        // Jet takes a named marker (@name) as one more positional parameter; SQLite would bind it by name, so it becomes "?".
+        // Quoted text ('a@b.c') is left as it is.
+        internal static string Positional(string sql)
+        {
+            return Regex.Replace(sql, @"('(?:[^']|'')*')|@\w+", m => m.Groups[1].Success ? m.Value : "?");
         }
 
         // Splits "c1 type(n), c2 type" at the commas outside parentheses.

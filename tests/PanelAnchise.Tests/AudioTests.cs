@@ -1,0 +1,270 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using NAudio.Wave;
+using PanelAnchise;
+using Xunit;
+
+namespace PanelAnchise.Tests
+{
+    /// <summary>The audio jobs: WAV import, text-to-speech, the audio image, STIPA.</summary>
+    public class AudioTests
+    {
+        static string pick;   // the file the next file dialog is given
+        static bool busy;
+
+        /// <summary>Starts FormMain as Program.Main does, logs in as admin, answers file dialogs with pick, runs body.</summary>
+        static void InMain(Action<FormMain> body)
+        {
+            Exception fault = null;
+            var t = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is FormLogin)
+                        {
+                            f.Controls.Find("txtUser", true)[0].Text = "admin";
+                            f.Controls.Find("txtPwd", true)[0].Text = "admin";
+                            ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                        }
+                        else if (f.GetType().FullName.Contains("CommonDialog"))
+                        {
+                            All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*")).Text = pick;
+                            All(f).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+                        }
+                        else if (f is FormDialogAudioFile && !busy)
+                        {
+                            busy = true;   // posted: the file dialog runs its own loop, where this timer must tick again
+                            string b = f.Controls.Find("txtFile", true)[0].Text == "" ? "btnBrowse" : "btnOk";
+                            f.BeginInvoke((Action)(() => { Click(f, b); busy = false; }));
+                        }
+                        else if (f.GetType().Name == "MessageBoxForm") f.Close();   // a message box of a view
+                    }
+                };
+                timer.Start();
+                var main = new FormMain();
+                main.Shown += (s, e) =>
+                {
+                    try { body(main); } catch (Exception ex) { fault = ex; }
+                    main.LoginOk = false;
+                    main.Close();
+                };
+                Application.Run(main);
+                timer.Dispose();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(TimeSpan.FromMinutes(5)), "FormMain did not close");
+            if (fault != null) throw new Exception(fault.ToString());
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        static void Click(Control c, string name) { ((Button)c.Controls.Find(name, true)[0]).PerformClick(); }
+
+        /// <summary>Writes a mono 16-bit WAV made of the sum of f(t) over the given seconds.</summary>
+        static string Wav(int rate, int channels, double seconds, Func<double, double> f)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "audiotest_" + Guid.NewGuid().ToString("N") + ".wav");
+            using (var w = new WaveFileWriter(path, new WaveFormat(rate, 16, channels)))
+                for (int i = 0; i < (int)(rate * seconds); i++)
+                    for (int c = 0; c < channels; c++) w.WriteSample((float)f((double)i / rate));
+            return path;
+        }
+
+        static int Crossings(float[] s) { int n = 0; for (int i = 1; i < s.Length; i++) if ((s[i - 1] < 0) != (s[i] < 0)) n++; return n; }
+
+        [Fact]
+        public void ImportedWavIsConvertedToThePanelFormatsAndPlaysBack()
+        {
+            string src = Wav(44100, 2, 1.0, t => 0.5 * Math.Sin(2 * Math.PI * 440 * t));
+            // evacuation board: headerless mono 16-bit at 31250 Hz, played back as WaveFormat(31250, 1)
+            byte[] body = FormDialogAudioFile.ConvertiWav(src);
+            Assert.InRange(body.Length, 31250 * 2 - 400, 31250 * 2 + 400);
+            var ms = new MemoryStream();
+            var w = new WaveFileWriter(new NAudio.Utils.IgnoreDisposeStream(ms), new WaveFormat(31250, 1));
+            w.Write(body, 0, body.Length);
+            w.Dispose();
+            ms.Position = 0;
+            var back = new float[31250];
+            new WaveFileReader(ms).ToSampleProvider().Read(back, 0, back.Length);
+            Assert.InRange(Crossings(back), 870, 890);
+            Assert.InRange(back.Max(), 0.45f, 0.55f);
+            // dialer: mono 8-bit unsigned at 8000 Hz
+            byte[] dialer = new WaveFileConvert(src, 8000).AudioSamples;
+            Assert.InRange(dialer.Length, 7900, 8100);
+            Assert.InRange(Crossings(dialer.Select(b => b - 128f).ToArray()), 870, 890);
+            File.Delete(src);
+        }
+
+        [Fact]
+        public void TextToSpeechAndEmptyRecordingMakeDialerVoiceMessages()
+        {
+            InMain(m =>
+            {
+                m.CreateNewSolution("_MAX");
+                var a = new int[10];
+                a[1] = 1;
+                var head = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Message_Head;
+                var form = new FormVoiceMsg(ref m, ref m._Ram_Globale, a) { _index = 0, _type = 0 };
+                form.Show();
+                form.Controls.OfType<TextBox>().First().Text = "Evacuare l'edificio";
+                form.Controls.OfType<Button>().First(b => b.Text != "REC" && b.Visible && b.Left > 200 && b.Left < 300).PerformClick();
+                Assert.Equal(1, head[0].codifica);
+                Assert.Equal("Evacuare l'edificio", head[0].Label);
+                Assert.True(m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Message_Body[0].body.Length > 2000);
+                Assert.Equal((uint)m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Message_Body[0].body.Length, head[0].addr_fine);
+                // no microphone here: a recording is empty and goes after the first message
+                form = new FormVoiceMsg(ref m, ref m._Ram_Globale, a) { _index = 1, _type = 1 };
+                form.Show();
+                Button rec = form.Controls.OfType<Button>().First(b => b.Text == "REC");
+                rec.PerformClick();
+                rec.PerformClick();
+                form.Controls.OfType<Button>().First(b => b.Left > 200 && b.Left < 300).PerformClick();
+                Assert.Equal(head[0].addr_fine + 1, head[1].addr_inizio);
+                Assert.Empty(m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Message_Body[1].body);
+            });
+        }
+
+        [Fact]
+        public void WavImportedAsMessageIsSavedInTheAudioImageAndLoadedBack()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "audioimg_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string wav = Path.Combine(dir, "EVAC1.wav");
+            File.Move(Wav(8000, 1, 0.5, t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t)), wav);
+            InMain(m =>
+            {
+                m.CreateNewSolution("_MAX");
+                var a = new int[10];
+                a[1] = 1;
+                m.AggiungiControl("ucIFAMEVAC", "", a, false);
+                Control view = m.panelMainDock.Controls[0];
+                Click(view, "btnSpiTab");
+                pick = wav;
+                Click(view, "btnMusicAdd");
+                var node = m._Ram_Globale.LanCluster[0].Nodo[1];
+                byte[] body = node.AudioFile[0].body;
+                Assert.Equal("EVAC1", node.AudioFile[0].Label);
+                Assert.InRange(body.Length, 31250 - 200, 31250 + 200);
+                Assert.Equal((uint)body.Length, node.AudioFile[0].Length);
+                Assert.Equal(0x200780u, node.AudioFile[0].StartAddress);
+                node.IFAMEVACModulePrg.FlashMexPriority[0] = 7;
+                pick = Path.Combine(dir, "prova.image");
+                Click(view, "btnSaveImage");
+                Assert.Equal(1920, new FileInfo(pick).Length);
+                node.AudioFile[0].body = null;
+                node.AudioFile[0].Label = "";
+                node.AudioFile[0].StartAddress = 0;
+                node.IFAMEVACModulePrg.FlashMexPriority[0] = 0;
+                Click(view, "btnLoadImage");
+                node = m._Ram_Globale.LanCluster[0].Nodo[1];
+                Assert.Equal("EVAC1", node.AudioFile[0].Label);
+                Assert.Equal(body, node.AudioFile[0].body);
+                Assert.Equal(0x200780u, node.AudioFile[0].StartAddress);
+                Assert.Equal(7, node.IFAMEVACModulePrg.FlashMexPriority[0]);
+            });
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void StipaOfTheTestSignalIsHighAndOfNoiseLow()
+        {
+            double[] fa = { 1.6, 1, 0.63, 2, 1.25, 0.8, 2.5 }, fb = { 8, 5, 3.15, 10, 6.25, 4, 12.5 };
+            var rnd = new Random(1);
+            string clean = Wav(44100, 1, 16, t =>
+            {
+                double s = 0;
+                for (int k = 0; k < 7; k++)
+                    s += Math.Sqrt(1 + 0.55 * (Math.Sin(2 * Math.PI * fa[k] * t) - Math.Sin(2 * Math.PI * fb[k] * t))) * Math.Sin(2 * Math.PI * 125 * Math.Pow(2, k) * t);
+                return 0.1 * s;
+            });
+            string noise = Wav(44100, 1, 16, t => 0.3 * (rnd.NextDouble() - 0.5));
+            InMain(m =>
+            {
+                var a = new int[10];
+                var form = new FormStipa(ref m, ref m._Ram_Globale, a, 0);
+                form.Show();
+                Label sti = form.Controls.OfType<Label>().First();
+                pick = clean;
+                form.Controls.OfType<Button>().First().PerformClick();
+                Assert.StartsWith("STI ", sti.Text);
+                Assert.True(double.Parse(sti.Text.Substring(4)) > 0.9, sti.Text);
+                pick = noise;
+                form.Controls.OfType<Button>().First().PerformClick();
+                Assert.True(double.Parse(sti.Text.Substring(4)) < 0.3, sti.Text);
+                form.Close();
+            });
+            File.Delete(clean);
+            File.Delete(noise);
+        }
+
+        [Fact]
+        public void DialerContactsSmsAndVoiceHeadersAreWrittenToThePanelAndReadBack()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var stub = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            stub.StandardOutput.ReadLine();
+            try
+            {
+                AnchiseGeneral.Tag_RAM_Globale ram = null, letto = null;
+                AnchiseComm comm = Nodo(ref ram, porta);
+                var pb = new MetroFramework.Controls.MetroProgressBar();
+                var lbl = new Label();
+                var d = ram.LanCluster[0].Nodo[0].Dialer;
+                System.Text.Encoding.ASCII.GetBytes("0123456789").CopyTo(d.NumTel[2].Numero, 0);
+                d.Sms[3].body = "Allarme incendio";
+                d.Message_Head[1].Label = "Evacuazione";
+                d.Message_Head[1].addr_fine = 4000;
+                d.Message_Body[1].body = new byte[4000];
+                Assert.True(comm.open() >= 0);
+                Assert.True(comm.Write(17, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text);
+                Assert.True(comm.openSenzaClose() >= 0);   // as FormMain writes the messages over the dialer's channel
+                Assert.True(comm.ScriviMessaggiVocaliHeader(ref ram, 0, 100, 0, 0, false, false, 0));
+                Assert.True(comm.ScriviMessaggiSms(ref ram, 0, 100, 0, 0, false, false, 0));
+                comm = Nodo(ref letto, porta);
+                Assert.True(comm.open() >= 0);
+                Assert.True(comm.Read(18, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read 18 " + lbl.Text);
+                Assert.True(comm.Read(25, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read 25 " + lbl.Text);
+                var r = letto.LanCluster[0].Nodo[0].Dialer;
+                Assert.Equal("0123456789", System.Text.Encoding.ASCII.GetString(r.NumTel[2].Numero).TrimEnd('\0', ' '));
+                Assert.Equal("Allarme incendio", r.Sms[3].body.TrimEnd('\0', ' '));
+                Assert.Equal("Evacuazione", r.Message_Head[1].Label.TrimEnd('\0', ' '));
+                Assert.Equal(4000u, r.Message_Head[1].addr_fine);
+            }
+            finally { stub.Kill(); }
+        }
+
+        static AnchiseComm Nodo(ref AnchiseGeneral.Tag_RAM_Globale ram, int porta)
+        {
+            var dati = new globaldatatype();
+            StringheFunct.CaricaFile(Application.StartupPath + "/Language/italiano.str", dati.StringheGlobali);
+            ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
+            AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[0], dati, "PRAESIDIA");
+            AnchiseGeneral.inizializzaCanale(ref ram.LanCluster[0].CanaleNodo[0]);
+            ram.CurrentUser.Pin_Panel = ram.LanCluster[0].Nodo[0].Pin_Panel = "12345";
+            ram.LanCluster[0].IsPresente = ram.LanCluster[0].Nodo[0].IsPresente = true;
+            AnchiseSerialTcpSetting c = ram.LanCluster[0].CanaleNodo[0];
+            c.TipoComm = 2;
+            c.IPAddress = "127.0.0.1";
+            c.SerialeLocale.NumPorta = porta.ToString();
+            return new AnchiseComm(c);
+        }
+    }
+}

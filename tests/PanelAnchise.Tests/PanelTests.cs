@@ -1,0 +1,92 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+using PanelAnchise;
+using Xunit;
+
+namespace PanelAnchise.Tests
+{
+    /// <summary>The panel jobs against the panel stand-in (stubs/PanelStub) started on a free loopback port.</summary>
+    public class PanelTests
+    {
+        static Process Avvia(string modello, out int porta)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model " + modello)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        /// <summary>Closes the program's message boxes as a user would, keeping their texts.</summary>
+        static Timer Messaggi(System.Collections.Generic.List<string> testi)
+        {
+            var t = new Timer { Interval = 200 };
+            t.Tick += (o, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        var c = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        testi.Add(c == null ? f.Text : (string)c.GetValue(f));
+                        f.Close();
+                        break;
+                    }
+            };
+            t.Start();
+            return t;
+        }
+
+        static AnchiseComm Nodo(ref AnchiseGeneral.Tag_RAM_Globale ram, string modello, int porta, string pin)
+        {
+            var dati = new globaldatatype();
+            StringheFunct.CaricaFile(Application.StartupPath + "/Language/italiano.str", dati.StringheGlobali);
+            ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
+            AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[0], dati, modello);
+            AnchiseGeneral.inizializzaCanale(ref ram.LanCluster[0].CanaleNodo[0]);
+            ram.CurrentUser.Pin_Panel = pin;
+            ram.LanCluster[0].IsPresente = true;
+            ram.LanCluster[0].Nodo[0].IsPresente = true;
+            ram.LanCluster[0].Nodo[0].Pin_Panel = pin;
+            AnchiseSerialTcpSetting c = ram.LanCluster[0].CanaleNodo[0];
+            c.TipoComm = 2;
+            c.IPAddress = "127.0.0.1";
+            c.SerialeLocale.NumPorta = porta.ToString();
+            return new AnchiseComm(c);
+        }
+
+        [Fact]
+        public void PanelSectionWrittenIsReadBackUnchanged()
+        {
+            int porta;
+            Process stub = Avvia("PRAESIDIA", out porta);
+            try
+            {
+                var testi = new System.Collections.Generic.List<string>();
+                Timer t = Messaggi(testi);
+                AnchiseGeneral.Tag_RAM_Globale ram = null;
+                AnchiseComm comm = Nodo(ref ram, "PRAESIDIA", porta, "12345");
+                var pb = new MetroFramework.Controls.MetroProgressBar();
+                var lbl = new Label();
+                ram.LanCluster[0].Nodo[0].Panel.Label = "Centrale prova";
+                ram.LanCluster[0].Nodo[0].Panel.ClearSilenceTime = 123;
+                Assert.True(comm.open() >= 0);
+                Assert.True(comm.Write(4, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text + string.Join("|", testi));
+                AnchiseGeneral.Tag_RAM_Globale letto = null;
+                Nodo(ref letto, "PRAESIDIA", porta, "12345");
+                Assert.True(comm.open() >= 0);
+                Assert.True(comm.Read(4, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read " + lbl.Text + string.Join("|", testi));
+                Assert.Empty(testi);
+                Assert.Equal("Centrale prova", letto.LanCluster[0].Nodo[0].Panel.Label.Trim());
+                Assert.Equal(123, letto.LanCluster[0].Nodo[0].Panel.ClearSilenceTime);
+            }
+            finally { stub.Kill(); }
+        }
+    }
+}
