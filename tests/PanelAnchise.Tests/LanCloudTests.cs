@@ -1,0 +1,262 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using PanelAnchise;
+using Xunit;
+
+namespace PanelAnchise.Tests
+{
+    /// <summary>The jobs that talk to the LAN board (FTP), the cloud (HTTP JSON) and the update server, each against its stand-in on loopback.</summary>
+    public class LanCloudTests
+    {
+        static string Repo([CallerFilePath] string here = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), "..", ".."));
+        }
+
+        /// <summary>Starts a stand-in script and waits until host:port answers.</summary>
+        static Process Start(string script, string args, string host, int port)
+        {
+            var p = Process.Start(new ProcessStartInfo("/usr/bin/python3", Path.Combine(Repo(), script) + " " + args)
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+            p.BeginOutputReadLine();
+            p.BeginErrorReadLine();
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (var c = new TcpClient(host, port)) return p; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            p.Kill();
+            throw new Exception(script + " did not start");
+        }
+
+        static void Stop(Process p)
+        {
+            if (!p.HasExited) p.Kill();
+            p.WaitForExit();
+        }
+
+        static int FreePort()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>A loopback address whose FTP port is free: the board's address is an IP only, so the board listens on port 21.</summary>
+        static IPAddress FreeBoardAddress()
+        {
+            for (int n = 2 + new Random().Next(200); ; n++)
+            {
+                var ip = new IPAddress(new byte[] { 127, 0, 0, (byte)n });
+                try { var l = new TcpListener(ip, 21); l.Start(); l.Stop(); return ip; }
+                catch (SocketException) { }
+            }
+        }
+
+        static string TempDir()
+        {
+            string d = Path.Combine(Path.GetTempPath(), "lan8-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(d);
+            return d;
+        }
+
+        [Fact]
+        public void BacnetTablesAndIdentityAreWrittenToTheBoardAndReadBack()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            try
+            {
+                var ram = new AnchiseGeneral.Tag_RAM_Globale(new globaldatatype());
+                var nodo = ram.LanCluster[0].Nodo[1];
+                nodo.Lan.LanConfig.ip = BitConverter.ToUInt32(ip.GetAddressBytes(), 0);
+                nodo.Lan.LanConfig.Old_ip = 0;
+                nodo.Lan.device_id = 4242;
+                nodo.Lan.device_name = "Impianto";
+                nodo.Bacnet_bi.Add(new AnchiseGeneral.T_Bacnet_bi { index = 300, Type = 2, Counter = 7, Panel = 1, Label = "Ingresso" });
+                ram.LanCluster[0].Nodo[1] = nodo;
+                Assert.True(new AnchiseComm().ScriviBacnet(ref ram, new globaldatatype(), false, 0, 1));
+                Assert.True(File.Exists(Path.Combine(root, "etc/bacnet/bacbinin")));
+                Assert.True(File.Exists(Path.Combine(root, "etc/bacnet/bacnet_identity")));
+
+                nodo = ram.LanCluster[0].Nodo[1];
+                nodo.Bacnet_bi.Clear();
+                nodo.Lan.device_id = 0;
+                ram.LanCluster[0].Nodo[1] = nodo;
+                Assert.True(new AnchiseComm().LeggiBacnet(ref ram, new globaldatatype(), false, 0, 1));
+                nodo = ram.LanCluster[0].Nodo[1];
+                Assert.Equal(4242, nodo.Lan.device_id);
+                Assert.Equal("Impianto", nodo.Lan.device_name);
+                var bi = Assert.Single(nodo.Bacnet_bi);
+                Assert.Equal(300, bi.index);
+                Assert.Equal(7, bi.Counter);
+                Assert.Equal("Ingresso", bi.Label.TrimEnd('\0'));
+
+                nodo.Lan.LanServices.auth.pass = new byte[50];
+                ram.LanCluster[0].Nodo[1] = nodo;
+                Assert.False(new AnchiseComm().LeggiBacnet(ref ram, new globaldatatype(), false, 0, 1));
+            }
+            finally { Stop(board); Directory.Delete(root, true); }
+        }
+
+        /// <summary>Runs body on an STA thread inside a shown form; message boxes that open meanwhile are closed and their texts collected.</summary>
+        static string InForm(Action<Form> body)
+        {
+            Exception fault = null;
+            string boxes = "";
+            var t = new Thread(() =>
+            {
+                var form = new Form();
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+                    {
+                        boxes += string.Join(" ", f.Controls.Cast<Control>().Select(x => x.Text)) + "\n";
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                form.Shown += (s, e) =>
+                {
+                    try { body(form); } catch (Exception ex) { fault = ex; }
+                    form.Close();
+                };
+                Application.Run(form);
+                timer.Dispose();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(TimeSpan.FromMinutes(3)), "the form did not close");
+            if (fault != null) throw new Exception(fault.ToString());
+            return boxes;
+        }
+
+        [Fact]
+        public void OnvifCameraIsAddedReadAndItsListWrittenToTheBoard()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            int port = FreePort();
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            Process camera = Start("stubs/Camera/camera.py", "--port " + port + " --user admin --password pw --preset 1:Ingresso", "127.0.0.1", port);
+            var ram = new AnchiseGeneral.Tag_RAM_Globale(new globaldatatype());
+            ram.LanCluster[0].Nodo[1].Lan.LanConfig.ip = BitConverter.ToUInt32(ip.GetAddressBytes(), 0);
+            try
+            {
+                string boxes = InForm(form =>
+                {
+                    var onvif = new ucConfOnvif(ref ram, new globaldatatype(), new int[10] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 });
+                    form.Controls.Add(onvif);
+                    onvif.NewCamera();
+                    Func<string, Control> c = name => onvif.Controls.Find(name, true)[0];
+                    c("txtIP").Text = "127.0.0.1";
+                    ((NumericUpDown)c("nudPorta")).Value = port;
+                    c("txtNomeUtente").Text = "admin";
+                    c("txtNomePassword").Text = "pw";
+                    ((Button)c("btnLeggiProfili")).PerformClick();
+                    var profili = (ComboBox)c("cmbProfili");
+                    Assert.Equal(2, profili.Items.Count);
+                    profili.SelectedIndex = 0;
+                    ((Button)c("btnLeggiUri")).PerformClick();
+                    Assert.Equal("http://127.0.0.1:" + port + "/snapshot/profile_1.jpg", c("txtSnapshotURI").Text);
+                    ((Button)c("btnLeggiPreset")).PerformClick();
+                    Assert.Contains("Ingresso", ((ListBox)c("lbPreset")).Items.Cast<object>().Select(o => o.ToString()));
+                    ((Button)c("btnRefreshImmagine")).PerformClick();
+                    var foto = (PictureBox)c("pbSnapshot");
+                    for (int i = 0; i < 100 && foto.Image == null; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.NotNull(foto.Image);
+
+                    Assert.True(onvif.ScriviOnvifCam());
+                });
+                Assert.Equal("", boxes);
+                Assert.Contains("profile_1", File.ReadAllText(Path.Combine(root, "etc/onvif.xml")));
+            }
+            finally { Stop(camera); Stop(board); Directory.Delete(root, true); }
+        }
+
+        [Fact]
+        public void CloudLoginRefusesAWrongPasswordAndListsTheInstallersPanels()
+        {
+            int port = FreePort();
+            Process cloud = Start("stubs/Cloud/cloud.py", "--port " + port + " --user inst:segreta --panel 11:Sede:MAX:1 --panel 12:Deposito:MICRO:1", "127.0.0.1", port);
+            string ini = Path.Combine(Application.StartupPath, "API_URL.ini");
+            string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            try
+            {
+                string url = AnchiseFunction.EncryptString("http://127.0.0.1:" + port + "/?req={0}");
+                File.WriteAllText(ini, "[PATH1]\nurl=" + url + "\n[PATH2]\nurl=" + url + "\n[PATH3]\nurl=" + url + "\n");
+                var cloudApi = new MyCloud();
+                Assert.Equal(0, cloudApi.test(AnchiseGeneral.Url_Test_Cloud()));
+                string token = "";
+                Assert.Equal(4, cloudApi.Login(AnchiseGeneral.Url_Login_Cloud(), "inst", "sbagliata", "PC1", ref token));
+                Assert.Equal("", token);
+                Assert.Equal(0, cloudApi.Login(AnchiseGeneral.Url_Login_Cloud(), "inst", "segreta", "PC1", ref token));
+                Assert.NotEqual("", token);
+                MyCloud.CentraliAssociateCloud[] centrali = null;
+                Assert.Equal(0, cloudApi.LeggiCentraliCliente(AnchiseGeneral.Url_Login_Cloud(), "PC1", token, 0, ref centrali));
+                Assert.Equal("Sede", Assert.Single(centrali).Name);
+            }
+            finally
+            {
+                Stop(cloud);
+                if (saved == null) File.Delete(ini); else File.WriteAllText(ini, saved);
+            }
+        }
+
+        [Fact]
+        public void LiveUpdateTellsANewerVersionOnTheServerFromTheSameOne()
+        {
+            string root = TempDir();
+            Directory.CreateDirectory(Path.Combine(root, "public_html"));
+            int port = FreePort();
+            Process server = Start("stubs/Board/board.py", "--root " + root + " --port " + port + " --anonymous", "127.0.0.1", port);
+            string pth = Path.Combine(Application.StartupPath, "UPPATH.pth");
+            string saved = File.Exists(pth) ? File.ReadAllText(pth) : null;
+            // The form reads the program's version (Application.ProductVersion, from the entry assembly): in a domain of
+            // its own the entry is not the test runner, so the version read is the program's.
+            AppDomain domain = AppDomain.CreateDomain("update", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                File.WriteAllText(pth, "ftp://127.0.0.1:" + port + "/public_html/\n");
+                domain.SetData("um", Path.Combine(root, "public_html/UM.txt"));
+                domain.DoCallBack(CheckForUpdate);
+                Assert.Equal("True False", domain.GetData("result"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                Stop(server);
+                if (saved == null) File.Delete(pth); else File.WriteAllText(pth, saved);
+                Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>Opens the live update form twice, with a newer and with the same version on the server, and notes whether it offers the update.</summary>
+        static void CheckForUpdate()
+        {
+            string um = (string)AppDomain.CurrentDomain.GetData("um"), result = "";
+            foreach (bool newer in new[] { true, false })
+                using (var f = new FormLiveUpdate(new globaldatatype()))
+                {
+                    f.Show();
+                    string[] v = f.Controls.Find("txtVersion", true)[0].Text.Split('.');
+                    if (newer) v[0] = (int.Parse(v[0]) + 1).ToString();
+                    File.WriteAllText(um, "PanelAnchise\n" + string.Join(".", v) + "\n\nftp://127.0.0.1/public_html/\nsetup.zip\n");
+                    ((Button)f.Controls.Find("btnCheckForUpdate", true)[0]).PerformClick();
+                    result += (result == "" ? "" : " ") + f.Controls.Find("btnUpdate", true)[0].Visible;
+                }
+            AppDomain.CurrentDomain.SetData("result", result);
+        }
+    }
+}

@@ -1,0 +1,326 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PanelAnchise;
+using Xunit;
+
+namespace PanelAnchise.Tests
+{
+    /// <summary>The configuration views: each opens as the program's buttons open it and an edit reaches _Ram_Globale.</summary>
+    public class ViewTests
+    {
+        /// <summary>Exceptions the views threw inside the message loop (Load, events), with the view being opened.</summary>
+        static readonly List<string> Thrown = new List<string>();
+        static string current = "";
+        /// <summary>File a file dialog shown by the program is answered with.</summary>
+        static string DialogFile;
+        /// <summary>Answers the next dialog of another kind, as the user would.</summary>
+        static Action<Form> OnDialog;
+
+        static void Registra(object s, ThreadExceptionEventArgs e)
+        {
+            Thrown.Add(current + ": " + e.Exception);
+        }
+
+        /// <summary>Starts FormMain as Program.Main does, logs in as admin through FormLogin, runs body once the main window is shown.</summary>
+        static void InMain(Action<FormMain> body)
+        {
+            Exception fault = null;
+            Thrown.Clear();
+            var t = new Thread(() =>
+            {
+                var timer = new System.Windows.Forms.Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f is FormLogin)
+                        {
+                            f.Controls.Find("txtUser", true)[0].Text = "admin";
+                            f.Controls.Find("txtPwd", true)[0].Text = "admin";
+                            ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                        }
+                        else if (DialogFile != null && f.GetType().FullName.Contains("CommonDialog"))
+                        {
+                            Control nome = Trova(f, c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+                            nome.Text = DialogFile;
+                            DialogFile = null;
+                            ((Button)f.AcceptButton).PerformClick();
+                        }
+                        else if (OnDialog != null && !(f is FormMain))
+                        {
+                            Action<Form> risposta = OnDialog;
+                            OnDialog = null;
+                            try { risposta(f); } catch (Exception ex) { Thrown.Add("dialog " + f.GetType().Name + ": " + ex); f.Close(); }
+                        }
+                        else if (!(f is FormMain)) f.Close();   // a message box left open by a view
+                    }
+                };
+                timer.Start();
+                Application.ThreadException += Registra;
+                var main = new FormMain();
+                main.Shown += (s, e) =>
+                {
+                    try { body(main); } catch (Exception ex) { fault = ex; }
+                    main.LoginOk = false;
+                    main.Close();
+                };
+                Application.Run(main);
+                Application.ThreadException -= Registra;
+                timer.Dispose();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            Assert.True(t.Join(TimeSpan.FromMinutes(2)), "FormMain did not close");
+            if (fault != null) throw new Exception(fault.ToString());
+        }
+
+        static Control Trova(Control c, Func<Control, bool> cond)
+        {
+            foreach (Control x in c.Controls)
+            {
+                if (cond(x)) return x;
+                Control y = Trova(x, cond);
+                if (y != null) return y;
+            }
+            return null;
+        }
+
+        static void Clic(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>New solution as the _New command makes it: confirm, then pick the model's picture.</summary>
+        static void Nuova(FormMain m, string modello)
+        {
+            OnDialog = f => ((Button)f.AcceptButton).PerformClick();
+            m.NewSolutions();
+            Clic(m.panelMainDock.Controls.Find(modello, true)[0]);
+        }
+
+        /// <summary>Opens a view of the first board/loop of node 1, as the panel views do.</summary>
+        static void Open(FormMain m, string view, List<string> errors)
+        {
+            var addr = new int[10];
+            addr[1] = 1;
+            current = view;
+            try
+            {
+                m.AggiungiControl(view, "", addr, false);
+                if (m.panelMainDock.Controls.Count != 1 || m.panelMainDock.Controls[0].GetType().Name != view)
+                    errors.Add(view + ": not docked");
+                Application.DoEvents();
+            }
+            catch (Exception ex) { errors.Add(view + ": " + ex); }
+        }
+
+        [Fact]
+        public void EveryConfigurationViewDocks()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Open(m, "ucImpianto", errors);
+                Open(m, "ucCluster", errors);
+                Open(m, "ucHornet", errors);
+                Open(m, "ucUsers", errors);
+                Nuova(m, "btnNewMax");
+                foreach (string v in new[] { "ucPanel", "ucCpu", "ucRepeater", "ucRepeaterDisplay", "ucModuleLoop", "ucLoop",
+                    "ucZone", "ucAssegnaZone", "ucGruppi", "ucWizardGruppi", "ucMatriceEvac", "ucMatrixEv", "ucAction", "ucCode",
+                    "ucEquation", "ucTrigger", "ucTimer", "ucFestivita", "ucDataOra", "ucFiltroEventi", "ucLed", "ucMimic", "ucNac",
+                    "ucRele", "ucIO16", "ucPsu", "ucPsu1000", "ucBess", "ucEstinzione", "ucCaricoElettrico", "ucElettricParam",
+                    "ucConsumiLoop" })
+                    Open(m, v, errors);
+                Nuova(m, "btnNewCompact");
+                foreach (string v in new[] { "ucPanelCompact", "ucLedCompact", "ucEstinzioneCompact", "ucModuleLoop", "ucNac" })
+                    Open(m, v, errors);
+                Nuova(m, "btnMicro");
+                foreach (string v in new[] { "ucPanelMicro", "ucExpModule", "ucMicroZone", "ucEstinzioneMicro", "ucLedCompact", "ucTerminaliPrg" })
+                    Open(m, v, errors);
+                m.ModalitaIAS = true;   // as after opening a voice-alarm solution: new solutions offer the Ultra
+                Nuova(m, "btnUltra");
+                foreach (string v in new[] { "ucPanelUltra", "ucCpuFPAMIAS", "ucCpu", "ucNac" })
+                    Open(m, v, errors);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+        static T Ctl<T>(FormMain m, string name) where T : Control
+        {
+            Control[] trovati = m.panelMainDock.Controls.Find(name, true);
+            if (trovati.Length > 0) return (T)trovati[0];
+            object vista = m.panelMainDock.Controls[0];   // a control the designer left without a Name
+            return (T)vista.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(vista);
+        }
+
+        /// <summary>Leaves the docked view as the breadcrumb does: the view writes its edits back when it closes.</summary>
+        static void Leave(FormMain m)
+        {
+            m.AggiungiControl("ucImpianto", "", m.A, true);
+        }
+
+        [Fact]
+        public void ZoneGroupAndTimerEditsReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                Open(m, "ucZone", errors);
+                Ctl<DataGridView>(m, "dgZone").Rows[2].Cells[1].Value = "Zona nord";
+                Leave(m);
+                Assert.Equal("Zona nord", m._Ram_Globale.LanCluster[0].Nodo[1].Zone[2].Label);
+
+                Open(m, "ucGruppi", errors);
+                Ctl<ListView>(m, "listGroup").Items[0].Selected = true;
+                Ctl<TextBox>(m, "txtActivation_time").Text = "17";
+                Leave(m);
+                Assert.Equal(17, m._Ram_Globale.LanCluster[0].Nodo[1].Gruppi[0].activation_time);
+
+                Open(m, "ucTimer", errors);
+                Ctl<TextBox>(m, "txtDescrizione").Text = "Notte";
+                Leave(m);
+                Assert.Equal("Notte", m._Ram_Globale.LanCluster[0].Nodo[1].Timers[0].Label);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+
+        [Fact]
+        public void LoopDeviceAddedAndEditedReachesTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                var dev = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1];
+                Assert.True(AnchiseFunction.IsBitSet(dev.CommonLinePrg.Flags.Enrolled, 4));
+                Ctl<TextBox>(m, "txtLabel").Text = "Rivelatore sala";
+                Leave(m);
+                Assert.Equal("Rivelatore sala", m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg.Label);
+
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                // Bulk edit of the selected devices opens FormMultiProgram.
+                Ctl<DataGridView>(m, "dgDevice").SelectAll();
+                string aperta = null;
+                OnDialog = f => { aperta = f.GetType().Name; f.Close(); };
+                Ctl<Button>(m, "btnOpenMultiprogram").PerformClick();
+                Assert.Equal("FormMultiProgram", aperta);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+        [Fact]
+        public void LoopLabelsExportedToCsvComeBackOnImport()
+        {
+            string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "views6-labels-" + Guid.NewGuid().ToString("N") + ".csv");
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
+                loop.Device[1].CommonLinePrg.Label = "Sala riunioni";
+                loop.Device[2].CommonLinePrg.Label = "Corridoio;nord";
+                DialogFile = csv;
+                ((Button)m.Controls.Find("_ExportLabel", true)[0]).PerformClick();
+                Assert.True(System.IO.File.Exists(csv), "no CSV written");
+                loop.Device[1].CommonLinePrg.Label = "x";
+                loop.Device[2].CommonLinePrg.Label = "y";
+                DialogFile = csv;
+                ((Button)m.Controls.Find("_ImportLabel", true)[0]).PerformClick();
+                Assert.Equal("Sala riunioni", loop.Device[1].CommonLinePrg.Label);
+                Assert.Equal("Corridoio", loop.Device[2].CommonLinePrg.Label);
+            });
+            System.IO.File.Delete(csv);
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+        [Fact]
+        public void MatrixCodeAndBoardEditsReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                // Activation matrix: a double click on row 1, column of group 2 asks for the link.
+                Open(m, "ucMatrixEv", errors);
+                OnDialog = f =>
+                {
+                    ((CheckBox)Trova(f, c => c is CheckBox)).Checked = true;
+                    ((Button)Trova(f, c => c is Button)).PerformClick();
+                };
+                var dg = Ctl<DataGridView>(m, "dgMatrix");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { new DataGridViewCellEventArgs(2, 0) });
+                Leave(m);
+                Assert.NotEqual(0, m._Ram_Globale.LanCluster[0].Nodo[1].GrupMatrix[0].Row[1]);
+
+                // Access code: the first code gets a label and new digits, its level stays.
+                byte livello = m._Ram_Globale.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[0].Level;
+                Open(m, "ucCode", errors);
+                Ctl<ListView>(m, "listViewCode").Items[0].Selected = true;
+                Ctl<TextBox>(m, "txtLabel").Text = "Manutentore";
+                Ctl<TextBox>(m, "txtDigit").Text = "407";
+                Leave(m);
+                var codice = m._Ram_Globale.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[0];
+                Assert.Equal("Manutentore", codice.Label);
+                Assert.Equal(new byte[] { 4, 0, 7, 254, 254 }, codice.Digit);
+                Assert.Equal(livello, codice.Level);
+
+                // PSU board of the panel.
+                Open(m, "ucPsu1000", errors);
+                Ctl<NumericUpDown>(m, "nudFanOn").Value = 55;
+                Leave(m);
+                Assert.Equal(55, m._Ram_Globale.LanCluster[0].Nodo[1].PSUModule[0].FanActivationTemperature);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+        [Fact]
+        public void PlantViewAddsZoomsAndRemovesPanels()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                Open(m, "ucImpianto", errors);
+                OnDialog = f =>
+                {
+                    ((ListView)f.Controls.Find("lswObject", true)[0]).Items[0].Selected = true;
+                    ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                };
+                Ctl<Button>(m, "btnAdd").PerformClick();
+                Assert.True(m._Ram_Globale.LanCluster[0].Nodo[2].IsPresente, "panel not added");
+
+                double zoom = m._zoom;
+                Ctl<Button>(m, "btnZoomOut").PerformClick();
+                Assert.True(m._zoom < zoom);
+
+                Label pannello = (Label)Trova(m.panelMainDock, c => c is Label && "2|0".Equals(c.Tag));
+                // A right click on the panel opens its menu with the panel as source (Mono's internal call).
+                typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pannello.ContextMenuStrip, new object[] { pannello });
+                pannello.ContextMenuStrip.Show(pannello, 1, 1);
+                OnDialog = f => ((Button)f.Controls.Find("btnYes", true)[0]).PerformClick();
+                pannello.ContextMenuStrip.Items["tsmPanelElimina"].PerformClick();
+                Assert.False(m._Ram_Globale.LanCluster[0].Nodo[2].IsPresente, "panel not removed");
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    }
+}
