@@ -127,6 +127,9 @@ namespace PanelAnchise
             else if (_Ram_Globale.Soluzione.ID_SOLUZIONE != -1)
             {
                 _Ram_Globale.Soluzione.NOME_FILE = _Ram_Globale.Soluzione.ID_SOLUZIONE.ToString() + "_SOLUTION";
+                // The file is taken from the default database the first time, as ExportSolution does.
+                string file = Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb";
+                if (!System.IO.File.Exists(file)) new AccessUtility().Export(AnchiseGeneral.PathDataDB(), file, _Ram_Globale.Soluzione.ID_SOLUZIONE);
             }
             Cursor = Cursors.WaitCursor;
             _Main.pbbReW.Value = 0;
