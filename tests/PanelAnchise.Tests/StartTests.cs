@@ -1,0 +1,151 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using PanelAnchise;
+using Xunit;
+
+namespace PanelAnchise.Tests
+{
+    /// <summary>The start: FormMain as Program.Main runs it, the login, the toolbar commands, the settings.</summary>
+    public class StartTests
+    {
+        [Fact]
+        public void StartRefusesAWrongPasswordLogsInAndDocksThePlantView() => NelDominio(AccessoEVistaImpianto);
+
+        [Fact]
+        public void SettingsSavedByTheDialogAreThereAtTheNextStart() => NelDominio(ImpostazioniAlRiavvio);
+
+        static void AccessoEVistaImpianto()
+        {
+            ComeUtente(
+                (m => Aperta<FormLogin>() != null, m => Accedi("admin", "sbagliata")),
+                (m => Aperta<FormDialogMessage>() != null, m =>
+                {
+                    Assert.True(Aperta<FormLogin>() != null && !m.LoginOk);
+                    Clic(Aperta<FormDialogMessage>(), "btnOk");
+                }),
+                (m => Aperta<FormDialogMessage>() == null, m => Accedi("admin", "admin")),
+                (m => Agganciata(m) == "ucImpianto", m =>
+                {
+                    Assert.True(m.LoginOk);
+                    Assert.IsType<ucImpianto>(m.panelMainDock.Controls[0]);
+                    Assert.Contains("1.0.0.0", m.Text);
+                    Assert.Equal("Nessuna soluzione", m.lblLocation.Text);
+                    Clic(m, "_User");
+                }),
+                (m => Agganciata(m) == "ucUsers", m => m.Close()));
+        }
+
+        static void ImpostazioniAlRiavvio()
+        {
+            string intestazione = "Impianto " + DateTime.Now.Ticks, vecchia = null;
+            ComeUtente(
+                (m => Aperta<FormLogin>() != null, m => Accedi("admin", "admin")),
+                (m => Agganciata(m) == "ucImpianto", m => { vecchia = m._Ram_Globale.Report_Int.Int1; Clic(m, "_Setting"); }),
+                (m => Aperta<FormSetting>() != null, m =>
+                {
+                    Form f = Aperta<FormSetting>();
+                    f.Controls.Find("txtInt1", true)[0].Text = intestazione;
+                    ((CheckBox)f.Controls.Find("ckbRequestSaveDB", true)[0]).Checked = true;
+                    Clic(f, "btnOk");
+                }),
+                (m => Aperta<FormSetting>() == null && Agganciata(m) == "ucImpianto", m => m.Close()));
+
+            ComeUtente(
+                (m => Aperta<FormLogin>() != null, m => Accedi("admin", "admin")),
+                (m => Agganciata(m) == "ucImpianto", m =>
+                {
+                    Assert.Equal(intestazione, m._Ram_Globale.Report_Int.Int1);
+                    Assert.Equal("1", m._Ram_Globale.RequestSaveDB);
+                    Clic(m, "_Setting");
+                }),
+                // Back as the shipped database has it, through the same dialog.
+                (m => Aperta<FormSetting>() != null, m =>
+                {
+                    Form f = Aperta<FormSetting>();
+                    f.Controls.Find("txtInt1", true)[0].Text = vecchia;
+                    ((CheckBox)f.Controls.Find("ckbRequestSaveDB", true)[0]).Checked = false;
+                    Clic(f, "btnOk");
+                }),
+                (m => Aperta<FormSetting>() == null && Agganciata(m) == "ucImpianto", m => m.Close()));
+        }
+
+        /// <summary>
+        /// Runs a test in a new application domain, which has no entry assembly: there the program's
+        /// Application.ProductVersion is its own, as when it runs, and not the test runner's.
+        /// </summary>
+        static void NelDominio(CrossAppDomainDelegate test)
+        {
+            AppDomain d = AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation);
+            try { d.DoCallBack(test); }
+            finally { AppDomain.Unload(d); }
+        }
+
+        static string Agganciata(FormMain m) => m.panelMainDock.Tag as string;
+
+        static T Aperta<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
+
+        static void Clic(Form f, string nome) => ((Button)f.Controls.Find(nome, true)[0]).PerformClick();
+
+        static void Accedi(string utente, string password)
+        {
+            Form login = Aperta<FormLogin>();
+            login.Controls.Find("txtUser", true)[0].Text = utente;
+            login.Controls.Find("txtPwd", true)[0].Text = password;
+            Clic(login, "btnOk");
+        }
+
+        /// <summary>
+        /// Runs FormMain on an STA thread as Program.Main does. A timer on that thread plays the user:
+        /// each tick answers an open save prompt with No and, when the next step's condition holds,
+        /// does that step (modal dialogs keep the timer ticking). A failure closes every window.
+        /// </summary>
+        static void ComeUtente(params (Func<FormMain, bool> quando, Action<FormMain> fai)[] passi)
+        {
+            Exception errore = null;
+            var t = new Thread(() =>
+            {
+                try
+                {
+                    FormMain main = null;
+                    int i = 0;
+                    bool inCorso = false;
+                    var timer = new System.Windows.Forms.Timer { Interval = 150 };
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (f.GetType().Name == "MessageBoxForm")
+                                f.Controls.OfType<Button>().OrderBy(b => b.DialogResult != DialogResult.No).FirstOrDefault()?.PerformClick();
+                        if (main == null || errore != null || inCorso || i >= passi.Length || !passi[i].quando(main)) return;
+                        // Posted, not run in the tick: Mono fires no tick while a tick handler
+                        // waits in a modal dialog.
+                        var passo = passi[i++];
+                        inCorso = true;
+                        main.BeginInvoke((Action)(() =>
+                        {
+                            inCorso = false;
+                            try { passo.fai(main); }
+                            catch (Exception ex)
+                            {
+                                errore = ex;
+                                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+                            }
+                        }));
+                    };
+                    timer.Start();
+                    main = new FormMain();
+                    Application.Run(main);
+                    timer.Dispose();
+                }
+                catch (Exception ex) { errore = errore ?? ex; }
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            // Plain exceptions: the test's own do not cross back from its application domain.
+            if (!t.Join(120000)) throw new Exception("the main window did not close");
+            if (errore != null) throw new Exception(errore.ToString());
+        }
+    }
+}
