@@ -142,6 +142,15 @@ namespace PanelAnchise.Tests
             return boxes;
         }
 
+        /// <summary>Runs posted callbacks (the snapshot download's completion) on the form's own thread: Mono's
+        /// WindowsFormsSynchronizationContext posts to the first UI thread of the process, ended by an earlier test.</summary>
+        class FormContext : SynchronizationContext
+        {
+            readonly Control form;
+            public FormContext(Control form) { this.form = form; }
+            public override void Post(SendOrPostCallback d, object state) { form.BeginInvoke(d, state); }
+        }
+
         [Fact]
         public void OnvifCameraIsAddedReadAndItsListWrittenToTheBoard()
         {
@@ -172,6 +181,7 @@ namespace PanelAnchise.Tests
                     Assert.Equal("http://127.0.0.1:" + port + "/snapshot/profile_1.jpg", c("txtSnapshotURI").Text);
                     ((Button)c("btnLeggiPreset")).PerformClick();
                     Assert.Contains("Ingresso", ((ListBox)c("lbPreset")).Items.Cast<object>().Select(o => o.ToString()));
+                    SynchronizationContext.SetSynchronizationContext(new FormContext(form));
                     ((Button)c("btnRefreshImmagine")).PerformClick();
                     var foto = (PictureBox)c("pbSnapshot");
                     for (int i = 0; i < 100 && foto.Image == null; i++) { Application.DoEvents(); Thread.Sleep(50); }
