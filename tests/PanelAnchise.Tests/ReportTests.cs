@@ -34,7 +34,7 @@ namespace PanelAnchise.Tests
             else if (f.GetType().Name == "MessageBoxForm")
             {
                 var bs = All(f).OfType<Button>().ToList();
-                (bs.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? bs[0]).PerformClick();
+                if (bs.Count > 0) f.BeginInvoke(new Action((bs.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? bs[0]).PerformClick));
             }
             else if (f is FormDialogQuestion)
                 Click(f.Controls.Find("btnNo", true)[0]);
@@ -66,7 +66,7 @@ namespace PanelAnchise.Tests
             var t = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (!(f is FormMain)) Answer(f); };
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (!(f is FormMain) && f.Visible) Answer(f); };
                 timer.Start();
                 var main = new FormMain();
                 main.Shown += (s, e) => main.BeginInvoke(new Action(() =>
