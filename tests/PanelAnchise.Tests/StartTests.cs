@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PanelAnchise;
@@ -15,6 +18,9 @@ namespace PanelAnchise.Tests
 
         [Fact]
         public void SettingsSavedByTheDialogAreThereAtTheNextStart() => NelDominio(ImpostazioniAlRiavvio);
+
+        [Fact]
+        public void EveryMenuCommandHasAButtonThatReachesIt() => NelDominio(ComandiDaiPulsanti);
 
         static void AccessoEVistaImpianto()
         {
@@ -69,6 +75,74 @@ namespace PanelAnchise.Tests
                     Clic(f, "btnOk");
                 }),
                 (m => Aperta<FormSetting>() == null && Agganciata(m) == "ucImpianto", m => m.Close()));
+        }
+
+        /// <summary>
+        /// Every button that hands its command to switchComandMenu, checked by its Click handler:
+        /// the toolbar of each view (btn_Click sends the Name), the plant view's buttons and the
+        /// solution, database and report dialogs (their Tag). The login button is clicked.
+        /// </summary>
+        static void ComandiDaiPulsanti()
+        {
+            const BindingFlags np = BindingFlags.NonPublic | BindingFlags.Instance;
+            var casi = Letterali(typeof(FormMain).GetMethod("switchComandMenu")).Where(c => c.StartsWith("_")).ToList();
+            var raggiunti = new HashSet<string>();
+            // Shown windows: only the buttons the user sees; the dialogs are only built.
+            void Pulsanti(Control c, string gestore, bool perNome)
+            {
+                foreach (Button b in Tutti(c).OfType<Button>())
+                    if ((b.Visible || !c.Visible) && Gestori(b).Any(m => m.Name == gestore))
+                    {
+                        string comando = perNome ? b.Name : b.Tag?.ToString();
+                        Assert.True(casi.Contains(comando), b.Name + " sends " + comando);
+                        raggiunti.Add(comando);
+                    }
+            }
+            ComeUtente(
+                (m => Aperta<FormLogin>() != null, m => Accedi("admin", "admin")),
+                (m => Agganciata(m) == "ucImpianto", m =>
+                {
+                    MethodInfo menu = typeof(FormMain).GetMethod("ImpostaMenu", np);
+                    foreach (string vista in Letterali(menu).Where(v => v.StartsWith("uc")).Concat(new[] { "ucImpianto" }))
+                    {
+                        menu.Invoke(m, new object[] { vista });
+                        Pulsanti(m.Controls.Find("panelButtonMenu", true)[0], "btn_Click", true);
+                    }
+                    Pulsanti(m.panelMainDock, "btnCommand_Click", false);
+                    var ram = m._Ram_Globale;
+                    foreach (Form d in new Form[] { new FormDialogSolution(ref ram, m._DatiGlobali, "_soluzione"),
+                        new FormDialogSolution(ref ram, m._DatiGlobali, "_database"), new FormDialogReport(ref ram, m._DatiGlobali) })
+                        using (d) Pulsanti(d, "btnOk_Click", false);
+                    // _ChangeUser comes from the login button, clicked below; _Close and
+                    // _OpenWTandUpdate have no button in the program.
+                    Assert.Equal(new[] { "_ChangeUser", "_Close", "_OpenWTandUpdate" }, casi.Except(raggiunti).OrderBy(c => c));
+                    Clic(m, "btnLogin");
+                }),
+                (m => Aperta<FormLogin>() != null, m => Accedi("admin", "admin")),
+                (m => Aperta<FormLogin>() == null && m.LoginOk, m => m.Close()));
+        }
+
+        static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(Tutti(f)));
+
+        /// <summary>Methods on a control's Click event (the key is ClickEvent in Mono, EventClick in .NET).</summary>
+        static IEnumerable<MethodInfo> Gestori(Control c)
+        {
+            const BindingFlags nps = BindingFlags.NonPublic | BindingFlags.Static;
+            object chiave = (typeof(Control).GetField("ClickEvent", nps) ?? typeof(Control).GetField("EventClick", nps)).GetValue(null);
+            var eventi = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
+            return eventi[chiave]?.GetInvocationList().Select(d => d.Method) ?? Enumerable.Empty<MethodInfo>();
+        }
+
+        /// <summary>The string literals of a method (ldstr in its IL): a string switch's case labels.</summary>
+        static IEnumerable<string> Letterali(MethodInfo metodo)
+        {
+            byte[] il = metodo.GetMethodBody().GetILAsByteArray();
+            for (int i = 0; i + 4 < il.Length; i++)
+                if (il[i] == 0x72 && il[i + 4] == 0x70)
+                {
+                    yield return metodo.Module.ResolveString(BitConverter.ToInt32(il, i + 1));
+                    i += 4;
+                }
         }
 
         /// <summary>
