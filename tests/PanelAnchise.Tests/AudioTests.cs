@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -13,6 +17,8 @@ namespace PanelAnchise.Tests
     public class AudioTests
     {
         static string pick;   // the file the next file dialog is given
+        static string answer; // the button the next FormDialogOptions is answered with
+        static int port;      // the panel stand-in's
         static bool busy;
 
         /// <summary>Starts FormMain as Program.Main does, logs in as admin, answers file dialogs with pick, runs body.</summary>
@@ -43,6 +49,8 @@ namespace PanelAnchise.Tests
                             string b = f.Controls.Find("txtFile", true)[0].Text == "" ? "btnBrowse" : "btnOk";
                             f.BeginInvoke((Action)(() => { Click(f, b); busy = false; }));
                         }
+                        else if (f is FormDialogOptions && f.Visible)
+                            f.BeginInvoke((Action)(() => Click(f, answer)));
                         else if (f.GetType().Name == "MessageBoxForm") f.Close();   // a message box of a view
                     }
                 };
@@ -209,6 +217,72 @@ namespace PanelAnchise.Tests
             });
             File.Delete(clean);
             File.Delete(noise);
+        }
+
+        [Fact]
+        public void DialerContactsSmsAndVoiceMessagesAreWrittenFromTheDialerViewAndReadBack()
+        {
+            Process stub = Stub("PRAESIDIA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.CreateNewSolution("_MAX");
+                    Panel(m, "PRAESIDIA");
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer;
+                    d.Sms[3].body = "Allarme incendio";
+                    d.Message_Head[1].addr_inizio = 0;
+                    d.Message_Head[1].addr_fine = 3000;
+                    d.Message_Body[1].body = Enumerable.Range(0, 3000).Select(k => (byte)k).ToArray();
+                    m.AggiungiControl("ucDialer", "", m.A, false);
+                    var rubrica = (DataGridView)m.panelMainDock.Controls.Find("dgRubrica", true)[0];
+                    rubrica.Rows[2].Cells[1].Value = "0123456789*#";
+                    answer = "btnOption2";   // the messages over the node's own channel
+                    Assert.True(m.Scrivi());
+                    d.NumTel[2].Numero = Enumerable.Repeat((byte)255, 20).ToArray();
+                    d.Sms[3].body = "";
+                    d.Message_Head[1].addr_inizio = d.Message_Head[1].addr_fine = 0;
+                    d.Message_Body[1].body = null;
+                    m.Leggi();
+                    d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer;
+                    rubrica = (DataGridView)m.panelMainDock.Controls.Find("dgRubrica", true)[0];
+                    Assert.Equal("0123456789*#", rubrica.Rows[2].Cells[1].Value);
+                    Assert.Equal("Allarme incendio", d.Sms[3].body.TrimEnd('\0', ' '));
+                    Assert.Equal(3000u, d.Message_Head[1].addr_fine - d.Message_Head[1].addr_inizio);
+                    Assert.Equal(Enumerable.Range(0, 3000).Select(k => (byte)k), d.Message_Body[1].body);
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        /// <summary>Starts the panel stand-in on a free loopback port (kept in port).</summary>
+        static Process Stub(string model)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + port + " --pin 12345 --model " + model)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        /// <summary>Points node 1's channel at the stand-in, as a node whose signature was read before (map 1/1/1/1).</summary>
+        static void Panel(FormMain m, string model)
+        {
+            m._Ram_Globale.LanCluster[0].Nodo[1].Pin_Panel = "12345";
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.PrgMapVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.StructVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.CmdVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
+            foreach (AnchiseSerialTcpSetting c in new[] { m._Ram_Globale.LanCluster[0].CanaleNodo[1], m._Ram_Globale.LanCluster[0].CanaleNodoIAS[1] })
+            {
+                if (c == null) continue;
+                c.TipoComm = 2;
+                c.IPAddress = "127.0.0.1";
+                c.SerialeLocale.NumPorta = port.ToString();
+            }
         }
     }
 }
