@@ -19,6 +19,7 @@ namespace PanelAnchise.Tests
         static string pick;   // the file the next file dialog is given
         static string answer; // the button the next FormDialogOptions is answered with
         static int port;      // the panel stand-in's
+        static bool yes;      // the next message box is answered Yes
         static bool busy;
 
         /// <summary>Starts FormMain as Program.Main does, logs in as admin, answers file dialogs with pick, runs body.</summary>
@@ -51,6 +52,11 @@ namespace PanelAnchise.Tests
                         }
                         else if (f is FormDialogOptions && f.Visible)
                             f.BeginInvoke((Action)(() => Click(f, answer)));
+                        else if (f.GetType().Name == "MessageBoxForm" && yes && f.Visible)
+                        {
+                            yes = false;
+                            f.BeginInvoke((Action)All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick);
+                        }
                         else if (f.GetType().Name == "MessageBoxForm") f.Close();   // a message box of a view
                     }
                 };
@@ -250,6 +256,61 @@ namespace PanelAnchise.Tests
                     Assert.Equal("Allarme incendio", d.Sms[3].body.TrimEnd('\0', ' '));
                     Assert.Equal(3000u, d.Message_Head[1].addr_fine - d.Message_Head[1].addr_inizio);
                     Assert.Equal(Enumerable.Range(0, 3000).Select(k => (byte)k), d.Message_Body[1].body);
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void VoiceSideOfAnUltraNodeIsWrittenFromItsViewsAndReadBack()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.ModalitaIAS = true;
+                    yes = true;   // a new solution in place of the open one
+                    m.switchComandMenu("_New");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+                    Panel(m, "PRAESIDIA-ULTRA");
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.AudioZone[3].Label = "Atrio";
+                    n.ActionIAS[2].ActionElement.For = 321;
+                    n.TimersIAS[1].Label = "Notte";
+                    n.TimersIAS[1].Fascia1.OraStart = 22;
+                    n.EquationIAS[4].Label = "Evacuazione";
+                    n.AudioSector[0].Label = "Settore nord";
+                    n.GruppiIAS[5].Label = "Piano terra";
+                    n.CodiciIAS[1].Label = "Tecnico";
+                    n.IFAMEVACModulePrg.FlashMexPriority[0] = 7;
+                    foreach (string view in new[] { "ucTimerIAS", "ucZoneAudio", "ucIASAudioSector", "ucGruppiIAS", "ucCodeIAS" })
+                    {
+                        m.AggiungiControl(view, "", m.A, false);
+                        Assert.True(m.Scrivi(), view);
+                    }
+                    m.AggiungiControl("ucIFAMEVAC", "", m.A, false);
+                    Assert.True(m.Scrivi(65), "ucIFAMEVAC");
+                    n.AudioZone[3].Label = n.TimersIAS[1].Label = n.EquationIAS[4].Label = n.AudioSector[0].Label = n.GruppiIAS[5].Label = n.CodiciIAS[1].Label = "";
+                    n.ActionIAS[2].ActionElement.For = 0;
+                    n.TimersIAS[1].Fascia1.OraStart = n.IFAMEVACModulePrg.FlashMexPriority[0] = 0;
+                    m.Leggi();   // the EVAC module
+                    m.AggiungiControl("ucCodeIAS", "", m.A, false);
+                    m.Leggi();
+                    m.AggiungiControl("ucTimerIAS", "", m.A, false);
+                    m.Leggi();   // the whole voice side
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(7, n.IFAMEVACModulePrg.FlashMexPriority[0]);
+                    Assert.Equal("Tecnico", n.CodiciIAS[1].Label.Trim());
+                    Assert.Equal("Piano terra", n.GruppiIAS[5].Label.Trim());
+
+                    Assert.Equal("Atrio", n.AudioZone[3].Label.Trim());
+                    Assert.Equal(321, n.ActionIAS[2].ActionElement.For);
+                    Assert.Equal("Notte", n.TimersIAS[1].Label.Trim());
+                    Assert.Equal(22, n.TimersIAS[1].Fascia1.OraStart);
+                    Assert.Equal("Evacuazione", n.EquationIAS[4].Label.Trim());
+                    Assert.Equal("Settore nord", n.AudioSector[0].Label.Trim());
                 });
             }
             finally { stub.Kill(); }
