@@ -151,6 +151,7 @@ namespace PanelStub
         /// Firmware signature, 62 bytes: 50-byte text, LanguageAvailable u16, Brand, LoopsAvailable,
         /// PrgMapVersion, StructVersion, CmdVersion, RtMapVersion (u16, little-endian). PRAESIDIA at
         /// 232, the other models at 4324; versions 1/1/1/1 (MICRO 5/6/5/6, its only map).
+        /// A COMPACT panel also holds its model (3) in its panel record, as its map places it.
         /// </summary>
         static void Firma(Dictionary<uint, byte[]> img)
         {
@@ -170,6 +171,7 @@ namespace PanelStub
             f[53] = 8;      // LoopsAvailable
             for (int k = 0; k < 4; k++) f[54 + k * 2] = (byte)ver[k];
             ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
+            if (_model == "COMPACT") ScriviImg(img, 0xA0D1587Cu + 47, new byte[] { 3 });   // model byte of its PanelPrg record
         }
 
         static void Scrivi(ulong chiave, uint addr, byte[] dati)

@@ -262,6 +262,36 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
+        public void CompactDialerContactsAndSmsAreWrittenFromItsViewAndReadBack()
+        {
+            Process stub = Stub("COMPACT");
+            try
+            {
+                InMain(m =>
+                {
+                    m.CreateNewSolution("_COMPACT");
+                    Panel(m, "PRAESIDIA-C200xZE");
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact.Enrolled = 1;   // the voice and SMS messages are written too
+                    d.NumTel[4].Label = "Vigilanza";
+                    new byte[] { 0, 2, 5, 5, 255 }.CopyTo(d.NumTel[4].Numero, 0);
+                    d.Sms[1].body = "Guasto rete";
+                    m.AggiungiControl("ucDialerCompact", "", m.A, false);
+                    answer = "btnOption2";   // the messages over the node's own channel
+                    Assert.True(m.Scrivi());
+                    d.NumTel[4].Label = d.Sms[1].body = "";
+                    d.NumTel[4].Numero[1] = 0;
+                    m.Leggi();
+                    d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
+                    Assert.Equal("Vigilanza", d.NumTel[4].Label.Trim('\0', ' '));
+                    Assert.Equal(new byte[] { 0, 2, 5, 5, 255 }, d.NumTel[4].Numero.Take(5));
+                    Assert.Equal("Guasto rete", d.Sms[1].body.Trim('\0', ' '));
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
         public void VoiceSideOfAnUltraNodeIsWrittenFromItsViewsAndReadBack()
         {
             Process stub = Stub("ULTRA");
@@ -314,6 +344,77 @@ namespace PanelAnchise.Tests
                 });
             }
             finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void LiveMixerWritesASourceVolumeAndReadsItBackWhenStarted()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.ModalitaIAS = true;
+                    yes = true;   // a new solution in place of the open one
+                    m.switchComandMenu("_New");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+                    Panel(m, "PRAESIDIA-ULTRA");
+                    m.AggiungiControl("ucMixer", "", m.A, false);
+                    Control mixer = m.panelMainDock.Controls[0];
+                    var source = All(mixer).OfType<ucMixerAudioSource>().First(u => u._AudioSource == 2);
+                    ((ColorSlider.ColorSlider)source.Controls.Find("trcVol", true)[0]).Value = 77;   // written to the module as it moves
+                    var input = m._Ram_Globale.LanCluster[0].Nodo[1].IFAMEVACModulePrg.EvacBoardParams.InputPrg;
+                    input[2].Volume = 0;
+                    Click(mixer, "btnStart");
+                    for (int i = 0; i < 100 && input[2].Volume == 0; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Click(mixer, "btnStart");
+                    Assert.Equal(77, input[2].Volume);
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void AudioMessageWrittenToTheModuleAndSdDescriptorsAreReadBack()
+        {
+            string wav = Path.Combine(Path.GetTempPath(), "MSG" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".wav");
+            File.Move(Wav(8000, 1, 0.5, t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t)), wav);
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.ModalitaIAS = true;
+                    yes = true;   // a new solution in place of the open one
+                    m.switchComandMenu("_New");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+                    Panel(m, "PRAESIDIA-ULTRA");
+                    m.AggiungiControl("ucIFAMEVAC", "", m.A, false);
+                    var view = (ucIFAMEVAC)m.panelMainDock.Controls[0];
+                    Click(view, "btnSpiTab");
+                    pick = wav;
+                    Click(view, "btnMusicAdd");
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    byte[] body = n.AudioFile[0].body;
+                    string label = n.AudioFile[0].Label;
+                    n.SdAudioFile[3].Label = "Allarme";
+                    view.txtIp.Text = "127.0.0.1";
+                    view.txtCommPort.Text = port.ToString();
+                    Assert.True(m.Scrivi(60), "module");
+                    Assert.True(m.Scrivi(62), "SD");
+                    n.AudioFile[0].body = null;
+                    n.AudioFile[0].Label = n.SdAudioFile[3].Label = "";
+                    m.Leggi(60);
+                    m.Leggi(62);
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(label, n.AudioFile[0].Label.Trim());
+                    Assert.Equal(body, n.AudioFile[0].body);
+                    Assert.Equal("Allarme", n.SdAudioFile[3].Label.Trim());
+                });
+            }
+            finally { stub.Kill(); File.Delete(wav); }
         }
 
         /// <summary>Starts the panel stand-in on a free loopback port (kept in port).</summary>
