@@ -1,5 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -13,6 +17,9 @@ namespace PanelAnchise.Tests
     public class AudioTests
     {
         static string pick;   // the file the next file dialog is given
+        static string answer; // the button the next FormDialogOptions is answered with
+        static int port;      // the panel stand-in's
+        static bool yes;      // the next message box is answered Yes
         static bool busy;
 
         /// <summary>Starts FormMain as Program.Main does, logs in as admin, answers file dialogs with pick, runs body.</summary>
@@ -42,6 +49,13 @@ namespace PanelAnchise.Tests
                             busy = true;   // posted: the file dialog runs its own loop, where this timer must tick again
                             string b = f.Controls.Find("txtFile", true)[0].Text == "" ? "btnBrowse" : "btnOk";
                             f.BeginInvoke((Action)(() => { Click(f, b); busy = false; }));
+                        }
+                        else if (f is FormDialogOptions && f.Visible)
+                            f.BeginInvoke((Action)(() => Click(f, answer)));
+                        else if (f.GetType().Name == "MessageBoxForm" && yes && f.Visible)
+                        {
+                            yes = false;
+                            f.BeginInvoke((Action)All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick);
                         }
                         else if (f.GetType().Name == "MessageBoxForm") f.Close();   // a message box of a view
                     }
@@ -209,6 +223,228 @@ namespace PanelAnchise.Tests
             });
             File.Delete(clean);
             File.Delete(noise);
+        }
+
+        [Fact]
+        public void DialerContactsSmsAndVoiceMessagesAreWrittenFromTheDialerViewAndReadBack()
+        {
+            Process stub = Stub("PRAESIDIA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.CreateNewSolution("_MAX");
+                    Panel(m, "PRAESIDIA");
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer;
+                    d.Sms[3].body = "Allarme incendio";
+                    d.Message_Head[1].addr_inizio = 0;
+                    d.Message_Head[1].addr_fine = 3000;
+                    d.Message_Body[1].body = Enumerable.Range(0, 3000).Select(k => (byte)k).ToArray();
+                    m.AggiungiControl("ucDialer", "", m.A, false);
+                    var rubrica = (DataGridView)m.panelMainDock.Controls.Find("dgRubrica", true)[0];
+                    rubrica.Rows[2].Cells[1].Value = "0123456789*#";
+                    answer = "btnOption2";   // the messages over the node's own channel
+                    Assert.True(m.Scrivi());
+                    d.NumTel[2].Numero = Enumerable.Repeat((byte)255, 20).ToArray();
+                    d.Sms[3].body = "";
+                    d.Message_Head[1].addr_inizio = d.Message_Head[1].addr_fine = 0;
+                    d.Message_Body[1].body = null;
+                    m.Leggi();
+                    d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer;
+                    rubrica = (DataGridView)m.panelMainDock.Controls.Find("dgRubrica", true)[0];
+                    Assert.Equal("0123456789*#", rubrica.Rows[2].Cells[1].Value);
+                    Assert.Equal("Allarme incendio", d.Sms[3].body.TrimEnd('\0', ' '));
+                    Assert.Equal(3000u, d.Message_Head[1].addr_fine - d.Message_Head[1].addr_inizio);
+                    Assert.Equal(Enumerable.Range(0, 3000).Select(k => (byte)k), d.Message_Body[1].body);
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void CompactDialerContactsAndSmsAreWrittenFromItsViewAndReadBack()
+        {
+            Process stub = Stub("COMPACT");
+            try
+            {
+                InMain(m =>
+                {
+                    m.CreateNewSolution("_COMPACT");
+                    Panel(m, "PRAESIDIA-C200xZE");
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact.Enrolled = 1;   // the voice and SMS messages are written too
+                    d.NumTel[4].Label = "Vigilanza";
+                    new byte[] { 0, 2, 5, 5, 255 }.CopyTo(d.NumTel[4].Numero, 0);
+                    d.Sms[1].body = "Guasto rete";
+                    m.AggiungiControl("ucDialerCompact", "", m.A, false);
+                    answer = "btnOption2";   // the messages over the node's own channel
+                    Assert.True(m.Scrivi());
+                    d.NumTel[4].Label = d.Sms[1].body = "";
+                    d.NumTel[4].Numero[1] = 0;
+                    m.Leggi();
+                    d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
+                    Assert.Equal("Vigilanza", d.NumTel[4].Label.Trim('\0', ' '));
+                    Assert.Equal(new byte[] { 0, 2, 5, 5, 255 }, d.NumTel[4].Numero.Take(5));
+                    Assert.Equal("Guasto rete", d.Sms[1].body.Trim('\0', ' '));
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void VoiceSideOfAnUltraNodeIsWrittenFromItsViewsAndReadBack()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.ModalitaIAS = true;
+                    yes = true;   // a new solution in place of the open one
+                    m.switchComandMenu("_New");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+                    Panel(m, "PRAESIDIA-ULTRA");
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.AudioZone[3].Label = "Atrio";
+                    n.ActionIAS[2].ActionElement.For = 321;
+                    n.TimersIAS[1].Label = "Notte";
+                    n.TimersIAS[1].Fascia1.OraStart = 22;
+                    n.EquationIAS[4].Label = "Evacuazione";
+                    n.AudioSector[0].Label = "Settore nord";
+                    n.GruppiIAS[5].Label = "Piano terra";
+                    n.CodiciIAS[1].Label = "Tecnico";
+                    n.IFAMEVACModulePrg.FlashMexPriority[0] = 7;
+                    foreach (string view in new[] { "ucTimerIAS", "ucZoneAudio", "ucIASAudioSector", "ucGruppiIAS", "ucCodeIAS" })
+                    {
+                        m.AggiungiControl(view, "", m.A, false);
+                        Assert.True(m.Scrivi(), view);
+                    }
+                    m.AggiungiControl("ucIFAMEVAC", "", m.A, false);
+                    Assert.True(m.Scrivi(65), "ucIFAMEVAC");
+                    n.AudioZone[3].Label = n.TimersIAS[1].Label = n.EquationIAS[4].Label = n.AudioSector[0].Label = n.GruppiIAS[5].Label = n.CodiciIAS[1].Label = "";
+                    n.ActionIAS[2].ActionElement.For = 0;
+                    n.TimersIAS[1].Fascia1.OraStart = n.IFAMEVACModulePrg.FlashMexPriority[0] = 0;
+                    m.Leggi();   // the EVAC module
+                    m.AggiungiControl("ucCodeIAS", "", m.A, false);
+                    m.Leggi();
+                    m.AggiungiControl("ucTimerIAS", "", m.A, false);
+                    m.Leggi();   // the whole voice side
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(7, n.IFAMEVACModulePrg.FlashMexPriority[0]);
+                    Assert.Equal("Tecnico", n.CodiciIAS[1].Label.Trim());
+                    Assert.Equal("Piano terra", n.GruppiIAS[5].Label.Trim());
+
+                    Assert.Equal("Atrio", n.AudioZone[3].Label.Trim());
+                    Assert.Equal(321, n.ActionIAS[2].ActionElement.For);
+                    Assert.Equal("Notte", n.TimersIAS[1].Label.Trim());
+                    Assert.Equal(22, n.TimersIAS[1].Fascia1.OraStart);
+                    Assert.Equal("Evacuazione", n.EquationIAS[4].Label.Trim());
+                    Assert.Equal("Settore nord", n.AudioSector[0].Label.Trim());
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void LiveMixerWritesASourceVolumeAndReadsItBackWhenStarted()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.ModalitaIAS = true;
+                    yes = true;   // a new solution in place of the open one
+                    m.switchComandMenu("_New");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+                    Panel(m, "PRAESIDIA-ULTRA");
+                    m.AggiungiControl("ucMixer", "", m.A, false);
+                    Control mixer = m.panelMainDock.Controls[0];
+                    var source = All(mixer).OfType<ucMixerAudioSource>().First(u => u._AudioSource == 2);
+                    ((ColorSlider.ColorSlider)source.Controls.Find("trcVol", true)[0]).Value = 77;   // written to the module as it moves
+                    var input = m._Ram_Globale.LanCluster[0].Nodo[1].IFAMEVACModulePrg.EvacBoardParams.InputPrg;
+                    input[2].Volume = 0;
+                    Click(mixer, "btnStart");
+                    for (int i = 0; i < 100 && input[2].Volume == 0; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Click(mixer, "btnStart");
+                    Assert.Equal(77, input[2].Volume);
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void AudioMessageWrittenToTheModuleAndSdDescriptorsAreReadBack()
+        {
+            string wav = Path.Combine(Path.GetTempPath(), "MSG" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".wav");
+            File.Move(Wav(8000, 1, 0.5, t => 0.5 * Math.Sin(2 * Math.PI * 1000 * t)), wav);
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    m.ModalitaIAS = true;
+                    yes = true;   // a new solution in place of the open one
+                    m.switchComandMenu("_New");
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+                    Panel(m, "PRAESIDIA-ULTRA");
+                    m.AggiungiControl("ucIFAMEVAC", "", m.A, false);
+                    var view = (ucIFAMEVAC)m.panelMainDock.Controls[0];
+                    Click(view, "btnSpiTab");
+                    pick = wav;
+                    Click(view, "btnMusicAdd");
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    byte[] body = n.AudioFile[0].body;
+                    string label = n.AudioFile[0].Label;
+                    n.SdAudioFile[3].Label = "Allarme";
+                    view.txtIp.Text = "127.0.0.1";
+                    view.txtCommPort.Text = port.ToString();
+                    Assert.True(m.Scrivi(60), "module");
+                    Assert.True(m.Scrivi(62), "SD");
+                    n.AudioFile[0].body = null;
+                    n.AudioFile[0].Label = n.SdAudioFile[3].Label = "";
+                    m.Leggi(60);
+                    m.Leggi(62);
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(label, n.AudioFile[0].Label.Trim());
+                    Assert.Equal(body, n.AudioFile[0].body);
+                    Assert.Equal("Allarme", n.SdAudioFile[3].Label.Trim());
+                });
+            }
+            finally { stub.Kill(); File.Delete(wav); }
+        }
+
+        /// <summary>Starts the panel stand-in on a free loopback port (kept in port).</summary>
+        static Process Stub(string model)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + port + " --pin 12345 --model " + model)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        /// <summary>Points node 1's channel at the stand-in, as a node whose signature was read before (map 1/1/1/1).</summary>
+        static void Panel(FormMain m, string model)
+        {
+            m._Ram_Globale.LanCluster[0].Nodo[1].Pin_Panel = "12345";
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.PrgMapVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.StructVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.CmdVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
+            foreach (AnchiseSerialTcpSetting c in new[] { m._Ram_Globale.LanCluster[0].CanaleNodo[1], m._Ram_Globale.LanCluster[0].CanaleNodoIAS[1] })
+            {
+                if (c == null) continue;
+                c.TipoComm = 2;
+                c.IPAddress = "127.0.0.1";
+                c.SerialeLocale.NumPorta = port.ToString();
+            }
         }
     }
 }
