@@ -268,5 +268,116 @@ namespace PanelAnchise.Tests
                 }
             AppDomain.CurrentDomain.SetData("result", result);
         }
-    }
+    
+        /// <summary>Starts the panel stand-in on a free loopback port and makes a node 1 (cluster 0) of the model whose channel points at it.</summary>
+        static Process Panel(string modello, ref AnchiseGeneral.Tag_RAM_Globale ram, out AnchiseComm comm)
+        {
+            int porta = FreePort();
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model " + modello)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            p.StandardOutput.ReadLine();
+            comm = Nodo(ref ram, modello, porta);
+            return p;
+        }
+
+        static AnchiseComm Nodo(ref AnchiseGeneral.Tag_RAM_Globale ram, string modello, int porta)
+        {
+            var dati = new globaldatatype();
+            StringheFunct.CaricaFile(Application.StartupPath + "/Language/italiano.str", dati.StringheGlobali);
+            ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
+            AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[1], dati, modello);
+            AnchiseGeneral.inizializzaCanale(ref ram.LanCluster[0].CanaleNodo[1]);
+            ram.CurrentUser.Pin_Panel = "12345";
+            ram.LanCluster[0].IsPresente = true;
+            ram.LanCluster[0].Nodo[1].IsPresente = true;
+            ram.LanCluster[0].Nodo[1].Pin_Panel = "12345";
+            AnchiseSerialTcpSetting c = ram.LanCluster[0].CanaleNodo[1];
+            c.TipoComm = 2;
+            c.IPAddress = "127.0.0.1";
+            c.SerialeLocale.NumPorta = porta.ToString();
+            var comm = new AnchiseComm(c);
+            comm._DatiGlobali = dati;
+            return comm;
+        }
+
+        static byte[] Testo(string s, int n)
+        {
+            var b = new byte[n];
+            System.Text.Encoding.ASCII.GetBytes(s).CopyTo(b, 0);
+            return b;
+        }
+
+        static string Testo(byte[] b)
+        {
+            return System.Text.Encoding.ASCII.GetString(b).TrimEnd('\0');
+        }
+
+        [Fact]
+        public void LanAndCcomSettingsAndTheModbusMapAreWrittenAndReadBack()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            uint ipBoard = BitConverter.ToUInt32(ip.GetAddressBytes(), 0);
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            AnchiseGeneral.Tag_RAM_Globale ram = null;
+            AnchiseComm comm;
+            Process panel = Panel("PRAESIDIA", ref ram, out comm);
+            var pb = new MetroFramework.Controls.MetroProgressBar();
+            var lbl = new Label();
+            try
+            {
+                var n = ram.LanCluster[0].Nodo[1];
+                n.Lan.LanConfig.ip = ipBoard;
+                n.Lan.LanServices.auth.pass = Testo("pass", 50);
+                n.Lan.LanServices.email.smtp = Testo("smtp.prova.it", 100);
+                n.Lan.LanServices.email.smtp_port = 587;
+                n.Lan.LanServices.ddns.domain = Testo("impianto.ddns.it", 100);
+                n.Lan.LanServices.ntp.server = Testo("ntp.prova.it", 100);
+                n.Lan.Espa444.MyAddress = "7";
+                n.Lan.Espa444.PagerAddress = "9";
+                n.Lan.AddressBook.Recipient[0].Tipo = 2;
+                n.Lan.AddressBook.Recipient[0].Address = Testo("10.0.0.9", 100);
+                n.CCCom.CCOMLocalPrg.Presence = 3;
+                n.CCCom.ComServices.EthernetPrg.ip = ipBoard;
+                n.DialerCompact.NumTel[0].Tipo = (byte)AnchiseGeneral.AddressType.IP;
+                n.DialerCompact.NumTel[0].CodCliente = Testo("123456", 6);
+                n.DialerCompact.NumTel[0].Port = 3061;
+                n.BmsPrg[1] = 5;
+                ram.LanCluster[0].Nodo[1] = n;
+                Assert.True(comm.open() >= 0 && comm.Write(24, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "LAN write " + lbl.Text);
+                Assert.True(comm.open() >= 0 && comm.Write(32, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "C-COM write " + lbl.Text);
+                Assert.True(comm.open() >= 0 && comm.Write(26, ref ram, ref pb, 0, 1, 0, 0, 1, 0, ref lbl), "Modbus write " + lbl.Text);
+                Assert.Empty(ram.ReadWriteByFTP);
+                Assert.True(File.Exists(Path.Combine(root, "etc/conf.pccom/address_book")));
+                Assert.True(File.Exists(Path.Combine(root, "etc/conf.pccom/ntpclient_parameter")));
+
+                // The values are changed in memory, then read back from the panel and the board.
+                var letto = ram;
+                var firma = ram.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
+                AnchiseGeneral.inizailizzaNodo(ref letto.LanCluster[0].Nodo[1], comm._DatiGlobali, "PRAESIDIA");
+                letto.LanCluster[0].Nodo[1].IsPresente = true;
+                letto.LanCluster[0].Nodo[1].Pin_Panel = "12345";
+                letto.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = firma;
+                letto.LanCluster[0].Nodo[1].Lan.LanConfig.ip = ipBoard;
+                letto.LanCluster[0].Nodo[1].Lan.LanServices.auth.pass = Testo("pass", 50);
+                Assert.True(comm.open() >= 0 && comm.Read(24, ref letto, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "LAN read " + lbl.Text);
+                Assert.True(comm.open() >= 0 && comm.Read(32, ref letto, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "C-COM read " + lbl.Text);
+                Assert.True(comm.open() >= 0 && comm.Read(26, ref letto, ref pb, 0, 1, 0, 0, 1, 0, ref lbl), "Modbus read " + lbl.Text);
+                n = letto.LanCluster[0].Nodo[1];
+                Assert.Empty(letto.ReadWriteByFTP);
+                Assert.Equal("smtp.prova.it", Testo(n.Lan.LanServices.email.smtp));
+                Assert.Equal(587, n.Lan.LanServices.email.smtp_port);
+                Assert.Equal("impianto.ddns.it", Testo(n.Lan.LanServices.ddns.domain));
+                Assert.Equal("ntp.prova.it", Testo(n.Lan.LanServices.ntp.server));
+                Assert.Equal("7", n.Lan.Espa444.MyAddress);
+                Assert.Equal("9", n.Lan.Espa444.PagerAddress);
+                Assert.Equal(3, n.CCCom.CCOMLocalPrg.Presence);
+                Assert.Equal("10.0.0.9", Testo(n.Lan.AddressBook.Recipient[0].Address));
+                Assert.Equal("123456", Testo(n.DialerCompact.NumTel[0].CodCliente));
+                Assert.Equal(3061, n.DialerCompact.NumTel[0].Port);
+                Assert.Equal(5, n.BmsPrg[1]);
+            }
+            finally { panel.Kill(); Stop(board); Directory.Delete(root, true); }
+        }
+}
 }
