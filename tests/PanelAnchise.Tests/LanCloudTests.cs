@@ -379,5 +379,66 @@ namespace PanelAnchise.Tests
             }
             finally { panel.Kill(); Stop(board); Directory.Delete(root, true); }
         }
+
+        /// <summary>Points API_URL.ini at a cloud stand-in on port; returns what was there before.</summary>
+        static string CloudUrl(int port)
+        {
+            string ini = Path.Combine(Application.StartupPath, "API_URL.ini");
+            string saved = File.Exists(ini) ? File.ReadAllText(ini) : null;
+            string url = AnchiseFunction.EncryptString("http://127.0.0.1:" + port + "/?req={0}");
+            File.WriteAllText(ini, "[PATH1]\nurl=" + url + "\n[PATH2]\nurl=" + url + "\n[PATH3]\nurl=" + url + "\n");
+            return saved;
+        }
+
+        static void RestoreCloudUrl(string saved)
+        {
+            string ini = Path.Combine(Application.StartupPath, "API_URL.ini");
+            if (saved == null) File.Delete(ini); else File.WriteAllText(ini, saved);
+        }
+
+        [Fact]
+        public void APanelIsProgrammedThroughTheCloud()
+        {
+            AnchiseGeneral.Tag_RAM_Globale ram = null;
+            AnchiseComm comm;
+            Process panel = Panel("PRAESIDIA", ref ram, out comm);
+            int port = FreePort();
+            Process cloud = Start("stubs/Cloud/cloud.py", "--port " + port + " --user inst:segreta --panel 11:Sede:MAX:" + ram.LanCluster[0].CanaleNodo[1].SerialeLocale.NumPorta, "127.0.0.1", port);
+            string saved = CloudUrl(port);
+            var pb = new MetroFramework.Controls.MetroProgressBar();
+            var lbl = new Label();
+            try
+            {
+                string token = "";
+                Assert.Equal(0, new MyCloud().Login(AnchiseGeneral.Url_Login_Cloud(), "inst", "segreta", "PC1", ref token));
+                Func<AnchiseGeneral.Tag_RAM_Globale, AnchiseComm> viaCloud = r =>
+                {
+                    AnchiseSerialTcpSetting c = r.LanCluster[0].CanaleNodo[1];
+                    c.TipoComm = 4;
+                    c.SerialeLocale.NumPorta = "1";   // only the cloud knows the panel
+                    var k = new AnchiseComm(c);
+                    k._DatiGlobali = comm._DatiGlobali;
+                    k.channel = new AnchiseChannel(4, c);
+                    k.channel.Token = token;
+                    k.channel.ClientID = "PC1";
+                    k.channel.ID_Panel = "11";
+                    return k;
+                };
+                // The holidays (ucFestivita, write and read code 7) go to the panel and come back through the cloud.
+                ram.LanCluster[0].Nodo[1].Festivita[0].Day = 25;
+                ram.LanCluster[0].Nodo[1].Festivita[0].Month = 12;
+                AnchiseComm cc = viaCloud(ram);
+                Assert.True(cc.open() >= 0 && cc.Write(7, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + lbl.Text);
+
+                AnchiseGeneral.Tag_RAM_Globale letto = null;
+                Nodo(ref letto, "PRAESIDIA", 1);
+                letto.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = ram.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
+                cc = viaCloud(letto);
+                Assert.True(cc.open() >= 0 && cc.Read(7, ref letto, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "read " + lbl.Text);
+                Assert.Equal(25, letto.LanCluster[0].Nodo[1].Festivita[0].Day);
+                Assert.Equal(12, letto.LanCluster[0].Nodo[1].Festivita[0].Month);
+            }
+            finally { Stop(cloud); panel.Kill(); RestoreCloudUrl(saved); }
+        }
 }
 }
