@@ -4,7 +4,10 @@
 // zeros elsewhere, with the firmware signature preloaded), answers the PIN command 253 (and the IAS
 // access command 69/253), the connection test, panel information (command 24), enter/leave
 // programming (0/1), and serves every other command as a plain read or write of its memory.
-// Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA]
+// It keeps an event log at 0xA0F4D860 (the EventLogger address of every FW map): 2000 records, empty
+// slots with EventId 255, and the trailer (flags, newest and oldest slot); each PIN entry and each
+// enter/leave programming command is recorded there, and --events N records N events at start.
+// Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -21,6 +24,8 @@ namespace PanelStub
 
         static byte[] _pin;                 // null: any PIN is accepted
         static string _model = "PRAESIDIA";
+        const uint LOG = 0xA0F4D860;        // event log: 2000 records of 76 bytes (180 on the IAS side)
+        static int _iniziali, _eventi;      // events recorded at start; events recorded so far
         static readonly object _lock = new object();
         // image key (destination, cluster, panel, board selector, target) -> 4 KB pages by address >> 12
         static readonly Dictionary<ulong, Dictionary<uint, byte[]>> _memoria = new Dictionary<ulong, Dictionary<uint, byte[]>>();
@@ -37,7 +42,8 @@ namespace PanelStub
                     for (int k = 0; k < 5; k++) _pin[k] = k < args[i + 1].Length ? (byte)(args[i + 1][k] - '0') : (byte)0xFE;
                 }
                 else if (args[i] == "--model") _model = args[i + 1].ToUpperInvariant();
-                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA]"); return 1; }
+                else if (args[i] == "--events") _iniziali = int.Parse(args[i + 1]);
+                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]"); return 1; }
             }
             TcpListener server = new TcpListener(IPAddress.Loopback, porta);
             server.Start();
@@ -106,10 +112,15 @@ namespace PanelStub
                 if (code == 253 || (code == 69 && par.Length > 0 && par[0] == 253))
                 {
                     stato = PinGiusto(par, code == 253 ? 0 : 1) ? STATUS_OK : WRONG_PIN;
+                    lock (_lock) Registra(chiave, stato == STATUS_OK ? (byte)10 : (byte)11);
                     return new byte[0];
                 }
                 if (code == 24) return InfoPannello();
-                if (num == 0) return new byte[0];    // enter/leave programming and other plain commands
+                if (num == 0)                       // enter/leave programming and other plain commands
+                {
+                    if (code <= 1) lock (_lock) Registra(chiave, (byte)(12 + code));
+                    return new byte[0];
+                }
             }
             lock (_lock)
             {
@@ -143,6 +154,9 @@ namespace PanelStub
                 img = new Dictionary<uint, byte[]>();
                 _memoria[chiave] = img;
                 Firma(img);
+                int dim = (byte)(chiave >> 32) == 0xFF ? 76 : 180;
+                for (int k = 0; k < 2000; k++) ScriviImg(img, LOG + (uint)(k * dim), new byte[] { 255 });
+                for (int k = 0; k < _iniziali; k++) Registra(chiave, 10);
             }
             return img;
         }
@@ -170,6 +184,29 @@ namespace PanelStub
             f[53] = 8;      // LoopsAvailable
             for (int k = 0; k < 4; k++) f[54 + k * 2] = (byte)ver[k];
             ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
+        }
+
+        /// <summary>
+        /// Records one event in the next slot of the panel-side log (block NO_BLOCK, no point or
+        /// zone); past 2000 events the log wraps and its rolled flag is set.
+        /// </summary>
+        static void Registra(ulong chiave, byte evento)
+        {
+            if ((byte)(chiave >> 32) != 0xFF || (byte)(chiave >> 24) != 0xA0) return;   // the panel's own memory only
+            Dictionary<uint, byte[]> img = Immagine(chiave);
+            int slot = _eventi % 2000;
+            byte[] r = new byte[76];
+            r[0] = evento; r[1] = 1; r[2] = 255; r[3] = 255;
+            r[4] = r[5] = r[6] = r[7] = 0xFF;
+            Encoding.ASCII.GetBytes("PanelStub", 0, 9, r, 8);
+            uint t = (uint)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
+            for (int k = 0; k < 4; k++) r[68 + k] = (byte)(t >> (8 * k));
+            ScriviImg(img, LOG + (uint)(slot * 76), r);
+            _eventi++;
+            // Trailer after the records: 152048 on the short layout, 152072 on the long one.
+            uint trailer = LOG + (_model == "MICRO" ? 152072u : 152048u);
+            ScriviImg(img, trailer, new byte[] { (byte)(_eventi > 2000 ? 1 : 0), 0, (byte)slot, (byte)(slot >> 8),
+                (byte)(_eventi > 2000 ? (slot + 1) % 2000 : 0), (byte)(_eventi > 2000 ? ((slot + 1) % 2000) >> 8 : 0) });
         }
 
         static void Scrivi(ulong chiave, uint addr, byte[] dati)

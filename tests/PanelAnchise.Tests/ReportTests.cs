@@ -168,5 +168,95 @@ namespace PanelAnchise.Tests
             }
             File.Delete(path);
         }
+
+        static System.Diagnostics.Process Pannello(string modello, out int porta)
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            porta = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --events 5 --model " + modello)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        /// <summary>New solution with a PRAESIDIA node whose channel points at the panel stand-in.</summary>
+        static void NuovoNodo(FormMain m, int porta)
+        {
+            m.switchComandMenu("_New");
+            Click(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_MAX"));
+            var c = m._Ram_Globale.LanCluster[0].CanaleNodo[1];
+            c.TipoComm = 2;
+            c.IPAddress = "127.0.0.1";
+            c.SerialeLocale.NumPorta = porta.ToString();
+            // the signature of a node read before (the stand-in's versions), so that a read is of the view's own block
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.PrgMapVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.StructVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.CmdVersion = 1;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
+        }
+
+        [Fact]
+        public void EventLogIsReadFromThePanelAndPrinted()
+        {
+            int porta;
+            var stub = Pannello("PRAESIDIA", out porta);
+            printed = "";
+            int righe = 0, ultimo = 0;
+            try
+            {
+                InMain(m =>
+                {
+                    NuovoNodo(m, porta);
+                    m.AggiungiControl("ucLogger", "ucPanel", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                    m.Leggi(0);
+                    var uc = m.panelMainDock.Controls.Find("ucLogger", true)[0];
+                    Click(uc.Controls.Find("btnDataFromPanel", true)[0]);
+                    righe = ((DataGridView)uc.Controls.Find("dgLogger", true)[0]).Rows.Count;
+                    ultimo = m._Ram_Globale.LanCluster[0].Nodo[1].Logger.LastEvent;
+                    Click(uc.Controls.Find("btnPrint", true)[0]);
+                });
+            }
+            finally { stub.Kill(); }
+            // the 5 events the stand-in started with and the access of this read, no empty slot
+            Assert.True(righe > 5, "rows " + righe);
+            Assert.Equal(ultimo + 1, righe);
+            Assert.True(File.Exists(printed), "no print file");
+            string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(printed));
+            File.Delete(printed);
+            Assert.StartsWith("%PDF-", pdf);
+        }
+
+        [Fact]
+        public void LoopLoadCalculationIsPrinted()
+        {
+            printed = "";
+            string[] ris = null;
+            InMain(m =>
+            {
+                m.switchComandMenu("_New");
+                Click(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_MAX"));
+                m.AggiungiControl("ucConsumiLoop", "ucModuleLoop", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                var uc = m.panelMainDock.Controls.Find("ucConsumiLoop", true)[0];
+                Func<string, Control> f = n => (Control)uc.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc);
+                // 20 detectors (type 1), 2 of them in alarm, on 500 m of 1.5 mm2 cable
+                var dg = (DataGridView)f("dgLoop");
+                dg.Rows[0].Cells[2].Value = "20";
+                dg.Rows[0].Cells[3].Value = "2";
+                ((ComboBox)f("cmbSezione")).SelectedValue = 1.5.ToString();
+                ((NumericUpDown)f("nudLungezza")).Value = 500;
+                Click(f("btnVerifica"));
+                ris = new[] { "lblRis1", "lblRis1_2", "lblRis2", "lblRis3", "lblRis4" }.Select(n => f(n).Text).ToArray();
+                Click(f("btnPrint"));
+            });
+            // stand-by 20 x 0.35 mA; alarm 2 x 7 + 18 x 0.35 mA; 20 segments of 2 x 0.0175 x 500 / (1.5 x 20) ohm plus 0.18 each;
+            // minimum voltages 27.5 V less the drop of the current shared along the loop
+            Assert.Equal(new[] { 7.0, 20.3, 15.27, 27.44, 27.34 }.Select(v => v.ToString()).ToArray(), ris);
+            Assert.True(File.Exists(printed), "no print file");
+            string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(printed));
+            File.Delete(printed);
+            Assert.StartsWith("%PDF-", pdf);
+        }
     }
 }
