@@ -405,8 +405,10 @@ namespace PanelAnchise
 
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciList.CodeOfCode[IndexRepeater].Codici[IDCode].Label = Convert.ToString(dr["LABEL"]);
 
+                        // A code of fewer than five digits is saved with "254" for each empty digit: "407254254" is 4, 0, 7.
+                        string cifre = dr["DIGIT"].ToString();
                         for (int i = 0; i < 5; i++)
-                            RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciList.CodeOfCode[IndexRepeater].Codici[IDCode].Digit[i] = Convert.ToByte(dr["DIGIT"].ToString().Substring(i, 1));
+                            RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciList.CodeOfCode[IndexRepeater].Codici[IDCode].Digit[i] = i < (15 - cifre.Length) / 2 ? Convert.ToByte(cifre.Substring(i, 1)) : (byte)254;
 
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciList.CodeOfCode[IndexRepeater].Codici[IDCode].Level = Convert.ToByte(dr["LEVEL"]);
                     }

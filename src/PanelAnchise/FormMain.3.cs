@@ -568,6 +568,7 @@ namespace PanelAnchise {
             A[8] = 0;
             A[9] = 0;
             lblLocation.Visible = true;
+            _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Panel.Flag.IsPanel = 1;   // the new solution's node is its panel, as the plant view flags an added one
             switch (type) {
                 case "_COMPACT":
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA-C200xZE";

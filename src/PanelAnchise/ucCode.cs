@@ -414,7 +414,7 @@ namespace PanelAnchise {
             }
             // This works because RiempiLevel binds the combo with values "0" to "4" that line up
             // with the stored level numbers.
-            this.cmbLevel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Level;
+            this.cmbLevel.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Level);
             level = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Level;
 
             //Ritrovo l'indice della vista e imposto

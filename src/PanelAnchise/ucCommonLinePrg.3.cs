@@ -25,7 +25,7 @@ namespace PanelAnchise
                 // further down, so the stored action IDs can match an item.
                 RiempiAzione(ref cmbOnActionID);
                 RiempiAzione(ref cmbOffActionID);
-                cmbAudioZone.SelectedValue = _MyCommnL.AssociatedAudioZone;
+                cmbAudioZone.SelectedValue = Convert.ToString(_MyCommnL.AssociatedAudioZone);
 
                 ckbOutputLatched.Checked = _MyCommnL.Flags.OutputLatched == 1; //OK
                 txtLabel.Text = _MyCommnL.Label; //OK
@@ -222,9 +222,9 @@ namespace PanelAnchise
                 }
                 nudVericationOffTime.Value = Convert.ToDecimal(_MyCommnL.Verification_OFF_Time);
                 nudVericationChekTime.Value = Convert.ToDecimal(_MyCommnL.Verification_Check_time);
-                cmbMode.SelectedValue = _MyCommnL.Mode; //OK
-                cmbOutputType.SelectedValue = _MyCommnL.OutputType; //OK
-                cmbPreactiveMode.SelectedValue = _MyCommnL.Flags.PreactiveMode;
+                cmbMode.SelectedValue = Convert.ToString(_MyCommnL.Mode); //OK
+                cmbOutputType.SelectedValue = Convert.ToString(_MyCommnL.OutputType); //OK
+                cmbPreactiveMode.SelectedValue = Convert.ToString(_MyCommnL.Flags.PreactiveMode);
                 byte _tValue=0;
 
                 // Each output-signal byte packs four 2-bit fields at bits 0-1, 2-3, 4-5 and 6-7.
@@ -234,14 +234,14 @@ namespace PanelAnchise
                     _tValue = AnchiseFunction.SetBit(_tValue, 0, true);
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForStdby, 1))
                     _tValue = AnchiseFunction.SetBit(_tValue, 1, true);
-                cmbSigForStdby.SelectedValue = _tValue;
+                cmbSigForStdby.SelectedValue = Convert.ToString(_tValue);
 
                 _tValue = 0;
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForEW, 2))
                     _tValue = AnchiseFunction.SetBit(_tValue, 0, true);
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForEW, 3))
                     _tValue = AnchiseFunction.SetBit(_tValue, 1, true);
-                cmbSigForEW.SelectedValue = _tValue;
+                cmbSigForEW.SelectedValue = Convert.ToString(_tValue);
 
 
                 _tValue = 0;
@@ -249,14 +249,14 @@ namespace PanelAnchise
                     _tValue = AnchiseFunction.SetBit(_tValue, 0, true);
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForPreal, 5))
                     _tValue = AnchiseFunction.SetBit(_tValue, 1, true);
-                cmbSigForPreal.SelectedValue = _tValue;
+                cmbSigForPreal.SelectedValue = Convert.ToString(_tValue);
 
                 _tValue = 0;
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForAll, 6))
                     _tValue = AnchiseFunction.SetBit(_tValue, 0, true);
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForAll, 7))
                     _tValue = AnchiseFunction.SetBit(_tValue, 1, true);
-                cmbSigForAll.SelectedValue = _tValue;
+                cmbSigForAll.SelectedValue = Convert.ToString(_tValue);
 
                 // For type 9 with MoreInfo, the sensitivity bytes are reused. Bit 7 drives a
                 // checkbox and the remaining bits select a signal, which overrides the values
@@ -271,18 +271,18 @@ namespace PanelAnchise
                         // Here Verification_OFF_Time is used whole, bit 7 included, as the
                         // early-warning signal value.
                         _tValue = _MyCommnL.Verification_OFF_Time;
-                        cmbSigForEW.SelectedValue = _tValue;
+                        cmbSigForEW.SelectedValue = Convert.ToString(_tValue);
                         if (_MyCommnL.EW2Sensitivity != 0)
                         {
                             _tValue = AnchiseFunction.SetBit(_MyCommnL.EW2Sensitivity, 7, false);
-                            cmbSigForPreal.SelectedValue = _tValue;
+                            cmbSigForPreal.SelectedValue = Convert.ToString(_tValue);
                         }
                         else
                             cmbSigForPreal.SelectedIndex = 0;
                         if (_MyCommnL.EWSensitivity != 0)
                         {
                             _tValue = AnchiseFunction.SetBit(_MyCommnL.EWSensitivity, 7, false);
-                            cmbSigForAll.SelectedValue = _tValue;
+                            cmbSigForAll.SelectedValue = Convert.ToString(_tValue);
                         }
                         else
                             cmbSigForAll.SelectedIndex = 0;
@@ -305,18 +305,18 @@ namespace PanelAnchise
                             {
                                 //vecchia gestione
                                 _tValue = AnchiseFunction.SetBit(_MyCommnL.Verification_OFF_Time, 7, false);
-                                cmbSigForEW.SelectedValue = _tValue;
+                                cmbSigForEW.SelectedValue = Convert.ToString(_tValue);
                                 if (_MyCommnL.EW2Sensitivity != 0)
                                 {
                                     _tValue = AnchiseFunction.SetBit(_MyCommnL.EW2Sensitivity, 7, false);
-                                    cmbSigForPreal.SelectedValue = _tValue;
+                                    cmbSigForPreal.SelectedValue = Convert.ToString(_tValue);
                                 }
                                 else
                                     cmbSigForPreal.SelectedIndex = 0;
                                 if (_MyCommnL.EWSensitivity != 0)
                                 {
                                     _tValue = AnchiseFunction.SetBit(_MyCommnL.EWSensitivity, 7, false);
-                                    cmbSigForAll.SelectedValue = _tValue;
+                                    cmbSigForAll.SelectedValue = Convert.ToString(_tValue);
                                 }
                                 else
                                     cmbSigForAll.SelectedIndex = 0;
@@ -326,18 +326,18 @@ namespace PanelAnchise
                         {
                             //vecchia gestione
                             _tValue = AnchiseFunction.SetBit(_MyCommnL.Verification_OFF_Time, 7, false);
-                            cmbSigForEW.SelectedValue = _tValue;
+                            cmbSigForEW.SelectedValue = Convert.ToString(_tValue);
                             if (_MyCommnL.EW2Sensitivity != 0)
                             {
                                 _tValue = AnchiseFunction.SetBit(_MyCommnL.EW2Sensitivity, 7, false);
-                                cmbSigForPreal.SelectedValue = _tValue;
+                                cmbSigForPreal.SelectedValue = Convert.ToString(_tValue);
                             }
                             else
                                 cmbSigForPreal.SelectedIndex = 0;
                             if (_MyCommnL.EWSensitivity != 0)
                             {
                                 _tValue = AnchiseFunction.SetBit(_MyCommnL.EWSensitivity, 7, false);
-                                cmbSigForAll.SelectedValue = _tValue;
+                                cmbSigForAll.SelectedValue = Convert.ToString(_tValue);
                             }
                             else
                                 cmbSigForAll.SelectedIndex = 0;

@@ -204,6 +204,7 @@ namespace PanelAnchise
             updateOnChange = false;
             RiempiTableLoop();
             SetModeView();
+            updateOnChange = true;
 
             // Only Type 4 loops get the check-loop controls, re-addressing and JSON export. They
             // are added back after the logic-swap controls so they end up after them in the title

@@ -338,7 +338,7 @@ namespace PanelAnchise
                     {
                         // On No, the combo is put back to the stored type and the structure stays
                         // unchanged.
-                        combo.SelectedValue = loops[loop].Type;
+                        combo.SelectedValue = Convert.ToString(loops[loop].Type);
                     }
                 }
                 else

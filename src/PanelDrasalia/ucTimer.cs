@@ -604,7 +604,7 @@ namespace PanelAnchise
             // to "no action", with zero period and zero delay.
             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Enabled, 0))
             {
-                cmbPeriodicAction.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].ActionIdx;
+                cmbPeriodicAction.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].ActionIdx);
                 ckbPeriodicEnrolled.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[index].Flag.Enabled, 0);
                 // The delay box is enabled by the "Now" checkbox. It is first checked when the
                 // delay is above zero, so that the handler does not clear the delay, and then the
@@ -957,21 +957,21 @@ namespace PanelAnchise
                         case "_start_timer":
                             {
                                 RiempiAzione(ref cmbStartActionID);
-                                cmbStartActionID.SelectedValue = Form.IndexAction;
+                                cmbStartActionID.SelectedValue = Convert.ToString(Form.IndexAction);
                                 break;
                             }
 
                         case "_stop_timer":
                             {
                                 RiempiAzione(ref cmbStopActionID);
-                                cmbStopActionID.SelectedValue = Form.IndexAction;
+                                cmbStopActionID.SelectedValue = Convert.ToString(Form.IndexAction);
                                 break;
                             }
 
                         case "_periodics":
                             {
                                 RiempiAzione(ref cmbPeriodicAction);
-                                cmbPeriodicAction.SelectedValue = Form.IndexAction;
+                                cmbPeriodicAction.SelectedValue = Convert.ToString(Form.IndexAction);
                                 break;
                             }
                     }

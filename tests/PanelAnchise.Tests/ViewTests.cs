@@ -56,7 +56,7 @@ namespace PanelAnchise.Tests
                             OnDialog = null;
                             try { risposta(f); } catch (Exception ex) { Thrown.Add("dialog " + f.GetType().Name + ": " + ex); f.Close(); }
                         }
-                        else if (!(f is FormMain)) f.Close();   // a message box left open by a view
+                        else if (!(f is FormMain)) { Messaggi.Add(current + ": " + string.Join(" | ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)))); f.Close(); }   // a message box left open by a view
                     }
                 };
                 timer.Start();
@@ -74,10 +74,12 @@ namespace PanelAnchise.Tests
             });
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
-            Assert.True(t.Join(TimeSpan.FromMinutes(2)), "FormMain did not close");
+            Assert.True(t.Join(TimeSpan.FromMinutes(4)), "FormMain did not close");
             if (fault != null) throw new Exception(fault.ToString());
         }
 
+        /// <summary>Texts of the message boxes closed by the timer, with the view last opened.</summary>
+        static readonly List<string> Messaggi = new List<string>();
         static Control Trova(Control c, Func<Control, bool> cond)
         {
             foreach (Control x in c.Controls)
@@ -318,6 +320,113 @@ namespace PanelAnchise.Tests
                 OnDialog = f => ((Button)f.Controls.Find("btnYes", true)[0]).PerformClick();
                 pannello.ContextMenuStrip.Items["tsmPanelElimina"].PerformClick();
                 Assert.False(m._Ram_Globale.LanCluster[0].Nodo[2].IsPresente, "panel not removed");
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+        /// <summary>Answers the save or open panel (a view inside a dialog) once the timer's tick has returned.</summary>
+        static void Pannello(string vista, Action<Control> azione)
+        {
+            OnDialog = f => f.BeginInvoke(new Action(() =>
+            {
+                var uc = f.Controls.Find(vista, true);
+                if (uc.Length == 0) { f.Close(); return; }
+                azione(uc[0]);
+                ((Button)uc[0].Controls.Find("btnOk", true)[0]).PerformClick();
+            }));
+        }
+
+        static List<string> Controlla(AnchiseGeneral.Tag_RAM_Globale r, ushort riga)
+        {
+            var nodo = r.LanCluster[0].Nodo[1];
+            var fallite = new List<string>();
+            if (nodo.Zone[2].Label != "Zona nord") fallite.Add("zone label: " + nodo.Zone[2].Label);
+            if (nodo.Gruppi[0].activation_time != 17) fallite.Add("group activation time: " + nodo.Gruppi[0].activation_time);
+            if (nodo.Timers[0].Label != "Notte") fallite.Add("timer label: " + nodo.Timers[0].Label);
+            var dev = nodo.LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg;
+            if (!AnchiseFunction.IsBitSet(dev.Flags.Enrolled, 4)) fallite.Add("loop device not enrolled");
+            if (dev.Label != "Rivelatore sala") fallite.Add("loop device label: " + dev.Label);
+            if (dev.Flags.PreactiveMode != 2) fallite.Add("loop device preactive mode: " + dev.Flags.PreactiveMode);
+            if (nodo.GrupMatrix[0].Row[1] != riga) fallite.Add("matrix row: " + nodo.GrupMatrix[0].Row[1]);
+            var codice = nodo.CodiciList.CodeOfCode[0].Codici[0];
+            if (codice.Label != "Manutentore") fallite.Add("code label: " + codice.Label);
+            if (!new byte[] { 4, 0, 7, 254, 254 }.SequenceEqual(codice.Digit)) fallite.Add("code digits: " + string.Join(",", codice.Digit));
+            if (nodo.PSUModule[0].FanActivationTemperature != 55) fallite.Add("PSU fan: " + nodo.PSUModule[0].FanActivationTemperature);
+            return fallite;
+        }
+
+        [Fact]
+        public void ViewEditsSurviveSaveAndOpen()
+        {
+            var errors = new List<string>();
+            string descrizione = "views6-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Messaggi.Clear();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                m.AggiungiModuloCanInPosition(1, 0, 0);   // a loop board and a PSU board, as the panel view adds them
+                m.AggiungiModuloCanInPosition(9, 0, 1);
+                Open(m, "ucZone", errors);
+                Ctl<DataGridView>(m, "dgZone").Rows[2].Cells[1].Value = "Zona nord";
+                Leave(m);
+                Open(m, "ucGruppi", errors);
+                Ctl<ListView>(m, "listGroup").Items[0].Selected = true;
+                Ctl<TextBox>(m, "txtActivation_time").Text = "17";
+                Leave(m);
+                Open(m, "ucTimer", errors);
+                Ctl<TextBox>(m, "txtDescrizione").Text = "Notte";
+                Leave(m);
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                Ctl<TextBox>(m, "txtLabel").Text = "Rivelatore sala";
+                Leave(m);
+                // The device's panel shows the stored settings in its lists and writes them back as they were.
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg.Flags.PreactiveMode = 2;
+                Open(m, "ucLoop", errors);
+                var righe = Ctl<DataGridView>(m, "dgDevice");
+                righe.ClearSelection();
+                righe.Rows[0].Selected = true;
+                Assert.Equal("2", Ctl<ComboBox>(m, "cmbPreactiveMode").SelectedValue);
+                Leave(m);
+                Open(m, "ucMatrixEv", errors);
+                OnDialog = f =>
+                {
+                    ((CheckBox)Trova(f, c => c is CheckBox)).Checked = true;
+                    ((Button)Trova(f, c => c is Button)).PerformClick();
+                };
+                var dg = Ctl<DataGridView>(m, "dgMatrix");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { new DataGridViewCellEventArgs(2, 0) });
+                Leave(m);
+                Open(m, "ucCode", errors);
+                Ctl<ListView>(m, "listViewCode").Items[0].Selected = true;
+                Ctl<TextBox>(m, "txtLabel").Text = "Manutentore";
+                Ctl<TextBox>(m, "txtDigit").Text = "407";
+                Leave(m);
+                Open(m, "ucPsu1000", errors);
+                Ctl<NumericUpDown>(m, "nudFanOn").Value = 55;
+                Leave(m);
+                ushort riga = m._Ram_Globale.LanCluster[0].Nodo[1].GrupMatrix[0].Row[1];
+                Assert.NotEqual(0, riga);
+
+                Assert.Empty(Controlla(m._Ram_Globale, riga));
+                current = "save and open";
+                Pannello("ucSolutionSave", uc => ((TextBox)uc.GetType().GetField("txtDescrizione", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc)).Text = descrizione);
+                m.switchComandMenu("_Save");
+                int id = m._Ram_Globale.Soluzione.ID_SOLUZIONE;
+                Assert.True(id > 0, "not saved");
+                Nuova(m, "btnNewMax");
+                Pannello("ucSolutionLoad", uc =>
+                {
+                    var grid = (DataGridView)uc.Controls.Find("dgSolutions", true)[0];
+                    var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id);
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                });
+                m.OpenSolution();
+                Assert.Equal(id, m._Ram_Globale.Soluzione.ID_SOLUZIONE);
+
+                var fallite = Controlla(m._Ram_Globale, riga);
+                Assert.True(fallite.Count == 0, string.Join("\n", fallite) + "\n" + string.Join("\n", Messaggi));
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
