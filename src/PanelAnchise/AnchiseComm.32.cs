@@ -130,7 +130,7 @@ namespace PanelAnchise {
 					if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
 						num3 = ScriviPacketStruct(array, num2, Convert.ToInt32(num));
 					} else {
-						array = new byte[300000];
+						Array.Resize(ref array, 300000);
 						num3 = ScriviPacketStruct(array, num2, array.Length);
 					}
 				}

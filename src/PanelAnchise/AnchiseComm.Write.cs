@@ -163,9 +163,14 @@ namespace PanelAnchise
                         _scritto = ScriviMicro(ref _SP_RAM, Cluster, Panel, gw, Gateway);
                     else
                     {
-                        // PRAESIDIA: the areas Read 4 decodes. Compact: the program area is cleared
-                        // (ScriviLongBuffer sends zeros on this model) and its boards written again.
+                        // PRAESIDIA: the areas Read 4 decodes. Compact: the program image that Read 4
+                        // unpacks (ScriviLongBuffer sends LongBufferCloud), then its boards.
                         bool max = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || ultra;
+                        if (!max)
+                        {
+                            LongBufferCloud = new byte[300000];
+                            ScriviToBufferCompact(ref _SP_RAM, Cluster, Panel, ref LongBufferCloud);
+                        }
                         _scritto = max || ScriviLongBuffer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                         if (_scritto) _scritto = ScriviPanel(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
                         if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, Panel, 1, Cluster, Panel, false, gw, Gateway);
