@@ -366,7 +366,7 @@ namespace PanelAnchise
                     if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 100);
                     if (_scritto) _scritto = ScriviCodeIAS(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviMODBUSADD_IAS(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
-                    if (_scritto) _scritto = ScriviNetworkIAS(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviNetworkIAS(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
                     break;
             }
 
@@ -430,7 +430,7 @@ namespace PanelAnchise
                     _SP_RAM.LanCluster[indexCl].Nodo[indexNd].MODELLO = modello;
                     if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, indexNd, 1, indexCl, indexNd, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviHornet(ref _SP_RAM, 0, 0, indexCl, indexNd, false, gw, Gateway);
-                    if (_scritto && ias && modello == "PRAESIDIA-ULTRA") _scritto = ScriviNetworkIAS(ref _SP_RAM, 0, 255, indexCl, indexNd, false, gw, Gateway);
+                    if (_scritto && ias && modello == "PRAESIDIA-ULTRA") _scritto = ScriviNetworkIAS(ref _SP_RAM, 0, 1, indexCl, indexNd, false, gw, Gateway);
                     if (programmazione) inOutProgrammazione(0, 0, pin, 0, 0);
                     channel.close();
                 }

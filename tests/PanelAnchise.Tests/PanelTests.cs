@@ -61,39 +61,12 @@ namespace PanelAnchise.Tests
             return new AnchiseComm(c);
         }
 
-        [Fact]
-        public void PanelSectionWrittenIsReadBackUnchanged()
-        {
-            int porta;
-            Process stub = Avvia("PRAESIDIA", out porta);
-            try
-            {
-                var testi = new System.Collections.Generic.List<string>();
-                Timer t = Messaggi(testi);
-                AnchiseGeneral.Tag_RAM_Globale ram = null;
-                AnchiseComm comm = Nodo(ref ram, "PRAESIDIA", porta, "12345");
-                var pb = new MetroFramework.Controls.MetroProgressBar();
-                var lbl = new Label();
-                ram.LanCluster[0].Nodo[0].Panel.Label = "Centrale prova";
-                ram.LanCluster[0].Nodo[0].Panel.ClearSilenceTime = 123;
-                Assert.True(comm.open() >= 0);
-                Assert.True(comm.Write(4, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text + "[" + string.Join("|", testi) + "]" + testi.Count);
-                AnchiseGeneral.Tag_RAM_Globale letto = null;
-                Nodo(ref letto, "PRAESIDIA", porta, "12345");
-                Assert.True(comm.open() >= 0);
-                Assert.True(comm.Read(4, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read " + lbl.Text + string.Join("|", testi));
-                Assert.Empty(testi);
-                Assert.Equal("Centrale prova", letto.LanCluster[0].Nodo[0].Panel.Label.Trim());
-                Assert.Equal(123, letto.LanCluster[0].Nodo[0].Panel.ClearSilenceTime);
-            }
-            finally { stub.Kill(); }
-        }
-
         /// <summary>
-        /// The panel view of a Compact (section 4), a Micro (101) and an Ultra (200, its FPAM panel)
-        /// written and read back: the stand-in's signature picks the family's own FW\*.fw map.
+        /// The panel view of a MAX and a Compact (section 4), a Micro (101) and an Ultra (200, its FPAM
+        /// panel) written and read back: the stand-in's signature picks the family's own FW\*.fw map.
         /// </summary>
         [Theory]
+        [InlineData("PRAESIDIA", "PRAESIDIA", 4)]
         [InlineData("COMPACT", "PRAESIDIA-C200xZE", 4)]
         [InlineData("MICRO", "PRAESIDIA-MICRO", 101)]
         [InlineData("ULTRA", "PRAESIDIA-ULTRA", 200)]
@@ -111,25 +84,26 @@ namespace PanelAnchise.Tests
                 var pb = new MetroFramework.Controls.MetroProgressBar();
                 var lbl = new Label();
                 var nodo = ram.LanCluster[0].Nodo[0];
-                nodo.Panel.Model = letto.LanCluster[0].Nodo[0].Panel.Model = 3;
+                nodo.Panel.Model = letto.LanCluster[0].Nodo[0].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);   // as CreateNewSolution
                 nodo.Panel.Flag.IsPanel = 1;
                 nodo.Panel.Label = nodo.PanelFPAMIAS.Label = "Centrale " + stand;
                 nodo.Panel.ClearSilenceTime = nodo.PanelFPAMIAS.ClearSilenceTime = 77;
                 nodo.CodiciList.CodeOfCode[0].Codici[5].Label = "Codice " + stand;   // the Compact's packed image
                 ram.LanCluster[0].Nodo[0] = nodo;
-                var sw = Stopwatch.StartNew();
                 Assert.True(comm.open() >= 0);
-                Assert.True(comm.Write(sezione, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text + "[" + string.Join("|", testi) + "]" + testi.Count);
-                Console.WriteLine(stand + " write " + sw.Elapsed);
+                // A MAX's section 4 leaves its group list alone: it is written first (section 11), as
+                // on a programmed panel; blank memory would chain group 0 to itself 10 000 times.
+                if (stand == "PRAESIDIA") Assert.True(comm.Write(11, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl));
+                Assert.True(comm.open() >= 0);
+                Assert.True(comm.Write(sezione, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text + string.Join("|", testi));
                 Assert.True(comm.open() >= 0);
                 Assert.True(comm.Read(sezione, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read " + lbl.Text + string.Join("|", testi));
-                Console.WriteLine(stand + " read " + sw.Elapsed);
                 t.Stop();
                 Assert.Empty(testi);
                 var l = letto.LanCluster[0].Nodo[0];
                 Assert.Equal("Centrale " + stand, (sezione == 200 ? l.PanelFPAMIAS.Label : l.Panel.Label).Trim());
                 Assert.Equal(77, sezione == 200 ? l.PanelFPAMIAS.ClearSilenceTime : l.Panel.ClearSilenceTime);
-                if (sezione == 4) Assert.Equal("Codice " + stand, l.CodiciList.CodeOfCode[0].Codici[5].Label.Trim());
+                if (stand == "COMPACT") Assert.Equal("Codice " + stand, l.CodiciList.CodeOfCode[0].Codici[5].Label.Trim());
             }
             finally { stub.Kill(); }
         }
