@@ -61,30 +61,49 @@ namespace PanelAnchise.Tests
             return new AnchiseComm(c);
         }
 
-        [Fact]
-        public void PanelSectionWrittenIsReadBackUnchanged()
+        /// <summary>
+        /// The panel view of a MAX and a Compact (section 4), a Micro (101) and an Ultra (200, its FPAM
+        /// panel) written and read back: the stand-in's signature picks the family's own FW\*.fw map.
+        /// </summary>
+        [Theory]
+        [InlineData("PRAESIDIA", "PRAESIDIA", 4)]
+        [InlineData("COMPACT", "PRAESIDIA-C200xZE", 4)]
+        [InlineData("MICRO", "PRAESIDIA-MICRO", 101)]
+        [InlineData("ULTRA", "PRAESIDIA-ULTRA", 200)]
+        public void FamilyPanelViewWrittenIsReadBackUnchanged(string stand, string modello, int sezione)
         {
             int porta;
-            Process stub = Avvia("PRAESIDIA", out porta);
+            Process stub = Avvia(stand, out porta);
             try
             {
                 var testi = new System.Collections.Generic.List<string>();
                 Timer t = Messaggi(testi);
-                AnchiseGeneral.Tag_RAM_Globale ram = null;
-                AnchiseComm comm = Nodo(ref ram, "PRAESIDIA", porta, "12345");
+                AnchiseGeneral.Tag_RAM_Globale ram = null, letto = null;
+                AnchiseComm comm = Nodo(ref ram, modello, porta, "12345");
+                Nodo(ref letto, modello, porta, "12345");
                 var pb = new MetroFramework.Controls.MetroProgressBar();
                 var lbl = new Label();
-                ram.LanCluster[0].Nodo[0].Panel.Label = "Centrale prova";
-                ram.LanCluster[0].Nodo[0].Panel.ClearSilenceTime = 123;
+                var nodo = ram.LanCluster[0].Nodo[0];
+                nodo.Panel.Model = letto.LanCluster[0].Nodo[0].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);   // as CreateNewSolution
+                nodo.Panel.Flag.IsPanel = 1;
+                nodo.Panel.Label = nodo.PanelFPAMIAS.Label = "Centrale " + stand;
+                nodo.Panel.ClearSilenceTime = nodo.PanelFPAMIAS.ClearSilenceTime = 77;
+                nodo.CodiciList.CodeOfCode[0].Codici[5].Label = "Codice " + stand;   // the Compact's packed image
+                ram.LanCluster[0].Nodo[0] = nodo;
                 Assert.True(comm.open() >= 0);
-                Assert.True(comm.Write(4, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text + string.Join("|", testi));
-                AnchiseGeneral.Tag_RAM_Globale letto = null;
-                Nodo(ref letto, "PRAESIDIA", porta, "12345");
+                // A MAX's section 4 leaves its group list alone: it is written first (section 11), as
+                // on a programmed panel; blank memory would chain group 0 to itself 10 000 times.
+                if (stand == "PRAESIDIA") Assert.True(comm.Write(11, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl));
                 Assert.True(comm.open() >= 0);
-                Assert.True(comm.Read(4, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read " + lbl.Text + string.Join("|", testi));
+                Assert.True(comm.Write(sezione, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text + string.Join("|", testi));
+                Assert.True(comm.open() >= 0);
+                Assert.True(comm.Read(sezione, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read " + lbl.Text + string.Join("|", testi));
+                t.Stop();
                 Assert.Empty(testi);
-                Assert.Equal("Centrale prova", letto.LanCluster[0].Nodo[0].Panel.Label.Trim());
-                Assert.Equal(123, letto.LanCluster[0].Nodo[0].Panel.ClearSilenceTime);
+                var l = letto.LanCluster[0].Nodo[0];
+                Assert.Equal("Centrale " + stand, (sezione == 200 ? l.PanelFPAMIAS.Label : l.Panel.Label).Trim());
+                Assert.Equal(77, sezione == 200 ? l.PanelFPAMIAS.ClearSilenceTime : l.Panel.ClearSilenceTime);
+                if (stand == "COMPACT") Assert.Equal("Codice " + stand, l.CodiciList.CodeOfCode[0].Codici[5].Label.Trim());
             }
             finally { stub.Kill(); }
         }
