@@ -234,7 +234,7 @@ namespace PanelAnchise.Tests
                 InMain(m =>
                 {
                     m.CreateNewSolution("_MAX");
-                    Panel(m, "PRAESIDIA");
+                    Panel(m);
                     var d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer;
                     d.Sms[3].body = "Allarme incendio";
                     d.Message_Head[1].addr_inizio = 0;
@@ -270,21 +270,26 @@ namespace PanelAnchise.Tests
                 InMain(m =>
                 {
                     m.CreateNewSolution("_COMPACT");
-                    Panel(m, "PRAESIDIA-C200xZE");
-                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
+                    Panel(m);
                     m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact.Enrolled = 1;   // the voice and SMS messages are written too
-                    d.NumTel[4].Label = "Vigilanza";
-                    new byte[] { 0, 2, 5, 5, 255 }.CopyTo(d.NumTel[4].Numero, 0);
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
                     d.Sms[1].body = "Guasto rete";
                     m.AggiungiControl("ucDialerCompact", "", m.A, false);
+                    var rubrica = (DataGridView)m.panelMainDock.Controls.Find("dgRubrica", true)[0];
+                    rubrica.Rows[4].Selected = true;   // the contact editor shows contact 5
+                    Control contact = m.panelMainDock.Controls.Find("ucContact", true)[0];
+                    contact.Controls.Find("txtLabel", true)[0].Text = "Vigilanza";
+                    ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue = "1";   // a voice call
+                    contact.Controls.Find("txtAddress", true)[0].Text = "0255";
+                    rubrica.Rows[5].Selected = true;   // and keeps it on leaving
                     answer = "btnOption2";   // the messages over the node's own channel
                     Assert.True(m.Scrivi());
                     d.NumTel[4].Label = d.Sms[1].body = "";
-                    d.NumTel[4].Numero[1] = 0;
+                    d.NumTel[4].Numero = Enumerable.Repeat((byte)255, 20).ToArray();
                     m.Leggi();
                     d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
                     Assert.Equal("Vigilanza", d.NumTel[4].Label.Trim('\0', ' '));
-                    Assert.Equal(new byte[] { 0, 2, 5, 5, 255 }, d.NumTel[4].Numero.Take(5));
+                    Assert.Equal("0255", Encoding.UTF8.GetString(d.NumTel[4].Numero.TakeWhile(b => b != 255).ToArray()));
                     Assert.Equal("Guasto rete", d.Sms[1].body.Trim('\0', ' '));
                 });
             }
@@ -299,12 +304,7 @@ namespace PanelAnchise.Tests
             {
                 InMain(m =>
                 {
-                    m.ModalitaIAS = true;
-                    yes = true;   // a new solution in place of the open one
-                    m.switchComandMenu("_New");
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
-                    Panel(m, "PRAESIDIA-ULTRA");
+                    NewUltra(m);
                     var n = m._Ram_Globale.LanCluster[0].Nodo[1];
                     n.AudioZone[3].Label = "Atrio";
                     n.ActionIAS[2].ActionElement.For = 321;
@@ -354,12 +354,7 @@ namespace PanelAnchise.Tests
             {
                 InMain(m =>
                 {
-                    m.ModalitaIAS = true;
-                    yes = true;   // a new solution in place of the open one
-                    m.switchComandMenu("_New");
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
-                    Panel(m, "PRAESIDIA-ULTRA");
+                    NewUltra(m);
                     m.AggiungiControl("ucMixer", "", m.A, false);
                     Control mixer = m.panelMainDock.Controls[0];
                     var source = All(mixer).OfType<ucMixerAudioSource>().First(u => u._AudioSource == 2);
@@ -385,12 +380,7 @@ namespace PanelAnchise.Tests
             {
                 InMain(m =>
                 {
-                    m.ModalitaIAS = true;
-                    yes = true;   // a new solution in place of the open one
-                    m.switchComandMenu("_New");
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
-                    Panel(m, "PRAESIDIA-ULTRA");
+                    NewUltra(m);
                     m.AggiungiControl("ucIFAMEVAC", "", m.A, false);
                     var view = (ucIFAMEVAC)m.panelMainDock.Controls[0];
                     Click(view, "btnSpiTab");
@@ -417,6 +407,17 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); File.Delete(wav); }
         }
 
+        /// <summary>Menu File > New, the ULTRA picture of the model choice, node 1 on the stand-in.</summary>
+        static void NewUltra(FormMain m)
+        {
+            m.ModalitaIAS = true;
+            yes = true;   // a new solution in place of the open one
+            m.switchComandMenu("_New");
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+            Panel(m);
+        }
+
         /// <summary>Starts the panel stand-in on a free loopback port (kept in port).</summary>
         static Process Stub(string model)
         {
@@ -431,7 +432,7 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>Points node 1's channel at the stand-in, as a node whose signature was read before (map 1/1/1/1).</summary>
-        static void Panel(FormMain m, string model)
+        static void Panel(FormMain m)
         {
             m._Ram_Globale.LanCluster[0].Nodo[1].Pin_Panel = "12345";
             m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom.PrgMapVersion = 1;
