@@ -347,7 +347,7 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
-        public void LiveMixerWritesASourceVolumeAndReadsItBackWhenStarted()
+        public void LiveMixerVolumeAndAmplifierModuleAreWrittenAndReadBack()
         {
             Process stub = Stub("ULTRA");
             try
@@ -365,6 +365,22 @@ namespace PanelAnchise.Tests
                     for (int i = 0; i < 100 && input[2].Volume == 0; i++) { Application.DoEvents(); Thread.Sleep(50); }
                     Click(mixer, "btnStart");
                     Assert.Equal(77, input[2].Volume);
+                    // the amplifier module's page of the same node
+                    var amp = m._Ram_Globale.LanCluster[0].Nodo[1].IFAMAMPModulePrg;
+                    amp[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    m.A[3] = 0;
+                    m.AggiungiControl("ucIFAMAMP", "", m.A, false);
+                    Control page = m.panelMainDock.Controls[0];
+                    page.Controls.Find("txtDescrizione", true)[0].Text = "Amplificatore atrio";
+                    ((ComboBox)page.Controls.Find("cmbMode", true)[0]).SelectedIndex = 0;
+                    ((NumericUpDown)page.Controls.Find("nudPriorityLevel", true)[0]).Value = 9;
+                    Assert.True(m.Scrivi(), "ucIFAMAMP");
+                    amp[0].Label = "";
+                    amp[0].AmpBoardParams.LocalAuxPriority = 0;
+                    m.Leggi();
+                    amp = m._Ram_Globale.LanCluster[0].Nodo[1].IFAMAMPModulePrg;
+                    Assert.Equal("Amplificatore atrio", amp[0].Label.Trim());
+                    Assert.Equal(9, amp[0].AmpBoardParams.LocalAuxPriority);
                 });
             }
             finally { stub.Kill(); }
