@@ -326,7 +326,7 @@ namespace PanelAnchise
                 // SelectedValue is set with a byte, but the Indice column holds strings. Whether
                 // the current type ends up selected therefore depends on how the combo matches
                 // those values.
-                cb.SelectedValue = type;
+                cb.SelectedValue = Convert.ToString(type);
                 cb.Enabled = true;
             }
             else if (type == 12 || type == 17 || type == 16)
@@ -349,7 +349,7 @@ namespace PanelAnchise
                 cb.DataSource = ds.Tables[0];
                 cb.DisplayMember = "Descrizione";
                 cb.ValueMember = "Indice";
-                cb.SelectedValue = type;
+                cb.SelectedValue = Convert.ToString(type);
                 cb.Enabled = true;
             }
             else
@@ -367,7 +367,7 @@ namespace PanelAnchise
                 cb.DataSource = ds.Tables[0];
                 cb.DisplayMember = "Descrizione";
                 cb.ValueMember = "Indice";
-                cb.SelectedValue = Classe;
+                cb.SelectedValue = Convert.ToString(Classe);
                 cb.Enabled = false;
 
             }

@@ -13,7 +13,7 @@ namespace PanelAnchise
         /// </summary>
         private void ImpostaTipo16IOToForm()
         {
-            this.cmbType.SelectedValue = this._Ram_Globale.LanCluster [this._A [0]].Nodo [this._A [1]].IOModule16 [this._A [3]].LinePrg [this._A [5]].Type;
+            this.cmbType.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster [this._A [0]].Nodo [this._A [1]].IOModule16 [this._A [3]].LinePrg [this._A [5]].Type);
             // The committed-selection handler is called by hand because setting SelectedValue from
             // code does not raise SelectionChangeCommitted. Tag is "Vuoto" during the call so the
             // handler can tell this load from a user choice.
@@ -97,9 +97,9 @@ namespace PanelAnchise
             // Reading Tag with ToString throws if panelMainDock.Tag is null. The same check recurs
             // below.
             if (_Main.panelMainDock.Tag.ToString() == "ucPsu1000")
-                cmbType.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type;
+                cmbType.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type);
             else
-                cmbType.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type;
+                cmbType.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type);
             nudThreshold2.Visible = false;
             nudThreshold3.Visible = false;
             nudThreshold4.Visible = false;
@@ -364,7 +364,7 @@ namespace PanelAnchise
                     // For Argus the type combo lists classes, so the class is selected rather than
                     // the device type.
                     RiempiComboClasse(ref this.cmbType);
-                    this.cmbType.SelectedValue = (object)Classe;
+                    this.cmbType.SelectedValue = Convert.ToString((object)Classe);
                     this.SetOptionDeviceToFormArgus(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     this.ImpostaCommonlineArgus(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     this.ImpostaEarlyWaringArgus(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
@@ -387,7 +387,7 @@ namespace PanelAnchise
                     // For Talmenex the combo is filled before the stored type is selected.
                     // Selecting a value that is not in the list has no effect.
                     RiempiComboTypeInim(ref this.cmbType);
-                    this.cmbType.SelectedValue = (object)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type;
+                    this.cmbType.SelectedValue = Convert.ToString((object)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     this.ImpostaCommonlineInim(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);                  
                     this.ImpostaEarlyWaringInim(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);
                     this.ImpostaOggettiSensibilita(Classe, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type);

@@ -27,7 +27,7 @@ namespace PanelAnchise
                         lblSmokeSens.Text = StringheFunct.CercaStringa(121, _DatiGlobali.StringheGlobali, 199, true);
                         // The raw SmokeSensitivity byte is selected unmasked here, unlike the
                         // masked bits 0–2 used under case 4.
-                        cmbSmokeSens.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.SmokeSensitivity;
+                        cmbSmokeSens.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.SmokeSensitivity);
                         cmbSmokeSens.Enabled = true;
                     }
                     break;
@@ -36,7 +36,7 @@ namespace PanelAnchise
                     if (_Ram_Globale.Argus[type].Sensitivity == 1)
                     {
                         lblSmokeSens.Text = StringheFunct.CercaStringa(121, _DatiGlobali.StringheGlobali, 199, true);
-                        cmbSmokeSens.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.SmokeSensitivity;
+                        cmbSmokeSens.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.SmokeSensitivity);
                         cmbSmokeSens.Enabled = true;
                     }
                     break;
@@ -75,7 +75,7 @@ namespace PanelAnchise
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.SmokeSensitivity, 2))
                                 nValore = AnchiseFunction.SetBit(nValore, 2, true);
-                            cmbSmokeSens.SelectedValue = nValore;
+                            cmbSmokeSens.SelectedValue = Convert.ToString(nValore);
 
                             nValore = 0;
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity, 0))
@@ -84,7 +84,7 @@ namespace PanelAnchise
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity, 2))
                                 nValore = AnchiseFunction.SetBit(nValore, 2, true);
-                            cmbSmokeSens2.SelectedValue = nValore;
+                            cmbSmokeSens2.SelectedValue = Convert.ToString(nValore);
                             break;
                         case 2:
                             // Heat sensitivity lives in bits 3–4 and is shifted down to bits 0–1,
@@ -93,14 +93,14 @@ namespace PanelAnchise
                                 nValore = AnchiseFunction.SetBit(nValore, 0, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.HeatSensitivity, 4))
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
-                            cmbHeatSens.SelectedValue = nValore;
+                            cmbHeatSens.SelectedValue = Convert.ToString(nValore);
 
                             nValore = 0;
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity, 3))
                                 nValore = AnchiseFunction.SetBit(nValore, 0, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity, 4))
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
-                            cmbHeatSens2.SelectedValue = nValore;
+                            cmbHeatSens2.SelectedValue = Convert.ToString(nValore);
                             break;
                         case 3:
                             // This type fills smoke, heat and mode for both the main and the
@@ -111,8 +111,8 @@ namespace PanelAnchise
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.SmokeSensitivity, 2))
                                 nValore = AnchiseFunction.SetBit(nValore, 2, true);
-                            cmbSmokeSens.SelectedValue = nValore;
-                            cmbSmokeSens.SelectedValue = nValore;
+                            cmbSmokeSens.SelectedValue = Convert.ToString(nValore);
+                            cmbSmokeSens.SelectedValue = Convert.ToString(nValore);
 
                             nValore = 0;
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity, 0))
@@ -121,21 +121,21 @@ namespace PanelAnchise
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity, 2))
                                 nValore = AnchiseFunction.SetBit(nValore, 2, true);
-                            cmbSmokeSens2.SelectedValue = nValore;
+                            cmbSmokeSens2.SelectedValue = Convert.ToString(nValore);
 
                             nValore = 0;
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.HeatSensitivity, 3))
                                 nValore = AnchiseFunction.SetBit(nValore, 0, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.HeatSensitivity, 4))
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
-                            cmbHeatSens.SelectedValue = nValore;
+                            cmbHeatSens.SelectedValue = Convert.ToString(nValore);
 
                             nValore = 0;
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity, 3))
                                 nValore = AnchiseFunction.SetBit(nValore, 0, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity, 4))
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
-                            cmbHeatSens2.SelectedValue = nValore;
+                            cmbHeatSens2.SelectedValue = Convert.ToString(nValore);
 
                             nValore = 0;
                             // Mode lives in bits 5–7 and is shifted down to bits 0–2, giving 0..7.
@@ -146,7 +146,7 @@ namespace PanelAnchise
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].MainSensitivity.MainSensitivityByBit.Mode, 7))
                                 nValore = AnchiseFunction.SetBit(nValore, 2, true);
-                            cmbModeSens.SelectedValue = nValore;
+                            cmbModeSens.SelectedValue = Convert.ToString(nValore);
 
                             nValore = 0;
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.Mode, 5))
@@ -155,7 +155,7 @@ namespace PanelAnchise
                                 nValore = AnchiseFunction.SetBit(nValore, 1, true);
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].SecondSensitivity.SecondSensitivityByBit.Mode, 7))
                                 nValore = AnchiseFunction.SetBit(nValore, 2, true);
-                            cmbModeSens2.SelectedValue = nValore;
+                            cmbModeSens2.SelectedValue = Convert.ToString(nValore);
                             break;
                         case 4:
                             break;
@@ -359,8 +359,8 @@ namespace PanelAnchise
         /// </summary>
         private void SetMoreInfoGasValue(byte p)
         {
-            // The boxed byte must match the type of the combo's values for an item to be selected.
-            cmbMoreInfo.SelectedValue = p;
+            // The combo's values are text, so the byte is given as text.
+            cmbMoreInfo.SelectedValue = Convert.ToString(p);
 
             switch (p)
             {

@@ -443,7 +443,7 @@ namespace PanelAnchise
 
                     // CO forces mode 0 and locks the combo, overriding the Enabled set at the top
                     // of the method.
-                    cmbMode.SelectedValue = 0;
+                    cmbMode.SelectedValue = "0";
                     cmbMode.Enabled = false;
 
                     break;

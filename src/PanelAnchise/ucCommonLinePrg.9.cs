@@ -527,7 +527,7 @@ namespace PanelAnchise
             // The combo is refilled before selecting, so an action created in the dialog is
             // present and SelectedValue can match it.
             RiempiAzione(ref cmbOnActionID);
-            cmbOnActionID.SelectedValue = ActionIndex;
+            cmbOnActionID.SelectedValue = Convert.ToString(ActionIndex);
 
             // In multi-program editing, NoLoad marks a change made by the user rather than by
             // loading. Only such changes are highlighted with selected_color.
@@ -610,7 +610,7 @@ namespace PanelAnchise
             // Refill before selecting, so a newly created action can be found in the list.
             RiempiAzione(ref cmbOffActionID);
 
-            cmbOffActionID.SelectedValue = ActionIndex;
+            cmbOffActionID.SelectedValue = Convert.ToString(ActionIndex);
 
             if (MultiProgram == 1)
             {

@@ -318,7 +318,7 @@ namespace PanelAnchise
                     RiempiComboType16IO(ref cmbType);
                     RiempiComboModeNac(ref cmbMode);
                     RiempiCombo_cmbOutputType(ref cmbOutputType);
-                    cmbType.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[_A[3]].LinePrg[_A[5]].Type;
+                    cmbType.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[_A[3]].LinePrg[_A[5]].Type);
                     is_output_device = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[_A[3]].LinePrg[_A[5]].Type == 0 ? true : false;
                     is_input_device = !is_output_device;
                     commnlineNac(false);
