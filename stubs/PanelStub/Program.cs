@@ -3,7 +3,9 @@
 // It keeps one sparse memory per cluster/panel/loc/board/target (reads return what was written,
 // zeros elsewhere, with the firmware signature preloaded), answers the PIN command 253 (and the IAS
 // access command 69/253), the connection test, panel information (command 24), enter/leave
-// programming (0/1), and serves every other command as a plain read or write of its memory.
+// programming (0/1, the PIN checked on entry; each change printed as "program C.P on|off"), and
+// serves every other command as a plain read or write of its memory. Loop/CAN module images hold
+// the module firmware version (3 bytes at 0xFFFF7FD8).
 // Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA]
 using System;
 using System.Collections.Generic;
@@ -24,6 +26,7 @@ namespace PanelStub
         static readonly object _lock = new object();
         // image key (destination, cluster, panel, board selector, target) -> 4 KB pages by address >> 12
         static readonly Dictionary<ulong, Dictionary<uint, byte[]>> _memoria = new Dictionary<ulong, Dictionary<uint, byte[]>>();
+        static readonly HashSet<int> _inProgramma = new HashSet<int>();     // cluster << 8 | panel
 
         static int Main(string[] args)
         {
@@ -109,6 +112,14 @@ namespace PanelStub
                     return new byte[0];
                 }
                 if (code == 24) return InfoPannello();
+                if (fun == FUN_COMMAND && (code == 0 || code == 1))
+                {
+                    if (code == 0 && !PinGiusto(par, 0)) { stato = WRONG_PIN; return new byte[0]; }
+                    lock (_lock)
+                        if (code == 0 ? _inProgramma.Add(h[1] << 8 | h[2]) : _inProgramma.Remove(h[1] << 8 | h[2]))
+                            Console.WriteLine("program " + h[1] + "." + h[2] + (code == 0 ? " on" : " off"));
+                    return new byte[0];
+                }
                 if (num == 0) return new byte[0];    // enter/leave programming and other plain commands
             }
             lock (_lock)
@@ -143,6 +154,7 @@ namespace PanelStub
                 img = new Dictionary<uint, byte[]>();
                 _memoria[chiave] = img;
                 Firma(img);
+                if ((chiave >> 32) == 0xF1) ScriviImg(img, 0xFFFF7FD8, new byte[] { 1, 0, 12 });
             }
             return img;
         }

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using PanelAnchise;
+using Xunit;
+
+namespace PanelAnchise.Tests
+{
+    /// <summary>Issue #5's panel jobs from FormMain, against the panel stand-in (stubs/PanelStub) on a free loopback port.</summary>
+    public class PanelJobsTests
+    {
+        [Fact]
+        public void DiscoveryFindsThePanelAndAllPanelsEnterAndLeaveProgrammingWithTheirPin() => NelDominio(ScopertaEProgrammazione);
+
+        static void ScopertaEProgrammazione()
+        {
+            var righe = new List<string>();
+            int porta;
+            Process stub = Avvia("PRAESIDIA", righe, out porta);
+            var testi = new List<string>();
+            try
+            {
+                ComeUtente(testi,
+                    (m => Aperta<FormLogin>() != null, m => Accedi()),
+                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, "_MAX")),
+                    (m => Agganciata(m) == "ucPanel", m => m.btnIndietro_Click(m, EventArgs.Empty)),
+                    (m => Agganciata(m) == "ucImpianto", m =>
+                    {
+                        Canale(m, porta);
+                        testi.Clear();
+                        m._Ram_Globale.LanCluster[0].Nodo[5].IsPresente = true;     // a panel the network no longer has
+                        ((Button)m.panelMainDock.Controls.Find("btnDiscovery", true)[0]).PerformClick();
+                    }),
+                    (m => true, m =>
+                    {
+                        Assert.True(testi.Count == 0, string.Join("|", testi));
+                        Assert.True(m._Ram_Globale.LanCluster[0].IsPresente);
+                        int[] nodi = Enumerable.Range(0, 49).Where(n => m._Ram_Globale.LanCluster[0].Nodo[n].IsPresente).ToArray();
+                        Assert.Equal(new[] { 1 }, nodi);    // the network rebuilt from what the panel answers
+                        Assert.Equal("PRAESIDIA", m._Ram_Globale.LanCluster[0].Nodo[1].MODELLO);
+                        // A wrong node PIN: the panel refuses it, with the program's message, and stays out of programming.
+                        foreach (int n in nodi) m._Ram_Globale.LanCluster[0].Nodo[n].Pin_Panel = "99999";
+                        m.Leggi(65000);
+                        m.Leggi(65001);
+                        Assert.Contains(StringheFunct.CercaStringa(243, m._DatiGlobali.StringheGlobali, 105, true), testi);
+                        lock (righe) Assert.DoesNotContain(righe, r => r.EndsWith(" on"));
+                        testi.Clear();
+                        foreach (int n in nodi) m._Ram_Globale.LanCluster[0].Nodo[n].Pin_Panel = "12345";
+                        m.Leggi(65000);
+                        lock (righe) Assert.Equal(new[] { "program 0.0 on" }, righe);
+                        m.Leggi(65001);
+                        lock (righe) Assert.Equal(new[] { "program 0.0 on", "program 0.0 off" }, righe);
+                        Assert.True(testi.Count == 0, string.Join("|", testi));
+                        Chiudi(m);
+                    }));
+            }
+            finally { stub.Kill(); stub.WaitForExit(); }
+        }
+
+        static Process Avvia(string modello, List<string> righe, out int porta)
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model " + modello)
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            p.OutputDataReceived += (o, e) => { if (e.Data != null) lock (righe) righe.Add(e.Data); };
+            p.BeginOutputReadLine();
+            for (int i = 0; i < 100 && righe.Count == 0; i++) Thread.Sleep(100);
+            righe.Clear();
+            return p;
+        }
+
+        /// <summary>Points every node channel of cluster 0 at the stand-in, as the settings dialog would.</summary>
+        static void Canale(FormMain m, int porta)
+        {
+            foreach (AnchiseSerialTcpSetting c in m._Ram_Globale.LanCluster[0].CanaleNodo)
+            {
+                c.TipoComm = 2;
+                c.IPAddress = "127.0.0.1";
+                c.SerialeLocale.NumPorta = porta.ToString();
+            }
+        }
+
+        static bool si;
+
+        /// <summary>In a new application domain, as StartTests: there the program's version is its own.</summary>
+        static void NelDominio(CrossAppDomainDelegate test)
+        {
+            AppDomain d = AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation);
+            try { d.DoCallBack(test); }
+            finally { AppDomain.Unload(d); }
+        }
+
+        /// <summary>File > New, confirmed, then the family's picture (its click calls CreateNewSolution).</summary>
+        static void Nuova(FormMain m, string famiglia)
+        {
+            m._Ram_Globale.RequestSaveDB = "1";     // no save prompt on closing
+            si = true;
+            m.switchComandMenu("_New");
+            si = false;
+            m._Ram_Globale.RequestSaveDB = "1";
+            m.CreateNewSolution(famiglia);
+        }
+
+        static void Chiudi(FormMain m)
+        {
+            m.LoginOk = false;      // no save prompt
+            m.Close();
+            Application.ExitThread();
+        }
+
+        static string Agganciata(FormMain m) => m.panelMainDock.Tag as string;
+
+        static T Aperta<T>() where T : Form => Application.OpenForms.OfType<T>().LastOrDefault();
+
+        static void Accedi()
+        {
+            Form login = Aperta<FormLogin>();
+            login.Controls.Find("txtUser", true)[0].Text = "admin";
+            login.Controls.Find("txtPwd", true)[0].Text = "admin";
+            ((Button)login.Controls.Find("btnOk", true)[0]).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs FormMain on an STA thread as Program.Main does (see StartTests); a timer plays the user,
+        /// closes message boxes keeping their texts in testi, and posts each step once its condition holds.
+        /// </summary>
+        static void ComeUtente(List<string> testi, params (Func<FormMain, bool> quando, Action<FormMain> fai)[] passi)
+        {
+            Exception errore = null;
+            var t = new Thread(() =>
+            {
+                try
+                {
+                    FormMain main = null;
+                    int i = 0;
+                    bool inCorso = false;
+                    var timer = new System.Windows.Forms.Timer { Interval = 150 };
+                    var posta = new Control();     // posts the steps (FormMain's handle may be remade meanwhile)
+                    posta.CreateControl();
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (f.GetType().Name == "MessageBoxForm")
+                            {
+                                var c = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                                testi.Add(c == null ? f.Text : (string)c.GetValue(f));
+                                f.Controls.OfType<Button>().OrderBy(b => b.DialogResult != (si ? DialogResult.Yes : DialogResult.No)).FirstOrDefault()?.PerformClick();
+                            }
+                        if (main == null || errore != null || inCorso || i >= passi.Length || !passi[i].quando(main)) return;
+                        var passo = passi[i++];
+                        inCorso = true;
+                        posta.BeginInvoke((Action)(() =>
+                        {
+                            try { passo.fai(main); }
+                            catch (Exception ex)
+                            {
+                                errore = ex;
+                                main.LoginOk = false;
+                                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Close();
+                                Application.ExitThread();
+                            }
+                            inCorso = false;    // after the step: the program's reads pump messages (DoEvents) meanwhile
+                        }));
+                    };
+                    timer.Start();
+                    main = new FormMain();
+                    Application.Run(main);
+                    timer.Dispose();
+                }
+                catch (Exception ex) { errore = errore ?? ex; }
+            });
+            t.IsBackground = true;
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            if (!t.Join(120000)) throw new Exception("the main window did not close");
+            if (errore != null) throw new Exception(errore.ToString());
+        }
+    }
+}
