@@ -16,7 +16,7 @@ namespace PanelAnchise.Tests
     public class PanelJobsTests
     {
         [Fact]
-        public void DiscoveryFindsThePanelAndAllPanelsEnterAndLeaveProgrammingWithTheirPin() => NelDominio(ScopertaEProgrammazione);
+        public void DiscoveryFindsThePanelAndAllPanelsEnterAndLeaveProgrammingWithTheirPin() => ScopertaEProgrammazione();
 
         static void ScopertaEProgrammazione()
         {
@@ -63,6 +63,51 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); stub.WaitForExit(); }
         }
 
+        /// <summary>
+        /// CPU backup (Write 222, as FormMain.ScriviCpuBck sends it with the backup flag set) through the
+        /// backup CPU's channel, read back with the CPU view's Read 2; then the module firmware (read 99, as the Hornet
+        /// and loop views ask it before their commands). FormMain.ScriviCpuBck itself opens the channel
+        /// dialog, whose load needs the program's own version (see StartTests).
+        /// </summary>
+        [Fact]
+        public void CpuBackupWrittenThroughItsChannelIsReadBackAndModuleFirmwareIsShown()
+        {
+            var righe = new List<string>();
+            int porta;
+            Process stub = Avvia("PRAESIDIA", righe, out porta);
+            try
+            {
+                var dati = new globaldatatype();
+                StringheFunct.CaricaFile(Application.StartupPath + "/Language/italiano.str", dati.StringheGlobali);
+                var ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
+                AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[1], dati, "PRAESIDIA");
+                ram.CurrentUser.Pin_Panel = "12345";
+                ram.LanCluster[0].IsPresente = true;
+                ram.LanCluster[0].Nodo[1].IsPresente = true;
+                ram.LanCluster[0].Nodo[1].Pin_Panel = "12345";
+                AnchiseSerialTcpSetting bck = ram.LanCluster[0].Nodo[1].cpuBck.CanaleBck;
+                bck.IPAddress = "127.0.0.1";
+                bck.SerialeLocale.NumPorta = porta.ToString();
+                var comm = new AnchiseComm(bck) { _DatiGlobali = dati };
+                var pb = new MetroFramework.Controls.MetroProgressBar();
+                var lbl = new Label();
+                ram.LanCluster[0].Nodo[1].Panel.Label = "Centrale di riserva";
+                ram.LanCluster[0].Nodo[1].Panel.Flag.BackupPanel = 1;
+                Assert.True(comm.open() >= 0);
+                Assert.True(comm.Write(222, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + lbl.Text);
+
+                ram.LanCluster[0].Nodo[1].Panel.Label = "";
+                ram.LanCluster[0].Nodo[1].Panel.Flag.BackupPanel = 0;
+                Assert.True(comm.Read(2, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "read " + lbl.Text);     // the panel area (the CPU view's read)
+                Assert.Equal("Centrale di riserva", ram.LanCluster[0].Nodo[1].Panel.Label.Trim());
+                Assert.Equal(1, ram.LanCluster[0].Nodo[1].Panel.Flag.BackupPanel);
+
+                Assert.True(comm.ReadAggiorna(99, ref ram, ref pb, 13, 0, 0, 0, 1, 0, ref lbl));
+                Assert.Equal("1.0.12", ram.LanCluster[0].Nodo[1].FW_MODULO);
+            }
+            finally { stub.Kill(); stub.WaitForExit(); }
+        }
+
         static Process Avvia(string modello, List<string> righe, out int porta)
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -90,14 +135,6 @@ namespace PanelAnchise.Tests
         }
 
         static bool si;
-
-        /// <summary>In a new application domain, as StartTests: there the program's version is its own.</summary>
-        static void NelDominio(CrossAppDomainDelegate test)
-        {
-            AppDomain d = AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation);
-            try { d.DoCallBack(test); }
-            finally { AppDomain.Unload(d); }
-        }
 
         /// <summary>File > New, confirmed, then the family's picture (its click calls CreateNewSolution).</summary>
         static void Nuova(FormMain m, string famiglia)
