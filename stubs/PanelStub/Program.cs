@@ -3,7 +3,9 @@
 // It keeps one sparse memory per cluster/panel/loc/board/target (reads return what was written,
 // zeros elsewhere, with the firmware signature preloaded), answers the PIN command 253 (and the IAS
 // access command 69/253), the connection test, panel information (command 24), enter/leave
-// programming (0/1), and serves every other command as a plain read or write of its memory.
+// programming (0/1, the PIN checked on entry; each change printed as "program C.P on|off"), and
+// serves every other command as a plain read or write of its memory. Loop/CAN module images hold
+// the module firmware version (3 bytes at 0xFFFF7FD8).
 // It keeps an event log at 0xA0F4D860 (the EventLogger address of every FW map): 2000 records, empty
 // slots with EventId 255, and the trailer (flags, newest and oldest slot); each PIN entry and each
 // enter/leave programming command is recorded there, and --events N records N events at start.
@@ -29,6 +31,7 @@ namespace PanelStub
         static readonly object _lock = new object();
         // image key (destination, cluster, panel, board selector, target) -> 4 KB pages by address >> 12
         static readonly Dictionary<ulong, Dictionary<uint, byte[]>> _memoria = new Dictionary<ulong, Dictionary<uint, byte[]>>();
+        static readonly HashSet<int> _inProgramma = new HashSet<int>();     // cluster << 8 | panel
 
         static int Main(string[] args)
         {
@@ -116,11 +119,18 @@ namespace PanelStub
                     return new byte[0];
                 }
                 if (code == 24) return InfoPannello();
-                if (num == 0)                       // enter/leave programming and other plain commands
+                if (fun == FUN_COMMAND && (code == 0 || code == 1))
                 {
-                    if (code <= 1) lock (_lock) Registra(chiave, (byte)(12 + code));
+                    if (code == 0 && !PinGiusto(par, 0)) { stato = WRONG_PIN; return new byte[0]; }
+                    lock (_lock)
+                    {
+                        Registra(chiave, (byte)(12 + code));
+                        if (code == 0 ? _inProgramma.Add(h[1] << 8 | h[2]) : _inProgramma.Remove(h[1] << 8 | h[2]))
+                            Console.WriteLine("program " + h[1] + "." + h[2] + (code == 0 ? " on" : " off"));
+                    }
                     return new byte[0];
                 }
+                if (num == 0) return new byte[0];    // enter/leave programming and other plain commands
             }
             lock (_lock)
             {
@@ -157,6 +167,7 @@ namespace PanelStub
                 int dim = (byte)(chiave >> 32) == 0xFF ? 76 : 180;
                 for (int k = 0; k < 2000; k++) ScriviImg(img, LOG + (uint)(k * dim), new byte[] { 255 });
                 for (int k = 0; k < _iniziali; k++) Registra(chiave, 10);
+                if ((chiave >> 32) == 0xF1) ScriviImg(img, 0xFFFF7FD8, new byte[] { 1, 0, 12 });
             }
             return img;
         }
