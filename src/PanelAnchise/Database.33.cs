@@ -91,8 +91,7 @@ namespace PanelAnchise
                     SQL += "0,";//PRESSOSTATEASFLOWSWITCH
 
                     SQL = SQL + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].ExtinguishCompact.ModuleOnly.Flag.UseConfirm.ToString() + ",";
-                    SQL = SQL + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].ExtinguishCompact.ModuleOnly.MissingConfirmationTests.ToString() + ",";
-                    SQL += "0,";//LOCALSTOPMODE
+                    SQL = SQL + RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].ExtinguishCompact.ModuleOnly.MissingConfirmationTests.ToString() + ",";//LOCALSTOPMODE, where the load reads it
                     SQL += "0,";//NACPATTERN1
                     SQL += "0,";//LENGTH1
                     SQL += "0,";//NACPATTERN2

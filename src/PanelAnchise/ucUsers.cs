@@ -504,6 +504,8 @@ namespace PanelAnchise
             // The freed slot gets a placeholder name. For example, slot 5 becomes "User6", while
             // the list would show an unnamed slot 5 as "User 005".
             _Ram_Globale.User[Current_user].Username = "User" + (Current_user + 1).ToString();
+            // Saved here: with no account open, leaving the view saves nothing.
+            Database.SalvaUtente(_Ram_Globale);
             Current_user = -1;
             pnlEdit.Visible = false;
 

@@ -65,7 +65,8 @@ namespace System.Data.OleDb
 
         internal static string SqliteConnectionString(string path, bool failIfMissing = true)
         {
-            return new SqliteConnectionStringBuilder { DataSource = path, FailIfMissing = failIfMissing }.ToString();
+            // No sync to disk after each statement: Jet writes its pages back lazily too.
+            return new SqliteConnectionStringBuilder { DataSource = path, FailIfMissing = failIfMissing, SyncMode = SynchronizationModes.Off }.ToString();
         }
     }
 
