@@ -14,6 +14,7 @@ namespace PanelAnchise.Tests
         // What the user does in the next modal form that is not a message box (null: nothing).
         static Func<Form, bool> user;
         static DialogResult answer = DialogResult.Yes;
+        static Exception fault;
 
         // Starts FormMain on an STA thread as Program.Main does, logs in as admin and runs job once the window is shown.
         static void WithMain(Action<FormMain> job)
@@ -39,12 +40,15 @@ namespace PanelAnchise.Tests
             t.Start();
             t.Join();
             user = null;
+            err = err ?? fault;
+            fault = null;
             if (err != null) throw new Exception(err.ToString(), err);
         }
 
         static void Answer()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            // Newest first: the user acts in the dialog on top.
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 if (f is FormLogin)
                 {
@@ -57,17 +61,21 @@ namespace PanelAnchise.Tests
                     var bs = All(f).OfType<Button>().ToList();
                     Later(f, (bs.FirstOrDefault(b => b.Text.Replace("&", "") == answer.ToString()) ?? bs[0]).PerformClick);
                 }
-                else if (!(f is FormMain) && user != null)
+                else if (!(f is FormMain) && f.Visible && user != null)
                 {
                     var u = user;
                     user = null;
-                    Later(f, () => { if (!u(f)) user = u; });
+                    Later(f, () =>
+                    {
+                        try { if (!u(f)) user = u; }
+                        catch (Exception ex) { fault = ex; f.Close(); }
+                    });
                 }
             }
         }
 
         // Acts once the timer's tick has returned, so that a dialog opened by the action is answered too.
-        static void Later(Form f, Action a) { try { f.BeginInvoke(a); } catch (InvalidOperationException) { } }
+        static bool Later(Form f, Action a) { try { f.BeginInvoke(a); } catch (InvalidOperationException) { } return true; }
 
         static T Find<T>(Control c, string name) where T : Control { return (T)c.Controls.Find(name, true)[0]; }
         static void Click(Control c) { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty }); }
@@ -179,6 +187,145 @@ namespace PanelAnchise.Tests
                 Assert.Equal("Zown2", main._Ram_Globale.LanCluster[0].Nodo[1].Zone[3].Label);
                 main._Ram_Globale.LanCluster[0].Nodo[1].Zone[3].Label = "Zown";
                 AssertModel(main._Ram_Globale, "own", "PRAESIDIA");
+            });
+        }
+
+        // The file dialog titled title (Mono's "Save As" or "Open"): types path and confirms.
+        static Func<Form, bool> FileDialog(string title, string path)
+        {
+            return f =>
+            {
+                if (f.Text != title) return false;
+                All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*.")).Text = path;
+                All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == (title == "Open" ? "Open" : "Save")).PerformClick();
+                return true;
+            };
+        }
+
+        // Open, the row of solution id, the delete button, Yes, then the list's cancel and the new-solution
+        // choice that follows it closed; gives whether the list still holds id after the delete.
+        static bool DeleteFromList(FormMain main, int id)
+        {
+            bool still = true;
+            user = f =>
+            {
+                var uc = f.Controls.Find("ucSolutionLoad", true);
+                if (uc.Length == 0) return false;
+                var grid = Find<DataGridView>(uc[0], "dgSolutions");
+                Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id);
+                grid.CurrentCell = row().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Find<Button>(uc[0], "btnElimina").PerformClick();
+                still = row() != null;
+                user = g => g is FormDialogSolution && Later(g, Find<Button>(g, "btnClose").PerformClick);
+                Find<Button>(uc[0], "btnCancel").PerformClick();
+                return true;
+            };
+            main.OpenSolution();
+            return still;
+        }
+
+        static string Temp(string ext) { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sol" + DateTime.Now.Ticks + ext); }
+
+        [Fact]
+        public void SolutionExportedAndDatabaseBackedUpAreBackAfterDeleteByRestoreAndImport()
+        {
+            string bck = Temp(".bck"), zip = Temp(".zip");
+            try
+            {
+                WithMain(main =>
+                {
+                    NewSolution(main, "_COMPACT");
+                    SetModel(main._Ram_Globale, "bck");
+                    main._Ram_Globale.LanCluster[0].Nodo[1].ExtinguishCompact.ModuleOnly.MissingConfirmationTests = 3;
+                    int id = Save(main, "Bck", false);
+                    user = FileDialog("Save As", bck);
+                    main.switchComandMenu("_ExportSolution");
+                    Assert.True(System.IO.File.Exists(bck) && System.IO.File.Exists(OwnFile(id)));
+                    user = FileDialog("Save As", zip);
+                    main.switchComandMenu("_BackupDB");
+                    using (var z = Ionic.Zip.ZipFile.Read(zip))
+                        Assert.Equal(2, z.EntryFileNames.Count(n => n == "DB.mdb" || n == id + "_SOLUTION.mdb"));
+                    Assert.False(DeleteFromList(main, id));
+                    Assert.False(System.IO.File.Exists(OwnFile(id)));
+                    user = FileDialog("Open", zip);
+                    main.switchComandMenu("_RestoreDB");
+                    Assert.True(System.IO.File.Exists(OwnFile(id)));
+                    main.switchComandMenu("_New");
+                    Open(main, id);
+                    AssertModel(main._Ram_Globale, "bck", "PRAESIDIA-C200xZE");
+                    Assert.Equal(3, main._Ram_Globale.LanCluster[0].Nodo[1].ExtinguishCompact.ModuleOnly.MissingConfirmationTests);
+                    main.switchComandMenu("_New");
+                    user = FileDialog("Open", bck);
+                    main.switchComandMenu("_ImportSolution");
+                    Assert.Equal(-1, main._Ram_Globale.Soluzione.ID_SOLUZIONE);
+                    AssertModel(main._Ram_Globale, "bck", "PRAESIDIA-C200xZE");
+                });
+            }
+            finally
+            {
+                System.IO.File.Delete(bck);
+                System.IO.File.Delete(zip);
+                if (System.IO.Directory.Exists(zip.Substring(0, zip.Length - 4))) System.IO.Directory.Delete(zip.Substring(0, zip.Length - 4), true);
+            }
+        }
+
+        // A click in the user list of ucUsers on the item tagged tag (the "new user" item is tagged "_new").
+        static void Pick(Control uc, string tag)
+        {
+            var lw = Find<ListView>(uc, "lwUser");
+            lw.SelectedItems.Clear();
+            lw.Items.Cast<ListViewItem>().First(i => (string)i.Tag == tag).Selected = true;
+        }
+
+        // Menu User, "new user", then the new entry, typed in as the user does; gives its slot.
+        static int AddUser(FormMain main, string name, string pwd, string level, string pin)
+        {
+            main.switchComandMenu("_User");
+            var uc = main.panelMainDock.Controls.Find("ucUsers", true)[0];
+            var lw = Find<ListView>(uc, "lwUser");
+            var before = lw.Items.Cast<ListViewItem>().Select(i => (string)i.Tag).ToList();
+            Pick(uc, "_new");
+            string slot = lw.Items.Cast<ListViewItem>().Select(i => (string)i.Tag).First(t => !before.Contains(t));
+            Pick(uc, slot);
+            Find<TextBox>(uc, "txtUsername").Text = name;
+            Find<TextBox>(uc, "txtPassword").Text = pwd;
+            Find<ComboBox>(uc, "cmbLevel").SelectedValue = level;
+            Find<TextBox>(uc, "txtDigit").Text = pin;
+            main.btnIndietro_Click(null, EventArgs.Empty);
+            return int.Parse(slot);
+        }
+
+        [Fact]
+        public void UsersAddedChangedAndDeletedInTheUserViewAreThereAtTheNextStart()
+        {
+            int a = -1, b = -1;
+            WithMain(main =>
+            {
+                a = AddUser(main, "Tecnico", "pa", "MN", "11111");
+                b = AddUser(main, "Ospite", "pb", "UB", "22222");
+            });
+            WithMain(main =>
+            {
+                var u = main._Ram_Globale.User;
+                Assert.True(u[a].isPresent && u[b].isPresent);
+                Assert.Equal(new[] { "Tecnico", "pa", "MN", "11111" }, new[] { u[a].Username, u[a].Password, u[a].LVLUSER, u[a].Pin_Panel });
+                Assert.Equal("Ospite", u[b].Username);
+                main.switchComandMenu("_User");
+                var uc = main.panelMainDock.Controls.Find("ucUsers", true)[0];
+                Pick(uc, a.ToString());
+                Find<TextBox>(uc, "txtUsername").Text = "Tecnico2";
+                Pick(uc, b.ToString());
+                main.switchComandMenu("_Delete");
+                main.btnIndietro_Click(null, EventArgs.Empty);
+            });
+            WithMain(main =>
+            {
+                var u = main._Ram_Globale.User;
+                Assert.Equal("Tecnico2", u[a].Username);
+                Assert.False(u[b].isPresent);
+                main.switchComandMenu("_User");
+                Pick(main.panelMainDock.Controls.Find("ucUsers", true)[0], a.ToString());
+                main.switchComandMenu("_Delete");
             });
         }
     }
