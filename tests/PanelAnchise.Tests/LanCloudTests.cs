@@ -440,5 +440,47 @@ namespace PanelAnchise.Tests
             }
             finally { Stop(cloud); panel.Kill(); RestoreCloudUrl(saved); }
         }
-}
+
+        [Fact]
+        public void ABacnetLicenceFileIsSentToTheBoard()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            string licenza = Path.Combine(root, "licenza.blf");
+            File.WriteAllText(licenza, "LICENZA BACNET 42");
+            var viste = typeof(ViewTests);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            try
+            {
+                // FormMain started and answered as the view tests do; the file dialog is answered with the licence file.
+                viste.GetMethod("InMain", flags).Invoke(null, new object[] { (Action<FormMain>)(m =>
+                {
+                    var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    nodo.Lan.LanConfig.ip = nodo.Lan.LanConfig.Old_ip = BitConverter.ToUInt32(ip.GetAddressBytes(), 0);
+                    nodo.Lan.LanServices.auth.pass = Testo("pass", 50);
+                    m._Ram_Globale.LanCluster[0].Nodo[1] = nodo;
+                    var addr = new int[10];
+                    addr[1] = 1;
+                    m.AggiungiControl("ucLan", "", addr, false);
+                    Func<string, Button> tasto = nome => (Button)m.panelMainDock.Controls.Find(nome, true)[0];
+                    Action<string> clic = nome => viste.GetMethod("Clic", flags).Invoke(null, new object[] { tasto(nome) });
+                    clic("btnBacnetTab");
+                    viste.GetField("DialogFile", flags).SetValue(null, licenza);
+                    clic("btnCaricaFileLic");
+                    var attiva = tasto("btnActive");
+                    Assert.True(attiva.Enabled, "licence not taken");
+                    clic("btnActive");
+                }) });
+                Assert.Equal("LICENZA BACNET 42", File.ReadAllText(Path.Combine(root, "etc/blf_new")));
+                Assert.True(File.Exists(Path.Combine(root, "tmp/reset")));
+            }
+            finally
+            {
+                Stop(board);
+                Directory.Delete(root, true);
+                Directory.Delete(Path.Combine(Application.StartupPath, "appLicenza"), true);
+            }
+        }
+    }
 }
