@@ -116,6 +116,7 @@ namespace PanelAnchise
             _Ram_Globale.Soluzione.INDIRIZZO = txtIndirizzo.Text;
             _Ram_Globale.Soluzione.NOTE = txtNote.Text;
             if (_Ram_Globale.Soluzione.BRAND == null) _Ram_Globale.Soluzione.BRAND = "";
+            if (_Ram_Globale.Soluzione.NOME_FILE == null) _Ram_Globale.Soluzione.NOME_FILE = "";
             // A new solution gets its id from SalvaSOLUZIONI and is stored in the default
             // database; a stored one goes to its own "<ID>_SOLUTION" file, as FormMain does on
             // closing.

@@ -14,6 +14,8 @@ namespace PanelAnchise.Tests
     public class ReportTests
     {
         static string saveAs = "", printed = "";
+        // The user's next steps, each one taken on the first shown form it applies to.
+        static readonly System.Collections.Generic.Queue<Func<Form, bool>> passi = new System.Collections.Generic.Queue<Func<Form, bool>>();
 
         static void Click(Control c) { typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty }); }
 
@@ -25,6 +27,12 @@ namespace PanelAnchise.Tests
         // The user: logs in as admin, answers Yes, prints the check list and the print window, types saveAs in the Save As dialog.
         static void Answer(Form f)
         {
+            if (passi.Count > 0 && !f.IsDisposed && !(f is FormLogin))
+            {
+                if (f.Tag as string == "step") return;
+                var p = passi.Peek();
+                if (p(f)) { passi.Dequeue(); return; }
+            }
             if (f is FormLogin)
             {
                 f.Controls.Find("txtUser", true)[0].Text = "admin";
@@ -36,6 +44,8 @@ namespace PanelAnchise.Tests
                 var bs = All(f).OfType<Button>().ToList();
                 if (bs.Count > 0) f.BeginInvoke(new Action((bs.FirstOrDefault(b => b.Text.Replace("&", "") == "Yes") ?? bs[0]).PerformClick));
             }
+            else if (f is FormDialogMessage)
+                f.BeginInvoke(new Action(() => Click(f.Controls.Find("btnOk", true)[0])));
             else if (f is FormDialogQuestion)
                 Click(f.Controls.Find("btnNo", true)[0]);
             else if (f is FormA1 && f.Tag == null)
@@ -257,6 +267,79 @@ namespace PanelAnchise.Tests
             string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(printed));
             File.Delete(printed);
             Assert.StartsWith("%PDF-", pdf);
+        }
+
+        /// <summary>Saves the solution through its save panel, with the given description.</summary>
+        static void Salva(FormMain m, string descrizione)
+        {
+            passi.Enqueue(f =>
+            {
+                var uc = f.Controls.Find("ucSolutionSave", true);
+                if (uc.Length == 0) return false;
+                f.Tag = "step";
+                f.BeginInvoke(new Action(() =>
+                {
+                    All(uc[0]).OfType<TextBox>().ElementAt(1).Text = descrizione;
+                    ((Button)uc[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                }));
+                return true;
+            });
+            m.switchComandMenu("_Save");
+        }
+
+        [Fact]
+        public void CheckListASavedIsReopenedWithItsData()
+        {
+            string letto = null;
+            string nome = "CL" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            InMain(m =>
+            {
+                m.switchComandMenu("_New");
+                Click(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_MAX"));
+                Salva(m, nome);
+                Assert.NotEqual(-1, m._Ram_Globale.Soluzione.ID_SOLUZIONE);
+                m.switchComandMenu("_Doc");
+                var doc = m.panelMainDock.Controls.Find("ucReportDoc", true)[0];
+                // new document A: the customer typed in, saved, closed
+                passi.Enqueue(f =>
+                {
+                    if (!(f is FormA1)) return false;
+                    f.Tag = "step";
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        f.Controls.Find("txtCommRag", true)[0].Text = nome;
+                        Click(f.Controls.Find("btnSave", true)[0]);
+                        f.Close();
+                    }));
+                    return true;
+                });
+                Click(doc.Controls.Find("btnNewA", true)[0]);
+                m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialePrg.CommRag = "";
+                // open document A: the newest row of the list, then the form shows what was saved
+                passi.Enqueue(f =>
+                {
+                    var uc = f.Controls.Find("ucSolutionLoad", true);
+                    if (uc.Length == 0) return false;
+                    f.Tag = "step";
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        var grid = (DataGridView)uc[0].Controls.Find("dgSolutions", true)[0];
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        ((Button)uc[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                    }));
+                    return true;
+                });
+                passi.Enqueue(f =>
+                {
+                    if (!(f is FormA1)) return false;
+                    f.Tag = "step";
+                    f.BeginInvoke(new Action(() => { letto = f.Controls.Find("txtCommRag", true)[0].Text; f.Close(); }));
+                    return true;
+                });
+                Click(doc.Controls.Find("btnOpenA", true)[0]);
+            });
+            passi.Clear();
+            Assert.Equal(nome, letto);
         }
     }
 }
