@@ -120,7 +120,7 @@ namespace PanelAnchise
             // priority back to 0, so 0 is how "off" is stored.
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_A[3]].AmpBoardParams.LocalAuxPriority > 0)
                 ckbLocalSource.Checked = true;
-            cmbMode.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_A[3]].AmpBoardParams.Mode;
+            cmbMode.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_A[3]].AmpBoardParams.Mode);
             // This is called by hand because setting SelectedValue in code does not raise
             // SelectionChangeCommitted.
             cmbMode_SelectionChangeCommitted(cmbMode, System.EventArgs.Empty);

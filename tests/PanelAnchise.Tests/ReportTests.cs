@@ -76,7 +76,7 @@ namespace PanelAnchise.Tests
             var t = new Thread(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 200 };
-                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (!(f is FormMain) && f.Visible) Answer(f); };
+                timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (!(f is FormMain) && f.Visible && !f.InvokeRequired) Answer(f); };
                 timer.Start();
                 var main = new FormMain();
                 main.Shown += (s, e) => main.BeginInvoke(new Action(() =>
