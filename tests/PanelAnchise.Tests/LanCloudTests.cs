@@ -234,7 +234,8 @@ namespace PanelAnchise.Tests
             string pth = Path.Combine(Application.StartupPath, "UPPATH.pth");
             string saved = File.Exists(pth) ? File.ReadAllText(pth) : null;
             // The form reads the program's version (Application.ProductVersion, from the entry assembly): in a domain of
-            // its own the entry is not the test runner, so the version read is the program's.
+            // its own the entry is not the test runner, so the version read is the program's. The domain is not unloaded
+            // (see StartTests.NelDominio).
             AppDomain domain = AppDomain.CreateDomain("update", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
@@ -245,7 +246,6 @@ namespace PanelAnchise.Tests
             }
             finally
             {
-                AppDomain.Unload(domain);
                 Stop(server);
                 if (saved == null) File.Delete(pth); else File.WriteAllText(pth, saved);
                 Directory.Delete(root, true);

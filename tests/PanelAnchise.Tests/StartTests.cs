@@ -151,9 +151,8 @@ namespace PanelAnchise.Tests
         /// </summary>
         static void NelDominio(CrossAppDomainDelegate test)
         {
-            AppDomain d = AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation);
-            try { d.DoCallBack(test); }
-            finally { AppDomain.Unload(d); }
+            // Not unloaded: Mono can crash later in the run when a domain that ran WinForms is unloaded.
+            AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation).DoCallBack(test);
         }
 
         static string Agganciata(FormMain m) => m.panelMainDock.Tag as string;
