@@ -197,7 +197,7 @@ namespace PanelStub
             for (int k = 0; k < 4; k++) f[54 + k * 2] = (byte)ver[k];
             ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
             // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of FW/fw_compact1_00.fw).
-            if (_model == "COMPACT") ScriviImg(img, 0xA0CEFB90u + 47, new byte[] { 3 });
+            if (_model == "COMPACT") ScriviImg(img, 0xA0CEF3D6u + 47, new byte[] { 3 });
         }
 
         /// <summary>

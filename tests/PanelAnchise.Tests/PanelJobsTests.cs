@@ -108,6 +108,68 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); stub.WaitForExit(); }
         }
 
+        /// <summary>
+        /// The Compact view's SD button: No exports the solution to "&lt;serial&gt;.dat" in the folder picked
+        /// (FolderBrowserDialog), Yes reads such a file (OpenFileDialog) into the node; a fresh solution gets the model back.
+        /// </summary>
+        [Fact]
+        public void CompactProgrammingExportedToTheSdImageIsImportedIntoAFreshSolution()
+        {
+            string cartella = Path.Combine(Path.GetTempPath(), "sd-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            var testi = new List<string>();
+            DialogResult domanda = DialogResult.No;
+            string nuovo = null;
+            Func<AnchiseGeneral.Tag_RAM_Globale, string> modello = r => string.Join("|", new[] { r.LanCluster[0].Nodo[1].Panel.Label,
+                r.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Label, r.LanCluster[0].Nodo[1].Zone[1].Label }.Select(l => (l ?? "").Trim()));
+            rispondi = f =>
+            {
+                if (f is FormDialogQuestion) f.DialogResult = domanda;
+                else if (f.GetType().DeclaringType == typeof(CommonDialog))
+                {
+                    object d = f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                    if (d is FolderBrowserDialog fb) { fb.SelectedPath = cartella; ((Button)f.AcceptButton).PerformClick(); }
+                    else
+                    {       // the file name box, then Open
+                        f.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = Directory.GetFiles(cartella, "*.dat").Single();
+                        f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    }
+                }
+            };
+            Action<FormMain> sd = m => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(m.panelMainDock.Controls.Find("pcbSd", true)[0], new object[] { EventArgs.Empty });
+            try
+            {
+                ComeUtente(testi,
+                    (m => Aperta<FormLogin>() != null, m => Accedi()),
+                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, "_COMPACT")),
+                    (m => Agganciata(m) == "ucPanelCompact", m =>
+                    {
+                        nuovo = modello(m._Ram_Globale);
+                        m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.BoardCfg.SerialNumber = 0x0A0B0C0D;
+                        var f = m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;     // the versions a read of the panel gives (fw_compact1_00)
+                        f.PrgMapVersion = f.StructVersion = f.CmdVersion = f.RtMapVersion = 1;
+                        m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = f;
+                        m._Ram_Globale.LanCluster[0].Nodo[1].Panel.Label = "Centrale SD";
+                        m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Label = "Linea SD";
+                        m._Ram_Globale.LanCluster[0].Nodo[1].Zone[1].Label = "Zona SD";
+                        sd(m);
+                        Assert.Equal(new[] { "0D0C0B0A.dat" }, Directory.GetFiles(cartella).Select(Path.GetFileName));
+                        Nuova(m, "_COMPACT");
+                        Assert.Equal(nuovo, modello(m._Ram_Globale));
+                        domanda = DialogResult.Yes;
+                        sd(m);
+                    }),
+                    (m => Agganciata(m) == "ucPanelCompact", m =>
+                    {
+                        Assert.Equal("Centrale SD|Linea SD|Zona SD", modello(m._Ram_Globale));
+                        Assert.Contains("Importazione da file eseguita con successo!", testi);     // every section read, the mimic block too
+                        Chiudi(m);
+                    }));
+            }
+            finally { rispondi = null; Directory.Delete(cartella, true); }
+        }
+
         static Process Avvia(string modello, List<string> righe, out int porta)
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
@@ -135,6 +197,9 @@ namespace PanelAnchise.Tests
         }
 
         static bool si;
+
+        /// <summary>Answers each other visible dialog once (posted, as its modal loop runs).</summary>
+        static Action<Form> rispondi;
 
         /// <summary>File > New, confirmed, then the family's picture (its click calls CreateNewSolution).</summary>
         static void Nuova(FormMain m, string famiglia)
@@ -181,6 +246,7 @@ namespace PanelAnchise.Tests
                     int i = 0;
                     bool inCorso = false;
                     var timer = new System.Windows.Forms.Timer { Interval = 150 };
+                    var risposte = new HashSet<Form>();
                     var posta = new Control();     // posts the steps (FormMain's handle may be remade meanwhile)
                     posta.CreateControl();
                     timer.Tick += (s, e) =>
@@ -192,6 +258,9 @@ namespace PanelAnchise.Tests
                                 testi.Add(c == null ? f.Text : (string)c.GetValue(f));
                                 f.Controls.OfType<Button>().OrderBy(b => b.DialogResult != (si ? DialogResult.Yes : DialogResult.No)).FirstOrDefault()?.PerformClick();
                             }
+                        foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                            if (rispondi != null && f.Visible && f != main && f.GetType().Name != "MessageBoxForm" && risposte.Add(f))
+                                f.BeginInvoke(rispondi, f);
                         if (main == null || errore != null || inCorso || i >= passi.Length || !passi[i].quando(main)) return;
                         var passo = passi[i++];
                         inCorso = true;
