@@ -6,6 +6,8 @@
 // programming (0/1, the PIN checked on entry; each change printed as "program C.P on|off"), and
 // serves every other command as a plain read or write of its memory. Loop/CAN module images hold
 // the module firmware version (3 bytes at 0xFFFF7FD8).
+// Real-time reads (command 12) answer from one record per block/point, which the set-status
+// command 15 (loop point 132, NAC output 133: output, LED, point/zone disable) updates.
 // It keeps an event log at 0xA0F4D860 (the EventLogger address of every FW map): 2000 records, empty
 // slots with EventId 255, and the trailer (flags, newest and oldest slot); each PIN entry and each
 // enter/leave programming command is recorded there, and --events N records N events at start.
@@ -26,6 +28,7 @@ namespace PanelStub
 
         static byte[] _pin;                 // null: any PIN is accepted
         static string _model = "PRAESIDIA";
+        const uint RT = 1073152;            // real-time point records (32 bytes each by block << 8 | point)
         const uint LOG = 0xA0F4D860;        // event log: 2000 records of 76 bytes (180 on the IAS side)
         static int _iniziali, _eventi;      // events recorded at start; events recorded so far
         static readonly object _lock = new object();
@@ -131,12 +134,36 @@ namespace PanelStub
                     return new byte[0];
                 }
                 if (num == 0) return new byte[0];    // enter/leave programming and other plain commands
+                if (code == 15 && par.Length == 7 && (par[2] == 132 || par[2] == 133))
+                    lock (_lock) Stato(chiave, par);
             }
+            // a real-time read (block, point, kind) answers from that point's own record
+            if (fun == FUN_READ && addr == RT && par.Length == 3) addr = RT + (uint)((par[0] << 8 | par[1]) * 32);
             lock (_lock)
             {
                 if (fun == FUN_WRITE) Scrivi(chiave, addr, dati);
                 return fun == FUN_WRITE && code == NO_CODE ? new byte[0] : Leggi(chiave, addr, num);
             }
+        }
+
+        /// <summary>
+        /// Set-status command (15) on a loop point (item 132) or a NAC output (133, point module*4+output):
+        /// applies it to the point's real-time record, byte 10 bit 0 LED, bit 1 zone disabled, bit 2 point
+        /// disabled (operations 2, 3, 0), byte 11 the output, 3 on and 15 off (operation 1).
+        /// </summary>
+        static void Stato(ulong chiave, byte[] par)
+        {
+            byte block = par[0], point = par[1], op = par[3], val = par[4];
+            if (par[2] == 133) { block = (byte)(32 + point / 4); point = (byte)(point % 4); if (op == 1) val = val != 0 ? (byte)3 : (byte)15; }
+            uint a = RT + (uint)((block << 8 | point) * 32);
+            byte[] r = Leggi(chiave, a, 12);
+            if (op == 1) r[11] = val;
+            else if (op <= 3)
+            {
+                int bit = op == 0 ? 2 : op == 2 ? 0 : 1;
+                r[10] = val != 0 ? (byte)(r[10] | 1 << bit) : (byte)(r[10] & ~(1 << bit));
+            }
+            ScriviImg(Immagine(chiave), a + 10, new byte[] { r[10], r[11] });
         }
 
         static bool PinGiusto(byte[] par, int da)

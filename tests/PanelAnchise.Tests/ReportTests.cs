@@ -208,6 +208,38 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
+        public void RealTimeCommandsAreSentAndReadBackFromThePanel()
+        {
+            int porta;
+            var stub = Pannello("PRAESIDIA", out porta);
+            string uscita = null, disabilita = null;
+            try
+            {
+                InMain(m =>
+                {
+                    NuovoNodo(m, porta);
+                    m.AggiungiControl("ucLoop", "ucPanel", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                    m.switchComandMenu("_RealTime");
+                    var uc = m.panelMainDock.Controls.Find("ucRealTime", true)[0];
+                    Func<string, Control> f = n => uc.Controls.Find(n, true)[0];
+                    Click(f("btnRealtime"));
+                    Assert.Equal("0", f("btnOut").Tag);
+                    // output on and point disabled: sent on the next poll, then shown as the panel reads them back
+                    Click(f("btnOut"));
+                    Click(f("btnDisablePoint"));
+                    var fine = DateTime.Now.AddSeconds(5);
+                    while (DateTime.Now < fine && (f("btnOut").Tag as string != "1" || f("btnDisablePoint").Tag as string != "1")) { Application.DoEvents(); Thread.Sleep(50); }
+                    uscita = f("btnOut").Tag as string;
+                    disabilita = f("btnDisablePoint").Tag as string;
+                    Click(f("btnRealtime"));
+                });
+            }
+            finally { stub.Kill(); }
+            Assert.Equal("1", uscita);
+            Assert.Equal("1", disabilita);
+        }
+
+        [Fact]
         public void EventLogIsReadFromThePanelAndPrinted()
         {
             int porta;
