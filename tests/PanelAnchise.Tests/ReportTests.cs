@@ -320,9 +320,9 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
-        public void CheckListASavedIsReopenedWithItsData()
+        public void CheckListsSavedAreReopenedWithTheirData()
         {
-            string letto = null;
+            var letti = new System.Collections.Generic.List<string>();
             string nome = "CL" + Guid.NewGuid().ToString("N").Substring(0, 8);
             InMain(m =>
             {
@@ -332,10 +332,13 @@ namespace PanelAnchise.Tests
                 Assert.NotEqual(-1, m._Ram_Globale.Soluzione.ID_SOLUZIONE);
                 m.switchComandMenu("_Doc");
                 var doc = m.panelMainDock.Controls.Find("ucReportDoc", true)[0];
-                // new document A: the customer typed in, saved, closed
+                foreach (string d in new[] { "A", "B" })
+                {
+                Func<Form, bool> modulo = f => d == "A" ? f is FormA1 : f is FormB1;
+                // new document: the customer typed in, saved, closed
                 passi.Enqueue(f =>
                 {
-                    if (!(f is FormA1)) return false;
+                    if (!modulo(f)) return false;
                     f.Tag = "step";
                     f.BeginInvoke(new Action(() =>
                     {
@@ -345,9 +348,10 @@ namespace PanelAnchise.Tests
                     }));
                     return true;
                 });
-                Click(doc.Controls.Find("btnNewA", true)[0]);
+                Click(doc.Controls.Find("btnNew" + d, true)[0]);
                 m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialePrg.CommRag = "";
-                // open document A: the newest row of the list, then the form shows what was saved
+                m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialeBPrg.CommRag = "";
+                // open the document: the newest row of the list, then the form shows what was saved
                 passi.Enqueue(f =>
                 {
                     var uc = f.Controls.Find("ucSolutionLoad", true);
@@ -363,15 +367,16 @@ namespace PanelAnchise.Tests
                 });
                 passi.Enqueue(f =>
                 {
-                    if (!(f is FormA1)) return false;
+                    if (!modulo(f)) return false;
                     f.Tag = "step";
-                    f.BeginInvoke(new Action(() => { letto = f.Controls.Find("txtCommRag", true)[0].Text; f.Close(); }));
+                    f.BeginInvoke(new Action(() => { letti.Add(f.Controls.Find("txtCommRag", true)[0].Text); f.Close(); }));
                     return true;
                 });
-                Click(doc.Controls.Find("btnOpenA", true)[0]);
+                Click(doc.Controls.Find("btnOpen" + d, true)[0]);
+                }
             });
             passi.Clear();
-            Assert.Equal(nome, letto);
+            Assert.Equal(new[] { nome, nome }, letti);
         }
     }
 }
