@@ -320,6 +320,69 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
+        public void WalkTestFromTheLogIsSavedAndReopened()
+        {
+            string nome = "WT" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int letti = -1, aperti = -1;
+            string punto = null;
+            InMain(m =>
+            {
+                m.switchComandMenu("_New");
+                Click(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_MAX"));
+                Salva(m, nome);
+                // the node's log: walk test started, point 5 of loop 1 activated, walk test ended
+                var log = m._Ram_Globale.LanCluster[0].Nodo[1].Logger.Elements;
+                byte cl = m._Ram_Globale.LanCluster[0].NetworkPrg[1].MyCluster;
+                uint ora = AnchiseFunction.DateTimeToSeconds(1, DateTime.Now);
+                byte[] eventi = { 152, 232, 153 };
+                for (int i = 0; i < 3; i++) { log[i].EventId = eventi[i]; log[i].Cluster = cl; log[i].TimeDate = ora; }
+                log[1].Point = 5;
+                for (int i = 3; i < log.Length; i++) log[i].Cluster = (byte)(cl + 1);
+                m.switchComandMenu("_NewWT");
+                var uc = m.panelMainDock.Controls.Find("ucReportNewWT", true)[0];
+                var dal = (ComboBox)uc.Controls.Find("cmbDal", true)[0];
+                var al = (ComboBox)uc.Controls.Find("cmbAl", true)[0];
+                dal.SelectedIndex = 1;
+                al.SelectedIndex = 1;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(al, new object[] { EventArgs.Empty });
+                letti = ((DataGridView)uc.Controls.Find("dgWalkTest", true)[0]).Rows.Count;
+                // saved under a name typed in
+                passi.Enqueue(f =>
+                {
+                    if (!(f is FormDialogStringa)) return false;
+                    f.Tag = "step";
+                    f.BeginInvoke(new Action(() => { f.Controls.Find("txtVal1", true)[0].Text = nome; Click(f.Controls.Find("btnOk", true)[0]); }));
+                    return true;
+                });
+                Click(uc.Controls.Find("btnSave", true)[0]);
+                // opened again: the newest saved test
+                m.switchComandMenu("_OpenWT");
+                uc = m.panelMainDock.Controls.Find("ucReportOpenWT", true)[0];
+                passi.Enqueue(f =>
+                {
+                    var ul = f.Controls.Find("ucSolutionLoad", true);
+                    if (ul.Length == 0) return false;
+                    f.Tag = "step";
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        var grid = (DataGridView)ul[0].Controls.Find("dgSolutions", true)[0];
+                        grid.CurrentCell = grid.Rows[grid.Rows.Count - 1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        ((Button)ul[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                    }));
+                    return true;
+                });
+                Click(uc.Controls.Find("btnOpen", true)[0]);
+                var dg = (DataGridView)uc.Controls.Find("dgWalkTest", true)[0];
+                aperti = dg.Rows.Count;
+                if (aperti > 0) punto = dg.Rows[0].Cells[2].Value as string;
+            });
+            passi.Clear();
+            Assert.Equal(1, letti);
+            Assert.Equal(1, aperti);
+            Assert.Equal("1/005", punto);
+        }
+
+        [Fact]
         public void CheckListsSavedAreReopenedWithTheirData()
         {
             var letti = new System.Collections.Generic.List<string>();
