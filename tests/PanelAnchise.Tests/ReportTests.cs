@@ -227,8 +227,7 @@ namespace PanelAnchise.Tests
                     // output on and point disabled: sent on the next poll, then shown as the panel reads them back
                     Click(f("btnOut"));
                     Click(f("btnDisablePoint"));
-                    var fine = DateTime.Now.AddSeconds(5);
-                    while (DateTime.Now < fine && (f("btnOut").Tag as string != "1" || f("btnDisablePoint").Tag as string != "1")) { Application.DoEvents(); Thread.Sleep(50); }
+                    uc.GetType().GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { null, EventArgs.Empty });
                     uscita = f("btnOut").Tag as string;
                     disabilita = f("btnDisablePoint").Tag as string;
                     Click(f("btnRealtime"));
