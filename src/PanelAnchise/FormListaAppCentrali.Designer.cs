@@ -132,7 +132,7 @@ namespace PanelAnchise
             this.dgCluster.RowHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.dgCluster.RowHeadersVisible = false;
             this.dgCluster.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToFirstHeader;
-            this.dgCluster.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
+            this.dgCluster.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgCluster.Size = new System.Drawing.Size(536, 298);
             this.dgCluster.TabIndex = 21;
             // 
