@@ -220,6 +220,9 @@ namespace System.Data.OleDb
             sql = Regex.Replace(sql, @"\[\s*([^\]]*?)\s*\]", "[$1]");
             // Jet reads [TABLE.COLUMN] as the column of that table; SQLite as one name
             sql = Regex.Replace(sql, @"\[(\w+)\.(\w+)\]", "[$1].[$2]");
+            // Jet's binary literal 0x1FA005 -> SQLite's X'1FA005' (SQLite reads 0x... as a whole number); quoted text is left
+            sql = Regex.Replace(sql, @"('(?:[^']|'')*')|\b0x([0-9A-Fa-f]+)\b", m => m.Groups[1].Success ? m.Value
+                : "X'" + (m.Groups[2].Value.Length % 2 == 1 ? "0" : "") + m.Groups[2].Value + "'");
             if (!Regex.IsMatch(sql, @"^\s*(CREATE|ALTER)\s+TABLE\b", Opt)) return sql;
 
             // Jet's text types STRING and MEMO -> TEXT (else SQLite gives them numeric affinity and "007" would be stored as 7)
