@@ -163,7 +163,7 @@ namespace PanelStub
                 int bit = op == 0 ? 2 : op == 2 ? 0 : 1;
                 r[10] = val != 0 ? (byte)(r[10] | 1 << bit) : (byte)(r[10] & ~(1 << bit));
             }
-            ScriviImg(Immagine(chiave), a + 10, new byte[] { r[10], r[11] });
+            Scrivi(chiave, a + 10, new byte[] { r[10], r[11] });
         }
 
         static bool PinGiusto(byte[] par, int da)
