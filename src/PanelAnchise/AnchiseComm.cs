@@ -579,7 +579,7 @@ namespace PanelAnchise
                     return false;
                 }
 
-                ((ProgressBar)pb).Value++;
+                if (((ProgressBar)pb).Value < ((ProgressBar)pb).Maximum) ((ProgressBar)pb).Value++;
                 return RetVal;
             }
             catch (Exception ex)

@@ -10,7 +10,8 @@
 // command 15 (loop point 132, NAC output 133: output, LED, point/zone disable) updates.
 // It keeps an event log at 0xA0F4D860 (the EventLogger address of every FW map): 2000 records, empty
 // slots with EventId 255, and the trailer (flags, newest and oldest slot); each PIN entry and each
-// enter/leave programming command is recorded there, and --events N records N events at start.
+// enter/leave programming command is recorded there, and --events N records N events at start
+// (also in the voice-side log of an ULTRA's IAS device 4, at the same address, 180-byte records).
 // Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]
 using System;
 using System.Collections.Generic;
@@ -194,6 +195,7 @@ namespace PanelStub
                 int dim = (byte)(chiave >> 32) == 0xFF ? 76 : 180;
                 for (int k = 0; k < 2000; k++) ScriviImg(img, LOG + (uint)(k * dim), new byte[] { 255 });
                 for (int k = 0; k < _iniziali; k++) Registra(chiave, 10);
+                if ((chiave >> 32) == 4) for (int k = 0; k < _iniziali; k++) RegistraIAS(img, k);
                 if ((chiave >> 32) == 0xF1) ScriviImg(img, 0xFFFF7FD8, new byte[] { 1, 0, 12 });
             }
             return img;
@@ -248,6 +250,24 @@ namespace PanelStub
             uint trailer = LOG + (_model == "MICRO" ? 152072u : 152048u);
             ScriviImg(img, trailer, new byte[] { (byte)(_eventi > 2000 ? 1 : 0), 0, (byte)slot, (byte)(slot >> 8),
                 (byte)(_eventi > 2000 ? (slot + 1) % 2000 : 0), (byte)(_eventi > 2000 ? ((slot + 1) % 2000) >> 8 : 0) });
+        }
+
+        /// <summary>
+        /// Event k of the voice-side log (IAS device 4, 180-byte records: event, panel, cluster, block,
+        /// point, zone, panel label at 8, time at 48, zone mask at 53), audio zone 1 active; the trailer
+        /// at 360072 (flags, newest and oldest slot).
+        /// </summary>
+        static void RegistraIAS(Dictionary<uint, byte[]> img, int k)
+        {
+            byte[] r = new byte[180];
+            r[0] = 10; r[1] = 1; r[2] = 255; r[3] = 255;
+            r[4] = r[5] = r[6] = r[7] = 0xFF;
+            Encoding.ASCII.GetBytes("PanelStub", 0, 9, r, 8);
+            uint t = (uint)(DateTime.Now - new DateTime(2000, 1, 1)).TotalSeconds;
+            for (int b = 0; b < 4; b++) r[48 + b] = (byte)(t >> (8 * b));
+            r[53] = 1;
+            ScriviImg(img, LOG + (uint)(k * 180), r);
+            ScriviImg(img, LOG + 360072u, new byte[] { 0, 0, (byte)k, (byte)(k >> 8), 0, 0 });
         }
 
         static void Scrivi(ulong chiave, uint addr, byte[] dati)

@@ -440,5 +440,100 @@ namespace PanelAnchise.Tests
             passi.Clear();
             Assert.Equal(new[] { nome, nome }, letti);
         }
+            [Fact]
+        public void ManualAsksTheManualsServerForTheShownScreenAndEndsQuietlyWhenItIsMissing()
+        {
+            // the manual's server on loopback, answering 404 (no local PDF beside the program either)
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var server = new System.Net.HttpListener();
+            server.Prefixes.Add("http://127.0.0.1:" + porta + "/");
+            server.Start();
+            var chiesti = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            new Thread(() => { try { while (true) { var c = server.GetContext(); chiesti.Enqueue(c.Request.Url.AbsolutePath); c.Response.StatusCode = 404; c.Response.Close(); } } catch (Exception) { } }) { IsBackground = true }.Start();
+            string it = AnchiseGeneral.ItalianManual, en = AnchiseGeneral.EnglishManual;
+            AnchiseGeneral.ItalianManual = AnchiseGeneral.EnglishManual = "http://127.0.0.1:" + porta + "/manual";
+            try
+            {
+                InMain(m =>
+                {
+                    m.switchComandMenu("_New");
+                    Click(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_MAX"));
+                    m.AggiungiControl("ucConsumiLoop", "ucModuleLoop", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                    m.switchComandMenu("_Manual");
+                });
+            }
+            finally
+            {
+                server.Close();
+                AnchiseGeneral.ItalianManual = it;
+                AnchiseGeneral.EnglishManual = en;
+            }
+            Assert.Equal(new[] { "/manual" }, chiesti.ToArray());
+        }
+
+        [Fact]
+        public void VoiceEventLogOfAnUltraIsReadPrintedAndSavedWithTheSolution()
+        {
+            int porta;
+            var stub = Pannello("ULTRA", out porta);
+            printed = "";
+            string nome = "LI" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int letti = 0, riaperti = 0;
+            try
+            {
+                InMain(m =>
+                {
+                    m.ModalitaIAS = true;
+                    m.switchComandMenu("_New");
+                    Click(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"));
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.Pin_Panel = "12345";
+                    n.Repeater[0].Panel.FirmaRom.PrgMapVersion = n.Repeater[0].Panel.FirmaRom.StructVersion = 1;
+                    n.Repeater[0].Panel.FirmaRom.CmdVersion = n.Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
+                    foreach (var c in new[] { m._Ram_Globale.LanCluster[0].CanaleNodo[1], m._Ram_Globale.LanCluster[0].CanaleNodoIAS[1] })
+                    {
+                        c.TipoComm = 2;
+                        c.IPAddress = "127.0.0.1";
+                        c.SerialeLocale.NumPorta = porta.ToString();
+                    }
+                    m.AggiungiControl("ucLoggerIAS", "", m.A, false);
+                    Click(m.panelMainDock.Controls.Find("btnReadFromPanel", true)[0]);
+                    var uc = m.panelMainDock.Controls.Find("ucLoggerIAS", true)[0];
+                    letti = ((DataGridView)uc.Controls.Find("dgLogger", true)[0]).Rows.Count;
+                    Click(uc.Controls.Find("btnPrint", true)[0]);
+                    Salva(m, nome);
+                    // the solution opened again: its log comes from the database
+                    int id = m._Ram_Globale.Soluzione.ID_SOLUZIONE;
+                    for (int i = 0; i < 20; i++) m._Ram_Globale.LanCluster[0].Nodo[1].LoggerIAS.Elements[i].EventId = 255;
+                    passi.Enqueue(f =>
+                    {
+                        var ul = f.Controls.Find("ucSolutionLoad", true);
+                        if (ul.Length == 0) return false;
+                        f.Tag = "step";
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            var grid = (DataGridView)ul[0].Controls.Find("dgSolutions", true)[0];
+                            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                            ((Button)ul[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                        }));
+                        return true;
+                    });
+                    m.OpenSolution();
+                    m.AggiungiControl("ucLoggerIAS", "", m.A, false);
+                    uc = m.panelMainDock.Controls.Find("ucLoggerIAS", true)[0];
+                    riaperti = ((DataGridView)uc.Controls.Find("dgLogger", true)[0]).Rows.Count;
+                });
+            }
+            finally { stub.Kill(); passi.Clear(); }
+            Assert.Equal(5, letti);
+            Assert.True(File.Exists(printed), "no print file");
+            string pdf = Encoding.ASCII.GetString(File.ReadAllBytes(printed));
+            File.Delete(printed);
+            Assert.StartsWith("%PDF-", pdf);
+            Assert.Equal(5, riaperti);
+        }
     }
 }
