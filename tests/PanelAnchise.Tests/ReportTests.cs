@@ -535,5 +535,84 @@ namespace PanelAnchise.Tests
             Assert.StartsWith("%PDF-", pdf);
             Assert.Equal(5, riaperti);
         }
+            [Fact]
+        public void DeviceDiagnosticsReadTheErrorCountersAndArePrinted()
+        {
+            int porta;
+            var stub = Pannello("PRAESIDIA", out porta);
+            printed = "";
+            string errori = null;
+            int righe = 0;
+            try
+            {
+                InMain(m =>
+                {
+                    NuovoNodo(m, porta);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    n.LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Flags.Enrolled = 16;
+                    n.LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Type = 1;
+                    // a count left from before: the read shows the panel's own (none)
+                    n.LoopModulePrg[0].DeviceInfoBackup[0].Lamp[3].ErrorCounter = 99;
+                    m.switchComandMenu("_Diag");
+                    var uc = m.panelMainDock.Controls.Find("ucReportDiag", true)[0];
+                    var cmb = (ComboBox)uc.Controls.Find("cmbLoop", true)[0];
+                    cmb.SelectedIndex = 1;
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cmb, new object[] { EventArgs.Empty });
+                    ((CheckBox)uc.Controls.Find("cbErrori", true)[0]).Checked = true;
+                    Click(uc.Controls.Find("btnReadLogger", true)[0]);
+                    var dg = (DataGridView)uc.Controls.Find("dgPoint", true)[0];
+                    righe = dg.Rows.Count;
+                    if (righe > 0) errori = dg.Rows[0].Cells[10].Value as string;
+                    foreach (DataGridViewRow r in dg.Rows) r.Cells["selected"].Value = true;
+                    Click(uc.Controls.Find("btnPrint", true)[0]);
+                    Click(uc.Controls.Find("btnConfirmPrint", true)[0]);
+                });
+            }
+            finally { stub.Kill(); }
+            Assert.Equal(1, righe);
+            Assert.Equal("0", errori);
+            Assert.True(File.Exists(printed), "no print file");
+            File.Delete(printed);
+        }
+            [Fact]
+        public void EmergencyLampTestIsReadFromTheModuleAndPrinted()
+        {
+            int porta;
+            var stub = Pannello("PRAESIDIA", out porta);
+            printed = "";
+            string autonomia = null;
+            int righe = 0;
+            try
+            {
+                InMain(m =>
+                {
+                    NuovoNodo(m, porta);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    n.LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Flags.Enrolled = 16;
+                    n.LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Type = 13;
+                    // a test left from before: the read shows the module's own (none)
+                    n.LoopModulePrg[0].DeviceInfoBackup[0].Lamp[3].Autonomy = 45;
+                    m.switchComandMenu("_Lamp");
+                    var uc = m.panelMainDock.Controls.Find("ucReportLamp", true)[0];
+                    var cmb = (ComboBox)uc.Controls.Find("cmbModulo", true)[0];
+                    cmb.SelectedIndex = 0;   // module 1, loop 1
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cmb, new object[] { EventArgs.Empty });
+                    Click(uc.Controls.Find("btnReadLogger", true)[0]);
+                    var dg = (DataGridView)uc.Controls.Find("dgLampade", true)[0];
+                    righe = dg.Rows.Count;
+                    if (righe > 0) autonomia = dg.Rows[0].Cells[12].Value as string;
+                    foreach (DataGridViewRow r in dg.Rows) r.Cells["selected"].Value = true;
+                    Click(uc.Controls.Find("btnPrint", true)[0]);
+                    Click(uc.Controls.Find("btnConfirmPrint", true)[0]);
+                });
+            }
+            finally { stub.Kill(); }
+            Assert.Equal(1, righe);
+            Assert.Equal("0", autonomia);
+            Assert.True(File.Exists(printed), "no print file");
+            File.Delete(printed);
+        }
     }
 }
