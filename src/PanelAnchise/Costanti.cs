@@ -319,10 +319,13 @@ namespace PanelAnchise
     /// <summary>Status of LoopModulePrg.PassingCmd[]: 0 cleared before each command.</summary>
     public enum STATUS_PASSING_CMD : byte { Nothing = 0, InProgress = 1, Complete = 2 }
 
-    /// <summary>Passing commands (READ_DEV_MEMORY/READ_DIRTY/READ_POWER/READ_ALARM_COUNTER).</summary>
+    /// <summary>
+    /// Passing commands (READ_DIRTY/READ_POWER/READ_ALARM_COUNTER); ReadDeviceInfo is the read code of
+    /// the devices' info (service dates, lamp tests: AnchiseComm.Read 27), which the diagnostics read.
+    /// </summary>
     public enum CENTRAL_COMMAND : byte
     {
-        ReadDeviceInfo = 100,
+        ReadDeviceInfo = 27,
         ReadContaminazione = 101,
         ReadTensione = 102,
         ReadContaAllarmi = 103

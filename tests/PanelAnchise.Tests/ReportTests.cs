@@ -536,13 +536,14 @@ namespace PanelAnchise.Tests
             Assert.Equal(5, riaperti);
         }
             [Fact]
-        public void DeviceDiagnosticsReadTheErrorCountersAndArePrinted()
+        public void DeviceDiagnosticsWriteTheServiceDateReadItBackWithTheErrorCountersAndArePrinted()
         {
             int porta;
             var stub = Pannello("PRAESIDIA", out porta);
             printed = "";
-            string errori = null;
+            string data = null, errori = null;
             int righe = 0;
+            var giorno = new DateTime(2027, 5, 20);
             try
             {
                 InMain(m =>
@@ -552,18 +553,24 @@ namespace PanelAnchise.Tests
                     n.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
                     n.LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Flags.Enrolled = 16;
                     n.LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Type = 1;
-                    // a count left from before: the read shows the panel's own (none)
-                    n.LoopModulePrg[0].DeviceInfoBackup[0].Lamp[3].ErrorCounter = 99;
                     m.switchComandMenu("_Diag");
                     var uc = m.panelMainDock.Controls.Find("ucReportDiag", true)[0];
                     var cmb = (ComboBox)uc.Controls.Find("cmbLoop", true)[0];
-                    cmb.SelectedIndex = 1;
+                    cmb.SelectedIndex = 1;   // module 1, loop 1
                     typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cmb, new object[] { EventArgs.Empty });
-                    ((CheckBox)uc.Controls.Find("cbErrori", true)[0]).Checked = true;
-                    Click(uc.Controls.Find("btnReadLogger", true)[0]);
                     var dg = (DataGridView)uc.Controls.Find("dgPoint", true)[0];
                     righe = dg.Rows.Count;
-                    if (righe > 0) errori = dg.Rows[0].Cells[10].Value as string;
+                    // the service date set in the grid and written to the module
+                    dg.Rows[0].Cells[6].Value = giorno.ToString("dd/MM/yyyy");
+                    Click(uc.Controls.Find("btnWriteCal", true)[0]);
+                    n.LoopModulePrg[0].DeviceInfoBackup[0].Lamp[3].DeployDateTime = 0;
+                    // a count left from before: the read shows the module's own (none)
+                    n.LoopModulePrg[0].DeviceInfoBackup[0].Lamp[3].ErrorCounter = 99;
+                    ((CheckBox)uc.Controls.Find("cbErrori", true)[0]).Checked = true;
+                    ((CheckBox)uc.Controls.Find("cbNextDate", true)[0]).Checked = true;
+                    Click(uc.Controls.Find("btnReadLogger", true)[0]);
+                    data = dg.Rows[0].Cells[6].Value as string;
+                    errori = dg.Rows[0].Cells[10].Value as string;
                     foreach (DataGridViewRow r in dg.Rows) r.Cells["selected"].Value = true;
                     Click(uc.Controls.Find("btnPrint", true)[0]);
                     Click(uc.Controls.Find("btnConfirmPrint", true)[0]);
@@ -571,11 +578,13 @@ namespace PanelAnchise.Tests
             }
             finally { stub.Kill(); }
             Assert.Equal(1, righe);
+            Assert.Equal(giorno.ToShortDateString() + " " + giorno.ToString("t"), data);
             Assert.Equal("0", errori);
             Assert.True(File.Exists(printed), "no print file");
             File.Delete(printed);
         }
-            [Fact]
+
+        [Fact]
         public void EmergencyLampTestIsReadFromTheModuleAndPrinted()
         {
             int porta;
