@@ -316,8 +316,11 @@ namespace PanelAnchise
         INIM_SMART = 4
     }
 
-    /// <summary>Status of LoopModulePrg.PassingCmd[]: 0 cleared before each command.</summary>
-    public enum STATUS_PASSING_CMD : byte { Nothing = 0, InProgress = 1, Complete = 2 }
+    /// <summary>
+    /// Status of LoopModulePrg.PassingCmd[]: 0 cleared before each command; 2 and 3 end the polling
+    /// (the loop and real-time views test the same numbers), 3 a command carried out.
+    /// </summary>
+    public enum STATUS_PASSING_CMD : byte { Nothing = 0, InProgress = 2, Complete = 3 }
 
     /// <summary>
     /// Passing commands (READ_DIRTY/READ_POWER/READ_ALARM_COUNTER); ReadDeviceInfo is the read code of

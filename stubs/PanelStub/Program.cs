@@ -5,7 +5,8 @@
 // access command 69/253), the connection test, panel information (command 24), enter/leave
 // programming (0/1, the PIN checked on entry; each change printed as "program C.P on|off"), and
 // serves every other command as a plain read or write of its memory. Loop/CAN module images hold
-// the module firmware version (3 bytes at 0xFFFF7FD8).
+// the module firmware version (3 bytes at 0xFFFF7FD8) and carry out a passing command (record at
+// 64768) at once, with no device measures (zeros).
 // Real-time reads (command 12) answer from one record per block/point, which the set-status
 // command 15 (loop point 132, NAC output 133: output, LED, point/zone disable) updates.
 // It keeps an event log at 0xA0F4D860 (the EventLogger address of every FW map): 2000 records, empty
@@ -143,6 +144,8 @@ namespace PanelStub
             lock (_lock)
             {
                 if (fun == FUN_WRITE) Scrivi(chiave, addr, dati);
+                // a loop module carries out a passing command (record at 64768) at once: status 3, done
+                if (fun == FUN_WRITE && (chiave >> 32) == 0xF1 && addr == 64768 && num == 266) Scrivi(chiave, addr, new byte[] { 3 });
                 return fun == FUN_WRITE && code == NO_CODE ? new byte[0] : Leggi(chiave, addr, num);
             }
         }

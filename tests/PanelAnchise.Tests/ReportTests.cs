@@ -541,7 +541,7 @@ namespace PanelAnchise.Tests
             int porta;
             var stub = Pannello("PRAESIDIA", out porta);
             printed = "";
-            string data = null, errori = null;
+            string data = null, errori = null, sporco = null;
             int righe = 0;
             var giorno = new DateTime(2027, 5, 20);
             try
@@ -566,11 +566,15 @@ namespace PanelAnchise.Tests
                     n.LoopModulePrg[0].DeviceInfoBackup[0].Lamp[3].DeployDateTime = 0;
                     // a count left from before: the read shows the module's own (none)
                     n.LoopModulePrg[0].DeviceInfoBackup[0].Lamp[3].ErrorCounter = 99;
+                    // a contamination left from before: the passing command reads the module's (none)
+                    n.LoopModulePrg[0].PassingCmd[0].Bytes.ByDirty.Data[3] = 99;
+                    ((CheckBox)uc.Controls.Find("cbContaminaione", true)[0]).Checked = true;
                     ((CheckBox)uc.Controls.Find("cbErrori", true)[0]).Checked = true;
                     ((CheckBox)uc.Controls.Find("cbNextDate", true)[0]).Checked = true;
                     Click(uc.Controls.Find("btnReadLogger", true)[0]);
                     data = dg.Rows[0].Cells[6].Value as string;
                     errori = dg.Rows[0].Cells[10].Value as string;
+                    sporco = dg.Rows[0].Cells[7].Value as string;
                     foreach (DataGridViewRow r in dg.Rows) r.Cells["selected"].Value = true;
                     Click(uc.Controls.Find("btnPrint", true)[0]);
                     Click(uc.Controls.Find("btnConfirmPrint", true)[0]);
@@ -580,6 +584,7 @@ namespace PanelAnchise.Tests
             Assert.Equal(1, righe);
             Assert.Equal(giorno.ToShortDateString() + " " + giorno.ToString("t"), data);
             Assert.Equal("0", errori);
+            Assert.Equal("0", sporco);
             Assert.True(File.Exists(printed), "no print file");
             File.Delete(printed);
         }
