@@ -628,5 +628,30 @@ namespace PanelAnchise.Tests
             Assert.True(File.Exists(printed), "no print file");
             File.Delete(printed);
         }
+            [Fact]
+        public void HornetRealTimeChecksTheModuleFirmwareAndShowsTheLinkFaultCounters()
+        {
+            int porta;
+            var stub = Pannello("PRAESIDIA", out porta);
+            string fw = null, guastiA = null;
+            try
+            {
+                InMain(m =>
+                {
+                    NuovoNodo(m, porta);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    // counters left from before: the view shows the panel's own (none)
+                    n.Hornet.HornetLinkFaultCounter[0] = 99;
+                    m.AggiungiControl("ucHornet", "", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                    var uc = m.panelMainDock.Controls.Find("ucHornet", true)[0];
+                    Click(uc.Controls.Find("btnRealtime", true)[0]);
+                    fw = m._Ram_Globale.LanCluster[0].Nodo[1].FW_MODULO;
+                    guastiA = uc.Controls.Find("lblValAckA", true)[0].Text;
+                });
+            }
+            finally { stub.Kill(); }
+            Assert.Equal("1.0.12", fw);
+            Assert.Equal("0", guastiA);
+        }
     }
 }
