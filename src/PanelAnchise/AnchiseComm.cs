@@ -92,7 +92,8 @@ namespace PanelAnchise
         public RamMap MappaRam = new RamMap();
         public RamMap MappaRamIAS = new RamMap();
         private string xml_file_path = Application.StartupPath + @"\map.xml";
-        private string offline_file_path = Application.StartupPath + @"\map\";
+        // Built with the system's separator: the map images are saved and opened by GDI+, which takes the path as it is.
+        private string offline_file_path = System.IO.Path.Combine(Application.StartupPath, "map") + System.IO.Path.DirectorySeparatorChar;
         private string sd_path = "/mnt/card/";
         private string ftp_file_path = "/mnt/card/maps/";
         private string ftp_file_fake_path = "/img/maps/";

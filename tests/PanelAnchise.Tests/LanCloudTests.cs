@@ -540,5 +540,54 @@ namespace PanelAnchise.Tests
             Assert.NotNull(riga);
             Assert.Equal(new[] { "005", "A1B2C3D4", "Rivelatore atrio", "", "_Add", "1", "Scale" }, riga);
         }
-    }
+    
+        [Fact]
+        public void MapsAndCameraSnapshotsAreWrittenAndReadBack()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            // The map transfer logs in with the FTP client's own default password, the other files with the board's.
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass --password " + new AnchiseFTP("").janus_pass_default, ip.ToString(), 21);
+            AnchiseGeneral.Tag_RAM_Globale ram = null;
+            AnchiseComm comm;
+            Process panel = Panel("PRAESIDIA", ref ram, out comm);
+            var pb = new MetroFramework.Controls.MetroProgressBar();
+            var lbl = new Label();
+            Action<AnchiseGeneral.Tag_RAM_Globale> scheda = r =>
+            {
+                r.LanCluster[0].Nodo[1].Lan.LanConfig.ip = BitConverter.ToUInt32(ip.GetAddressBytes(), 0);
+                r.LanCluster[0].Nodo[1].Lan.LanServices.auth.pass = Testo("pass", 50);
+                r.LanCluster[0].Nodo[1].Lan.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+            };
+            try
+            {
+                scheda(ram);
+                var mappa = new AnchiseGeneral.T_LanMap(1, "piano.png", "Piano terra");
+                using (var bmp = new System.Drawing.Bitmap(8, 6)) mappa.FileData = AnchiseFunction.ImageToByte(bmp);
+                ram.LanCluster[0].Nodo[1].Lan.Maps = new System.Collections.Generic.List<AnchiseGeneral.T_LanMap> { mappa };
+                ram.LanCluster[0].Nodo[1].SnapshotInfo[0].IP = 0xC0A8010A;
+                ram.LanCluster[0].Nodo[1].SnapshotInfo[0].Port = 8080;
+                ram.LanCluster[0].Nodo[1].SnapshotInfo[0].Preset = 3;
+                ram.LanCluster[0].Nodo[1].SnapshotInfo[0].Zone = 12;
+                Assert.True(comm.open() >= 0 && comm.Write(28, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "snapshot write " + lbl.Text);
+                Assert.True(comm.open() >= 0 && comm.Write(24, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "LAN write " + lbl.Text);
+                Assert.Empty(ram.ReadWriteByFTP);
+                Assert.Contains("Piano terra", File.ReadAllText(Path.Combine(root, "etc/map.xml")));
+                Assert.Single(Directory.GetFiles(Path.Combine(root, "mnt/card/maps")));
+
+                AnchiseGeneral.Tag_RAM_Globale letto = null;
+                Nodo(ref letto, "PRAESIDIA", int.Parse(ram.LanCluster[0].CanaleNodo[1].SerialeLocale.NumPorta));
+                letto.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = ram.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
+                scheda(letto);
+                Assert.True(comm.open() >= 0 && comm.Read(28, ref letto, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "read " + lbl.Text);
+                Assert.Empty(letto.ReadWriteByFTP);
+                var s = letto.LanCluster[0].Nodo[1].SnapshotInfo[0];
+                Assert.Equal(new object[] { 0xC0A8010AU, (ushort)8080, (byte)3, (ushort)12 }, new object[] { s.IP, s.Port, s.Preset, s.Zone });
+                var m = Assert.Single(letto.LanCluster[0].Nodo[1].Lan.Maps);
+                Assert.Equal("Piano terra", m.Label);
+                Assert.NotNull(m.FileData);
+            }
+            finally { panel.Kill(); Stop(board); Directory.Delete(root, true); }
+        }
+}
 }
