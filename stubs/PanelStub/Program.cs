@@ -11,7 +11,14 @@
 // It keeps an event log at 0xA0F4D860 (the EventLogger address of every FW map): 2000 records, empty
 // slots with EventId 255, and the trailer (flags, newest and oldest slot); each PIN entry and each
 // enter/leave programming command is recorded there, and --events N records N events at start.
+// Loop devices (--device L:SERIAL:LOGICAL:TYPE, L the loop 0/1 of every loop module, SERIAL in hex) answer the
+// loop commands written to a module's passing-command record (266 bytes at 0xFD00): 104/106/107 list the
+// devices in the module's scan table (240 points of 8 bytes: serial big-endian, father, logical, type, 0),
+// 105 first gives each device the logical address that the table written by the program holds for its
+// serial; each answers status 1 (in progress) to the first read of the record and 3 (done) after it, with the
+// table's address in bytes 4-7 and the device count in byte 265.
 // Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]
+//        [--module-fw 1.0.12] [--device L:SERIAL:LOGICAL:TYPE ...]
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -35,6 +42,10 @@ namespace PanelStub
         // image key (destination, cluster, panel, board selector, target) -> 4 KB pages by address >> 12
         static readonly Dictionary<ulong, Dictionary<uint, byte[]>> _memoria = new Dictionary<ulong, Dictionary<uint, byte[]>>();
         static readonly HashSet<int> _inProgramma = new HashSet<int>();     // cluster << 8 | panel
+        const uint PASSANTE = 0xFD00, TABELLA = 0x8000;     // passing-command record, scan table of a loop module
+        static byte[] _fwModulo = { 1, 0, 12 };
+        static readonly List<uint[]> _dispositivi = new List<uint[]>();     // --device: loop, serial, logical, type
+        static readonly Dictionary<string, List<uint[]>> _loop = new Dictionary<string, List<uint[]>>();   // per module image and loop
 
         static int Main(string[] args)
         {
@@ -49,7 +60,13 @@ namespace PanelStub
                 }
                 else if (args[i] == "--model") _model = args[i + 1].ToUpperInvariant();
                 else if (args[i] == "--events") _iniziali = int.Parse(args[i + 1]);
-                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]"); return 1; }
+                else if (args[i] == "--module-fw") _fwModulo = Array.ConvertAll(args[i + 1].Split('.'), byte.Parse);
+                else if (args[i] == "--device")
+                {
+                    string[] d = args[i + 1].Split(':');
+                    _dispositivi.Add(new uint[] { uint.Parse(d[0]), Convert.ToUInt32(d[1], 16), uint.Parse(d[2]), uint.Parse(d[3]) });
+                }
+                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--module-fw X.Y.Z] [--device L:SERIAL:LOGICAL:TYPE]"); return 1; }
             }
             TcpListener server = new TcpListener(IPAddress.Loopback, porta);
             server.Start();
@@ -142,7 +159,11 @@ namespace PanelStub
             lock (_lock)
             {
                 if (fun == FUN_WRITE) Scrivi(chiave, addr, dati);
-                return fun == FUN_WRITE && code == NO_CODE ? new byte[0] : Leggi(chiave, addr, num);
+                if (fun == FUN_WRITE && (chiave >> 32) == 0xF1 && addr <= PASSANTE + 265 && addr + dati.Length > PASSANTE + 265) Passante(chiave);
+                byte[] letti = fun == FUN_WRITE && code == NO_CODE ? new byte[0] : Leggi(chiave, addr, num);
+                // a loop command in progress (status 1) is seen once, then ends with success (3)
+                if (fun == FUN_READ && (chiave >> 32) == 0xF1 && addr == PASSANTE && letti.Length > 0 && letti[0] == 1) Scrivi(chiave, PASSANTE, new byte[] { 3 });
+                return letti;
             }
         }
 
@@ -164,6 +185,40 @@ namespace PanelStub
                 r[10] = val != 0 ? (byte)(r[10] | 1 << bit) : (byte)(r[10] & ~(1 << bit));
             }
             Scrivi(chiave, a + 10, new byte[] { r[10], r[11] });
+        }
+
+        /// <summary>Runs the loop command just written to a loop module's passing-command record.</summary>
+        static void Passante(ulong chiave)
+        {
+            byte[] r = Leggi(chiave, PASSANTE, 266);
+            int cmd = r[2] | r[3] << 8;
+            if (cmd < 104 || cmd > 107) return;
+            string k = chiave + "/" + (r[1] & 1);
+            List<uint[]> dev;
+            if (!_loop.TryGetValue(k, out dev))
+                _loop[k] = dev = _dispositivi.FindAll(d => d[0] == (r[1] & 1)).ConvertAll(d => (uint[])d.Clone());
+            byte[] t = Leggi(chiave, TABELLA, 1958);
+            if (cmd == 105)
+                for (int p = 0; p < 240; p++)
+                {
+                    uint serie = (uint)(t[p * 8] << 24 | t[p * 8 + 1] << 16 | t[p * 8 + 2] << 8 | t[p * 8 + 3]);
+                    uint[] d = dev.Find(x => x[1] == serie);
+                    if (serie != 0 && d != null && t[p * 8 + 5] != 0 && t[p * 8 + 5] != 255) d[2] = t[p * 8 + 5];
+                }
+            t = new byte[1958];
+            dev.Sort((a, b) => a[2].CompareTo(b[2]));
+            for (int p = 0; p < dev.Count; p++)
+            {
+                for (int b = 0; b < 4; b++) t[p * 8 + b] = (byte)(dev[p][1] >> (24 - 8 * b));
+                t[p * 8 + 5] = (byte)dev[p][2];
+                t[p * 8 + 6] = (byte)dev[p][3];
+            }
+            ScriviImg(Immagine(chiave), TABELLA, t);
+            r[0] = 1;
+            for (int b = 0; b < 4; b++) r[4 + b] = (byte)(TABELLA >> (8 * b));
+            r[265] = (byte)dev.Count;
+            ScriviImg(Immagine(chiave), PASSANTE, r);
+            Console.WriteLine("loop command " + cmd + ": " + string.Join(" ", dev.ConvertAll(d => d[1].ToString("X8") + "@" + d[2])));
         }
 
         static bool PinGiusto(byte[] par, int da)
@@ -194,7 +249,7 @@ namespace PanelStub
                 int dim = (byte)(chiave >> 32) == 0xFF ? 76 : 180;
                 for (int k = 0; k < 2000; k++) ScriviImg(img, LOG + (uint)(k * dim), new byte[] { 255 });
                 for (int k = 0; k < _iniziali; k++) Registra(chiave, 10);
-                if ((chiave >> 32) == 0xF1) ScriviImg(img, 0xFFFF7FD8, new byte[] { 1, 0, 12 });
+                if ((chiave >> 32) == 0xF1) ScriviImg(img, 0xFFFF7FD8, _fwModulo);
             }
             return img;
         }

@@ -540,7 +540,7 @@ namespace PanelAnchise.Tests
             Assert.NotNull(riga);
             Assert.Equal(new[] { "005", "A1B2C3D4", "Rivelatore atrio", "", "_Add", "1", "Scale" }, riga);
         }
-    
+
         [Fact]
         public void MapsAndCameraSnapshotsAreWrittenAndReadBack()
         {
@@ -589,5 +589,90 @@ namespace PanelAnchise.Tests
             }
             finally { panel.Kill(); Stop(board); Directory.Delete(root, true); }
         }
-}
+
+        [Fact]
+        public void ALoopIsReaddressedFromAMobileAppSurveyFile()
+        {
+            string dir = TempDir();
+            string survey = Path.Combine(dir, "rilievo.json");
+            // The survey puts the detector A1B2C3D4 at address 5; on the loop it answers at address 1.
+            File.WriteAllText(survey, "{\"systems\":[{\"cloud_id\":0,\"label\":\"Impianto\",\"panels\":[{\"id\":\"1\",\"label\":\"Centrale\"}]," +
+                "\"zones\":[{\"id\":\"1\",\"index\":\"1\",\"label\":\"Atrio\",\"panel\":\"1\"}]," +
+                "\"loops\":[{\"label\":\"Loop 1\",\"panel\":1,\"points\":{\"add\":[{\"logic_addr\":5,\"serial\":\"A1B2C3D4\",\"label\":\"Rivelatore atrio\",\"zone\":1,\"description\":\"\"}],\"swap\":[],\"delete\":[],\"list\":[]}}]}]}");
+            int porta = FreePort();
+            var panel = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model PRAESIDIA --module-fw 1.0.17 --device 0:A1B2C3D4:1:1")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            var righe = new System.Collections.Generic.List<string>();
+            panel.OutputDataReceived += (o, e) => { if (e.Data != null) lock (righe) righe.Add(e.Data); };
+            panel.BeginOutputReadLine();
+            for (int i = 0; i < 100 && righe.Count == 0; i++) Thread.Sleep(100);
+            var viste = typeof(ViewTests);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            Action<string, Action<Form>> poi = null;
+            poi = (tipo, r) => viste.GetField("OnDialog", flags).SetValue(null, (Action<Form>)(f => { if (f.GetType().Name.Contains(tipo) && f.Visible) r(f); else poi(tipo, r); }));
+            var indirizzi = new System.Collections.Generic.List<int>();
+            var messaggi = new System.Collections.Generic.List<string>();
+            try
+            {
+                viste.GetMethod("InMain", flags).Invoke(null, new object[] { (Action<FormMain>)(m =>
+                {
+                    viste.GetMethod("Nuova", flags).Invoke(null, new object[] { m, "btnNewMax" });
+                    foreach (AnchiseSerialTcpSetting c in m._Ram_Globale.LanCluster[0].CanaleNodo)
+                    {
+                        c.TipoComm = 2;
+                        c.IPAddress = "127.0.0.1";
+                        c.SerialeLocale.NumPorta = porta.ToString();
+                    }
+                    // The panel as a read of it leaves the node: its signature (versions 1) and PIN.
+                    var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    nodo.Repeater[0].Panel.FirmaRom.PrgMapVersion = nodo.Repeater[0].Panel.FirmaRom.StructVersion = 1;
+                    nodo.Repeater[0].Panel.FirmaRom.CmdVersion = nodo.Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
+                    nodo.Pin_Panel = "12345";
+                    nodo.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    m._Ram_Globale.LanCluster[0].Nodo[1] = nodo;
+                    var addr = new int[10];
+                    addr[1] = 1;
+                    m.AggiungiControl("ucLoop", "", addr, false);
+                    poi("FormDialogOptions", f =>
+                    {
+                        poi("FormListaAppCentrali", l =>
+                        {
+                            var dg = (DataGridView)l.Controls.Find("dgCluster", true)[0];
+                            var avanti = (Button)l.Controls.Find("btnForward", true)[0];
+                            for (int passo = 0; passo < 3; passo++) { dg.Rows[0].Selected = true; avanti.PerformClick(); }
+                            // From here on the questions ("the loop data will be replaced", "panel and survey still differ")
+                            // are answered Yes and the messages closed.
+                            Action<Form> si = null;
+                            si = b =>
+                            {
+                                if (b.GetType().Name == "MessageBoxForm") b.Controls.OfType<Button>().OrderBy(x => x.DialogResult != DialogResult.Yes).First().PerformClick();
+                                else if (b is FormDialogMessage) { messaggi.AddRange(b.Controls.Cast<Control>().SelectMany(x => x.Controls.Cast<Control>().Concat(new[] { x })).Select(x => x.Text).Where(x => x != "" && x != "OK")); b.Close(); }
+                                else if (b is FormReaddressFromApp && b.Visible && b.Tag == null)
+                                {
+                                    // Forward: the panel scans the loop; forward again: the result is confirmed.
+                                    b.Tag = "";
+                                    var passo = (Button)b.Controls.Find("btnForward", true)[0];
+                                    b.BeginInvoke(new Action(() => { passo.PerformClick(); passo.PerformClick(); }));
+                                }
+                                viste.GetField("OnDialog", flags).SetValue(null, si);
+                            };
+                            viste.GetField("OnDialog", flags).SetValue(null, si);
+                        });
+                        ((Button)f.Controls.Find("btnOption2", true)[0]).PerformClick();
+                    });
+                    viste.GetField("DialogFile", flags).SetValue(null, survey);
+                    viste.GetMethod("Clic", flags).Invoke(null, new object[] { m.panelMainDock.Controls.Find("btnReaddressApp", true)[0] });
+                    var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
+                    for (int d = 0; d < loop.Device.Length; d++)
+                        if (loop.Device[d].SerialNumber == 0xA1B2C3D4) indirizzi.Add(d);
+                    m.BeginInvoke(new Action(Application.ExitThread));
+                }) });
+            }
+            finally { panel.Kill(); Directory.Delete(dir, true); }
+            // The panel moved the detector to 5, the program read it back there and reported success.
+            Assert.Contains("loop command 105: A1B2C3D4@5", righe);
+            Assert.Equal(new[] { 5 }, indirizzi);
+            Assert.Equal(new[] { "Operazione completata" }, messaggi);
+        }
+    }
 }
