@@ -130,7 +130,7 @@ def answer(req, body):
         path = p.get("Path")
         return ok([{"Id": cid, "CreatedAt": c["CreatedAt"], "ModifiedAt": c["CreatedAt"], "Path": c["Path"], "Name": c["Name"],
                     "Info": c["Info"], "DataLength": len(c["data"])} for cid, c in sorted(configs.items())
-                   if search in c["Name"].lower() and (not path or c["Path"] == path)])
+                   if search in c["Name"].lower() and (not path or c["Path"].rstrip("/") == path.rstrip("/"))])
     if m == "SaveConfiguration":
         cid = max(configs.keys(), default=0) + 1
         configs[cid] = {"Name": p.get("Name", ""), "Info": p.get("Info", ""), "Path": p.get("Path") or "",

@@ -590,12 +590,14 @@ namespace PanelAnchise.Tests
             finally { panel.Kill(); Stop(board); Directory.Delete(root, true); }
         }
 
-        [Fact]
-        public void ALoopIsReaddressedFromAMobileAppSurveyFile()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ALoopIsReaddressedFromAMobileAppSurvey(bool daCloud)
         {
             string dir = TempDir();
             string survey = Path.Combine(dir, "rilievo.json");
-            // The survey puts the detector A1B2C3D4 at address 5; on the loop it answers at address 1.
+            // The survey (from a file, or from the cloud) puts the detector A1B2C3D4 at address 5; on the loop it answers at address 1.
             File.WriteAllText(survey, "{\"systems\":[{\"cloud_id\":0,\"label\":\"Impianto\",\"panels\":[{\"id\":\"1\",\"label\":\"Centrale\"}]," +
                 "\"zones\":[{\"id\":\"1\",\"index\":\"1\",\"label\":\"Atrio\",\"panel\":\"1\"}]," +
                 "\"loops\":[{\"label\":\"Loop 1\",\"panel\":1,\"points\":{\"add\":[{\"logic_addr\":5,\"serial\":\"A1B2C3D4\",\"label\":\"Rivelatore atrio\",\"zone\":1,\"description\":\"\"}],\"swap\":[],\"delete\":[],\"list\":[]}}]}]}");
@@ -606,6 +608,16 @@ namespace PanelAnchise.Tests
             panel.OutputDataReceived += (o, e) => { if (e.Data != null) lock (righe) righe.Add(e.Data); };
             panel.BeginOutputReadLine();
             for (int i = 0; i < 100 && righe.Count == 0; i++) Thread.Sleep(100);
+            // From the cloud: the survey stored under /class as the loop view's export stores it, the installer logged in.
+            int portaCloud = FreePort();
+            Process cloud = daCloud ? Start("stubs/Cloud/cloud.py", "--port " + portaCloud + " --user inst:segreta --panel 11:Sede:MAX:1", "127.0.0.1", portaCloud) : null;
+            string saved = daCloud ? CloudUrl(portaCloud) : null;
+            string token = "";
+            if (daCloud)
+            {
+                Assert.Equal(0, new MyCloud().Login(AnchiseGeneral.Url_Login_Cloud(), "inst", "segreta", "PC1", ref token));
+                Assert.Equal(0, new MyCloud_CFG().SaveConfiguration(AnchiseGeneral.Url_Direct_Cloud(), "11", "PC1", token, survey, "rilievo.json", "", "/class"));
+            }
             var viste = typeof(ViewTests);
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
             Action<string, Action<Form>> poi = null;
@@ -630,6 +642,7 @@ namespace PanelAnchise.Tests
                     nodo.Pin_Panel = "12345";
                     nodo.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
                     m._Ram_Globale.LanCluster[0].Nodo[1] = nodo;
+                    if (daCloud) { m._Ram_Globale.ClientID = "PC1"; m._Ram_Globale.Token = token; m._Ram_Globale.ID_Panel = "11"; }
                     var addr = new int[10];
                     addr[1] = 1;
                     m.AggiungiControl("ucLoop", "", addr, false);
@@ -658,9 +671,9 @@ namespace PanelAnchise.Tests
                             };
                             viste.GetField("OnDialog", flags).SetValue(null, si);
                         });
-                        ((Button)f.Controls.Find("btnOption2", true)[0]).PerformClick();
+                        ((Button)f.Controls.Find(daCloud ? "btnOption1" : "btnOption2", true)[0]).PerformClick();
                     });
-                    viste.GetField("DialogFile", flags).SetValue(null, survey);
+                    if (!daCloud) viste.GetField("DialogFile", flags).SetValue(null, survey);
                     viste.GetMethod("Clic", flags).Invoke(null, new object[] { m.panelMainDock.Controls.Find("btnReaddressApp", true)[0] });
                     var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
                     for (int d = 0; d < loop.Device.Length; d++)
@@ -668,7 +681,12 @@ namespace PanelAnchise.Tests
                     m.BeginInvoke(new Action(Application.ExitThread));
                 }) });
             }
-            finally { panel.Kill(); Directory.Delete(dir, true); }
+            finally
+            {
+                panel.Kill();
+                Directory.Delete(dir, true);
+                if (daCloud) { Stop(cloud); RestoreCloudUrl(saved); File.Delete(Path.Combine(Application.StartupPath, "rilievo.json")); }
+            }
             // The panel moved the detector to 5, the program read it back there and reported success.
             Assert.Contains("loop command 105: A1B2C3D4@5", righe);
             Assert.Equal(new[] { 5 }, indirizzi);
