@@ -109,11 +109,14 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>
-        /// The Compact view's SD button: No exports the solution to "&lt;serial&gt;.dat" in the folder picked
+        /// The Compact and Micro views' SD button: No exports the solution to "&lt;serial&gt;.dat" in the folder picked
         /// (FolderBrowserDialog), Yes reads such a file (OpenFileDialog) into the node; a fresh solution gets the model back.
+        /// The node holds the map versions a read of the panel gives (the stand-in's: Compact 1/1/1/1, Micro 5/6/5/6).
         /// </summary>
-        [Fact]
-        public void CompactProgrammingExportedToTheSdImageIsImportedIntoAFreshSolution()
+        [Theory]
+        [InlineData("_COMPACT", "ucPanelCompact", 1, 1)]
+        [InlineData("_MICRO", "ucPanelMicro", 5, 6)]
+        public void ProgrammingExportedToTheSdImageIsImportedIntoAFreshSolution(string famiglia, string vista, ushort prg, ushort struttura)
         {
             string cartella = Path.Combine(Path.GetTempPath(), "sd-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
@@ -142,25 +145,24 @@ namespace PanelAnchise.Tests
             {
                 ComeUtente(testi,
                     (m => Aperta<FormLogin>() != null, m => Accedi()),
-                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, "_COMPACT")),
-                    (m => Agganciata(m) == "ucPanelCompact", m =>
+                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, famiglia)),
+                    (m => Agganciata(m) == vista, m =>
                     {
                         nuovo = modello(m._Ram_Globale);
                         m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.BoardCfg.SerialNumber = 0x0A0B0C0D;
-                        var f = m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;     // the versions a read of the panel gives (fw_compact1_00)
-                        f.PrgMapVersion = f.StructVersion = f.CmdVersion = f.RtMapVersion = 1;
-                        m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = f;
+                        Versioni(m, prg, struttura);
                         m._Ram_Globale.LanCluster[0].Nodo[1].Panel.Label = "Centrale SD";
                         m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Label = "Linea SD";
                         m._Ram_Globale.LanCluster[0].Nodo[1].Zone[1].Label = "Zona SD";
                         sd(m);
                         Assert.Equal(new[] { "0D0C0B0A.dat" }, Directory.GetFiles(cartella).Select(Path.GetFileName));
-                        Nuova(m, "_COMPACT");
+                        Nuova(m, famiglia);
                         Assert.Equal(nuovo, modello(m._Ram_Globale));
+                        Versioni(m, prg, struttura);
                         domanda = DialogResult.Yes;
                         sd(m);
                     }),
-                    (m => Agganciata(m) == "ucPanelCompact", m =>
+                    (m => Agganciata(m) == vista, m =>
                     {
                         Assert.Equal("Centrale SD|Linea SD|Zona SD", modello(m._Ram_Globale));
                         Assert.Contains("Importazione da file eseguita con successo!", testi);     // every section read, the mimic block too
@@ -168,6 +170,14 @@ namespace PanelAnchise.Tests
                     }));
             }
             finally { rispondi = null; Directory.Delete(cartella, true); }
+        }
+
+        static void Versioni(FormMain m, ushort prg, ushort struttura)
+        {
+            var f = m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
+            f.PrgMapVersion = f.CmdVersion = prg;
+            f.StructVersion = f.RtMapVersion = struttura;
+            m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = f;
         }
 
         static Process Avvia(string modello, List<string> righe, out int porta)
