@@ -183,10 +183,32 @@ namespace PanelAnchise
                     break;
                 case 201:   //Componenti Praesidia di un ULTRA
                 case 202:   //PanelCpu di un ULTRA
-                    _scritto = ScriviLongBuffer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    // The areas Read 201/202 decode from the long buffer and reads after it.
+                    _scritto = ScriviModuloLoop(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, Panel, 1, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviPanel(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviMODBUSADD(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviGruppi(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviGruppiList(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviEquation(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviZona(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviFestivita(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviGruppiMatrix(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviTimer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviPeriodicTimer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviTrigger(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviSnapshot(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviDaylightSaving(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
+                    if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
+                    if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
+                    if (_scritto) _scritto = ScriviFiltroEventi(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviCode(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviAction(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, 0);
                     break;
                 case 5:     //NAC
-                    _scritto = ScriviNac(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    _scritto = ScriviNac(ref _SP_RAM, start, 1, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviGruppiList(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 6:     //Timer
@@ -197,7 +219,7 @@ namespace PanelAnchise
                     _scritto = ScriviFestivita(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 8:     //Rele
-                    _scritto = ScriviRele(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    _scritto = ScriviRele(ref _SP_RAM, start, 1, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviGruppiList(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 10:    //Filtro eventi
@@ -237,7 +259,7 @@ namespace PanelAnchise
                     if (_scritto) _scritto = ScriviGruppiList(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 19:    //Alimentatori
-                    _scritto = ScriviPsu(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    _scritto = ScriviPsu(ref _SP_RAM, start, 1, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviGruppiList(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 20:    //Hornet
@@ -247,7 +269,7 @@ namespace PanelAnchise
                     _scritto = ScriviLed(ref _SP_RAM, start, 1, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 22:    //Estinzione
-                    _scritto = ScriviEstinzione(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                    _scritto = ScriviEstinzione(ref _SP_RAM, start, 1, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviGruppiList(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 24:    //Scheda LAN
@@ -377,7 +399,7 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Full programming of a PRAESIDIA-MICRO, in the order of Read code 101.
+        /// Full programming of a PRAESIDIA-MICRO, in the order of Read code 101 (expansions have no writer).
         /// </summary>
         private bool ScriviMicro(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte Cluster, byte Panel, bool gw, byte Gateway)
         {
@@ -392,6 +414,26 @@ namespace PanelAnchise
             if (_scritto) _scritto = ScriviFiltroEventi(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviPanel(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviPsu(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviInimEvac(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviCCCom_MICRO(ref _SP_RAM, 0, 0, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviLed(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviEstinzioneMicro(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
+            if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
+            if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
+            if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, 0);
+            if (_scritto) _scritto = ScriviTimer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviHornet(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviMODBUSADD(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviCloud(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviCode(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviGruppiMatrix(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviFestivita(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviPeriodicTimer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviDialer(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviLabelAction(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            if (_scritto) _scritto = ScriviLabelContact(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
             return _scritto;
         }
 

@@ -202,7 +202,7 @@ namespace PanelStub
         /// <summary>
         /// Firmware signature, 62 bytes: 50-byte text, LanguageAvailable u16, Brand, LoopsAvailable,
         /// PrgMapVersion, StructVersion, CmdVersion, RtMapVersion (u16, little-endian). PRAESIDIA at
-        /// 232, the other models at 4324; versions 1/1/1/1 (MICRO 5/6/5/6, its only map).
+        /// 232, the other models at 4324 (an ULTRA at both); versions 1/1/1/1 (MICRO 5/6/5/6, its only map).
         /// A COMPACT panel also holds its model (3) in its panel record, as its map places it.
         /// </summary>
         static void Firma(Dictionary<uint, byte[]> img)
@@ -223,6 +223,8 @@ namespace PanelStub
             f[53] = 8;      // LoopsAvailable
             for (int k = 0; k < 4; k++) f[54 + k * 2] = (byte)ver[k];
             ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
+            // An Ultra's Praesidia CPU answers at 232 as a PRAESIDIA does (FW/fw1_00.fw).
+            if (_model == "ULTRA") ScriviImg(img, 232u, f);
             // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of FW/fw_compact1_00.fw).
             if (_model == "COMPACT") ScriviImg(img, 0xA0CEF3D6u + 47, new byte[] { 3 });
         }

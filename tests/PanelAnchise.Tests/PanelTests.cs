@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -43,18 +44,19 @@ namespace PanelAnchise.Tests
             return t;
         }
 
-        static AnchiseComm Nodo(ref AnchiseGeneral.Tag_RAM_Globale ram, string modello, int porta, string pin)
+        static AnchiseComm Nodo(ref AnchiseGeneral.Tag_RAM_Globale ram, string modello, int porta, int n)
         {
+            const string pin = "12345";
             var dati = new globaldatatype();
             StringheFunct.CaricaFile(Application.StartupPath + "/Language/italiano.str", dati.StringheGlobali);
             ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
-            AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[0], dati, modello);
-            AnchiseGeneral.inizializzaCanale(ref ram.LanCluster[0].CanaleNodo[0]);
+            AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[n], dati, modello);
+            AnchiseGeneral.inizializzaCanale(ref ram.LanCluster[0].CanaleNodo[n]);
             ram.CurrentUser.Pin_Panel = pin;
             ram.LanCluster[0].IsPresente = true;
-            ram.LanCluster[0].Nodo[0].IsPresente = true;
-            ram.LanCluster[0].Nodo[0].Pin_Panel = pin;
-            AnchiseSerialTcpSetting c = ram.LanCluster[0].CanaleNodo[0];
+            ram.LanCluster[0].Nodo[n].IsPresente = true;
+            ram.LanCluster[0].Nodo[n].Pin_Panel = pin;
+            AnchiseSerialTcpSetting c = ram.LanCluster[0].CanaleNodo[n];
             c.TipoComm = 2;
             c.IPAddress = "127.0.0.1";
             c.SerialeLocale.NumPorta = porta.ToString();
@@ -62,15 +64,18 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>
-        /// The panel view of a MAX and a Compact (section 4), a Micro (101) and an Ultra (200, its FPAM
-        /// panel) written and read back: the stand-in's signature picks the family's own FW\*.fw map.
+        /// Every section of a family's views (read code, write code; the network last, as it closes the
+        /// session) written to node 1 from a model with one edit per area and read back into a fresh
+        /// model: each pair succeeds with no message and its edit, and every earlier one, comes back.
+        /// The group list is written first, as a programmed panel holds it: on blank memory each group
+        /// chains to itself and the program's own walk of the list (AggiornaMyGruopList) takes minutes.
         /// </summary>
         [Theory]
-        [InlineData("PRAESIDIA", "PRAESIDIA", 4)]
-        [InlineData("COMPACT", "PRAESIDIA-C200xZE", 4)]
-        [InlineData("MICRO", "PRAESIDIA-MICRO", 101)]
-        [InlineData("ULTRA", "PRAESIDIA-ULTRA", 200)]
-        public void FamilyPanelViewWrittenIsReadBackUnchanged(string stand, string modello, int sezione)
+        [InlineData("PRAESIDIA", "PRAESIDIA", "1,1 2,2 3,3 4,4 5,5 6,6 7,7 8,8 10,10 11,11 12,12 14,13 15,14 16,15 17,16 18,17 25,17 19,18 20,19 21,20 22,21 23,22 26,26 28,28 31,31 73,74 9,9")]
+        [InlineData("COMPACT", "PRAESIDIA-C200xZE", "1,1 2,2 3,3 4,4 5,5 6,6 7,7 8,8 10,10 11,11 12,12 14,13 15,14 16,15 17,16 18,17 25,17 20,19 22,21 23,22 31,31")]
+        [InlineData("MICRO", "PRAESIDIA-MICRO", "101,101 31,31")]
+        [InlineData("ULTRA", "PRAESIDIA-ULTRA", "200,200 201,201 202,202 200,73 200,75 200,77 200,186 116,115 72,72 70,70")]
+        public void EverySectionOfTheFamilyWrittenIsReadBackUnchanged(string stand, string modello, string sezioni)
         {
             int porta;
             Process stub = Avvia(stand, out porta);
@@ -79,33 +84,63 @@ namespace PanelAnchise.Tests
                 var testi = new System.Collections.Generic.List<string>();
                 Timer t = Messaggi(testi);
                 AnchiseGeneral.Tag_RAM_Globale ram = null, letto = null;
-                AnchiseComm comm = Nodo(ref ram, modello, porta, "12345");
-                Nodo(ref letto, modello, porta, "12345");
+                AnchiseComm comm = Nodo(ref ram, modello, porta, 1);
+                Nodo(ref letto, modello, porta, 1);
                 var pb = new MetroFramework.Controls.MetroProgressBar();
                 var lbl = new Label();
-                var nodo = ram.LanCluster[0].Nodo[0];
-                nodo.Panel.Model = letto.LanCluster[0].Nodo[0].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);   // as CreateNewSolution
-                nodo.Panel.Flag.IsPanel = 1;
-                nodo.Panel.Label = nodo.PanelFPAMIAS.Label = "Centrale " + stand;
-                nodo.Panel.ClearSilenceTime = nodo.PanelFPAMIAS.ClearSilenceTime = 77;
-                nodo.CodiciList.CodeOfCode[0].Codici[5].Label = "Codice " + stand;   // the Compact's packed image
-                ram.LanCluster[0].Nodo[0] = nodo;
-                Assert.True(comm.open() >= 0);
-                // A MAX's section 4 leaves its group list alone: it is written first (section 11), as
-                // on a programmed panel; blank memory would chain group 0 to itself 10 000 times.
-                if (stand == "PRAESIDIA") Assert.True(comm.Write(11, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl));
-                Assert.True(comm.open() >= 0);
-                Assert.True(comm.Write(sezione, ref ram, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "write " + lbl.Text + string.Join("|", testi));
-                Assert.True(comm.open() >= 0);
-                Assert.True(comm.Read(sezione, ref letto, ref pb, 0, 0, 0, 0, 0, 0, ref lbl), "read " + lbl.Text + string.Join("|", testi));
+                ram.LanCluster[0].Nodo[1].Panel.Model = letto.LanCluster[0].Nodo[1].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);
+                ram.LanCluster[0].Nodo[1].Panel.Flag.IsPanel = 1;      // as CreateNewSolution
+                // write code -> the edit that section carries and where it is read back
+                var modifiche = new System.Collections.Generic.Dictionary<int, Func<AnchiseGeneral.Tag_RAM_Globale, bool, string>>
+                {
+                    [1] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Zone[1].Label, s, "Zona"),
+                    [2] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Panel.Label, s, "Centrale"),
+                    [6] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Timers[1].Label, s, "Timer"),
+                    [7] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Festivita[1].Label, s, "Festa"),
+                    [11] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Gruppi[1].Label, s, "Gruppo"),
+                    [12] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Equation[1].Label, s, "Equazione"),
+                    [13] = (r, s) => { if (s) r.LanCluster[0].Nodo[1].GrupMatrix[1].Row[2] = 1; return r.LanCluster[0].Nodo[1].GrupMatrix[1].Row[2].ToString(); },
+                    [14] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Triggers[1].Label, s, "Trigger"),
+                    [15] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[5].Label, s, "Codice"),
+                    [16] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[1].Label, s, "Azione"),
+                    [101] = (r, s) => string.Join("|", Testo(ref r.LanCluster[0].Nodo[1].Panel.Label, s, "Centrale"), Testo(ref r.LanCluster[0].Nodo[1].Gruppi[1].Label, s, "Gruppo"),
+                        Testo(ref r.LanCluster[0].Nodo[1].Timers[1].Label, s, "Timer"), Testo(ref r.LanCluster[0].Nodo[1].Festivita[1].Label, s, "Festa"),
+                        Testo(ref r.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[5].Label, s, "Codice")),
+                    [200] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].PanelFPAMIAS.Label, s, "Centrale"),
+                    [201] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Zone[2].Label, s, "Zona Praesidia"),
+                };
+                var coppie = sezioni.Split(' ').Select(c => c.Split(',').Select(int.Parse).ToArray()).ToArray();
+                foreach (var c in coppie)
+                    if (modifiche.ContainsKey(c[1])) modifiche[c[1]](ram, true);
+                // The group list and the panel record (its IsPanel flag picks what the logic reads decode) first.
+                foreach (int w in new[] { 11, 2 }.Where(w => coppie.Any(c => c[1] == w)))
+                {
+                    comm.open();
+                    Assert.True(comm.Write(w, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + w + " " + string.Join("|", testi));
+                }
+                foreach (var c in coppie)
+                {
+                    comm.open();
+                    if (c[1] == 201 || c[1] == 202) ram.LanCluster[0].Nodo[1].MODELLO = "PRAESIDIA";    // as FormMain writes an Ultra's Praesidia part
+                    Assert.True(comm.Write(c[1], ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + c[1] + " " + string.Join("|", testi));
+                    ram.LanCluster[0].Nodo[1].MODELLO = modello;
+                    comm.open();
+                    Assert.True(comm.Read(c[0], ref letto, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "read " + c[0] + " " + string.Join("|", testi));
+                    foreach (var k in coppie.TakeWhile(k => k != c).Concat(new[] { c }).Where(k => modifiche.ContainsKey(k[1])))
+                        Assert.True(modifiche[k[1]](ram, false) == modifiche[k[1]](letto, false), "section " + k[1] + " after " + c[0] + ": " + modifiche[k[1]](letto, false));
+                }
                 t.Stop();
                 Assert.Empty(testi);
-                var l = letto.LanCluster[0].Nodo[0];
-                Assert.Equal("Centrale " + stand, (sezione == 200 ? l.PanelFPAMIAS.Label : l.Panel.Label).Trim());
-                Assert.Equal(77, sezione == 200 ? l.PanelFPAMIAS.ClearSilenceTime : l.Panel.ClearSilenceTime);
-                if (stand == "COMPACT") Assert.Equal("Codice " + stand, l.CodiciList.CodeOfCode[0].Codici[5].Label.Trim());
+                foreach (var c in coppie)
+                    if (modifiche.ContainsKey(c[1])) Assert.Equal(modifiche[c[1]](ram, false), modifiche[c[1]](letto, false));
             }
             finally { stub.Kill(); }
+        }
+
+        static string Testo(ref string campo, bool scrivi, string valore)
+        {
+            if (scrivi) campo = valore;
+            return (campo ?? "").Trim();
         }
     }
 }
