@@ -90,6 +90,7 @@ namespace PanelAnchise.Tests
                 var lbl = new Label();
                 ram.LanCluster[0].Nodo[1].Panel.Model = letto.LanCluster[0].Nodo[1].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);
                 ram.LanCluster[0].Nodo[1].Panel.Flag.IsPanel = 1;      // as CreateNewSolution
+                ram.LanCluster[0].Nodo[1].CCCom.CCOMLocalPrg.Presence = 1;     // a C-COM without its IP board: no uploads to the board's own address
                 // write code -> the edit that section carries and where it is read back
                 var modifiche = new System.Collections.Generic.Dictionary<int, Func<AnchiseGeneral.Tag_RAM_Globale, bool, string>>
                 {
