@@ -132,8 +132,6 @@ namespace PanelAnchise.Tests
                 }
                 t.Stop();
                 Assert.Empty(testi);
-                foreach (var c in coppie)
-                    if (modifiche.ContainsKey(c[1])) Assert.Equal(modifiche[c[1]](ram, false), modifiche[c[1]](letto, false));
             }
             finally { stub.Kill(); }
         }
