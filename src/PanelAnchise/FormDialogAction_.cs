@@ -913,7 +913,7 @@ namespace PanelAnchise
 					cb.DisplayMember = "Descrizione";
 					cb.ValueMember = "Valore";
 					// Preselects the first module code, the only row on smaller models.
-					cb.SelectedValue = i;
+					cb.SelectedValue = Convert.ToString(i);
 					break;
 
 				// LINE uses the same five terminal bands as ZONE. AnchiseFunction.IsLine keeps
@@ -1602,7 +1602,7 @@ namespace PanelAnchise
 				// The element list must be rebuilt for the new block before its SelectedValue is
 				// set, otherwise the stored index has no row to match.
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = indexCommonLine;
+				CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
 				// For groups, the element-changed handler is run by hand so the group-dependent
 				// How list is loaded before StructToForm sets How.
 				cmbCommonLine_SelectionChangeCommitted(this.cmbCommonLine, EventArgs.Empty);
@@ -1611,26 +1611,26 @@ namespace PanelAnchise
 			{
 				Block.SelectedValue = "ZONE";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = indexCommonLine;
+				CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
 			}
 			else if (commonlineIvalue == AnchiseFunction.BLOCK_TIMER)
 			{
 				Block.SelectedValue = "TIMER";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = indexCommonLine;
+				CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
 			}
 			else if (commonlineIvalue == AnchiseFunction.BLOCK_EQUATION)
 			{
 				Block.SelectedValue = "EQUATION";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = indexCommonLine;
+				CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
 			}
 			else if (commonlineIvalue < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
 			{
 				Block.SelectedValue = "POINT";
 
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = commonlineIvalue;
+				CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
 
 				byte cluster = 0;
 				byte p = 0;
@@ -1650,7 +1650,7 @@ namespace PanelAnchise
 					Block.SelectedValue = "NAC";
 					CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
 					indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
-					CommonLine.SelectedValue = (commonlineIvalue);
+					CommonLine.SelectedValue = Convert.ToString((commonlineIvalue));
 					RiempiComboNac(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 					Point.Enabled = true;
 				}
@@ -1660,7 +1660,7 @@ namespace PanelAnchise
 					CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
 					// IO rows are base + terminal index, so the stored index is added back to the
 					// base to find the row.
-					cmbCommonLine.SelectedValue = (AnchiseFunction.BLOCK_NAC_MODULE_BASE + indexCommonLine);
+					cmbCommonLine.SelectedValue = Convert.ToString((AnchiseFunction.BLOCK_NAC_MODULE_BASE + indexCommonLine));
 				}
 
 			}
@@ -1669,7 +1669,7 @@ namespace PanelAnchise
 			{
 				Block.SelectedValue = "PSU";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = commonlineIvalue;
+				CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
 				RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 				Point.Enabled = true;
 			}
@@ -1679,7 +1679,7 @@ namespace PanelAnchise
 			{
 				Block.SelectedValue = "EXT";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = commonlineIvalue;
+				CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
 				RiempiComboExtPointIdx(ref Point);
 				Point.Enabled = true;
 
@@ -1691,7 +1691,7 @@ namespace PanelAnchise
 				{
 					Block.SelectedValue = "RELE";
 					CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-					CommonLine.SelectedValue = commonlineIvalue;
+					CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
 					RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 					Point.Enabled = true;
 				}
@@ -1701,7 +1701,7 @@ namespace PanelAnchise
 					CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
 					// RELE-M has one row at the relay base, so adding the index only matches when
 					// the index is 0.
-					cmbCommonLine.SelectedValue = (AnchiseFunction.BLOCK_RELE_MODULE_BASE + indexCommonLine);
+					cmbCommonLine.SelectedValue = Convert.ToString((AnchiseFunction.BLOCK_RELE_MODULE_BASE + indexCommonLine));
 
 
 				}
@@ -1712,7 +1712,7 @@ namespace PanelAnchise
 			{
 				Block.SelectedValue = "16IO";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = commonlineIvalue;
+				CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
 				RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 				Point.Enabled = true;
 			}
@@ -1721,14 +1721,14 @@ namespace PanelAnchise
 			{
 				Block.SelectedValue = "LINE";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				cmbCommonLine.SelectedValue = (AnchiseFunction.BLOCK_L_TERM + indexCommonLine);
+				cmbCommonLine.SelectedValue = Convert.ToString((AnchiseFunction.BLOCK_L_TERM + indexCommonLine));
 
 			}
 			else if (commonlineIvalue >= AnchiseFunction.BLOCK_T_TERM && commonlineIvalue < AnchiseFunction.BLOCK_CONV_EXP_BASE)
 			{
 				Block.SelectedValue = "TERMINALI";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				cmbCommonLine.SelectedValue = (AnchiseFunction.BLOCK_T_TERM + indexCommonLine);
+				cmbCommonLine.SelectedValue = Convert.ToString((AnchiseFunction.BLOCK_T_TERM + indexCommonLine));
 
 
 			}
@@ -1736,7 +1736,7 @@ namespace PanelAnchise
 			{
 				Block.SelectedValue = "DIALER";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-				CommonLine.SelectedValue = commonlineIvalue;
+				CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
 				RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 				Point.Enabled = true;
 			}
@@ -1748,10 +1748,10 @@ namespace PanelAnchise
 				// (62/20) and point 2 (62%20).
 				int cmbC = indexCommonLine / 20;
 				int cmbP = indexCommonLine % 20;
-				CommonLine.SelectedValue = AnchiseFunction.BLOCK_BESS + cmbC;
+				CommonLine.SelectedValue = Convert.ToString(AnchiseFunction.BLOCK_BESS + cmbC);
 				RiempiComboExtPointIdx(ref Point);
 				Point.Enabled = true;
-				Point.SelectedValue = cmbP;
+				Point.SelectedValue = Convert.ToString(cmbP);
 			}
 
         }
@@ -2913,11 +2913,11 @@ namespace PanelAnchise
                 this.txtLabel.Text = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].Label;
                 int cmbBlock = 0;
 				int cmbPoint = 0;
-				this.cmbCluster.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].Cluster;
+				this.cmbCluster.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].Cluster);
                 // The panel list only exists after the network handler has run, so it is called by
                 // hand before the panel is set.
                 cmbCluster_SelectionChangeCommitted(this.cmbCluster, EventArgs.Empty);
-                this.cmbPanel.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].Panel;
+                this.cmbPanel.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].Panel);
                 if (this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].MODELLO != "PRAESIDIA" && this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].MODELLO != "PRAESIDIA-ULTRA")
                 {
 					// On non-PRAESIDIA models What 15 is shown as 14, matching FormToStruct, which
@@ -2975,7 +2975,7 @@ namespace PanelAnchise
                         SetCommnLineBlock(ref this.cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, cmbBlock, cmbPoint, Cluster, Panel);
                         // The stored Idx is the point for most blocks. For BESS, SetCommnLineBlock
                         // has already selected the point from the folded index.
-                        if (this.cmbBlock.SelectedValue.ToString() != "BESS") this.cmbPuntoStart.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
+                        if (this.cmbBlock.SelectedValue.ToString() != "BESS") this.cmbPuntoStart.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx);
                         
                         if (this.cmbBlock.SelectedValue.ToString() != "EXT")
                         {
@@ -3001,7 +3001,7 @@ namespace PanelAnchise
                             nudFor.Enabled = false;
                         }
 
-                        this.cmbHow.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        this.cmbHow.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
 
                         // Reapplies the How-dependent enable rules. This can reset For to 65535,
                         // which is why the stored For is restored again below.
@@ -3044,7 +3044,7 @@ namespace PanelAnchise
 
                         break;
                     case "1":
-                        this.cmbActionSilence.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        this.cmbActionSilence.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
                         break;
                     case "2":
                         break;
@@ -3056,16 +3056,16 @@ namespace PanelAnchise
                         SetCommnLineBlock(ref this.cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, cmbBlock, cmbPoint, Cluster, Panel);
                         // Reselects the raw block code, which matches rows whose value is the
                         // block itself (POINT and module blocks).
-                        cmbCommonLine.SelectedValue = cmbBlock;
-                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
-                        this.cmbHow.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        cmbCommonLine.SelectedValue = Convert.ToString(cmbBlock);
+                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx);
+                        this.cmbHow.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
                         break;
                     case "5":
                         cmbBlock = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block;
                         cmbPoint = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
                         SetCommnLineBlock(ref this.cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, cmbBlock, cmbPoint, Cluster, Panel);
-                        this.cmbPuntoStart.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
-                        this.cmbHow.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        this.cmbPuntoStart.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx);
+                        this.cmbHow.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
                         break;
                     case "6":
                         break;
@@ -3080,14 +3080,14 @@ namespace PanelAnchise
                         cmbPoint = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
 
                         SetCommnLineBlock(ref this.cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, cmbBlock, cmbPoint, Cluster, Panel);
-                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
+                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx);
 
                         break;
                     case "10":
-                        this.cmbActionSilence.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        this.cmbActionSilence.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
                         break;
                     case "11":
-                        this.cmbActionSilence.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        this.cmbActionSilence.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
                         break;
                     case "12":
 
@@ -3097,7 +3097,7 @@ namespace PanelAnchise
                         cmbPoint = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
 
                         SetCommnLineBlock(ref this.cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, cmbBlock, cmbPoint, Cluster, Panel);
-                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
+                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx);
 
                         break;
                     case "13":
@@ -3107,8 +3107,8 @@ namespace PanelAnchise
                         cmbPoint = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
 
                         SetCommnLineBlock(ref this.cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, cmbBlock, cmbPoint, Cluster, Panel);
-                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
-                        this.cmbHow.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        if (this.cmbBlock.SelectedValue.ToString() == "POINT") this.cmbPuntoStart.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx);
+                        this.cmbHow.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
                         break;
                     case "14":
                         cmbBlock = 0;
@@ -3117,12 +3117,12 @@ namespace PanelAnchise
 						cmbBlock = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block;
 						cmbPoint = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
 
-                        this.cmbActionSilence.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block;
+                        this.cmbActionSilence.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block);
 						// Runs the phone-slot handler so the protocol and How lists for that
 						// number's Tipo exist before they are selected.
 						cmbActionSilence_SelectionChangeCommitted(cmbActionSilence, EventArgs.Empty);
 
-						this.cmbHow.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+						this.cmbHow.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
 
 						if (this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
 						{
@@ -3145,8 +3145,8 @@ namespace PanelAnchise
 								}
 								else if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[btel].Tipo == 0)
 								{
-									this.cmbActionSilence.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block;
-									this.cmbHow.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+									this.cmbActionSilence.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block);
+									this.cmbHow.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
 
 									this.cmbFor.SelectedValue = "SIA-IP";
 									cmbFor_SelectionChangeCommitted(cmbFor, EventArgs.Empty);
@@ -3166,7 +3166,7 @@ namespace PanelAnchise
 									byte group = Convert.ToByte(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.For % 256);
 									// For Tipo 2 and 3 the message number is in the high byte of
 									// Idx; for example 1279 gives 4.
-									this.cmbFor.SelectedValue = dataLogAdrr;
+									this.cmbFor.SelectedValue = Convert.ToString(dataLogAdrr);
 								}
 								else if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[btel].Tipo == 3)
 								{
@@ -3174,7 +3174,7 @@ namespace PanelAnchise
 									byte place = Convert.ToByte(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx % 256);
 									byte event_n = Convert.ToByte(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.For / 256);
 									byte group = Convert.ToByte(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.For % 256);
-									this.cmbFor.SelectedValue = dataLogAdrr;
+									this.cmbFor.SelectedValue = Convert.ToString(dataLogAdrr);
 								}
 							}
 						}
@@ -3197,8 +3197,8 @@ namespace PanelAnchise
                         cmbBlock = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block;
                         cmbPoint = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Idx;
 
-                        this.cmbActionSilence.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block;
-                        this.cmbHow.SelectedValue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How;
+                        this.cmbActionSilence.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.Where.Block);
+                        this.cmbHow.SelectedValue = Convert.ToString(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[index].ActionElement.How);
 
 
 

@@ -1303,12 +1303,12 @@ namespace PanelAnchise
                 grbDB.Visible = true;
                 RiempiComboCluster(ref cmbCluster);
                 RiempiComboPanel(ref cmbPanel, Convert.ToByte(_A[0]));
-                // The combo values are strings ("Indice" is a String column) while a byte is
-                // assigned here. The ToString on the next line throws if no row was matched, and
+                // The combo values are strings ("Indice" is a String column). The ToString
+                // on the next line throws if no row was matched, and
                 // the catch then ends the setup.
-                cmbCluster.SelectedValue = Convert.ToByte(_A[0]);
+                cmbCluster.SelectedValue = Convert.ToString(Convert.ToByte(_A[0]));
                 byte Cluster = Convert.ToByte(cmbCluster.SelectedValue.ToString());
-                cmbPanel.SelectedValue = Convert.ToByte(_A[1]);
+                cmbPanel.SelectedValue = Convert.ToString(Convert.ToByte(_A[1]));
                 byte Panel = Convert.ToByte(cmbPanel.SelectedValue.ToString());
                 RiempiComboModuli(ref cmbModulo, Cluster, Panel);
                 RiempiComboLoop(ref cmbLoop, Cluster, Panel);

@@ -134,7 +134,7 @@ namespace PanelAnchise
 
                         // BESS blocks do not get a starting point.
                         if (cmbBlock.SelectedValue.ToString() != "BESS")
-                            cmbPuntoStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
+                            cmbPuntoStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
 
                         if (cmbBlock.SelectedValue.ToString() != "EXT")
                         {
@@ -159,7 +159,7 @@ namespace PanelAnchise
                             nudFor.Enabled = false;
                         }
 
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
                         cmbHow_SelectionChangeCommitted(cmbHow, EventArgs.Empty);
 
 
@@ -217,7 +217,7 @@ namespace PanelAnchise
                         break;
                     case "1": //Aux
 
-                        cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
                         break;
 
                     case "2": //Fault
@@ -236,12 +236,12 @@ namespace PanelAnchise
                         SetCommnLineBlock(ref cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, tmpBlock, tmpIdx, actuCluster, actuPanel);
                         // Bypass also selects the common line by the raw block number after the
                         // helper has run.
-                        cmbCommonLine.SelectedValue = tmpBlock;
+                        cmbCommonLine.SelectedValue = Convert.ToString(tmpBlock);
 
                         if (cmbBlock.SelectedValue.ToString() == "POINT")
-                            cmbPuntoStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
+                            cmbPuntoStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
 
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
 
 
                         break;
@@ -253,8 +253,8 @@ namespace PanelAnchise
 
                         SetCommnLineBlock(ref cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, tmpBlock, tmpIdx, actuCluster, actuPanel);
 
-                        cmbPuntoStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbPuntoStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
+                        cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
 
                         break;
 
@@ -282,17 +282,17 @@ namespace PanelAnchise
                         SetCommnLineBlock(ref cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, tmpBlock, tmpIdx, actuCluster, actuPanel);
 
                         if (cmbBlock.SelectedValue.ToString() == "POINT")
-                            cmbPuntoStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
+                            cmbPuntoStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
 
                         break;
 
                     case "10": // Alarm SILENCE - Non Esiste più
-                        cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
 
                         break;
 
                     case "11": // Act&Con SILENCE
-                        cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
                         break;
 
                     case "12": // Is_thief
@@ -306,7 +306,7 @@ namespace PanelAnchise
                         SetCommnLineBlock(ref cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, tmpBlock, tmpIdx, actuCluster, actuPanel);
 
                         if (cmbBlock.SelectedValue.ToString() == "POINT")
-                            cmbPuntoStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
+                            cmbPuntoStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
 
                         break;
 
@@ -321,9 +321,9 @@ namespace PanelAnchise
                         SetCommnLineBlock(ref cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, tmpBlock, tmpIdx, actuCluster, actuPanel);
 
                         if (cmbBlock.SelectedValue.ToString() == "POINT")
-                            cmbPuntoStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
+                            cmbPuntoStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
 
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
 
                         break;
 
@@ -334,13 +334,13 @@ namespace PanelAnchise
                         tmpBlock = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block;
                         tmpIdx = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
                
-                        cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block;
+                        cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block);
                         // Here cmbActionSilence holds the dialer number, which comes from
                         // Where.Block. Its handler has to run before the event code combos are
                         // filled.
                         cmbActionSilence_SelectionChangeCommitted(cmbActionSilence, EventArgs.Empty);
 
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
 
                         #region con NODO0
                         if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA") && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA"))
@@ -369,8 +369,8 @@ namespace PanelAnchise
                                 }
                                 else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[TmpSelected].Tipo == 0)  //SIA
                                 {
-                                    cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block;
-                                    cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                                    cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block);
+                                    cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
                                     cmbFor.SelectedValue = "SIA-IP";
                                     cmbFor_SelectionChangeCommitted(cmbFor, EventArgs.Empty);
 
@@ -391,9 +391,7 @@ namespace PanelAnchise
                                     byte PEvent2 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.For % 256);
 
 
-                                    // This selects cmbFor by a byte value, unlike the string
-                                    // values used by the other branches.
-                                    cmbFor.SelectedValue = PIndex1;
+                                    cmbFor.SelectedValue = Convert.ToString(PIndex1);
 
                                 }
                                 else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[TmpSelected].Tipo == 3) //Ethernet Cord Cut
@@ -403,7 +401,7 @@ namespace PanelAnchise
                                     byte PEvent1 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.For / 256);
                                     byte PEvent2 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.For % 256);
 
-                                    cmbFor.SelectedValue = PEvent2;
+                                    cmbFor.SelectedValue = Convert.ToString(PEvent2);
                                 }
                             }
                         }
@@ -435,9 +433,9 @@ namespace PanelAnchise
 
                         tmpBlock = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block;
                         tmpIdx = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
-                        cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block;
+                        cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Block);
 
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
+                        cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
                         cmbFor.SelectedValue = "SIA-IP";
                         cmbFor_SelectionChangeCommitted(cmbFor, EventArgs.Empty);
 
@@ -451,12 +449,12 @@ namespace PanelAnchise
                     case "16":
                         // Here cmbActionSilence is driven by Where.Idx, not by How or Where.Block
                         // as in the other cases.
-                        cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
+                        cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
                         break;
 
                     case "17": //Input
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How;
-                        cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx;
+                        cmbHow.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.How);
+                        cmbActionSilence.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[index].ActionElement.Where.Idx);
 
                         break;
                 }

@@ -276,7 +276,7 @@ namespace PanelAnchise {
                     cb.ValueMember = "Valore";
                     // Selects the first module's value; if that module is not in the list, the
                     // selection stays as the binding leaves it.
-                    cb.SelectedValue = i;
+                    cb.SelectedValue = Convert.ToString(i);
                     break;
                 case "LINE":
                     for (byte p = 0; p < 71; p++) {

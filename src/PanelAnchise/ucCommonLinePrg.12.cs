@@ -256,7 +256,7 @@ namespace PanelAnchise
             cb.SelectedIndex = 0;
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Valore";
-            cb.SelectedValue = "255";
+            cb.SelectedValue = 255;
         }
         /// <summary>
         /// Fills cmb with the loop addresses 1 to 240 that the device _A[5] may use as its split
@@ -301,7 +301,7 @@ namespace PanelAnchise
             cmb.SelectedIndex = 0;
             cmb.DisplayMember = "Logico";
             cmb.ValueMember = "ID";
-            cmb.SelectedValue = "255";
+            cmb.SelectedValue = 255;
         }
 
         /// <summary>
@@ -396,7 +396,7 @@ namespace PanelAnchise
             cb.SelectedIndex = 0;
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Valore";
-            cb.SelectedValue = "255";
+            cb.SelectedValue = 255;
         }
         #endregion
     }

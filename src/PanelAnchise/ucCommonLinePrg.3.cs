@@ -363,9 +363,8 @@ namespace PanelAnchise
                     {
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type == 3)
                         {
-                            // Mimic combos for type 3 take ExtendedDataIndex as an int, while type
-                            // 14 below uses its string form. The value type must match the combo's
-                            // bound values for the selection to take.
+                            // The mimic and virtual-address lists hold ExtendedDataIndex as an int, so it is
+                            // given as an int here and for type 14 below.
                             cmbMimic.SelectedValue = (int)(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].ExtendedDataIndex);
                             cmbMimic.SelectedValue = (int)(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].ExtendedDataIndex);
                         }
@@ -390,8 +389,8 @@ namespace PanelAnchise
                     {
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Type == 14)
                         {
-                            cmbMimic.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].ExtendedDataIndex.ToString();
-                            cmbMimic.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].ExtendedDataIndex.ToString();
+                            cmbMimic.SelectedValue = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].ExtendedDataIndex;
+                            cmbMimic.SelectedValue = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].ExtendedDataIndex;
                         }
                     }
                 }

@@ -556,13 +556,13 @@ namespace PanelAnchise
 				this.RiempiAzione(ref this.cmbActionID_OFF);
 				if (str == "_on")
 				{
-					this.cmbActionID_ON.SelectedValue = (object)formDialogAction.IndexAction;
-					this.cmbActionID_OFF.SelectedValue = (object)actionIdOff;
+					this.cmbActionID_ON.SelectedValue = Convert.ToString((object)formDialogAction.IndexAction);
+					this.cmbActionID_OFF.SelectedValue = Convert.ToString((object)actionIdOff);
 				}
 				else
 				{
-					this.cmbActionID_ON.SelectedValue = (object)actionIdOn;
-					this.cmbActionID_OFF.SelectedValue = (object)formDialogAction.IndexAction;
+					this.cmbActionID_ON.SelectedValue = Convert.ToString((object)actionIdOn);
+					this.cmbActionID_OFF.SelectedValue = Convert.ToString((object)formDialogAction.IndexAction);
 				}
 			}
 			catch (Exception ex)

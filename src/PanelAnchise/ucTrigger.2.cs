@@ -232,7 +232,7 @@ namespace PanelAnchise
                 // Convert.ToInt32 throws FormatException if the mode value is not numeric.
                 if (Convert.ToInt32(cmbMode.SelectedValue.ToString()) > 0)
                 {
-                    cmbSignal.SelectedValue = 1;
+                    cmbSignal.SelectedValue = "1";
                     cmbSignal.Enabled = false;
 
                 }

@@ -538,7 +538,7 @@ namespace PanelAnchise
             cb.DataSource = ds.Tables[0];
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Valore";
-            cb.SelectedValue = 255;
+            cb.SelectedValue = "255";
         }
 
         /// <summary>

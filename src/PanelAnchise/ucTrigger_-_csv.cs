@@ -400,7 +400,7 @@ namespace PanelAnchise
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
                     // CommonLine can only be selected after the handler has reloaded its list.
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
 
                     byte nloop = 0, nibboard = 0;
                     nloop = Convert.ToByte(Convert.ToByte(indexCommonLine) / 2);
@@ -430,7 +430,7 @@ namespace PanelAnchise
                             if (cmbOutBlock.SelectedValue != null)
                                 cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                         }
-                        CommonLine.SelectedValue = indexCommonLine;
+                        CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                         // indexCommonLine is recomputed as the module offset but is not used
                         // afterwards. The point list uses commonlineIvalue.
                         indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
@@ -457,7 +457,7 @@ namespace PanelAnchise
                             if (cmbOutBlock.SelectedValue != null)
                                 cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                         }
-                        CommonLine.SelectedValue = indexCommonLine;
+                        CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                         indexCommonLine = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                         if (inOut == 0)
                         {
@@ -480,7 +480,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                     if (inOut == 0)
                     {
@@ -504,7 +504,7 @@ namespace PanelAnchise
                             if (cmbOutBlock.SelectedValue != null)
                                 cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                         }
-                        CommonLine.SelectedValue = indexCommonLine;
+                        CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                         indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                         if (inOut == 0)
                         {
@@ -527,7 +527,7 @@ namespace PanelAnchise
                             if (cmbOutBlock.SelectedValue != null)
                                 cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                         }
-                        CommonLine.SelectedValue = indexCommonLine;
+                        CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                         indexCommonLine = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                         if (inOut == 0)
                         {
@@ -552,7 +552,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
                 }
                 else if (indexCommonLine >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_L_TERM)
@@ -568,7 +568,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                     if (inOut == 0)
                     {
@@ -591,7 +591,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = AnchiseFunction.BLOCK_L_TERM;
                     if (inOut == 0)
                     {
@@ -613,7 +613,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = AnchiseFunction.BLOCK_T_TERM;
                     if (inOut == 0)
                     {
@@ -626,7 +626,7 @@ namespace PanelAnchise
                 {
                     // Expansion codes are themselves values in the block list, so the code is
                     // selected directly.
-                    Block.SelectedValue = indexCommonLine;
+                    Block.SelectedValue = Convert.ToString(indexCommonLine);
                     if (inOut == 1)
                     {
                         if (cmbBlock.SelectedValue != null)
@@ -637,7 +637,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     if (inOut == 0)
                     {
                         panel = _A[1];
@@ -662,7 +662,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     if (inOut == 0)
                     {
                         panel = _A[1];
@@ -697,7 +697,7 @@ namespace PanelAnchise
                         if (cmbOutBlock.SelectedValue != null)
                             cmbOutBlock_SelectionChangeCommitted(Block, new EventArgs());
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue));
                 }
             }

@@ -202,7 +202,7 @@ namespace PanelAnchise
                 this.MyGruppo = this._A[9];
 
                 // Group 0 and 1 keep their label read-only; only groups above 1 can be renamed.
-                this.cmbGruppo.SelectedValue = MyGruppo;
+                this.cmbGruppo.SelectedValue = Convert.ToString(MyGruppo);
                 lblLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[MyGruppo].Label;
                 if (this.MyGruppo > 1)
                 {

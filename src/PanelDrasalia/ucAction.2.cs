@@ -555,7 +555,7 @@ namespace PanelAnchise
             {
                 Block.SelectedValue = "GROUP";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 // A programmatic SelectedValue change does not raise SelectionChangeCommitted. The
                 // handler is called directly here so the GROUP path runs its follow-up as if the
                 // user had chosen the line.
@@ -565,25 +565,25 @@ namespace PanelAnchise
             {
                 Block.SelectedValue = "ZONE";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
             }
             else if (commonlineIvalue == AnchiseFunction.BLOCK_TIMER)
             {
                 Block.SelectedValue = "TIMER";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
             }
             else if (commonlineIvalue == AnchiseFunction.BLOCK_EQUATION)
             {
                 Block.SelectedValue = "EQUATION";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
             }
             else if (commonlineIvalue < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
             {
                 Block.SelectedValue = "POINT";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = commonlineIvalue;
+                CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
                 byte block = 0;
                 byte nac = 0;
                 // Same packing as in SelectCommnLineBlock: value 7 gives block 3, nac 1.
@@ -602,7 +602,7 @@ namespace PanelAnchise
                     Block.SelectedValue = "NAC";
                     CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                     indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
-                    CommonLine.SelectedValue = commonlineIvalue;
+                    CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
                     RiempiComboNac(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                     Point.Enabled = true;
                 }
@@ -610,14 +610,14 @@ namespace PanelAnchise
                 {
                     Block.SelectedValue = "IO";
                     CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                    cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_NAC_MODULE_BASE + indexCommonLine;
+                    cmbCommonLine.SelectedValue = Convert.ToString(AnchiseFunction.BLOCK_NAC_MODULE_BASE + indexCommonLine);
                 }
             }
             else if (commonlineIvalue >= AnchiseFunction.BLOCK_PSU_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_Extinguish_MODULE_BASE)
             {
                 Block.SelectedValue = "PSU";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = commonlineIvalue;
+                CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
                 RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
             }
@@ -625,7 +625,7 @@ namespace PanelAnchise
             {
                 Block.SelectedValue = "EXT";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = commonlineIvalue;
+                CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
                 RiempiComboExtPointIdx(ref Point);
                 Point.Enabled = true;
             }
@@ -636,7 +636,7 @@ namespace PanelAnchise
                 {
                     Block.SelectedValue = "RELE";
                     CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                    CommonLine.SelectedValue = commonlineIvalue;
+                    CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
                     RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                     Point.Enabled = true;
                 }
@@ -644,14 +644,14 @@ namespace PanelAnchise
                 {
                     Block.SelectedValue = "RELE-M";
                     CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                    cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_RELE_MODULE_BASE + indexCommonLine;
+                    cmbCommonLine.SelectedValue = Convert.ToString(AnchiseFunction.BLOCK_RELE_MODULE_BASE + indexCommonLine);
                 }
             }
             else if (commonlineIvalue >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_L_TERM)
             {
                 Block.SelectedValue = "16IO";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = commonlineIvalue;
+                CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
                 indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
                 Point.Enabled = true;
@@ -660,19 +660,19 @@ namespace PanelAnchise
             {
                 Block.SelectedValue = "LINE";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_L_TERM + indexCommonLine;
+                cmbCommonLine.SelectedValue = Convert.ToString(AnchiseFunction.BLOCK_L_TERM + indexCommonLine);
             }
             else if (commonlineIvalue >= AnchiseFunction.BLOCK_T_TERM && commonlineIvalue < AnchiseFunction.BLOCK_CONV_EXP_BASE)
             {
                 Block.SelectedValue = "TERMINALI";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                cmbCommonLine.SelectedValue = AnchiseFunction.BLOCK_T_TERM + indexCommonLine;
+                cmbCommonLine.SelectedValue = Convert.ToString(AnchiseFunction.BLOCK_T_TERM + indexCommonLine);
             }
             else if (commonlineIvalue == AnchiseFunction.BLOCK_DIALLER)
             {
                 Block.SelectedValue = "DIALER";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = commonlineIvalue;
+                CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
                 indexCommonLine = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 Point.Enabled = true;
             }
@@ -684,12 +684,12 @@ namespace PanelAnchise
                 // 5. The block selects the common line, offset from BLOCK_BESS.
                 int block = (int)(indexCommonLine / 20);
                 int point = (int)(indexCommonLine % 20);
-                CommonLine.SelectedValue = AnchiseFunction.BLOCK_BESS + block;
+                CommonLine.SelectedValue = Convert.ToString(AnchiseFunction.BLOCK_BESS + block);
                 RiempiComboExtPointIdx(ref Point);
                 Point.Enabled = true;
                 // The point is selected only after RiempiComboExtPointIdx has bound the list. That
                 // list holds values "0" to "2".
-                Point.SelectedValue = point;
+                Point.SelectedValue = Convert.ToString(point);
             }
         }
         #endregion

@@ -474,23 +474,23 @@ namespace PanelAnchise {
                 AbilitaDisabilitaTrigger(true);
                 // Cluster before panel, and panel before zone and block, because each handler
                 // rebuilds the list of the next combo.
-                cmbCluster.SelectedValue = _BodyAction.Cluster;
+                cmbCluster.SelectedValue = Convert.ToString(_BodyAction.Cluster);
                 cmbCluster_SelectionChangeCommitted(cmbCluster, EventArgs.Empty);
-                cmbPanel.SelectedValue = _BodyAction.Panel;
+                cmbPanel.SelectedValue = Convert.ToString(_BodyAction.Panel);
                 cmbPanel_SelectionChangeCommitted(cmbPanel, EventArgs.Empty);
                 // Zone "-1" means no zone range and "-2" means a range. The range handler has to
                 // fill the start and stop lists before the stored zones can be selected.
                 if (_BodyAction.FromZone == 65535 && _BodyAction.ToZone == 65535) cmbZona.SelectedValue = "-1"; else {
                     cmbZona.SelectedValue = "-2";
                     cmbZona_SelectionChangeCommitted(cmbZona, EventArgs.Empty);
-                    cmbZonaStart.SelectedValue = _BodyAction.FromZone;
-                    cmbZonaStop.SelectedValue = _BodyAction.ToZone;
+                    cmbZonaStart.SelectedValue = Convert.ToString(_BodyAction.FromZone);
+                    cmbZonaStop.SelectedValue = Convert.ToString(_BodyAction.ToZone);
                 }
                 // Rebuilds the block, common-line and start-point lists from the stored Block
                 // code, with inOut 1 so the block handler runs. It always passes 0 as
                 // commonlineIvalue.
                 SetCommnLineBlock(ref cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, 0, _BodyAction.Block, 1);
-                cmbPuntoStart.SelectedValue = _BodyAction.FromPoint;
+                cmbPuntoStart.SelectedValue = Convert.ToString(_BodyAction.FromPoint);
                 // A Block of 0 together with both points at 255 is shown as no block.
                 if (_BodyAction.Block == 0 && _BodyAction.FromPoint == 255 && _BodyAction.ToPoint == 255) {
                     cmbBlock.SelectedValue = "255";
@@ -501,7 +501,7 @@ namespace PanelAnchise {
                 if (_BodyAction.Block != 255) {
                     cmbPuntoStart_SelectionChangeCommitted(cmbPuntoStart, EventArgs.Empty);
                 }
-                cmbPuntoStop.SelectedValue = _BodyAction.ToPoint;
+                cmbPuntoStop.SelectedValue = Convert.ToString(_BodyAction.ToPoint);
                 if (protocollo > 0) {
                     // A code is shown only when its first two bytes are both set. Otherwise the
                     // combo goes to "255" and the text box is emptied.
@@ -523,8 +523,8 @@ namespace PanelAnchise {
                         } else if (protocollo == 4) {
                             byte b1 = _BodyAction.CodiceEvento[0];
                             byte b2 = _BodyAction.CodiceEvento[1];
-                            cmbBeepCoding.SelectedValue = char.ConvertFromUtf32(b1);
-                            cmbPriorityEspa.SelectedValue = char.ConvertFromUtf32(b2);
+                            cmbBeepCoding.SelectedValue = Convert.ToString(char.ConvertFromUtf32(b1));
+                            cmbPriorityEspa.SelectedValue = Convert.ToString(char.ConvertFromUtf32(b2));
                         } else {
                             byte v1 = _BodyAction.CodiceEvento[0];
                             byte v2 = _BodyAction.CodiceEvento[1];
@@ -548,7 +548,7 @@ namespace PanelAnchise {
                 byte tmpId = 0;
                 if (AnchiseFunction.IsBitSet(_BodyAction.Flags, 2)) tmpId = AnchiseFunction.SetBit(tmpId, 0, true);
                 if (AnchiseFunction.IsBitSet(_BodyAction.Flags, 3)) tmpId = AnchiseFunction.SetBit(tmpId, 1, true);
-                cmbFlagWich.SelectedValue = tmpId;
+                cmbFlagWich.SelectedValue = Convert.ToString(tmpId);
                 ckbPriority.Checked = AnchiseFunction.IsBitSet(_BodyAction.Flags, 0);
             } catch (Exception ex) {
 
@@ -591,7 +591,7 @@ namespace PanelAnchise {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 byte Da = 0;
                 byte loopP = 0;
                 Da = Convert.ToByte(Convert.ToByte(indexCommonLine) / 2);
@@ -607,7 +607,7 @@ namespace PanelAnchise {
                         if (cmbBlock.SelectedValue != null)
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
                     if (inOut == 0) {
                         panel = _A[1];
@@ -620,7 +620,7 @@ namespace PanelAnchise {
                         if (cmbBlock.SelectedValue != null)
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     if (inOut == 0) {
                         panel = _A[1];
@@ -635,7 +635,7 @@ namespace PanelAnchise {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
                 RiempiComboPsu(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
             } else if (indexCommonLine >= AnchiseFunction.BLOCK_RELE_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_LED_MODULE_BASE) {
@@ -645,7 +645,7 @@ namespace PanelAnchise {
                         if (cmbBlock.SelectedValue != null)
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
                     if (inOut == 0) {
                         panel = _A[1];
@@ -658,7 +658,7 @@ namespace PanelAnchise {
                         if (cmbBlock.SelectedValue != null)
                             cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                     }
-                    CommonLine.SelectedValue = indexCommonLine;
+                    CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                     indexCommonLine = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
                     if (inOut == 0) {
                         panel = _A[1];
@@ -673,7 +673,7 @@ namespace PanelAnchise {
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
 
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
             } else if (indexCommonLine >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && indexCommonLine < AnchiseFunction.BLOCK_L_TERM) {
                 Block.SelectedValue = "16IO";
@@ -681,7 +681,7 @@ namespace PanelAnchise {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
                 RiempiCombo16IO(ref Point, Convert.ToByte(commonlineIvalue), Convert.ToByte(cluster), Convert.ToByte(panel), 0);
             } else if (indexCommonLine >= AnchiseFunction.BLOCK_L_TERM && indexCommonLine < AnchiseFunction.BLOCK_T_TERM) {
@@ -690,7 +690,7 @@ namespace PanelAnchise {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 indexCommonLine = AnchiseFunction.BLOCK_L_TERM;
                 if (inOut == 0) {
                     panel = _A[1];
@@ -705,7 +705,7 @@ namespace PanelAnchise {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 indexCommonLine = AnchiseFunction.BLOCK_T_TERM;
                 if (inOut == 0) {
                     panel = _A[1];
@@ -715,12 +715,12 @@ namespace PanelAnchise {
             } else if (indexCommonLine >= AnchiseFunction.BLOCK_CONV_EXP_1 && indexCommonLine <= AnchiseFunction.BLOCK_CONV_EXP_4) {
                 // The expansion codes BLOCK_CONV_EXP_1..4 are themselves the cmbBlock values. The
                 // expansion number passed on is the offset from BLOCK_CONV_EXP_1, from 0 to 3.
-                Block.SelectedValue = indexCommonLine;
+                Block.SelectedValue = Convert.ToString(indexCommonLine);
                 if (inOut == 1) {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 if (inOut == 0) {
                     panel = _A[1];
                     cluster = _A[0];
@@ -732,7 +732,7 @@ namespace PanelAnchise {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 if (inOut == 0) {
                     panel = _A[1];
                     cluster = _A[0];
@@ -744,7 +744,7 @@ namespace PanelAnchise {
                     if (cmbBlock.SelectedValue != null)
                         cmbBlock_SelectionChangeCommitted(Block, EventArgs.Empty);
                 }
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = Convert.ToString(indexCommonLine);
                 indexCommonLine = Convert.ToByte(Convert.ToByte(CommonLine.SelectedValue));
             }
 
@@ -1242,17 +1242,17 @@ namespace PanelAnchise {
         /// FromEvent and ToEvent become 254..254.
         /// </summary>
         public void ClearCombo() {
-            cmbEventFast.SelectedValue = 255;
+            cmbEventFast.SelectedValue = "255";
             cmbEventFast_SelectionChangeCommitted(cmbEventFast, EventArgs.Empty);
-            cmbPanel.SelectedValue = 255;
-            cmbCluster.SelectedValue = 255;
-            cmbZona.SelectedValue = -1;
-            cmbZonaStart.SelectedValue = -1;
-            cmbZonaStop.SelectedValue = -1;
-            cmbBlock.SelectedValue = 255;
-            cmbCommonLine.SelectedValue = 255;
-            cmbPuntoStart.SelectedValue = 255;
-            cmbPuntoStop.SelectedValue = 255;
+            cmbPanel.SelectedValue = "255";
+            cmbCluster.SelectedValue = "255";
+            cmbZona.SelectedValue = "-1";
+            cmbZonaStart.SelectedValue = "-1";
+            cmbZonaStop.SelectedValue = "-1";
+            cmbBlock.SelectedValue = "255";
+            cmbCommonLine.SelectedValue = "255";
+            cmbPuntoStart.SelectedValue = "255";
+            cmbPuntoStop.SelectedValue = "255";
         }
         /// <summary>
         /// Row 255 means no event. Rows 0..10 are the quick groups handled in
@@ -1596,7 +1596,7 @@ namespace PanelAnchise {
             cmb.ValueMember = "Valore";
             // Leaves the block combo with nothing selected until a value is set from the stored
             // rule or by the user.
-            cmb.SelectedValue = -1;
+            cmb.SelectedValue = "-1";
         }
         /// <summary>
         /// Fills the common-line combo for the chosen block type with enrolled boards only. Each
@@ -1812,7 +1812,7 @@ namespace PanelAnchise {
             cb.DataSource = ds.Tables[0];
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
-            cb.SelectedValue = DaDevice;
+            cb.SelectedValue = Convert.ToString(DaDevice);
         }
         public void AbilitaDisabilitaTriggerCluster(bool val) {
             cmbPanel.Enabled = val;
@@ -2053,9 +2053,9 @@ namespace PanelAnchise {
         /// for a real node.
         /// </summary>
         private void cmbBlock_SelectionChangeCommitted(object sender, EventArgs e) {
-            cmbCommonLine.SelectedValue = -1;
-            cmbPuntoStart.SelectedValue = -1;
-            cmbPuntoStop.SelectedValue = -1;
+            cmbCommonLine.SelectedValue = "-1";
+            cmbPuntoStart.SelectedValue = "-1";
+            cmbPuntoStop.SelectedValue = "-1";
             int panel = -1;
             if (cmbPanel.SelectedValue.ToString() == "0") {
                 panel = 0;

@@ -30,11 +30,11 @@ namespace PanelAnchise
                 // detail controls stay disabled, and only the label and list item are refreshed.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Event_start != 255 && !(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Event_stop == 255))
                 {
-                    cmbCluster.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Cluster;
+                    cmbCluster.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Cluster);
                     // This call rebuilds cmbPanel for the chosen cluster. It must run before the
                     // panel value is set, or that value would not be found in the old list.
                     cmbCluster_SelectionChangeCommitted(cmbCluster, EventArgs.Empty);
-                    cmbPanel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Panel;
+                    cmbPanel.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Panel);
                     // This call fills cmbBlock for the chosen panel before the zone and point
                     // values are set.
                     cmbPanel_SelectionChangeCommitted(cmbPanel, EventArgs.Empty);
@@ -49,8 +49,8 @@ namespace PanelAnchise
                     {
                         cmbZona.SelectedValue = "-2";
                         cmbZona_SelectionChangeCommitted(cmbZona, EventArgs.Empty);
-                        cmbZonaStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Zona.Start;
-                        cmbZonaStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Zona.End;
+                        cmbZonaStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Zona.Start);
+                        cmbZonaStop.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Zona.End);
                     }
                     SetCommnLineBlock(ref cmbBlock, ref cmbCommonLine, ref cmbPuntoStart, 0, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Punto.Block, 1);
                     // Block, start and end all equal to 255 together select the 255 block entry.
@@ -63,17 +63,17 @@ namespace PanelAnchise
                    }
                     else
                     {
-                        cmbPuntoStart.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Punto.Address.Start;
+                        cmbPuntoStart.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Punto.Address.Start);
                         // This handler runs only for a real block, so it never rebuilds the stop
                         // list for the 255 block.
                         if (!(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Punto.Block == 255))
                         {
                             cmbPuntoStart_SelectionChangeCommitted(cmbPuntoStart, EventArgs.Empty);
                         }
-                        cmbPuntoStop.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Punto.Address.End;
+                        cmbPuntoStop.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Punto.Address.End);
                     }
                     SetCommnLineBlock(ref cmbOutBlock, ref cmbCommonLineOut, ref cmbOutAddress, 0, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Uscita.block, 0);
-                    cmbOutAddress.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Uscita.address;
+                    cmbOutAddress.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Uscita.address);
                     
                     // For output blocks 240 and 239 the stored address is also shown in the common
                     // line combo.
@@ -81,7 +81,7 @@ namespace PanelAnchise
                     {
                         if (cmbOutBlock.SelectedValue.ToString() == "240" || cmbOutBlock.SelectedValue.ToString() == "239")
                         {
-                            cmbCommonLineOut.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Uscita.address;
+                            cmbCommonLineOut.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Uscita.address);
                         }
                     }
                     // ActivationEvt 0 selects the Active radio button. Every other value selects
@@ -207,19 +207,19 @@ namespace PanelAnchise
         {
             try
             {
-                cmbEventFast.SelectedValue = 255;
-                cmbPanel.SelectedValue = 255;
-                cmbCluster.SelectedValue = 255;
+                cmbEventFast.SelectedValue = "255";
+                cmbPanel.SelectedValue = "255";
+                cmbCluster.SelectedValue = "255";
                 cmbZona.SelectedValue = -1;
                 cmbZonaStart.SelectedValue = -1;
                 cmbZonaStop.SelectedValue = -1;
-                cmbBlock.SelectedValue = 255;
-                cmbCommonLine.SelectedValue = 255;
-                cmbPuntoStart.SelectedValue = 255;
-                cmbPuntoStop.SelectedValue = 255;
-                cmbOutBlock.SelectedValue = 255;
-                cmbCommonLineOut.SelectedValue = 255;
-                cmbOutAddress.SelectedValue = 255;
+                cmbBlock.SelectedValue = "255";
+                cmbCommonLine.SelectedValue = "255";
+                cmbPuntoStart.SelectedValue = "255";
+                cmbPuntoStop.SelectedValue = "255";
+                cmbOutBlock.SelectedValue = "255";
+                cmbCommonLineOut.SelectedValue = "255";
+                cmbOutAddress.SelectedValue = "255";
                 mtbActive.Enabled = true;
                 cmbMode.SelectedValue = -1;
                 cmbSignal.SelectedValue = -1;
@@ -405,7 +405,7 @@ namespace PanelAnchise
             cb.DataSource = ds.Tables[0];
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
-            cb.SelectedValue = 255;
+            cb.SelectedValue = "255";
         }
         /// <summary>
         /// Maps a MyCluster value from the cluster combo to its index in LanCluster. 255 passes
@@ -677,7 +677,7 @@ _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[current].Option.Signal=0;
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
             if (ds.Tables[0].Rows.Count > 0)
-                cb.SelectedValue = 0;
+                cb.SelectedValue = "0";
         }
         /// <summary>
         /// The zone mode list has two rows: -1, which StructToForm stores as Start and End 65535,

@@ -126,7 +126,7 @@ namespace PanelAnchise
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Valore";
             // Selects the leading 255 row so that a freshly filled combo shows "none".
-            cb.SelectedValue = 255;
+            cb.SelectedValue = "255";
 
 
 
@@ -197,7 +197,7 @@ namespace PanelAnchise
             cb.DataSource = Source.Tables[0];
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
-            cb.SelectedValue = 255;
+            cb.SelectedValue = "255";
 
 
         }
@@ -247,7 +247,7 @@ namespace PanelAnchise
             cb.DataSource = Source.Tables[0];
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
-            cb.SelectedValue = DaDevice;
+            cb.SelectedValue = Convert.ToString(DaDevice);
         }
         /// <summary>
         /// Lists the four NAC circuits of NAC module Block, starting at DaNac. The row value is the

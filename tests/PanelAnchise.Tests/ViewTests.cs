@@ -431,5 +431,57 @@ namespace PanelAnchise.Tests
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
+    
+
+        [Fact]
+        public void ActionTriggerAndEquationEditsReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                // Action 1 switches on group 4 for 30 s; the view shows it in its lists and writes it back with the new label.
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.What = 0;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.How = 1;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Block = AnchiseFunction.BLOCK_GROUP;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Idx = 3;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.For = 30;
+                Open(m, "ucAction", errors);
+                Assert.Equal("3", Ctl<ComboBox>(m, "cmbCommonLine").SelectedValue);
+                Ctl<TextBox>(m, "txtLabel").Text = "Sirene piano";
+                Leave(m);
+                var azione = m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[0];
+                Assert.Equal("Sirene piano", azione.Label);
+                Assert.Equal(new int[] { 0, 1, AnchiseFunction.BLOCK_GROUP, 3, 30 }, new int[] { azione.ActionElement.What, azione.ActionElement.How, azione.ActionElement.Where.Block, azione.ActionElement.Where.Idx, azione.ActionElement.For });
+
+                // Trigger 1: fire events of zones 3 to 6 start action 1 (listed because it is programmed).
+                nodo.Triggers[0].Event_start = 0;
+                nodo.Triggers[0].Event_stop = 25;
+                nodo.Triggers[0].Zona.Start = 2;
+                nodo.Triggers[0].Zona.End = 5;
+                nodo.Triggers[0].Uscita.block = AnchiseFunction.BLOCK_ACTION;
+                nodo.Triggers[0].Uscita.address = 0;
+                Open(m, "ucTrigger", errors);
+                Ctl<TextBox>(m, "txtLabel").Text = "Incendio nord";
+                Leave(m);
+                var t = m._Ram_Globale.LanCluster[0].Nodo[1].Triggers[0];
+                Assert.Equal("Incendio nord", t.Label);
+                Assert.Equal(new int[] { 0, 25, 2, 5, AnchiseFunction.BLOCK_ACTION, 0 }, new int[] { t.Event_start, t.Event_stop, t.Zona.Start, t.Zona.End, t.Uscita.block, t.Uscita.address });
+
+                // Equation 1 keeps its actions and takes the new name.
+                nodo.Equation[0].OnActionId = 0;
+                nodo.Equation[0].OffActionId = 0;
+                Open(m, "ucEquation", errors);
+                Assert.Equal("0", Ctl<ComboBox>(m, "cmbActionID_ON").SelectedValue);
+                Ctl<TextBox>(m, "txtDescrizione").Text = "Doppio consenso";
+                Leave(m);
+                var eq = m._Ram_Globale.LanCluster[0].Nodo[1].Equation[0];
+                Assert.Equal("Doppio consenso", eq.Label.TrimEnd());
+                Assert.Equal(0, eq.OnActionId);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
     }
 }
