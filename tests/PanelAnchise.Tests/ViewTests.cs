@@ -483,5 +483,71 @@ namespace PanelAnchise.Tests
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
+    
+
+        [Fact]
+        public void PeriodicHolidayDateFilterAndPriorityEditsReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                // Periodic action 1 runs action 3 every 60 s; the timer view shows it and takes a new period.
+                nodo.PeriodicAction[0].Flag.Enabled = 1;
+                nodo.PeriodicAction[0].ActionIdx = 2;
+                nodo.PeriodicAction[0].Period = 60;
+                Open(m, "ucTimer", errors);
+                Ctl<ListView>(m, "listViewPeriodics").Items[0].Selected = true;
+                Ctl<NumericUpDown>(m, "nudlblPeriodicPeriod").Value = 90;
+                Leave(m);
+                var periodica = m._Ram_Globale.LanCluster[0].Nodo[1].PeriodicAction[0];
+                Assert.Equal(new int[] { 2, 90 }, new int[] { periodica.ActionIdx, periodica.Period });
+
+                // Holiday 1: 25 December 2027, renamed.
+                nodo.Festivita[0].Year = 27;
+                nodo.Festivita[0].Month = 12;
+                nodo.Festivita[0].Day = 25;
+                Open(m, "ucFestivita", errors);
+                Ctl<ListView>(m, "listViewHoliday").Items[0].Selected = true;
+                Ctl<TextBox>(m, "txtDescrizione").Text = "Natale";
+                Leave(m);
+                var festa = m._Ram_Globale.LanCluster[0].Nodo[1].Festivita[0];
+                Assert.Equal("Natale", festa.Label);
+                Assert.Equal(new int[] { 27, 12, 25 }, new int[] { festa.Year, festa.Month, festa.Day });
+
+                // Date and time: a programmed fault date.
+                Open(m, "ucDataOra", errors);
+                Ctl<CheckBox>(m, "ckbFaultDataPrg").Checked = true;
+                Ctl<TextBox>(m, "txtFaultDataPrg").Text = new DateTime(2027, 6, 1).ToString("d");
+                Ctl<TextBox>(m, "txtFaultTimePrg").Text = "10:30";
+                Leave(m);
+                Assert.Equal(new DateTime(2027, 6, 1, 10, 30, 0), AnchiseFunction.SecondsToDateTime(1, m._Ram_Globale.LanCluster[0].Nodo[1].FaultDataPrg));
+
+                // Event filter 1: the first event row is switched; the priority dialog moves the second event to the top.
+                Open(m, "ucFiltroEventi", errors);
+                var eventi = Ctl<DataGridView>(m, "dgEventi");
+                int evento = Convert.ToInt32(eventi.Rows[0].Cells[3].Value);
+                bool prima = AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8));
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(eventi, new object[] { new DataGridViewCellEventArgs(4, 0) });
+                int primo = -1;
+                OnDialog = f =>
+                {
+                    var righe = (DataGridView)f.Controls.Find("dgEvent", true)[0];
+                    primo = Convert.ToInt32(righe.Rows[1].Cells[0].Value);
+                    righe.Rows[0].Selected = false;
+                    righe.Rows[1].Selected = true;
+                    ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                    ((Button)f.Controls.Find("btnClose", true)[0]).PerformClick();
+                };
+                Ctl<Button>(m, "btnEvenPriority").PerformClick();
+                Leave(m);
+                nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                Assert.NotEqual(prima, AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8)));
+                Assert.Equal(11, nodo.Panel.ActiveEvtPriority[primo]);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
     }
 }
