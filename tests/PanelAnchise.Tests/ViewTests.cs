@@ -549,5 +549,52 @@ namespace PanelAnchise.Tests
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
+    
+
+        [Fact]
+        public void BulkEditAndGroupWizardReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                m.AggiungiModuloCanInPosition(1, 0, 0);   // a loop board, as the panel view adds it
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                // Bulk edit: both devices selected in the loop grid, a zone chosen in the device panel and applied to all.
+                Ctl<DataGridView>(m, "dgDevice").SelectAll();
+                var zone = Ctl<ComboBox>(m, "cmbZona");
+                zone.SelectedIndex = 3;
+                string zona = Convert.ToString(zone.SelectedValue);
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(zone, new object[] { EventArgs.Empty });
+                Ctl<Button>(m, "btnApplyAll").PerformClick();
+                Leave(m);
+                var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
+                Assert.NotEqual("0", zona);
+                Assert.Equal(new[] { zona, zona }, new[] { Convert.ToString(loop.Device[1].CommonLinePrg.Zona), Convert.ToString(loop.Device[2].CommonLinePrg.Zona) });
+
+                // Group wizard of group 3: the first loop device becomes one of its inputs.
+                var gruppo = new int[10];
+                gruppo[1] = 1;
+                gruppo[8] = -1;
+                gruppo[9] = 2;
+                m.OnOff = 0;
+                current = "ucWizardGruppi";
+                m.AggiungiControl("ucWizardGruppi", "", gruppo, false);
+                Application.DoEvents();
+                Assert.Equal("2", Ctl<ComboBox>(m, "cmbGruppo").SelectedValue);
+                var punti = Ctl<ListView>(m, "lsvPoint");
+                Assert.True(punti.Items.Count > 0, "no points listed");
+                punti.Items[0].Selected = true;
+                Ctl<Button>(m, "btnAddToGroup").PerformClick();
+                Leave(m);
+                var ingressi = m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[2].GroupIN;
+                Assert.Single(ingressi);
+                Assert.Equal(1, ingressi[0].indice_IN);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
     }
 }
