@@ -475,10 +475,24 @@ namespace PanelAnchise.Tests
                 Open(m, "ucEquation", errors);
                 Assert.Equal("0", Ctl<ComboBox>(m, "cmbActionID_ON").SelectedValue);
                 Ctl<TextBox>(m, "txtDescrizione").Text = "Doppio consenso";
+                // Its ON action opens in the action dialog, which shows group 4 and saves a new label.
+                string linea = null;
+                OnDialog = f =>
+                {
+                    linea = Convert.ToString(((ComboBox)f.Controls.Find("cmbCommonLine", true)[0]).SelectedValue);
+                    f.Controls.Find("txtLabel", true)[0].Text = "Sirene tutte";
+                    ((Button)f.Controls.Find("btnAvanti", true)[0]).PerformClick();
+                };
+                Ctl<Button>(m, "btnStartActionID").PerformClick();
+                Assert.Equal("3", linea);
+                Assert.Equal("0", Ctl<ComboBox>(m, "cmbActionID_ON").SelectedValue);
                 Leave(m);
                 var eq = m._Ram_Globale.LanCluster[0].Nodo[1].Equation[0];
                 Assert.Equal("Doppio consenso", eq.Label.TrimEnd());
                 Assert.Equal(0, eq.OnActionId);
+                azione = m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[0];
+                Assert.Equal("Sirene tutte", azione.Label);
+                Assert.Equal(3, azione.ActionElement.Where.Idx);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
@@ -592,6 +606,16 @@ namespace PanelAnchise.Tests
                 var ingressi = m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[2].GroupIN;
                 Assert.Single(ingressi);
                 Assert.Equal(1, ingressi[0].indice_IN);
+
+                // A mimic output on a loop of type 4 shows its stored mimic address in the device panel.
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Type = 4;
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg.Type = 14;
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].ExtendedDataIndex = 5;
+                Open(m, "ucLoop", errors);
+                var righe = Ctl<DataGridView>(m, "dgDevice");
+                righe.ClearSelection();
+                righe.Rows[0].Selected = true;
+                Assert.Equal(5, Ctl<ComboBox>(m, "cmbMimic").SelectedValue);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
