@@ -1247,8 +1247,8 @@ namespace PanelAnchise {
             cmbPanel.SelectedValue = "255";
             cmbCluster.SelectedValue = "255";
             cmbZona.SelectedValue = "-1";
-            cmbZonaStart.SelectedValue = "-1";
-            cmbZonaStop.SelectedValue = "-1";
+            cmbZonaStart.SelectedValue = -1;
+            cmbZonaStop.SelectedValue = -1;
             cmbBlock.SelectedValue = "255";
             cmbCommonLine.SelectedValue = "255";
             cmbPuntoStart.SelectedValue = "255";
@@ -1596,7 +1596,7 @@ namespace PanelAnchise {
             cmb.ValueMember = "Valore";
             // Leaves the block combo with nothing selected until a value is set from the stored
             // rule or by the user.
-            cmb.SelectedValue = "-1";
+            cmb.SelectedValue = -1;
         }
         /// <summary>
         /// Fills the common-line combo for the chosen block type with enrolled boards only. Each
@@ -2053,9 +2053,9 @@ namespace PanelAnchise {
         /// for a real node.
         /// </summary>
         private void cmbBlock_SelectionChangeCommitted(object sender, EventArgs e) {
-            cmbCommonLine.SelectedValue = "-1";
-            cmbPuntoStart.SelectedValue = "-1";
-            cmbPuntoStop.SelectedValue = "-1";
+            cmbCommonLine.SelectedValue = -1;
+            cmbPuntoStart.SelectedValue = -1;
+            cmbPuntoStop.SelectedValue = -1;
             int panel = -1;
             if (cmbPanel.SelectedValue.ToString() == "0") {
                 panel = 0;

@@ -210,7 +210,7 @@ namespace PanelAnchise
                 cmbEventFast.SelectedValue = "255";
                 cmbPanel.SelectedValue = "255";
                 cmbCluster.SelectedValue = "255";
-                cmbZona.SelectedValue = -1;
+                cmbZona.SelectedValue = "-1";
                 cmbZonaStart.SelectedValue = -1;
                 cmbZonaStop.SelectedValue = -1;
                 cmbBlock.SelectedValue = "255";
