@@ -433,6 +433,26 @@ namespace PanelAnchise.Tests
         }
     
 
+        /// <summary>Saves the solution under a new name with the _Save command, makes a new one and opens the saved one again, as the user does.</summary>
+        static void SalvaERiapri(FormMain m)
+        {
+            current = "save and open";
+            string descrizione = "views6-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Pannello("ucSolutionSave", uc => ((TextBox)uc.GetType().GetField("txtDescrizione", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc)).Text = descrizione);
+            m.switchComandMenu("_Save");
+            int id = m._Ram_Globale.Soluzione.ID_SOLUZIONE;
+            Assert.True(id > 0, "not saved");
+            Nuova(m, "btnNewMax");
+            Pannello("ucSolutionLoad", uc =>
+            {
+                var grid = (DataGridView)uc.Controls.Find("dgSolutions", true)[0];
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id);
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            });
+            m.OpenSolution();
+            Assert.Equal(id, m._Ram_Globale.Soluzione.ID_SOLUZIONE);
+        }
+
         [Fact]
         public void ActionTriggerAndEquationEditsReachTheModel()
         {
@@ -493,6 +513,15 @@ namespace PanelAnchise.Tests
                 azione = m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[0];
                 Assert.Equal("Sirene tutte", azione.Label);
                 Assert.Equal(3, azione.ActionElement.Where.Idx);
+
+                // The three survive save and open.
+                SalvaERiapri(m);
+                nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                azione = nodo.ActionList.ActionOfAction[0].Action[0];
+                t = nodo.Triggers[0];
+                Assert.Equal(new object[] { "Sirene tutte", 0, 1, (int)AnchiseFunction.BLOCK_GROUP, 3, 30, "Incendio nord", 2, 5, (int)AnchiseFunction.BLOCK_ACTION, 0, "Doppio consenso", 0 },
+                    new object[] { azione.Label, (int)azione.ActionElement.What, (int)azione.ActionElement.How, (int)azione.ActionElement.Where.Block, (int)azione.ActionElement.Where.Idx, (int)azione.ActionElement.For,
+                        t.Label, (int)t.Zona.Start, (int)t.Zona.End, (int)t.Uscita.block, (int)t.Uscita.address, nodo.Equation[0].Label.TrimEnd(), (int)nodo.Equation[0].OnActionId });
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
@@ -559,6 +588,13 @@ namespace PanelAnchise.Tests
                 nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
                 Assert.NotEqual(prima, AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8)));
                 Assert.Equal(11, nodo.Panel.ActiveEvtPriority[primo]);
+
+                // They survive save and open (the event priorities do not yet: opening resets a node flagged with an FPM CPU after its panel record is read).
+                SalvaERiapri(m);
+                nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                Assert.Equal(new object[] { 2, 90, "Natale", 27, 12, 25, new DateTime(2027, 6, 1, 10, 30, 0), !prima },
+                    new object[] { (int)nodo.PeriodicAction[0].ActionIdx, (int)nodo.PeriodicAction[0].Period, nodo.Festivita[0].Label, (int)nodo.Festivita[0].Year, (int)nodo.Festivita[0].Month, (int)nodo.Festivita[0].Day,
+                        AnchiseFunction.SecondsToDateTime(1, nodo.FaultDataPrg), AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8)) });
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
