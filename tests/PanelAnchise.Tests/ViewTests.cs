@@ -431,5 +431,230 @@ namespace PanelAnchise.Tests
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
+    
+
+        /// <summary>Saves the solution under a new name with the _Save command, makes a new one and opens the saved one again, as the user does.</summary>
+        static void SalvaERiapri(FormMain m)
+        {
+            current = "save and open";
+            string descrizione = "views6-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Pannello("ucSolutionSave", uc => ((TextBox)uc.GetType().GetField("txtDescrizione", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc)).Text = descrizione);
+            m.switchComandMenu("_Save");
+            int id = m._Ram_Globale.Soluzione.ID_SOLUZIONE;
+            Assert.True(id > 0, "not saved");
+            Nuova(m, "btnNewMax");
+            Pannello("ucSolutionLoad", uc =>
+            {
+                var grid = (DataGridView)uc.Controls.Find("dgSolutions", true)[0];
+                var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id);
+                grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            });
+            m.OpenSolution();
+            Assert.Equal(id, m._Ram_Globale.Soluzione.ID_SOLUZIONE);
+        }
+
+        [Fact]
+        public void ActionTriggerAndEquationEditsReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                // Action 1 switches on group 4 for 30 s; the view shows it in its lists and writes it back with the new label.
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.What = 0;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.How = 1;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Block = AnchiseFunction.BLOCK_GROUP;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Idx = 3;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.For = 30;
+                Open(m, "ucAction", errors);
+                Assert.Equal("3", Ctl<ComboBox>(m, "cmbCommonLine").SelectedValue);
+                Ctl<TextBox>(m, "txtLabel").Text = "Sirene piano";
+                Leave(m);
+                var azione = m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[0];
+                Assert.Equal("Sirene piano", azione.Label);
+                Assert.Equal(new int[] { 0, 1, AnchiseFunction.BLOCK_GROUP, 3, 30 }, new int[] { azione.ActionElement.What, azione.ActionElement.How, azione.ActionElement.Where.Block, azione.ActionElement.Where.Idx, azione.ActionElement.For });
+
+                // Trigger 1: fire events of zones 3 to 6 start action 1 (listed because it is programmed).
+                nodo.Triggers[0].Event_start = 0;
+                nodo.Triggers[0].Event_stop = 25;
+                nodo.Triggers[0].Zona.Start = 2;
+                nodo.Triggers[0].Zona.End = 5;
+                nodo.Triggers[0].Uscita.block = AnchiseFunction.BLOCK_ACTION;
+                nodo.Triggers[0].Uscita.address = 0;
+                Open(m, "ucTrigger", errors);
+                Ctl<TextBox>(m, "txtLabel").Text = "Incendio nord";
+                Leave(m);
+                var t = m._Ram_Globale.LanCluster[0].Nodo[1].Triggers[0];
+                Assert.Equal("Incendio nord", t.Label);
+                Assert.Equal(new int[] { 0, 25, 2, 5, AnchiseFunction.BLOCK_ACTION, 0 }, new int[] { t.Event_start, t.Event_stop, t.Zona.Start, t.Zona.End, t.Uscita.block, t.Uscita.address });
+
+                // Equation 1 keeps its actions and takes the new name.
+                nodo.Equation[0].OnActionId = 0;
+                nodo.Equation[0].OffActionId = 0;
+                Open(m, "ucEquation", errors);
+                Assert.Equal("0", Ctl<ComboBox>(m, "cmbActionID_ON").SelectedValue);
+                Ctl<TextBox>(m, "txtDescrizione").Text = "Doppio consenso";
+                // Its ON action opens in the action dialog, which shows group 4 and saves a new label.
+                string linea = null;
+                OnDialog = f =>
+                {
+                    linea = Convert.ToString(((ComboBox)f.Controls.Find("cmbCommonLine", true)[0]).SelectedValue);
+                    f.Controls.Find("txtLabel", true)[0].Text = "Sirene tutte";
+                    ((Button)f.Controls.Find("btnAvanti", true)[0]).PerformClick();
+                };
+                Ctl<Button>(m, "btnStartActionID").PerformClick();
+                Assert.Equal("3", linea);
+                Assert.Equal("0", Ctl<ComboBox>(m, "cmbActionID_ON").SelectedValue);
+                Leave(m);
+                var eq = m._Ram_Globale.LanCluster[0].Nodo[1].Equation[0];
+                Assert.Equal("Doppio consenso", eq.Label.TrimEnd());
+                Assert.Equal(0, eq.OnActionId);
+                azione = m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[0];
+                Assert.Equal("Sirene tutte", azione.Label);
+                Assert.Equal(3, azione.ActionElement.Where.Idx);
+
+                // The three survive save and open.
+                SalvaERiapri(m);
+                nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                azione = nodo.ActionList.ActionOfAction[0].Action[0];
+                t = nodo.Triggers[0];
+                Assert.Equal(new object[] { "Sirene tutte", 0, 1, (int)AnchiseFunction.BLOCK_GROUP, 3, 30, "Incendio nord", 2, 5, (int)AnchiseFunction.BLOCK_ACTION, 0, "Doppio consenso", 0 },
+                    new object[] { azione.Label, (int)azione.ActionElement.What, (int)azione.ActionElement.How, (int)azione.ActionElement.Where.Block, (int)azione.ActionElement.Where.Idx, (int)azione.ActionElement.For,
+                        t.Label, (int)t.Zona.Start, (int)t.Zona.End, (int)t.Uscita.block, (int)t.Uscita.address, nodo.Equation[0].Label.TrimEnd(), (int)nodo.Equation[0].OnActionId });
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+
+        [Fact]
+        public void PeriodicHolidayDateFilterAndPriorityEditsReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                // Periodic action 1 runs action 3 every 60 s; the timer view shows it and takes a new period.
+                nodo.PeriodicAction[0].Flag.Enabled = 1;
+                nodo.PeriodicAction[0].ActionIdx = 2;
+                nodo.PeriodicAction[0].Period = 60;
+                Open(m, "ucTimer", errors);
+                Ctl<ListView>(m, "listViewPeriodics").Items[0].Selected = true;
+                Ctl<NumericUpDown>(m, "nudlblPeriodicPeriod").Value = 90;
+                Leave(m);
+                var periodica = m._Ram_Globale.LanCluster[0].Nodo[1].PeriodicAction[0];
+                Assert.Equal(new int[] { 2, 90 }, new int[] { periodica.ActionIdx, periodica.Period });
+
+                // Holiday 1: 25 December 2027, renamed.
+                nodo.Festivita[0].Year = 27;
+                nodo.Festivita[0].Month = 12;
+                nodo.Festivita[0].Day = 25;
+                Open(m, "ucFestivita", errors);
+                Ctl<ListView>(m, "listViewHoliday").Items[0].Selected = true;
+                Ctl<TextBox>(m, "txtDescrizione").Text = "Natale";
+                Leave(m);
+                var festa = m._Ram_Globale.LanCluster[0].Nodo[1].Festivita[0];
+                Assert.Equal("Natale", festa.Label);
+                Assert.Equal(new int[] { 27, 12, 25 }, new int[] { festa.Year, festa.Month, festa.Day });
+
+                // Date and time: a programmed fault date.
+                Open(m, "ucDataOra", errors);
+                Ctl<CheckBox>(m, "ckbFaultDataPrg").Checked = true;
+                Ctl<TextBox>(m, "txtFaultDataPrg").Text = new DateTime(2027, 6, 1).ToString("d");
+                Ctl<TextBox>(m, "txtFaultTimePrg").Text = "10:30";
+                Leave(m);
+                Assert.Equal(new DateTime(2027, 6, 1, 10, 30, 0), AnchiseFunction.SecondsToDateTime(1, m._Ram_Globale.LanCluster[0].Nodo[1].FaultDataPrg));
+
+                // Event filter 1: the first event row is switched; the priority dialog moves the second event to the top.
+                Open(m, "ucFiltroEventi", errors);
+                var eventi = Ctl<DataGridView>(m, "dgEventi");
+                int evento = Convert.ToInt32(eventi.Rows[0].Cells[3].Value);
+                bool prima = AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8));
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(eventi, new object[] { new DataGridViewCellEventArgs(4, 0) });
+                int primo = -1;
+                OnDialog = f =>
+                {
+                    var righe = (DataGridView)f.Controls.Find("dgEvent", true)[0];
+                    primo = Convert.ToInt32(righe.Rows[1].Cells[0].Value);
+                    righe.Rows[0].Selected = false;
+                    righe.Rows[1].Selected = true;
+                    ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                    ((Button)f.Controls.Find("btnClose", true)[0]).PerformClick();
+                };
+                Ctl<Button>(m, "btnEvenPriority").PerformClick();
+                Leave(m);
+                nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                Assert.NotEqual(prima, AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8)));
+                Assert.Equal(11, nodo.Panel.ActiveEvtPriority[primo]);
+
+                // They survive save and open (the event priorities do not yet: opening resets a node flagged with an FPM CPU after its panel record is read).
+                SalvaERiapri(m);
+                nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                Assert.Equal(new object[] { 2, 90, "Natale", 27, 12, 25, new DateTime(2027, 6, 1, 10, 30, 0), !prima },
+                    new object[] { (int)nodo.PeriodicAction[0].ActionIdx, (int)nodo.PeriodicAction[0].Period, nodo.Festivita[0].Label, (int)nodo.Festivita[0].Year, (int)nodo.Festivita[0].Month, (int)nodo.Festivita[0].Day,
+                        AnchiseFunction.SecondsToDateTime(1, nodo.FaultDataPrg), AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8)) });
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+
+        [Fact]
+        public void BulkEditAndGroupWizardReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                m.AggiungiModuloCanInPosition(1, 0, 0);   // a loop board, as the panel view adds it
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                // Bulk edit: both devices selected in the loop grid, a zone chosen in the device panel and applied to all.
+                Ctl<DataGridView>(m, "dgDevice").SelectAll();
+                var zone = Ctl<ComboBox>(m, "cmbZona");
+                zone.SelectedIndex = 3;
+                string zona = Convert.ToString(zone.SelectedValue);
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(zone, new object[] { EventArgs.Empty });
+                Ctl<Button>(m, "btnApplyAll").PerformClick();
+                Leave(m);
+                var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
+                Assert.NotEqual("0", zona);
+                Assert.Equal(new[] { zona, zona }, new[] { Convert.ToString(loop.Device[1].CommonLinePrg.Zona), Convert.ToString(loop.Device[2].CommonLinePrg.Zona) });
+
+                // Group wizard of group 3: the first loop device becomes one of its inputs.
+                var gruppo = new int[10];
+                gruppo[1] = 1;
+                gruppo[8] = -1;
+                gruppo[9] = 2;
+                m.OnOff = 0;
+                current = "ucWizardGruppi";
+                m.AggiungiControl("ucWizardGruppi", "", gruppo, false);
+                Application.DoEvents();
+                Assert.Equal("2", Ctl<ComboBox>(m, "cmbGruppo").SelectedValue);
+                var punti = Ctl<ListView>(m, "lsvPoint");
+                Assert.True(punti.Items.Count > 0, "no points listed");
+                punti.Items[0].Selected = true;
+                Ctl<Button>(m, "btnAddToGroup").PerformClick();
+                Leave(m);
+                var ingressi = m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[2].GroupIN;
+                Assert.Single(ingressi);
+                Assert.Equal(1, ingressi[0].indice_IN);
+
+                // A mimic output on a loop of type 4 shows its stored mimic address in the device panel.
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Type = 4;
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg.Type = 14;
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].ExtendedDataIndex = 5;
+                Open(m, "ucLoop", errors);
+                var righe = Ctl<DataGridView>(m, "dgDevice");
+                righe.ClearSelection();
+                righe.Rows[0].Selected = true;
+                Assert.Equal(5, Ctl<ComboBox>(m, "cmbMimic").SelectedValue);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
     }
 }
