@@ -769,6 +769,7 @@ namespace PanelAnchise
                     Nodo.ExtinguishCompact.PanelModule.ZoneToExt[j].Zona = 65535;
                 }
                 Nodo.ExtinguishCompact.ModuleOnly = new T_ModuleOnlyCompact();
+                Nodo.ExtinguishCompact.ModuleOnly.MissingConfirmationTests = 1;   // as the database update gives existing modules; the views allow 1..255
                 Nodo.ExtinguishCompact.ModuleOnly.Flag = new T_FlagsExtinguishCompact();
                 Nodo.NacsModule = new T_NacModulePrg[16];
                 for (int i = 0; i < 16; i++)

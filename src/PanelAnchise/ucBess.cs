@@ -804,19 +804,19 @@ namespace PanelAnchise {
                 {
                     case 1:
                         RiempiAzione(ref cmbActionOnExt);
-                        cmbActionOnExt.SelectedValue = fda.IndexAction;
+                        cmbActionOnExt.SelectedValue = Convert.ToString(fda.IndexAction);
                         break;
                     case 2:
                         RiempiAzione(ref cmbActionOnPreExt);
-                        cmbActionOnPreExt.SelectedValue = fda.IndexAction;
+                        cmbActionOnPreExt.SelectedValue = Convert.ToString(fda.IndexAction);
                         break;
                     case 3:
                         RiempiAzione(ref cmbActionOnAutoExt);
-                        cmbActionOnAutoExt.SelectedValue = fda.IndexAction;
+                        cmbActionOnAutoExt.SelectedValue = Convert.ToString(fda.IndexAction);
                         break;
                     case 4:
                         RiempiAzione(ref cmbActionOnManualExt);
-                        cmbActionOnManualExt.SelectedValue = fda.IndexAction;
+                        cmbActionOnManualExt.SelectedValue = Convert.ToString(fda.IndexAction);
                         break;
                 }
             }

@@ -458,7 +458,7 @@ namespace PanelAnchise
 			}
 			else if (index == 2)
 			{
-				cmbLocalStopMode.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.Flag.LocalStopMode;
+				cmbLocalStopMode.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.Flag.LocalStopMode);
 				ckbStopExtInputNC.Checked = Convert.ToBoolean((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.Flag.StopExtInputNC);
 			}
 		}

@@ -163,22 +163,22 @@ namespace PanelAnchise
                 {
                     case 1:
                         RiempiAzione(ref cmbActionOnExt);
-                        cmbActionOnExt.SelectedValue = MyForm.IndexAction;
+                        cmbActionOnExt.SelectedValue = Convert.ToString(MyForm.IndexAction);
 
                         break;
 
                     case 2:
                         RiempiAzione(ref cmbActionOnPreExt);
-                        cmbActionOnPreExt.SelectedValue = MyForm.IndexAction;
+                        cmbActionOnPreExt.SelectedValue = Convert.ToString(MyForm.IndexAction);
                         break;
 
                     case 3:
                         RiempiAzione(ref cmbActionOnAutoExt);
-                        cmbActionOnAutoExt.SelectedValue = MyForm.IndexAction;
+                        cmbActionOnAutoExt.SelectedValue = Convert.ToString(MyForm.IndexAction);
                         break;
                     case 4:
                         RiempiAzione(ref cmbActionOnManualExt);
-                        cmbActionOnManualExt.SelectedValue = MyForm.IndexAction;
+                        cmbActionOnManualExt.SelectedValue = Convert.ToString(MyForm.IndexAction);
                         break;
                 }
             }

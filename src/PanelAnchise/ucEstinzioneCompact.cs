@@ -118,7 +118,7 @@ namespace PanelAnchise
                     {
                         case 1:
                             {
-                                cmbLvByExt.SelectedValue = withBlock.ExtinguishCompact.PanelOnly.LevelByExt;
+                                cmbLvByExt.SelectedValue = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.LevelByExt);
                                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                                 {
                                     txtGroupByExt.Text = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.GroupByExt);
@@ -142,7 +142,7 @@ namespace PanelAnchise
 
                         case 2:
                             {
-                                cmbLvByPreExt.SelectedValue = withBlock.ExtinguishCompact.PanelOnly.LevelByPreExt;
+                                cmbLvByPreExt.SelectedValue = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.LevelByPreExt);
                                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                                 {
                                     txtGroupByPreExt.Text = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.GroupByPreExt);
@@ -166,7 +166,7 @@ namespace PanelAnchise
 
                         case 3:
                             {
-                                cmbLvByAutoExt.SelectedValue = withBlock.ExtinguishCompact.PanelOnly.LevelByAutoExt;
+                                cmbLvByAutoExt.SelectedValue = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.LevelByAutoExt);
                                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                                 {
                                     txtGroupByAutoExt.Text = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.GroupByAutoExt);
@@ -190,7 +190,7 @@ namespace PanelAnchise
 
                         case 4:
                             {
-                                cmbLvByManualExt.SelectedValue = withBlock.ExtinguishCompact.PanelOnly.LevelByManualExt;
+                                cmbLvByManualExt.SelectedValue = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.LevelByManualExt);
                                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                                 {
                                     txtGroupByManualExt.Text = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.GroupByManualExt);
@@ -214,7 +214,7 @@ namespace PanelAnchise
 
                         case 5:
                             {
-                                cmbLvByManualStop.SelectedValue = withBlock.ExtinguishCompact.PanelOnly.LevelByManualStop;
+                                cmbLvByManualStop.SelectedValue = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.LevelByManualStop);
                                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                                 {
                                     txtGroupByManualStop.Text = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.GroupByManualStop);
@@ -238,7 +238,7 @@ namespace PanelAnchise
 
                         case 6:
                             {
-                                cmbLvByExternalStop.SelectedValue = withBlock.ExtinguishCompact.PanelOnly.LevelByExternalStop;
+                                cmbLvByExternalStop.SelectedValue = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.LevelByExternalStop);
                                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                                 {
                                     txtGroupByExternalStop.Text = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.GroupByExternalStop);
@@ -262,7 +262,7 @@ namespace PanelAnchise
 
                         case 7:
                             {
-                                cmbLvByFault.SelectedValue = withBlock.ExtinguishCompact.PanelOnly.LevelByFault;
+                                cmbLvByFault.SelectedValue = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.LevelByFault);
                                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
                                 {
                                     txtGroupByFault.Text = Convert.ToString(withBlock.ExtinguishCompact.PanelOnly.GroupByFault);
@@ -674,28 +674,28 @@ namespace PanelAnchise
                     case 1:
                         {
                             RiempiAzione(ref cmbActionOnExt);
-                            cmbActionOnExt.SelectedValue = dlgTemp.IndexAction;
+                            cmbActionOnExt.SelectedValue = Convert.ToString(dlgTemp.IndexAction);
                             break;
                         }
 
                     case 2:
                         {
                             RiempiAzione(ref cmbActionOnPreExt);
-                            cmbActionOnPreExt.SelectedValue = dlgTemp.IndexAction;
+                            cmbActionOnPreExt.SelectedValue = Convert.ToString(dlgTemp.IndexAction);
                             break;
                         }
 
                     case 3:
                         {
                             RiempiAzione(ref cmbActionOnAutoExt);
-                            cmbActionOnAutoExt.SelectedValue = dlgTemp.IndexAction;
+                            cmbActionOnAutoExt.SelectedValue = Convert.ToString(dlgTemp.IndexAction);
                             break;
                         }
 
                     case 4:
                         {
                             RiempiAzione(ref cmbActionOnManualExt);
-                            cmbActionOnManualExt.SelectedValue = dlgTemp.IndexAction;
+                            cmbActionOnManualExt.SelectedValue = Convert.ToString(dlgTemp.IndexAction);
                             break;
                         }
                 }

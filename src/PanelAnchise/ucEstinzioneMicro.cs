@@ -483,19 +483,19 @@ namespace PanelAnchise
                         // The list is refilled before selecting, so an action just created in the
                         // dialog is present as a row when IndexAction is assigned.
                         this.RiempiAzione(ref this.cmbActionOnExt);
-                        this.cmbActionOnExt.SelectedValue = formDialogAction.IndexAction;
+                        this.cmbActionOnExt.SelectedValue = Convert.ToString(formDialogAction.IndexAction);
                         break;
                     case 2:
                         this.RiempiAzione(ref this.cmbActionOnPreExt);
-                        this.cmbActionOnPreExt.SelectedValue = formDialogAction.IndexAction;
+                        this.cmbActionOnPreExt.SelectedValue = Convert.ToString(formDialogAction.IndexAction);
                         break;
                     case 3:
                         this.RiempiAzione(ref this.cmbActionOnAutoExt);
-                        this.cmbActionOnAutoExt.SelectedValue = formDialogAction.IndexAction;
+                        this.cmbActionOnAutoExt.SelectedValue = Convert.ToString(formDialogAction.IndexAction);
                         break;
                     case 4:
                         this.RiempiAzione(ref this.cmbActionOnManualExt);
-                        this.cmbActionOnManualExt.SelectedValue = formDialogAction.IndexAction;
+                        this.cmbActionOnManualExt.SelectedValue = Convert.ToString(formDialogAction.IndexAction);
                         break;
                 }
                 

@@ -363,7 +363,7 @@ namespace PanelAnchise
             cb.SelectedIndex = 0;
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Valore";
-            cb.SelectedValue = "255";
+            cb.SelectedValue = 255;
 
 
         }

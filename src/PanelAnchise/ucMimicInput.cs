@@ -184,7 +184,7 @@ namespace PanelAnchise
         {
 
             ckbL2Required.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicInputPrg[_A[8]].Option.L2Required);
-            cmbFunction.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicInputPrg[_A[8]].Function;
+            cmbFunction.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicInputPrg[_A[8]].Function);
 
             // SelectedValue set from code does not raise SelectionChangeCommitted, so the handler
             // is called by hand to enable or disable the action fields for the stored function.
@@ -253,7 +253,7 @@ namespace PanelAnchise
             RiempiAzione(ref cmbOnActionID);
             // The list is rebuilt so that labels edited in the dialog show up. The returned index
             // is then selected.
-            cmbOnActionID.SelectedValue = F.IndexAction;
+            cmbOnActionID.SelectedValue = Convert.ToString(F.IndexAction);
 
         }
 
@@ -277,7 +277,7 @@ namespace PanelAnchise
             FormDialogAction F = new FormDialogAction(ref _Ram_Globale, _A, _DatiGlobali, 0, IndexActDef, true);
             F.ShowDialog();
             RiempiAzione(ref cmbOffActionID);
-            cmbOffActionID.SelectedValue = F.IndexAction;
+            cmbOffActionID.SelectedValue = Convert.ToString(F.IndexAction);
 
         }
     }

@@ -172,7 +172,7 @@ namespace PanelAnchise
                     cmbType.Enabled = true;
 
                 LoadT = true;
-                cmbAudioZone.SelectedValue = _MyCommnL.AssociatedAudioZone;
+                cmbAudioZone.SelectedValue = Convert.ToString(_MyCommnL.AssociatedAudioZone);
 
                 cmbOnActionID.SelectedValue = Convert.ToString(_MyCommnL.OnActionID); //id action
                 cmbOffActionID.SelectedValue = Convert.ToString(_MyCommnL.OffActionID);//id action
@@ -306,7 +306,7 @@ namespace PanelAnchise
 
                 nudVericationOffTime.Value = Convert.ToDecimal(_MyCommnL.Verification_OFF_Time);
                 nudVericationChekTime.Value = Convert.ToDecimal(_MyCommnL.Verification_Check_time);
-                cmbPreactiveMode.SelectedValue = _MyCommnL.Flags.PreactiveMode;
+                cmbPreactiveMode.SelectedValue = Convert.ToString(_MyCommnL.Flags.PreactiveMode);
 
 
 
@@ -319,28 +319,28 @@ namespace PanelAnchise
                     lbit = AnchiseFunction.SetBit(lbit,0, true); // box 234-235
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForStdby,1))
                     lbit = AnchiseFunction.SetBit(lbit,1, true);
-                cmbSigForStdby.SelectedValue = lbit;
+                cmbSigForStdby.SelectedValue = Convert.ToString(lbit);
 
                 lbit = 0;
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForEW, 2))
                     lbit = AnchiseFunction.SetBit(lbit, 0, true); // box 236-237
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForEW, 3))
                     lbit = AnchiseFunction.SetBit(lbit, 1, true);
-                cmbSigForEW.SelectedValue = lbit;
+                cmbSigForEW.SelectedValue = Convert.ToString(lbit);
 
                 lbit = 0;
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForPreal, 4))
                     lbit = AnchiseFunction.SetBit(lbit, 0, true); // box 238-239
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForPreal, 5))
                     lbit = AnchiseFunction.SetBit(lbit, 1, true);
-                cmbSigForPreal.SelectedValue = lbit;
+                cmbSigForPreal.SelectedValue = Convert.ToString(lbit);
 
                 lbit = 0;
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForAll, 6))
                     lbit = AnchiseFunction.SetBit(lbit, 0, true); // box 240-241
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Output.OutputSignals.ByBit.SigForAll, 7))
                     lbit = AnchiseFunction.SetBit(lbit, 1, true);
-                cmbSigForAll.SelectedValue = lbit;
+                cmbSigForAll.SelectedValue = Convert.ToString(lbit);
 
                 lbit = 0;
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Flags.OutDisableMode, 0))
@@ -366,7 +366,7 @@ namespace PanelAnchise
                 ckbResetMonitor.Checked = Convert.ToBoolean(NewIOPrg.InputOptionMicro.ResetMonitor);
 
 
-                cmbCmdMode.SelectedValue = NewIOPrg.CmdMode.TerminalCommandsMode;
+                cmbCmdMode.SelectedValue = Convert.ToString(NewIOPrg.CmdMode.TerminalCommandsMode);
                 // The command-mode handler is re-run only for mode 5 and for modes 10 and above.
                 // Mode 6 and the other modes leave the command controls as the mode handler set
                 // them.
@@ -384,7 +384,7 @@ namespace PanelAnchise
                 }
 
 
-                cmbTerminalCommands.SelectedValue = NewIOPrg.TermCmd.TerminalCommands;
+                cmbTerminalCommands.SelectedValue = Convert.ToString(NewIOPrg.TermCmd.TerminalCommands);
                 // This is called explicitly for the same reason as the mode handler: a
                 // SelectedValue set from code raises no commit event.
                 cmbTerminalCommands_SelectionChangeCommitted(cmbTerminalCommands, System.EventArgs.Empty);
@@ -405,7 +405,7 @@ namespace PanelAnchise
                 ckbReleSignal.Checked = Convert.ToBoolean(NewIOPrg.SignalMask.Rele);
 
                 // Unit is converted to a byte before it is matched against the combo values.
-                cmbUnit.SelectedValue = Convert.ToByte(NewIOPrg.Current.Unit);
+                cmbUnit.SelectedValue = Convert.ToString(NewIOPrg.Current.Unit);
                 nudMaxValue.Value = Convert.ToDecimal(NewIOPrg.Current.MaxValue);
                 nudMinValue.Value = Convert.ToDecimal(NewIOPrg.Current.MinValue);
 

@@ -233,29 +233,29 @@ namespace PanelAnchise
                             // non-zero.
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[0].RangeType != 0)
                             {
-                                uc_soglie.cmbRangeType5.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[0].RangeType;
+                                uc_soglie.cmbRangeType5.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[0].RangeType);
                                 // The selection handler is called directly because setting
                                 // SelectedValue from code does not raise SelectionChangeCommitted.
                                 // It runs before the time window and TWA mode are set.
                                 uc_soglie.cmbRangeType_SelectionChangeCommitted(uc_soglie.cmbRangeType5, EventArgs.Empty);
                                 uc_soglie.nudTimeWindow5.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[0].TimeWindow;
-                                uc_soglie.cmbTwaMode5.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[0].TWA.TWA_Mode;
+                                uc_soglie.cmbTwaMode5.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[0].TWA.TWA_Mode);
                                 uc_soglie.ckbClearOnReset5.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[0].TWA.ClearOnReset);
                             }
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[1].RangeType != 0)
                             {
-                                uc_soglie.cmbRangeType4.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[1].RangeType;
+                                uc_soglie.cmbRangeType4.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[1].RangeType);
                                 uc_soglie.cmbRangeType_SelectionChangeCommitted(uc_soglie.cmbRangeType4, EventArgs.Empty);
                                 uc_soglie.nudTimeWindow4.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[1].TimeWindow;
-                                uc_soglie.cmbTwaMode4.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[1].TWA.TWA_Mode;
+                                uc_soglie.cmbTwaMode4.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[1].TWA.TWA_Mode);
                                 uc_soglie.ckbClearOnReset4.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[1].TWA.ClearOnReset);
                             }
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[2].RangeType != 0)
                             {
-                                uc_soglie.cmbRangeType3.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[2].RangeType;
+                                uc_soglie.cmbRangeType3.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[2].RangeType);
                                 uc_soglie.cmbRangeType_SelectionChangeCommitted(uc_soglie.cmbRangeType3, EventArgs.Empty);
                                 uc_soglie.nudTimeWindow3.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[2].TimeWindow;
-                                uc_soglie.cmbTwaMode3.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[2].TWA.TWA_Mode;
+                                uc_soglie.cmbTwaMode3.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[2].TWA.TWA_Mode);
                                 uc_soglie.ckbClearOnReset3.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.ThresholdType[2].TWA.ClearOnReset);
                             }
                         }

@@ -1633,11 +1633,11 @@ namespace PanelAnchise
                     // The zone index is rebuilt from the register and the mask. Any bit above 31
                     // means the state lives in the high byte, so the index is odd. For example,
                     // register 103 with Mask 0x0100 gives index 7.
-                    cmbNum.SelectedValue = ((Val - 100) * 2) + 1;
+                    cmbNum.SelectedValue = Convert.ToString(((Val - 100) * 2) + 1);
                 }
                 else
                 {
-                    cmbNum.SelectedValue = ((Val - 100) * 2);
+                    cmbNum.SelectedValue = Convert.ToString(((Val - 100) * 2));
                 }
                 cmbNum_SelectionChangeCommitted(cmbNum, EventArgs.Empty);
             }
@@ -1649,24 +1649,24 @@ namespace PanelAnchise
                 // must use bits 8 and up, which means the odd group of the pair.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask > 23)
                 {
-                    cmbNum.SelectedValue = ((Val - 600) * 2) + 1;
+                    cmbNum.SelectedValue = Convert.ToString(((Val - 600) * 2) + 1);
                 }
                 else
                 {
-                    cmbNum.SelectedValue = ((Val - 600) * 2);
+                    cmbNum.SelectedValue = Convert.ToString(((Val - 600) * 2));
                 }
                 cmbNum_SelectionChangeCommitted(cmbNum, EventArgs.Empty);
             }
             else if (Val >= 0 && Val <= 1) //logica
             {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = Convert.ToUInt16(Val);
-                cmbRegistro.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister.ToString();
+                cmbRegistro.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
             }
             else if (Val >= 4 && Val < 6) //logica
             {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = Convert.ToUInt16(Val);
-                cmbRegistro.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister.ToString();
+                cmbRegistro.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
             }
             else if (Val == 6) //uscita di stato
@@ -1682,27 +1682,27 @@ namespace PanelAnchise
                 }
                 else
                 {
-                    cmbRegistro.SelectedValue = (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
+                    cmbRegistro.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
                     cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
                 }
             }
             else if (Val >= 7 && Val <= 13) //logica
             {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = Convert.ToUInt16(Val);
-                cmbRegistro.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister.ToString();
+                cmbRegistro.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
             }
             else if (Val >= 20 && Val <= 21)
             {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = Convert.ToUInt16(Val);
-                cmbRegistro.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister.ToString();
+                cmbRegistro.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
             }
             else if (Val >= 868 && Val <= 899)
             {
                 cmbRegistro.SelectedValue = (868);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
-                cmbCommonLine.SelectedValue = Val;
+                cmbCommonLine.SelectedValue = Convert.ToString(Val);
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
                 // SelectedValue selects the first row with this value, which is the even line of
                 // the pair. A mask above 31 means high-byte bits, so the selection moves one row
@@ -1717,7 +1717,7 @@ namespace PanelAnchise
             {
                 cmbRegistro.SelectedValue = (900);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
-                cmbCommonLine.SelectedValue = Val;
+                cmbCommonLine.SelectedValue = Convert.ToString(Val);
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
                 // On NAC lists the low-byte mask is 0x3F (63). A larger stored mask means the
                 // second output of the pair, which is the next row in the list.
@@ -1731,7 +1731,7 @@ namespace PanelAnchise
             {
                 cmbRegistro.SelectedValue = (932);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
-                cmbCommonLine.SelectedValue = Val;
+                cmbCommonLine.SelectedValue = Convert.ToString(Val);
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
                 // On relay lists the low-byte mask is 48 (0x30, bits 4-5). Anything larger selects
                 // the following row, the odd relay of the pair.
@@ -1745,7 +1745,7 @@ namespace PanelAnchise
             {
                 cmbRegistro.SelectedValue = (964);
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
-                cmbCommonLine.SelectedValue = Val;
+                cmbCommonLine.SelectedValue = Convert.ToString(Val);
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
                 // PSU values are not in a regular two-per-value pattern: modules 1 and 3 start on
                 // the odd slot of a pair. For that reason 965 and 968 use a different threshold
@@ -1769,18 +1769,18 @@ namespace PanelAnchise
                 cmbRegistro.SelectedValue = (1001);
                 
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
-                cmbCommonLine.SelectedValue = ((Val - 1001) / 120);
+                cmbCommonLine.SelectedValue = Convert.ToString(((Val - 1001) / 120));
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
                 int bm = Convert.ToInt32(cmbCommonLine.SelectedValue);
                 int point = Val - 1001 - bm * 120;
                 point = (point * 2) + 1;
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask <= 63)
                 {
-                    cmbNum.SelectedValue = (point);
+                    cmbNum.SelectedValue = Convert.ToString(point);
                 }
                 else
                 {
-                    cmbNum.SelectedValue = (point + 1);
+                    cmbNum.SelectedValue = Convert.ToString(point + 1);
                 }
                 cmbNum_SelectionChangeCommitted(cmbNum, EventArgs.Empty);
             }
@@ -1793,7 +1793,7 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask >= 0 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask <= 255)
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = 2;
-                    cmbRegistro.SelectedValue = (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister.ToString());
+                    cmbRegistro.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
                 }
                 else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask >= 256 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask <= 3840)
                 {
@@ -1829,7 +1829,7 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask >= 0 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask <= 15)
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = 3;
-                    cmbRegistro.SelectedValue = (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister.ToString());
+                    cmbRegistro.SelectedValue = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister);
                 }
                 else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask >= 256 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask <= 3840)
                 {
@@ -1855,7 +1855,7 @@ namespace PanelAnchise
                 RiempiComboOperandi(ref cmbRegistro);
             else
                 RiempiComboOperandi_COMPACT(ref cmbRegistro);
-            cmbRegistro.SelectedValue = ("65535");
+            cmbRegistro.SelectedValue = (65535);
             updateComboBoxes(Convert.ToInt32(cmbRegistro.SelectedValue));
             cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
         }
@@ -1864,7 +1864,7 @@ namespace PanelAnchise
             // Clears the panel, selects the "none" register and unticks all three columns. The
             // structure is only updated when FormToStruct runs.
             cmbPanel.SelectedIndex = -1;
-            cmbRegistro.SelectedValue = ("65535");
+            cmbRegistro.SelectedValue = (65535);
             cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
             MaskToForm(0, 0);
             MaskToForm(0, 1);

@@ -13,12 +13,12 @@ namespace PanelAnchise.Tests
     public class ViewTests
     {
         /// <summary>Exceptions the views threw inside the message loop (Load, events), with the view being opened.</summary>
-        static readonly List<string> Thrown = new List<string>();
-        static string current = "";
+        internal static readonly List<string> Thrown = new List<string>();
+        internal static string current = "";
         /// <summary>File a file dialog shown by the program is answered with.</summary>
-        static string DialogFile;
+        internal static string DialogFile;
         /// <summary>Answers the next dialog of another kind, as the user would.</summary>
-        static Action<Form> OnDialog;
+        internal static Action<Form> OnDialog;
 
         static void Registra(object s, ThreadExceptionEventArgs e)
         {
@@ -26,7 +26,7 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>Starts FormMain as Program.Main does, logs in as admin through FormLogin, runs body once the main window is shown.</summary>
-        static void InMain(Action<FormMain> body)
+        internal static void InMain(Action<FormMain> body)
         {
             Exception fault = null;
             Thrown.Clear();
@@ -79,8 +79,8 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>Texts of the message boxes closed by the timer, with the view last opened.</summary>
-        static readonly List<string> Messaggi = new List<string>();
-        static Control Trova(Control c, Func<Control, bool> cond)
+        internal static readonly List<string> Messaggi = new List<string>();
+        internal static Control Trova(Control c, Func<Control, bool> cond)
         {
             foreach (Control x in c.Controls)
             {
@@ -91,13 +91,13 @@ namespace PanelAnchise.Tests
             return null;
         }
 
-        static void Clic(Control c)
+        internal static void Clic(Control c)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
         /// <summary>New solution as the _New command makes it: confirm, then pick the model's picture.</summary>
-        static void Nuova(FormMain m, string modello)
+        internal static void Nuova(FormMain m, string modello)
         {
             OnDialog = f => ((Button)f.AcceptButton).PerformClick();
             m.NewSolutions();
@@ -105,7 +105,7 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>Opens a view of the first board/loop of node 1, as the panel views do.</summary>
-        static void Open(FormMain m, string view, List<string> errors)
+        internal static void Open(FormMain m, string view, List<string> errors)
         {
             var addr = new int[10];
             addr[1] = 1;
@@ -152,7 +152,7 @@ namespace PanelAnchise.Tests
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
     
-        static T Ctl<T>(FormMain m, string name) where T : Control
+        internal static T Ctl<T>(FormMain m, string name) where T : Control
         {
             Control[] trovati = m.panelMainDock.Controls.Find(name, true);
             if (trovati.Length > 0) return (T)trovati[0];
@@ -161,7 +161,7 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>Leaves the docked view as the breadcrumb does: the view writes its edits back when it closes.</summary>
-        static void Leave(FormMain m)
+        internal static void Leave(FormMain m)
         {
             m.AggiungiControl("ucImpianto", "", m.A, true);
         }
@@ -326,7 +326,7 @@ namespace PanelAnchise.Tests
         }
     
         /// <summary>Answers the save or open panel (a view inside a dialog) once the timer's tick has returned.</summary>
-        static void Pannello(string vista, Action<Control> azione)
+        internal static void Pannello(string vista, Action<Control> azione)
         {
             OnDialog = f => f.BeginInvoke(new Action(() =>
             {
