@@ -19,6 +19,13 @@ namespace PanelAnchise
             else
                 FormToStruct(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.CommonLinePrg, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.Zone, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.NewIOPrg);
         }
+
+        // Leaving the page (breadcrumb, another view) keeps the shown line's edits, as the other views do.
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            if (AggiornaStruttura) FormToStructGeneral();
+            base.OnHandleDestroyed(e);
+        }
         /// <summary>
         /// Loads the line chosen in the constructor, as a click on its picture does.
         /// </summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using PanelAnchise;
 using Xunit;
@@ -50,7 +51,9 @@ namespace PanelAnchise.Tests
 
                 m._Ram_Globale.LanCluster[0].Nodo[1].TerminalPrg[0].CommonLinePrg.Flags.PreactiveMode = 2;
                 Open(m, "ucTerminaliPrg", errors);
+                Ctl<TextBox>(m, "txtLabel").Text = "Porta nord";
                 Leave(m);
+                Assert.Equal("Porta nord", m._Ram_Globale.LanCluster[0].Nodo[1].TerminalPrg[0].CommonLinePrg.Label);
                 Atteso(errors, 2, m._Ram_Globale.LanCluster[0].Nodo[1].TerminalPrg[0].CommonLinePrg.Flags.PreactiveMode, "PreactiveMode");
             });
             errors.AddRange(Thrown);
@@ -82,10 +85,50 @@ namespace PanelAnchise.Tests
                     Assert.Equal("Uscita " + v.Key, v.Value());
                 }
 
+                // Mimic panel: the input opened first and the first output (zone register 150, its upper half) keep their settings.
                 m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicInputPrg[0].Function = 3;
+                m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[0].BmsRegister = 150;
+                m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[0].Mask = 0x40;
                 Open(m, "ucMimic", errors);
                 Leave(m);
-                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicInputPrg[0].Function, "Function");
+                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicInputPrg[0].Function, "input function");
+                Open(m, "ucMimic", errors);
+                Clic(Ctl<PictureBox>(m, "pcbOut1"));
+                Atteso(errors, 101, Convert.ToInt32(Ctl<ComboBox>(m, "cmbNum").SelectedValue ?? -1), "output zone shown");
+                Leave(m);
+                Atteso(errors, 150, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[0].BmsRegister, "output register");
+
+                Open(m, "ucLed", errors);
+                Ctl<DataGridView>(m, "dgLed").Rows[0].Cells[1].Value = "3";
+                Leave(m);
+                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].LedModule[0].LedPrg[0].BmsPanel, "LED panel");
+
+                Open(m, "ucHornet", errors);
+                Ctl<NumericUpDown>(m, "nudPresenceFilter").Value = 3;
+                Leave(m);
+                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.PresenceFilter, "Hornet presence filter");
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+
+        [Fact]
+        public void LoopLoadIsWorkedOutFromTheDeviceCounts()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                m.AggiungiModuloCanInPosition(1, 0, 0);   // a loop board, as the panel view adds it
+                Open(m, "ucConsumiLoop", errors);
+                var sezione = Ctl<ComboBox>(m, "cmbSezione");
+                sezione.SelectedIndex = 3;   // 1 mm2, picked as the user picks it
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(sezione, new object[] { EventArgs.Empty });
+                Ctl<NumericUpDown>(m, "nudLungezza").Value = 500;
+                Ctl<DataGridView>(m, "dgLoop").Rows[0].Cells[2].Value = "2";   // two detectors, typed in as no panel has been read
+                Ctl<Button>(m, "btnVerifica").PerformClick();
+                Assert.Equal(Math.Round(0.35 * 2, 2).ToString(), Ctl<Label>(m, "lblRis1").Text);   // their stand-by current
+                Assert.True(double.Parse(Ctl<Label>(m, "lblRis2").Text) > 0, "loop resistance: " + Ctl<Label>(m, "lblRis2").Text);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
