@@ -60,53 +60,92 @@ namespace PanelAnchise.Tests
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
 
+        static readonly string[] Schede = { "ucNac", "ucRele", "ucIO16", "ucPsu" };
+
+        /// <summary>The output board, mimic, LED and Hornet edits made below, as found in the model.</summary>
+        static List<string> Uscite(AnchiseGeneral.Tag_RAM_Globale r)
+        {
+            var nodo = r.LanCluster[0].Nodo[1];
+            var trovati = new Dictionary<string, object>
+            {
+                { "Uscita ucNac", nodo.NacsModule[0].NacPrg[0].CommonLinePrg.Label },
+                { "Uscita ucRele", nodo.RelayModule[0].RelePrg[0].Label },
+                { "Uscita ucIO16", nodo.IOModule16[0].LinePrg[0].Label },
+                { "Uscita ucPsu", nodo.PSUModule[0].NacPrg[0].CommonLinePrg.Label },
+                { "mimic input function 3", nodo.MimicPrg[0].MimicInputPrg[0].Function },
+                { "mimic output register 150", nodo.MimicPrg[0].MimicOutput[0].BmsRegister },
+                { "LED panel 3", nodo.LedModule[0].LedPrg[0].BmsPanel },
+                { "Hornet presence filter 3", nodo.Hornet.PresenceFilter },
+            };
+            return trovati.Where(t => !t.Key.EndsWith(" " + t.Value) && t.Key != Convert.ToString(t.Value)).Select(t => t.Key + ": " + t.Value).ToList();
+        }
+
         [Fact]
-        public void OutputBoardAndMimicEditsReachTheModel()
+        public void OutputBoardEditsSurviveSaveAndOpen()
         {
             var errors = new List<string>();
+            string descrizione = "boards6-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             InMain(m =>
             {
                 Nuova(m, "btnNewMax");
-                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
-                foreach (int scheda in new[] { 0, 2, 4, 5 })   // PSU, NAC, relay and 16 I/O boards
+                foreach (int scheda in new[] { 0, 2, 4, 5 })   // PSU, NAC, relay and 16 I/O boards, as the panel view adds them
                     m.AggiungiModuloCanInPosition(scheda, 0, (byte)scheda);
-                var viste = new Dictionary<string, Func<string>>
+                foreach (string v in Schede)
                 {
-                    { "ucNac", () => m._Ram_Globale.LanCluster[0].Nodo[1].NacsModule[0].NacPrg[0].CommonLinePrg.Label },
-                    { "ucRele", () => m._Ram_Globale.LanCluster[0].Nodo[1].RelayModule[0].RelePrg[0].Label },
-                    { "ucIO16", () => m._Ram_Globale.LanCluster[0].Nodo[1].IOModule16[0].LinePrg[0].Label },
-                    { "ucPsu", () => m._Ram_Globale.LanCluster[0].Nodo[1].PSUModule[0].NacPrg[0].CommonLinePrg.Label },
-                };
-                foreach (var v in viste)
-                {
-                    Open(m, v.Key, errors);
-                    Ctl<TextBox>(m, "txtLabel").Text = "Uscita " + v.Key;
+                    Open(m, v, errors);
+                    Ctl<TextBox>(m, "txtLabel").Text = "Uscita " + v;
                     Leave(m);
-                    Assert.Equal("Uscita " + v.Key, v.Value());
                 }
 
-                // Mimic panel: the input opened first and the first output (zone register 150, its upper half) keep their settings.
+                // Mimic panel: a loop device of the mimic type is linked to mimic board 1, whose button opens it;
+                // the input shown first and the first output (zone register 150, its upper half) keep their settings.
+                m.AggiungiModuloCanInPosition(1, 0, 6);
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 255);
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg.Type = 14;
                 m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicInputPrg[0].Function = 3;
                 m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[0].BmsRegister = 150;
                 m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[0].Mask = 0x40;
-                Open(m, "ucMimic", errors);
+                Open(m, "ucLoop", errors);
+                var righe = Ctl<DataGridView>(m, "dgDevice");
+                righe.ClearSelection();
+                righe.Rows[0].Selected = true;
+                var mimic = Ctl<ComboBox>(m, "cmbMimic");
+                mimic.SelectedValue = 0;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mimic, new object[] { EventArgs.Empty });
+                Ctl<Button>(m, "btnMimic").PerformClick();
+                Assert.Equal("ucMimic", m.panelMainDock.Controls[0].Name);
                 Leave(m);
-                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicInputPrg[0].Function, "input function");
                 Open(m, "ucMimic", errors);
                 Clic(Ctl<PictureBox>(m, "pcbOut1"));
                 Atteso(errors, 101, Convert.ToInt32(Ctl<ComboBox>(m, "cmbNum").SelectedValue ?? -1), "output zone shown");
                 Leave(m);
-                Atteso(errors, 150, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[0].BmsRegister, "output register");
 
+                m._Ram_Globale.LanCluster[0].Nodo[1].LedModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;   // a LED board, as read from the panel
                 Open(m, "ucLed", errors);
                 Ctl<DataGridView>(m, "dgLed").Rows[0].Cells[1].Value = "3";
                 Leave(m);
-                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].LedModule[0].LedPrg[0].BmsPanel, "LED panel");
 
                 Open(m, "ucHornet", errors);
                 Ctl<NumericUpDown>(m, "nudPresenceFilter").Value = 3;
                 Leave(m);
-                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.PresenceFilter, "Hornet presence filter");
+                errors.AddRange(Uscite(m._Ram_Globale));
+
+                current = "save and open";
+                Pannello("ucSolutionSave", uc => ((TextBox)uc.GetType().GetField("txtDescrizione", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(uc)).Text = descrizione);
+                m.switchComandMenu("_Save");
+                int id = m._Ram_Globale.Soluzione.ID_SOLUZIONE;
+                Assert.True(id > 0, "not saved");
+                Nuova(m, "btnNewMax");
+                Pannello("ucSolutionLoad", uc =>
+                {
+                    var grid = (DataGridView)uc.Controls.Find("dgSolutions", true)[0];
+                    var row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id);
+                    grid.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                });
+                m.OpenSolution();
+                Assert.Equal(id, m._Ram_Globale.Soluzione.ID_SOLUZIONE);
+                errors.AddRange(Uscite(m._Ram_Globale).Select(f => "after open: " + f));
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
