@@ -273,8 +273,7 @@ namespace PanelAnchise
                     qry += "'" + saveLabel(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciIAS[c].Label) + "'" + ",";
                     qry += "'";
                     // The five digits are joined with no separator. For example, digits 1,2,3,4,5
-                    // are stored as '12345'. Load_CODE_IAS reads back one character per digit, so
-                    // each digit must produce exactly one character.
+                    // are stored as '12345', and 4,0,7 with two empty digits as '407254254'.
                     for (int i = 0; i < 5; i++)
                         qry += RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciIAS[c].Digit[i].ToString();
                     qry += "'" + ",";
@@ -337,10 +336,10 @@ namespace PanelAnchise
 
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciIAS[IDCode].Label = Convert.ToString(dr["LABEL"]);
 
-                        // This takes character i of DIGIT as digit i, so DIGIT must have at least
-                        // five characters. For '12345', Digit[2] gets 3.
+                        // A code of fewer than five digits is saved with "254" for each empty digit: "407254254" is 4, 0, 7.
+                        string cifre = dr["DIGIT"].ToString();
                         for (int i = 0; i < 5; i++)
-                            RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciIAS[IDCode].Digit[i] = Convert.ToByte(dr["DIGIT"].ToString().Substring(i, 1));
+                            RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciIAS[IDCode].Digit[i] = i < (15 - cifre.Length) / 2 ? Convert.ToByte(cifre.Substring(i, 1)) : (byte)254;
 
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].CodiciIAS[IDCode].Level = Convert.ToByte(dr["LEVEL"]);
                     }

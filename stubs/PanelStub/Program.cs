@@ -11,7 +11,8 @@
 // It keeps an event log at 0xA0F4D860 (the EventLogger address of every FW map): 2000 records, empty
 // slots with EventId 255, and the trailer (flags, newest and oldest slot); each PIN entry and each
 // enter/leave programming command is recorded there, and --events N records N events at start.
-// Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]
+// --map N reports map version N in all four fields of the signature (PRAESIDIA 12 picks FW/fw5_00.fw).
+// Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--map N]
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -31,6 +32,7 @@ namespace PanelStub
         const uint RT = 1073152;            // real-time point records (32 bytes each by block << 8 | point)
         const uint LOG = 0xA0F4D860;        // event log: 2000 records of 76 bytes (180 on the IAS side)
         static int _iniziali, _eventi;      // events recorded at start; events recorded so far
+        static ushort _mappa;               // --map: the map version reported, 0 for the model's own
         static readonly object _lock = new object();
         // image key (destination, cluster, panel, board selector, target) -> 4 KB pages by address >> 12
         static readonly Dictionary<ulong, Dictionary<uint, byte[]>> _memoria = new Dictionary<ulong, Dictionary<uint, byte[]>>();
@@ -49,7 +51,8 @@ namespace PanelStub
                 }
                 else if (args[i] == "--model") _model = args[i + 1].ToUpperInvariant();
                 else if (args[i] == "--events") _iniziali = int.Parse(args[i + 1]);
-                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]"); return 1; }
+                else if (args[i] == "--map") _mappa = ushort.Parse(args[i + 1]);
+                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--map N]"); return 1; }
             }
             TcpListener server = new TcpListener(IPAddress.Loopback, porta);
             server.Start();
@@ -216,6 +219,7 @@ namespace PanelStub
                 case "ULTRA": testo = "PanelStub ULTRA - UI: 1.00"; break;
                 default: testo = "PanelStub PRAESIDIA - UI: 1.00"; break;
             }
+            if (_mappa != 0) ver = new ushort[] { _mappa, _mappa, _mappa, _mappa };
             byte[] f = new byte[62];
             Encoding.ASCII.GetBytes(testo, 0, testo.Length, f, 0);
             f[50] = 1;      // LanguageAvailable

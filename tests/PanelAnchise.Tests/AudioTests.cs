@@ -423,6 +423,49 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); File.Delete(wav); }
         }
 
+        [Fact]
+        public void Dialer4GContactsAndSmsAreWrittenFromItsViewAndReadBack()
+        {
+            Process stub = Stub("PRAESIDIA", " --map 12");   // map version 12: the 4G dialer
+            try
+            {
+                InMain(m =>
+                {
+                    m.CreateNewSolution("_MAX");
+                    Panel(m);
+                    var firma = m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
+                    firma.PrgMapVersion = firma.StructVersion = firma.CmdVersion = firma.RtMapVersion = 12;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = firma;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.BoardCfg.BoardCfg_Flags.Enrolled = 0x11;   // a 4G board
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body = "Allarme 4G";
+                    m.AggiungiControl("ucDialer", "", m.A, false);
+                    Control view = m.panelMainDock.Controls[0];
+                    Assert.IsType<ucDialer4G>(view);
+                    var rubrica = (DataGridView)view.Controls.Find("dgRubrica", true)[0];
+                    rubrica.Rows[3].Selected = true;   // the contact editor shows contact 4
+                    Control contact = All(view).OfType<ucContact4G>().First();
+                    contact.Controls.Find("txtLabel", true)[0].Text = "Vigili del fuoco";
+                    ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue = "1";   // a voice call
+                    contact.Controls.Find("txtAddress", true)[0].Text = "+39 0255";
+                    rubrica.Rows[4].Selected = true;
+                    answer = "btnOption2";   // the messages over the node's own channel
+                    Assert.True(m.Scrivi());
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G;
+                    d.NumTel[3].Label = "";
+                    d.NumTel[3].Numero = Enumerable.Repeat((byte)255, 100).ToArray();
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G = d;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body = "";
+                    m.Leggi();
+                    d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G;
+                    Assert.Equal("Vigili del fuoco", d.NumTel[3].Label.Trim('\0', ' '));
+                    Assert.Equal(1, d.NumTel[3].Tipo);
+                    Assert.Equal("+39 0255", Encoding.UTF8.GetString(d.NumTel[3].Numero.TakeWhile(b => b != 255).ToArray()));
+                    Assert.Equal("Allarme 4G", m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body.Trim('\0', ' '));
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
         /// <summary>Menu File > New, the ULTRA picture of the model choice, node 1 on the stand-in.</summary>
         static void NewUltra(FormMain m)
         {
@@ -435,13 +478,13 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>Starts the panel stand-in on a free loopback port (kept in port).</summary>
-        static Process Stub(string model)
+        static Process Stub(string model, string more = "")
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + port + " --pin 12345 --model " + model)
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + port + " --pin 12345 --model " + model + more)
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
             p.StandardOutput.ReadLine();
             return p;
