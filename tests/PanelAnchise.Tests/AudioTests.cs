@@ -21,6 +21,7 @@ namespace PanelAnchise.Tests
         static int port;      // the panel stand-in's
         static bool yes;      // the next message box is answered Yes
         static bool busy;
+        static Func<Form, bool> user;   // acts in the next other dialog shown; true once done
 
         /// <summary>Starts FormMain as Program.Main does, logs in as admin, answers file dialogs with pick, runs body.</summary>
         static void InMain(Action<FormMain> body)
@@ -58,6 +59,12 @@ namespace PanelAnchise.Tests
                             f.BeginInvoke((Action)All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick);
                         }
                         else if (f.GetType().Name == "MessageBoxForm") f.Close();   // a message box of a view
+                        else if (user != null && f.Visible && !(f is FormMain))
+                        {
+                            var u = user;
+                            user = null;
+                            f.BeginInvoke((Action)(() => { if (!u(f)) user = u; }));
+                        }
                     }
                 };
                 timer.Start();
@@ -314,6 +321,7 @@ namespace PanelAnchise.Tests
                     n.AudioSector[0].Label = "Settore nord";
                     n.GruppiIAS[5].Label = "Piano terra";
                     n.CodiciIAS[1].Label = "Tecnico";
+                    n.CodiciIAS[1].Digit = new byte[] { 4, 0, 7, 254, 254 };   // a short code
                     n.IFAMEVACModulePrg.FlashMexPriority[0] = 7;
                     foreach (string view in new[] { "ucTimerIAS", "ucZoneAudio", "ucIASAudioSector", "ucGruppiIAS", "ucCodeIAS" })
                     {
@@ -333,6 +341,7 @@ namespace PanelAnchise.Tests
                     n = m._Ram_Globale.LanCluster[0].Nodo[1];
                     Assert.Equal(7, n.IFAMEVACModulePrg.FlashMexPriority[0]);
                     Assert.Equal("Tecnico", n.CodiciIAS[1].Label.Trim());
+                    Assert.Equal(new byte[] { 4, 0, 7, 254, 254 }, n.CodiciIAS[1].Digit);
                     Assert.Equal("Piano terra", n.GruppiIAS[5].Label.Trim());
 
                     Assert.Equal("Atrio", n.AudioZone[3].Label.Trim());
@@ -341,6 +350,29 @@ namespace PanelAnchise.Tests
                     Assert.Equal(22, n.TimersIAS[1].Fascia1.OraStart);
                     Assert.Equal("Evacuazione", n.EquationIAS[4].Label.Trim());
                     Assert.Equal("Settore nord", n.AudioSector[0].Label.Trim());
+                    // saved as a new solution and opened again: the short code comes back as it was
+                    user = f =>
+                    {
+                        var uc = f.Controls.Find("ucSolutionSave", true);
+                        if (uc.Length == 0) return false;
+                        All(uc[0]).OfType<TextBox>().ElementAt(1).Text = "AudioTests codici IAS";
+                        ((Button)uc[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                        return true;
+                    };
+                    m.switchComandMenu("_SaveNew");
+                    int id = m._Ram_Globale.Soluzione.ID_SOLUZIONE;
+                    n.CodiciIAS[1].Digit = new byte[5];
+                    user = f =>
+                    {
+                        var uc = f.Controls.Find("ucSolutionLoad", true);
+                        if (uc.Length == 0) return false;
+                        var grid = (DataGridView)uc[0].Controls.Find("dgSolutions", true)[0];
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        ((Button)uc[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                        return true;
+                    };
+                    m.OpenSolution();
+                    Assert.Equal(new byte[] { 4, 0, 7, 254, 254 }, m._Ram_Globale.LanCluster[0].Nodo[1].CodiciIAS[1].Digit);
                 });
             }
             finally { stub.Kill(); }
