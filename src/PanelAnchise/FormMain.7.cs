@@ -836,6 +836,10 @@ namespace PanelAnchise
                                 Letto = _Comm.Read(70, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), indexModuloGate, ref lblReW);
                                 if (Letto) AggiornaContenuto("ucIFAMAMP");
                                 break;
+                            case "ucIFAMFFT":
+                                Letto = _Comm.Read(71, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), indexModuloGate, ref lblReW);
+                                if (Letto) AggiornaContenuto("ucIFAMFFT");
+                                break;
                         }
 
 

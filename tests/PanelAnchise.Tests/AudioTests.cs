@@ -498,6 +498,62 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); }
         }
 
+        [Fact]
+        public void FftPsu1000AndIasRepeaterPagesAreWrittenAndReadBack()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    NewUltra(m);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    m.A[3] = 0;
+                    n.IFAMFFTModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    n.IFAMFFTModulePrg[0].RiserPanelPrg[1].Label = "Montante due";
+                    n.IFAMFFTModulePrg[0].BoardParams.RiserPrg[2].OpenThreshold = 300;
+                    m.AggiungiControl("ucIFAMFFT", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucIFAMFFT");
+                    n.IFAMFFTModulePrg[0].RiserPanelPrg[1].Label = "";
+                    n.IFAMFFTModulePrg[0].BoardParams.RiserPrg[2].OpenThreshold = 0;
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal("Montante due", n.IFAMFFTModulePrg[0].RiserPanelPrg[1].Label.Trim());
+                    Assert.Equal(300, n.IFAMFFTModulePrg[0].BoardParams.RiserPrg[2].OpenThreshold);
+
+                    n.PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    n.PSUModule[0].NacPrg[1].Threshold[0] = 450;
+                    n.PSUModule[0].MainsFaultDelay = 1200;   // 20 minutes
+                    m.AggiungiControl("ucPsu1000", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucPsu1000");
+                    n.PSUModule[0].NacPrg[1].Threshold[0] = 0;
+                    n.PSUModule[0].MainsFaultDelay = 0;
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(450, n.PSUModule[0].NacPrg[1].Threshold[0]);
+                    Assert.Equal(1200, n.PSUModule[0].MainsFaultDelay);
+
+                    // the IAS repeater: the panel record and the display's buttons
+                    m._Ram_Globale.LanCluster[0].Nodo[1].PanelFPAMIAS.Label = "Ripetitore atrio";
+                    var tasto = n.DisplayIAS.Button;
+                    tasto[2].Label = "Evacua piano";
+                    tasto[2].Flags.Enabled = 1;
+                    tasto[2].isPresente = true;
+                    tasto[2].ActionId = 17;
+                    m.AggiungiControl("ucRepeaterIAS", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucRepeaterIAS");
+                    m._Ram_Globale.LanCluster[0].Nodo[1].PanelFPAMIAS.Label = tasto[2].Label = "";
+                    tasto[2].ActionId = 0;
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal("Ripetitore atrio", n.PanelFPAMIAS.Label.Trim());
+                    Assert.Equal("Evacua piano", n.DisplayIAS.Button[2].Label.Trim());
+                    Assert.Equal(17, n.DisplayIAS.Button[2].ActionId);
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
         /// <summary>Menu File > New, the ULTRA picture of the model choice, node 1 on the stand-in.</summary>
         static void NewUltra(FormMain m)
         {
