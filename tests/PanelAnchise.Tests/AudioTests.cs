@@ -554,6 +554,38 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); }
         }
 
+        [Fact]
+        public void PagersWrittenWithTheIasConfigurationAreReadBackBesideTheAudioDescriptors()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    NewUltra(m);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.PagersConfig.LineAPagersTypes[0] = 1;   // a digital pager on line A
+                    n.LineAPagerPrg[0].Config.StandardPriority = 5;
+                    n.LineAPagerPrg[0].Keys[3].Type = 2;
+                    n.LineAPagerPrg[0].Keys[3].ZoneMask[0] = 0x0F;
+                    n.LineAPagerLabels.Label[0] = "Base pompieri";
+                    n.SdAudioFile[3].Label = "Allarme";   // its descriptor is written before the pagers
+                    m.AggiungiControl("ucCpuFPAMIAS", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucCpuFPAMIAS");
+                    n.LineAPagerPrg[0].Config.StandardPriority = n.LineAPagerPrg[0].Keys[3].Type = n.LineAPagerPrg[0].Keys[3].ZoneMask[0] = 0;
+                    n.LineAPagerLabels.Label[0] = n.SdAudioFile[3].Label = "";
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(5, n.LineAPagerPrg[0].Config.StandardPriority);
+                    Assert.Equal(2, n.LineAPagerPrg[0].Keys[3].Type);
+                    Assert.Equal(0x0F, n.LineAPagerPrg[0].Keys[3].ZoneMask[0]);
+                    Assert.Equal("Base pompieri", n.LineAPagerLabels.Label[0].Trim());
+                    Assert.Equal("Allarme", n.SdAudioFile[3].Label.Trim());
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
         /// <summary>Menu File > New, the ULTRA picture of the model choice, node 1 on the stand-in.</summary>
         static void NewUltra(FormMain m)
         {
