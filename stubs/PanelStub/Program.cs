@@ -19,8 +19,9 @@
 // 105 first gives each device the logical address that the table written by the program holds for its
 // serial; each answers status 1 (in progress) to the first read of the record and 3 (done) after it, with the
 // table's address in bytes 4-7 and the device count in byte 265.
+// --map N reports map version N in all four fields of the signature (PRAESIDIA 12 picks FW/fw5_00.fw).
 // Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]
-//        [--module-fw 1.0.12] [--device L:SERIAL:LOGICAL:TYPE ...]
+//        [--module-fw 1.0.12] [--device L:SERIAL:LOGICAL:TYPE ...] [--map N]
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -40,6 +41,7 @@ namespace PanelStub
         const uint RT = 1073152;            // real-time point records (32 bytes each by block << 8 | point)
         const uint LOG = 0xA0F4D860;        // event log: 2000 records of 76 bytes (180 on the IAS side)
         static int _iniziali, _eventi;      // events recorded at start; events recorded so far
+        static ushort _mappa;               // --map: the map version reported, 0 for the model's own
         static readonly object _lock = new object();
         // image key (destination, cluster, panel, board selector, target) -> 4 KB pages by address >> 12
         static readonly Dictionary<ulong, Dictionary<uint, byte[]>> _memoria = new Dictionary<ulong, Dictionary<uint, byte[]>>();
@@ -68,7 +70,8 @@ namespace PanelStub
                     string[] d = args[i + 1].Split(':');
                     _dispositivi.Add(new uint[] { uint.Parse(d[0]), Convert.ToUInt32(d[1], 16), uint.Parse(d[2]), uint.Parse(d[3]) });
                 }
-                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--module-fw X.Y.Z] [--device L:SERIAL:LOGICAL:TYPE]"); return 1; }
+                else if (args[i] == "--map") _mappa = ushort.Parse(args[i + 1]);
+                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--module-fw X.Y.Z] [--device L:SERIAL:LOGICAL:TYPE] [--map N]"); return 1; }
             }
             TcpListener server = new TcpListener(IPAddress.Loopback, porta);
             server.Start();
@@ -275,6 +278,7 @@ namespace PanelStub
                 case "ULTRA": testo = "PanelStub ULTRA - UI: 1.00"; break;
                 default: testo = "PanelStub PRAESIDIA - UI: 1.00"; break;
             }
+            if (_mappa != 0) ver = new ushort[] { _mappa, _mappa, _mappa, _mappa };
             byte[] f = new byte[62];
             Encoding.ASCII.GetBytes(testo, 0, testo.Length, f, 0);
             f[50] = 1;      // LanguageAvailable

@@ -21,6 +21,7 @@ namespace PanelAnchise.Tests
         static int port;      // the panel stand-in's
         static bool yes;      // the next message box is answered Yes
         static bool busy;
+        static Func<Form, bool> user;   // acts in the next other dialog shown; true once done
 
         /// <summary>Starts FormMain as Program.Main does, logs in as admin, answers file dialogs with pick, runs body.</summary>
         static void InMain(Action<FormMain> body)
@@ -58,6 +59,12 @@ namespace PanelAnchise.Tests
                             f.BeginInvoke((Action)All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick);
                         }
                         else if (f.GetType().Name == "MessageBoxForm") f.Close();   // a message box of a view
+                        else if (user != null && f.Visible && !(f is FormMain))
+                        {
+                            var u = user;
+                            user = null;
+                            f.BeginInvoke((Action)(() => { if (!u(f)) user = u; }));
+                        }
                     }
                 };
                 timer.Start();
@@ -314,6 +321,7 @@ namespace PanelAnchise.Tests
                     n.AudioSector[0].Label = "Settore nord";
                     n.GruppiIAS[5].Label = "Piano terra";
                     n.CodiciIAS[1].Label = "Tecnico";
+                    n.CodiciIAS[1].Digit = new byte[] { 4, 0, 7, 254, 254 };   // a short code
                     n.IFAMEVACModulePrg.FlashMexPriority[0] = 7;
                     foreach (string view in new[] { "ucTimerIAS", "ucZoneAudio", "ucIASAudioSector", "ucGruppiIAS", "ucCodeIAS" })
                     {
@@ -333,6 +341,7 @@ namespace PanelAnchise.Tests
                     n = m._Ram_Globale.LanCluster[0].Nodo[1];
                     Assert.Equal(7, n.IFAMEVACModulePrg.FlashMexPriority[0]);
                     Assert.Equal("Tecnico", n.CodiciIAS[1].Label.Trim());
+                    Assert.Equal(new byte[] { 4, 0, 7, 254, 254 }, n.CodiciIAS[1].Digit);
                     Assert.Equal("Piano terra", n.GruppiIAS[5].Label.Trim());
 
                     Assert.Equal("Atrio", n.AudioZone[3].Label.Trim());
@@ -341,6 +350,29 @@ namespace PanelAnchise.Tests
                     Assert.Equal(22, n.TimersIAS[1].Fascia1.OraStart);
                     Assert.Equal("Evacuazione", n.EquationIAS[4].Label.Trim());
                     Assert.Equal("Settore nord", n.AudioSector[0].Label.Trim());
+                    // saved as a new solution and opened again: the short code comes back as it was
+                    user = f =>
+                    {
+                        var uc = f.Controls.Find("ucSolutionSave", true);
+                        if (uc.Length == 0) return false;
+                        All(uc[0]).OfType<TextBox>().ElementAt(1).Text = "AudioTests codici IAS";
+                        ((Button)uc[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                        return true;
+                    };
+                    m.switchComandMenu("_SaveNew");
+                    int id = m._Ram_Globale.Soluzione.ID_SOLUZIONE;
+                    n.CodiciIAS[1].Digit = new byte[5];
+                    user = f =>
+                    {
+                        var uc = f.Controls.Find("ucSolutionLoad", true);
+                        if (uc.Length == 0) return false;
+                        var grid = (DataGridView)uc[0].Controls.Find("dgSolutions", true)[0];
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells["ID_SOLUZIONE"].Value) == id).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        ((Button)uc[0].Controls.Find("btnOk", true)[0]).PerformClick();
+                        return true;
+                    };
+                    m.OpenSolution();
+                    Assert.Equal(new byte[] { 4, 0, 7, 254, 254 }, m._Ram_Globale.LanCluster[0].Nodo[1].CodiciIAS[1].Digit);
                 });
             }
             finally { stub.Kill(); }
@@ -423,6 +455,137 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); File.Delete(wav); }
         }
 
+        [Fact]
+        public void Dialer4GContactsAndSmsAreWrittenFromItsViewAndReadBack()
+        {
+            Process stub = Stub("PRAESIDIA", " --map 12");   // map version 12: the 4G dialer
+            try
+            {
+                InMain(m =>
+                {
+                    m.CreateNewSolution("_MAX");
+                    Panel(m);
+                    var firma = m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
+                    firma.PrgMapVersion = firma.StructVersion = firma.CmdVersion = firma.RtMapVersion = 12;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = firma;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.BoardCfg.BoardCfg_Flags.Enrolled = 0x11;   // a 4G board
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body = "Allarme 4G";
+                    m.AggiungiControl("ucDialer", "", m.A, false);
+                    Control view = m.panelMainDock.Controls[0];
+                    Assert.IsType<ucDialer4G>(view);
+                    var rubrica = (DataGridView)view.Controls.Find("dgRubrica", true)[0];
+                    rubrica.Rows[3].Selected = true;   // the contact editor shows contact 4
+                    Control contact = All(view).OfType<ucContact4G>().First();
+                    contact.Controls.Find("txtLabel", true)[0].Text = "Vigili del fuoco";
+                    ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue = "1";   // a voice call
+                    contact.Controls.Find("txtAddress", true)[0].Text = "+39 0255";
+                    rubrica.Rows[4].Selected = true;
+                    answer = "btnOption2";   // the messages over the node's own channel
+                    Assert.True(m.Scrivi());
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G;
+                    d.NumTel[3].Label = "";
+                    d.NumTel[3].Numero = Enumerable.Repeat((byte)255, 100).ToArray();
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G = d;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body = "";
+                    m.Leggi();
+                    d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G;
+                    Assert.Equal("Vigili del fuoco", d.NumTel[3].Label.Trim('\0', ' '));
+                    Assert.Equal(1, d.NumTel[3].Tipo);
+                    Assert.Equal("+39 0255", Encoding.UTF8.GetString(d.NumTel[3].Numero.TakeWhile(b => b != 255).ToArray()));
+                    Assert.Equal("Allarme 4G", m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body.Trim('\0', ' '));
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void FftPsu1000AndIasRepeaterPagesAreWrittenAndReadBack()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    NewUltra(m);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    m.A[3] = 0;
+                    n.IFAMFFTModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    n.IFAMFFTModulePrg[0].RiserPanelPrg[1].Label = "Montante due";
+                    n.IFAMFFTModulePrg[0].BoardParams.RiserPrg[2].OpenThreshold = 300;
+                    m.AggiungiControl("ucIFAMFFT", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucIFAMFFT");
+                    n.IFAMFFTModulePrg[0].RiserPanelPrg[1].Label = "";
+                    n.IFAMFFTModulePrg[0].BoardParams.RiserPrg[2].OpenThreshold = 0;
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal("Montante due", n.IFAMFFTModulePrg[0].RiserPanelPrg[1].Label.Trim());
+                    Assert.Equal(300, n.IFAMFFTModulePrg[0].BoardParams.RiserPrg[2].OpenThreshold);
+
+                    n.PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    n.PSUModule[0].NacPrg[1].Threshold[0] = 450;
+                    n.PSUModule[0].MainsFaultDelay = 1200;   // 20 minutes
+                    m.AggiungiControl("ucPsu1000", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucPsu1000");
+                    n.PSUModule[0].NacPrg[1].Threshold[0] = 0;
+                    n.PSUModule[0].MainsFaultDelay = 0;
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(450, n.PSUModule[0].NacPrg[1].Threshold[0]);
+                    Assert.Equal(1200, n.PSUModule[0].MainsFaultDelay);
+
+                    // the IAS repeater: the panel record and the display's buttons
+                    m._Ram_Globale.LanCluster[0].Nodo[1].PanelFPAMIAS.Label = "Ripetitore atrio";
+                    var tasto = n.DisplayIAS.Button;
+                    tasto[2].Label = "Evacua piano";
+                    tasto[2].Flags.Enabled = 1;
+                    tasto[2].isPresente = true;
+                    tasto[2].ActionId = 17;
+                    m.AggiungiControl("ucRepeaterIAS", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucRepeaterIAS");
+                    m._Ram_Globale.LanCluster[0].Nodo[1].PanelFPAMIAS.Label = tasto[2].Label = "";
+                    tasto[2].ActionId = 0;
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal("Ripetitore atrio", n.PanelFPAMIAS.Label.Trim());
+                    Assert.Equal("Evacua piano", n.DisplayIAS.Button[2].Label.Trim());
+                    Assert.Equal(17, n.DisplayIAS.Button[2].ActionId);
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
+        public void PagersWrittenWithTheIasConfigurationAreReadBackBesideTheAudioDescriptors()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    NewUltra(m);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.PagersConfig.LineAPagersTypes[0] = 1;   // a digital pager on line A
+                    n.LineAPagerPrg[0].Config.StandardPriority = 5;
+                    n.LineAPagerPrg[0].Keys[3].Type = 2;
+                    n.LineAPagerPrg[0].Keys[3].ZoneMask[0] = 0x0F;
+                    n.LineAPagerLabels.Label[0] = "Base pompieri";
+                    n.SdAudioFile[3].Label = "Allarme";   // its descriptor is written before the pagers
+                    m.AggiungiControl("ucCpuFPAMIAS", "", m.A, false);
+                    Assert.True(m.Scrivi(), "ucCpuFPAMIAS");
+                    n.LineAPagerPrg[0].Config.StandardPriority = n.LineAPagerPrg[0].Keys[3].Type = n.LineAPagerPrg[0].Keys[3].ZoneMask[0] = 0;
+                    n.LineAPagerLabels.Label[0] = n.SdAudioFile[3].Label = "";
+                    m.Leggi();
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal(5, n.LineAPagerPrg[0].Config.StandardPriority);
+                    Assert.Equal(2, n.LineAPagerPrg[0].Keys[3].Type);
+                    Assert.Equal(0x0F, n.LineAPagerPrg[0].Keys[3].ZoneMask[0]);
+                    Assert.Equal("Base pompieri", n.LineAPagerLabels.Label[0].Trim());
+                    Assert.Equal("Allarme", n.SdAudioFile[3].Label.Trim());
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
         /// <summary>Menu File > New, the ULTRA picture of the model choice, node 1 on the stand-in.</summary>
         static void NewUltra(FormMain m)
         {
@@ -435,13 +598,13 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>Starts the panel stand-in on a free loopback port (kept in port).</summary>
-        static Process Stub(string model)
+        static Process Stub(string model, string more = "")
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
-            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + port + " --pin 12345 --model " + model)
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + port + " --pin 12345 --model " + model + more)
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
             p.StandardOutput.ReadLine();
             return p;
