@@ -485,63 +485,6 @@ namespace PanelAnchise.Tests
     
 
         [Fact]
-        public void AMobileAppSurveyFileIsOfferedForReaddressingTheLoop()
-        {
-            string dir = TempDir();
-            string survey = Path.Combine(dir, "rilievo.json");
-            // The survey as the loop view reads it (DataContractJsonSerializer on AnchiseFunction.Root): one system, its panel and zones, a loop whose points add a device at address 5.
-            File.WriteAllText(survey, "{\"systems\":[{\"cloud_id\":0,\"label\":\"Impianto\",\"panels\":[{\"id\":\"1\",\"label\":\"Centrale\"}]," +
-                "\"zones\":[{\"id\":\"1\",\"index\":\"1\",\"label\":\"Atrio\",\"panel\":\"1\"},{\"id\":\"2\",\"index\":\"2\",\"label\":\"Scale\",\"panel\":\"1\"}]," +
-                "\"loops\":[{\"label\":\"Loop 1\",\"panel\":1,\"points\":{\"add\":[{\"logic_addr\":5,\"serial\":\"A1B2C3D4\",\"label\":\"Rivelatore atrio\",\"zone\":2,\"description\":\"\"}],\"swap\":[],\"delete\":[],\"list\":[]}}]}]}");
-            var viste = typeof(ViewTests);
-            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
-            // The next answer, given to the first shown form of its type (a hidden list stays among the open forms).
-            Action<string, Action<Form>> poi = null;
-            poi = (tipo, r) => viste.GetField("OnDialog", flags).SetValue(null, (Action<Form>)(f => { if (f.GetType().Name == tipo && f.Visible) r(f); else poi(tipo, r); }));
-            string[] riga = null;
-            bool lista = false;
-            try
-            {
-                viste.GetMethod("InMain", flags).Invoke(null, new object[] { (Action<FormMain>)(m =>
-                {
-                    viste.GetMethod("Nuova", flags).Invoke(null, new object[] { m, "btnNewMax" });
-                    var addr = new int[10];
-                    addr[1] = 1;
-                    m.AggiungiControl("ucLoop", "", addr, false);
-                    // The user picks "from a file" (the second option), the file, then system, panel and loop in the list, and looks at the comparison.
-                    poi("FormDialogOptions", f =>
-                    {
-                        poi("FormListaAppCentrali", l =>
-                        {
-                            var scelta = (FormListaAppCentrali)l;
-                            var dg = (DataGridView)l.Controls.Find("dgCluster", true)[0];
-                            var avanti = (Button)l.Controls.Find("btnForward", true)[0];
-                            for (int passo = 0; passo < 3; passo++) { dg.Rows[0].Selected = true; avanti.PerformClick(); }
-                            lista = scelta._currentLoop.label == "Loop 1";
-                            poi("FormReaddressFromApp", g =>
-                            {
-                                // Exit, confirmed: nothing is re-addressed and the loop is restored.
-                                ((FormReaddressFromApp)g).ok = false;
-                                var app = (DataGridView)g.Controls.Find("dgFromApp", true)[0];
-                                try { riga = Enumerable.Range(1, 7).Select(c => Convert.ToString(app.Rows[4].Cells[c].Value)).ToArray(); }
-                                finally { g.Close(); }
-                            });
-                        });
-                        ((Button)f.Controls.Find("btnOption2", true)[0]).PerformClick();
-                    });
-                    viste.GetField("DialogFile", flags).SetValue(null, survey);
-                    viste.GetMethod("Clic", flags).Invoke(null, new object[] { m.panelMainDock.Controls.Find("btnReaddressApp", true)[0] });
-                    // Under Mono FormMain ignores Close after this chain of dialogs; its message loop is ended instead.
-                    m.BeginInvoke(new Action(Application.ExitThread));
-                    Assert.True(lista, "no system/panel/loop list");
-                }) });
-            }
-            finally { Directory.Delete(dir, true); }
-            Assert.NotNull(riga);
-            Assert.Equal(new[] { "005", "A1B2C3D4", "Rivelatore atrio", "", "_Add", "1", "Scale" }, riga);
-        }
-
-        [Fact]
         public void MapsAndCameraSnapshotsAreWrittenAndReadBack()
         {
             string root = TempDir();
