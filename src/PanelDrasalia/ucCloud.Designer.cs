@@ -37,8 +37,8 @@ namespace PanelAnchise {
 
             _DatiGlobali = _Main._DatiGlobali;
 
-            if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
-                  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA"))  {
+            if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ||
+                  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))  {
                 this.pnlCompact.Visible = false;
                 RiempiTimeArea(ref cmbTimeAreaMax);
             } else {
@@ -191,8 +191,8 @@ namespace PanelAnchise {
                     logger.Warn(excp.Message);
                 }
 
-                if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
-                      (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA")) {
+                if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ||
+                      (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")) {
                     ckb.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_], Convert.ToByte(bit_));
                 } else {
                     ckb.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_], Convert.ToByte(bit_));
@@ -212,8 +212,8 @@ namespace PanelAnchise {
 
                 }
 
-                if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
-                      (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA") ) {
+                if (  (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ||
+                      (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA") ) {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_] = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.SoftwareData[byte_], Convert.ToByte(bit_), ckb.Checked);
                 } else {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_] = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrgCOMPACT.SoftwareData[byte_], Convert.ToByte(bit_), ckb.Checked);
@@ -225,8 +225,8 @@ namespace PanelAnchise {
             System.Text.Encoding utf8_encoding = (System.Text.Encoding)System.Text.Encoding.GetEncoding("utf-8").Clone();
             utf8_encoding.EncoderFallback = new System.Text.EncoderReplacementFallback(""); 
 
-            if ( (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
-                 (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA") ) {
+            if ( (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ||
+                 (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA") ) {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.FaultSocketTimeout = Convert.ToUInt16(nudFaultSocketTimeoutMax.Value);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CloudParametersPrg.KeepAliveTimeout = Convert.ToByte(nudKeepAliveTimeoutMax.Value);
 
@@ -301,8 +301,8 @@ namespace PanelAnchise {
         }
 
         public void StructToForm(){
-            if ( (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
-                 (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA") ) {
+            if ( (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ||
+                 (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA") ) {
                 byte[] Sw_D = new byte[255];
                 byte[] Sw_D_1 = new byte[255];
                 byte[] Sw_D_2 = new byte[255];
@@ -711,8 +711,8 @@ namespace PanelAnchise {
             ComboBox cmb = (ComboBox)sender;
             if (cmb.SelectedValue != null) {
                 if (cmb.SelectedValue.ToString() != "<select>") {
-                    if ( (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO") ||
-                         (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "SYDATRO-ULTRA") ) {
+                    if ( (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ||
+                         (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA") ) {
                         RiempiComboTimeRegion(ref cmbTimeRegionMax, cmb.SelectedValue.ToString());
                     } else {
                         RiempiComboTimeRegion(ref cmbTimeRegion, cmb.SelectedValue.ToString());

@@ -456,7 +456,7 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
-        public void Dialer4GContactsAndSmsAreWrittenFromItsViewAndReadBack()
+        public void Dialer4GContactsSmsAndCloudPageAreWrittenFromTheirViewsAndReadBack()
         {
             Process stub = Stub("PRAESIDIA", " --map 12");   // map version 12: the 4G dialer
             try
@@ -493,6 +493,13 @@ namespace PanelAnchise.Tests
                     Assert.Equal(1, d.NumTel[3].Tipo);
                     Assert.Equal("+39 0255", Encoding.UTF8.GetString(d.NumTel[3].Numero.TakeWhile(b => b != 255).ToArray()));
                     Assert.Equal("Allarme 4G", m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body.Trim('\0', ' '));
+                    // The cloud page (section 41, which this map version has): its keep-alive written and read back.
+                    m.AggiungiControl("ucCloud", "", m.A, false);
+                    ((NumericUpDown)m.panelMainDock.Controls.Find("nudKeepAliveTimeoutMax", true)[0]).Value = 27;
+                    Assert.True(m.Scrivi());
+                    m._Ram_Globale.LanCluster[0].Nodo[1].CloudParametersPrg.KeepAliveTimeout = 0;
+                    m.Leggi();
+                    Assert.Equal((byte)27, m._Ram_Globale.LanCluster[0].Nodo[1].CloudParametersPrg.KeepAliveTimeout);
                 });
             }
             finally { stub.Kill(); }
