@@ -656,5 +656,35 @@ namespace PanelAnchise.Tests
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
+    
+        [Fact]
+        public void DialerActionBodyEditReachesTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                // Action 1 calls the first phone, so the dialer view lists it; its body: local cluster and panel, zones 3 to 6.
+                var azione = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0];
+                azione.MaskNumeri = 1;
+                azione.BodyAction.Cluster = 0;
+                azione.BodyAction.Panel = 0;
+                azione.BodyAction.FromZone = 2;
+                azione.BodyAction.ToZone = 5;
+                m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0] = azione;
+                current = "ucDialer";
+                m.AggiungiControl("ucDialer", "", m.A, false);
+                Application.DoEvents();
+                Control corpo = Trova(m.panelMainDock, c => c is ucBodyAction);
+                Func<string, ComboBox> lista = n => (ComboBox)corpo.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(corpo);
+                Assert.Equal(new object[] { "0", "0", "2", "5" }, new object[] { lista("cmbCluster").SelectedValue, lista("cmbPanel").SelectedValue, lista("cmbZonaStart").SelectedValue, lista("cmbZonaStop").SelectedValue });
+                lista("cmbZonaStop").SelectedValue = "7";
+                Leave(m);
+                var corpoAzione = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0].BodyAction;
+                Assert.Equal(new[] { 0, 0, 2, 7 }, new[] { (int)corpoAzione.Cluster, (int)corpoAzione.Panel, (int)corpoAzione.FromZone, (int)corpoAzione.ToZone });
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
     }
 }
