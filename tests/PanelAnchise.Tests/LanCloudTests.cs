@@ -635,5 +635,77 @@ namespace PanelAnchise.Tests
             Assert.Equal(new[] { 5 }, indirizzi);
             Assert.Equal(new[] { "Operazione completata" }, messaggi);
         }
+    
+
+        [Fact]
+        public void ASolutionOnTheCloudIsListedRestoredAndDeleted()
+        {
+            int port = FreePort();
+            Process cloud = Start("stubs/Cloud/cloud.py", "--port " + port + " --user inst:segreta --panel 11:Sede:MAX:1", "127.0.0.1", port);
+            string saved = CloudUrl(port), dir = TempDir(), bck = Path.Combine(dir, "nuvola.bck"), zip = Path.Combine(dir, "nuvola.zip");
+            var sol = typeof(SolutionTests);
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static;
+            Func<string, object[], object> call = (nome, a) => sol.GetMethod(nome, flags).Invoke(null, a);
+            Action<Func<Form, bool>> user = u => sol.GetField("user", flags).SetValue(null, u);
+            // In the solution list: the cloud switch, then the act on the row named "Nuvola"; gives whether that row is still listed.
+            Func<FormMain, string, bool> lista = (main, tasto) =>
+            {
+                bool still = true;
+                user(f =>
+                {
+                    var uc = f.Controls.Find("ucSolutionLoad", true);
+                    if (uc.Length == 0) return false;
+                    Func<string, Button> b = n => (Button)uc[0].Controls.Find(n, true)[0];
+                    call("Click", new object[] { b("btnSwitchToCloud") });
+                    var grid = (DataGridView)uc[0].Controls.Find("dgSolutions", true)[0];
+                    Func<DataGridViewRow> row = () => grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["DESCRIZIONE"].Value == "Nuvola");
+                    grid.CurrentCell = row().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    call("Click", new object[] { b(tasto) });
+                    if (tasto == "btnElimina")
+                    {
+                        still = row() != null;
+                        user(g => g is FormDialogSolution && (bool)call("Later", new object[] { g, (Action)((Button)g.Controls.Find("btnClose", true)[0]).PerformClick }));
+                        b("btnCancel").PerformClick();
+                    }
+                    return true;
+                });
+                main.OpenSolution();
+                return still;
+            };
+            try
+            {
+                string token = "";
+                Assert.Equal(0, new MyCloud().Login(AnchiseGeneral.Url_Login_Cloud(), "inst", "segreta", "PC1", ref token));
+                call("WithMain", new object[] { (Action<FormMain>)(main =>
+                {
+                    // A solution saved and exported by the program, zipped and put on the cloud (the program has no upload of its own).
+                    call("NewSolution", new object[] { main, "_COMPACT" });
+                    call("SetModel", new object[] { main._Ram_Globale, "cld" });
+                    call("Save", new object[] { main, "Cld", false });
+                    user((Func<Form, bool>)call("FileDialog", new object[] { "Save As", bck }));
+                    main.switchComandMenu("_ExportSolution");
+                    using (var z = new Ionic.Zip.ZipFile()) { z.AddFile(bck, ""); z.Save(zip); }
+                    // Off the form's thread, as the upload waits for its own completion.
+                    Assert.Equal(0, System.Threading.Tasks.Task.Run(() => new MyCloud_CFG().SaveConfiguration(AnchiseGeneral.Url_Direct_Cloud(), "11", "PC1", token, zip, "Nuvola", "FIRE_PV_SOL")).Result);
+                    Action login = () => { main._Ram_Globale.ClientID = "PC1"; main._Ram_Globale.Token = token; main._Ram_Globale.ID_Panel = "11"; };
+                    login();
+                    main.switchComandMenu("_New");
+                    main._Ram_Globale.LanCluster[0].Nodo[1].Zone[3].Label = "";
+                    lista(main, "btnSaveOnCloud");
+                    call("AssertModel", new object[] { main._Ram_Globale, "cld", "PRAESIDIA-C200xZE" });
+                    // The import leaves a fresh model with no cloud login (as opening a solution does): logged in again.
+                    login();
+                    Assert.False(lista(main, "btnElimina"));
+                }) });
+            }
+            finally
+            {
+                Stop(cloud);
+                RestoreCloudUrl(saved);
+                Directory.Delete(dir, true);
+                File.Delete(Path.Combine(Application.StartupPath, "nuvola.bck"));
+                File.Delete(Path.Combine(Application.StartupPath, "MyArchive.zip"));
+            }
+        }
     }
 }
