@@ -635,7 +635,6 @@ namespace PanelAnchise.Tests
             Assert.Equal(new[] { 5 }, indirizzi);
             Assert.Equal(new[] { "Operazione completata" }, messaggi);
         }
-    
 
         [Fact]
         public void ASolutionOnTheCloudIsListedRestoredAndDeleted()
