@@ -145,10 +145,7 @@ namespace PanelAnchise
                         if (_scritto) _scritto = ScriviDaylightSaving(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     }
                     else _scritto = true;
-                    if (_scritto) _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, start);
-                    if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, start);
-                    if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, start);
-                    if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, start);
+                    if (_scritto) _scritto = ScriviPersonalizzazioni(ref _SP_RAM, Cluster, Panel, gw, Gateway, start);
                     break;
                 case 3:     //Moduli loop, dispositivi e zone
                     _scritto = ScriviModuloLoop(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
@@ -199,13 +196,10 @@ namespace PanelAnchise
                     if (_scritto) _scritto = ScriviTrigger(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviSnapshot(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviDaylightSaving(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
-                    if (_scritto) _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
-                    if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
-                    if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
+                    if (_scritto) _scritto = ScriviPersonalizzazioni(ref _SP_RAM, Cluster, Panel, gw, Gateway, 0);
                     if (_scritto) _scritto = ScriviFiltroEventi(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviCode(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviAction(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
-                    if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, 0);
                     break;
                 case 5:     //NAC
                     _scritto = ScriviNac(ref _SP_RAM, start, 1, Cluster, Panel, false, gw, Gateway);
@@ -279,12 +273,9 @@ namespace PanelAnchise
                     if (_scritto && cloud) _scritto = ScriviCloud(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     break;
                 case 26:    //Ripetitore
-                    _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, start);
+                    _scritto = ScriviPersonalizzazioni(ref _SP_RAM, Cluster, Panel, gw, Gateway, start);
                     if (_scritto) _scritto = ScriviPanelRepeater(ref _SP_RAM, 0, stop, Cluster, Panel, false, gw, Gateway, start);
                     if (_scritto) _scritto = ScriviMODBUSADD(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
-                    if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, start);
-                    if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, start);
-                    if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, start);
                     if (_scritto) _scritto = ScriviAction(ref _SP_RAM, start, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviCode(ref _SP_RAM, start, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviFiltroEventiRepeater(ref _SP_RAM, start, 255, Cluster, Panel, false, gw, Gateway);
@@ -347,10 +338,7 @@ namespace PanelAnchise
                     break;
                 case 73:    //Ripetitore IAS
                     _scritto = ScriviPanelFPAM(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
-                    if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, 100);
-                    if (_scritto) _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 100);
-                    if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 100);
-                    if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 100);
+                    if (_scritto) _scritto = ScriviPersonalizzazioni(ref _SP_RAM, Cluster, Panel, gw, Gateway, 100);
                     break;
                 case 74:    //Alimentatore (modulo start)
                     _scritto = ScriviPsu(ref _SP_RAM, start, 1, Cluster, Panel, false, gw, Gateway);
@@ -382,10 +370,7 @@ namespace PanelAnchise
                     if (_scritto) _scritto = ScriviGruppiIAS(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviGruppiListIAS(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviAudioSector(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
-                    if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, 100);
-                    if (_scritto) _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 100);
-                    if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 100);
-                    if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 100);
+                    if (_scritto) _scritto = ScriviPersonalizzazioni(ref _SP_RAM, Cluster, Panel, gw, Gateway, 100);
                     if (_scritto) _scritto = ScriviCodeIAS(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviMODBUSADD_IAS(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviNetworkIAS(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
@@ -418,10 +403,7 @@ namespace PanelAnchise
             if (_scritto) _scritto = ScriviCCCom_MICRO(ref _SP_RAM, 0, 0, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviLed(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviEstinzioneMicro(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
-            if (_scritto) _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
-            if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
-            if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, 0);
-            if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, 0);
+            if (_scritto) _scritto = ScriviPersonalizzazioni(ref _SP_RAM, Cluster, Panel, gw, Gateway, 0);
             if (_scritto) _scritto = ScriviTimer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviHornet(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
@@ -434,6 +416,19 @@ namespace PanelAnchise
             if (_scritto) _scritto = ScriviDialer(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviLabelAction(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
             if (_scritto) _scritto = ScriviLabelContact(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+            return _scritto;
+        }
+
+        /// <summary>
+        /// The display's custom buttons, bitmaps, labels and images of one panel (IndexRepeater: 0 the panel,
+        /// 100 the voice side, else the repeater).
+        /// </summary>
+        private bool ScriviPersonalizzazioni(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte Cluster, byte Panel, bool gw, byte Gateway, int IndexRepeater)
+        {
+            bool _scritto = ScriviCustomButton(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, IndexRepeater);
+            if (_scritto) _scritto = ScriviCustomBitmap(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, IndexRepeater);
+            if (_scritto) _scritto = ScriviCustomLabel(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway, IndexRepeater);
+            if (_scritto) _scritto = ScriviIMGPANEL(ref _SP_RAM, 0, 100, Cluster, Panel, false, gw, Gateway, IndexRepeater);
             return _scritto;
         }
 
