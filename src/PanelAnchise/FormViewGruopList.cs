@@ -36,7 +36,7 @@ namespace PanelAnchise
             Size = new Size(800, 500);
             StartPosition = FormStartPosition.CenterParent;
             Icon = _Main.Icon;
-            Text = StringheFunct.CercaStringa(140, _DatiGlobali.StringheGlobali, 100);
+            Text = StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 141);
             AnchiseGraphics.SetDefaultTable(dgList, false, true);
             Load += (s, e) => Riempi();
         }

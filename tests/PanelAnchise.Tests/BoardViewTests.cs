@@ -172,5 +172,19 @@ namespace PanelAnchise.Tests
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
         }
+
+        [Fact]
+        public void GroupViewListButtonOpensTheGroupLists()
+        {
+            string titolo = null;
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                Open(m, "ucGruppi", new List<string>());
+                OnDialog = f => { titolo = f.Text; f.BeginInvoke(new Action(f.Close)); };
+                Clic(Ctl<Button>(m, "btnGroupOut"));
+            });
+            Assert.Equal("Liste di gruppi", titolo);
+        }
     }
 }
