@@ -522,7 +522,7 @@ namespace PanelAnchise
                     break;
                 case 27:
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA")
-                        Stringa += StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107) + " " + Convert.ToString(p.Modulo_OUT + 1);
+                        Stringa += StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 106) + " " + Convert.ToString(p.Modulo_OUT + 1);
                     else
                         Stringa += " " + StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 103);
                     Stringa += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 115) + " ";

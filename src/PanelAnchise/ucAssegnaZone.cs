@@ -712,7 +712,7 @@ namespace PanelAnchise
                 stringhe[0] += StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 105) + " " + (p.loopModulo + 1).ToString("00");
                 stringhe[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107) + " " + (p.indice + 1).ToString("000");
                 stringhe[1] += ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].BoardCfg.SerialNumber.ToString(), 10, 16);
-                stringhe[2] += StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 104);
+                stringhe[2] += StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 105);
                 stringhe[3] += _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Label;
                 stringhe[4] = StringheFunct.CercaStringa(124, _DatiGlobali.StringheGlobali, 119);
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona <= 1000)

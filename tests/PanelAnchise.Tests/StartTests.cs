@@ -22,6 +22,37 @@ namespace PanelAnchise.Tests
         [Fact]
         public void EveryMenuCommandHasAButtonThatReachesIt() => NelDominio(ComandiDaiPulsanti);
 
+        /// <summary>
+        /// Board names in two lists of a MAX: a PSU output in the zone assignment table is described
+        /// as a PSU ("Alimentatore", not the 16 I/O board's name), and an extinguishing output in a
+        /// group's output list starts with its board, as the board's inputs do.
+        /// </summary>
+        [Fact]
+        public void ZoneAndGroupListsNameThePsuAndExtinguishingBoards()
+        {
+            var errors = new List<string>();
+            ViewTests.InMain(m =>
+            {
+                ViewTests.Nuova(m, "btnNewMax");
+                m.AggiungiModuloCanInPosition(0, 0, 0);   // a PSU board and an extinguishing board, as the panel view adds them
+                m.AggiungiModuloCanInPosition(7, 0, 1);
+                ViewTests.Open(m, "ucAssegnaZone", errors);
+                ViewTests.Clic(ViewTests.Ctl<Button>(m, "btnPointAll"));
+                var tabella = ViewTests.Ctl<DataGridView>(m, "dgZone");
+                if (!tabella.Visible) ViewTests.Clic(ViewTests.Ctl<Button>(m, "btnChangeModeView"));
+                var psu = tabella.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Index"].Value.ToString().StartsWith("Alimentatore 01"));
+                Assert.StartsWith("Alimentatore ", psu.Cells["Descrizione"].Value.ToString());
+                ViewTests.Leave(m);
+
+                m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[0].GroupOUT.Add(new AnchiseGeneral.T_GroupList_OUT { A_panel_OUT = 1, A_tipo_OUT = 27 });
+                ViewTests.Open(m, "ucGruppi", errors);
+                ViewTests.Ctl<ListView>(m, "listGroup").Items[0].Selected = true;
+                Assert.Equal("Modulo estinzione 1 blocco", ViewTests.Ctl<ListView>(m, "listPuntOut").Items[0].Text.Trim());
+            });
+            errors.AddRange(ViewTests.Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+
         static void AccessoEVistaImpianto()
         {
             ComeUtente(
