@@ -256,7 +256,7 @@ namespace PanelAnchise
             {
                 // Any exception here is shown to the user in a message box and the method returns
                 // false.
-                AssegnaLabelULTRAVOX(0, 7, Cluster, Panel, _SP_RAM, 512, 0);
+                AssegnaLabelULTRAVOX(0, 7, Cluster, Panel, _SP_RAM, 0, 512);
 
                 bool flagResult = true;
 

@@ -24,7 +24,7 @@ namespace PanelAnchise
         {
             try
             {
-                AssegnaLabelULTRAVOX(1, 7, Cluster, Panel, _SP_RAM, 512, 0);
+                AssegnaLabelULTRAVOX(1, 7, Cluster, Panel, _SP_RAM, 0, 512);
                 bool Flagscritto = true;
                 bool flaggruppo = (HowManyPanel != 0);
                 if (HowManyPanel == 0)

@@ -70,8 +70,8 @@ namespace PanelAnchise
                 // colonne x la fisica
                 dg.Columns.Add("Index", "Index");
                 dg.Columns.Add("N°", "N°");
-                dg.Columns.Add("Output", StringheFunct.CercaStringa(520, _DatiGlobali.StringheGlobali, 101, true));
-                dg.Columns.Add("Label", StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 114, true));
+                dg.Columns.Add("Output", StringheFunct.CercaStringa(522, _DatiGlobali.StringheGlobali, 114, true));
+                dg.Columns.Add("Label", StringheFunct.CercaStringa(520, _DatiGlobali.StringheGlobali, 101, true));
                 DataGridViewImageColumn imgcolumn = new DataGridViewImageColumn();
                 imgcolumn.HeaderText = " ";
                 imgcolumn.Width = 40;

@@ -1,5 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
 using PanelAnchise;
 using WAV;
 using Xunit;
@@ -78,6 +83,63 @@ namespace PanelAnchise.Tests
             int peak = 0;
             for (int i = 1; i < output.Length; i++) if (output[i] > output[peak]) peak = i;
             Assert.Equal(100, peak);
+        }
+
+        static globaldatatype Italiano()
+        {
+            var dati = new globaldatatype();
+            StringheFunct.CaricaFile(Application.StartupPath + "/Language/italiano.str", dati.StringheGlobali);
+            return dati;
+        }
+
+        /// <summary>The status line of a voice-evacuation module's write and read names the module (512.107), on an ULTRA stand-in.</summary>
+        [Fact]
+        public void EvacuationModuleWriteAndReadNameTheModuleInTheStatusLine()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int porta = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            var stub = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model ULTRA")
+            { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
+            try
+            {
+                stub.StandardOutput.ReadLine();
+                var dati = Italiano();
+                var ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
+                AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[1], dati, "PRAESIDIA-ULTRA");
+                AnchiseGeneral.inizializzaCanale(ref ram.LanCluster[0].CanaleNodo[1]);
+                AnchiseSerialTcpSetting c = ram.LanCluster[0].CanaleNodo[1];
+                c.TipoComm = 2;
+                c.IPAddress = "127.0.0.1";
+                c.SerialeLocale.NumPorta = porta.ToString();
+                var comm = new AnchiseComm(c) { _DatiGlobali = dati, lblRW = new Label(), pb = new MetroFramework.Controls.MetroProgressBar() };
+                string modulo = " " + StringheFunct.CercaStringa(512, dati.StringheGlobali, 107, true);
+                Assert.True(comm.open() >= 0);
+                comm.ScriviIFAMEVAC(ref ram, 0, 255, 0, 1, false, false, 0);
+                Assert.EndsWith(modulo, comm.lblRW.Text);
+                comm.LeggiIFAMEVAC(ref ram, 0, 255, 0, 1, false, false, 0);
+                Assert.EndsWith(modulo, comm.lblRW.Text);
+                comm.close();
+            }
+            finally { stub.Kill(); }
+        }
+
+        /// <summary>The output list of a terminal command heads its columns "output" and "label", as the input and zone lists do.</summary>
+        [Fact]
+        public void TerminalOutputListHeadsTheOutputAndTheLabelColumns()
+        {
+            var dati = Italiano();
+            var main = (FormMain)FormatterServices.GetUninitializedObject(typeof(FormMain));
+            main._DatiGlobali = dati;
+            var ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
+            using (var f = new FormTerminalSignal(ref main, ref ram, new int[10]))
+            {
+                var dg = new DataGridView();
+                f.dgSET_OUTPUT(ref dg);
+                Assert.Equal(StringheFunct.CercaStringa(522, dati.StringheGlobali, 114, true), dg.Columns["Output"].HeaderText);
+                Assert.Equal(StringheFunct.CercaStringa(520, dati.StringheGlobali, 101, true), dg.Columns["Label"].HeaderText);
+            }
         }
     }
 }
