@@ -413,6 +413,7 @@ namespace PanelAnchise
                 // form was given.
                 UCDispositivo.list = list;
                 pnlCommonLine.Controls.Add(UCDispositivo);
+                UCDispositivo.ConfrontaMulti(true);
                 btnCopiaDa.Visible = true;
             }
             else if (tipoMulti == 1)
@@ -461,12 +462,17 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// OK closes the form through the button's DialogResult. It only sets AggiornaStruttura for
-        /// zones and groups. For tipoMulti 0 nothing is changed here.
+        /// OK closes the form through the button's DialogResult. It sets AggiornaStruttura for
+        /// zones and groups; for devices (tipoMulti 0) the edited settings go to every device now.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
-            if (tipoMulti == 1)
+            if (tipoMulti == 0)
+            {
+                ucCommonLinePrg UCDispositivo = (ucCommonLinePrg)pnlCommonLine.Controls.Find("ucCommonLinePrg", true)[0];
+                UCDispositivo.ConfrontaMulti(false);
+            }
+            else if (tipoMulti == 1)
             {
                 ucMultiZone UCDispositivo = (ucMultiZone)pnlCommonLine.Controls.Find("ucMultiZone", true)[0];
                 UCDispositivo.AggiornaStruttura = true;
@@ -817,6 +823,7 @@ namespace PanelAnchise
                     UCDispositivo.Height = this.Height;
                     UCDispositivo.list = list;
                     pnlCommonLine.Controls.Add(UCDispositivo);
+                    UCDispositivo.ConfrontaMulti(true);
                 }
             }
         }
@@ -1039,6 +1046,7 @@ namespace PanelAnchise
             UCDispositivo.Height = this.Height;
             UCDispositivo.list = list;
             pnlCommonLine.Controls.Add(UCDispositivo);
+            UCDispositivo.ConfrontaMulti(true);
         }
 
         /// <summary>

@@ -813,6 +813,28 @@ namespace PanelAnchise
             marged_itterSettingsLoop1 = pnlSettingsLoop1State;
             splitterSettingsLoop1.Visible = marged_itterSettingsLoop1;
         }
+
+        /// <summary>
+        /// Bulk edit of the devices in list (FormMultiProgram): the form is written to the template
+        /// device _A[5]. With inizio that state, before any edit, is kept in the Arrivo structures
+        /// and edits are marked from then on (NoLoad); otherwise every setting changed since, or
+        /// marked, is copied to each device in list.
+        /// </summary>
+        public void ConfrontaMulti(bool inizio)
+        {
+            FormToStruct(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg);
+            DeviceToStruct();
+            T_LoopDevPrg modello = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]];
+            if (inizio)
+            {
+                _MyCommnArrivo = modello.CommonLinePrg;
+                _MyLoopDevArrivo = modello;
+                NoLoad = true;
+                return;
+            }
+            confrontaCommonLine(ref _MyCommnArrivo, modello.CommonLinePrg);
+            confrontaDevice(ref _MyLoopDevArrivo, modello);
+        }
         #endregion
     }
 }

@@ -208,15 +208,6 @@ namespace PanelAnchise.Tests
                 Ctl<TextBox>(m, "txtLabel").Text = "Rivelatore sala";
                 Leave(m);
                 Assert.Equal("Rivelatore sala", m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg.Label);
-
-                Open(m, "ucLoop", errors);
-                m.AggiungiOggetto("ucLoop", "device", "1", 255);
-                // Bulk edit of the selected devices opens FormMultiProgram.
-                Ctl<DataGridView>(m, "dgDevice").SelectAll();
-                string aperta = null;
-                OnDialog = f => { aperta = f.GetType().Name; f.Close(); };
-                Ctl<Button>(m, "btnOpenMultiprogram").PerformClick();
-                Assert.Equal("FormMultiProgram", aperta);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
@@ -623,6 +614,23 @@ namespace PanelAnchise.Tests
                 var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
                 Assert.NotEqual("0", zona);
                 Assert.Equal(new[] { zona, zona }, new[] { Convert.ToString(loop.Device[1].CommonLinePrg.Zona), Convert.ToString(loop.Device[2].CommonLinePrg.Zona) });
+
+                // The same through the bulk-edit dialog (FormMultiProgram): another zone and the LED blink set there reach both on OK.
+                Open(m, "ucLoop", errors);
+                Ctl<DataGridView>(m, "dgDevice").SelectAll();
+                OnDialog = f =>
+                {
+                    var lista = (ComboBox)f.Controls.Find("cmbZona", true)[0];
+                    lista.SelectedIndex = 5;
+                    zona = Convert.ToString(lista.SelectedValue);
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { EventArgs.Empty });
+                    ((CheckBox)f.Controls.Find("ckbLedBlink", true)[0]).Checked = true;
+                    ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                };
+                Ctl<Button>(m, "btnOpenMultiprogram").PerformClick();
+                Leave(m);
+                Assert.Equal(new[] { zona, zona }, new[] { Convert.ToString(loop.Device[1].CommonLinePrg.Zona), Convert.ToString(loop.Device[2].CommonLinePrg.Zona) });
+                Assert.True(AnchiseFunction.IsBitSet(loop.Device[1].Options.LedBlink, 6) && AnchiseFunction.IsBitSet(loop.Device[2].Options.LedBlink, 6), "LED blink not applied");
 
                 // Group wizard of group 3: the first loop device becomes one of its inputs.
                 var gruppo = new int[10];
