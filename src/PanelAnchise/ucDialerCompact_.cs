@@ -310,7 +310,7 @@ namespace PanelAnchise
                 // The type is first set to 255 and committed, which resets the panel before the
                 // stored type is applied further down.
                 uc_contact.RiempiComboTipo(ref uc_contact.cmbType);
-                uc_contact.cmbType.SelectedValue = 255;
+                uc_contact.cmbType.SelectedValue = "255";
                 uc_contact.cmbType_SelectionChangeCommitted(uc_contact.cmbType, EventArgs.Empty);
                 uc_contact.Refresh();
 
@@ -406,7 +406,7 @@ namespace PanelAnchise
                     uc_contact.ckbBackupSMS.Checked = ((DialPrg.NumTel[index].Opzioni.backupSMS & 0x01) != 0);
                     uc_contact.ckbBackupSMS_CheckedChanged(uc_contact.ckbBackupSMS, EventArgs.Empty);
 
-                    uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                    uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
 
                     if ((DialPrg.NumTel[index].Opzioni.backupSMS & 0x01) != 0)
                     {
@@ -418,7 +418,7 @@ namespace PanelAnchise
 
                 if (DialPrg.NumTel[index].Tipo == 1 || DialPrg.NumTel[index].Tipo == 0)
                 {
-                    uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                    uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                 }
 
                 if (DialPrg.NumTel[index].Tipo == 3)
@@ -435,7 +435,7 @@ namespace PanelAnchise
                 // SelectedValue is 255 while the stored type is applied and the change handlers
                 // run, and goes back to 0 when they are done.
                 uc_contact.SelectedValue = 255;
-                uc_contact.cmbType.SelectedValue = DialPrg.NumTel[index].Tipo;
+                uc_contact.cmbType.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Tipo);
                 uc_contact.cmbType_SelectionChangeCommitted(uc_contact.cmbType, EventArgs.Empty);
 
                 uc_contact.ckbBackupSMS_CheckedChanged(uc_contact.ckbBackupSMS, EventArgs.Empty);
@@ -468,12 +468,12 @@ namespace PanelAnchise
 
                 if (DialPrg.NumTel[index].Tipo == 2)
                 {
-                    uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                    uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                 }
 
                 if (DialPrg.NumTel[index].Tipo == 1 || DialPrg.NumTel[index].Tipo == 0)
                 {
-                    uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                    uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                 }
 
                 uc_contact.cmbEncryption.SelectedIndex = DialPrg.NumTel[index].Encryption;
@@ -491,7 +491,7 @@ namespace PanelAnchise
                     Mode = AnchiseFunction.SetBit(Mode, 2, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].SIA_Mode, 2));
                     Mode = AnchiseFunction.SetBit(Mode, 3, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].SIA_Mode, 3));
 
-                    uc_contact.cmbSiaType.SelectedValue = Mode;
+                    uc_contact.cmbSiaType.SelectedValue = Convert.ToString(Mode);
                     uc_contact.ckbSIA_SendMac.Checked = AnchiseFunction.IsBitSet(DialPrg.NumTel[index].SIA_Mode, 7);
                 }
                 catch

@@ -289,6 +289,10 @@ namespace PanelAnchise.Tests
                     ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue = "1";   // a voice call
                     contact.Controls.Find("txtAddress", true)[0].Text = "0255";
                     rubrica.Rows[5].Selected = true;   // and keeps it on leaving
+                    rubrica.ClearSelection();
+                    rubrica.Rows[4].Selected = true;   // selected again, it shows its number and type
+                    contact = m.panelMainDock.Controls.Find("ucContact", true)[0];
+                    Assert.Equal(new object[] { "0255", "1" }, new object[] { contact.Controls.Find("txtAddress", true)[0].Text, ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue });
                     answer = "btnOption2";   // the messages over the node's own channel
                     Assert.True(m.Scrivi());
                     d.NumTel[4].Label = d.Sms[1].body = "";
