@@ -566,9 +566,10 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
-        public void PagersWrittenWithTheIasConfigurationAreReadBackBesideTheAudioDescriptors()
+        public void PagersWrittenWithTheIasConfigurationAreReadBackBesideTheAudioDescriptorsAndTheVoiceEventLogIsPrinted()
         {
-            Process stub = Stub("ULTRA");
+            Process stub = Stub("ULTRA", " --events 5");
+            string pdf = "";
             try
             {
                 InMain(m =>
@@ -592,9 +593,27 @@ namespace PanelAnchise.Tests
                     Assert.Equal(0x0F, n.LineAPagerPrg[0].Keys[3].ZoneMask[0]);
                     Assert.Equal("Base pompieri", n.LineAPagerLabels.Label[0].Trim());
                     Assert.Equal("Allarme", n.SdAudioFile[3].Label.Trim());
+                    // the voice-side event log, from the same page: read, then printed with its own button
+                    for (int i = 0; i < 20; i++) n.LoggerIAS.Elements[i].EventId = 255;
+                    Click(m.panelMainDock, "btnLogger");
+                    Click(m.panelMainDock, "btnReadFromPanel");
+                    Assert.Equal(5, ((DataGridView)m.panelMainDock.Controls.Find("dgLogger", true)[0]).Rows.Count);
+                    var print = (Button)m.panelMainDock.Controls.Find("btnPrint", true)[0];
+                    Assert.True(print.Enabled && print.Visible, "print button disabled after the read");
+                    user = f =>
+                    {
+                        if (!(f is FormStampe)) return false;
+                        Click(f, "btnPrint");
+                        pdf = ((FormStampe)f).FileStampa;
+                        f.Close();
+                        return true;
+                    };
+                    print.PerformClick();
                 });
             }
             finally { stub.Kill(); }
+            Assert.StartsWith("%PDF-", File.ReadAllText(pdf));
+            File.Delete(pdf);
         }
 
         /// <summary>Menu File > New, the ULTRA picture of the model choice, node 1 on the stand-in.</summary>
