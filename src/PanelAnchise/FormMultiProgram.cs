@@ -343,7 +343,7 @@ namespace PanelAnchise
                         {
                             x = new object[2];
                             x[0] = "1" + "-" + (i).ToString() + "-" + (k).ToString();
-                            x[1] = "(" + StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 120, true) + ") " + Convert.ToString(1 + k) + ") " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[k].Label + " " + StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 123, true) + " " + Convert.ToString(1 + i);
+                            x[1] = "(" + StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 120, true) + ") " + Convert.ToString(1 + k) + ") " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].LoopPrg[k].Label + " " + StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 123, true) + " " + Convert.ToString(1 + i);
                             ds.Tables[0].Rows.Add(x);
                         }
                     }
