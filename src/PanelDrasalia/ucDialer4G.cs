@@ -414,9 +414,7 @@ namespace PanelAnchise
                 a = AnchiseFunction.SetBit(a, 0, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 0));
                 a = AnchiseFunction.SetBit(a, 1, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 1));
                 a = AnchiseFunction.SetBit(a, 2, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.SIA_Type, 2));
-                // The value is a byte, so the combo's ValueMember must hold values of the same
-                // type for the selection to match.
-                uc_contact.cmbSiaType.SelectedValue = a;
+                uc_contact.cmbSiaType.SelectedValue = Convert.ToString(a);
 
                 uc_contact.ckbLanBackup.Checked = AnchiseFunction.IsBitSet(DialPrg.NumTel[index].Opzioni.LanBackup, 0);
 
@@ -424,7 +422,7 @@ namespace PanelAnchise
                 // so the contact control can tell that the type change comes from loading and not
                 // from the user.
                 uc_contact.SelectedValue = 255;
-                uc_contact.cmbType.SelectedValue = DialPrg.NumTel[index].Tipo;
+                uc_contact.cmbType.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Tipo);
                 // Setting SelectedValue does not raise SelectionChangeCommitted, so the handler is
                 // called by hand to lay out the fields for the stored type.
                 uc_contact.cmbType_SelectionChangeCommitted(uc_contact.cmbType, EventArgs.Empty);
@@ -461,7 +459,7 @@ namespace PanelAnchise
 
                 // The channel, encryption index and port are applied after the type handler has
                 // run, so the handler cannot overwrite them.
-                uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.canale;
+                uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.canale);
                 // SIA_ModeAes is used directly as the combo index, so it must be less than the
                 // number of items in the list.
                 uc_contact.cmbEncryption.SelectedIndex = DialPrg.NumTel[index].Opzioni.SIA_ModeAes;

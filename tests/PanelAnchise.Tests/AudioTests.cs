@@ -484,6 +484,11 @@ namespace PanelAnchise.Tests
                     ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue = "1";   // a voice call
                     contact.Controls.Find("txtAddress", true)[0].Text = "+39 0255";
                     rubrica.Rows[4].Selected = true;
+                    rubrica.ClearSelection();
+                    rubrica.Rows[3].Selected = true;   // selected again, it shows its number and type
+                    contact = All(view).OfType<ucContact4G>().First();
+                    Assert.Equal(new object[] { "+39 0255", "1" }, new object[] { contact.Controls.Find("txtAddress", true)[0].Text, ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue });
+                    rubrica.Rows[4].Selected = true;
                     answer = "btnOption2";   // the messages over the node's own channel
                     Assert.True(m.Scrivi());
                     var d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G;
