@@ -814,29 +814,23 @@ namespace PanelAnchise
                                 {
                                     if (!DaCloud)
                                     {
-                                        // A local delete goes ahead only when the current solution
-                                        // has a file name. Otherwise the confirmed delete does
-                                        // nothing.
-                                        if (_Ram_Globale.Soluzione.NOME_FILE != "")
-                                        {
-                                            ID_SOLUZIONE = Convert.ToInt32(
-                                                dgSolutions.Rows[dgSolutions.CurrentRow.Index].Cells["ID_SOLUZIONE"].Value
-                                                    .ToString());
-                                            // The control is disabled while deleting and
-                                            // reloading, so no second click can act on a row that
-                                            // is being removed.
-                                            this.Enabled = false;
-                                            Database.EliminaProgrammazione(ref _Ram_Globale, ID_SOLUZIONE);
-                                            loadGridSoluzioni("", DaCloud);
-                                            this.Enabled = true;
+                                        ID_SOLUZIONE = Convert.ToInt32(
+                                            dgSolutions.Rows[dgSolutions.CurrentRow.Index].Cells["ID_SOLUZIONE"].Value
+                                                .ToString());
+                                        // The control is disabled while deleting and
+                                        // reloading, so no second click can act on a row that
+                                        // is being removed.
+                                        this.Enabled = false;
+                                        Database.EliminaProgrammazione(ref _Ram_Globale, ID_SOLUZIONE);
+                                        loadGridSoluzioni("", DaCloud);
+                                        this.Enabled = true;
 
-                                            ID_SOLUZIONE = -1;
+                                        ID_SOLUZIONE = -1;
 
-                                            AccessUtility utility = new AccessUtility();
-                                            // The database is compacted after the delete so the
-                                            // space from removed rows is reclaimed.
-                                            utility.Compact(AnchiseGeneral.PathDataDB());
-                                        }
+                                        AccessUtility utility = new AccessUtility();
+                                        // The database is compacted after the delete so the
+                                        // space from removed rows is reclaimed.
+                                        utility.Compact(AnchiseGeneral.PathDataDB());
                                     }
                                     else
                                     {

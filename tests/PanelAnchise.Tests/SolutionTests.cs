@@ -224,6 +224,22 @@ namespace PanelAnchise.Tests
             return still;
         }
 
+        [Fact]
+        public void ConfirmedDeleteRemovesTheChosenSolutionAfterANewSaveAndAfterOpeningFromTheDefaultDatabase()
+        {
+            WithMain(main =>
+            {
+                NewSolution(main, "_MAX");
+                int first = Save(main, "Del1", false);
+                NewSolution(main, "_MAX");
+                int second = Save(main, "Del2", false);
+                Assert.False(DeleteFromList(main, first));
+                Open(main, second);
+                Assert.Equal("", main._Ram_Globale.Soluzione.NOME_FILE);
+                Assert.False(DeleteFromList(main, second));
+            });
+        }
+
         static string Temp(string ext) { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sol" + DateTime.Now.Ticks + ext); }
 
         [Fact]
