@@ -155,6 +155,8 @@ namespace PanelAnchise
                                     bool FPMCPU_present = RamGlobale.LanCluster[Lan].Nodo[Nodo].FPMCPU_present;
 
                                     AnchiseGeneral.inizailizzaNodoForDB(ref RamGlobale.LanCluster[Lan].Nodo[Nodo], DatiGlobali);
+                                    // The reset set the event priorities back to the defaults: the panel record is read again.
+                                    LoadPanelPrg(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, 0);
 
                                     {
                                         RamGlobale.LanCluster[Lan].Nodo[Nodo].FPMCPU_present = FPMCPU_present;

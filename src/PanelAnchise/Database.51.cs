@@ -182,6 +182,8 @@ namespace PanelAnchise
                                 byte modelID = RamGlobale.LanCluster[icluster].Nodo[inodo].Panel.Model;
                                 bool fpcpuPresent = RamGlobale.LanCluster[icluster].Nodo[inodo].FPMCPU_present;
                                 AnchiseGeneral.inizailizzaNodoForDB(ref RamGlobale.LanCluster[icluster].Nodo[inodo], DatiGlobali);
+                                // The reset set the event priorities back to the defaults: the panel record is read again.
+                                LoadPanelPrg(ref RamGlobale, ID_SOLUZIONE, icluster, inodo, miaConn, 0);
                                 RamGlobale.LanCluster[icluster].Nodo[inodo].FPMCPU_present = fpcpuPresent;
                                 if (RamGlobale.Soluzione.IAS == 1) Load_NODECFG(ref RamGlobale, ID_SOLUZIONE, icluster, inodo, miaConn);
                                 RamGlobale.LanCluster[icluster].Nodo[inodo].MODELLO = prdName;

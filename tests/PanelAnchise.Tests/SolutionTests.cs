@@ -240,6 +240,49 @@ namespace PanelAnchise.Tests
             });
         }
 
+        // A click on a visible, enabled button of the program.
+        static void Press(Control c, string name)
+        {
+            var b = Find<Button>(c, name);
+            Assert.True(b.Visible && b.Enabled, name);
+            b.PerformClick();
+        }
+
+        [Fact]
+        public void EventPrioritiesOfAMaxSurviveSaveAndOpenFromTheDefaultDatabaseAndFromItsOwnFile()
+        {
+            WithMain(main =>
+            {
+                NewSolution(main, "_MAX");
+                Press(main.panelMainDock, "btnUpCase_0");
+                Press(main.panelMainDock, "btnFiltriEventi");
+                int moved = -1;
+                user = f =>
+                {
+                    if (!(f is FormEventPriority)) return false;
+                    var rows = Find<DataGridView>(f, "dgEvent").Rows;
+                    moved = Convert.ToInt32(rows[1].Cells[0].Value);
+                    rows[0].Selected = false;
+                    rows[1].Selected = true;
+                    Find<Button>(f, "btnOk").PerformClick();
+                    Find<Button>(f, "btnClose").PerformClick();
+                    return true;
+                };
+                Press(main.panelMainDock, "btnEvenPriority");
+                var edited = (byte[])main._Ram_Globale.LanCluster[0].Nodo[1].Panel.ActiveEvtPriority.Clone();
+                Assert.Equal(11, edited[moved]);
+                int id = Save(main, "Priorities", false);
+                main.switchComandMenu("_New");
+                Open(main, id);
+                Assert.Equal(edited, main._Ram_Globale.LanCluster[0].Nodo[1].Panel.ActiveEvtPriority);
+                Save(main, "Priorities", false);
+                main.switchComandMenu("_New");
+                Open(main, id);
+                Assert.Equal(id + "_SOLUTION", main._Ram_Globale.Soluzione.NOME_FILE);
+                Assert.Equal(edited, main._Ram_Globale.LanCluster[0].Nodo[1].Panel.ActiveEvtPriority);
+            });
+        }
+
         static string Temp(string ext) { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sol" + DateTime.Now.Ticks + ext); }
 
         [Fact]
