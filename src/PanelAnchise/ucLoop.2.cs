@@ -619,8 +619,12 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[tmpArr].CommonLinePrg.Label = tima[2].Substring(0, 20);
                         else
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[tmpArr].CommonLinePrg.Label = tima[2];
+                        // The grid and the open device panel show the imported label, so leaving the view keeps it.
+                        UnDeviceToStruct(tmpArr);
+                        if (tmpArr == oldRow) comm_line.txtLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[tmpArr].CommonLinePrg.Label;
                     }
                 }
+                dgDevice.RefreshEdit();
                 return true;
             }
             catch (Exception ex)

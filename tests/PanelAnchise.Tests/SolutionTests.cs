@@ -283,6 +283,79 @@ namespace PanelAnchise.Tests
             });
         }
 
+        // The next FormAddObject: picks the item of its list and confirms.
+        static Func<Form, bool> AddObject(int item)
+        {
+            return f =>
+            {
+                if (!(f is FormAddObject)) return false;
+                Find<ListView>(f, "lswObject").Items[item].Selected = true;
+                Find<Button>(f, "btnOk").PerformClick();
+                return true;
+            };
+        }
+
+        static string[] Labels(FormMain main)
+        {
+            var loop = main._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
+            return new[] { loop.Device[1].CommonLinePrg.Label, loop.Device[2].CommonLinePrg.Label };
+        }
+
+        [Fact]
+        public void LoopLabelsImportedFromTheToolbarAndFromTheViewSurviveLeavingItAndSaving()
+        {
+            string csv = Temp(".csv");
+            Action<string, string> write = (a, b) => System.IO.File.WriteAllText(csv, string.Join(Environment.NewLine,
+                "LOGIC ADDRRESS;SERIAL NUMBER;DESCRIPTION;MAX LEN 19 CHAR;", "001;;" + a + ";MAX LEN 19 CHAR;", "002;;" + b + ";MAX LEN 19 CHAR;", ""));
+            try
+            {
+                WithMain(main =>
+                {
+                    NewSolution(main, "_MAX");
+                    user = AddObject(1);    // a loop board in the panel's first slot
+                    Press(main.panelMainDock, "btnBord1_0");
+                    Press(main.panelMainDock, "btnBord1_0");
+                    Press(main.panelMainDock, "btnEditLoop1");
+                    for (int i = 0; i < 2; i++)
+                    {
+                        user = AddObject(0);
+                        Press(main, "_Aggiungi");
+                    }
+                    // The first device chosen by a click on its label.
+                    var grid = Find<DataGridView>(main.panelMainDock, "dgDevice");
+                    grid.ClearSelection();
+                    grid.CurrentCell = grid.Rows[0].Cells[1];
+                    write("Ingresso", "Scala");
+                    user = FileDialog("Open", csv);
+                    Press(main, "_ImportLabel");
+                    Assert.Equal(new[] { "Ingresso", "Ingresso" }, new[] { Convert.ToString(grid.Rows[0].Cells[1].Value), Find<TextBox>(main.panelMainDock, "txtLabel").Text });
+                    Press(main, "btnIndietro");
+                    Assert.Equal(new[] { "Ingresso", "Scala" }, Labels(main));
+
+                    Press(main.panelMainDock, "btnEditLoop1");
+                    grid = Find<DataGridView>(main.panelMainDock, "dgDevice");
+                    grid.ClearSelection();
+                    grid.CurrentCell = grid.Rows[1].Cells[1];
+                    write("Uscita", "Cantina");
+                    var open = FileDialog("Open", csv);
+                    user = f =>
+                    {
+                        if (!open(f)) return false;
+                        user = g => g is FormDialogMessage && Later(g, Find<Button>(g, "btnOk").PerformClick);
+                        return true;
+                    };
+                    Press(main.panelMainDock, "btnLabelImport");
+                    Press(main, "btnIndietro");
+                    Assert.Equal(new[] { "Uscita", "Cantina" }, Labels(main));
+                    int id = Save(main, "Labels", false);
+                    main.switchComandMenu("_New");
+                    Open(main, id);
+                    Assert.Equal(new[] { "Uscita", "Cantina" }, Labels(main));
+                });
+            }
+            finally { System.IO.File.Delete(csv); }
+        }
+
         static string Temp(string ext) { return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sol" + DateTime.Now.Ticks + ext); }
 
         [Fact]
