@@ -580,7 +580,7 @@ namespace PanelAnchise.Tests
                 Assert.NotEqual(prima, AnchiseFunction.IsBitSet(nodo.FilterAcceptEvent[0].MskEvent[evento / 8], Convert.ToByte(evento % 8)));
                 Assert.Equal(11, nodo.Panel.ActiveEvtPriority[primo]);
 
-                // They survive save and open (the event priorities do not yet: opening resets a node flagged with an FPM CPU after its panel record is read).
+                // They survive save and open.
                 SalvaERiapri(m);
                 nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
                 Assert.Equal(new object[] { 2, 90, "Natale", 27, 12, 25, new DateTime(2027, 6, 1, 10, 30, 0), !prima },
