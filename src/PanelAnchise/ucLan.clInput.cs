@@ -201,10 +201,10 @@ namespace PanelAnchise
         // in the text.
         txtServerUser.Text = new string(enc.GetChars(LanPrg.LanServices.auth.user));
         txtServerPass.Text = new string(enc.GetChars(LanPrg.LanServices.auth.pass));
-        // This relies on those trailing zeros. A stored "admin" is followed by '\0', and
-        // ExtractPrg writes "admin" when the box is unchecked and "custom" when it is checked. A
-        // user field shorter than 6 bytes makes Substring throw, which ends the whole method.
-        if (txtServerUser.Text.Substring(0, 6) != "admin\0") ckbAbilitaServer.Checked = true;
+        // A stored "admin" is followed by '\0' in the field itself (a text box may drop the
+        // zeros), and ExtractPrg writes "admin" when the box is unchecked and "custom" when it is
+        // checked.
+        if (enc.GetString(LanPrg.LanServices.auth.user, 0, 6) != "admin\0") ckbAbilitaServer.Checked = true;
         //
         txtSmtpPort.Text = LanPrg.LanServices.email.smtp_port.ToString();
         txtSmtpServer.Text = new string(enc.GetChars(LanPrg.LanServices.email.smtp));

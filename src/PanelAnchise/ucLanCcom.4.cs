@@ -580,7 +580,7 @@ Mostra le impostazioni precedentemente lette da una centrale
 
                 // Only a user name that does not start with "admin" followed by a null byte turns
                 // the server option on; otherwise the checkbox keeps its current state.
-                if (txtServerUser.Text.Substring(0, 6) != "admin\0")
+                if (enc.GetString(LanPrg.LanServices.auth.user, 0, 6) != "admin\0")
                     ckbAbilitaServer.Checked = true;
 
 

@@ -140,16 +140,18 @@ namespace PanelAnchise
                 StructToForm();
 
                 // Convert.ToByte throws if _A[0] is outside 0..255, and that exception is caught
-                // by the catch below, so the pickers stay unfilled.
+                // by the catch below, so the pickers stay unfilled. A picker's values are the
+                // nodes' Hornet addresses as text (0 for a panel on its own), so the node is chosen
+                // by its address.
                 RiempiComboPanel(ref cmbPanel, Convert.ToByte(_A[0]));
-                cmbPanel.SelectedValue = _A[1];
+                cmbPanel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.Address.ToString();
                 RiempiComboPanel(ref cmbPanelLSZ, Convert.ToByte(_A[0]));
-                cmbPanelLSZ.SelectedValue = _A[1];
+                cmbPanelLSZ.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.Address.ToString();
                 RiempiComboPanel(ref cmbPanelBO, Convert.ToByte(_A[0]));
-                cmbPanelBO.SelectedValue = _A[1];
+                cmbPanelBO.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.Address.ToString();
 
                 RiempiComboPanel(ref cmbPanelBI, Convert.ToByte(_A[0]));
-                cmbPanelBI.SelectedValue = _A[1];
+                cmbPanelBI.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.Address.ToString();
 
                 // The pickers are filled and given their values before these handlers are called,
                 // so each handler reads a bound selection. The main LSP picker goes last.

@@ -706,5 +706,154 @@ namespace PanelAnchise.Tests
                 File.Delete(Path.Combine(Application.StartupPath, "MyArchive.zip"));
             }
         }
+
+        /// <summary>FormMain with a new MAX solution whose node talks to a panel stand-in. The body gets the node's LAN
+        /// view opener (the LAN board put in the first slot of the panel picture, then clicked) and a finder of the view's controls.</summary>
+        static void LanView(Action<FormMain, Action, Func<string, Control>> body)
+        {
+            AnchiseGeneral.Tag_RAM_Globale ram = null;
+            AnchiseComm comm;
+            Process panel = Panel("PRAESIDIA", ref ram, out comm);
+            try
+            {
+                ViewTests.InMain(m =>
+                {
+                    ViewTests.Nuova(m, "btnNewMax");
+                    foreach (AnchiseSerialTcpSetting c in m._Ram_Globale.LanCluster[0].CanaleNodo)
+                    {
+                        c.TipoComm = 2;
+                        c.IPAddress = "127.0.0.1";
+                        c.SerialeLocale.NumPorta = ram.LanCluster[0].CanaleNodo[1].SerialeLocale.NumPorta;
+                    }
+                    // The panel as a read of it leaves the node: its signature (versions 1) and PIN.
+                    ref var firma = ref m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
+                    firma.PrgMapVersion = firma.StructVersion = firma.CmdVersion = firma.RtMapVersion = 1;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Pin_Panel = "12345";
+                    Action apri = () =>
+                    {
+                        if (m.panelMainDock.Tag.ToString() != "ucPanel") m.btnIndietro_Click(m, EventArgs.Empty);
+                        // An empty slot asks for the board: the LAN board is entry 8 of the list.
+                        ViewTests.OnDialog = f =>
+                        {
+                            ((ListView)f.Controls.Find("lswObject", true)[0]).Items[8].Selected = true;
+                            ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                        };
+                        Func<Control> slot = () => m.panelMainDock.Controls.Find("btnBord1_0", true)[0];
+                        if ((string)slot().Tag == "0") ViewTests.Clic(slot());
+                        ViewTests.OnDialog = null;
+                        ViewTests.Clic(slot());
+                        Assert.Equal("ucLan", m.panelMainDock.Tag.ToString());
+                    };
+                    apri();
+                    body(m, apri, name => m.panelMainDock.Controls.Find(name, true)[0]);
+                });
+            }
+            finally { panel.Kill(); }
+        }
+
+        static void Comando(FormMain m, string nome)
+        {
+            ((Button)m.Controls.Find(nome, true)[0]).PerformClick();
+        }
+
+        [Fact]
+        public void TheLanViewShowsEveryFieldOfANewNodeAndOfOneReadBack()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            try
+            {
+                LanView((m, apri, c) =>
+                {
+                    // The first field after the web user and the last one.
+                    Assert.Equal(new[] { "25", "0" }, new[] { c("txtSmtpPort").Text, c("txtDeviceID").Text });
+                    // The board's address, taken by the view when it opens again (a write sends the board's files to the address the view had).
+                    c("txtIp").Text = ip.ToString();
+                    apri();
+                    c("txtSmtpServer").Text = "smtp.prova.it";
+                    c("txtSmtpPort").Text = "587";
+                    c("txtNtpServer").Text = "ntp.prova.it";
+                    ViewTests.Messaggi.Clear();
+                    Comando(m, "_Scrivi");
+                    c("txtSmtpServer").Text = "altro";
+                    Comando(m, "_Leggi");
+                    Assert.Equal(new[] { "587", "smtp.prova.it", "ntp.prova.it" }, new[] { "txtSmtpPort", "txtSmtpServer", "txtNtpServer" }.Select(n => c(n).Text.TrimEnd('\0')));
+                    Comando(m, "_Scrivi");
+                    Assert.Empty(ViewTests.Messaggi);
+                });
+                Assert.Empty(ViewTests.Thrown);
+            }
+            finally { Stop(board); Directory.Delete(root, true); }
+        }
+
+        [Fact]
+        public void AfterAWriteTheBoardFilesGoToTheAddressNowSet()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            IPAddress vecchio = FreeBoardAddress();
+            try
+            {
+                LanView((m, apri, c) =>
+                {
+                    // The view opens with an address where nothing answers; a camera is added, the board's address typed and written twice.
+                    c("txtIp").Text = vecchio.ToString();
+                    apri();
+                    c("txtIp").Text = ip.ToString();
+                    ViewTests.Clic(c("btnOnvifTab"));
+                    ViewTests.Clic(c("btnOnvifAdd"));
+                    Comando(m, "_Scrivi");
+                    Assert.False(File.Exists(Path.Combine(root, "etc/onvif.xml")));
+                    Comando(m, "_Scrivi");
+                    Assert.True(File.Exists(Path.Combine(root, "etc/onvif.xml")));
+                });
+            }
+            finally { Stop(board); Directory.Delete(root, true); }
+        }
+
+        /// <summary>A choice in a combo, as the user makes it.</summary>
+        static void Scegli(Control combo, int indice)
+        {
+            ((ComboBox)combo).SelectedIndex = indice;
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void BacnetObjectsChosenInTheLanViewGoToTheBoardAndComeBack()
+        {
+            string root = TempDir();
+            IPAddress ip = FreeBoardAddress();
+            Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            try
+            {
+                LanView((m, apri, c) =>
+                {
+                    c("txtIp").Text = ip.ToString();
+                    ((CheckBox)c("ckbBacnet")).Checked = true;
+                    c("txtDeviceID").Text = "4242";
+                    apri();
+                    // The binary inputs: the node's panel, the zones, then the first row's object is selected and added.
+                    ViewTests.Clic(c("btnBacnetTab"));
+                    Scegli(c("cmbTipoObjBI"), 1);
+                    Scegli(c("cmbModuliBi"), 1);
+                    var oggetti = (DataGridView)c("dgObjectBI");
+                    Assert.NotEqual(0, oggetti.Rows.Count);
+                    oggetti.Rows[0].Selected = true;
+                    ViewTests.Clic(c("btnAddBI"));
+                    Assert.Equal(1, ((DataGridView)c("dgBI")).Rows.Count);
+                    Comando(m, "_Scrivi");
+                    Assert.True(File.Exists(Path.Combine(root, "etc/bacnet/bacbinin")) && File.Exists(Path.Combine(root, "etc/bacnet/bacnet_identity")));
+                    c("txtDeviceID").Text = "1";
+                    Comando(m, "_Leggi");
+                    Assert.Equal("4242", c("txtDeviceID").Text);
+                    Assert.Equal(1, ((DataGridView)c("dgBI")).Rows.Count);
+                });
+                Assert.Empty(ViewTests.Thrown);
+            }
+            finally { Stop(board); Directory.Delete(root, true); }
+        }
+
     }
 }
