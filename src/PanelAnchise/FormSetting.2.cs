@@ -262,10 +262,9 @@ namespace PanelAnchise
                     return;
                 }
 
-                // Compared as decimals, so only the first dot of each version string takes part;
-                // info[1] and txtVersion must parse under the current culture or the catch below
-                // reports an update error.
-                if (decimal.Parse(info[1]) > decimal.Parse(txtVersion.Text))//04/11/18 new_version > version
+                // Compared part by part as versions; a version that does not parse makes the catch
+                // below report an update error.
+                if (new Version(info[1]) > new Version(txtVersion.Text))//04/11/18 new_version > version
                 {
                     pbUpdateLogo.BackgroundImage = PanelAnchise.Properties.Resources.settings_update_install;
                     btnUpdate.Visible = true;

@@ -1251,6 +1251,7 @@ namespace PanelAnchise
             this.pbPacket.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pbPacket.TabIndex = 62;
             this.pbPacket.TabStop = false;
+            this.pbPacket.DoubleClick += new System.EventHandler(this.pbPacket_DoubleClick);
             // 
             // pnlMsg
             // 

@@ -855,5 +855,65 @@ namespace PanelAnchise.Tests
             finally { Stop(board); Directory.Delete(root, true); }
         }
 
+        [Fact]
+        public void SettingsCheckForUpdateTellsANewerVersionFromTheSameOneAndOpensTheLiveUpdate()
+        {
+            string root = TempDir();
+            Directory.CreateDirectory(Path.Combine(root, "public_html"));
+            int port = FreePort();
+            Process server = Start("stubs/Board/board.py", "--root " + root + " --port " + port + " --anonymous", "127.0.0.1", port);
+            string pth = Path.Combine(Application.StartupPath, "UPPATH.pth");
+            string saved = File.Exists(pth) ? File.ReadAllText(pth) : null;
+            // In a domain of its own the program's version is its own (see CheckForUpdate).
+            AppDomain domain = AppDomain.CreateDomain("impostazioni", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                File.WriteAllText(pth, "ftp://127.0.0.1:" + port + "/public_html/\n");
+                domain.SetData("um", Path.Combine(root, "public_html/UM.txt"));
+                domain.DoCallBack(AggiornamentoDalleImpostazioni);
+                Assert.Equal("True False|False True|FormLiveUpdate", domain.GetData("result"));
+            }
+            finally
+            {
+                Stop(server);
+                if (saved == null) File.Delete(pth); else File.WriteAllText(pth, saved);
+                Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>Settings › update, with a newer (last part + 1) and with the same version on the server; then the live update from the package picture.</summary>
+        static void AggiornamentoDalleImpostazioni()
+        {
+            string um = (string)AppDomain.CurrentDomain.GetData("um"), result = "";
+            ViewTests.InMain(m =>
+            {
+                foreach (bool newer in new[] { true, false })
+                {
+                    // Answered once the timer's tick has returned, as the live update is a dialog of its own.
+                    ViewTests.OnDialog = f => f.BeginInvoke(new Action(() =>
+                    {
+                        Func<string, Control> c = n => f.Controls.Find(n, true)[0];
+                        ((TabControl)c("mtbImpostazioni")).SelectedTab = (TabPage)c("mtbUpdate");
+                        string[] v = c("txtVersion").Text.Split('.');
+                        if (newer) v[3] = (int.Parse(v[3]) + 1).ToString();
+                        File.WriteAllText(um, "PanelAnchise\n" + string.Join(".", v) + "\n\nftp://127.0.0.1/public_html/\nsetup.zip\n");
+                        ((Button)c("btnCheckForUpdate")).PerformClick();
+                        string aggiornato = (string)typeof(FormSetting).GetField("updateCurrent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f);
+                        result += c("btnUpdate").Visible + " " + (c("txtUpdateResult").Visible && c("txtUpdateResult").Text == aggiornato) + "|";
+                        if (!newer)
+                        {
+                            ((TabControl)c("mtbImpostazioni")).SelectedTab = (TabPage)c("mtbSetting");
+                            Action<Form> live = null;
+                            live = g => { if (g is FormSetting) ViewTests.OnDialog = live; else { result += g.GetType().Name; g.Close(); } };
+                            ViewTests.OnDialog = live;
+                            if (c("pbPacket").Visible) typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c("pbPacket"), new object[] { EventArgs.Empty });
+                        }
+                        f.Close();
+                    }));
+                    ViewTests.Clic(m.Controls.Find("_Setting", true)[0]);
+                }
+            });
+            AppDomain.CurrentDomain.SetData("result", result);
+        }
     }
 }
