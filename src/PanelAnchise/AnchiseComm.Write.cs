@@ -160,18 +160,20 @@ namespace PanelAnchise
                         _scritto = ScriviMicro(ref _SP_RAM, Cluster, Panel, gw, Gateway);
                     else
                     {
-                        // PRAESIDIA: the areas Read 4 decodes. Compact: the program image that Read 4
-                        // unpacks (ScriviLongBuffer sends LongBufferCloud), then its boards.
-                        bool max = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || ultra;
-                        if (!max)
+                        // PRAESIDIA and Compact: the program image that Read 4 reads from LoopModulePrg (ScriviLongBuffer
+                        // sends LongBufferCloud, built by ScriviToBufferMax or ScriviToBufferCompact), then the boards.
+                        // An Ultra's backup CPU: the panel record and the network.
+                        bool max = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA";
+                        if (!ultra)
                         {
-                            LongBufferCloud = new byte[300000];
-                            ScriviToBufferCompact(ref _SP_RAM, Cluster, Panel, ref LongBufferCloud);
+                            LongBufferCloud = new byte[max ? 700000 : 300000];
+                            if (max) ScriviToBufferMax(ref _SP_RAM, Cluster, Panel, ref LongBufferCloud);
+                            else ScriviToBufferCompact(ref _SP_RAM, Cluster, Panel, ref LongBufferCloud);
                         }
-                        _scritto = max || ScriviLongBuffer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
+                        _scritto = ultra || ScriviLongBuffer(ref _SP_RAM, 0, 255, Cluster, Panel, false, gw, Gateway);
                         if (_scritto) _scritto = ScriviPanel(ref _SP_RAM, 0, 1, Cluster, Panel, false, gw, Gateway);
                         if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, Panel, 1, Cluster, Panel, false, gw, Gateway);
-                        if (_scritto && !max)
+                        if (_scritto && !ultra)
                             _scritto = WritePerifericheCompact(Address, ref _SP_RAM, ref _pb, start, stop, Cabinet, Cluster, Panel, Gateway, ref _label);
                     }
                     break;

@@ -412,7 +412,7 @@ namespace PanelAnchise
         //GESTISCE L'ENTRATA NELLA CELLA DELLA TABELLA
         private void dgCluster_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgCluster.CurrentRow.Index < 0)
+            if (dgCluster.CurrentRow == null || dgCluster.CurrentRow.Index < 0)     // Mono rebinds with no current row
                 return;
 
             if (pnlNetwork.Controls.Count == 1)

@@ -64,6 +64,111 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>
+        /// The panel view's _Scrivi on a new MAX node writes the whole node (Write 4: the program image that
+        /// ScriviToBufferMax builds, the panel record, the network, the boards and, on a map with the C-COM areas,
+        /// the AC+LVE board's files to the LAN board at the node's LAN address) with no message, and the panel
+        /// view's _Leggi (Read 4) in a new solution reads the node's edits back.
+        /// </summary>
+        [Fact]
+        public void WholeNodeWrittenFromThePanelViewIsReadBackIntoANewSolution()
+        {
+            var righe = new List<string>();
+            int porta;
+            Process stub = Avvia("PRAESIDIA --map 12", righe, out porta);
+            string root = Path.Combine(Path.GetTempPath(), "nodo-" + Guid.NewGuid().ToString("N"));
+            var ip = (IPAddress)Lan("FreeBoardAddress");
+            var board = (Process)Lan("Start", "stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
+            var testi = new List<string>();
+            Func<AnchiseGeneral.T_Nodo, string> modello = n => string.Join("|", new[] { n.Panel.Label, n.Zone[1].Label, n.Timers[1].Label,
+                n.Gruppi[1].Label, n.Equation[1].Label, n.CodiciList.CodeOfCode[0].Codici[5].Label, n.ActionList.ActionOfAction[0].Action[1].Label }.Select(l => (l ?? "").Trim()));
+            const string scritto = "Centrale|Zona|Timer|Gruppo|Equazione|Codice|Azione";
+            try
+            {
+                ComeUtente(testi,
+                    (m => Aperta<FormLogin>() != null, m => Accedi()),
+                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, "_MAX")),
+                    (m => Agganciata(m) == "ucPanel", m =>
+                    {
+                        Canale(m, porta);
+                        var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                        n.Lan.LanConfig.ip = BitConverter.ToUInt32(ip.GetAddressBytes(), 0);     // as the LAN view sets it
+                        n.Panel.Label = "Centrale";
+                        n.Zone[1].Label = "Zona";
+                        n.Timers[1].Label = "Timer";
+                        n.Gruppi[1].Label = "Gruppo";
+                        n.Equation[1].Label = "Equazione";
+                        n.CodiciList.CodeOfCode[0].Codici[5].Label = "Codice";
+                        n.ActionList.ActionOfAction[0].Action[1].Label = "Azione";
+                        m._Ram_Globale.LanCluster[0].Nodo[1] = n;
+                        testi.Clear();
+                        Comando(m, "_Scrivi");
+                        Assert.True(testi.Count == 0, string.Join("|", testi));
+                        Assert.True(File.Exists(Path.Combine(root, "etc/conf.pccom/address_book")));
+                        Nuova(m, "_MAX");
+                        Assert.NotEqual(scritto, modello(m._Ram_Globale.LanCluster[0].Nodo[1]));
+                        Canale(m, porta);
+                        testi.Clear();
+                        Comando(m, "_Leggi");
+                        Assert.True(testi.Count == 0, string.Join("|", testi));
+                        Assert.Equal(scritto, modello(m._Ram_Globale.LanCluster[0].Nodo[1]));
+                        Chiudi(m);
+                    }));
+            }
+            finally { stub.Kill(); stub.WaitForExit(); Lan("Stop", board); Directory.Delete(root, true); }
+        }
+
+        /// <summary>
+        /// The plant view's _Scrivi, confirmed, writes every node's network and Hornet settings (Write 0) with
+        /// no other message; the cluster view's _Leggi (Read 9) in a new solution reads the cluster's name back.
+        /// </summary>
+        [Fact]
+        public void PlantWrittenFromThePlantViewIsReadBackByTheClusterView()
+        {
+            var righe = new List<string>();
+            int porta;
+            Process stub = Avvia("PRAESIDIA", righe, out porta);
+            var testi = new List<string>();
+            try
+            {
+                ComeUtente(testi,
+                    (m => Aperta<FormLogin>() != null, m => Accedi()),
+                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, "_MAX")),
+                    (m => Agganciata(m) == "ucPanel", m => m.btnIndietro_Click(m, EventArgs.Empty)),
+                    (m => Agganciata(m) == "ucImpianto", m =>
+                    {
+                        Canale(m, porta);
+                        m._Ram_Globale.LanCluster[0].Label = "Sede";
+                        testi.Clear();
+                        si = true;
+                        Comando(m, "_Scrivi");
+                        si = false;
+                        Assert.Equal(new[] { StringheFunct.CercaStringa(243, m._DatiGlobali.StringheGlobali, 115) }, testi);
+                        Nuova(m, "_MAX");
+                    }),
+                    (m => Agganciata(m) == "ucPanel", m => m.btnIndietro_Click(m, EventArgs.Empty)),
+                    (m => Agganciata(m) == "ucImpianto", m => ((Button)m.panelMainDock.Controls.Find("btnStatusEdit", true)[0]).PerformClick()),
+                    (m => Agganciata(m) == "ucCluster", m =>
+                    {
+                        Assert.NotEqual("Sede", m._Ram_Globale.LanCluster[0].NetworkPrg[1].ClusterPrg[0].Label?.Trim());
+                        Canale(m, porta);
+                        testi.Clear();
+                        Comando(m, "_Leggi");
+                        Assert.True(testi.Count == 0, string.Join("|", testi));
+                        Assert.Equal("Sede", m._Ram_Globale.LanCluster[0].NetworkPrg[1].ClusterPrg[0].Label.Trim());
+                        Chiudi(m);
+                    }));
+            }
+            finally { stub.Kill(); stub.WaitForExit(); }
+        }
+
+        /// <summary>A toolbar command, through its button.</summary>
+        static void Comando(FormMain m, string nome) => ((Button)m.Controls.Find(nome, true)[0]).PerformClick();
+
+        /// <summary>LanCloudTests' helpers that start the LAN board stand-in on a free loopback address.</summary>
+        static object Lan(string nome, params object[] a) =>
+            typeof(LanCloudTests).GetMethod(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, a);
+
+        /// <summary>
         /// CPU backup (Write 222, as FormMain.ScriviCpuBck sends it with the backup flag set) through the
         /// backup CPU's channel, read back with the CPU view's Read 2; then the module firmware (read 99, as the Hornet
         /// and loop views ask it before their commands). FormMain.ScriviCpuBck itself opens the channel
