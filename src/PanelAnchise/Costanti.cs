@@ -192,7 +192,9 @@ namespace PanelAnchise
     public static class JTxCmdType { public const int JTx_CLOUD = 4; }
     public enum E_Type_Comm { Cloud_FTP = 4 }
     public enum TipoCanale { CANALE_SERIALE = 1, CANALE_TCP = 2 }
-    public enum COMUNICATION_TYPE { TCP_SERIAL = 2 }
+    // The backup CPU's channel: its dialog (FormSetting, caller CPUBCK) gives it a port of the machine's
+    // serial list, shown there only for TipoComm 1, as the dialer's serial channel.
+    public enum COMUNICATION_TYPE { TCP_SERIAL = 1 }
 
     /// <summary>pubCommnLine.tipo of the object whose action link is set by ucActionIAS.</summary>
     public static class TypePanel

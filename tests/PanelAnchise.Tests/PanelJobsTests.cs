@@ -171,8 +171,8 @@ namespace PanelAnchise.Tests
         /// <summary>
         /// CPU backup (Write 222, as FormMain.ScriviCpuBck sends it with the backup flag set) through the
         /// backup CPU's channel, read back with the CPU view's Read 2; then the module firmware (read 99, as the Hornet
-        /// and loop views ask it before their commands). FormMain.ScriviCpuBck itself opens the channel
-        /// dialog, whose load needs the program's own version (see StartTests).
+        /// and loop views ask it before their commands). FormMain.ScriviCpuBck gives that channel a serial port of
+        /// the machine's list; Mono's SerialPort can't open a pseudo-terminal, so the write goes over TCP here.
         /// </summary>
         [Fact]
         public void CpuBackupWrittenThroughItsChannelIsReadBackAndModuleFirmwareIsShown()
@@ -191,6 +191,7 @@ namespace PanelAnchise.Tests
                 ram.LanCluster[0].Nodo[1].IsPresente = true;
                 ram.LanCluster[0].Nodo[1].Pin_Panel = "12345";
                 AnchiseSerialTcpSetting bck = ram.LanCluster[0].Nodo[1].cpuBck.CanaleBck;
+                bck.TipoComm = 2;
                 bck.IPAddress = "127.0.0.1";
                 bck.SerialeLocale.NumPorta = porta.ToString();
                 var comm = new AnchiseComm(bck) { _DatiGlobali = dati };
