@@ -8,10 +8,15 @@ dotnet build tests/PanelAnchise.Tests/PanelAnchise.Tests.csproj -nologo -v q -cl
 out=tests/PanelAnchise.Tests/bin/Debug
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* "$out/"
 rm -rf "$out/Data" && mkdir -p "$out/Data" && sqlite3 "$out/Data/DB.mdb" < Data/DB.sql || exit 1
-(cd "$out" && MONO_IOMAP=all xvfb-run -a mono xunit.console.exe PanelAnchise.Tests.dll -noappdomain -parallel none) | tee /tmp/xunit.txt
-status=${PIPESTATUS[0]}
-line=$(grep -E "Total: [0-9]+" /tmp/xunit.txt | tail -1)
-num() { sed -nE "s/.*$1: ([0-9]+).*/\1/p" <<<"$line"; }
+# One process per test class: the program calls GC.Collect often, and what each class leaves on the heap
+# would slow every class after it.
+: > /tmp/xunit.txt; status=0
+for class in $(sed -nE 's/^ *public class ([A-Za-z]+Tests)$/\1/p' tests/PanelAnchise.Tests/*.cs); do
+    (cd "$out" && MONO_IOMAP=all xvfb-run -a mono xunit.console.exe PanelAnchise.Tests.dll -noappdomain -parallel none \
+        -class "PanelAnchise.Tests.$class") | tee -a /tmp/xunit.txt
+    [ "${PIPESTATUS[0]}" -eq 0 ] || status=1
+done
+num() { grep -E "Total: [0-9]+" /tmp/xunit.txt | sed -nE "s/.*$1: ([0-9]+).*/\1/p" | awk '{ s += $1 } END { print s + 0 }'; }
 total=$(num Total); failed=$(num Failed); errors=$(num Errors); skipped=$(num Skipped)
 echo "$(( ${total:-0} - ${failed:-0} - ${errors:-0} - ${skipped:-0} )) passed, $(( ${failed:-0} + ${errors:-0} )) failed"
 [ "${total:-0}" -gt 0 ] || status=1
