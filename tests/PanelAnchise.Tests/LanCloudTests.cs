@@ -227,22 +227,30 @@ namespace PanelAnchise.Tests
         [Fact]
         public void LiveUpdateTellsANewerVersionOnTheServerFromTheSameOne()
         {
+            Assert.Equal("True False", OnUpdateServer("update", CheckForUpdate));
+        }
+
+        /// <summary>
+        /// Runs body in a domain of its own with UPPATH.pth pointing at the board stand-in as update server; body finds
+        /// the server's UM.txt in the domain's data "um" and leaves its result in "result". The forms read the program's
+        /// version (Application.ProductVersion, from the entry assembly): in a domain of its own the entry is not the test
+        /// runner, so the version read is the program's. The domain is not unloaded (see StartTests.NelDominio).
+        /// </summary>
+        static object OnUpdateServer(string name, CrossAppDomainDelegate body)
+        {
             string root = TempDir();
             Directory.CreateDirectory(Path.Combine(root, "public_html"));
             int port = FreePort();
             Process server = Start("stubs/Board/board.py", "--root " + root + " --port " + port + " --anonymous", "127.0.0.1", port);
             string pth = Path.Combine(Application.StartupPath, "UPPATH.pth");
             string saved = File.Exists(pth) ? File.ReadAllText(pth) : null;
-            // The form reads the program's version (Application.ProductVersion, from the entry assembly): in a domain of
-            // its own the entry is not the test runner, so the version read is the program's. The domain is not unloaded
-            // (see StartTests.NelDominio).
-            AppDomain domain = AppDomain.CreateDomain("update", null, AppDomain.CurrentDomain.SetupInformation);
+            AppDomain domain = AppDomain.CreateDomain(name, null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
                 File.WriteAllText(pth, "ftp://127.0.0.1:" + port + "/public_html/\n");
                 domain.SetData("um", Path.Combine(root, "public_html/UM.txt"));
-                domain.DoCallBack(CheckForUpdate);
-                Assert.Equal("True False", domain.GetData("result"));
+                domain.DoCallBack(body);
+                return domain.GetData("result");
             }
             finally
             {
@@ -858,27 +866,7 @@ namespace PanelAnchise.Tests
         [Fact]
         public void SettingsCheckForUpdateTellsANewerVersionFromTheSameOneAndOpensTheLiveUpdate()
         {
-            string root = TempDir();
-            Directory.CreateDirectory(Path.Combine(root, "public_html"));
-            int port = FreePort();
-            Process server = Start("stubs/Board/board.py", "--root " + root + " --port " + port + " --anonymous", "127.0.0.1", port);
-            string pth = Path.Combine(Application.StartupPath, "UPPATH.pth");
-            string saved = File.Exists(pth) ? File.ReadAllText(pth) : null;
-            // In a domain of its own the program's version is its own (see CheckForUpdate).
-            AppDomain domain = AppDomain.CreateDomain("impostazioni", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                File.WriteAllText(pth, "ftp://127.0.0.1:" + port + "/public_html/\n");
-                domain.SetData("um", Path.Combine(root, "public_html/UM.txt"));
-                domain.DoCallBack(AggiornamentoDalleImpostazioni);
-                Assert.Equal("True False|False True|FormLiveUpdate", domain.GetData("result"));
-            }
-            finally
-            {
-                Stop(server);
-                if (saved == null) File.Delete(pth); else File.WriteAllText(pth, saved);
-                Directory.Delete(root, true);
-            }
+            Assert.Equal("True False|False True|FormLiveUpdate", OnUpdateServer("impostazioni", AggiornamentoDalleImpostazioni));
         }
 
         /// <summary>Settings › update, with a newer (last part + 1) and with the same version on the server; then the live update from the package picture.</summary>
