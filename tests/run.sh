@@ -11,10 +11,22 @@ rm -rf "$out/Data" && mkdir -p "$out/Data" && sqlite3 "$out/Data/DB.mdb" < Data/
 # One process per test class: the program calls GC.Collect often, and what each class leaves on the heap
 # would slow every class after it.
 : > /tmp/xunit.txt; status=0
+# Mono can abort in libgdiplus's font code (a native double free, seen at random) and its crash report may then
+# never end: such a class is stopped there and run once more; every class is stopped after 25 minutes.
 for class in $(sed -nE 's/^ *public class ([A-Za-z]+Tests)$/\1/p' tests/PanelAnchise.Tests/*.cs); do
-    (cd "$out" && MONO_IOMAP=all xvfb-run -a mono xunit.console.exe PanelAnchise.Tests.dll -noappdomain -parallel none \
-        -class "PanelAnchise.Tests.$class") | tee -a /tmp/xunit.txt
-    [ "${PIPESTATUS[0]}" -eq 0 ] || status=1
+    for try in 1 2; do
+        (cd "$out" && MONO_IOMAP=all exec timeout -k 10 1500 xvfb-run -a mono xunit.console.exe PanelAnchise.Tests.dll \
+            -noappdomain -parallel none -class "PanelAnchise.Tests.$class") > /tmp/class.txt 2>&1 &
+        run=$!
+        while kill -0 $run 2>/dev/null; do
+            grep -q "Native Crash Reporting" /tmp/class.txt && { sleep 20; kill -KILL -- -$run 2>/dev/null; }
+            sleep 2
+        done
+        wait $run; rc=$?
+        tee -a /tmp/xunit.txt < /tmp/class.txt
+        grep -q "TEST EXECUTION SUMMARY" /tmp/class.txt && break
+    done
+    [ $rc -eq 0 ] || status=1
 done
 num() { grep -E "Total: [0-9]+" /tmp/xunit.txt | sed -nE "s/.*$1: ([0-9]+).*/\1/p" | awk '{ s += $1 } END { print s + 0 }'; }
 total=$(num Total); failed=$(num Failed); errors=$(num Errors); skipped=$(num Skipped)
