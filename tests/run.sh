@@ -8,6 +8,7 @@ dotnet build tests/PanelAnchise.Tests/PanelAnchise.Tests.csproj -nologo -v q -cl
 out=tests/PanelAnchise.Tests/bin/Debug
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* "$out/"
 rm -rf "$out/Data" && mkdir -p "$out/Data" && sqlite3 "$out/Data/DB.mdb" < Data/DB.sql || exit 1
+gcc -shared -fPIC -o "$out/modemlines.so" stubs/Serial/modemlines.c -ldl || exit 1     # the backup CPU's serial line (README)
 # One process per test class: the program calls GC.Collect often, and what each class leaves on the heap
 # would slow every class after it.
 : > /tmp/xunit.txt; status=0
@@ -15,7 +16,7 @@ rm -rf "$out/Data" && mkdir -p "$out/Data" && sqlite3 "$out/Data/DB.mdb" < Data/
 # never end: such a class is stopped there and run once more; every class is stopped after 25 minutes.
 for class in $(sed -nE 's/^ *public class ([A-Za-z]+Tests)$/\1/p' tests/PanelAnchise.Tests/*.cs); do
     for try in 1 2; do
-        (cd "$out" && MONO_IOMAP=all exec timeout -k 10 1500 xvfb-run -a mono xunit.console.exe PanelAnchise.Tests.dll \
+        (cd "$out" && MONO_IOMAP=all exec timeout -k 10 1500 xvfb-run -a env LD_PRELOAD="$PWD/modemlines.so" mono xunit.console.exe PanelAnchise.Tests.dll \
             -noappdomain -parallel none -class "PanelAnchise.Tests.$class") > /tmp/class.txt 2>&1 &
         run=$!
         while kill -0 $run 2>/dev/null; do

@@ -20,10 +20,14 @@
 // serial; each answers status 1 (in progress) to the first read of the record and 3 (done) after it, with the
 // table's address in bytes 4-7 and the device count in byte 265.
 // --map N reports map version N in all four fields of the signature (PRAESIDIA 12 picks FW/fw5_00.fw).
+// --serial PATH also answers on a serial line (the backup CPU's): a pseudo-terminal that PATH links to, the same
+// memory as the TCP link; the program opens it with stubs/Serial/modemlines.so preloaded.
 // Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]
-//        [--module-fw 1.0.12] [--device L:SERIAL:LOGICAL:TYPE ...] [--map N]
+//        [--module-fw 1.0.12] [--device L:SERIAL:LOGICAL:TYPE ...] [--map N] [--serial PATH]
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.InteropServices;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -71,7 +75,8 @@ namespace PanelStub
                     _dispositivi.Add(new uint[] { uint.Parse(d[0]), Convert.ToUInt32(d[1], 16), uint.Parse(d[2]), uint.Parse(d[3]) });
                 }
                 else if (args[i] == "--map") _mappa = ushort.Parse(args[i + 1]);
-                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--module-fw X.Y.Z] [--device L:SERIAL:LOGICAL:TYPE] [--map N]"); return 1; }
+                else if (args[i] == "--serial") Seriale(args[i + 1]);
+                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--module-fw X.Y.Z] [--device L:SERIAL:LOGICAL:TYPE] [--map N] [--serial PATH]"); return 1; }
             }
             TcpListener server = new TcpListener(IPAddress.Loopback, porta);
             server.Start();
@@ -79,18 +84,18 @@ namespace PanelStub
             while (true)
             {
                 Socket s = server.AcceptSocket();
-                Thread t = new Thread(() => Servi(s));
+                s.NoDelay = true;
+                Thread t = new Thread(() => { using (var n = new NetworkStream(s, true)) Servi(n); });
                 t.IsBackground = true;
                 t.Start();
             }
         }
 
-        /// <summary>Answers the frames of one connection until the client closes it.</summary>
-        static void Servi(Socket s)
+        /// <summary>Answers the frames of one connection until the client closes it or a frame is out of step.</summary>
+        static void Servi(Stream s)
         {
             try
             {
-                s.NoDelay = true;
                 while (true)
                 {
                     byte[] h = new byte[14];
@@ -125,11 +130,11 @@ namespace PanelStub
                     }
                     if (stato == STATUS_OK)
                         risposta = Esegui(h, fun, code, num, addr, par, dati, ref stato);
-                    s.Send(Risposta(h, stato, risposta));
+                    byte[] r = Risposta(h, stato, risposta);
+                    s.Write(r, 0, r.Length);
                 }
             }
             catch (Exception) { }
-            try { s.Close(); } catch (Exception) { }
         }
 
         static byte[] Esegui(byte[] h, byte fun, byte code, int num, uint addr, byte[] par, byte[] dati, ref byte stato)
@@ -376,16 +381,40 @@ namespace PanelStub
             return r;
         }
 
-        static bool Ricevi(Socket s, byte[] buf, int n)
+        static bool Ricevi(Stream s, byte[] buf, int n)
         {
             int letti = 0;
             while (letti < n)
             {
-                int k = s.Receive(buf, letti, n - letti, SocketFlags.None);
+                int k = s.Read(buf, letti, n - letti);
                 if (k <= 0) return false;
                 letti += k;
             }
             return true;
+        }
+
+        [DllImport("libc")] static extern int grantpt(int fd);
+        [DllImport("libc")] static extern int unlockpt(int fd);
+        [DllImport("libc")] static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] static extern int open(string path, int flags);
+        [DllImport("libc")] static extern int symlink(string target, string path);
+
+        /// <summary>
+        /// The serial line: a pseudo-terminal whose other end PATH links to. The stand-in keeps that end open too, so
+        /// the line stays up between the program's opens; a frame out of step ends the session, and a new one starts.
+        /// </summary>
+        static void Seriale(string percorso)
+        {
+            var linea = new FileStream("/dev/ptmx", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            int master = (int)linea.SafeFileHandle.DangerousGetHandle();
+            if (grantpt(master) != 0 || unlockpt(master) != 0) throw new IOException("no pseudo-terminal");
+            string nome = Marshal.PtrToStringAnsi(ptsname(master));
+            open(nome, 2 | 0x100);      // O_RDWR | O_NOCTTY
+            File.Delete(percorso);
+            if (symlink(nome, percorso) != 0) throw new IOException("can't link " + percorso);
+            Thread t = new Thread(() => { while (true) Servi(linea); });
+            t.IsBackground = true;
+            t.Start();
         }
 
         /// <summary>CRC-8, polynomial 0x07, initial value 0 (the same as AnchiseChannel.crc8_calc).</summary>

@@ -169,49 +169,78 @@ namespace PanelAnchise.Tests
             typeof(LanCloudTests).GetMethod(nome, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, a);
 
         /// <summary>
-        /// CPU backup (Write 222, as FormMain.ScriviCpuBck sends it with the backup flag set) through the
-        /// backup CPU's channel, read back with the CPU view's Read 2; then the module firmware (read 99, as the Hornet
-        /// and loop views ask it before their commands). FormMain.ScriviCpuBck gives that channel a serial port of
-        /// the machine's list; Mono's SerialPort can't open a pseudo-terminal, so the write goes over TCP here.
+        /// A free case of a new MAX node's panel view, answered Yes, takes a backup CPU; its button, answered Yes, asks for
+        /// the backup CPU's port (the stand-in's serial line, picked from the dialog's list) and writes the node to it
+        /// (Write 222) with no message, the button then showing it written; the CPU view's _Leggi in a new solution
+        /// reads the panel record back, and the module firmware (read 99, as the Hornet and loop views ask it). In a
+        /// domain of its own, where the channel dialog reads the program's version (see StartTests.NelDominio).
         /// </summary>
         [Fact]
-        public void CpuBackupWrittenThroughItsChannelIsReadBackAndModuleFirmwareIsShown()
+        public void BackupCpuTakenInAFreeCaseIsWrittenThroughItsSerialPortAndReadBack() =>
+            AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation).DoCallBack(CpuDiRiserva);
+
+        static void CpuDiRiserva()
         {
+            string linea = "/dev/ttyUSB" + Process.GetCurrentProcess().Id;     // in the serial list of the machine
             var righe = new List<string>();
             int porta;
-            Process stub = Avvia("PRAESIDIA", righe, out porta);
+            Process stub = Avvia("PRAESIDIA --serial " + linea, righe, out porta);
+            var testi = new List<string>();
+            Func<FormMain, string, Button> caso = (m, nome) => m.panelMainDock.Controls.Find(nome, true).OfType<Button>()
+                .Concat(Enumerable.Range(0, 4).SelectMany(c => m.panelMainDock.Controls.Find("btnUpCase_" + c, true).Concat(m.panelMainDock.Controls.Find("btnDownCase_" + c, true))).OfType<Button>())
+                .First(b => b.AccessibleName == nome && b.Visible && b.Enabled);
+            rispondi = f =>
+            {
+                if (f is FormDialogQuestion) f.DialogResult = DialogResult.Yes;
+                else if (f is FormAddObject)
+                {
+                    ((ListView)f.Controls.Find("lswObject", true)[0]).Items[4].Selected = true;     // CPU di riserva
+                    ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                }
+                else if (f is FormSetting)
+                {
+                    var c = (ComboBox)f.Controls.Find("cbComPort", true)[0];
+                    c.SelectedItem = linea;
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+                    ((Button)f.Controls.Find("btnWrite", true)[0]).PerformClick();
+                }
+            };
             try
             {
-                var dati = new globaldatatype();
-                StringheFunct.CaricaFile(Application.StartupPath + "/Language/italiano.str", dati.StringheGlobali);
-                var ram = new AnchiseGeneral.Tag_RAM_Globale(dati);
-                AnchiseGeneral.inizailizzaNodo(ref ram.LanCluster[0].Nodo[1], dati, "PRAESIDIA");
-                ram.CurrentUser.Pin_Panel = "12345";
-                ram.LanCluster[0].IsPresente = true;
-                ram.LanCluster[0].Nodo[1].IsPresente = true;
-                ram.LanCluster[0].Nodo[1].Pin_Panel = "12345";
-                AnchiseSerialTcpSetting bck = ram.LanCluster[0].Nodo[1].cpuBck.CanaleBck;
-                bck.TipoComm = 2;
-                bck.IPAddress = "127.0.0.1";
-                bck.SerialeLocale.NumPorta = porta.ToString();
-                var comm = new AnchiseComm(bck) { _DatiGlobali = dati };
-                var pb = new MetroFramework.Controls.MetroProgressBar();
-                var lbl = new Label();
-                ram.LanCluster[0].Nodo[1].Panel.Label = "Centrale di riserva";
-                ram.LanCluster[0].Nodo[1].Panel.Flag.BackupPanel = 1;
-                Assert.True(comm.open() >= 0);
-                Assert.True(comm.Write(222, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + lbl.Text);
-
-                ram.LanCluster[0].Nodo[1].Panel.Label = "";
-                ram.LanCluster[0].Nodo[1].Panel.Flag.BackupPanel = 0;
-                Assert.True(comm.Read(2, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "read " + lbl.Text);     // the panel area (the CPU view's read)
-                Assert.Equal("Centrale di riserva", ram.LanCluster[0].Nodo[1].Panel.Label.Trim());
-                Assert.Equal(1, ram.LanCluster[0].Nodo[1].Panel.Flag.BackupPanel);
-
-                Assert.True(comm.ReadAggiorna(99, ref ram, ref pb, 13, 0, 0, 0, 1, 0, ref lbl));
-                Assert.Equal("1.0.12", ram.LanCluster[0].Nodo[1].FW_MODULO);
+                ComeUtente(testi,
+                    (m => Aperta<FormLogin>() != null, m => Accedi()),
+                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, "_MAX")),
+                    (m => Agganciata(m) == "ucPanel", m =>
+                    {
+                        Canale(m, porta);
+                        m._Ram_Globale.LanCluster[0].Nodo[1].Panel.Label = "Centrale di riserva";
+                        caso(m, "Cieca").PerformClick();
+                    }),
+                    (m => Agganciata(m) == "ucPanel" && m._Ram_Globale.LanCluster[0].Nodo[1].cpuBck.isPresente, m =>
+                    {
+                        testi.Clear();
+                        caso(m, "CPUBCK").PerformClick();
+                        Assert.True(testi.Count == 0, string.Join("|", testi));
+                        Assert.True(m._Ram_Globale.LanCluster[0].Nodo[1].cpuBck.WriteProgram);
+                        Nuova(m, "_MAX");
+                    }),
+                    (m => Agganciata(m) == "ucPanel", m => caso(m, "CPU").PerformClick()),
+                    (m => Agganciata(m) == "ucCpu", m =>
+                    {
+                        Assert.NotEqual("Centrale di riserva", m._Ram_Globale.LanCluster[0].Nodo[1].Panel.Label?.Trim());
+                        Canale(m, porta);
+                        testi.Clear();
+                        Comando(m, "_Leggi");
+                        Assert.True(testi.Count == 0, string.Join("|", testi));
+                        Assert.Equal("Centrale di riserva", m._Ram_Globale.LanCluster[0].Nodo[1].Panel.Label.Trim());
+                        var pb = new MetroFramework.Controls.MetroProgressBar();
+                        var lbl = new Label();
+                        Assert.True(m._Comm.ReadAggiorna(99, ref m._Ram_Globale, ref pb, 13, 0, 0, 0, 1, 0, ref lbl));
+                        Assert.Equal("1.0.12", m._Ram_Globale.LanCluster[0].Nodo[1].FW_MODULO);
+                        Chiudi(m);
+                    }));
             }
-            finally { stub.Kill(); stub.WaitForExit(); }
+            finally { rispondi = null; stub.Kill(); stub.WaitForExit(); File.Delete(linea); }
         }
 
         /// <summary>
