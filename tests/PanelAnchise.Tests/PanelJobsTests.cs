@@ -176,8 +176,7 @@ namespace PanelAnchise.Tests
         /// domain of its own, where the channel dialog reads the program's version (see StartTests.NelDominio).
         /// </summary>
         [Fact]
-        public void BackupCpuTakenInAFreeCaseIsWrittenThroughItsSerialPortAndReadBack() =>
-            AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation).DoCallBack(CpuDiRiserva);
+        public void BackupCpuTakenInAFreeCaseIsWrittenThroughItsSerialPortAndReadBack() => StartTests.NelDominio(CpuDiRiserva);
 
         static void CpuDiRiserva()
         {
@@ -186,8 +185,8 @@ namespace PanelAnchise.Tests
             int porta;
             Process stub = Avvia("PRAESIDIA --serial " + linea, righe, out porta);
             var testi = new List<string>();
-            Func<FormMain, string, Button> caso = (m, nome) => m.panelMainDock.Controls.Find(nome, true).OfType<Button>()
-                .Concat(Enumerable.Range(0, 4).SelectMany(c => m.panelMainDock.Controls.Find("btnUpCase_" + c, true).Concat(m.panelMainDock.Controls.Find("btnDownCase_" + c, true))).OfType<Button>())
+            Func<FormMain, string, Button> caso = (m, nome) => Enumerable.Range(0, 4)
+                .SelectMany(c => m.panelMainDock.Controls.Find("btnUpCase_" + c, true).Concat(m.panelMainDock.Controls.Find("btnDownCase_" + c, true))).OfType<Button>()
                 .First(b => b.AccessibleName == nome && b.Visible && b.Enabled);
             rispondi = f =>
             {

@@ -180,7 +180,7 @@ namespace PanelAnchise.Tests
         /// Runs a test in a new application domain, which has no entry assembly: there the program's
         /// Application.ProductVersion is its own, as when it runs, and not the test runner's.
         /// </summary>
-        static void NelDominio(CrossAppDomainDelegate test)
+        internal static void NelDominio(CrossAppDomainDelegate test)
         {
             // Not unloaded: Mono can crash later in the run when a domain that ran WinForms is unloaded.
             AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation).DoCallBack(test);
