@@ -69,7 +69,7 @@ namespace PanelAnchise
                 // The type is set to 255 and committed first, which resets the editor's
                 // type-dependent layout. The real type is selected and committed again near the
                 // end, after the fields have been filled.
-                uc_contact.cmbType.SelectedValue = 255;
+                uc_contact.cmbType.SelectedValue = "255";
                 uc_contact.cmbType_SelectionChangeCommitted(uc_contact.cmbType, EventArgs.Empty);
                 uc_contact.Refresh();
                 if (DialPrg.NumTel[index].Tipo == 0)
@@ -131,7 +131,7 @@ namespace PanelAnchise
                 if (DialPrg.NumTel[index].Tipo == 2) //SIA IP
                 {
                     uc_contact.ckbBackupSMS.Checked = ((DialPrg.NumTel[index].Opzioni.backupSMS & 1) == 0) ? false : true;
-                    uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                    uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                     // For SIA IP, the label flags are shown only when the SMS backup bit is set.
                     if ((DialPrg.NumTel[index].Opzioni.backupSMS & 1) != 0)
                     {
@@ -144,11 +144,11 @@ namespace PanelAnchise
                 {
                     if (DialPrg.NumTel[index].Opzioni.channel == 6)
                     {
-                        uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                        uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                     }
                     else
                     {
-                        uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                        uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                     }
                 }
                 // Type 3 hides the SIA format selector and the send-MAC option. This runs before
@@ -166,7 +166,7 @@ namespace PanelAnchise
 
                 uc_contact.SelectedValue = 255;
                 //APrtura della schermata contatti per caricamento:
-                uc_contact.cmbType.SelectedValue = DialPrg.NumTel[index].Tipo;
+                uc_contact.cmbType.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Tipo);
                 uc_contact.cmbType_SelectionChangeCommitted(uc_contact.cmbType, EventArgs.Empty);
                 uc_contact.oldValueType = DialPrg.NumTel[index].Tipo;
                 uc_contact.SelectedValue = 0;
@@ -198,22 +198,22 @@ namespace PanelAnchise
                 {
                     if (DialPrg.NumTel[index].Opzioni.channel == 6)
                     {
-                        uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                        uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                     }
                     else
                     {
-                        uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                        uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                     }
                 }
                 if (DialPrg.NumTel[index].Tipo == 1 || DialPrg.NumTel[index].Tipo == 0)
                 {
                     if (DialPrg.NumTel[index].Opzioni.channel == 6)
                     {
-                        uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                        uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                     }
                     else
                     {
-                        uc_contact.cmbChannel.SelectedValue = DialPrg.NumTel[index].Opzioni.channel;
+                        uc_contact.cmbChannel.SelectedValue = Convert.ToString(DialPrg.NumTel[index].Opzioni.channel);
                     }
                 }
                 try
@@ -225,7 +225,7 @@ namespace PanelAnchise
                     val = AnchiseFunction.SetBit(val, 1, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].SIA_Mode, 1));
                     val = AnchiseFunction.SetBit(val, 2, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].SIA_Mode, 2));
                     val = AnchiseFunction.SetBit(val, 3, AnchiseFunction.IsBitSet(DialPrg.NumTel[index].SIA_Mode, 3));
-                    uc_contact.cmbSiaType.SelectedValue = val;
+                    uc_contact.cmbSiaType.SelectedValue = Convert.ToString(val);
                     uc_contact.ckbSIA_SendMac.Checked = (AnchiseFunction.IsBitSet(DialPrg.NumTel[index].SIA_Mode, 7));
                 }
                 catch
