@@ -246,7 +246,7 @@ namespace PanelAnchise
             cb.DataSource = ds.Tables[0];
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
-            cb.SelectedValue = 255;
+            cb.SelectedValue = "255";
         }
 
         public void RiempiComboIndexCanale(ref MetroComboBox cb)

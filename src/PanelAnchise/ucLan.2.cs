@@ -707,9 +707,9 @@ namespace PanelAnchise
         {
             // SelectedValue 255 selects the "none" row; the combos without such a row are cleared
             // with -1.
-            cmbSeriale.SelectedValue = 255;
-            cmbParita.SelectedValue = 255;
-            cmbStopBit.SelectedValue = 255;
+            cmbSeriale.SelectedValue = "255";
+            cmbParita.SelectedValue = "255";
+            cmbStopBit.SelectedValue = "255";
             cmbBaudRate.SelectedIndex = -1;
             cmbMyAddress.SelectedIndex = -1;
             cmbDataBit.SelectedIndex = -1;
