@@ -315,7 +315,7 @@ namespace PanelAnchise
 
             arr = new object[2];
             arr[0] = 1;
-            arr[1] = StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 127, true);
+            arr[1] = StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 130, true);
             myDataSet.Tables[0].Rows.Add(arr);
 
             arr = new object[2];
@@ -330,7 +330,7 @@ namespace PanelAnchise
 
             arr = new object[2];
             arr[0] = 4;
-            arr[1] = StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 130, true);
+            arr[1] = StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 117, true);
             myDataSet.Tables[0].Rows.Add(arr);
 
             System.Windows.Forms.ComboBox myCBztmp = cmb;
