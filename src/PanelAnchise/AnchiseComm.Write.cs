@@ -469,7 +469,14 @@ namespace PanelAnchise
                     _SP_RAM.LanCluster[indexCl].Nodo[indexNd].MODELLO = modello;
                     if (_scritto) _scritto = ScriviNetwork(ref _SP_RAM, indexNd, 1, indexCl, indexNd, false, gw, Gateway);
                     if (_scritto) _scritto = ScriviHornet(ref _SP_RAM, 0, 0, indexCl, indexNd, false, gw, Gateway);
-                    if (_scritto && ias && modello == "PRAESIDIA-ULTRA") _scritto = ScriviNetworkIAS(ref _SP_RAM, 0, 1, indexCl, indexNd, false, gw, Gateway);
+                    if (_scritto && ias && modello == "PRAESIDIA-ULTRA")
+                    {
+                        // The voice side's network goes where its own map puts it, as Read 9 reads it back.
+                        LeggiFirmaRom(ref _SP_RAM, 0, 255, indexCl, indexNd, false, gw, Gateway, 0);
+                        AnchiseGeneral.T_FirmaRom f = _SP_RAM.LanCluster[indexCl].Nodo[indexNd].FirmaRomIAS;
+                        _scritto = CaricaAddress(f.PrgMapVersion, f.StructVersion, f.CmdVersion, f.RtMapVersion, indexCl, indexNd, ref _SP_RAM, true, ref MappaRam)
+                            && ScriviNetworkIAS(ref _SP_RAM, 0, 1, indexCl, indexNd, false, gw, Gateway);
+                    }
                     if (programmazione) inOutProgrammazione(0, 0, pin, 0, 0);
                     channel.close();
                 }

@@ -118,47 +118,79 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>
-        /// The plant view's _Scrivi, confirmed, writes every node's network and Hornet settings (Write 0) with
-        /// no other message; the cluster view's _Leggi (Read 9) in a new solution reads the cluster's name back.
+        /// The plant view's _Scrivi, confirmed, writes every node's network and Hornet settings (Write 0, in IAS mode
+        /// 1000) with no other message; the cluster view's _Leggi (Read 9) in a new solution reads the cluster's name
+        /// back, and an Ultra's voice-side network. The cluster is named in its label's box and the channel set in
+        /// Settings from the plant view, as a user does: an Ultra's FPAM channel and its FPMCPU's own channel. In a
+        /// domain of its own, where the settings dialog reads the program's version (see StartTests.NelDominio).
         /// </summary>
-        [Fact]
-        public void PlantWrittenFromThePlantViewIsReadBackByTheClusterView()
+        [Theory]
+        [InlineData("_MAX", "PRAESIDIA", "ucPanel")]
+        [InlineData("_COMPACT", "COMPACT", "ucPanelCompact")]
+        [InlineData("_ULTRA", "ULTRA", "ucPanelUltra")]
+        public void PlantWrittenFromThePlantViewIsReadBackByTheClusterView(string famiglia, string modello, string vista)
         {
+            AppDomain d = AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation);
+            d.SetData("famiglia", new[] { famiglia, modello, vista });
+            d.DoCallBack(Impianto);
+        }
+
+        static void Impianto()
+        {
+            string[] f = (string[])AppDomain.CurrentDomain.GetData("famiglia");
+            string famiglia = f[0], vista = f[2];
             var righe = new List<string>();
             int porta;
-            Process stub = Avvia("PRAESIDIA", righe, out porta);
+            Process stub = Avvia(f[1], righe, out porta);
             var testi = new List<string>();
+            rispondi = g =>
+            {
+                if (!(g is FormSetting)) return;
+                Func<string, Control> c = n => g.Controls.Find(n, true)[0];
+                bool ias = c("pnlComIAS").Visible;
+                if (ias) ((CheckBox)c("ckbFPMCPU_canale")).Checked = true;
+                ((RadioButton)c("rdbIP")).Checked = true;
+                foreach (string lato in ias ? new[] { "", "_IAS" } : new[] { "" })
+                    for (int i = 1; i <= 4; i++) c("txtIP" + i + lato).Text = new[] { "127", "0", "0", "1" }[i - 1];
+                c("txtPort").Text = c("txtPortIAS").Text = porta.ToString();
+                ((Button)c("btnOk")).PerformClick();
+            };
             try
             {
                 ComeUtente(testi,
                     (m => Aperta<FormLogin>() != null, m => Accedi()),
-                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, "_MAX")),
-                    (m => Agganciata(m) == "ucPanel", m => m.btnIndietro_Click(m, EventArgs.Empty)),
-                    (m => Agganciata(m) == "ucImpianto", m =>
+                    (m => Agganciata(m) == "ucImpianto", m => Nuova(m, famiglia)),
+                    (m => Agganciata(m) == vista, m => m.btnIndietro_Click(m, EventArgs.Empty)),
+                    (m => Agganciata(m) == "ucImpianto", m => Comando(m, "_Setting")),
+                    (m => Agganciata(m) == "ucImpianto" && Aperta<FormSetting>() == null, m =>
                     {
-                        Canale(m, porta);
-                        m._Ram_Globale.LanCluster[0].Label = "Sede";
+                        typeof(Control).GetMethod("OnMouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(m.panelMainDock.Controls.Find("lblInfoCluster", true)[0], new object[] { new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) });
+                        Control info = m.panelMainDock.Controls.Find("ucInfoCluster", true)[0];
+                        info.Controls.Find("txtDescrizione", true)[0].Text = "Sede";
+                        ((Button)info.Controls.Find("btnOk", true)[0]).PerformClick();
                         testi.Clear();
                         si = true;
                         Comando(m, "_Scrivi");
                         si = false;
                         Assert.Equal(new[] { StringheFunct.CercaStringa(243, m._DatiGlobali.StringheGlobali, 115) }, testi);
-                        Nuova(m, "_MAX");
+                        Nuova(m, famiglia);
                     }),
-                    (m => Agganciata(m) == "ucPanel", m => m.btnIndietro_Click(m, EventArgs.Empty)),
-                    (m => Agganciata(m) == "ucImpianto", m => ((Button)m.panelMainDock.Controls.Find("btnStatusEdit", true)[0]).PerformClick()),
+                    (m => Agganciata(m) == vista, m => m.btnIndietro_Click(m, EventArgs.Empty)),
+                    (m => Agganciata(m) == "ucImpianto", m => Comando(m, "_Setting")),
+                    (m => Agganciata(m) == "ucImpianto" && Aperta<FormSetting>() == null, m => ((Button)m.panelMainDock.Controls.Find("btnStatusEdit", true)[0]).PerformClick()),
                     (m => Agganciata(m) == "ucCluster", m =>
                     {
                         Assert.NotEqual("Sede", m._Ram_Globale.LanCluster[0].NetworkPrg[1].ClusterPrg[0].Label?.Trim());
-                        Canale(m, porta);
                         testi.Clear();
                         Comando(m, "_Leggi");
                         Assert.True(testi.Count == 0, string.Join("|", testi));
                         Assert.Equal("Sede", m._Ram_Globale.LanCluster[0].NetworkPrg[1].ClusterPrg[0].Label.Trim());
+                        Assert.Equal(famiglia == "_ULTRA" ? 1 : 0, m._Ram_Globale.LanCluster[0].Nodo[1].NetWorkIASPrg.MyCluster);
                         Chiudi(m);
                     }));
             }
-            finally { stub.Kill(); stub.WaitForExit(); }
+            finally { rispondi = null; stub.Kill(); stub.WaitForExit(); }
         }
 
         /// <summary>A toolbar command, through its button.</summary>
@@ -345,15 +377,21 @@ namespace PanelAnchise.Tests
         /// <summary>Answers each other visible dialog once (posted, as its modal loop runs).</summary>
         static Action<Form> rispondi;
 
-        /// <summary>File > New, confirmed, then the family's picture (its click calls CreateNewSolution).</summary>
+        /// <summary>
+        /// File > New, confirmed, then the family's picture (its click calls CreateNewSolution); an Ultra's in IAS mode,
+        /// as the new-solution dialog's IAS choice sets it.
+        /// </summary>
         static void Nuova(FormMain m, string famiglia)
         {
+            m.ModalitaIAS = famiglia == "_ULTRA";
             m._Ram_Globale.RequestSaveDB = "1";     // no save prompt on closing
             si = true;
             m.switchComandMenu("_New");
             si = false;
             m._Ram_Globale.RequestSaveDB = "1";
-            m.CreateNewSolution(famiglia);
+            if (famiglia != "_ULTRA") m.CreateNewSolution(famiglia);
+            else typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(m.panelMainDock.Controls.Find("btnUltra", true)[0], new object[] { EventArgs.Empty });
         }
 
         static void Chiudi(FormMain m)
