@@ -22,8 +22,14 @@
 // --map N reports map version N in all four fields of the signature (PRAESIDIA 12 picks FW/fw5_00.fw).
 // --serial PATH also answers on a serial line (the backup CPU's): a pseudo-terminal that PATH links to, the same
 // memory as the TCP link; the program opens it with stubs/Serial/modemlines.so preloaded.
+// --board NAME (repeated) is a board the panel holds, reported in its memory as a real panel reports it, at the area
+// that the FW map file for the model and map version names (FW/ beside the stand-in, as the program's CaricaAddress
+// picks it): dialer, the dialer board (a Compact's or Micro's bit 0 of byte 0 of DialModulePrg, a PRAESIDIA's board
+// flags at byte 6, 1); 4g, a PRAESIDIA's 4G dialer (board flags 0x11: enrolled, bit 4 the 4G board); ccom, the C-COM
+// (bit 0 of the Presence byte that starts CCOMLocalPrg); ccom-ip, the C-COM with its IP board (Presence 3).
+// A write from the program replaces them with what it holds, as a real panel takes them.
 // Usage: mono PanelStub.exe [--port 6001] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N]
-//        [--module-fw 1.0.12] [--device L:SERIAL:LOGICAL:TYPE ...] [--map N] [--serial PATH]
+//        [--module-fw 1.0.12] [--device L:SERIAL:LOGICAL:TYPE ...] [--map N] [--serial PATH] [--board dialer|4g|ccom|ccom-ip ...]
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -54,6 +60,8 @@ namespace PanelStub
         static byte[] _fwModulo = { 1, 0, 12 };
         static readonly List<uint[]> _dispositivi = new List<uint[]>();     // --device: loop, serial, logical, type
         static readonly Dictionary<string, List<uint[]>> _loop = new Dictionary<string, List<uint[]>>();   // per module image and loop
+        static readonly List<string> _schede = new List<string>();     // --board: the boards the panel holds
+        static Dictionary<string, uint> _aree;      // the areas of the panel's FW map by name, null without a map file
 
         static int Main(string[] args)
         {
@@ -76,7 +84,14 @@ namespace PanelStub
                 }
                 else if (args[i] == "--map") _mappa = ushort.Parse(args[i + 1]);
                 else if (args[i] == "--serial") Seriale(args[i + 1]);
-                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--module-fw X.Y.Z] [--device L:SERIAL:LOGICAL:TYPE] [--map N] [--serial PATH]"); return 1; }
+                else if (args[i] == "--board" && Array.IndexOf(new[] { "dialer", "4g", "ccom", "ccom-ip" }, args[i + 1]) >= 0) _schede.Add(args[i + 1]);
+                else { Console.Error.WriteLine("usage: PanelStub [--port N] [--pin 12345] [--model PRAESIDIA|COMPACT|MICRO|ULTRA] [--events N] [--module-fw X.Y.Z] [--device L:SERIAL:LOGICAL:TYPE] [--map N] [--serial PATH] [--board dialer|4g|ccom|ccom-ip]"); return 1; }
+            }
+            _aree = Aree();
+            if (_schede.Count > 0 && (_aree == null || (_schede.Contains("4g") && (_model == "COMPACT" || _model == "MICRO"))))
+            {
+                Console.Error.WriteLine("PanelStub: no FW map of this model and map version holds these boards");
+                return 1;
             }
             TcpListener server = new TcpListener(IPAddress.Loopback, porta);
             server.Start();
@@ -293,8 +308,37 @@ namespace PanelStub
             ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
             // An Ultra's Praesidia CPU answers at 232 as a PRAESIDIA does (FW/fw1_00.fw).
             if (_model == "ULTRA") ScriviImg(img, 232u, f);
-            // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of FW/fw_compact1_00.fw).
-            if (_model == "COMPACT") ScriviImg(img, 0xA0CEF3D6u + 47, new byte[] { 3 });
+            // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of its map).
+            if (_model == "COMPACT" && _aree != null) ScriviImg(img, _aree["PanelPrg"] + 47, new byte[] { 3 });
+            foreach (string s in _schede)
+            {
+                if (s == "dialer") ScriviImg(img, _aree["DialModulePrg"] + (_model == "COMPACT" || _model == "MICRO" ? 0u : 6u), new byte[] { 1 });
+                if (s == "4g") ScriviImg(img, _aree["DialModulePrg"] + 6, new byte[] { 0x11 });
+            }
+            if (_schede.Contains("ccom") || _schede.Contains("ccom-ip"))
+                ScriviImg(img, _aree["CCOMLocalPrg"], new byte[] { (byte)(_schede.Contains("ccom-ip") ? 3 : 1) });
+        }
+
+        /// <summary>
+        /// The areas of the FW map file that the program's map loader (AnchiseComm.CaricaAddress) picks for the model and
+        /// the versions this panel reports (all four the same, a MICRO's 5/6/5/6), read from FW/ beside the stand-in:
+        /// one "0x&lt;address&gt; &lt;area&gt;" a line. Null when no such file is there.
+        /// </summary>
+        static Dictionary<string, uint> Aree()
+        {
+            int v = _mappa == 0 ? 1 : _mappa;
+            string nome = _model == "MICRO" ? (_mappa == 0 ? "fw_micro1_00.fw" : null)
+                : _model == "COMPACT" ? (v == 1 ? "fw_compact1_00.fw" : v == 2 ? "fw_compact2_00.fw" : v == 3 ? "fw_compact2_01.fw" : null)
+                : v == 1 ? "fw1_00.fw" : v >= 10 && v <= 13 ? "fw" + (v - 7) + "_00.fw" : null;
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FW", nome ?? "");
+            if (nome == null || !File.Exists(file)) return null;
+            var aree = new Dictionary<string, uint>();
+            foreach (string riga in File.ReadAllLines(file))
+            {
+                string[] p = riga.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                if (p.Length == 2 && !aree.ContainsKey(p[1])) aree[p[1]] = Convert.ToUInt32(p[0], 16);
+            }
+            return aree;
         }
 
         /// <summary>

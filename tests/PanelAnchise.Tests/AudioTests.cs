@@ -268,38 +268,48 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); }
         }
 
+        /// <summary>
+        /// A new Compact solution whose panel holds the dialer board (the stand-in's --board dialer): its dialer view, read,
+        /// shows every tab; a voice contact and an SMS typed there are written and read back into a new Compact solution.
+        /// </summary>
         [Fact]
         public void CompactDialerContactsAndSmsAreWrittenFromItsViewAndReadBack()
         {
-            Process stub = Stub("COMPACT");
+            Process stub = Stub("COMPACT", " --board dialer");
             try
             {
                 InMain(m =>
                 {
-                    m.CreateNewSolution("_COMPACT");
-                    Panel(m);
-                    m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact.Enrolled = 1;   // the voice and SMS messages are written too
-                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
-                    d.Sms[1].body = "Guasto rete";
-                    m.AggiungiControl("ucDialerCompact", "", m.A, false);
-                    var rubrica = (DataGridView)m.panelMainDock.Controls.Find("dgRubrica", true)[0];
+                    Func<string, Control> c = n => m.panelMainDock.Controls.Find(n, true)[0];
+                    Action letta = () =>
+                    {
+                        Nuova(m, "_COMPACT");
+                        m.AggiungiControl("ucDialerCompact", "", m.A, false);
+                        answer = "btnOption2";   // the messages over the node's own channel
+                        Click(m, "_Leggi");
+                        Assert.True(new[] { "btnVocalTab", "btnSmsTab", "btnMsgTab", "btnOptionTab" }.All(b => c(b).Visible));
+                    };
+                    letta();
+                    var rubrica = (DataGridView)c("dgRubrica");
                     rubrica.Rows[4].Selected = true;   // the contact editor shows contact 5
-                    Control contact = m.panelMainDock.Controls.Find("ucContact", true)[0];
+                    Control contact = c("ucContact");
                     contact.Controls.Find("txtLabel", true)[0].Text = "Vigilanza";
                     ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue = "1";   // a voice call
                     contact.Controls.Find("txtAddress", true)[0].Text = "0255";
                     rubrica.Rows[5].Selected = true;   // and keeps it on leaving
                     rubrica.ClearSelection();
                     rubrica.Rows[4].Selected = true;   // selected again, it shows its number and type
-                    contact = m.panelMainDock.Controls.Find("ucContact", true)[0];
+                    contact = c("ucContact");
                     Assert.Equal(new object[] { "0255", "1" }, new object[] { contact.Controls.Find("txtAddress", true)[0].Text, ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue });
-                    answer = "btnOption2";   // the messages over the node's own channel
+                    Click(m.panelMainDock, "btnSmsTab");
+                    ((ListView)c("lswSms")).Items[1].Selected = true;   // SMS 2, typed and saved
+                    c("txtBodySms").Text = "Guasto rete";
+                    Click(m.panelMainDock, "btnSaveSms");
                     Assert.True(m.Scrivi());
-                    d.NumTel[4].Label = d.Sms[1].body = "";
-                    d.NumTel[4].Numero = Enumerable.Repeat((byte)255, 20).ToArray();
-                    m.Leggi();
-                    d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
+                    letta();
+                    var d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
                     Assert.Equal("Vigilanza", d.NumTel[4].Label.Trim('\0', ' '));
+                    Assert.Equal(1, d.NumTel[4].Tipo);
                     Assert.Equal("0255", Encoding.UTF8.GetString(d.NumTel[4].Numero.TakeWhile(b => b != 255).ToArray()));
                     Assert.Equal("Guasto rete", d.Sms[1].body.Trim('\0', ' '));
                 });
@@ -462,19 +472,18 @@ namespace PanelAnchise.Tests
         [Fact]
         public void Dialer4GContactsSmsAndCloudPageAreWrittenFromTheirViewsAndReadBack()
         {
-            Process stub = Stub("PRAESIDIA", " --map 12");   // map version 12: the 4G dialer
+            Process stub = Stub("PRAESIDIA", " --map 12 --board 4g");   // map version 12, with the 4G dialer
             try
             {
                 InMain(m =>
                 {
                     m.CreateNewSolution("_MAX");
                     Panel(m);
-                    var firma = m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom;
-                    firma.PrgMapVersion = firma.StructVersion = firma.CmdVersion = firma.RtMapVersion = 12;
-                    m._Ram_Globale.LanCluster[0].Nodo[1].Repeater[0].Panel.FirmaRom = firma;
-                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.BoardCfg.BoardCfg_Flags.Enrolled = 0x11;   // a 4G board
-                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body = "Allarme 4G";
                     m.AggiungiControl("ucDialer", "", m.A, false);
+                    answer = "btnOption2";   // the messages over the node's own channel
+                    Click(m, "_Leggi");      // the panel's map version and its 4G board
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body = "Allarme 4G";
+                    m.AggiungiControl("ucDialer", "", m.A, false);   // opened again: the 4G dialer's view
                     Control view = m.panelMainDock.Controls[0];
                     Assert.IsType<ucDialer4G>(view);
                     var rubrica = (DataGridView)view.Controls.Find("dgRubrica", true)[0];
@@ -489,7 +498,6 @@ namespace PanelAnchise.Tests
                     contact = All(view).OfType<ucContact4G>().First();
                     Assert.Equal(new object[] { "+39 0255", "1" }, new object[] { contact.Controls.Find("txtAddress", true)[0].Text, ((ComboBox)contact.Controls.Find("cmbType", true)[0]).SelectedValue });
                     rubrica.Rows[4].Selected = true;
-                    answer = "btnOption2";   // the messages over the node's own channel
                     Assert.True(m.Scrivi());
                     var d = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G;
                     d.NumTel[3].Label = "";
@@ -625,10 +633,16 @@ namespace PanelAnchise.Tests
         static void NewUltra(FormMain m)
         {
             m.ModalitaIAS = true;
+            Nuova(m, "_ULTRA");
+        }
+
+        /// <summary>File > New, confirmed, then the family's picture; node 1 pointed at the stand-in.</summary>
+        static void Nuova(FormMain m, string famiglia)
+        {
             yes = true;   // a new solution in place of the open one
             m.switchComandMenu("_New");
             typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == "_ULTRA"), new object[] { EventArgs.Empty });
+                .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == famiglia), new object[] { EventArgs.Empty });
             Panel(m);
         }
 

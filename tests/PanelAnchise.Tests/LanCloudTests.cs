@@ -277,11 +277,14 @@ namespace PanelAnchise.Tests
             AppDomain.CurrentDomain.SetData("result", result);
         }
     
-        /// <summary>Starts the panel stand-in on a free loopback port and makes a node 1 (cluster 0) of the model whose channel points at it.</summary>
-        static Process Panel(string modello, ref AnchiseGeneral.Tag_RAM_Globale ram, out AnchiseComm comm)
+        /// <summary>
+        /// Starts the panel stand-in on a free loopback port and makes a node 1 (cluster 0) of the model whose channel points
+        /// at it; pannello is the stand-in's model and boards where they differ (e.g. "MICRO --board ccom").
+        /// </summary>
+        static Process Panel(string modello, ref AnchiseGeneral.Tag_RAM_Globale ram, out AnchiseComm comm, string pannello = null)
         {
             int porta = FreePort();
-            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model " + modello)
+            var p = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model " + (pannello ?? modello))
             { UseShellExecute = false, RedirectStandardOutput = true, WorkingDirectory = Application.StartupPath });
             p.StandardOutput.ReadLine();
             comm = Nodo(ref ram, modello, porta);
@@ -329,12 +332,13 @@ namespace PanelAnchise.Tests
             Process board = Start("stubs/Board/board.py", "--root " + root + " --host " + ip + " --port 21 --password pass", ip.ToString(), 21);
             AnchiseGeneral.Tag_RAM_Globale ram = null;
             AnchiseComm comm;
-            Process panel = Panel("PRAESIDIA", ref ram, out comm);
+            Process panel = Panel("PRAESIDIA", ref ram, out comm, "PRAESIDIA --board ccom-ip");     // a C-COM with its IP board
             var pb = new MetroFramework.Controls.MetroProgressBar();
             var lbl = new Label();
             try
             {
                 var n = ram.LanCluster[0].Nodo[1];
+                n.BmsPrg[1] = 5;
                 n.Lan.LanConfig.ip = ipBoard;
                 n.Lan.LanServices.auth.pass = Testo("pass", 50);
                 n.Lan.LanServices.email.smtp = Testo("smtp.prova.it", 100);
@@ -345,14 +349,18 @@ namespace PanelAnchise.Tests
                 n.Lan.Espa444.PagerAddress = "9";
                 n.Lan.AddressBook.Recipient[0].Tipo = 2;
                 n.Lan.AddressBook.Recipient[0].Address = Testo("10.0.0.9", 100);
-                n.CCCom.CCOMLocalPrg.Presence = 3;
+                ram.LanCluster[0].Nodo[1] = n;
+                Assert.True(comm.open() >= 0 && comm.Write(24, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "LAN write " + lbl.Text);
+                // The C-COM as the panel reports it, read once the LAN write has put the group list there; the board's
+                // own files are not there yet (the list of failed transfers is cleared, as before each command).
+                Assert.True(comm.open() >= 0 && comm.Read(32, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "C-COM read " + lbl.Text);
+                ram.ReadWriteByFTP.Clear();
+                n = ram.LanCluster[0].Nodo[1];
                 n.CCCom.ComServices.EthernetPrg.ip = ipBoard;
                 n.DialerCompact.NumTel[0].Tipo = (byte)AnchiseGeneral.AddressType.IP;
                 n.DialerCompact.NumTel[0].CodCliente = Testo("123456", 6);
                 n.DialerCompact.NumTel[0].Port = 3061;
-                n.BmsPrg[1] = 5;
                 ram.LanCluster[0].Nodo[1] = n;
-                Assert.True(comm.open() >= 0 && comm.Write(24, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "LAN write " + lbl.Text);
                 Assert.True(comm.open() >= 0 && comm.Write(32, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "C-COM write " + lbl.Text);
                 Assert.True(comm.open() >= 0 && comm.Write(26, ref ram, ref pb, 0, 1, 0, 0, 1, 0, ref lbl), "Modbus write " + lbl.Text);
                 Assert.Empty(ram.ReadWriteByFTP);
@@ -386,6 +394,68 @@ namespace PanelAnchise.Tests
                 Assert.Equal(5, n.BmsPrg[1]);
             }
             finally { panel.Kill(); Stop(board); Directory.Delete(root, true); }
+        }
+
+        /// <summary>
+        /// A new Micro solution whose panel holds the C-COM (the stand-in's --board ccom): its C-COM LAN view (the panel
+        /// picture's C-COM button), read, shows its address tab; an e-mail contact typed in row 1 shows its address and
+        /// type when selected again, and is written and read back into a new Micro solution.
+        /// </summary>
+        [Fact]
+        public void AMicroCcomTakesAnEmailContactWrittenAndReadBackIntoANewSolution()
+        {
+            AnchiseGeneral.Tag_RAM_Globale ram = null;
+            AnchiseComm comm;
+            Process panel = Panel("PRAESIDIA-MICRO", ref ram, out comm, "MICRO --board ccom");
+            var pb = new MetroFramework.Controls.MetroProgressBar();
+            var lbl = new Label();
+            try
+            {
+                // The group list first, as a programmed panel holds it: on blank memory each group chains to itself and
+                // the program's walk of the list after a C-COM read (AggiornaMyGruopList) takes minutes.
+                Assert.True(comm.open() >= 0 && comm.Write(11, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "group list " + lbl.Text);
+                ViewTests.InMain(m =>
+                {
+                    Func<string, Control> c = n => m.panelMainDock.Controls.Find(n, true)[0];
+                    Action letta = () =>
+                    {
+                        ViewTests.Nuova(m, "btnMicro");
+                        foreach (AnchiseSerialTcpSetting s in m._Ram_Globale.LanCluster[0].CanaleNodo)
+                        {
+                            s.TipoComm = 2;
+                            s.IPAddress = "127.0.0.1";
+                            s.SerialeLocale.NumPorta = ram.LanCluster[0].CanaleNodo[1].SerialeLocale.NumPorta;
+                        }
+                        ViewTests.Clic(c("pcbCCom"));
+                        Comando(m, "_Leggi");
+                        Assert.True(c("btnAddressTab").Visible);
+                        ViewTests.Clic(c("btnAddressTab"));
+                    };
+                    Func<string, Control> e = n => c("ucContact").Controls.Find(n, true)[0];     // the contact editor's
+                    Func<int, object[]> riga = r =>
+                    {
+                        var rubrica = (DataGridView)c("dgRubrica");
+                        rubrica.ClearSelection();
+                        rubrica.Rows[r].Selected = true;
+                        return new object[] { e("txtAddress").Text, ((ComboBox)e("cmbType")).SelectedValue };
+                    };
+                    letta();
+                    riga(0);
+                    e("txtLabel").Text = "Vigilanza";
+                    Scegli(e("cmbType"), ((System.Data.DataTable)((ComboBox)e("cmbType")).DataSource).Rows.Cast<System.Data.DataRow>().ToList().FindIndex(x => (string)x[0] == "4"));   // e-mail
+                    e("txtAddress").Text = "vigilanza@prova.it";
+                    riga(2);
+                    Assert.Equal(new object[] { "vigilanza@prova.it", "4" }, riga(0));   // selected again
+                    ViewTests.Messaggi.Clear();
+                    Comando(m, "_Scrivi");
+                    Assert.Empty(ViewTests.Messaggi);
+                    letta();
+                    Assert.Equal(new object[] { "vigilanza@prova.it", "4" }, riga(0));
+                    Assert.Equal("Vigilanza", e("txtLabel").Text.Trim('\0', ' '));
+                });
+                Assert.Empty(ViewTests.Thrown);
+            }
+            finally { panel.Kill(); }
         }
 
         /// <summary>Points API_URL.ini at a cloud stand-in on port; returns what was there before.</summary>

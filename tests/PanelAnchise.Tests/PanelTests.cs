@@ -69,6 +69,8 @@ namespace PanelAnchise.Tests
         /// model: each pair succeeds with no message and its edit, and every earlier one, comes back.
         /// The group list is written first, as a programmed panel holds it: on blank memory each group
         /// chains to itself and the program's own walk of the list (AggiornaMyGruopList) takes minutes.
+        /// The panel holds a C-COM without its IP board (--board ccom), read before a Micro's full write:
+        /// that write then uploads nothing to the board's own address.
         /// </summary>
         [Theory]
         [InlineData("PRAESIDIA", "PRAESIDIA", "1,1 2,2 3,3 4,4 5,5 6,6 7,7 8,8 10,10 11,11 12,12 14,13 15,14 16,15 17,16 18,17 25,17 19,18 20,19 21,20 22,21 23,22 26,26 28,28 31,31 73,74 9,9")]
@@ -78,7 +80,7 @@ namespace PanelAnchise.Tests
         public void EverySectionOfTheFamilyWrittenIsReadBackUnchanged(string stand, string modello, string sezioni)
         {
             int porta;
-            Process stub = Avvia(stand, out porta);
+            Process stub = Avvia(stand + " --board ccom", out porta);
             try
             {
                 var testi = new System.Collections.Generic.List<string>();
@@ -90,7 +92,6 @@ namespace PanelAnchise.Tests
                 var lbl = new Label();
                 ram.LanCluster[0].Nodo[1].Panel.Model = letto.LanCluster[0].Nodo[1].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);
                 ram.LanCluster[0].Nodo[1].Panel.Flag.IsPanel = 1;      // as CreateNewSolution
-                ram.LanCluster[0].Nodo[1].CCCom.CCOMLocalPrg.Presence = 1;     // a C-COM without its IP board: no uploads to the board's own address
                 // write code -> the edit that section carries and where it is read back
                 var modifiche = new System.Collections.Generic.Dictionary<int, Func<AnchiseGeneral.Tag_RAM_Globale, bool, string>>
                 {
@@ -113,12 +114,15 @@ namespace PanelAnchise.Tests
                 var coppie = sezioni.Split(' ').Select(c => c.Split(',').Select(int.Parse).ToArray()).ToArray();
                 foreach (var c in coppie)
                     if (modifiche.ContainsKey(c[1])) modifiche[c[1]](ram, true);
-                // The group list and the panel record (its IsPanel flag picks what the logic reads decode) first.
-                foreach (int w in new[] { 11, 2 }.Where(w => coppie.Any(c => c[1] == w)))
+                // The group list and the panel record (its IsPanel flag picks what the logic reads decode) first;
+                // before a Micro's full write (101), the group list and then the C-COM read from the panel.
+                bool micro = coppie.Any(c => c[1] == 101);
+                foreach (int w in new[] { 11, 2 }.Where(w => coppie.Any(c => c[1] == w) || (w == 11 && micro)))
                 {
                     comm.open();
                     Assert.True(comm.Write(w, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + w + " " + string.Join("|", testi));
                 }
+                Assert.True(!micro || (comm.open() >= 0 && comm.Read(32, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl)), "read 32 " + string.Join("|", testi));
                 foreach (var c in coppie)
                 {
                     comm.open();
