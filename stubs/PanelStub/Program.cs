@@ -322,7 +322,7 @@ namespace PanelStub
         /// <summary>
         /// The areas of the FW map file that the program's map loader (AnchiseComm.CaricaAddress) picks for the model and
         /// the versions this panel reports (all four the same, a MICRO's 5/6/5/6), read from FW/ beside the stand-in:
-        /// one "0x&lt;address&gt; &lt;area&gt;" a line. Null when no such file is there.
+        /// one "0x&lt;address&gt; &lt;area&gt;" a line, the last line of a name standing, as there. Null when no such file is there.
         /// </summary>
         static Dictionary<string, uint> Aree()
         {
@@ -336,7 +336,7 @@ namespace PanelStub
             foreach (string riga in File.ReadAllLines(file))
             {
                 string[] p = riga.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                if (p.Length == 2 && !aree.ContainsKey(p[1])) aree[p[1]] = Convert.ToUInt32(p[0], 16);
+                if (p.Length == 2) aree[p[1]] = Convert.ToUInt32(p[0], 16);
             }
             return aree;
         }
