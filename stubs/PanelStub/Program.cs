@@ -1,7 +1,7 @@
 // Stand-in for the fire panel: a loopback TCP server that answers the frames of the program's own
 // AnchiseChannel (frame layout at the top of src/PanelAnchise/AnchiseChannel.cs).
 // It keeps one sparse memory per cluster/panel/loc/board/target (reads return what was written,
-// zeros elsewhere, with the firmware signature preloaded), answers the PIN command 253 (and the IAS
+// zeros elsewhere, with the firmware signature and a blank group list preloaded), answers the PIN command 253 (and the IAS
 // access command 69/253), the connection test, panel information (command 24), enter/leave
 // programming (0/1, the PIN checked on entry; each change printed as "program C.P on|off"), and
 // serves every other command as a plain read or write of its memory. Loop/CAN module images hold
@@ -277,6 +277,10 @@ namespace PanelStub
                 for (int k = 0; k < _iniziali; k++) Registra(chiave, 10);
                 if ((chiave >> 32) == 4) for (int k = 0; k < _iniziali; k++) RegistraIAS(img, k);
                 if ((chiave >> 32) == 0xF1) ScriviImg(img, 0xFFFF7FD8, _fwModulo);
+                // The panel's blank group list, as it holds an empty programming: 10000 entries of group 0, each ending
+                // its chain (NextGroup 65535), as a new node has them.
+                if ((byte)(chiave >> 32) == 0xFF && _aree != null)
+                    for (int k = 0; k < 10000; k++) ScriviImg(img, _aree["GroupsList"] + (uint)(k * 4) + 2, new byte[] { 255, 255 });
             }
             return img;
         }
@@ -285,7 +289,7 @@ namespace PanelStub
         /// Firmware signature, 62 bytes: 50-byte text, LanguageAvailable u16, Brand, LoopsAvailable,
         /// PrgMapVersion, StructVersion, CmdVersion, RtMapVersion (u16, little-endian). PRAESIDIA at
         /// 232, the other models at 4324 (an ULTRA at both); versions 1/1/1/1 (MICRO 5/6/5/6, its only map).
-        /// A COMPACT panel also holds its model (3) in its panel record, as its map places it.
+        /// A COMPACT panel also holds its model (3) in its panel record, as its map places it, and flags itself a panel.
         /// </summary>
         static void Firma(Dictionary<uint, byte[]> img)
         {
@@ -308,8 +312,9 @@ namespace PanelStub
             ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
             // An Ultra's Praesidia CPU answers at 232 as a PRAESIDIA does (FW/fw1_00.fw).
             if (_model == "ULTRA") ScriviImg(img, 232u, f);
-            // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of its map).
-            if (_model == "COMPACT" && _aree != null) ScriviImg(img, _aree["PanelPrg"] + 47, new byte[] { 3 });
+            // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of its map), and IsPanel (bit 6 of
+            // byte 25, after the 20-byte label and 5 customer codes): a repeater has it clear.
+            if (_model == "COMPACT" && _aree != null) { ScriviImg(img, _aree["PanelPrg"] + 47, new byte[] { 3 }); ScriviImg(img, _aree["PanelPrg"] + 25, new byte[] { 0x40 }); }
             foreach (string s in _schede)
             {
                 if (s == "dialer") ScriviImg(img, _aree["DialModulePrg"] + (_model == "COMPACT" || _model == "MICRO" ? 0u : 6u), new byte[] { 1 });

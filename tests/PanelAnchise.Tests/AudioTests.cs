@@ -269,8 +269,9 @@ namespace PanelAnchise.Tests
         }
 
         /// <summary>
-        /// A new Compact solution whose panel holds the dialer board (the stand-in's --board dialer): its dialer view, read,
-        /// shows every tab; a voice contact and an SMS typed there are written and read back into a new Compact solution.
+        /// A new Compact solution whose panel holds the dialer board (the stand-in's --board dialer): after its panel view's
+        /// read, its dialer view (the panel picture's dialer) shows every tab; a voice contact and an SMS typed there are
+        /// written and read back by the same two reads into a new Compact solution.
         /// </summary>
         [Fact]
         public void CompactDialerContactsAndSmsAreWrittenFromItsViewAndReadBack()
@@ -284,9 +285,10 @@ namespace PanelAnchise.Tests
                     Action letta = () =>
                     {
                         Nuova(m, "_COMPACT");
-                        m.AggiungiControl("ucDialerCompact", "", m.A, false);
                         answer = "btnOption2";   // the messages over the node's own channel
-                        Click(m, "_Leggi");
+                        Click(m, "_Leggi");      // the panel view's read
+                        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(c("pcbDialer"), new object[] { EventArgs.Empty });
                         Assert.True(new[] { "btnVocalTab", "btnSmsTab", "btnMsgTab", "btnOptionTab" }.All(b => c(b).Visible));
                     };
                     letta();
@@ -307,6 +309,7 @@ namespace PanelAnchise.Tests
                     Click(m.panelMainDock, "btnSaveSms");
                     Assert.True(m.Scrivi());
                     letta();
+                    Click(m, "_Leggi");   // the dialer view's read, with its messages
                     var d = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact;
                     Assert.Equal("Vigilanza", d.NumTel[4].Label.Trim('\0', ' '));
                     Assert.Equal(1, d.NumTel[4].Tipo);

@@ -407,13 +407,8 @@ namespace PanelAnchise.Tests
             AnchiseGeneral.Tag_RAM_Globale ram = null;
             AnchiseComm comm;
             Process panel = Panel("PRAESIDIA-MICRO", ref ram, out comm, "MICRO --board ccom");
-            var pb = new MetroFramework.Controls.MetroProgressBar();
-            var lbl = new Label();
             try
             {
-                // The group list first, as a programmed panel holds it: on blank memory each group chains to itself and
-                // the program's walk of the list after a C-COM read (AggiornaMyGruopList) takes minutes.
-                Assert.True(comm.open() >= 0 && comm.Write(11, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "group list " + lbl.Text);
                 ViewTests.InMain(m =>
                 {
                     Func<string, Control> c = n => m.panelMainDock.Controls.Find(n, true)[0];

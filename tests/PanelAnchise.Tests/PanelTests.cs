@@ -67,8 +67,7 @@ namespace PanelAnchise.Tests
         /// Every section of a family's views (read code, write code; the network last, as it closes the
         /// session) written to node 1 from a model with one edit per area and read back into a fresh
         /// model: each pair succeeds with no message and its edit, and every earlier one, comes back.
-        /// The group list is written first, as a programmed panel holds it: on blank memory each group
-        /// chains to itself and the program's own walk of the list (AggiornaMyGruopList) takes minutes.
+        /// The group list is written first, as a programmed panel holds it.
         /// The panel holds a C-COM without its IP board (--board ccom), read before a Micro's full write:
         /// that write then uploads nothing to the board's own address.
         /// </summary>
@@ -115,9 +114,9 @@ namespace PanelAnchise.Tests
                 foreach (var c in coppie)
                     if (modifiche.ContainsKey(c[1])) modifiche[c[1]](ram, true);
                 // The group list and the panel record (its IsPanel flag picks what the logic reads decode) first;
-                // before a Micro's full write (101), the group list and then the C-COM read from the panel.
+                // before a Micro's full write (101), the C-COM read from the panel.
                 bool micro = coppie.Any(c => c[1] == 101);
-                foreach (int w in new[] { 11, 2 }.Where(w => coppie.Any(c => c[1] == w) || (w == 11 && micro)))
+                foreach (int w in new[] { 11, 2 }.Where(w => coppie.Any(c => c[1] == w)))
                 {
                     comm.open();
                     Assert.True(comm.Write(w, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + w + " " + string.Join("|", testi));
