@@ -287,8 +287,7 @@ namespace PanelAnchise.Tests
                         Nuova(m, "_COMPACT");
                         answer = "btnOption2";   // the messages over the node's own channel
                         Click(m, "_Leggi");      // the panel view's read
-                        typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                            .Invoke(c("pcbDialer"), new object[] { EventArgs.Empty });
+                        ViewTests.Clic(c("pcbDialer"));
                         Assert.True(new[] { "btnVocalTab", "btnSmsTab", "btnMsgTab", "btnOptionTab" }.All(b => c(b).Visible));
                     };
                     letta();
@@ -644,8 +643,7 @@ namespace PanelAnchise.Tests
         {
             yes = true;   // a new solution in place of the open one
             m.switchComandMenu("_New");
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == famiglia), new object[] { EventArgs.Empty });
+            ViewTests.Clic(All(m.panelMainDock).OfType<PictureBox>().First(p => (p.Tag as string) == famiglia));
             Panel(m);
         }
 

@@ -351,8 +351,7 @@ namespace PanelAnchise.Tests
                 n.Lan.AddressBook.Recipient[0].Address = Testo("10.0.0.9", 100);
                 ram.LanCluster[0].Nodo[1] = n;
                 Assert.True(comm.open() >= 0 && comm.Write(24, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "LAN write " + lbl.Text);
-                // The C-COM as the panel reports it, read once the LAN write has put the group list there; the board's
-                // own files are not there yet (the list of failed transfers is cleared, as before each command).
+                // The C-COM as the panel reports it; the board's own files are not there yet (the list of failed transfers is cleared, as before each command).
                 Assert.True(comm.open() >= 0 && comm.Read(32, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "C-COM read " + lbl.Text);
                 ram.ReadWriteByFTP.Clear();
                 n = ram.LanCluster[0].Nodo[1];

@@ -128,16 +128,12 @@ namespace PanelAnchise.Tests
         [InlineData("_MAX", "PRAESIDIA", "ucPanel")]
         [InlineData("_COMPACT", "COMPACT", "ucPanelCompact")]
         [InlineData("_ULTRA", "ULTRA", "ucPanelUltra")]
-        public void PlantWrittenFromThePlantViewIsReadBackByTheClusterView(string famiglia, string modello, string vista)
-        {
-            AppDomain d = AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation);
-            d.SetData("famiglia", new[] { famiglia, modello, vista });
-            d.DoCallBack(Impianto);
-        }
+        public void PlantWrittenFromThePlantViewIsReadBackByTheClusterView(string famiglia, string modello, string vista) =>
+            StartTests.NelDominio(Impianto, new[] { famiglia, modello, vista });
 
         static void Impianto()
         {
-            string[] f = (string[])AppDomain.CurrentDomain.GetData("famiglia");
+            string[] f = (string[])AppDomain.CurrentDomain.GetData("dati");
             string famiglia = f[0], vista = f[2];
             var righe = new List<string>();
             int porta;
@@ -390,8 +386,7 @@ namespace PanelAnchise.Tests
             si = false;
             m._Ram_Globale.RequestSaveDB = "1";
             if (famiglia != "_ULTRA") m.CreateNewSolution(famiglia);
-            else typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(m.panelMainDock.Controls.Find("btnUltra", true)[0], new object[] { EventArgs.Empty });
+            else ViewTests.Clic(m.panelMainDock.Controls.Find("btnUltra", true)[0]);
         }
 
         static void Chiudi(FormMain m)

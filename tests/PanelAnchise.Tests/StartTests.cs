@@ -178,12 +178,15 @@ namespace PanelAnchise.Tests
 
         /// <summary>
         /// Runs a test in a new application domain, which has no entry assembly: there the program's
-        /// Application.ProductVersion is its own, as when it runs, and not the test runner's.
+        /// Application.ProductVersion is its own, as when it runs, and not the test runner's; dati is there
+        /// under the name "dati".
         /// </summary>
-        internal static void NelDominio(CrossAppDomainDelegate test)
+        internal static void NelDominio(CrossAppDomainDelegate test, object dati = null)
         {
             // Not unloaded: Mono can crash later in the run when a domain that ran WinForms is unloaded.
-            AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation).DoCallBack(test);
+            AppDomain d = AppDomain.CreateDomain("PanelAnchise", null, AppDomain.CurrentDomain.SetupInformation);
+            d.SetData("dati", dati);
+            d.DoCallBack(test);
         }
 
         static string Agganciata(FormMain m) => m.panelMainDock.Tag as string;
