@@ -93,9 +93,13 @@ namespace PanelAnchise
             //Lettura della firma ROM e caricamento della mappa indirizzi
             if (!perNodo)
             {
-                if (!ultra || Address == 201 || Address == 202 || Address == 222)
+                // An ULTRA writes its voice side with FirmaRomIAS's map for the codes Read maps from it and the
+                // write-only IAS codes (74 as Read 73, by the PSU arbitration); every other code the PRAESIDIA side.
+                bool ias = Address == 200 || Address == 60 || Address == 61 || Address == 62 || Address == 65 || Address == 70 || Address == 71 || Address == 72 || Address == 73 || Address == 75 || Address == 77 || Address == 115 || Address == 186
+                    || (Address == 74 && _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[start].Arbitraggio == 1);
+                if (!ultra || !ias)
                 {
-                    if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].FPMCPU_canale == 1)
+                    if (!ultra && _SP_RAM.LanCluster[Cluster].Nodo[Panel].FPMCPU_canale == 1)
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO = "PRAESIDIA";
                     string modello = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO;
                     if (ultra) _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO = "PRAESIDIA";
@@ -110,7 +114,6 @@ namespace PanelAnchise
                 }
                 else if (Address != 60 && Address != 61)
                 {
-                    // The IAS side of an ULTRA node is mapped from FirmaRomIAS.
                     LeggiFirmaRom(ref _SP_RAM, 0, 255, Cluster, Panel, false, _myCanale.hornetGateway, Gateway, 0);
                     if (!CaricaAddress(_SP_RAM.LanCluster[Cluster].Nodo[Panel].FirmaRomIAS.PrgMapVersion, _SP_RAM.LanCluster[Cluster].Nodo[Panel].FirmaRomIAS.StructVersion, _SP_RAM.LanCluster[Cluster].Nodo[Panel].FirmaRomIAS.CmdVersion, _SP_RAM.LanCluster[Cluster].Nodo[Panel].FirmaRomIAS.RtMapVersion, Cluster, Panel, ref _SP_RAM, true, ref MappaRam))
                     {

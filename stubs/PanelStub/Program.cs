@@ -289,7 +289,7 @@ namespace PanelStub
         /// Firmware signature, 62 bytes: 50-byte text, LanguageAvailable u16, Brand, LoopsAvailable,
         /// PrgMapVersion, StructVersion, CmdVersion, RtMapVersion (u16, little-endian). PRAESIDIA at
         /// 232, the other models at 4324 (an ULTRA at both); versions 1/1/1/1 (MICRO 5/6/5/6, its only map).
-        /// A COMPACT panel also holds its model (3) in its panel record, as its map places it, and flags itself a panel.
+        /// A COMPACT panel also holds its model (3) in its panel record, as its map places it; it and an ULTRA flag themselves a panel.
         /// </summary>
         static void Firma(Dictionary<uint, byte[]> img)
         {
@@ -312,9 +312,11 @@ namespace PanelStub
             ScriviImg(img, _model == "PRAESIDIA" ? 232u : 4324u, f);
             // An Ultra's Praesidia CPU answers at 232 as a PRAESIDIA does (FW/fw1_00.fw).
             if (_model == "ULTRA") ScriviImg(img, 232u, f);
-            // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of its map), and IsPanel (bit 6 of
-            // byte 25, after the 20-byte label and 5 customer codes): a repeater has it clear.
-            if (_model == "COMPACT" && _aree != null) { ScriviImg(img, _aree["PanelPrg"] + 47, new byte[] { 3 }); ScriviImg(img, _aree["PanelPrg"] + 25, new byte[] { 0x40 }); }
+            // A Compact keeps its model, 3, at byte 47 of its panel record (PanelPrg of its map); a Compact and an Ultra's
+            // Praesidia CPU flag themselves a panel (IsPanel, bit 6 of byte 25, after the 20-byte label and 5 customer
+            // codes): a repeater has it clear.
+            if (_model == "COMPACT" && _aree != null) ScriviImg(img, _aree["PanelPrg"] + 47, new byte[] { 3 });
+            if ((_model == "COMPACT" || _model == "ULTRA") && _aree != null) ScriviImg(img, _aree["PanelPrg"] + 25, new byte[] { 0x40 });
             foreach (string s in _schede)
             {
                 if (s == "dialer") ScriviImg(img, _aree["DialModulePrg"] + (_model == "COMPACT" || _model == "MICRO" ? 0u : 6u), new byte[] { 1 });

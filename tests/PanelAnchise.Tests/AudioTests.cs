@@ -395,6 +395,39 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
+        public void FireSideOfAnUltraNodeIsWrittenFromItsViewsAndReadBackIntoANewSolution()
+        {
+            Process stub = Stub("ULTRA");
+            try
+            {
+                InMain(m =>
+                {
+                    NewUltra(m);
+                    var n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    n.Zone[1].Label = "Atrio";
+                    n.Zone[2].Label = "Sala";
+                    n.Timers[1].Label = "Notte";
+                    n.Gruppi[1].Label = "Piano terra";
+                    var viste = new[] { "ucZone", "ucTimer", "ucGruppi" };
+                    foreach (string view in viste)
+                    {
+                        m.AggiungiControl(view, "", m.A, false);
+                        Assert.True(m.Scrivi(), view);
+                    }
+                    NewUltra(m);
+                    foreach (string view in viste)
+                    {
+                        m.AggiungiControl(view, "", m.A, false);
+                        m.Leggi();
+                    }
+                    n = m._Ram_Globale.LanCluster[0].Nodo[1];
+                    Assert.Equal("Atrio|Sala|Notte|Piano terra", string.Join("|", new[] { n.Zone[1].Label, n.Zone[2].Label, n.Timers[1].Label, n.Gruppi[1].Label }.Select(l => (l ?? "").Trim())));
+                });
+            }
+            finally { stub.Kill(); }
+        }
+
+        [Fact]
         public void LiveMixerVolumeAndAmplifierModuleAreWrittenAndReadBack()
         {
             Process stub = Stub("ULTRA");
