@@ -152,16 +152,16 @@ namespace PanelAnchise
         public void Recover(
             string mdb1,string mdb2)
         {
-            if (!File.Exists(mdb1))
+            if (!File.Exists(mdb2))
             {
                 throw (new Exception(""));
             }
 
             try
             {
-                // This copies mdb1 onto mdb2 and overwrites it. Only mdb1 is checked for
+                // This copies mdb2 onto mdb1 and overwrites it. Only mdb2 is checked for
                 // existence.
-                File.Copy(mdb1, mdb2,true);
+                File.Copy(mdb2, mdb1,true);
             }
             catch (IOException iox)
             {
