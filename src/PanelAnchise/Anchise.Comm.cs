@@ -607,9 +607,9 @@ namespace PanelAnchise
 
                     //'Scrivi slablon
                     uint Indirizzo = default;
-                    // The target address always uses a 676-byte stride per module, whatever the
-                    // packet size.
-                    Indirizzo = MappaRam.LedModulePrg + Convert.ToUInt32(Indice) * 676u;
+                    // The target address advances by the current packet length for each module,
+                    // as in LeggiLed.
+                    Indirizzo = MappaRam.LedModulePrg + Convert.ToUInt32(Indice) * (uint)LedModule_Packet.Length;
 
                     // PRAESIDIA modules are written with the method that matches their
                     // Arbitraggio. A module with any other value is skipped and does not change
