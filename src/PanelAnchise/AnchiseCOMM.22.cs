@@ -102,7 +102,7 @@ namespace PanelAnchise
         /// Reads the pager setup of one panel into _SP_RAM, from the panel or from LongBuffer when
         /// that holds more than one byte. The steps run in a fixed order: first the 129-byte type
         /// table, then the pager programming only for lines that have at least one non-zero type,
-        /// then the labels. Returns true when nothing needs to be read, false when the first read
+        /// then the labels. Returns true when nothing needs to be read, false when any read
         /// gets no data or an exception is shown to the user.
         /// </summary>
         public bool LeggiPagers(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
@@ -213,6 +213,7 @@ namespace PanelAnchise
                         Array.Copy(LongBuffer, offset, buffer, 0, buffer.Length);
                         letti = buffer.Length;
                     }
+                    if (letti <= 0) { return false; }
                     // ii walks the buffer for both lines. When both lines are read, line B is
                     // decoded from 193728 onward because line A's loop ends there.
                     int ii = 0;
@@ -310,6 +311,7 @@ namespace PanelAnchise
                         Array.Copy(LongBuffer, offset, buffer, 0, buffer.Length);
                         letti = buffer.Length;
                     }
+                    if (letti <= 0) { return false; }
                     ii = 0;
                     if (LineaAPagersDitital)
                     {
