@@ -253,6 +253,11 @@ namespace PanelAnchise
                 if (LongBuffer.Length == 1)
                 {
                     Lenght = LeggiPacketStruct(ref Buffer, IndAbsolute, (uint)Buffer.Length, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    if (Lenght > 0)
+                    {
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].GUIStyle = new byte[Buffer.Length];
+                        Array.Copy(Buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].GUIStyle, Buffer.Length);
+                    }
                 }
                 else
                 {
@@ -262,7 +267,7 @@ namespace PanelAnchise
                     offset = MappaRam.GuiStylePrg - MappaRam.LoopModulePrg;
                     Array.Copy(LongBuffer, offset, Buffer, 0, Buffer.Length);
                     // GUIStyle is replaced with a fresh copy, so it keeps no reference to Buffer.
-                    // Only this cached path stores the block into GUIStyle.
+                    // Both paths store the block into GUIStyle.
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].GUIStyle = new byte[Buffer.Length];
                     Array.Copy(Buffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].GUIStyle, Buffer.Length);
 
@@ -605,6 +610,7 @@ namespace PanelAnchise
 
                         // Each entry is 36 bytes: 20 label, 4 IP, 2 port, 5 panels, 1 repeater
                         // cluster, 1 repeater panels, and 3 bytes that are skipped.
+                        k = 0;
                         for (int hl = 0; hl < 20; hl++)
                         {
                             LeggiStringa(ref _SP_RAM.LanCluster[Cluster].NetworkPrg[Panel].ClusterPrg[hl].Label, Buffer, k);
@@ -746,6 +752,7 @@ namespace PanelAnchise
                 {
 
 
+                    k = 0;
                     for (int hl = 0; hl < 20; hl++)
                     {
                         ScriviStringa(_SP_RAM.LanCluster[Cluster].NetworkPrg[Panel].ClusterPrg[hl].Label, ref Buffer, k);
@@ -885,6 +892,7 @@ namespace PanelAnchise
 
 
 
+                    k = 0;
                     byte[] ban3;
                     ban3 = BitConverter.GetBytes(_SP_RAM.LanCluster[Cluster].Nodo[Panel].NetWorkIASPrg.MyNetMask);
                     Buffer[k] = ban3[0];
