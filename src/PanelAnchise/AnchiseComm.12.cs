@@ -209,8 +209,8 @@ namespace PanelAnchise
             if (AnchiseFunction.IsBitSet(FromPanel[8364], 5)) LanPrg.Espa444.Flag.HandShake = AnchiseFunction.SetBit(LanPrg.Espa444.Flag.HandShake, 1, true);
             LanPrg.Espa444.Flag.Parity = 0;
             // Parity is a two-bit value assembled the same way, into bits 0 and 1.
-            if (AnchiseFunction.IsBitSet(FromPanel[8364], 5)) LanPrg.Espa444.Flag.Parity = AnchiseFunction.SetBit(LanPrg.Espa444.Flag.Parity, 0, true);
-            if (AnchiseFunction.IsBitSet(FromPanel[8364], 6)) LanPrg.Espa444.Flag.Parity = AnchiseFunction.SetBit(LanPrg.Espa444.Flag.Parity, 1, true);
+            if (AnchiseFunction.IsBitSet(FromPanel[8364], 6)) LanPrg.Espa444.Flag.Parity = AnchiseFunction.SetBit(LanPrg.Espa444.Flag.Parity, 0, true);
+            if (AnchiseFunction.IsBitSet(FromPanel[8364], 7)) LanPrg.Espa444.Flag.Parity = AnchiseFunction.SetBit(LanPrg.Espa444.Flag.Parity, 1, true);
             LanPrg.Espa444.Option.AppendZoneLabel = 0;
             if (AnchiseFunction.IsBitSet(FromPanel[8365], 0)) LanPrg.Espa444.Option.AppendZoneLabel = 1;
             LanPrg.Espa444.Option.AppendPanelLabel = 0;
