@@ -363,9 +363,9 @@ namespace PanelAnchise
 
                 for (int x = FromPanel; x < HmTemp; x++)
                 {
-                    // Offsets for the panel read step by 8376 per panel, while the copy from
-                    // LongBuffer steps by 9412.
-                    Offset = MappaRam.LanModulePrg + ((uint)(x * 8376));
+                    // Offsets for the panel read and the copy from LongBuffer both step by 9412
+                    // per panel.
+                    Offset = MappaRam.LanModulePrg + ((uint)(x * 9412));
 
                     // A one-element LongBuffer means no preloaded image exists, so the data is
                     // fetched from the panel. Otherwise the block is sliced out of LongBuffer,
@@ -383,11 +383,11 @@ namespace PanelAnchise
 
                     if (i >= buffer.Length)
                     {
+                        OffsetBuffer = 0;
                         // The serial number is read high byte first. For example, bytes 01 02 03
                         // 04 give 0x01020304, which is 16909060.
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.SerialNumber = Convert.ToUInt32((Convert.ToUInt32(buffer[OffsetBuffer]) * 256 + buffer[OffsetBuffer + 1]) * 256 * 256) + (uint)(buffer[OffsetBuffer + 2] * 256 + buffer[OffsetBuffer + 3]);
-                        if (AnchiseFunction.IsBitSet(buffer[OffsetBuffer + 6], 0))
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.BoardCfg_Flags.Enrolled = (byte)(AnchiseFunction.IsBitSet(buffer[OffsetBuffer + 6], 0) ? 1 : 0);
                         OffsetBuffer = OffsetBuffer + 8;
 
                         // The 8-byte header is stripped so that BuffToStruct sees offset 0 as the
@@ -422,7 +422,7 @@ namespace PanelAnchise
         /// <summary>
         /// Writes the header (serial number and enrolled flag at offset 6) followed by the encoded
         /// block in one 9412-byte packet at LanModulePrg. Every decoded field therefore has to be
-        /// valid; an encoding exception leaves the rest of bufferTemp zero.
+        /// valid; an encoding exception aborts the write and returns false.
         /// </summary>
         public bool ScriviLan(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
@@ -476,6 +476,7 @@ namespace PanelAnchise
                     }
                     catch (Exception)
                     {
+                        return false;
                     }
                     // 9412 - 8 = 9404, which matches bufferTemp's length exactly.
                     for (int J = 8; J < buffer.Length; J++) buffer[J] = bufferTemp[J - 8];
@@ -647,7 +648,10 @@ namespace PanelAnchise
                                         // before saving, so the same file can be overwritten.
                                         using (var bmpTemp = new FileStream(offline_file_path + imgFileName, FileMode.Open, FileAccess.Read))
                                         {
-                                            img1 = Image.FromStream(bmpTemp);
+                                            var ms = new MemoryStream();
+                                            bmpTemp.CopyTo(ms);
+                                            ms.Position = 0;
+                                            img1 = Image.FromStream(ms);
                                         }
 
                                         img1.Save(offline_file_path + imgFileName);
