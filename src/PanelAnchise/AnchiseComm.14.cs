@@ -562,7 +562,7 @@ namespace PanelAnchise
             string IPAddress;
             IPAddress
              cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
-            if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip != _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip)
+            if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip != 0 && _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip != _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip)
                 cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip);
             IPAddress = cip.ToString();
             AnchiseFTP ftp = new AnchiseFTP(IPAddress, null, null);
@@ -644,6 +644,7 @@ namespace PanelAnchise
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                return false;
             }
 
             CreaFileOnvif(_RamGlobale, Application.StartupPath + "\\onvif.xml", Cluster, Panel);
@@ -671,8 +672,6 @@ namespace PanelAnchise
             {
                 ftp.DeleteFile("/etc/onvif.xml");
             }
-
-            ftp.close();
 
             if (Resetta)
             {
@@ -731,6 +730,7 @@ namespace PanelAnchise
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                    return false;
                 }
 
                 //SCARICA PRESETS + PER
