@@ -110,13 +110,13 @@ namespace PanelAnchise
                 }
 
                 // A failed open returns false before any file is touched on the panel. An
-                // exception in this block is only shown to the user, and execution continues with
-                // the same service object.
+                // exception in this block is shown to the user and the method returns false.
                 if (newService.open(_sIp) < 0) return false;
             }
             catch (Exception eccezione)
             {
                 MessageBox.Show(eccezione.ToString());
+                return false;
             }
 
             // The upload target directory must exist before sendfile, so it is created on first
@@ -311,6 +311,7 @@ namespace PanelAnchise
             catch (Exception eccezione)
             {
                 MessageBox.Show(eccezione.ToString());
+                return false;
             }
            
 
@@ -339,7 +340,6 @@ namespace PanelAnchise
             if (newService.getfile("bacbinin", "/etc/bacnet", Application.StartupPath + "\\bacbinin", 1) < 0) _RamGlobale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi.Clear();
             else CaricaFileBacnetBI(ref _RamGlobale, Application.StartupPath + "\\bacbinin", DatiGlobali, Cluster, Panel);
 
-            newService.close();
             
                 //reset
 
