@@ -462,7 +462,7 @@ namespace PanelAnchise
         /// Returns the device indexes on the given loop whose zone equals the given zone and whose
         /// enrolled flag is set. The list is empty when the loop module is not enrolled.
         /// </summary>
-        public List<int> getPoinFromZoneLoop(AnchiseGeneral.Tag_RAM_Globale _Ram_Globale, byte Cluster, byte Panel, byte zone, byte loop)
+        public List<int> getPoinFromZoneLoop(AnchiseGeneral.Tag_RAM_Globale _Ram_Globale, byte Cluster, byte Panel, int zone, byte loop)
         {
             List<int> lz = new List<int>();
             try
@@ -474,13 +474,13 @@ namespace PanelAnchise
                 if (tgg.BoardCfg.BoardCfg_Flags.Enrolled != 1) return lz;
                 for (int i = 0; i < 241; i++)
                 {
-                    int m = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[k].LoopPrg[loop].Device[i].CommonLinePrg.Zona;
+                    int m = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[k].LoopPrg[loop % 2].Device[i].CommonLinePrg.Zona;
                     // Zone numbers above 1000 are ignored here.
                     if (m <= 1000)
                     {
                         if (m == zone)
                         {
-                            if ((byte)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[k].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled != 0)
+                            if ((byte)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[k].LoopPrg[loop % 2].Device[i].CommonLinePrg.Flags.Enrolled != 0)
                             {
                                 lz.Add(i);
                             }
@@ -547,7 +547,7 @@ namespace PanelAnchise
                         }
                         else if ((si.Block == 255) && (si.Zone != 65535) && (si.Point == 255))
                         {
-                            List<int> lz = getPoinFromZoneLoop(_RamGlobale, Cluster, Panel, (byte)si.Zone, (byte)obj.Loop);
+                            List<int> lz = getPoinFromZoneLoop(_RamGlobale, Cluster, Panel, si.Zone, (byte)obj.Loop);
                             if (lz.Contains(obj.Counter))
                             {
                                 return new string[] { si.Camera.ToString(), si.Preset.ToString() };
