@@ -204,7 +204,7 @@ namespace PanelAnchise
                         string btnlabel = btn.Element("label").Value;
                         int type = Int32.Parse(btn.Element("type").Value);
                         int btnct = -1;
-                        if (btnct == 132)
+                        if (type == 132)
                             btnct = Int32.Parse(btn.Element("counter").Value) + 1;
                         else
                             btnct = Int32.Parse(btn.Element("counter").Value);
@@ -368,7 +368,7 @@ namespace PanelAnchise
 
                 UInt32 RomAddress = 0;
                 int ret = 0;
-                int buffLocPos = 0;
+                int buffLocPos = FromPanel * 32;
                 //leggo il pacchetto per il descrittore dei file
                 RomAddress = MappaRam.FlashMexDescriptorTable;
                 // A one-byte LongBuffer means no image is loaded in memory, so the 1920-byte table
@@ -418,8 +418,8 @@ namespace PanelAnchise
                             System.Windows.MessageBox.Show(StringheFunct.CercaStringa(512, _DatiGlobali.StringheGlobali, 127, true), "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                             return false;
                         }
-                        // buffLocPos starts at 0 whatever FromPanel is. Entry index pan is
-                        // therefore matched against the table's first record, not its pan-th.
+                        // buffLocPos starts at record FromPanel, so entry index pan is matched
+                        // against the table's pan-th record.
                         buffLocPos += 12;
                         string Label = "";
                         LeggiStringa(ref Label, buff, buffLocPos);
@@ -496,7 +496,7 @@ namespace PanelAnchise
 
                 UInt32 RomAddress = 0;
                 int ret = 0;
-                int buffLocPos = 0;
+                int buffLocPos = FromPanel * 32;
                 //leggo il pacchetto per il descrittore dei file
                 RomAddress = MappaRam.FlashMexDescriptorTable;
                 if (LongBuffer.Length == 1)
