@@ -184,19 +184,19 @@ namespace PanelAnchise
 
                 
 
-                // With 0xff the loop bound is 1, so only entry 0 is filled, and only when
-                // FromPanel is 0. Otherwise the bound is truncated to a byte; for example 250 + 10
+                // With 0xff the loop bound is 60, so every entry from FromPanel on is filled.
+                // Otherwise the bound is truncated to a byte; for example 250 + 10
                 // gives 4, and the loop then does nothing.
                 if (HowManyPanel == (byte)0xff)
                 {
-                    i = 1;
+                    i = 60;
                 }
                 else
                 {
                     i = (byte)(FromPanel + HowManyPanel);
                 }
 
-                int myLocalAddress = 0;
+                int myLocalAddress = FromPanel * 32;
                 uint myLocalTableTrack = 0;
                 
 
