@@ -333,10 +333,12 @@ namespace PanelAnchise
                         // of how the writer above stores its serial via AddressUiToByte. Bytes 0
                         // to 3 hold 12 34 56 78, giving 0x12345678.
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[xK].BoardCfg.SerialNumber = System.Convert.ToUInt32(((System.Convert.ToUInt32(module[Start_Reading]) * 256 + module[Start_Reading + 1]) * 256 + module[Start_Reading + 2]) * 256) + module[Start_Reading + 3];
-                        // Enrolled is only ever set to 1 here and never cleared, so a previously
-                        // enrolled entry stays enrolled if the panel bit is clear.
+                        // Enrolled is set to 1 when the panel bit is set and cleared to 0
+                        // otherwise.
                         if (AnchiseFunction.IsBitSet(module[Start_Reading + 6], 0))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[xK].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                        else
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[xK].BoardCfg.BoardCfg_Flags.Enrolled = 0;
                         Start_Reading += 8;
 
                         // settings 20 khz
