@@ -18,6 +18,7 @@ namespace PanelAnchise
                 // Updates the operator progress label before the transfer starts.
                 AssegnaLabelULTRAVOX(1, 6, Cluster, Panel, _SP_RAM, 0, 512);
                 bool ScritturaAvvenuta = true;
+                bool AudioScritto = true;
                 // A count of zero is treated as a request for one module.
                 if (HowManyPanel == 0)
                 {
@@ -132,7 +133,7 @@ namespace PanelAnchise
                             buffer[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[0].Mid;
                             buffer[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[0].High;
                             esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, (byte)0);
-                            if (esito > 0) ScritturaAvvenuta = true;
+                            if (esito <= 0) AudioScritto = false;
                         }
                         //scrivo settaggio 1
                         buffer = new byte[19];
@@ -147,7 +148,7 @@ namespace PanelAnchise
                             buffer[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[1].Mid;
                             buffer[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[1].High;
                             esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, (byte)1);
-                            if (esito > 0) ScritturaAvvenuta = true;
+                            if (esito <= 0) AudioScritto = false;
                         }
                         //scrivo settaggio 2
                         buffer = new byte[19];
@@ -162,7 +163,7 @@ namespace PanelAnchise
                             buffer[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[2].Mid;
                             buffer[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[2].High;
                             esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, (byte)2);
-                            if (esito > 0) ScritturaAvvenuta = true;
+                            if (esito <= 0) AudioScritto = false;
                         }
                     }
                     else
@@ -170,7 +171,7 @@ namespace PanelAnchise
                         return (false);
                     }
                 }
-                return (ScritturaAvvenuta);
+                return (ScritturaAvvenuta && AudioScritto);
             }
             catch (Exception ex)
             {
@@ -503,9 +504,8 @@ namespace PanelAnchise
                 {
                     //Seriale
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.BoardCfg.SerialNumber = System.Convert.ToUInt32((((System.Convert.ToUInt32(buffer[OffsetBuffer + 0]) * 256 + buffer[OffsetBuffer + 1]) * 256 + buffer[OffsetBuffer + 2]) * 256)) + buffer[OffsetBuffer + 3];
-                    // Enrolled is only ever set here. A clear bit leaves the value already held in
-                    // memory.
-                    if (AnchiseFunction.IsBitSet(buffer[OffsetBuffer + 6], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    // Enrolled follows bit 0 of byte 6, so a clear bit gives 0.
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = (byte)(AnchiseFunction.IsBitSet(buffer[OffsetBuffer + 6], 0) ? 1 : 0);
                     OffsetBuffer += 8;
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.EthernetSpeed = buffer[OffsetBuffer];
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.Address = buffer[OffsetBuffer + 1];
