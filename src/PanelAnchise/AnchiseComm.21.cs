@@ -239,6 +239,8 @@ namespace PanelAnchise
 
                 uint Addr = 0;
 
+                if (CambiaClusterCanele)
+                    _myCanale.Cluster = Cluster;
                 Addr = MappaRam.ManEmergPrg;
 
                 // The write counts as successful only if the packet routine returns a positive
@@ -596,9 +598,13 @@ namespace PanelAnchise
                     if (AnchiseFunction.IsBitSet(Param[Cnt], 2))
                         Flag = AnchiseFunction.SetBit(Flag, 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].PanelFPAMIAS.Extra.FirePanelSynchro = Flag;
+
+                    Flag = 0;
                     if (AnchiseFunction.IsBitSet(Param[Cnt], 3))
                         Flag = AnchiseFunction.SetBit(Flag, 3, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].PanelFPAMIAS.Extra.SDCard = Flag;
+
+                    Flag = 0;
                     if (AnchiseFunction.IsBitSet(Param[Cnt], 4))
                         Flag = AnchiseFunction.SetBit(Flag, 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].PanelFPAMIAS.Extra.ChangeRemotely = Flag;
