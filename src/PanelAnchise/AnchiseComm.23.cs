@@ -164,7 +164,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                int y = 0;
+                int y = FromPanel * 44;
                 for (int z = FromPanel, loopTo = Quanti - 1; z <= loopTo; z++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioZone[z].Label, ref Messaggio, y);
@@ -555,8 +555,9 @@ namespace PanelAnchise
                 }
 
 
-                // Starts at FromPanel but y starts at 0. With FromPanel 0 the sector index and the
-                // buffer offset line up.
+                // Starts at FromPanel, with y set to the start of that sector's record, so the
+                // sector index and the buffer offset line up.
+                y = FromPanel * 145;
                 for (int z = FromPanel, loopTo = Quanti - 1; z <= loopTo; z++)
                 {
                     Risposta &= x >= Messaggio.Length;
@@ -620,6 +621,7 @@ namespace PanelAnchise
 
                 i = MappaRam.AudioSectorPrg;
 
+                y = FromPanel * 145;
                 for (int z = FromPanel, loopTo = Quanti - 1; z <= loopTo; z++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioSector[z].Label, ref Messaggio, y);
@@ -699,6 +701,7 @@ namespace PanelAnchise
                     x = Messaggio.Length;
                 }
 
+                y = FromPanel * 24;
                 for (int z = FromPanel; z < Quanti; z++)
                 {
                     Risposta &= x >= Messaggio.Length;
@@ -747,11 +750,11 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
                 int Quanti = 0;
                 if (HowManyPanel == 255)
-                    Quanti = 1;
+                    Quanti = 40;
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                int x2 = 0;
+                int x2 = FromPanel * 24;
                 for (int y = FromPanel; y < Quanti; y++)
                 {
                     Messaggio[x2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].SdAudioFile[y].Type;
@@ -795,11 +798,11 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
                 int Quanti = 0;
                 if (HowManyPanel == 255)
-                    Quanti = 1;
+                    Quanti = 60;
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                int x2 = 0;
+                int x2 = FromPanel * 32;
                 for (int y = FromPanel; y < Quanti; y++)
                 {
                     var hex = new byte[4];
