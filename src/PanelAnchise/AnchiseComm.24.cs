@@ -564,9 +564,9 @@ namespace PanelAnchise
                     }
                     else
                     {
-                        // The cached path offsets from DialModulePrg, not ContactLabels. So the
-                        // cached and live reads take the data from different places.
-                        UInt32 diff = MappaRam.DialModulePrg - (UInt32)MappaRam.LoopModulePrg;
+                        // The cached path offsets from ContactLabels, the same place as the live
+                        // read.
+                        UInt32 diff = MappaRam.ContactLabels - (UInt32)MappaRam.LoopModulePrg;
                         Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }
@@ -725,9 +725,9 @@ namespace PanelAnchise
                     }
                     else
                     {
-                        // As with the contact labels, the cached path slices at the DialModulePrg
+                        // As with the contact labels, the cached path slices at the DialActionLabels
                         // offset.
-                        UInt32 diff = MappaRam.DialModulePrg - (UInt32)MappaRam.LoopModulePrg;
+                        UInt32 diff = MappaRam.DialActionLabels - (UInt32)MappaRam.LoopModulePrg;
                         Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }
