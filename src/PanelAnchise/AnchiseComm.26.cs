@@ -10,8 +10,8 @@ namespace PanelAnchise
     public partial class AnchiseComm
     {
         /// <summary>
-        /// Packs zones FromPanel up to FinePanel into 26-byte records and writes the whole
-        /// 26000-byte zone area at MappaRam.ZonePrg. Each record is a 20-byte label, pre-alarm
+        /// Packs zones FromPanel up to FinePanel into 26-byte records and writes them at their
+        /// slots of the 26000-byte zone area at MappaRam.ZonePrg. Each record is a 20-byte label, pre-alarm
         /// time, recognize time, a flags byte and a ClearAir/bypass byte.
         /// </summary>
         public bool ScriviZona(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
@@ -19,8 +19,8 @@ namespace PanelAnchise
             // The first argument is 1 in the write methods and 0 in the read methods.
             AssegnaLabel(1, 53, Cluster, Panel, _SP_RAM);
 
-            // 1000 zones of 26 bytes each fill exactly 26000 bytes, so the buffer holds the full
-            // zone table. Zones outside the range stay zero in what is sent.
+            // 1000 zones of 26 bytes each fill exactly 26000 bytes. The range is packed from the
+            // start of the buffer and only its records are sent, at their own slots.
             byte[] inviobytes = new byte[26000];
             bool bRisposta = true;
             System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
@@ -98,10 +98,10 @@ namespace PanelAnchise
             }
 
 
-            uint ad = MappaRam.ZonePrg;
+            uint ad = MappaRam.ZonePrg + (uint)(FromPanel * 26);
 
             // The result is true only if the packet write reports a positive byte count.
-            bRisposta &= (ScriviPacketStruct(inviobytes, ad, 26000) > 0);
+            bRisposta &= (ScriviPacketStruct(inviobytes, ad, (FinePanel - FromPanel) * 26) > 0);
 
             return bRisposta;
         }
@@ -441,7 +441,7 @@ namespace PanelAnchise
                     FinePanel = (byte)(FromPanel + HowManyPanel);
 
                 uint ad = 0;
-                int k = 0, s = 0;
+                int k = 0, s = FromPanel * 26;
 
                 ad = MappaRam.ZonePrg;
 
