@@ -77,7 +77,7 @@ namespace PanelAnchise
 
                 uint tmpAddr = 0;
                 int tmpLen = 0;
-                int TmpSegno = 0;
+                int TmpSegno = FromPanel * 432;
                 tmpAddr = MappaRam.EquationPrg;
                 // A LongBuffer of length 1 means no bulk image is loaded, so the block is read
                 // live from the panel. Otherwise the block is sliced from LongBuffer, which starts
@@ -94,8 +94,8 @@ namespace PanelAnchise
                     tmpLen    = FromRam.Length;
                 }
 
-                // TmpSegno starts at 0 and moves forward one record per loop, so record k is
-                // decoded from position (k - FromPanel) * 432 in the buffer.
+                // TmpSegno starts at FromPanel * 432 and moves forward one record per loop, so
+                // record k is decoded from position k * 432 in the buffer.
                 for (k = FromPanel; k < j; k++)
                 {
                     // A short read fails the whole call before any record is decoded. Records are
@@ -147,9 +147,8 @@ namespace PanelAnchise
 
 
         /// <summary>
-        /// Writes equations back using the same 432-byte layout that LeggiEquation reads. The full
-        /// table-sized block is always sent. Records outside the requested range are left as zero
-        /// bytes in ToRam.
+        /// Writes equations back using the same 432-byte layout that LeggiEquation reads. Only the
+        /// records of the requested range are sent, so the others stay as they are on the panel.
         /// </summary>
         public bool ScriviEquation(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
@@ -177,7 +176,7 @@ namespace PanelAnchise
                     }
                 }
 
-                // The buffer is zero-filled, so any unfilled record goes out as all zeros.
+                // The buffer is zero-filled; only the records of the range are sent.
                 byte[] ToRam = new byte[432 * lenEquation];
 
                 if (DaHornetGateway)
@@ -241,9 +240,9 @@ namespace PanelAnchise
                     TmpSegno += 12;
                 }
 
-                // One write covers the whole table starting at EquationPrg. Success means a
-                // positive byte count was returned.
-                tmpLen = ScriviPacketStruct(ToRam, tmpAddr, 432 * lenEquation);
+                // The records are packed from the start of ToRam and written at their own slots
+                // from EquationPrg. Success means a positive byte count was returned.
+                tmpLen = ScriviPacketStruct(ToRam, tmpAddr + (uint)(FromPanel * 432), 432 * (j - FromPanel));
                 tmpRet &= (tmpLen > 0);
 
                 return tmpRet;
@@ -314,7 +313,7 @@ namespace PanelAnchise
                 pb.Maximum = j;
                 uint tmpAddr = 0;
                 int tmpLen = 0;
-                int TmpSegno = 0;
+                int TmpSegno = FromPanel * (oldPanel ? 30 : 28);
                 tmpAddr = MappaRam.GroupsPrg;
                 if (LongBuffer.Length == 1)
                 {
@@ -521,9 +520,9 @@ namespace PanelAnchise
                     }
                 }
 
-                // The whole group block is always written, and its size follows ToRam.Length, so
-                // it changes with the version check.
-                tmpLen = ScriviPacketStruct(ToRam, tmpAddr, ToRam.Length);
+                // Only the groups of the range are written, at their own slots; the record size
+                // changes with the version check.
+                tmpLen = ScriviPacketStruct(ToRam, tmpAddr + (uint)(FromPanel * (oldPanel ? 30 : 28)), (j - FromPanel) * (oldPanel ? 30 : 28));
                 tmpRet &= (tmpLen > 0);
 
 
@@ -579,7 +578,7 @@ namespace PanelAnchise
 
                 uint tmpAddr = 0;
                 int tmpLen = 0;
-                int TmpSegno = 0;
+                int TmpSegno = FromPanel * 4;
                 tmpAddr = MappaRam.GroupsList;
                 if (LongBuffer.Length == 1)
                 {
@@ -676,8 +675,8 @@ namespace PanelAnchise
                     TmpSegno += 4;
                 }
 
-                // The length is fixed to the full table, so unfilled entries are sent as zeros.
-                tmpLen = ScriviPacketStruct(ToRam, tmpAddr, 10000 * 4);
+                // Only the entries of the range are sent, at their own slots.
+                tmpLen = ScriviPacketStruct(ToRam, tmpAddr + (uint)(FromPanel * 4), (j - FromPanel) * 4);
                 tmpRet &= (tmpLen > 0);
 
 
@@ -729,7 +728,7 @@ namespace PanelAnchise
                 }
                 uint tmpAddr = 0;
                 int tmpLen = 0;
-                int TmpSegno = 0;
+                int TmpSegno = FromPanel * 240;
                 tmpAddr = MappaRam.GroupsMatrix;
                 if (LongBuffer.Length == 1)
                 {
@@ -830,9 +829,8 @@ namespace PanelAnchise
                         TmpSegno++;
                     }
                 }
-                // The size is given as the literal 57600 and must stay equal to ToRam.Length,
-                // which is 240 * 240.
-                tmpLen = ScriviPacketStruct(ToRam, tmpAddr, 57600);
+                // Only the rows of the range are sent, at their own slots.
+                tmpLen = ScriviPacketStruct(ToRam, tmpAddr + (uint)(FromPanel * 240), (j - FromPanel) * 240);
                 tmpRet &= (tmpLen > 0);
 
                 return tmpRet;
