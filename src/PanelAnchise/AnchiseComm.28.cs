@@ -51,7 +51,7 @@ namespace PanelAnchise
                 // gives 260, which wraps to 4, so the loop runs no iterations and the method
                 // reports success.
                 if (HowManyPanel == 255) { HowManiElement = 500; } else { HowManiElement = (byte)(HowManyPanel + FromPanel); }
-                int KAdr = 0;
+                int KAdr = FromPanel * 34;
                 int KLenBuf = 0;
                 UInt32 IMAddressPrg = 0;
                 IMAddressPrg = MappaRam.TriggerPrg;
@@ -70,8 +70,7 @@ namespace PanelAnchise
                     System.Array.Copy(LongBuffer, TmpUInt32, Buffer, 0, Buffer.Length);
                     KLenBuf = Buffer.Length;
                 }
-                // Records are packed from byte 0 of the buffer even when FromPanel is not zero.
-                // The record for element K therefore lies at (K - FromPanel) * 34, not at K * 34.
+                // The whole table is in the buffer, so the record for element K lies at K * 34.
                 for (int K = FromPanel; K < HowManiElement; K++)
                 {
                     // A short read fails the whole call on the first record. Elements already
@@ -105,9 +104,9 @@ namespace PanelAnchise
                         if (IsBitSet(Buffer[KAdr + 13], 1) == true) TmpByte = SetBit(TmpByte, 1, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Triggers[K].Option.Mode = TmpByte;
                         TmpByte = 0;
-                        // ActivationEvt is only ever set here, never cleared. A 0 in bit 2
-                        // therefore leaves any bit already held in the model in place.
-                        if (IsBitSet(Buffer[KAdr + 13], 2) == true) _SP_RAM.LanCluster[Cluster].Nodo[Panel].Triggers[K].Option.ActivationEvt = SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Triggers[K].Option.ActivationEvt, 0, true);
+                        // Bit 0 of ActivationEvt follows bit 2 of the options byte, so it is set
+                        // or cleared to match the panel.
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Triggers[K].Option.ActivationEvt = SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Triggers[K].Option.ActivationEvt, 0, IsBitSet(Buffer[KAdr + 13], 2));
                         TmpByte = 0;
                         if (IsBitSet(Buffer[KAdr + 13], 4) == true) TmpByte = SetBit(TmpByte, 0, true);
                         if (IsBitSet(Buffer[KAdr + 13], 5) == true) TmpByte = SetBit(TmpByte, 1, true);
@@ -127,7 +126,7 @@ namespace PanelAnchise
         }
         /// <summary>
         /// Packs trigger records in the same 34-byte layout that LeggiTrigger reads, then writes
-        /// the whole 17000-byte block to TriggerPrg. It returns true when the write reports a
+        /// them at their slots of the 17000-byte block at TriggerPrg. It returns true when the write reports a
         /// positive length.
         /// </summary>
         public  bool ScriviTrigger(ref Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
@@ -151,16 +150,15 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
                 System.Text.ASCIIEncoding TestoAscii = new ASCIIEncoding();
                 int HowManiElement = 0;
-                // This is the same byte truncation as on the read side. A wrapped count writes an
-                // all-zero block over the panel's trigger table.
+                // This is the same byte truncation as on the read side. A wrapped count gives a
+                // negative length, so nothing is written and the call reports false.
                 if (HowManyPanel == 255) { HowManiElement = 500; } else { HowManiElement = (byte)(HowManyPanel + FromPanel); }
                 int KAdr = 0;
                 int KLenBuf = 0;
                 UInt32 IMAddressPrg = 0;
                 IMAddressPrg = MappaRam.TriggerPrg;
-                // Records are packed from offset 0 regardless of FromPanel. This keeps the write
-                // symmetric with the read, but only the first (HowManiElement - FromPanel) records
-                // are filled. The rest of the 17000 bytes stay zero and are still sent.
+                // Records are packed from offset 0 and only the (HowManiElement - FromPanel)
+                // filled records are sent, at their own slots from TriggerPrg + FromPanel * 34.
                 for (int K = FromPanel; K < HowManiElement; K++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Triggers[K].Label, ref Buffer, KAdr);
@@ -192,9 +190,7 @@ namespace PanelAnchise
                     Buffer[KAdr + 13] = TmpByte;
                     KAdr += 14;
                 }
-                // The full buffer size is written, not only the filled length, so every slot in
-                // the block is overwritten.
-                KLenBuf = ScriviPacketStruct(Buffer, IMAddressPrg, 17000);
+                KLenBuf = ScriviPacketStruct(Buffer, IMAddressPrg + (uint)(FromPanel * 34), (HowManiElement - FromPanel) * 34);
                 Esito &= (KLenBuf > 0);
                 return Esito;
             }
