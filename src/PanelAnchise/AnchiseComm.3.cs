@@ -351,16 +351,19 @@ namespace PanelAnchise
                     }
 
                             // Every path in this branch that has not already returned ends here.
-                            // So after a failed first read, the node is always left as
-                            // "SCONOSCIUTA" and the result is false, whatever the retries above
-                            // produced.
+                            // So after a failed first read, the node is left as "SCONOSCIUTA"
+                            // and the result is false only when the retries above loaded no map.
+                            if (!rit)
+                            {
                             _RamLocale.LanCluster[c].Nodo[Panel].MODELLO = "SCONOSCIUTA";
 
                     rit = false;
+                            }
                 }
             }
             catch (Exception e)
             {
+                rit = false;
             }
             return rit;
         }
