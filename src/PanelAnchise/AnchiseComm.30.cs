@@ -878,13 +878,15 @@ namespace PanelAnchise
                 // address advances the same way.
                 while (c < WByte)
                 {
-                    exit = exit + channel.SaveElementIAS(AddresStart, System.Convert.ToUInt16(WrByte), ref CStruttura, 0, 81,
+                    int RD = channel.SaveElementIAS(AddresStart, System.Convert.ToUInt16(WrByte), ref CStruttura, 0, 81,
                     AdrressCommand, block, point, 4);
+                    exit = exit + RD;
 
-                    // exit is a running total, so this stops only while nothing has been received
-                    // so far.
-                    if (exit == 0)
+                    // A frame that returns 0 stops the read and makes the whole call report 0,
+                    // even if earlier frames succeeded.
+                    if (RD == 0)
                     {
+                        exit = 0;
                         break;
                     }
                     if ((c + _MAX_PACKET) < WByte)
@@ -931,11 +933,14 @@ namespace PanelAnchise
 
                 while (c < WByte)
                 {
-                    exit = exit + channel.SaveElement(AddresStart, System.Convert.ToUInt16(WrByte), ref CStruttura, 0, 17,
+                    int RD = channel.SaveElement(AddresStart, System.Convert.ToUInt16(WrByte), ref CStruttura, 0, 17,
                     AdrressCommand, block, point);
+                    exit = exit + RD;
 
-                    if (exit == 0)
+                    // A frame that returns 0 stops the read and makes the whole call report 0.
+                    if (RD == 0)
                     {
+                        exit = 0;
                         break;
                     }
                     if ((c + _MAX_PACKET) < WByte)
@@ -982,13 +987,14 @@ namespace PanelAnchise
 
                 while (c < WByte)
                 {
-                    exit = exit + channel.ReadFrameGetPointRealTime(AddresStart, Convert.ToUInt16(WrByte), ref CStruttura, 0, 12,
+                    int RD = channel.ReadFrameGetPointRealTime(AddresStart, Convert.ToUInt16(WrByte), ref CStruttura, 0, 12,
                     AdrressCommand, block, point);
+                    exit = exit + RD;
 
-                    // Stops only while the total received is still 0; a zero frame after data has
-                    // arrived does not end the loop.
-                    if (exit == 0)
+                    // A frame that returns 0 stops the read and makes the whole call report 0.
+                    if (RD == 0)
                     {
+                        exit = 0;
                         break;
                     }
                     if ((c + _MAX_PACKET) < WByte)
@@ -1034,11 +1040,14 @@ namespace PanelAnchise
 
                 while (c < WByte)
                 {
-                    exit = exit + channel.ReadFrameGetPointRealTime_ULTRA(AddresStart, Convert.ToUInt16(WrByte), ref CStruttura, 0, 12,
+                    int RD = channel.ReadFrameGetPointRealTime_ULTRA(AddresStart, Convert.ToUInt16(WrByte), ref CStruttura, 0, 12,
                     AdrressCommand, block, point);
+                    exit = exit + RD;
 
-                    if (exit == 0)
+                    // A frame that returns 0 stops the read and makes the whole call report 0.
+                    if (RD == 0)
                     {
+                        exit = 0;
                         break;
                     }
                     if ((c + _MAX_PACKET) < WByte)
@@ -1084,11 +1093,14 @@ namespace PanelAnchise
 
                 while (c < WByte)
                 {
-                    exit = exit + channel.ReadFrameGetPointRealTime_CONV(AddresStart, Convert.ToUInt16(WrByte), ref CStruttura, 0, 12,
+                    int RD = channel.ReadFrameGetPointRealTime_CONV(AddresStart, Convert.ToUInt16(WrByte), ref CStruttura, 0, 12,
                     AdrressCommand, block, point);
+                    exit = exit + RD;
 
-                    if (exit == 0)
+                    // A frame that returns 0 stops the read and makes the whole call report 0.
+                    if (RD == 0)
                     {
+                        exit = 0;
                         break;
                     }
                     if ((c + _MAX_PACKET) < WByte)
