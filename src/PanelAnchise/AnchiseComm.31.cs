@@ -221,7 +221,7 @@ namespace PanelAnchise
 
                 // BufTxt walks the buffer one record at a time: 20 bytes for the label plus 5
                 // bytes of fields.
-                int BufTxt = 0;
+                int BufTxt = (int)FromPanel * 25;
                 for (int i = (int)FromPanel; i < ToPanel; i++)
                 {
                     if (RD_BLen >= Buffer.Length)
@@ -269,7 +269,7 @@ namespace PanelAnchise
             }
         }
         /// <summary>
-        /// Writes the 375-byte holiday table back in the same 25-byte record layout used by the
+        /// Writes the chosen records of the 375-byte holiday table back in the same 25-byte record layout used by the
         /// read.
         /// </summary>
         public bool ScriviFestivita(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel,
@@ -335,10 +335,10 @@ namespace PanelAnchise
                     Buffer[BufTxt + 4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Festivita[i].Endurance;
                     BufTxt += 5;
                 }
-                StartAddress = MappaRam.FestivePrg;
+                StartAddress = MappaRam.FestivePrg + (uint)(FromPanel * 25);
                 // The holiday write uses the short ScriviPacketStruct overload, without packet
                 // length or timeouts.
-                SD = ScriviPacketStruct(Buffer, StartAddress, Buffer.Length);
+                SD = ScriviPacketStruct(Buffer, StartAddress, (ToPanel - FromPanel) * 25);
 
                 IS_OK &= (SD > 0);
 
@@ -454,7 +454,7 @@ namespace PanelAnchise
             }
         }
         /// <summary>
-        /// Writes the five acceptance filters as one 830-byte block per pass. The same field order
+        /// Writes the five acceptance filters as one 830-byte block. The same field order
         /// is used as in the read.
         /// </summary>
         public bool ScriviFiltroEventi(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel,
@@ -524,13 +524,13 @@ namespace PanelAnchise
                         }
                     }
                     BufCont = 0;
-                    // The target address moves by the loop index i from FilterAcceptEvent.
-                    StartAddress = MappaRam.FilterAcceptEvent + (uint)i;
+                    // The block holds all five filters and is written once at FilterAcceptEvent.
+                    StartAddress = MappaRam.FilterAcceptEvent;
                     SD = ScriviPacketStruct(Buffer, StartAddress, Buffer.Length);
-                    // The first failed send stops the loop and returns false, so earlier passes
-                    // stay written.
+                    // A failed send returns false.
                     if (SD > 0)
                     {
+                        break;
                     }
                     else
                     {
