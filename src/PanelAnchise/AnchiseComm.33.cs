@@ -58,7 +58,7 @@ namespace PanelAnchise
                 }
                 uint puntatore = 0;
                 int ritorno = 0;
-                int offsett = 0;
+                int offsett = FromPanel * 18;
 
                 // The channel cluster is changed only on request; otherwise the cluster already
                 // set on _myCanale is used.
@@ -71,8 +71,7 @@ namespace PanelAnchise
                 if (IndexRepeater != 100)
                 {
                     // The table is read from its start whatever FromPanel is, and offsett starts
-                    // at 0. Record j is therefore decoded from the bytes of record j - FromPanel,
-                    // which match only when FromPanel is 0.
+                    // at record FromPanel, so record j is decoded from its own bytes.
                     ritorno = LeggiPacketStruct(ref b, puntatore, 180, 0, System.Convert.ToByte(IndexRepeater), _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                     // Fewer bytes than the full 180 count as a failed read, and nothing is
                     // decoded.
@@ -202,11 +201,11 @@ namespace PanelAnchise
 
                 uint puntatore = 0;
                 int ritorno = 0;
-                int count2 = 0;
+                int count2 = FromPanel * 18;
                 if (IndexRepeater != 100)
                 {
-                    // Records are packed from offset 0 of the buffer, whatever FromPanel is, and
-                    // the whole 180-byte block is then written from the start of CustomBmpPrg.
+                    // Each record is placed at its own slot in the buffer, and the whole 180-byte
+                    // block is then written from the start of CustomBmpPrg.
                     for (int j = FromPanel; j < count; j++)
                     {
                         // Each 16-bit value is split into a low byte (% 256) and then a high byte
@@ -321,7 +320,7 @@ namespace PanelAnchise
 
                 uint puntatore = 0;
                 int ritorno = 0;
-                int offsett = 0;
+                int offsett = FromPanel * 64;
 
                 puntatore = MappaRam.CustomLabelPrg;
                 if (IndexRepeater != 100)
@@ -458,7 +457,7 @@ namespace PanelAnchise
 
                 uint puntatore = 0;
                 int ritorno = 0;
-                int count2 = 0;
+                int count2 = FromPanel * 64;
 
                 if (IndexRepeater != 100)
                 {
