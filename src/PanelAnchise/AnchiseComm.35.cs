@@ -68,10 +68,10 @@ namespace PanelAnchise
                     // The cached image starts at LoopModulePrg, so panel addresses are rebased by
                     // subtracting that base.
                     uint shitf = MappaRam.Bes3Prg - MappaRam.LoopModulePrg;
-                    // The copy offset steps by the full 27900-byte buffer per FromPanel, not by
-                    // 558. The copy always fills the whole buffer, so MemLetta reports a complete
+                    // The copy offset steps by 558 per FromPanel, as in panel memory. The copy
+                    // always fills the whole buffer, so MemLetta reports a complete
                     // read.
-                    Array.Copy(LongBuffer, (long)shitf + (long)FromPanel * parametri.Length, parametri, 0, parametri.Length);
+                    Array.Copy(LongBuffer, (long)shitf + (long)FromPanel * 558, parametri, 0, parametri.Length);
                     MemLetta = parametri.Length;
                 }
                 for (int k = FromPanel; k < TotPanel; k++)
@@ -144,8 +144,7 @@ namespace PanelAnchise
                 bool Limita = (HowManyPanel != 0);
                 // Same count rules as the read: 0 means one record and 255 means all 50.
                 HowManyPanel = (HowManyPanel == 0) ? (byte)1 : HowManyPanel;
-                // The buffer is always 27900 bytes and always sent whole. When fewer than 50
-                // records are encoded, the rest goes out as zeros.
+                // The buffer is always 27900 bytes, but only the encoded records are sent.
                 byte[] parametri = new byte[27900];
                 ASCIIEncoding encod = new ASCIIEncoding();
                 int TotPanel = 0;
@@ -216,7 +215,7 @@ namespace PanelAnchise
                 FromByte = MappaRam.Bes3Prg + (Convert.ToUInt32(FromPanel) * 558);
                 // The write counts as successful only if ScriviPacketStruct reports more than zero
                 // bytes written.
-                ris &= ScriviPacketStruct(parametri, FromByte, Convert.ToUInt16(parametri.Length)) > 0;
+                ris &= ScriviPacketStruct(parametri, FromByte, Convert.ToUInt16(myMemRead)) > 0;
                 return ris;
             }
             catch (Exception w)
@@ -268,6 +267,7 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
                 for (int k = FromPanel; k < TotPanel; k++)
                 {
+                    myMemRead = 0;
                     // In panel memory, block k sits at ExtinguishPrg + k * 1052.
                     FromByte = (MappaRam.ExtinguishPrg + ((uint)k * 1052));
                     // A one-byte LongBuffer means no cached image, so the block is read live from
@@ -282,9 +282,9 @@ namespace PanelAnchise
                         // The cached image starts at LoopModulePrg, so panel addresses are rebased
                         // by subtracting that base.
                         uint shitf = MappaRam.ExtinguishPrg - MappaRam.LoopModulePrg;
-                        // In the cached image, the block offset steps by the 152-byte buffer
-                        // length per k.
-                        Array.Copy(LongBuffer, (long)shitf + (long)k * parametri.Length, parametri, 0, parametri.Length);
+                        // In the cached image, the block offset steps by the same 1052-byte
+                        // stride per k.
+                        Array.Copy(LongBuffer, (long)shitf + (long)k * 1052, parametri, 0, parametri.Length);
                         MemLetta = parametri.Length;
                     }
                     // Decoding only happens if the whole block arrived. A short read returns false
@@ -312,8 +312,8 @@ namespace PanelAnchise
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.ActionOnPreExt = (ushort)(parametri[myMemRead + 32] + parametri[myMemRead + 33] * 256);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.ActionOnAutoExt = (ushort)(parametri[myMemRead + 34] + parametri[myMemRead + 35] * 256);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.ActionOnManualExt = (ushort)(parametri[myMemRead + 36] + parametri[myMemRead + 37] * 256);
-                        // myMemRead is not reset inside the loop, so each pass continues from
-                        // where the previous one ended.
+                        // myMemRead restarts at 0 for each pass, so every block is decoded from
+                        // its start.
                         myMemRead += 38;
                         // Nine bytes of zone mask follow, then a single zone-count byte.
                         for (int y = 0; y < 9; y++)
