@@ -54,14 +54,14 @@ namespace PanelAnchise
                 }
                 if (HowManyPanel == 0xFF)
                 {
-                    lastPanel = 204;
+                    lastPanel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule.Length;
                     if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")
                     {
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
-                            lastPanel = 8;
+                            lastPanel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule.Length;
                         else
                             if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")
-                            lastPanel = 216;
+                            lastPanel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule.Length;
                     }
                 }
                 else
@@ -414,7 +414,7 @@ namespace PanelAnchise
                     iLettiTotali = buffer.Length;
                 }
 
-                index = 0;
+                index = FromPanel * 38;
                 for (int i = FromPanel; i < lastPanel; i++)
                 {
                     // The block length is checked on each pass. A short read makes the first pass
@@ -546,7 +546,7 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
 
                 UInt32 uiStartIndirizzo = 0;
-                int index = 0, index1 = 0;
+                int index = 0, index1 = FromPanel * 38;
                 for (int i = FromPanel; i < lastPanel; i++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Timers[i].Label, ref buffer, index1);
