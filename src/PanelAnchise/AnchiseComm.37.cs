@@ -63,10 +63,9 @@ namespace PanelAnchise
 
 
                 // Trasformazione in structura dato
-                int j = 0;
-                // The packet slot j always starts at 0 while i starts at FromPanel. Packet slot 0
-                // therefore lands in action FromPanel, and FromPanel + HowManyPanel must stay at
-                // or below 5, or j runs past the 40 bytes.
+                int j = FromPanel * 8;
+                // The packet slot j starts at FromPanel * 8, so each action reads its own slot,
+                // and FromPanel + HowManyPanel must stay at or below 5, or j runs past the 40 bytes.
                 for (int i = FromPanel; i < PlusFor; i++)
                 {
                     // The length is checked before the first action is assigned, so a short read
@@ -142,7 +141,7 @@ namespace PanelAnchise
                 int Readed = 0;
 
                 //Copio di dati in un buffer packed
-                int j = 0;
+                int j = FromPanel * 8;
                 for (int i = FromPanel; i < PlusFor; i++)
                 {
                     // Delay 300 becomes 44, 1, because 44 + 1·256 = 300.
