@@ -12,7 +12,7 @@ namespace PanelAnchise
        
         /// <summary>
         /// Packs the communication module settings of one node into two byte frames and writes each
-        /// to its own panel memory area. It returns false if the second write reports a
+        /// to its own panel memory area. It returns false if either write reports a
         /// non-positive state or if any step throws. Any exception is shown to the user in a
         /// message box and swallowed.
         /// </summary>
@@ -183,9 +183,10 @@ namespace PanelAnchise
 
 
                 // The first frame goes to the module programming area. The returned state is
-                // overwritten by the second write before it is checked.
+                // ANDed into the result before the second write.
                 _indirizzo = MappaRam.CCOMModulePrg;
                 _packState = ScriviPacketStruct(data, _indirizzo, data.Length);
+                _riu &= _packState > 0;
 
 
                 // Second frame layout: 2 header bytes, then 256 zones of 4 bytes (offsets 2-1025),
