@@ -198,9 +198,9 @@ namespace PanelAnchise
                                     MappaRomIAS.RtMapVersion = TempRamGlob.LanCluster[k].Nodo[0].Repeater[0].Panel.FirmaRom.RtMapVersion;
                                 }
 
-                                // The retry passes 1 where the first attempt passed 0 in the same
-                                // position.
-                                if (!CaricaAddress(MappaRomIAS.PrgMapVersion, MappaRomIAS.StructVersion, MappaRomIAS.CmdVersion, MappaRomIAS.RtMapVersion, k, 1, ref TempRamGlob, false,ref MappaRam))
+                                // The retry passes 0 in the same position as the first
+                                // attempt.
+                                if (!CaricaAddress(MappaRomIAS.PrgMapVersion, MappaRomIAS.StructVersion, MappaRomIAS.CmdVersion, MappaRomIAS.RtMapVersion, k, 0, ref TempRamGlob, false,ref MappaRam))
                                 {                                                                                               
                                     return false;
                                 }
@@ -225,9 +225,8 @@ namespace PanelAnchise
                                 VersImpToCheck[1] = 10;
                                 VersImpToCheck[2] = 10;
                                 VersImpToCheck[3] = 10;
-                                // The panel read here uses the channel index from NoLegge, not
-                                // NodoConnesso.
-                                LeggiPanel(ref TempRamGlob, 0, 1, k, 0, false, false, Convert.ToByte(NoLegge.LanCluster[k].indexCanaleNodo));// per attaccare firme rompanel
+                                // The panel read here uses NodoConnesso as the channel index.
+                                LeggiPanel(ref TempRamGlob, 0, 1, k, 0, false, false, Convert.ToByte(NodoConnesso));// per attaccare firme rompanel
 
 
                             }
@@ -244,7 +243,7 @@ namespace PanelAnchise
                                 VersImpToCheck[1] = 6;
                                 VersImpToCheck[2] = 4;
                                 VersImpToCheck[3] = 6;
-                                LeggiPanel(ref TempRamGlob, 0, 1, k, 0, false, false, Convert.ToByte(NoLegge.LanCluster[k].indexCanaleNodo));// per attaccare firme rompanel
+                                LeggiPanel(ref TempRamGlob, 0, 1, k, 0, false, false, Convert.ToByte(NodoConnesso));// per attaccare firme rompanel
 
                             }
                             if (AnchiseFunction.isGoodVersion(TempRamGlob, k, 0, VersImpToCheck, 0) && TempRamGlob.LanCluster[k].Nodo[0].Panel.Flag.IsPanel == 1)
