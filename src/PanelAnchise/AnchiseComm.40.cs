@@ -89,6 +89,7 @@ namespace PanelAnchise
                 // offset.
                 _Indirizzo = MappaRam.CCOMModulePrg;
                 _ValoreLetto = LeggiPacketStruct(ref myRead, _Indirizzo, Convert.ToUInt32(myRead.Length), _Ram_Globale.LenPacket, _Ram_Globale.TimeOUTSeriale, _Ram_Globale.TimeOutIP);
+                if (_ValoreLetto <= 0) return false;
 
                 int _BufferIndexRead = 0;
 
@@ -102,7 +103,7 @@ namespace PanelAnchise
                 {
                     // The IP is stored little-endian, with byte +3 most significant. Bytes
                     // 192,168,1,10 at offsets 0..3 give 0x0A01A8C0.
-                    _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP = Convert.ToUInt32(Convert.ToByte(myRead[_BufferIndexRead + 3]) << 24 | Convert.ToByte(myRead[_BufferIndexRead + 2]) << 16 | Convert.ToByte(myRead[_BufferIndexRead + 1]) << 8 | Convert.ToByte(myRead[_BufferIndexRead + 0]));
+                    _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP = (UInt32)myRead[_BufferIndexRead + 3] << 24 | (UInt32)myRead[_BufferIndexRead + 2] << 16 | (UInt32)myRead[_BufferIndexRead + 1] << 8 | (UInt32)myRead[_BufferIndexRead + 0];
                 }
                 catch (Exception) { }
                 // 16-bit values throughout are low byte first. Bytes 0x1F,0x90 give 0x1F +
@@ -181,8 +182,8 @@ namespace PanelAnchise
 
                 _BufferIndexRead = 0;
 
-                // The success of this call rests only on this second read. The count from the
-                // first read is overwritten here and never checked.
+                // A failed first read has already returned false. The count checked below is
+                // the one from this second read.
                 _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.CCOMLocalPrg.Presence = Convert.ToByte(myRead[_BufferIndexRead]);
                 _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.CCOMLocalPrg.Dummy = Convert.ToByte(myRead[_BufferIndexRead + 1]);
                 _BufferIndexRead += 2;
