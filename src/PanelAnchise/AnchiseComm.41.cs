@@ -23,8 +23,8 @@ namespace PanelAnchise
     {
         /// <summary>
         /// Builds and writes two blocks into the panel's RAM, first the 44-byte services block,
-        /// then the 1858-byte local programming block, and returns true only when the second write
-        /// reports a positive result. When the module is fully present it also uploads further
+        /// then the 1858-byte local programming block, and returns true only when both writes
+        /// report a positive result. When the module is fully present it also uploads further
         /// files; failures there are recorded in _SP_RAM.ReadWriteByFTP and do not change the
         /// return value. Any exception is shown in a message box and yields false.
         /// </summary>
@@ -172,6 +172,7 @@ namespace PanelAnchise
                 Comando[r + 18] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.web_port % 256);
                 Posizione = MappaRam.CCOMModulePrg;
                 Risultato = ScriviPacketStruct(Comando, Posizione, Comando.Length);
+                Riscontro8 = Riscontro8 & Risultato > 0;
 
                 // The size 1858 is the sum of the sections below. The header takes 2 bytes, the
                 // 256 zones at 4 bytes each take 1024, the trailer takes 4, the 15 groups at 20
@@ -344,9 +345,8 @@ namespace PanelAnchise
 
                 Posizione = MappaRam.CCOMLocalPrg;
                 Risultato = ScriviPacketStruct(Comando, Posizione, Comando.Length);
-                // Only the second ScriviPacketStruct result feeds the return value. The result of
-                // the 44-byte services write at Posizione MappaRam.CCOMModulePrg is overwritten
-                // before anyone checks it.
+                // Both ScriviPacketStruct results feed the return value. The result of the 44-byte
+                // services write at Posizione MappaRam.CCOMModulePrg was already folded in above.
                 Riscontro8 = Riscontro8 & Risultato > 0;
                 if (Riscontro8)
                 {
