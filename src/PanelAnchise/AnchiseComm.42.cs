@@ -153,7 +153,7 @@ namespace PanelAnchise
         /// Writes the 16-input/output setup from _SP_RAM to the panel, using the same record layout
         /// and module range as Leggi16IO. Each module is written even if an earlier one failed, and
         /// the result is true only if every write reported success. The cluster and panel address
-        /// on the channel are left unchanged here.
+        /// on the channel are set as in Leggi16IO.
         /// </summary>
         public bool Scrivi16IO(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM,
             byte FromPanel, byte HowManyPanel,
@@ -187,7 +187,18 @@ namespace PanelAnchise
                     EndOfFor = (byte)(FromPanel + HowManyPanel);
                 }
 
+                if (DaHornetGateway)
+                {
+                    _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
+                }
+                else
+                {
+                    _myCanale.Panel = 0;
+                }
+
                 uint Add = 0;
+                if (CambiaClusterCanele)
+                    _myCanale.Cluster = Cluster;
                 for (int cnt = FromPanel; cnt < EndOfFor; cnt++)
                 {
 
@@ -315,12 +326,12 @@ namespace PanelAnchise
                     _myCanale.Panel = 0;
                 }
 
-                // With 255, the loop bound is 220 for PRAESIDIA and 64 for every other model.
+                // With 255, the loop covers every module in RelayModule, for every model.
                 if (HowManyPanel == 255)
                 {
-                    EndOfFor = 220;
+                    EndOfFor = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].RelayModule.Length;
                     if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")
-                        EndOfFor = 64;
+                        EndOfFor = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].RelayModule.Length;
                 }
                 else
                 {
@@ -432,7 +443,7 @@ namespace PanelAnchise
 
         /// <summary>
         /// Writes relay module setup using the same record layouts as LeggiRele. With 255, the loop
-        /// bound is always 220, whatever the model.
+        /// covers every module in RelayModule, whatever the model.
         /// </summary>
         public bool ScriviRele(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM,
             byte FromPanel, byte HowManyPanel,
@@ -486,7 +497,7 @@ namespace PanelAnchise
 
                 if (HowManyPanel == 255)
                 {
-                    EndOfFor = 220;
+                    EndOfFor = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].RelayModule.Length;
                 }
                 else
                 {
@@ -632,13 +643,13 @@ namespace PanelAnchise
                     _myCanale.Panel = 0;
                 }
 
-                // With 255, the loop bound is 260 for PRAESIDIA and 296 for every other model.
+                // With 255, the loop covers every module in NacsModule, for every model.
                 // Here EndOfFor is an int, although the counted case is still cast to byte.
                 if (HowManyPanel == 255)
                 {
-                    EndOfFor = 260;
+                    EndOfFor = _SP_RAM.LanCluster[Cluster].Nodo[Panel].NacsModule.Length;
                     if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")
-                        EndOfFor = 296;
+                        EndOfFor = _SP_RAM.LanCluster[Cluster].Nodo[Panel].NacsModule.Length;
                 }
                 else
                 {
