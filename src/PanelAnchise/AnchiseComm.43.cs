@@ -66,10 +66,13 @@ namespace PanelAnchise
                     _myCanale.Panel = 0;
                 }
 
+                if (CambiaClusterCanele)
+                    _myCanale.Cluster = Cluster;
+
                 int LimitS;
                 if (HowManyPanel == 255)
                 {
-                    LimitS = 260;
+                    LimitS = _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule.Length;
                 }
                 else
                 {
@@ -262,9 +265,9 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
 
                 UInt32 PointerToRead = 0;
-                // The read address is offset by FromPanel whole blocks, not by records. This is
+                // The read address is offset by FromPanel 16-byte records. This is
                 // only nonzero via the Hornet gateway, since FromPanel is zeroed otherwise.
-                PointerToRead = (UInt32)(MappaRam.CanStatus + (FromPanel * Temp.Length));
+                PointerToRead = (UInt32)(MappaRam.CanStatus + (FromPanel * 16));
                 int L;
                 L = LeggiPacketStruct(ref Temp, PointerToRead, (UInt32)Temp.Length, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 
