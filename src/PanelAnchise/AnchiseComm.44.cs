@@ -179,8 +179,7 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Same record layout as ScriviDevice, but it takes the device array directly. The Split
-        /// flag is not written here, so bit 7 of the options byte keeps its previous value.
+        /// Same record layout as ScriviDevice, but it takes the device array directly.
         /// </summary>
         public static bool ScriviDeviceCommonLine(ref AnchiseGeneral.T_LoopDevPrg[] Device,
                                          ref byte[] buffer,
@@ -299,14 +298,21 @@ namespace PanelAnchise
 
                     if (AnchiseFunction.IsBitSet(Valore, 6)) buffer[j + 3] = AnchiseFunction.SetBit(buffer[j + 3], 6, true);
 
+                    Valore = Device[i].Options.Split;
+                    if (AnchiseFunction.IsBitSet(Valore, 0)) buffer[j + 3] = AnchiseFunction.SetBit(buffer[j + 3], 7, true);
+
                     buffer[j + 4] = Device[i].Group;
                     buffer[j + 5] = Device[i].ExtendedDataIndex;
 
                     j += 6;
                 }
 
-                // startAd advances by 14460, the size of 241 records of 60 bytes.
-                startAd += 14460;
+                // startAd advances by 14460, the size of 241 records of 60 bytes, or by 14942,
+                // the size of 241 records of 62 bytes, when NewCommonLine is set.
+                if (!NewCommonLine)
+                    startAd += 14460;
+                else
+                    startAd += 14942;
 
                 return ret;
             }
@@ -382,10 +388,8 @@ namespace PanelAnchise
                         Memo = 0;
                         Memo = System.BitConverter.ToUInt32(buffer, 0);
                         Memo = AnchiseFunction.SetBit32(Memo, FromPanel, true);
-                        // Convert.ToInt32 throws OverflowException when bit 31 of the mask is set,
-                        // for example when FromPanel is 31. The catch then reports the error and
-                        // returns false.
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        // The mask is written back as four little-endian bytes, including bit 31.
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         buffer[index] = MemoArray[0];
                         buffer[index + 1] = MemoArray[1];
                         buffer[index + 2] = MemoArray[2];
@@ -398,7 +402,7 @@ namespace PanelAnchise
                         // Type 0 boards take two consecutive bits, FromPanel and FromPanel + 1.
                         // Convert.ToByte throws when FromPanel is 255.
                         Memo = AnchiseFunction.SetBit32(Memo, Convert.ToByte(FromPanel + 1), true);
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         index += 4;
                         buffer[index] = MemoArray[0];
                         buffer[index + 1] = MemoArray[1];
@@ -424,7 +428,7 @@ namespace PanelAnchise
                         Memo = 0;
                         Memo = System.BitConverter.ToUInt32(buffer, 16);
                         Memo = AnchiseFunction.SetBit32(Memo, FromPanel, true);
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         index += 16;
                         buffer[index] = MemoArray[0];
                         buffer[index + 1] = MemoArray[1];
@@ -435,7 +439,7 @@ namespace PanelAnchise
                         Memo = 0;
                         Memo = System.BitConverter.ToUInt32(buffer, 20);
                         Memo = AnchiseFunction.SetBit32(Memo, FromPanel, true);
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         index += 20;
                         buffer[index] = MemoArray[0];
                         buffer[index + 1] = MemoArray[1];
@@ -449,7 +453,7 @@ namespace PanelAnchise
                         // Types 7 and 10 share the word at offset 24 and both set two bits. An
                         // update for either one also keeps the other's bits.
                         Memo = AnchiseFunction.SetBit32(Memo, Convert.ToByte(FromPanel + 1), true);
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         index += 24;
                         buffer[index] = MemoArray[0];
                         buffer[index + 1] = MemoArray[1];
@@ -461,7 +465,7 @@ namespace PanelAnchise
                         Memo = System.BitConverter.ToUInt32(buffer, 24);
                         Memo = AnchiseFunction.SetBit32(Memo, FromPanel, true);
                         Memo = AnchiseFunction.SetBit32(Memo, Convert.ToByte(FromPanel + 1), true);
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         index += 24;
                         // Type 10 additionally forces bit 1 of the low byte. Example: FromPanel 4
                         // gives a low byte of 0x32.
@@ -475,7 +479,7 @@ namespace PanelAnchise
                         Memo = 0;
                         Memo = System.BitConverter.ToUInt32(buffer, 28);
                         Memo = AnchiseFunction.SetBit32(Memo, FromPanel, true);
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         index += 28;
                         buffer[index] = MemoArray[0];
                         buffer[index + 1] = MemoArray[1];
@@ -486,7 +490,7 @@ namespace PanelAnchise
                         Memo = 0;
                         Memo = System.BitConverter.ToUInt32(buffer, 32);
                         Memo = AnchiseFunction.SetBit32(Memo, FromPanel, true);
-                        MemoArray = System.BitConverter.GetBytes(Convert.ToInt32(Memo));
+                        MemoArray = System.BitConverter.GetBytes(Memo);
                         index += 32;
                         buffer[index] = MemoArray[0];
                         buffer[index + 1] = MemoArray[1];
