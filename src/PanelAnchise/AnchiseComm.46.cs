@@ -355,6 +355,10 @@ namespace PanelAnchise
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 3], 6)) temp = AnchiseFunction.SetBit(temp, 6, true);
                     Device[i].Options.LedBlink = temp;
 
+                    temp = 0;
+                    if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 3], 7)) temp = AnchiseFunction.SetBit(temp, 0, true);
+                    Device[i].Options.Split = temp;
+
                     Device[i].Group = (byte)buffer[_start + 4];
 
                     Device[i].ExtendedDataIndex = (byte)buffer[_start + 5];
