@@ -58,8 +58,8 @@ namespace PanelAnchise
 
 
                 // Records are packed from offset 0 of B. The first record written is FromPanel's,
-                // whatever its index.
-                plc_add = MappaRam.MimicPrg;
+                // and it goes to FromPanel's slot on the panel.
+                plc_add = MappaRam.MimicPrg + (uint)(FromPanel * 224);
                 //tutti i pannelli
                 for (i = FromPanel; i < EndPanel; i++)
                 {
@@ -111,9 +111,9 @@ namespace PanelAnchise
                     // j advances by 2 so the reserved byte keeps each record at 224 bytes.
                     B[j] = b; j += 2; //1 byte buzzer e 1 byte riservato
                 }
-                // The whole 64 × 224 buffer is always sent, so slots not filled above go out as
-                // zeros. The caller must keep this size in step with the panel's memory map.
-                ovriscritto = ScriviPacketStruct(B, plc_add, 64 * 224);
+                // Only the records filled above are sent, so other slots on the panel are kept.
+                // The caller must keep this size in step with the panel's memory map.
+                ovriscritto = ScriviPacketStruct(B, plc_add, (EndPanel - FromPanel) * 224);
 
                 _Err &= (ovriscritto > 0);
                 return (_Err);
@@ -225,10 +225,10 @@ namespace PanelAnchise
                 }
                 else
                 {
-                    // The offset into LongBuffer is MappaRam.Codes - MappaRam.LoopModulePrg.
+                    // The offset into LongBuffer is plc_add - MappaRam.LoopModulePrg.
                     // LongBuffer must hold at least that offset plus the bytes copied, or
                     // Array.Copy throws.
-                    uint zz = MappaRam.Codes - MappaRam.LoopModulePrg;
+                    uint zz = plc_add - MappaRam.LoopModulePrg;
 
                     Array.Copy(LongBuffer, zz, lB, 0, lB.Length);
                     // Bytes taken from the cached buffer count as a full read.
@@ -297,7 +297,7 @@ namespace PanelAnchise
                 }
                 else
                 {
-                    uint zz = MappaRam.Codes - MappaRam.LoopModulePrg;
+                    uint zz = plc_add - MappaRam.LoopModulePrg;
 
                     Array.Copy(LongBuffer, zz, lB, 0, lB.Length);
                     k = lB.Length;
@@ -366,7 +366,7 @@ namespace PanelAnchise
                 }
                 else
                 {
-                    uint zz = MappaRam.Codes - MappaRam.LoopModulePrg;
+                    uint zz = plc_add - MappaRam.LoopModulePrg;
 
                     Array.Copy(LongBuffer, zz, lB, 0, lB.Length);
                     k = lB.Length;
