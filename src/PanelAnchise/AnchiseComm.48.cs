@@ -192,14 +192,14 @@ namespace PanelAnchise
                     if (AnchiseFunction.IsBitSet(tmpbyte, 0)) dummyRam[Puntatore + 4] = AnchiseFunction.SetBit(dummyRam[Puntatore + 4], 0, true);
                     Puntatore += 6;
 
-                    // IO block of 18 bytes. Byte 5 and byte 7 are not written, and byte 17 stays
+                    // IO block of 18 bytes. Byte 7 is not written, and byte 17 stays
                     // zero.
                     dummyRam[Puntatore] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.ResetTime % 256);
                     dummyRam[Puntatore + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.ResetTime / 256);
                     dummyRam[Puntatore + 2] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.DelayCO % 256);
                     dummyRam[Puntatore + 3] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.DelayCO / 256);
                     dummyRam[Puntatore + 4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.ModesCO;
-                    dummyRam[Puntatore + 4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.GasType;
+                    dummyRam[Puntatore + 5] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.GasType;
 
                     tmpbyte = 0;
                     tmpbyte = _SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.InputOptionMicro.DetectMissing;
@@ -259,9 +259,9 @@ namespace PanelAnchise
 
                         if (AnchiseFunction.IsBitSet(tmpbyte, 0)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 3, true);
                         if (AnchiseFunction.IsBitSet(tmpbyte, 1)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 4, true);
-                        if (AnchiseFunction.IsBitSet(tmpbyte, 0)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 5, true);
-                        if (AnchiseFunction.IsBitSet(tmpbyte, 1)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 6, true);
-                        if (AnchiseFunction.IsBitSet(tmpbyte, 1)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 7, true);
+                        if (AnchiseFunction.IsBitSet(tmpbyte, 2)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 5, true);
+                        if (AnchiseFunction.IsBitSet(tmpbyte, 3)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 6, true);
+                        if (AnchiseFunction.IsBitSet(tmpbyte, 4)) dummyRam[Puntatore + 3] = AnchiseFunction.SetBit(dummyRam[Puntatore + 3], 7, true);
                         Puntatore += 4;
                     }
 
@@ -340,14 +340,14 @@ namespace PanelAnchise
                     }
                 }
 
-            // The whole 8520-byte image is sent as one packet starting at the terminal area of the
-            // panel memory map; the write counts as done only if the send returns a positive
-            // length.
+            // The packed records are sent as one packet starting at the slot of FromPanel in the
+            // terminal area of the panel memory map; the write counts as done only if the send
+            // returns a positive length.
             uint i;
-            i = MappaRam.TerminalsPrg;
+            i = MappaRam.TerminalsPrg + (uint)(FromPanel * 120);
             // The & keeps ok false if it was already false; here it is the only check, so the
             // result depends only on this write.
-            ok = ok & (ScriviPacketStruct(dummyRam, i, Convert.ToInt32(dummyRam.Length)) > 0);
+            ok = ok & (ScriviPacketStruct(dummyRam, i, Convert.ToInt32((FineFor - FromPanel) * 120)) > 0);
 
             return ok;
         }
@@ -399,10 +399,10 @@ namespace PanelAnchise
                     }
                     else
                     {
-                        // The offset into LongBuffer is the distance between the Codes and
+                        // The offset into LongBuffer is the distance between the RelePrg and
                         // LoopModulePrg areas of the memory map. LongBuffer must hold at least r +
                         // 60 bytes or Array.Copy throws.
-                        uint r = MappaRam.Codes - MappaRam.LoopModulePrg;
+                        uint r = MappaRam.RelePrg - MappaRam.LoopModulePrg;
                         Array.Copy(LongBuffer, r, dummyRam, 0, dummyRam.Length);
                         lencom = dummyRam.Length;
                     }
