@@ -92,7 +92,7 @@ namespace PanelAnchise
             Valore_Out = 0; Valore_Out = M_Micro.Flags.PostResetFiltered;
             if (IsBitSet(Valore_Out, 0)) Buffer[k + 12] = SetBit(Buffer[k + 12], 0, true);
             Valore_Out = 0; Valore_Out = M_Micro.Flags.Filtered;
-            if (IsBitSet(Valore_Out, 0)) Buffer[k + 12] = SetBit(Buffer[k + 12], 0, true);
+            if (IsBitSet(Valore_Out, 0)) Buffer[k + 12] = SetBit(Buffer[k + 12], 1, true);
             Valore_Out = 0; Valore_Out = M_Micro.Flags.UseVerify;
             if (IsBitSet(Valore_Out, 0)) Buffer[k + 12] = SetBit(Buffer[k + 12], 2, true);
             Valore_Out = 0; Valore_Out = M_Micro.Flags.NoSupervision;
@@ -182,6 +182,7 @@ namespace PanelAnchise
                 if (CambiaClusterCanele) _myCanale.Cluster = Cluster;
                 for (int m = FromPanel; m < i; m++)
                 {
+                    q = 0;
                     // Each module sits one block after the previous one. With the old layout, m =
                     // 2 reads from LoopModulePrg + 58248.
                     j = System.Convert.ToUInt32(MappaRam.LoopModulePrg + m * Buffer.Length);
