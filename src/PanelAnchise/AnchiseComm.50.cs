@@ -726,7 +726,7 @@ namespace PanelAnchise
             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")
                 buff[CallSvilCont + 15] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.AfterResetTime;
             else
-                buff[48] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.AfterResetTime;
+                buff[CallSvilCont + 28] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.AfterResetTime;
             CallSvilCont = CallSvilCont + 28;
 
             CallSvilCont = Convert.ToInt32(MappaRam.HornetModulePrg - MappaRam.LoopModulePrg);
