@@ -471,8 +471,8 @@ namespace PanelAnchise
                     paSmartPsu = AnchiseFunction.IsNewPsuModule(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom, _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO);
                     if (paSmartPsu)
                     {
-                        FlashBuf[idx + 4] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[md].FanActivationTemperature;
-                        FlashBuf[idx + 5] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[md].FanRestoreTemperature;
+                        FlashBuf[idx] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[md].FanActivationTemperature;
+                        FlashBuf[idx + 1] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[md].FanRestoreTemperature;
                     }
 
 
@@ -745,7 +745,7 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")
                     FlashBuf[idx + 15] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.AfterResetTime;
                 else
-                    FlashBuf[47] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.AfterResetTime;
+                    FlashBuf[idx + 28] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Panel.AfterResetTime;
                 idx += 28;
 
                 //'CustomButton
