@@ -659,8 +659,8 @@ namespace PanelAnchise {
                     if (AnchiseFunction.IsBitSet(Buffer[index1 + 13], (byte)1))
                         num39 = AnchiseFunction.SetBit(num39, (byte)1, true);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Option.Mode = num39;
-                    // ActivationEvt is only set here and never cleared, so a value already in the
-                    // model survives when bit 2 is clear.
+                    // ActivationEvt is cleared first, then set from bit 2.
+                    _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Option.ActivationEvt = (byte)0;
                     if (AnchiseFunction.IsBitSet(Buffer[index1 + 13], (byte)2))
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Option.ActivationEvt = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Triggers[index3].Option.ActivationEvt, (byte)0, true);
                     byte num41 = 0;
@@ -1359,9 +1359,9 @@ namespace PanelAnchise {
                     if (AnchiseFunction.IsBitSet(Buffer[index1 + 3], (byte)5))
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.HandShake = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.HandShake, (byte)1, true);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.Parity = (byte)0;
-                    if (AnchiseFunction.IsBitSet(Buffer[index1 + 3], (byte)5))
-                        _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.Parity, (byte)0, true);
                     if (AnchiseFunction.IsBitSet(Buffer[index1 + 3], (byte)6))
+                        _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.Parity, (byte)0, true);
+                    if (AnchiseFunction.IsBitSet(Buffer[index1 + 3], (byte)7))
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Flag.Parity, (byte)1, true);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].CCCom.ComServices.Espa444.Option.AppendZoneLabel = (byte)0;
                     if (AnchiseFunction.IsBitSet(Buffer[index1 + 4], (byte)0))
