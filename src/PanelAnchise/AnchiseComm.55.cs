@@ -274,7 +274,7 @@ namespace PanelAnchise
                                     if (Lan)//solo se il parametro permette la lettura dei dati della Lan
                                     {
                                         if (Valorerestituito)
-                                            LeggiLan(ref _SP_RAM, 0, 1, Cluster, Panel, CambiaClusterCanele, DaHornetGateway, HornetGateway);
+                                            Valorerestituito = LeggiLan(ref _SP_RAM, 0, 1, Cluster, Panel, CambiaClusterCanele, DaHornetGateway, HornetGateway);
                                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.SLot = _SP_RAM.LanCluster[Cluster].Nodo[Panel].CanStatus.Modules[i].Cabinet;
                                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.Position = _SP_RAM.LanCluster[Cluster].Nodo[Panel].CanStatus.Modules[i].Position;
                                         //Leggo la scheda di rete
