@@ -98,8 +98,9 @@ namespace PanelAnchise
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                logger.Error(ex, "inOutProgrammazioneIAS failed, returning code {0}", res);
             }
 
             // The returned value is the last code from the panel, so 254 here means every attempt
