@@ -589,26 +589,18 @@ namespace PanelAnchise
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")
                     UnIndirizzo = 0xFF00;
 
-                if (LongBuffer.Length == 1)
-                {
-                    if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA" &&
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
-                        PacketRead = LeggiPacketStruct(ref _MyBuf, UnIndirizzo, Convert.ToUInt32(_MyBuf.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
-                    else
-                    {
-                        byte DimBuf = 13;
-                        // The loop-module read gets 13 as its own size argument, apart from the
-                        // 24-byte buffer length. PacketRead must still reach 24, or the counters
-                        // are not decoded.
-                        PacketRead = LeggiPacketStructModuleLoop(ref _MyBuf, UnIndirizzo, Convert.ToUInt32(_MyBuf.Length), 0, Convert.ToByte(DimBuf));
-                    }
-                }
+                // The counters lie below LoopModulePrg, outside any image held in LongBuffer, so
+                // they are always read from the panel.
+                if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA" &&
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
+                    PacketRead = LeggiPacketStruct(ref _MyBuf, UnIndirizzo, Convert.ToUInt32(_MyBuf.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 else
                 {
-                    uint AddressDiff = MappaRam.HornetModulePrg - MappaRam.LoopModulePrg;
-                    Array.Copy((System.Array)LongBuffer, (long)AddressDiff, (System.Array)_MyBuf, (long)0, (long)_MyBuf.Length);
-                    PacketRead = _MyBuf.Length;
-
+                    byte DimBuf = 13;
+                    // The loop-module read gets 13 as its own size argument, apart from the
+                    // 24-byte buffer length. PacketRead must still reach 24, or the counters
+                    // are not decoded.
+                    PacketRead = LeggiPacketStructModuleLoop(ref _MyBuf, UnIndirizzo, Convert.ToUInt32(_MyBuf.Length), 0, Convert.ToByte(DimBuf));
                 }
 
                 if (!(PacketRead < _MyBuf.Length))
