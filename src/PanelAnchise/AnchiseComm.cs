@@ -562,6 +562,7 @@ namespace PanelAnchise
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoggerIAS.Elements[x].Cluster = doLogger[x].Cluster;
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoggerIAS.Elements[x].Block = doLogger[x].Block;
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoggerIAS.Elements[x].Point = doLogger[x].Point;
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoggerIAS.Elements[x].Zone = doLogger[x].Zone;
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoggerIAS.Elements[x].PanelLabel = doLogger[x].PanelLabel;
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoggerIAS.Elements[x].PointLabel = doLogger[x].PointLabel;
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoggerIAS.Elements[x].TimeDate = doLogger[x].TimeDate;
