@@ -51,10 +51,10 @@ namespace PanelAnchise
                     _myCanale.Panel = 0;
                 }
 
-                // A HowManyPanel of 255 means "to the end" and sets the bound to 1052.
+                // A HowManyPanel of 255 means "to the end" and sets the bound to the module array length.
                 if (HowManyPanel == 255)
                 {
-                    to = 1052;
+                    to = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish.Length;
                 }
                 else
                 {
@@ -165,11 +165,10 @@ namespace PanelAnchise
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Threshold.Short = (ushort)(y[offBuffer + 2] + (y[offBuffer + 3] * 256));
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Delay = (ushort)(y[offBuffer + 4] + (y[offBuffer + 5] * 256));
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Endurance = (ushort)(y[offBuffer + 6] + (y[offBuffer + 7] * 256));
-                                // Bits are only ever set here, never cleared. A bit already set in
-                                // the model stays set even if the panel byte has it clear. Byte 9
+                                // Each bit is set or cleared to match the panel byte. Byte 9
                                 // of each 10-byte entry is not decoded.
-                                if (AnchiseFunction.IsBitSet(y[offBuffer + 8], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.NoSupervision = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.NoSupervision, 0, true);
-                                if (AnchiseFunction.IsBitSet(y[offBuffer + 8], 1)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.Inverted = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.Inverted, 1, true);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.NoSupervision = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.NoSupervision, 0, AnchiseFunction.IsBitSet(y[offBuffer + 8], 0));
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.Inverted = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PrgExtOut[ind].Parameters.Inverted, 1, AnchiseFunction.IsBitSet(y[offBuffer + 8], 1));
                                 offBuffer += 10;
                             }
                             // Three 6-byte input threshold triples.
