@@ -78,9 +78,9 @@ namespace PanelAnchise
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.CmdVersion, _SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom.RtMapVersion,
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO))
                 {
-                    // This assignment overwrites the result of the earlier steps, so a failed
-                    // relay write can still end with true if the communicator write succeeds.
-                    scrittura = ScriviCCCom(ref _SP_RAM, 0, stop, Cluster, Panel, false, _SP_RAM.LanCluster[Cluster].CanaleNodo[Panel].hornetGateway, Gateway);
+                    // The communicator write runs only when all the earlier steps succeeded.
+                    if (scrittura)
+                        scrittura = ScriviCCCom(ref _SP_RAM, 0, stop, Cluster, Panel, false, _SP_RAM.LanCluster[Cluster].CanaleNodo[Panel].hornetGateway, Gateway);
                     if (scrittura)
                     {
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.CCOMLocalPrg.Presence == 3)
@@ -109,7 +109,9 @@ namespace PanelAnchise
                 }
             }
             catch (Exception)
-            { }
+            {
+                scrittura = false;
+            }
 
             return scrittura;
         }
