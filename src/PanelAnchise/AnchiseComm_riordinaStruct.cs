@@ -104,10 +104,9 @@ namespace PanelAnchise
                         }
                         if (nodouse >= 0)
                         {
-                            // A MyCluster above 21 gives a slot beyond the table, so the first
-                            // free slot among 0..19 is taken instead. A value of exactly 21 gives
-                            // slot 20 and is not redirected here.
-                            if (nodouse > 20)
+                            // A MyCluster above 20 gives a slot beyond the table, so the first
+                            // free slot among 0..19 is taken instead.
+                            if (nodouse >= 20)
                             {
                                 for (byte APP_CLUSTER2 = 0; APP_CLUSTER2 < 20; APP_CLUSTER2++)
                                 {
