@@ -378,10 +378,10 @@ namespace PanelAnchise
         public static Boolean IndexIO(byte indexTerminale, ref int indexLine)
         {
             // Always returns true, and indexLine keeps its previous value for inputs above 6.
-            // Examples: 0..2 give 9..11, 3 gives 25, 4 gives 40, 5 gives 55 and 6 gives 70. The
-            // first range is one above IndexIOToIO, which maps 0..2 to 8..10.
+            // Examples: 0..2 give 8..10, 3 gives 25, 4 gives 40, 5 gives 55 and 6 gives 70. The
+            // first range matches IndexIOToIO, which maps 0..2 to 8..10.
             if (indexTerminale >= 0 && indexTerminale < 3)
-                indexLine = indexTerminale + 9;
+                indexLine = indexTerminale + 8;
             else if (indexTerminale == 3)
                 indexLine = indexTerminale + 22;
             else if (indexTerminale == 4)
