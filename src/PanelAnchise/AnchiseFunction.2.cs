@@ -10,9 +10,8 @@ namespace PanelAnchise
         /// </summary>
         public static void reimepiMyGroup(ref AnchiseGeneral.T_Nodo _Nodo)
         {
-            // Every group index 0..999 gets the same enrolled-device entries. The device's
-            // InputGroups and OutputGroup values are only checked against 65535, not used as the
-            // index.
+            // Each group index 0..999 gets the enrolled-device entries whose InputGroups or
+            // OutputGroup value equals that index; 65535 matches no group.
             for(int cnt=0;cnt<1000;cnt++)
             {
 
@@ -30,7 +29,7 @@ namespace PanelAnchise
                                 {
                                     // 65535 marks a device with no input group. A device can add
                                     // both an input entry and an output entry.
-                                    if (_Nodo.LoopModulePrg[modul].LoopPrg[cntLp].Device[cntDev].CommonLinePrg.InputGroups != 65535)
+                                    if (_Nodo.LoopModulePrg[modul].LoopPrg[cntLp].Device[cntDev].CommonLinePrg.InputGroups != 65535 && _Nodo.LoopModulePrg[modul].LoopPrg[cntLp].Device[cntDev].CommonLinePrg.InputGroups == cnt)
                                     {
                                         _Nodo.MyGrupList[cnt].GroupId = Convert.ToUInt16(cnt);
                                         AnchiseGeneral.T_GroupList_IN _Temp = new AnchiseGeneral.T_GroupList_IN();
@@ -42,7 +41,7 @@ namespace PanelAnchise
 
                                     }
 
-                                    if (_Nodo.LoopModulePrg[modul].LoopPrg[cntLp].Device[cntDev].CommonLinePrg.OutputGroup != 65535)
+                                    if (_Nodo.LoopModulePrg[modul].LoopPrg[cntLp].Device[cntDev].CommonLinePrg.OutputGroup != 65535 && _Nodo.LoopModulePrg[modul].LoopPrg[cntLp].Device[cntDev].CommonLinePrg.OutputGroup == cnt)
                                     {
                                         _Nodo.MyGrupList[cnt].GroupId = Convert.ToUInt16(cnt);
                                         AnchiseGeneral.T_GroupList_OUT _Temp = new AnchiseGeneral.T_GroupList_OUT();
