@@ -16,7 +16,7 @@ namespace PanelAnchise
         /// group slot - 240 with NextGroup 0. Slots from 480 upward hold chains, one per distinct
         /// set of groups shared by some point, with the input chains first and the output chains
         /// straight after them. A point found in group 0 and in no other group gets the value 0 and
-        /// no chain. Any exception is caught and dropped at the end, so the tables stay exactly as
+        /// no chain. Any exception is passed on to the caller, and the tables stay exactly as
         /// far as they had been written.
         /// </summary>
         public static void CreaGrupList_COMPACT(ref Tag_RAM_Globale _Ram_Globale, int[] _A)
@@ -1328,6 +1328,7 @@ namespace PanelAnchise
                                         {
                                             // Smart485 inputs are written only outside PRAESIDIA
                                             // and are marked as handled in both cases.
+                                            ushort _GruppoSmart485In = PresenteSoloGruppoIN(_Ram_Globale, _A, rgin) ? Convert.ToUInt16(_Temp + 240) : _TempOld;
                                             switch (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO)
                                             {
                                                 case "PRAESIDIA":
@@ -1336,21 +1337,19 @@ namespace PanelAnchise
                                                     switch (rgin.A_tipo_IN)
                                                     {
                                                         case 110:
-                                                            // These fields take the row number _Temp, which is
-                                                            // neither the chain head nor _Temp + 240. Because
-                                                            // the point is first met at k = 0 of a sorted set,
-                                                            // the value is the lowest group of its set. No
-                                                            // PresenteSoloGruppoIN check is made here.
-                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].SilenceInGroups = _Temp;
+                                                            // These fields take the chain head, or the fixed
+                                                            // input slot _Temp + 240 when PresenteSoloGruppoIN
+                                                            // holds, like the other inputs.
+                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].SilenceInGroups = _GruppoSmart485In;
                                                             break;
                                                         case 111:
-                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].OffDIalerInGroups = _Temp;
+                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].OffDIalerInGroups = _GruppoSmart485In;
                                                             break;
                                                         case 112:
-                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].ResetInGroups = _Temp;
+                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].ResetInGroups = _GruppoSmart485In;
                                                             break;
                                                         case 113:
-                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].TestDialerInGroups = _Temp;
+                                                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].TestDialerInGroups = _GruppoSmart485In;
                                                             break;
                                                     }
                                                     break;
@@ -3249,6 +3248,7 @@ namespace PanelAnchise
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
