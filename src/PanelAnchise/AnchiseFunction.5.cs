@@ -20,7 +20,7 @@ namespace PanelAnchise
         /// </summary>
         public static void CreaGrupList(ref AnchiseGeneral.Tag_RAM_Globale _Ram_Globale, int[] _A)
             {
-                // Any exception below ends the method without notice to the caller, and the slots
+                // Any exception below ends the method and is passed on to the caller, and the slots
                 // and fields written up to that point stay as they are. For example, a MyGrupList
                 // entry from 0 to 999 whose GroupIN or GroupOUT is null throws on Count. A Modulo,
                 // Loop or indice value outside the node's arrays also throws.
@@ -2182,7 +2182,7 @@ namespace PanelAnchise
                         }
                     }
                 }
-                catch (System.Exception) { }
+                catch (System.Exception) { throw; }
             }
     }
 }
