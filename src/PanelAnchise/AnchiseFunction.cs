@@ -292,12 +292,12 @@ namespace PanelAnchise {
 								}
 							}
 						}
-						// A line containing " PeriodicActionPrg" fills the IAS field here. The
-						// same line is matched again by the PeriodicActionPrg block further down,
-						// which stores the same address in MappaRam.PeriodicActionPrg and sets its
+						// A line containing " PeriodicActionPrgIAS" fills the IAS field here. The
+						// PeriodicActionPrg block further down skips such a line, and stores the
+						// plain entry's address in MappaRam.PeriodicActionPrg and sets its
 						// flag.
-						if (line.Contains(" PeriodicActionPrg")) {
-							if (line.Contains(" PeriodicActionPrg")) {
+						if (line.Contains(" PeriodicActionPrgIAS")) {
+							if (line.Contains(" PeriodicActionPrgIAS")) {
 								PeriodicActionPrgIAS = true;
 								line = line.Trim();
 								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
@@ -355,11 +355,11 @@ namespace PanelAnchise {
 								}
 							}
 						}
-						// A line containing " ActionList" fills ActionListIAS here, and the
-						// ActionList block further down stores the same address in ActionList.
+						// A line containing " ActionListIAS" fills ActionListIAS here, and the
+						// ActionList block further down skips it and stores the plain address.
 						// Only ActionList is required by the version checks.
-						if (line.Contains(" ActionList")) {
-							if (line.Contains(" ActionList")) {
+						if (line.Contains(" ActionListIAS")) {
+							if (line.Contains(" ActionListIAS")) {
 								ActionListIAS = true;
 								line = line.Trim();
 								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
@@ -372,11 +372,11 @@ namespace PanelAnchise {
 								}
 							}
 						}
-						// A line containing " EquationPrg" fills EquationPrgIAS here, and the
-						// EquationPrg block below stores the same address in EquationPrg. Only
+						// A line containing " EquationPrgIAS" fills EquationPrgIAS here, and the
+						// EquationPrg block below skips it and stores the plain address. Only
 						// EquationPrg is required by the version checks.
-						if (line.Contains(" EquationPrg")) {
-							if (line.Contains(" EquationPrg")) {
+						if (line.Contains(" EquationPrgIAS")) {
+							if (line.Contains(" EquationPrgIAS")) {
 								EquationPrgIAS = true;
 								line = line.Trim();
 								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
@@ -866,7 +866,7 @@ namespace PanelAnchise {
 								}
 							}
 						}
-						if (line.Contains(" EquationPrg")) {
+						if (line.Contains(" EquationPrg") && !line.Contains(" EquationPrgIAS")) {
 							EquationPrg = true;
 							line = line.Trim();
 							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
@@ -890,7 +890,7 @@ namespace PanelAnchise {
 								}
 							}
 						}
-						if (line.Contains(" ActionList")) {
+						if (line.Contains(" ActionList") && !line.Contains(" ActionListIAS")) {
 							ActionList = true;
 							line = line.Trim();
 							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
@@ -1144,7 +1144,7 @@ namespace PanelAnchise {
 								}
 							}
 						}
-						if (line.Contains(" PeriodicActionPrg")) {
+						if (line.Contains(" PeriodicActionPrg") && !line.Contains(" PeriodicActionPrgIAS")) {
 							PeriodicActionPrg = true;
 							line = line.Trim();
 							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
@@ -1391,7 +1391,7 @@ namespace PanelAnchise {
 						// MODBUS is required by every fw, fw_compact and fw_micro set.
 						// working_modbus_map is dropped from the micro set, which keeps MODBUS,
 						// working_modbusTCPIP_map and MODBUS_TCPIP.
-						if (line.Contains(" MODBUS")) {
+						if (line.Contains(" MODBUS") && !line.Contains(" MODBUS_TCPIP")) {
 							MODBUS = true;
 							line = line.Trim();
 							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
