@@ -438,7 +438,7 @@ namespace PanelAnchise
 
             EncoderParameters encoderParameters = new EncoderParameters(1);
             encoderParameters.Param[0] = qualityParam;
-            img.Save(path, codecInfo, myEncoderParameters);
+            img.Save(path, codecInfo, encoderParameters);
         }
 
         public static void SaveBmp(Bitmap bmp, string path)
@@ -622,10 +622,10 @@ namespace PanelAnchise
         /// </summary>
         public static bool IsBitSet(Byte thebyte, Byte quale)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(8 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(7 - quale);
 
             Byte k = 0;
-            k = SetBit(k, quale, true);
+            k = (Byte)(1 << quale);
             if ((k & thebyte) == k)
             {
                 return true;
@@ -638,7 +638,7 @@ namespace PanelAnchise
 
         public static bool IsBitSet16(ushort theword, Byte quale)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(16 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(15 - quale);
             
             Byte thebyte;
             // Positions 0–7 are read from the low byte and 8–15 from the high byte. For example,
@@ -652,7 +652,7 @@ namespace PanelAnchise
             }
 
             Byte k = 0;
-            k = SetBit(k, quale, true);
+            k = (Byte)(1 << quale);
             if ((k & thebyte) == k)
             {
                 return true;
@@ -665,7 +665,7 @@ namespace PanelAnchise
 
         public static bool IsBitSet32(uint valore, Byte quale)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(32 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(31 - quale);
 
             Byte thebyte;
             // Selects the byte holding the bit and rebases quale into it. For example, quale 20
@@ -689,7 +689,7 @@ namespace PanelAnchise
             }
 
             Byte k = 0;
-            k = SetBit(k, quale, true);
+            k = (Byte)(1 << quale);
             if ((k & thebyte) == k)
             {
                 return true;
@@ -702,7 +702,7 @@ namespace PanelAnchise
 
         public static bool IsBitSet64(ulong valore, Byte quale)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(64 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(63 - quale);
 
             Byte thebyte;
             // Same byte selection as IsBitSet32, extended to eight bytes. For example, quale 50
@@ -746,7 +746,7 @@ namespace PanelAnchise
             }
 
             Byte k = 0;
-            k = SetBit(k, quale, true);
+            k = (Byte)(1 << quale);
             if ((k & thebyte) == k)
             {
                 return true;
@@ -760,7 +760,7 @@ namespace PanelAnchise
         // su 8 bit
         public static Byte SetBit(Byte thebyte, Byte quale, bool On)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(8 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(7 - quale);
             
             // quale 0 sets or clears the lowest bit. The shift is done on a byte, so positions of
             // 8 and above yield a zero mask.
@@ -777,7 +777,7 @@ namespace PanelAnchise
         // su 16 bit
         public static UInt16 SetBit16(UInt16 valore, Byte quale, bool On)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(16 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(15 - quale);
             
             UInt16 t = 1;
             t <<= quale;
@@ -792,7 +792,7 @@ namespace PanelAnchise
         // su 32 bit
         public static UInt32 SetBit32(UInt32 valore, Byte quale, bool On)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(32 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(31 - quale);
             
             UInt32 t = 1;
             t <<= quale;
@@ -807,7 +807,7 @@ namespace PanelAnchise
         // su 64 bit
         public static UInt64 SetBit64(UInt64 valore, Byte quale, bool On)
         {
-            if (BitPositionInverted) quale = Convert.ToByte(64 - quale);
+            if (BitPositionInverted) quale = Convert.ToByte(63 - quale);
             
             UInt64 t = 1;
             t <<= quale;
