@@ -11,9 +11,9 @@ namespace PanelAnchise
         /// <summary>
         /// Fills a new node with factory defaults before it is stored. Every array the storage and
         /// panel code index into is allocated here at a fixed length, and placeholder slots get
-        /// markers such as 65535, 255 or 0xFFFFFFFF instead of zero. Any exception is swallowed by
-        /// the catch at the end, so a failure part way through leaves the node partly filled, with
-        /// the arrays after the failing step still null.
+        /// markers such as 65535, 255 or 0xFFFFFFFF instead of zero. Any exception is passed on to
+        /// the caller by the catch at the end, and a failure part way through leaves the node partly
+        /// filled, with the arrays after the failing step still null.
         /// </summary>
         public static void inizailizzaNodoForDB(ref T_Nodo Nodo, globaldatatype _DatiGlobali)
         {
@@ -285,8 +285,7 @@ namespace PanelAnchise
                 InitCloud(ref Nodo);
                 Nodo.GUIStyle = new byte[140];
                 // Copies only the first 140 bytes of flag. The length of flag has to stay at least
-                // 140, or this loop throws, the catch swallows it, and every step after this is
-                // left undone.
+                // 140, or this loop throws and every step after this is left undone.
                 for (int i = 0; i < 140; i++) Nodo.GUIStyle[i] = flag[i];
                 // The model string is fixed for every new node, whatever panel type it is later
                 // used for.
@@ -983,7 +982,7 @@ namespace PanelAnchise
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
         #endregion
     }
