@@ -780,6 +780,7 @@ namespace PanelAnchise
                 Label = label;
                 Counter = counter;
                 Type = type;
+                Panel = panel;
                 Loop = loop;
                 ImgFileName = null;
                 FileData = null;
