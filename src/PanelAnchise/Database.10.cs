@@ -39,11 +39,15 @@ namespace PanelAnchise
                 lblRW = _lblRW;
                 _DatiGlobali = DatiGlobali;
 
-                // The maximum is fixed and is not derived from how many nodes are present. The
-                // number of increments per node depends on the node type, so the bar may stop
-                // short of the end or reach 960 early. Setting Value above Maximum throws on a
-                // WinForms progress bar.
-                pb.Maximum = 960;
+                // The maximum is at least 960 and grows with the number of present nodes, each of
+                // which adds at most 48 increments. The number of increments per node depends on
+                // the node type, so the bar may stop short of the end. Setting Value above
+                // Maximum throws on a WinForms progress bar.
+                int nodiPresenti = 0;
+                for (int i = 0; i < 20; i++)
+                    for (int j = 0; j < 49; j++)
+                        if (RamGlobale.LanCluster[i].Nodo[j].IsPresente) nodiPresenti++;
+                pb.Maximum = Math.Max(960, nodiPresenti * 48);
 
                 // The IAS flag is 1 when at least one present node in any cluster has
                 // FPAM_present, and 0 otherwise. It must be known before SalvaSOLUZIONI and before
