@@ -515,12 +515,10 @@ namespace PanelAnchise
                     miaCommand = new OleDbCommand(mySQL, miaConn); miaCommand.ExecuteNonQuery();
 
                     // Salvo le righe associate 
-                    if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].MyGrupListIAS[miLoop].GroupIN.Count > 0)
-                        Salva_MYGROUPLIST_ITEM_IAS(ref RamGlobale, ID_CLUSTER, ID_NODO, 1, miLoop, miaConn);
+                    Salva_MYGROUPLIST_ITEM_IAS(ref RamGlobale, ID_CLUSTER, ID_NODO, 1, miLoop, miaConn);
 
 
-                    if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].MyGrupListIAS[miLoop].GroupOUT.Count > 0)
-                        Salva_MYGROUPLIST_ITEM_IAS(ref RamGlobale, ID_CLUSTER, ID_NODO, 0, miLoop, miaConn);
+                    Salva_MYGROUPLIST_ITEM_IAS(ref RamGlobale, ID_CLUSTER, ID_NODO, 0, miLoop, miaConn);
 
                 }
 
