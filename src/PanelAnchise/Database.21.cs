@@ -16,6 +16,7 @@ namespace PanelAnchise
         public static bool SaveCOMMONLINESMICRO(T_CommonLineMicroPrg[] cmlineS, int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO, int ID_MODULO, int ID_LOOP, int TIPOCOMMONLINE, int ID_COMMONLINE, OleDbConnection miaConn, Tag_RAM_Globale RamGlobale)
         {
             OleDbCommand miaCMD;
+            OleDbTransaction tr = null;
             OleDbDataAdapter da;
             DataSet myDataSet = new DataSet();
             string SQL;
@@ -35,11 +36,13 @@ namespace PanelAnchise
                 miaCMD = null;
                 da = null;
 
+                tr = miaConn.BeginTransaction();
                 if (AlreadyExist)
                 {
                     SQL = "";
                     SQL = SQL + "DELETE * FROM [COMMONLINE] WHERE ID_SOLUZIONE=" + ID_SOLUZIONE.ToString() + " AND ID_CLUSTER=" + ID_CLUSTER.ToString() + " AND ID_NODO=" + ID_NODO.ToString() + " AND ID_MODULO=" + ID_MODULO.ToString() + " AND ID_LOOP=" + ID_LOOP.ToString() + " AND TIPOCOMMONLINE=" + TIPOCOMMONLINE.ToString();
                     miaCMD = new OleDbCommand(SQL, miaConn);
+                    miaCMD.Transaction = tr;
                     miaCMD.ExecuteNonQuery();
                 }
 
@@ -48,9 +51,10 @@ namespace PanelAnchise
                 ID_COMMONLINE = 0;
                 miaCMD = new OleDbCommand();
                 miaCMD.Connection = miaConn;
+                miaCMD.Transaction = tr;
                 // An empty array still deletes the existing rows and returns true with nothing
-                // inserted. A null array throws only after the delete has run, so the old rows are
-                // lost and false is returned.
+                // inserted. A null array throws after the delete has run, so the delete is rolled
+                // back and false is returned.
                 foreach (T_CommonLineMicroPrg cmline in cmlineS)
                 {
 
@@ -141,6 +145,7 @@ namespace PanelAnchise
                     // catch ends the method and no later lines are written.
                     ID_COMMONLINE++;
                 }
+                tr.Commit();
                 miaCMD = null;
                 myDataSet = null;
                 return true;
@@ -149,6 +154,10 @@ namespace PanelAnchise
             {
                 // Every failure is reported here and turned into false. Callers must check the
                 // return value, because no exception reaches them.
+                if (tr != null)
+                {
+                    try { tr.Rollback(); } catch (Exception) { }
+                }
                 MessageBox.Show(myEx.Message);
                 return false;
             }
@@ -160,6 +169,7 @@ namespace PanelAnchise
         public static bool SaveCOMMONLINES(T_CommonLinePrg[] cmlineS, int ID_SOLUZIONE, int ID_CLUSTER, int ID_NODO, int ID_MODULO, int ID_LOOP, int TIPOCOMMONLINE, int ID_COMMONLINE, OleDbConnection miaConn)
         {
             OleDbCommand miaCMD;
+            OleDbTransaction tr = null;
             OleDbDataAdapter da;
             DataSet myDataSet = new DataSet();
             string SQL;
@@ -179,11 +189,13 @@ namespace PanelAnchise
                 miaCMD = null;
                 da = null;
 
+                tr = miaConn.BeginTransaction();
                 if (AlreadyExist)
                 {
                     SQL = "";
                     SQL = SQL + "DELETE * FROM [COMMONLINE] WHERE ID_SOLUZIONE=" + ID_SOLUZIONE.ToString() + " AND ID_CLUSTER=" + ID_CLUSTER.ToString() + " AND ID_NODO=" + ID_NODO.ToString() + " AND ID_MODULO=" + ID_MODULO.ToString() + " AND ID_LOOP=" + ID_LOOP.ToString() + " AND TIPOCOMMONLINE=" + TIPOCOMMONLINE.ToString();
                     miaCMD = new OleDbCommand(SQL, miaConn);
+                    miaCMD.Transaction = tr;
                     miaCMD.ExecuteNonQuery();
                 }
 
@@ -192,6 +204,7 @@ namespace PanelAnchise
                 ID_COMMONLINE = 0;
                 miaCMD = new OleDbCommand();
                 miaCMD.Connection = miaConn;
+                miaCMD.Transaction = tr;
                 foreach (T_CommonLinePrg cmline in cmlineS)
                 {
                     // Line type 1 stores a line only when bit 4 of Flags.Enrolled is set. Every
@@ -270,12 +283,17 @@ namespace PanelAnchise
                     // IDs 0 and 2.
                     ID_COMMONLINE++;
                 }
+                tr.Commit();
                 miaCMD = null;
                 myDataSet = null;
                 return true;
             }
             catch (Exception myEx)
             {
+                if (tr != null)
+                {
+                    try { tr.Rollback(); } catch (Exception) { }
+                }
                 MessageBox.Show(myEx.Message);
                 return false;
             }
@@ -409,7 +427,7 @@ namespace PanelAnchise
                 miaCMD = null;
                 da = null;
 
-                // As with the line tables, there is no transaction. A failing insert leaves the
+                // Unlike the line tables, there is no transaction here. A failing insert leaves the
                 // earlier modules written and the remaining ones missing after the delete.
                 if (AlreadyExist)
                 {

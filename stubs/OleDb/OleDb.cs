@@ -1,5 +1,5 @@
 // Stand-in for System.Data.OleDb (Mono has no OLE DB provider and no Jet engine; its OleDb types all throw):
-// OleDbConnection, OleDbCommand, OleDbParameter(Collection), OleDbDataAdapter and OleDbCommandBuilder, with the
+// OleDbConnection, OleDbCommand, OleDbTransaction, OleDbParameter(Collection), OleDbDataAdapter and OleDbCommandBuilder, with the
 // members the program calls, handing on to SQLite through Mono.Data.Sqlite. The .mdb files are SQLite files under
 // the names the program uses; JetSql holds the few rewrites that the program's Jet SQL needs.
 using System;
@@ -43,7 +43,8 @@ namespace System.Data.OleDb
 
         public override void Close() { Inner.Close(); }
 
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(); }
+        public new OleDbTransaction BeginTransaction() { return new OleDbTransaction(this); }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return BeginTransaction(); }
 
         // The command builder's INSERT/UPDATE/DELETE commands are plain SQLite commands on the same file.
         protected override DbCommand CreateDbCommand() { return Inner.CreateCommand(); }
@@ -68,6 +69,21 @@ namespace System.Data.OleDb
             // No sync to disk after each statement: Jet writes its pages back lazily too.
             return new SqliteConnectionStringBuilder { DataSource = path, FailIfMissing = failIfMissing, SyncMode = SynchronizationModes.Off }.ToString();
         }
+    }
+
+    // A Jet transaction is a SQLite one on the same file; like Jet's, its Connection is null once committed or rolled back.
+    public class OleDbTransaction : DbTransaction
+    {
+        internal readonly SqliteTransaction Inner;
+        private readonly OleDbConnection connection;
+
+        internal OleDbTransaction(OleDbConnection connection) { this.connection = connection; Inner = connection.Inner.BeginTransaction(); }
+
+        public new OleDbConnection Connection { get { return Inner.Connection == null ? null : connection; } }
+        protected override DbConnection DbConnection { get { return Connection; } }
+        public override IsolationLevel IsolationLevel { get { return Inner.IsolationLevel; } }
+        public override void Commit() { Inner.Commit(); }
+        public override void Rollback() { Inner.Rollback(); }
     }
 
     public class OleDbParameter
@@ -101,6 +117,8 @@ namespace System.Data.OleDb
 
         public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; this.connection = connection; }
 
+        public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction) : this(cmdText, connection) { Transaction = transaction; }
+
         public override string CommandText { get; set; }
         public override int CommandTimeout { get { return inner.CommandTimeout; } set { inner.CommandTimeout = value; } }
         public override CommandType CommandType { get { return inner.CommandType; } set { inner.CommandType = value; } }
@@ -108,10 +126,11 @@ namespace System.Data.OleDb
         public override UpdateRowSource UpdatedRowSource { get { return inner.UpdatedRowSource; } set { inner.UpdatedRowSource = value; } }
         public new OleDbConnection Connection { get { return connection; } set { connection = value; } }
         public new OleDbParameterCollection Parameters { get { return parameters; } }
+        public new OleDbTransaction Transaction { get; set; }
 
         protected override DbConnection DbConnection { get { return connection; } set { connection = (OleDbConnection)value; } }
         protected override DbParameterCollection DbParameterCollection { get { return inner.Parameters; } }
-        protected override DbTransaction DbTransaction { get { return inner.Transaction; } set { inner.Transaction = (SqliteTransaction)value; } }
+        protected override DbTransaction DbTransaction { get { return Transaction; } set { Transaction = (OleDbTransaction)value; } }
 
         public override void Cancel() { inner.Cancel(); }
         public override void Prepare() { }
@@ -150,6 +169,7 @@ namespace System.Data.OleDb
         {
             if (connection == null) throw new InvalidOperationException("ExecuteNonQuery: Connection property has not been initialized.");
             inner.Connection = connection.Inner;
+            inner.Transaction = Transaction != null && Transaction.Connection != null ? Transaction.Inner : null;
             inner.CommandText = JetSql.ToSqlite(CommandText);
             if (parameters.Count > 0) inner.CommandText = JetSql.Positional(inner.CommandText);
             inner.Parameters.Clear();
@@ -223,6 +243,8 @@ namespace System.Data.OleDb
             // Jet's binary literal 0x1FA005 -> SQLite's X'1FA005' (SQLite reads 0x... as a whole number); quoted text is left
             sql = Regex.Replace(sql, @"('(?:[^']|'')*')|\b0x([0-9A-Fa-f]+)\b", m => m.Groups[1].Success ? m.Value
                 : "X'" + (m.Groups[2].Value.Length % 2 == 1 ? "0" : "") + m.Groups[2].Value + "'");
+            // Jet's text join a & b -> SQLite's a || b (SQLite's & is a bitwise and); quoted text is left
+            sql = Regex.Replace(sql, @"('(?:[^']|'')*')|&", m => m.Groups[1].Success ? m.Value : "||");
             if (!Regex.IsMatch(sql, @"^\s*(CREATE|ALTER)\s+TABLE\b", Opt)) return sql;
 
             // Jet's text types STRING and MEMO -> TEXT (else SQLite gives them numeric affinity and "007" would be stored as 7)
