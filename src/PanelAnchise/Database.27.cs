@@ -12,11 +12,12 @@ namespace PanelAnchise
     {
         /// <summary>
         /// Rewrites the graphic maps of one node. Rows in LANMAP and LANMAP_OBJECT for this
-        /// solution, cluster and node are deleted, and so are all LANMAP_IMAGE rows of the whole
-        /// solution; then every map, with its objects, links and buttons, is inserted again. ID_LAN
+        /// solution, cluster and node are deleted, and so are the LANMAP_IMAGE rows of the solution
+        /// that no object of another node uses; then every map, with its objects, links and buttons,
+        /// is inserted again. ID_LAN
         /// is always written and matched with the value of ID_NODO. It returns true also when the
-        /// node has no maps, and false only when an error escapes the per-map handler; that error
-        /// is shown in a message box.
+        /// node has no maps, and false when saving any map fails; each error is shown in a
+        /// message box.
         /// </summary>
         public static bool SaveLANMAP(ref Tag_RAM_Globale RamGlobale, int ID_CLUSTER, int ID_NODO, OleDbConnection miaConn)
         {
@@ -79,11 +80,14 @@ namespace PanelAnchise
                     miocmd.ExecuteNonQuery();
 
                     strSql = "";
-                    // LANMAP_IMAGE is cleared for the whole solution, not only this node. Saving
-                    // one node therefore drops shared object images that other nodes inserted, and
-                    // only the images that this node's objects refer to are added back below.
+                    // LANMAP_IMAGE rows of the solution are cleared only when no object of another
+                    // node uses their name (this node's objects were deleted just above); the
+                    // images that this node's objects refer to are added back below.
                     strSql = strSql + "DELETE * FROM LANMAP_IMAGE"
-                                    + "  WHERE ID_SOLUZIONE=" + RamGlobale.Soluzione.ID_SOLUZIONE.ToString();
+                                    + "  WHERE ID_SOLUZIONE=" + RamGlobale.Soluzione.ID_SOLUZIONE.ToString()
+                                    + " AND NOT EXISTS (SELECT * FROM LANMAP_OBJECT"
+                                    + " WHERE LANMAP_OBJECT.ID_SOLUZIONE=LANMAP_IMAGE.ID_SOLUZIONE"
+                                    + " AND InStr('#' & LANMAP_OBJECT.IMGFILENAME & '#', '#' & LANMAP_IMAGE.IMGFILENAME & '#') > 0)";
 
                     miocmd = new OleDbCommand(strSql, miaConn);
                     miocmd.ExecuteNonQuery();
@@ -101,11 +105,12 @@ namespace PanelAnchise
                     return true;
 
 
+                Boolean ErroreMappa = false;
                 foreach (T_LanMap mapDB in RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Lan.Maps)
                 {
-                    // Any exception thrown while saving this map is swallowed here, so a failure
-                    // skips the rest of this map (its objects, links and buttons) and the loop
-                    // goes on with the next map without reporting it.
+                    // Any exception thrown while saving this map is shown here, so a failure
+                    // skips the rest of this map (its objects, links and buttons), the loop
+                    // goes on with the next map and the method then returns false.
                     try
                     {
                         // A ".bmp" map image is converted to PNG: it is written to the map folder
@@ -166,10 +171,6 @@ namespace PanelAnchise
                             foreach (String x in obj.ImgFileName)
                             {
                                 String fileNameObj = x;
-                                // The joined name is taken before the ".bmp" rename below, so the
-                                // stored IMGFILENAME keeps the ".bmp" names even though the file
-                                // on disk and the LANMAP_IMAGE row use ".png".
-                                ImgFileName = ImgFileName + "#" + fileNameObj;
 
                                 if (!(String.IsNullOrWhiteSpace(fileNameObj)))
                                 {
@@ -184,6 +185,7 @@ namespace PanelAnchise
                                         // ends the save of this whole map through the outer
                                         // per-map handler.
                                         System.IO.File.Move(strpath + fileNameObj, strpath + nuovo);
+                                        obj.ImgFileName[Array.IndexOf(obj.ImgFileName, x)] = nuovo;
                                         fileNameObj = nuovo;
                                     }
 
@@ -236,6 +238,9 @@ namespace PanelAnchise
                                         miocmd.ExecuteNonQuery();
                                     }
                                 }
+                                // The joined name is taken after the ".bmp" rename above, so the
+                                // stored IMGFILENAME matches the file on disk and the LANMAP_IMAGE row.
+                                ImgFileName = ImgFileName + "#" + fileNameObj;
                             }
 
 
@@ -410,15 +415,18 @@ namespace PanelAnchise
                             miocmd.ExecuteNonQuery();
                             Progressivo += 1;
                         }
-                    } catch (Exception)
-                    { }
+                    } catch (Exception ex)
+                    {
+                        MessageBox.Show(ex.Message);
+                        ErroreMappa = true;
+                    }
 
                 }
 
                 miocmd = null;
                 ds = null;
 
-                return true;
+                return !ErroreMappa;
             }
             catch (Exception e)
             {
