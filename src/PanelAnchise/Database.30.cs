@@ -423,13 +423,14 @@ namespace PanelAnchise
 
                 // A null camera array saves nothing. The delete above has still run, so the node
                 // ends up with no cameras in the table.
+                bool ErroreTelecamera = false;
                 if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TelecamereOnvif != null)
                 {
                     for (int i = 0; i < 200; i++)
                     {
-                        // A failure on one camera is swallowed here, so that camera is silently
-                        // left out while the rest are still saved and the method still returns
-                        // true. This covers a null sProfiliLetti too.
+                        // A failure on one camera is shown here, so that camera is left out while
+                        // the rest are still saved and the method then returns false. This
+                        // covers a null sProfiliLetti too.
                         try
                         {
                             // The loop caps the camera list at 200 rows. Cameras beyond index 199
@@ -488,12 +489,16 @@ namespace PanelAnchise
                                 mycomm.ExecuteNonQuery();
                             }
                         }
-                        catch (Exception) { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message);
+                            ErroreTelecamera = true;
+                        }
                     }
                 }
                 mycomm = null;
                 ds = null;
-                return (true);
+                return (!ErroreTelecamera);
             }
             catch (Exception eccezione)
             {
