@@ -37,6 +37,7 @@ namespace PanelAnchise
             string strSQLString;
 
             bool ISNEW;
+            OleDbTransaction miaTrans = null;
 
             try
             {
@@ -57,8 +58,9 @@ namespace PanelAnchise
                 myCommand = null;
                 myAdapter = null;
 
-                // There is no transaction around these two steps. If the INSERT below throws, the
-                // old row is already gone and the method still returns false.
+                // A transaction covers these two steps. If the INSERT below throws, the DELETE is
+                // rolled back and the method returns false.
+                miaTrans = miaConn.BeginTransaction();
                 if (ISNEW)
                 {
                     strSQLString = "";
@@ -66,7 +68,7 @@ namespace PanelAnchise
                     + "DELETE * FROM LAN " +
                     " WHERE ID_SOLUZIONE=" + RamGlobale.Soluzione.ID_SOLUZIONE.ToString()
                     + " AND ID_CLUSTER=" + ID_CLUSTER.ToString() + " AND ID_NODO=" + ID_NODO.ToString();
-                    myCommand = new OleDbCommand(strSQLString, miaConn);
+                    myCommand = new OleDbCommand(strSQLString, miaConn, miaTrans);
                     myCommand.ExecuteNonQuery();
                 }
 
@@ -210,14 +212,17 @@ namespace PanelAnchise
                  
                 strSQLString= strSQLString + ")";
 
-                myCommand = new OleDbCommand(strSQLString, miaConn);
+                myCommand = new OleDbCommand(strSQLString, miaConn, miaTrans);
                 myCommand.ExecuteNonQuery();
+                miaTrans.Commit();
                 myCommand = null;
                 miaDATASET = null;
                 return (true);
             }
             catch (Exception ex)
             {
+                if (miaTrans != null && miaTrans.Connection != null)
+                    miaTrans.Rollback();
                 MessageBox.Show(ex.Message);
                 return (false);
             }
