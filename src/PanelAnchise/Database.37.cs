@@ -46,10 +46,9 @@ namespace PanelAnchise
                 // before the failure.
                 if (miei_Dati_DS.Tables[0].Rows.Count > 0)
                 {
-                    // Any exception raised inside this block is swallowed by the empty catch
-                    // below. That includes a missing column, a DBNull value and an out-of-range
-                    // conversion. The method still returns true with a partly loaded panel and
-                    // shows no message box.
+                    // Any exception raised inside this block is caught below, where its message
+                    // is shown and false is returned. That includes a missing column, a DBNull
+                    // value and an out-of-range conversion. The panel is left partly loaded.
                     RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IsPresente = true;
 
 
@@ -65,7 +64,7 @@ namespace PanelAnchise
 
                             // CUSTUMERCODE is read as five two-digit hex pairs, using characters 0
                             // to 9. A value longer than 1 but shorter than 10 characters makes
-                            // Substring throw partway through, and the catch below swallows it.
+                            // Substring throw partway through, and the catch below reports it.
                             // Example: "0A1B2C3D4E" gives the bytes 10, 27, 44, 61 and 78.
                             if (Riga["CUSTUMERCODE"].ToString().Length > 1)
                             {
@@ -124,8 +123,8 @@ namespace PanelAnchise
                             // throws.
                             RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].FPMCPU_present = System.Convert.ToBoolean(Riga["FPMCPU_PRESENT"]);
 
-                            RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Panel.EvacuateMode.MinimLevelToBypass = System.Convert.ToByte(Riga["MINIMLEVELTOBYPASS"]);
-                            RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Panel.EvacuateMode.MinimLevelToActivate = System.Convert.ToByte(Riga["MINIMLEVELTOACTIVATE"]);
+                            if (Riga["MINIMLEVELTOBYPASS"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Panel.EvacuateMode.MinimLevelToBypass = System.Convert.ToByte(Riga["MINIMLEVELTOBYPASS"]);
+                            if (Riga["MINIMLEVELTOACTIVATE"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Panel.EvacuateMode.MinimLevelToActivate = System.Convert.ToByte(Riga["MINIMLEVELTOACTIVATE"]);
                             // These three columns and INVESTIGATE_TIME may be DBNull. A null
                             // leaves the value already in memory unchanged rather than resetting
                             // it.
@@ -135,9 +134,10 @@ namespace PanelAnchise
 
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        System.Windows.Forms.MessageBox.Show(ex.Message);
+                        return false;
                     }
                 }
                 else
@@ -250,12 +250,11 @@ namespace PanelAnchise
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Repeater[IndexRepeater].Panel.AfterResetTime = System.Convert.ToByte(Riga["AFTERRESETTIME"]);
 
 
-                        // These EvacuateMode values also go to the node's Panel, not to
-                        // Repeater[IndexRepeater].Panel. Each is skipped when its column is
-                        // DBNull.
-                        if (Riga["MINIMLEVELTOBYPASS"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Panel.EvacuateMode.MinimLevelToBypass = System.Convert.ToByte(Riga["MINIMLEVELTOBYPASS"]);
-                        if (Riga["MINIMLEVELTOACTIVATE"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Panel.EvacuateMode.MinimLevelToActivate = System.Convert.ToByte(Riga["MINIMLEVELTOACTIVATE"]);
-                        if (Riga["REARMEVENTMANAGED"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Panel.EvacuateMode.RearmEventManaged = System.Convert.ToByte(Riga["REARMEVENTMANAGED"]);
+                        // These EvacuateMode values go to Repeater[IndexRepeater].Panel. Each is
+                        // skipped when its column is DBNull.
+                        if (Riga["MINIMLEVELTOBYPASS"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Repeater[IndexRepeater].Panel.EvacuateMode.MinimLevelToBypass = System.Convert.ToByte(Riga["MINIMLEVELTOBYPASS"]);
+                        if (Riga["MINIMLEVELTOACTIVATE"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Repeater[IndexRepeater].Panel.EvacuateMode.MinimLevelToActivate = System.Convert.ToByte(Riga["MINIMLEVELTOACTIVATE"]);
+                        if (Riga["REARMEVENTMANAGED"] != System.DBNull.Value) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Repeater[IndexRepeater].Panel.EvacuateMode.RearmEventManaged = System.Convert.ToByte(Riga["REARMEVENTMANAGED"]);
 
                     }
                 }
