@@ -433,6 +433,7 @@ namespace PanelAnchise
                         // OverflowException and ends the load.
                         byte inputgroup = Convert.ToByte(dr["INPUTGROUPS"]);
                         byte outputgroup = Convert.ToByte(dr["OUTPUTGROUPS"]);
+                        cmline[ID_COMMOLINE].OnActionID = Convert.ToUInt16(dr["ONACTIONID"]);
                         cmline[ID_COMMOLINE].OffActionID = Convert.ToUInt16(dr["OFFACTIONID"]);
                         cmline[ID_COMMOLINE].Output.OutputSignals.ByBit.SigForStdby = Convert.ToByte(dr["SIGFORSTDBY"]);
                         cmline[ID_COMMOLINE].Output.OutputSignals.ByBit.SigForEW = Convert.ToByte(dr["SIGFOREW"]);
