@@ -672,7 +672,7 @@ namespace PanelAnchise
                         if (Convert.IsDBNull(myDataRow["FILE"]) == false)
                             RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Img[IndexRepeater].File[ID_IMG].file = (byte[])myDataRow["FILE"];
                         // elimino l'eventuale vacuum byte file messo al fine di poter memorizzare il file nal database 
-                        if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Img[IndexRepeater].File[ID_IMG].file.Length == 1)
+                        if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Img[IndexRepeater].File[ID_IMG].file != null && RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Img[IndexRepeater].File[ID_IMG].file.Length == 1)
                             RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Img[IndexRepeater].File[ID_IMG].file = null;
                     }
                 }
