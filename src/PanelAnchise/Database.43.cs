@@ -439,7 +439,7 @@ namespace PanelAnchise
                             // A NULL MSG leaves the body that was already in memory.
                             if (!Convert.IsDBNull(r["MSG"])) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Dialer.Message_Body[Id_VoiceMsg].body = (byte[])r["MSG"];
                             // A one-byte body means no recorded message and is stored as null.
-                            if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Dialer.Message_Body[Id_VoiceMsg].body.Length == 1) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Dialer.Message_Body[Id_VoiceMsg].body = null;
+                            if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Dialer.Message_Body[Id_VoiceMsg].body?.Length == 1) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].Dialer.Message_Body[Id_VoiceMsg].body = null;
                         }
                     }
                     else
@@ -455,7 +455,7 @@ namespace PanelAnchise
                             // A NULL MSG leaves the body that was already in memory.
                             if (!Convert.IsDBNull(r["MSG"])) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.Message_Body[Id_VoiceMsg].body = (byte[])r["MSG"];
                             // A one-byte body means no recorded message and is stored as null.
-                            if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.Message_Body[Id_VoiceMsg].body.Length == 1) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.Message_Body[Id_VoiceMsg].body = null;
+                            if (RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.Message_Body[Id_VoiceMsg].body?.Length == 1) RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.Message_Body[Id_VoiceMsg].body = null;
                         }
                     }
                 }
