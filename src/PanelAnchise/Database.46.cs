@@ -9,6 +9,7 @@ namespace PanelAnchise
     {
         public static void ImportProgrammazione(ref AnchiseGeneral.Tag_RAM_Globale RamGlobale, int ID_SOLUZIONE, ref MetroProgressBar _pb, ref Label _lblRW,globaldatatype DatiGlobali,string PathDataDB)
         {
+            AnchiseGeneral.Tag_RAM_Globale RamPrecedente = RamGlobale;
             try
             {
                 OleDbConnection dbCon = new OleDbConnection();
@@ -59,10 +60,11 @@ namespace PanelAnchise
                     lblRW = _lblRW;
                     _DatiGlobali = DatiGlobali;
                     
-                    // The bar's ceiling is fixed at 960 steps. Each present node adds roughly
-                    // forty increments and each absent node adds one, so the Value reached depends
+                    // The bar's ceiling covers the worst case: 20 LANs of 49 node slots, each slot
+                    // adding at most 41 increments (one for the slot, one for the channel and 39 in
+                    // the FPM CPU block). An absent node adds one, so the Value reached depends
                     // on how many nodes are present.
-                    pb.Maximum = 960;
+                    pb.Maximum = 20 * 49 * 41;
 
                     // The logged-in user is saved before RamGlobale is rebuilt and put back
                     // afterwards, so importing a configuration never logs the user out. Its
@@ -71,8 +73,7 @@ namespace PanelAnchise
                     app_user = RamGlobale.CurrentUser;
                     
                     // From here the caller's RamGlobale is replaced by a fresh instance. If an
-                    // exception is thrown later, the caller is left with a partly loaded
-                    // configuration, not the previous one.
+                    // exception is thrown later, the previous configuration is put back.
                     RamGlobale = new AnchiseGeneral.Tag_RAM_Globale(DatiGlobali);
                     RamGlobale.CurrentUser = app_user;
 
@@ -609,7 +610,8 @@ namespace PanelAnchise
             catch (Exception eccezione)
             {
                 // Any failure stops the whole import at that point and is shown only as the
-                // exception message.
+                // exception message. The caller keeps its previous configuration.
+                RamGlobale = RamPrecedente;
                 MessageBox.Show(eccezione.Message);
             }
         }        
