@@ -421,7 +421,7 @@ namespace PanelAnchise
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.ImpedanceControl.LineImpedenceFaultLowThresold = Convert.ToUInt16(myrow["LINE_FAULT_LO_THR"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.ImpedanceControl.LineFaultFilter = Convert.ToUInt16(myrow["LINEFAULTFILTER"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.Volume[0] = Convert.ToByte(myrow["VOLUME1"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.Volume[1] = Convert.ToByte(myrow["VOLUME3"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.Volume[1] = Convert.ToByte(myrow["VOLUME2"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.Volume[2] = Convert.ToByte(myrow["VOLUME3"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.IgnoreOpenTimeout = Convert.ToByte(myrow["IGNOREOPENTIMEOUT"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].IFAMAMPModulePrg[miaChiave].AmpBoardParams.Zone = Convert.ToUInt16(myrow["ZONE"]);
