@@ -113,7 +113,9 @@ namespace PanelAnchise
                 // Every pb.Value++ below adds to one counter shared by all clusters and nodes. A
                 // node that is not present advances it once; a present node advances it many more
                 // times.
-                pb.Maximum = 960;
+                // A node advances it at most 42 times (2 plus 40 in the FPMCPU block, or plus 2 in
+                // the FPAM block), over 20 clusters of 49 nodes.
+                pb.Maximum = 20 * 49 * 42;
                
                 // Carico i dati di configurazione memorizzati
                 // Dati Soluzione
