@@ -61,8 +61,8 @@ namespace PanelAnchise {
                 da = null;
 
                 // An aggregate query always returns one row. On an empty table that row holds
-                // DBNull, the conversion throws, and the catch below returns 1.
-                if (ds.Tables[0].Rows.Count == 0) {
+                // DBNull, which also yields 1.
+                if (ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0]["MAXID"] == DBNull.Value) {
                     return 1;
                 }
                 else {
@@ -71,9 +71,9 @@ namespace PanelAnchise {
             }
             catch (Exception) {
 
-                // Every failure, including an unknown table or column, yields 1. Callers cannot
-                // tell a failure apart from an empty table.
-                return 1;
+                // Every failure, including an unknown table or column, is passed on to the
+                // caller.
+                throw;
             }
         }
 
@@ -100,7 +100,7 @@ namespace PanelAnchise {
                 cmd = null;
                 da = null;
 
-                if (ds.Tables[0].Rows.Count == 0) {
+                if (ds.Tables[0].Rows.Count == 0 || ds.Tables[0].Rows[0]["MAXID"] == DBNull.Value) {
                     return 1;
                 }
                 else {
@@ -110,21 +110,21 @@ namespace PanelAnchise {
             catch (Exception) {
 
 
-                return 1;
+                throw;
             }
         }
 
         /// <summary>
         /// c_d true opens the connection and false closes it. The connection string is rebuilt with
-        /// the Jet 4.0 provider on both paths.
+        /// the Jet 4.0 provider on the open path.
         /// </summary>
         public static bool ApriChiudiConnessione(ref OleDbConnection miaConn, string userId, string pwd, string DataName, bool c_d) {
 
 
-            miaConn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DataName;
 
             if (c_d == true) {
                 try {
+                    miaConn.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + DataName;
                     // Open failures are reported to the user in a message box and returned as
                     // false, not thrown.
                     miaConn.Open();
