@@ -351,12 +351,10 @@ namespace PanelAnchise
                 //если есть какие либо значения
                 if (Dati.Tables[0].Rows.Count > 0)
                 {
-                    // The array is sized by row count but indexed by ID_TELECAMEREONVIF, so IDs
-                    // must run from 0 to count-1; any gap or higher ID throws
-                    // IndexOutOfRangeException and the whole load fails. Three rows with IDs 0, 1,
-                    // 2 fit; IDs 1, 2, 3 do not. When the table has no rows, the previous array is
-                    // left as it was.
-                    RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TelecamereOnvif = new t_telecamere_onvif[Dati.Tables[0].Rows.Count];
+                    // The array is sized by the highest ID_TELECAMEREONVIF plus one, since it is
+                    // indexed by that ID; slots with no matching row keep default values. When
+                    // the table has no rows, the previous array is left as it was.
+                    RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TelecamereOnvif = new t_telecamere_onvif[Math.Max(Dati.Tables[0].Rows.Count, Convert.ToInt32(Dati.Tables[0].Compute("MAX(ID_TELECAMEREONVIF)", "")) + 1)];
                     foreach (DataRow riga in Dati.Tables[0].Rows)
                     {
                         int ID = Convert.ToInt32(riga["ID_TELECAMEREONVIF"]);
