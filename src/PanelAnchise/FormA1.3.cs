@@ -132,6 +132,7 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check14 = 0;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check15 = 0;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check16 = 0;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check17 = 0;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check18 = 0;
             if (ckbA2Check1.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check1 = 1;
             if (ckbA2Check2.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A2Check2 = 1;
@@ -194,6 +195,7 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A3Check14 = 0;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A3Check15 = 0;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A3Check16 = 0;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.A3Check17 = 0;
 
             // This is the same two-box encoding as on page A2: 1 means only the main box, 2 means
             // only the "_1" box, 3 means both, and 0 means neither.
