@@ -518,17 +518,17 @@ namespace PanelAnchise {
                     } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPageNac) {
                         if ((__block >= AnchiseFunction.BLOCK_NAC_MODULE_BASE) && (__block < AnchiseFunction.BLOCK_PSU_MODULE_BASE)) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
-                            // In the non-loop branches, a match needs only the module offset and
-                            // indice == _id. The trigger's own Uscita.address is not compared,
-                            // unlike in the loop branch.
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            // In the non-loop branches, a match needs the module offset,
+                            // indice == _id and the trigger's own Uscita.address equal to _id,
+                            // as in the loop branch.
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[i].Uscita.address == _id)) {
                                 @event = true;
                             }
                         }
                     } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPageRele) {
                         if ((__block >= AnchiseFunction.BLOCK_RELE_MODULE_BASE) && (__block < AnchiseFunction.BLOCK_LED_MODULE_BASE)) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[i].Uscita.address == _id)) {
                                 @event = true;
                             }
                         }
@@ -536,14 +536,14 @@ namespace PanelAnchise {
                         // This page has no upper bound except 255, which marks an unset block.
                         if (__block >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && __block != 255) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[i].Uscita.address == _id)) {
                                 @event = true;
                             }
                         }
                     } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPagePsu) {
                         if ((__block >= AnchiseFunction.BLOCK_PSU_MODULE_BASE) && (__block < AnchiseFunction.BLOCK_RELE_MODULE_BASE)) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Triggers[i].Uscita.address == _id)) {
                                 @event = true;
                             }
                         }
@@ -609,28 +609,28 @@ namespace PanelAnchise {
                     } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPageNac) {
                         if ((__block >= AnchiseFunction.BLOCK_NAC_MODULE_BASE) && (__block < AnchiseFunction.BLOCK_PSU_MODULE_BASE)) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                 @event = true;
                             }
                         }
                     } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPageRele) {
                         if ((__block >= AnchiseFunction.BLOCK_RELE_MODULE_BASE) && (__block < AnchiseFunction.BLOCK_LED_MODULE_BASE)) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                 @event = true;
                             }
                         }
                     } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPage16Io) {
                         if (__block >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && __block != 255) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                 @event = true;
                             }
                         }
                     } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPagePsu) {
                         if ((__block >= AnchiseFunction.BLOCK_PSU_MODULE_BASE) && (__block < AnchiseFunction.BLOCK_RELE_MODULE_BASE)) {
                             __block = Convert.ToByte(__block - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
-                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id)) {
+                            if ((_Main.pubCommnLine.loopModulo == __block) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                 @event = true;
                             }
                         }
@@ -708,44 +708,44 @@ namespace PanelAnchise {
                             __block = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[i].EquationItem[j].ivalue >> 8 & 0xFF);//loop module number; rx; equation[_eqNum].item[i].idx[2]
 
                             bool @event = false;
-                            // xx starts as the device byte, and the non-loop branches test it
-                            // against module ranges. Only the loop branch uses __block.
-                            byte xx = id;
+                            // xx starts as the block byte, and the non-loop branches test it
+                            // against module ranges. The loop branch uses __block directly.
+                            byte xx = __block;
                             //uscite SA
                             if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPageLoopMod) {
                                 if (__block < AnchiseFunction.BLOCK_NAC_MODULE_BASE) {
                                     byte a = 0, b = 0;
                                     a = Convert.ToByte(Convert.ToByte(__block) / 2);             // loop number
                                     b = Convert.ToByte(Convert.ToByte(__block) % 2);             // on Module loop
-                                    if ((_Main.pubCommnLine.loopModulo == a) && (_Main.pubCommnLine.loopOnModulo == b) && (xx == _id)) {
+                                    if ((_Main.pubCommnLine.loopModulo == a) && (_Main.pubCommnLine.loopOnModulo == b) && (id == _id)) {
                                         @event = true;
                                     }
                                 }
                             } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPageNac) {
                                 if ((xx >= AnchiseFunction.BLOCK_NAC_MODULE_BASE) && (xx < AnchiseFunction.BLOCK_PSU_MODULE_BASE)) {
                                     xx = Convert.ToByte(xx - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
-                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id)) {
+                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                         @event = true;
                                     }
                                 }
                             } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPageRele) {
                                 if ((xx >= AnchiseFunction.BLOCK_RELE_MODULE_BASE) && (xx < AnchiseFunction.BLOCK_LED_MODULE_BASE)) {
                                     xx = Convert.ToByte(xx - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
-                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id)) {
+                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                         @event = true;
                                     }
                                 }
                             } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPage16Io) {
                                 if ((xx >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE) && (xx != 255)) {
                                     xx = Convert.ToByte(xx - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
-                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id)) {
+                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                         @event = true;
                                     }
                                 }
                             } else if (_Main.pubCommnLine.tipo == (byte)AnchiseGeneral.TipoCommandPage.CommandPagePsu) {
                                 if ((xx >= AnchiseFunction.BLOCK_PSU_MODULE_BASE) && (xx < AnchiseFunction.BLOCK_RELE_MODULE_BASE)) {
                                     xx = Convert.ToByte(xx - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
-                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id)) {
+                                    if ((_Main.pubCommnLine.loopModulo == xx) && (_Main.pubCommnLine.indice == _id) && (id == _id)) {
                                         @event = true;
                                     }
                                 }
@@ -1260,8 +1260,8 @@ namespace PanelAnchise {
 
         /// <summary>
         /// Wired to both btnDel and btnDelete. Modes 3 and 33 clear the selected predecessor's
-        /// NextAction. Mode 5 clears the repeater's enrolled bit 0. In any other mode, including 3
-        /// and 33 after their own step, the On/Off link of the element in _Main.pubCommnLine is
+        /// NextAction. Mode 5 clears the repeater's enrolled bit 0. In any mode other than 3, 33
+        /// and 5, the On/Off link of the element in _Main.pubCommnLine is
         /// reset to 0xFFFF by page type. The form closes whenever no exception occurs.
         /// </summary>
         private void btnDel_Click(object sender, EventArgs e) {
@@ -1297,7 +1297,7 @@ namespace PanelAnchise {
                         }
                     }
                     #endregion
-                } else {
+                } else if (ListaDiPuntati != 3 && ListaDiPuntati != 33) {
                     switch (_Main.pubCommnLine.tipo) {
                         case (byte)AnchiseGeneral.TipoCommandPage.CommandPageLoopMod: //loop rilevatori
                             if (OnOff == 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_Main.pubCommnLine.loopModulo].LoopPrg[_Main.pubCommnLine.loopOnModulo].Device[_Main.pubCommnLine.indice].CommonLinePrg.OnActionID = 0xFFFF;
