@@ -242,11 +242,19 @@ namespace PanelAnchise
         {
             try
             {
-                String r = row.Cells["ip"].Value.ToString();
+                String r = null;
+                DataGridViewImageCell cellstatus = null;
+                // Grid cells are read on the UI thread. A row detached by a rebuild of the grid is skipped.
+                dgNewIP.Invoke((MethodInvoker)delegate
+                {
+                    if (row.Index < 0) return;
+                    r = row.Cells["ip"].Value.ToString();
+                    cellstatus = (DataGridViewImageCell)row.Cells["status"];
+                });
+                if (r == null) return;
                 string[] split = r.Split(':');
                 String ip = split[0];
                 String port = split[1];
-                DataGridViewImageCell cellstatus = (DataGridViewImageCell)row.Cells["status"];
                 Ping pingSIA = new Ping();
                 PingReply replyIA = pingSIA.Send(System.Net.IPAddress.Parse(ip));
                 if (replyIA.Status == IPStatus.Success)
@@ -263,21 +271,18 @@ namespace PanelAnchise
                         // throw and land in the catch below.
                         if (TestComm.LeggiHornetSoloConnection(ref _Ram_Globale, 0, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), false, false, 0))
                         {
-                            cellstatus.Value = imgListState.Images[2];
-                            ip_list[row.Index].status = 2;
+                            ImpostaStato(row, cellstatus, 2);
                         }
                         else
                         {
-                            cellstatus.Value = imgListState.Images[3];
-                            ip_list[row.Index].status = 3;
+                            ImpostaStato(row, cellstatus, 3);
                         }
                         TestComm.close();
                     }
                 }
                 else
                 {
-                    cellstatus.Value = imgListState.Images[3];
-                    ip_list[row.Index].status = 3;
+                    ImpostaStato(row, cellstatus, 3);
                 }
                 // The grid can only be repainted from the UI thread, hence Invoke.
                 dgNewIP.Invoke((MethodInvoker)delegate
@@ -285,7 +290,21 @@ namespace PanelAnchise
                     dgNewIP.Refresh();
                 });
             }
-            catch (Exception ex) { if (ex.GetType().IsAssignableFrom(typeof(ArgumentOutOfRangeException))) { PingDeviceList(); } logger.Warn(ex.Message); }
+            catch (Exception ex) { logger.Warn(ex.Message); }
+        }
+
+        /// <summary>
+        /// Sets status and icon of a row on the UI thread. A row detached by a rebuild of the grid
+        /// no longer maps to ip_list and is left alone.
+        /// </summary>
+        private void ImpostaStato(DataGridViewRow row, DataGridViewImageCell cellstatus, int stato)
+        {
+            dgNewIP.Invoke((MethodInvoker)delegate
+            {
+                if (row.Index < 0) return;
+                cellstatus.Value = imgListState.Images[stato];
+                ip_list[row.Index].status = stato;
+            });
         }
         /// <summary>
         /// Rebuilds the grid from ip_list on every change. Grid row i always shows ip_list[i], and
@@ -341,6 +360,7 @@ namespace PanelAnchise
                 // Sorting is disabled so that row indexes keep matching ip_list indexes.
                 dgNewIP.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgNewIP.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
+                dgNewIP.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
                 dgNewIP.Columns[0].ReadOnly = true;
                 dgNewIP.Columns[1].Width = 200;
                 dgNewIP.Columns[1].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
