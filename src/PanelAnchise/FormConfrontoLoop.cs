@@ -45,6 +45,7 @@ namespace PanelAnchise
         public List<int> Figli = new List<int>();
         public bool MapEqual = true;
         private bool ClickOk = false;
+        private ToolTip CreditiSpesaTip;
         public FormConfrontoLoop(ref AnchiseGeneral.Tag_RAM_Globale Ram_Globale, globaldatatype DatiGlobali, int[] A, byte _nCent, byte _nLoop,
             ucLoopMap.centrali[] _CentraliGrigliaLoops, ucLoopMap.centrali[] _AggiornaGrigliaLoops)
         {
@@ -767,6 +768,7 @@ namespace PanelAnchise
             }
             catch (Exception)
             {
+                btOk.Enabled = false;
 
             }
         }
@@ -1569,8 +1571,8 @@ namespace PanelAnchise
                         d2.Tables[0].Rows.Add(new Object[] { d1[0], d1[1], d1[2], d1[3], d1[4], d1[5] });
                     }
                 }
-                // Only the view is sorted; the later loops read deeevvv.Table.Rows, which keep the
-                // unsorted order, and mix that with indexed access through the view.
+                // Only the view is sorted; the later loops read the rows through the view, in
+                // sorted order.
                 d2.Tables[0].DefaultView.Sort = "Logico ASC";
                 DataView deeevvv = d2.Tables[0].DefaultView;
                 myDataSet.Tables[0].Rows.Clear();
@@ -1600,7 +1602,7 @@ namespace PanelAnchise
                     {
                         // A leftover device goes to the row whose programmed map position equals
                         // its own, if that row is still empty.
-                        if (dgLoop.Rows[i].Cells[4].Value.ToString() == deeevvv.Table.Rows[index][5].ToString()) { posprov = i; break; }
+                        if (dgLoop.Rows[i].Cells[4].Value.ToString() == deeevvv[index][5].ToString()) { posprov = i; break; }
                     }
                     if (posprov != -1)
                     {
@@ -1619,7 +1621,7 @@ namespace PanelAnchise
                 // Devices still unmatched fill the first empty rows in order.
                 for (byte index = 0; index < deeevvv.Table.Rows.Count; index++)
                 {
-                    if ("Tmp" == deeevvv.Table.Rows[index][1].ToString())
+                    if ("Tmp" == deeevvv[index][1].ToString())
                     {
                         foreach (DataRow row in myDataSet.Tables[0].Rows)
                         {
@@ -1674,6 +1676,7 @@ namespace PanelAnchise
             }
             catch (Exception)
             {
+                btOk.Enabled = false;
 
             }
         }
@@ -1944,7 +1947,7 @@ namespace PanelAnchise
         {
             toolTip1.SetToolTip(cont, Testo);
             toolTip1.ShowAlways = true;
-            ToolTip CreditiSpesaTip = new ToolTip();
+            if (CreditiSpesaTip == null) CreditiSpesaTip = new ToolTip(this.components);
             CreditiSpesaTip.AutoPopDelay = 5000;
             CreditiSpesaTip.InitialDelay = 1000;
             CreditiSpesaTip.ReshowDelay = 500;
@@ -2586,8 +2589,8 @@ namespace PanelAnchise
             }
         }
         /// <summary>
-        /// False at the first row that still needs action; code-3 rows (different serial and type)
-        /// pass, because both type tests in that branch check for equal types.
+        /// False at the first row that still needs action, including code-3 rows (different serial
+        /// and type).
         /// </summary>
         public bool controllaStato()
         {
@@ -2618,7 +2621,7 @@ namespace PanelAnchise
                                         ret = false;
                                         return ret;//TempLoop ha un device diverso, TempFlamenca uguale
                                     }
-                                    if (dgLoop2.Rows[i].Cells[3].Value.ToString() == dgLoop.Rows[i].Cells[2].Value.ToString())
+                                    if (dgLoop2.Rows[i].Cells[3].Value.ToString() != dgLoop.Rows[i].Cells[2].Value.ToString())
                                     {
                                         ret = false;
                                         return ret;
