@@ -142,6 +142,7 @@ namespace PanelAnchise
                                             btnFocus.BringToFront();
                                             btnFocus.Focus();
 
+                                            lblRes.Text = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 122, true);
                                             lblRes.Visible = true;
                                             lblRes.Refresh();
                                             lblRes.Visible = true;
