@@ -59,11 +59,10 @@ namespace PanelAnchise
                     RiempiComboEquation(ref cb, Cluster, Panel);
                     return;
                 case "POINT":
-                    // The model check mixes the chosen cluster/panel with _A[0]/_A[1], so the
-                    // second half tests the current node rather than the chosen one.
+                    // Both halves of the model check read the chosen cluster/panel.
                     // PRAESIDIA-family panels list two loops per enrolled loop module, and any
                     // other model takes the else branch.
-                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
+                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
                     {
                         cmbPuntoStart.Enabled = true;
                         minore = AnchiseFunction.BLOCK_LOOP_BASE;
@@ -118,7 +117,7 @@ namespace PanelAnchise
                     break;
                 case "NAC":
                     minore = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
-                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
+                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
                     {
 
                         for (int index = 0; index < 16; index++)
@@ -202,7 +201,7 @@ namespace PanelAnchise
                 //[{18/02/2021} {Feature} [TASK_ID: ?] {Fine modifica}]
 
                 case "16IO":
-                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")))
+                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")))
                     {
                         minore = AnchiseFunction.BLOCK_16_IO_MODULE_BASE;
                         for (int index = 0; index < 4; index++)
@@ -635,11 +634,13 @@ namespace PanelAnchise
             }
 
             //[{23/02/2021} {Enhancement} [TASK_ID:?] {Inflinea targhe sonore}]
-            else if (commonlineIvalue == AnchiseFunction.BLOCK_AUDIO_SOURCE)
+            else if (Block.SelectedValue.ToString() == "AUDIO SOURCE")
             {
+                commonlineIvalue = AnchiseFunction.BLOCK_AUDIO_SOURCE;
+                indexCommonLine = Convert.ToByte(CommonLine.SelectedValue);
                 Block.SelectedValue = "AUDIO SOURCE";
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
-                CommonLine.SelectedValue = indexCommonLine;
+                CommonLine.SelectedValue = indexCommonLine.ToString();
                 Point.Enabled = false;
 
 
