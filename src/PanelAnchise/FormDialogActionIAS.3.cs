@@ -86,7 +86,7 @@ namespace PanelAnchise
                             Block.SelectedValue = "PSU";                           
                             CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                             CommonLine.SelectedValue = commonlineIvalue;
-                            RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel),0);
+                            RiempiComboPsu(ref Point, Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_PSU_MODULE_BASE), Convert.ToByte(Cluster), Convert.ToByte(Panel),0);
                             Point.Enabled = true;
                         }
                         else if (commonlineIvalue >= AnchiseFunction.BLOCK_Extinguish_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_RELE_MODULE_BASE)
@@ -102,7 +102,7 @@ namespace PanelAnchise
                             Block.SelectedValue = "RELE";                            
                             CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                             CommonLine.SelectedValue = commonlineIvalue;
-                            RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel),0);
+                            RiempiComboRele(ref Point, Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_RELE_MODULE_BASE), Convert.ToByte(Cluster), Convert.ToByte(Panel),0);
                             Point.Enabled = true;
                         }
                         else if (commonlineIvalue >= AnchiseFunction.BLOCK_16_IO_MODULE_BASE && commonlineIvalue < AnchiseFunction.BLOCK_HORNET)
@@ -110,7 +110,7 @@ namespace PanelAnchise
                             Block.SelectedValue = "16IO";
                             CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                             CommonLine.SelectedValue = commonlineIvalue;
-                            RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel),0);
+                            RiempiCombo16IO(ref Point, Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE), Convert.ToByte(Cluster), Convert.ToByte(Panel),0);
                             Point.Enabled = true;
                         }
                         else if (commonlineIvalue == AnchiseFunction.BLOCK_DIALLER)
@@ -131,7 +131,7 @@ namespace PanelAnchise
                 // A For value meaning "no duration" disables the numeric duration and zeroes it. A
                 // For of "0" lets the user enter one. Any other value leaves both controls as they
                 // are.
-                if (cmbFor.SelectedValue.ToString() == "FFFF")
+                if (cmbFor.SelectedValue.ToString() == "65535")
                 {
                     nudFor.Enabled = false;
                     nudFor.Value = 0;
@@ -650,11 +650,12 @@ namespace PanelAnchise
                     }
                 }
                 byte Cluster = 0;
-                // Cluster 0 and 255 are used as they are. Any other combo value is translated to a
-                // cluster index first, just as in the cluster handler.
+                // Cluster 0 means the current cluster, _A[0], and 255 is used as it is. Any other
+                // combo value is translated to a cluster index first, just as in the cluster
+                // handler.
                 if (cmbCluster.SelectedValue.ToString() == "0")
                 {
-                    Cluster = 0;
+                    Cluster = Convert.ToByte(_A[0]);
                 }
                 else if (cmbCluster.SelectedValue.ToString() == "255")
                 {
@@ -743,7 +744,7 @@ namespace PanelAnchise
                 byte Cluster = 0;
                 if (cmbCluster.SelectedValue.ToString() == "0")
                 {
-                    Cluster = 0;
+                    Cluster = Convert.ToByte(_A[0]);
                 }
                 else if (cmbCluster.SelectedValue.ToString() == "255")
                 {
