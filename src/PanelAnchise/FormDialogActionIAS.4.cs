@@ -192,10 +192,10 @@ namespace PanelAnchise
                             SetIndexBlock(ref commonlineIndex, ref commonLine, cmbBlock.SelectedValue.ToString());
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Block =
                                 Convert.ToByte(commonLine);
-                            // Convert.ToByte limits the index to 0..255 in this case, while case
-                            // "0" allows up to 65535. A group or zone index above 255 throws here.
+                            // The index is stored as 16 bits, as in case "0", so group and zone
+                            // indices up to 65535 are kept.
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx =
-                                Convert.ToByte(commonlineIndex);
+                                Convert.ToUInt16(commonlineIndex);
                             // In this case DIALER falls into the else branch, so Idx comes from
                             // the start point when one is selected.
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" ||
@@ -236,9 +236,9 @@ namespace PanelAnchise
                             SetIndexBlock(ref commonlineIndex, ref commonLine, cmbBlock.SelectedValue.ToString());
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Block =
                                 Convert.ToByte(commonLine);
-                            // This index is also limited to a byte, as in case "4".
+                            // This index is also stored as 16 bits, as in case "4".
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx =
-                                Convert.ToByte(commonlineIndex);
+                                Convert.ToUInt16(commonlineIndex);
                             // As in case "4", these four block types keep the derived index.
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" ||
                                 cmbBlock.SelectedValue.ToString() == "ZONE" ||
@@ -283,9 +283,9 @@ namespace PanelAnchise
                             SetIndexBlock(ref commonlineIndex, ref commonLine, cmbBlock.SelectedValue.ToString());
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Block =
                                 Convert.ToByte(commonLine);
-                            // The index is limited to a byte, as in case "4".
+                            // The index is stored as 16 bits, as in case "4".
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx =
-                                Convert.ToByte(commonlineIndex);
+                                Convert.ToUInt16(commonlineIndex);
                             // These four block types keep the index derived above.
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" ||
                                 cmbBlock.SelectedValue.ToString() == "ZONE" ||
@@ -319,7 +319,7 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.How =
                                 Convert.ToByte(this.cmbActionSilence.SelectedValue.ToString());
                         break;
-                    // Same as case "9", but the derived index is stored as 16 bits, so group and
+                    // Same as case "9": the derived index is stored as 16 bits, so group and
                     // zone indices above 255 are kept.
                     case "12":                        
                         if (cmbBlock.SelectedValue != null)
@@ -333,7 +333,7 @@ namespace PanelAnchise
                             SetIndexBlock(ref commonlineIndex, ref commonLine, cmbBlock.SelectedValue.ToString());
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Block =
                                 Convert.ToByte(commonLine);
-                            // Unlike case "9", the index is not limited to a byte here.
+                            // As in case "9", the index is not limited to a byte here.
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx =
                                 Convert.ToUInt16(commonlineIndex);
                             // These four block types keep the derived index.
