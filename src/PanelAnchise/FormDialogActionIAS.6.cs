@@ -50,15 +50,15 @@ namespace PanelAnchise
 
             // "0" and "255" are kept as special values. "0" is replaced by the current panel
             // further down, while 255 passes through and makes the model check skip the lookup.
-            if (cmbPanel.SelectedValue.ToString() == "0") { PANEL = 0; }
-            else if (cmbPanel.SelectedValue.ToString() == "255") { PANEL = 255; }
+            if (cmbPanel.SelectedValue?.ToString() == "0") { PANEL = 0; }
+            else if (cmbPanel.SelectedValue?.ToString() == "255") { PANEL = 255; }
             else { if (cmbPanel.SelectedValue != null) PANEL = Convert.ToByte(cmbPanel.SelectedValue.ToString()); }
 
 
-            // Same special values as for the panel, but any other value is a cluster number from
-            // the combo, not an array index.
-            if (cmbCluster.SelectedValue.ToString() == "0") { CLUSTER = 0; }
-            else if (cmbCluster.SelectedValue.ToString() == "255") { CLUSTER = 255; }
+            // Same special values as for the panel, "0" being the current cluster, but any other
+            // value is a cluster number from the combo, not an array index.
+            if (cmbCluster.SelectedValue?.ToString() == "0") { CLUSTER = Convert.ToByte(_A[0]); }
+            else if (cmbCluster.SelectedValue?.ToString() == "255") { CLUSTER = 255; }
             else
             {
                 if (cmbCluster.SelectedValue != null) CLUSTER = Convert.ToByte(cmbCluster.SelectedValue.ToString());
@@ -257,7 +257,7 @@ namespace PanelAnchise
                 {
                     // On models other than these, the dialer action only needs a phone number
                     // entry, so protocol, code and How are hidden and the caption is changed.
-                    if (_Ram_Globale.LanCluster[CLUSTER].Nodo[PANEL].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA")
+                    if (_Ram_Globale.LanCluster[CLUSTER].Nodo[PANEL].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[CLUSTER].Nodo[PANEL].MODELLO != "PRAESIDIA-ULTRA")
                     {
                         lblFor.Visible = false;
                         lblHow.Visible = false;
@@ -447,8 +447,8 @@ namespace PanelAnchise
         }
         /// <summary>
         /// Maps a cluster number to the LanCluster index by scanning up to 20 slots and taking the
-        /// first present one whose MyCluster matches. 255 stays 255, and a combo value of "0" or no
-        /// match gives 0.
+        /// first present one whose MyCluster, read from the node RiempiComboCluster used, matches.
+        /// 255 stays 255, a combo value of "0" gives _A[0], and no match gives 0.
         /// </summary>
         public byte indiceClusterFromCombo(byte cluster)
         {
@@ -465,7 +465,8 @@ namespace PanelAnchise
                             if (_Ram_Globale.LanCluster[j].IsPresente)
                             {
 
-                                if (cluster == _Ram_Globale.LanCluster[j].NetworkPrg[j].MyCluster)
+                                int indiceNodo = IndiceNodoCluster(j);
+                                if (indiceNodo >= 0 && cluster == _Ram_Globale.LanCluster[j].NetworkPrg[indiceNodo].MyCluster)
                                 {
                                     CLUSTER = j;
                                     break;
@@ -473,6 +474,7 @@ namespace PanelAnchise
                             }
                         }
                     }
+                    else CLUSTER = Convert.ToByte(_A[0]);
                 }
                 else
                 {
@@ -483,6 +485,26 @@ namespace PanelAnchise
             }
             else CLUSTER = 255;
             return CLUSTER;
+        }
+
+        /// <summary>
+        /// Node index whose NetworkPrg gives the cluster's combo value, chosen as in
+        /// RiempiComboCluster; -1 when none.
+        /// </summary>
+        private int IndiceNodoCluster(int cl)
+        {
+            int indice = -1;
+            int _nPanels = 0;
+            for (int n = 0; n < 49; n++)
+            {
+                if (_Ram_Globale.LanCluster[cl].Nodo[n].IsPresente)
+                {
+                    _nPanels++;
+                    if (_Ram_Globale.LanCluster[cl].NetworkPrg[n].HornetGateway == 1) indice = n;
+                }
+            }
+            if (indice == -1 && _nPanels == 1) indice = 1;
+            return indice;
         }
         #endregion
 
@@ -559,7 +581,7 @@ namespace PanelAnchise
                 else { if (cmbPanel.SelectedValue != null) PANEL = Convert.ToByte(cmbPanel.SelectedValue.ToString()); }
 
 
-                if (cmbCluster.SelectedValue.ToString() == "0") { CLUSTER = 0; }
+                if (cmbCluster.SelectedValue.ToString() == "0") { CLUSTER = Convert.ToByte(_A[0]); }
                 else if (cmbCluster.SelectedValue.ToString() == "255") { CLUSTER = 255; }
                 else
                 {
