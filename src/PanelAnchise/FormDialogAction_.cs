@@ -1670,7 +1670,7 @@ namespace PanelAnchise
 				Block.SelectedValue = "PSU";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
 				CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
-				RiempiComboPsu(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
+				RiempiComboPsu(ref Point, Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_PSU_MODULE_BASE), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 				Point.Enabled = true;
 			}
 
@@ -1692,7 +1692,7 @@ namespace PanelAnchise
 					Block.SelectedValue = "RELE";
 					CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
 					CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
-					RiempiComboRele(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
+					RiempiComboRele(ref Point, Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_RELE_MODULE_BASE), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 					Point.Enabled = true;
 				}
 				else
@@ -1713,7 +1713,7 @@ namespace PanelAnchise
 				Block.SelectedValue = "16IO";
 				CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
 				CommonLine.SelectedValue = Convert.ToString(commonlineIvalue);
-				RiempiCombo16IO(ref Point, Convert.ToByte(indexCommonLine), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
+				RiempiCombo16IO(ref Point, Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE), Convert.ToByte(Cluster), Convert.ToByte(Panel), 0);
 				Point.Enabled = true;
 			}
 
@@ -2208,9 +2208,9 @@ namespace PanelAnchise
             obj[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 112, true);
             ds.Tables[0].Rows.Add(obj);
 
-            // The POINT row is added only when the model is PRAESIDIA-MICRO, so the inner
-            // PRAESIDIA test always picks the second caption.
-            if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-MICRO")
+            // The POINT row is added for every model except PRAESIDIA-MICRO, which gets its
+            // terminal blocks instead.
+            if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-MICRO")
             {
                 obj = new object[2];
                 obj[0] = "POINT";
@@ -2554,9 +2554,7 @@ namespace PanelAnchise
 
                             SetIndexBlock(ref cmbPoint, ref cmbBlock, this.cmbBlock.SelectedValue.ToString());
                             this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Block = Convert.ToByte(cmbBlock);
-                            // Here Convert.ToByte limits Idx to 255, so a group or zone above 255
-                            // throws. The catch then stops the write before How and For are set.
-                            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToByte(cmbPoint);
+                            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(cmbPoint);
                             if (this.cmbBlock.SelectedValue.ToString() == "GROUP" || this.cmbBlock.SelectedValue.ToString() == "ZONE"
                             || this.cmbBlock.SelectedValue.ToString() == "TIMER" || this.cmbBlock.SelectedValue.ToString() == "EQUATION")
                             {
@@ -2581,7 +2579,7 @@ namespace PanelAnchise
 
                             SetIndexBlock(ref cmbPoint, ref cmbBlock, this.cmbBlock.SelectedValue.ToString());
                             this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Block = Convert.ToByte(cmbBlock);
-                            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToByte(cmbPoint);
+                            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(cmbPoint);
                             if (this.cmbBlock.SelectedValue.ToString() == "GROUP" || this.cmbBlock.SelectedValue.ToString() == "ZONE"
                             || this.cmbBlock.SelectedValue.ToString() == "TIMER" || this.cmbBlock.SelectedValue.ToString() == "EQUATION")
                             {
@@ -2611,7 +2609,7 @@ namespace PanelAnchise
 
                             SetIndexBlock(ref cmbPoint, ref cmbBlock, this.cmbBlock.SelectedValue.ToString());
                             this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Block = Convert.ToByte(cmbBlock);
-                            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToByte(cmbPoint);
+                            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ActionList.ActionOfAction[this.IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(cmbPoint);
 
                             if (this.cmbBlock.SelectedValue.ToString() == "GROUP" || this.cmbBlock.SelectedValue.ToString() == "ZONE"
                             || this.cmbBlock.SelectedValue.ToString() == "TIMER" || this.cmbBlock.SelectedValue.ToString() == "EQUATION")
@@ -3594,8 +3592,8 @@ namespace PanelAnchise
 
         /// <summary>
         /// Maps a network combo value (MyCluster number) to its LanCluster table index. 255 stays
-        /// 255. The "own" choice (0) and a match that is not found both give 0, and a null combo
-        /// gives _A[0].
+        /// 255. The "own" choice (0) and a null combo give _A[0]; a match that is not found
+        /// gives 0.
         /// </summary>
         public byte indiceClusterFromCombo(byte cluster)
         {
@@ -3610,14 +3608,20 @@ namespace PanelAnchise
                         {
                             if (_Ram_Globale.LanCluster[x].IsPresente)
                             {
-                                // The lookup compares against NetworkPrg[x] of network x.
-                                if (cluster == _Ram_Globale.LanCluster[x].NetworkPrg[x].MyCluster)
+                                // The lookup compares against the NetworkPrg entry of the node
+                                // RiempiComboCluster used for network x.
+                                int indiceNodo = IndiceNodoCluster(x);
+                                if (indiceNodo >= 0 && cluster == _Ram_Globale.LanCluster[x].NetworkPrg[indiceNodo].MyCluster)
                                 {
                                     indiceTabella = x;
                                     break;
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        indiceTabella = Convert.ToByte(_A[0]);
                     }
                 }
                 else
@@ -3630,6 +3634,26 @@ namespace PanelAnchise
 
 
             return indiceTabella;
+        }
+
+        /// <summary>
+        /// Node index whose NetworkPrg gives the network's combo value, chosen as in
+        /// RiempiComboCluster; -1 when none.
+        /// </summary>
+        private int IndiceNodoCluster(int i)
+        {
+            int indice = -1;
+            int NumNodo = 0;
+            for (int i3 = 0; i3 < 49; i3++)
+            {
+                if (_Ram_Globale.LanCluster[i].Nodo[i3].IsPresente)
+                {
+                    NumNodo++;
+                    if (_Ram_Globale.LanCluster[i].NetworkPrg[i3].HornetGateway == 1) indice = i3;
+                }
+            }
+            if (indice == -1 && NumNodo == 1) indice = 1;
+            return indice;
         }
 
 
