@@ -61,7 +61,7 @@ namespace PanelAnchise
             for (int dhuo = 0; dhuo < 20; dhuo++)
             {
                 // Only nodes that are present and enrolled are listed. The label shows the cluster
-                // number counted from 1 and does not include the node number.
+                // number counted from 1 followed by the node number.
                 for (int dhuu = 0; dhuu < 49; dhuu++)
                 {
                     if (_Ram_Globale.LanCluster[dhuo].Nodo[dhuu].IsPresente == true)
@@ -72,7 +72,7 @@ namespace PanelAnchise
                             // The value "cluster#node" is split back into two bytes by the
                             // selection handlers and UnaSnapsToStruct. Both parts stay below 20
                             // and 49, so Convert.ToByte cannot overflow.
-                            objs = new object[] { (dhuo).ToString() + "#" + dhuu.ToString(), (StringheFunct.CercaStringa(232, _DatiGlobali.StringheGlobali, 110, true) + " " + (dhuo + 1).ToString() + "- " + StringheFunct.CercaStringa(232, _DatiGlobali.StringheGlobali, 111, true) + " " + StringheFunct.CercaStringa(232, _DatiGlobali.StringheGlobali, 100, true)) };
+                            objs = new object[] { (dhuo).ToString() + "#" + dhuu.ToString(), (StringheFunct.CercaStringa(232, _DatiGlobali.StringheGlobali, 110, true) + " " + (dhuo + 1).ToString() + "." + dhuu.ToString() + "- " + StringheFunct.CercaStringa(232, _DatiGlobali.StringheGlobali, 111, true) + " " + StringheFunct.CercaStringa(232, _DatiGlobali.StringheGlobali, 100, true)) };
                             ds.Tables[0].Rows.Add(objs);
                         }
                     }
