@@ -1332,11 +1332,11 @@ namespace PanelAnchise
                 linea.protocollo_OUT = input.protocollo;
                 linea.commontype_OUT = input.tipoDevice;
 
-                // Same single-group check as the standard path. It uses the standard search across
-                // groups 0 to 999, not the arbitration one, but the answer adds the line to
+                // Same single-group check as the standard path. It uses the arbitration search across
+                // groups 0 to 239, and the answer adds the line to
                 // arbitration group 0.
                 List<int> uscitaInGruppi = new List<int>();
-                trovaGruppiUscitePresente(ref uscitaInGruppi, linea);
+                trovaGruppiUscitePresenteIAS(ref uscitaInGruppi, linea);
                 if (uscitaInGruppi.Count == 1)
                 {
                     DialogResult dlgResult = DialogResult.None;
