@@ -60,6 +60,7 @@ namespace PanelAnchise
 
         private void btnBack_Click(object sender, EventArgs e)
         {
+            dgCluster.ClearSelection();
             _CurrentStep--;
             ImpostaStep(_CurrentStep);
         }
@@ -174,11 +175,12 @@ namespace PanelAnchise
                     lblCluster.Text = lblCluster.Text + " " + StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 122, true) +
                                                                       " " + _currentPanel.label;
 
-                    // This finds the first system whose cloud_id equals the one stored in step 0
-                    // and takes its loop list before the loops are filtered by panel.
+                    // This finds the system whose position in _root.systems equals the one stored
+                    // in step 0 and takes its loop list before the loops are filtered by panel.
+                    int s = 0;
                     foreach (Systems sys in _root.systems)
                     {
-                        if (_currentSys.cloud_id == sys.cloud_id)
+                        if (_currentSys.cloud_id == s++)
                         {
                             _currentSys.loops = sys.loops;
                             break;
