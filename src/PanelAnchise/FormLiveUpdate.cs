@@ -131,23 +131,24 @@ namespace PanelAnchise
 
 					for(int i = 0; i < splitserver.Length; i++) 
 					{
+						if (serverver != clientver) break;
 						switch (i) 
 						{
 							case (0):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 10000;
-								clientver = clientver + Convert.ToInt32(splitclient[i]) * 10000;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(splitclient[i]);
 								break;
 							case (1):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 1000;
-								clientver = clientver + Convert.ToInt32(splitclient[i]) * 1000;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(splitclient[i]);
 								break;
 							case (2):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 100;
-								clientver = clientver + Convert.ToInt32(splitclient[i]) * 100;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(splitclient[i]);
 								break;
 							case (3):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 1;
-								clientver = clientver + Convert.ToInt32(splitclient[i]) * 1;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(splitclient[i]);
 								break;
 						}
 					}                   
@@ -298,23 +299,24 @@ namespace PanelAnchise
 
 					for(int i = 0; i < splitserver.Length; i++) 
 					{
+						if (serverver != clientver) break;
 						switch (i) 
 						{
 							case (0):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 10000;
-								clientver = clientver + Convert.ToInt32(thisVersionString[i]) * 10000;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(thisVersionString[i]);
 								break;
 							case (1):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 1000;
-								clientver = clientver + Convert.ToInt32(thisVersionString[i]) * 1000;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(thisVersionString[i]);
 								break;
 							case (2):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 100;
-								clientver = clientver + Convert.ToInt32(thisVersionString[i]) * 100;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(thisVersionString[i]);
 								break;
 							case (3):
-								serverver = serverver + Convert.ToInt32(splitserver[i]) * 1;
-								clientver = clientver + Convert.ToInt32(thisVersionString[i]) * 1;
+								serverver = Convert.ToInt32(splitserver[i]);
+								clientver = Convert.ToInt32(thisVersionString[i]);
 								break;
 						}
 					}
