@@ -622,14 +622,14 @@ namespace PanelAnchise
                         //moduli led [16.11.16]
                         for (int j = 0; j < 7; j++)
                         {
-                            // LED boards get "500" + (j + 4) + "0", so slots 0 to 5 give 50040 to
-                            // 50090.
+                            // LED boards get 50040 + j * 10, so slots 0 to 6 give 50040 to
+                            // 50100.
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[i].LedModule[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
                                 valori = new object[3];
                                 valori[0] = stringa;
                                 valori[1] = StringheFunct.CercaStringa(101, _DatiGlobali.StringheGlobali, 117, true) + (j + 1).ToString();
-                                valori[2] = "500" + (j + 4).ToString() + "0";
+                                valori[2] = System.Convert.ToString(50040 + j * 10);
 
                                 DS.Tables[0].Rows.Add(valori);
                             }
