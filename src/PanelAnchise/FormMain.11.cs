@@ -42,7 +42,7 @@ namespace PanelAnchise
             saveFileDialog1.ShowDialog();
             // A cancelled dialog returns an empty FileName, and the method ends before any sheet
             // is touched.
-            if (saveFileDialog1.FileName != "") tPath = saveFileDialog1.FileName; else return;
+            if (saveFileDialog1.FileName != "") tPath = saveFileDialog1.FileName; else { wb.Close(); excel.Quit(); return; }
             int tLastIndex=0;
             //-------Append Worksheet to workbook-------
             try
@@ -613,7 +613,7 @@ namespace PanelAnchise
                                                     topIsPresent = true;
                                                     worksheet_EvacuationMatrix.Cells[rowCount_W11, (4 + iStatus)] = "Pre Allarm";
                                                 }
-                                                else
+                                                else if (((t_data >> (iStatus * 2)) & 0x03) == 3)
                                                 {
                                                     topIsPresent = true;
                                                     worksheet_EvacuationMatrix.Cells[rowCount_W11, (4 + iStatus)] = "Allarm";
@@ -736,12 +736,12 @@ namespace PanelAnchise
                                             tLoop = Convert.ToByte(Convert.ToByte(_Ram_Globale.LanCluster[iCluster].Nodo[iNodo].Triggers[iTrigger].Punto.Block) % 2);
                                             byte tIndStart = _Ram_Globale.LanCluster[iCluster].Nodo[iNodo].Triggers[iTrigger].Punto.Address.Start;
                                             byte tIndEnd = _Ram_Globale.LanCluster[iCluster].Nodo[iNodo].Triggers[iTrigger].Punto.Address.End;
-                                            // Only the start address is range-checked; the loop
-                                            // runs inclusively up to End. Example: Start 10 and
+                                            // The start address is range-checked; the loop runs
+                                            // inclusively up to End, stopping at 240. Example: Start 10 and
                                             // End 12 list devices 10, 11 and 12.
                                             if (tIndStart > 0 && tIndStart < 241)
                                             {
-                                                for (int iDevice = tIndStart; iDevice < tIndEnd + 1; iDevice++)
+                                                for (int iDevice = tIndStart; iDevice < tIndEnd + 1 && iDevice < 241; iDevice++)
                                                 {
                                                     worksheet_Triggerzone_Attivabili.Cells[rowCount_W17, 1] = iTrigger + 1;
                                                     worksheet_Triggerzone_Attivabili.Cells[rowCount_W17, 2] = tNodo;
