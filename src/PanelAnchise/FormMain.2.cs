@@ -129,12 +129,12 @@ namespace PanelAnchise
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].NacsModule[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].RelayModule[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Panel.Model = 3;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Model = 3;
                             }
                             else if (father == (byte)3)
                             {
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].MODELLO = "PRAESIDIA-MICRO";
-                                _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Panel.Model = 3;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Model = 3;
                             }
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Pin_Panel = _Ram_Globale.CurrentUser.Pin_Panel;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IsPresente = true;
@@ -264,7 +264,7 @@ namespace PanelAnchise
                                     // ultra model, UltraType 1, panel at cabinet 0 slot 0, FPAM at
                                     // slot 1, and the evacuation and PSU modules enrolled at
                                     // position 0.
-                                    AnchiseGeneral.inizializzaCanale(ref _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[nodoIndex]);
+                                    AnchiseGeneral.inizializzaCanale(ref _Ram_Globale.LanCluster[clusterIndex].CanaleNodoIAS[nodoIndex]);
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].MODELLO = "PRAESIDIA-ULTRA";
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Panel.Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 102, true) + Convert.ToString(nodoIndex);
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Hornet.Address = (byte)nodoIndex;
