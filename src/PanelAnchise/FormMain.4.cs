@@ -101,13 +101,18 @@ namespace PanelAnchise
                             return;
 
                         case (int)TIPO_LOOP.ULTRAVOX:
-                            // For an ULTRAVOX loop outside demo mode no dialog is shown, yet a
-                            // Device is still added below from the dialog's untouched index and
-                            // slot.
+                            // For an ULTRAVOX loop outside demo mode no dialog is shown and no
+                            // Device is added.
                             if (demo)
                             {
                                 CaricaListaFather(ref _addObject.father);
                                 _addObject.ShowDialog();
+                            }
+                            else
+                            {
+                                _addObject.Dispose();
+                                this.Cursor = Cursors.Default;
+                                return;
                             }
                             break;
                     }
