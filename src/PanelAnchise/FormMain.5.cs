@@ -856,9 +856,9 @@ namespace PanelAnchise
 							{
 								// Yes: the messages are written over the dialer's own channel,
 								// found by ImpostaCanaleMemoriaDialer. num2 becomes 1 when the
-								// header is written, then 2 after the SMS attempt. Up to 3 tries
-								// are made until num2 is 2. The SMS result itself does not affect
-								// num2. flag is then set from num2.
+								// header is written, then 2 when the SMS write also succeeds. Up
+								// to 3 tries are made until num2 is 2. flag is then set from
+								// num2.
 								if (ImpostaCanaleMemoriaDialer(0))
 								{
 									_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.IPAddress;
@@ -885,7 +885,7 @@ namespace PanelAnchise
 												}
 												Thread.Sleep(2000);
 												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
-												if (num2 == 1)
+												if (flag && num2 == 1)
 												{
 													num2 = 2;
 												}
@@ -900,7 +900,7 @@ namespace PanelAnchise
 												}
 												Thread.Sleep(2000);
 												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
-												if (num2 == 1)
+												if (flag && num2 == 1)
 												{
 													num2 = 2;
 												}
