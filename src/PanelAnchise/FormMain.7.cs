@@ -60,6 +60,9 @@ namespace PanelAnchise
                     string ipiasRieimp = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].IPAddress;
                     string Portiasrieimp = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].SerialeLocale.NumPorta;
                     int TipiasrieimpComm = _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].TipoComm;
+                    string ipiasNodoIAS = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
+                    string PortiasNodoIAS = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta;
+                    int TipiasNodoIASComm = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm;
                     if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
                     {
                         ipiasRieimp = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
@@ -575,7 +578,7 @@ namespace PanelAnchise
                                 if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio == 0)
                                     Letto = _Comm.Read(22, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), indexModuloGate, ref lblReW);
                                 else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio == 1)
-                                    Letto = _Comm.Read(203, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), indexModuloGate, ref lblReW);
+                                    Letto = _Comm.Read(203, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), indexModuloGate, ref lblReW);
                                 if (Letto) AggiornaContenuto("ucLed");
                                 break;
                             case "ucEstinzione":
@@ -828,6 +831,9 @@ namespace PanelAnchise
                                     _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].IPAddress = ipiasRieimp;
                                     _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].SerialeLocale.NumPorta = Portiasrieimp;
                                     _Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].TipoComm = TipiasrieimpComm;
+                                    _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = ipiasNodoIAS;
+                                    _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = PortiasNodoIAS;
+                                    _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = TipiasNodoIASComm;
                                 }
                                 break;
                             case "ucIFAMAMP":
