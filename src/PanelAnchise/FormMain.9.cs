@@ -479,6 +479,7 @@ namespace PanelAnchise
                         byte[] fileData = new byte[919200];
                         int x = 0;
                         pbbReW.Maximum = fileData.Length;
+                        pbbReW.Value = 0;
                         for (int i = 0; i < 9192; i++)
                         {
                             if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Map.Row[i].Enrolled == 0)
@@ -588,6 +589,7 @@ namespace PanelAnchise
                             byte[] fileData = new byte[919200];
                             int x = 0;
                             pbbReW.Maximum = fileData.Length;
+                            pbbReW.Value = 0;
                             for (int i = 0; i < 9192; i++)
                             {
                                 // This second table writes every row, enrolled or not, so rows
