@@ -1499,7 +1499,7 @@ namespace PanelAnchise
               // The evac address is 8 bytes of data inside a 10-byte slot: IP, port, type and zone
               // number.
               Puntatore += 4;
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Address.IP = System.Convert.ToUInt32((System.Convert.ToByte(_tbuff[Puntatore + 3]) << 24 | System.Convert.ToByte(_tbuff[Puntatore + 2]) << 16 | System.Convert.ToByte(_tbuff[Puntatore + 1]) << 8 | System.Convert.ToByte(_tbuff[Puntatore])));
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Address.IP = System.Convert.ToUInt32(((uint)_tbuff[Puntatore + 3] << 24 | System.Convert.ToByte(_tbuff[Puntatore + 2]) << 16 | System.Convert.ToByte(_tbuff[Puntatore + 1]) << 8 | System.Convert.ToByte(_tbuff[Puntatore])));
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Port = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Type = _tbuff[Puntatore + 6];
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.ZoneNumber = _tbuff[Puntatore + 7];

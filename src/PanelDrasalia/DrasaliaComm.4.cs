@@ -329,11 +329,11 @@ namespace PanelAnchise
                     Array.Copy(this.LongBuffer, Index, Temporaneo, 0, Temporaneo.Length);
                     BytesRx = Temporaneo.Length;
                 }
-                Offset = 0;
+                Offset = FromPanel * 38;
 
                 // Each timer record is 38 bytes: a 20-byte label and 18 bytes of schedule. 32
-                // timers fill the 1216-byte block. Offset starts at 0 whatever FromPanel is, so
-                // the first record read is stored in slot FromPanel.
+                // timers fill the 1216-byte block. Offset starts at FromPanel's record, so
+                // each timer is read from its own slot.
                 for (int abc = FromPanel; abc < Pnt1; abc++)
                 {
                     Risposta &= (BytesRx >= Temporaneo.Length);
@@ -465,7 +465,7 @@ namespace PanelAnchise
 
                 uint IndirizzoSorgente = 0U;
                 int BytesTx = 0;
-                int Offset = 0;
+                int Offset = FromPanel * 38;
 
                 // Temporaneo is newly zeroed, so the SetBit calls below only add bits and flags
                 // that are off stay 0. Slots before FromPanel in the block are also left 0.
@@ -585,7 +585,7 @@ namespace PanelAnchise
                     Array.Copy(this.LongBuffer, Index, Temporaneo, 0, Temporaneo.Length);
                     BytesRx = Temporaneo.Length;
                 }
-                Offset = 0;
+                Offset = FromPanel * 4;
 
                 // Five periodic actions of 4 bytes each fill the 20-byte block: a 2-byte period
                 // and a 2-byte action index.
@@ -650,7 +650,7 @@ namespace PanelAnchise
 
                 uint IndirizzoSorgente = 0U;
                 int BytesTx = 0;
-                int Offset = 0;
+                int Offset = FromPanel * 4;
 
                 for (int abc = FromPanel; abc < Pnt1; abc++)
                 {

@@ -1611,7 +1611,7 @@ namespace PanelAnchise
                             }
                             indirizzo += 4;
 
-                            _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Address.IP = Convert.ToUInt32(Convert.ToByte(data[indirizzo + 3]) << 24 | Convert.ToByte(data[indirizzo + 2]) << 16 | Convert.ToByte(data[indirizzo + 1]) << 8 | Convert.ToByte(data[indirizzo]));
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Address.IP = Convert.ToUInt32((uint)data[indirizzo + 3] << 24 | Convert.ToByte(data[indirizzo + 2]) << 16 | Convert.ToByte(data[indirizzo + 1]) << 8 | Convert.ToByte(data[indirizzo]));
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Port = (ushort)(data[indirizzo + 4] + data[indirizzo + 5] * 256);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.Type = data[indirizzo + 6];
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EvacPrg.ZoneNumber = data[indirizzo + 7];
