@@ -227,7 +227,7 @@ namespace PanelAnchise.Tests
         [Fact]
         public void LiveUpdateTellsANewerVersionOnTheServerFromTheSameOne()
         {
-            Assert.Equal("True False", OnUpdateServer("update", CheckForUpdate));
+            Assert.Equal("True False False", OnUpdateServer("update", CheckForUpdate));
         }
 
         /// <summary>
@@ -260,16 +260,17 @@ namespace PanelAnchise.Tests
             }
         }
 
-        /// <summary>Opens the live update form twice, with a newer and with the same version on the server, and notes whether it offers the update.</summary>
+        /// <summary>Opens the live update form with a newer, the same and an older version (second part 11) on the server, and notes whether it offers the update.</summary>
         static void CheckForUpdate()
         {
             string um = (string)AppDomain.CurrentDomain.GetData("um"), result = "";
-            foreach (bool newer in new[] { true, false })
+            foreach (int newer in new[] { 1, 0, -1 })
                 using (var f = new FormLiveUpdate(new globaldatatype()))
                 {
                     f.Show();
                     string[] v = f.Controls.Find("txtVersion", true)[0].Text.Split('.');
-                    if (newer) v[0] = (int.Parse(v[0]) + 1).ToString();
+                    v[0] = (int.Parse(v[0]) + newer).ToString();
+                    if (newer < 0) v[1] = "11";
                     File.WriteAllText(um, "PanelAnchise\n" + string.Join(".", v) + "\n\nftp://127.0.0.1/public_html/\nsetup.zip\n");
                     ((Button)f.Controls.Find("btnCheckForUpdate", true)[0]).PerformClick();
                     result += (result == "" ? "" : " ") + f.Controls.Find("btnUpdate", true)[0].Visible;
