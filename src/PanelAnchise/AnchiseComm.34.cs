@@ -56,10 +56,10 @@ namespace PanelAnchise
                 {
                     _myCanale.Panel = 0;
                 }
-                // The value 255 means the range runs up to index 1052, starting at FromPanel.
+                // The value 255 means the range runs to the end of the module array, starting at FromPanel.
                 if (HowManyPanel == 255)
                 {
-                    HowManyDevice = 1052;
+                    HowManyDevice = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish.Length;
                 }
                 else
                 {

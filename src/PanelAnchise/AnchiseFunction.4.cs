@@ -1532,7 +1532,7 @@ namespace PanelAnchise
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
 
         }
         #endregion
