@@ -437,9 +437,9 @@ namespace PanelAnchise
                 // 100 numbered entries is then shown.
                 if (Cluster != 255 && Panel != 255)
                 {
-                    // The left test reads the chosen panel's model and the right test reads the
-                    // owning panel's model (_A). Either match gives the 100-entry list.
-                    if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")
+                    // Both tests read the chosen panel's model. Either match gives the 100-entry
+                    // list.
+                    if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")
                     {
                         // Values run 0..99 while the text shows 1..100, e.g. prefix 0 appears as
                         // the label text followed by "1".

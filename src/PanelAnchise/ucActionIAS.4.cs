@@ -155,9 +155,7 @@ namespace PanelAnchise
 
 
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Block = Convert.ToByte(IndiceCommonLine);
-                            // Unlike cases 0, 12 and 13, this case converts through a byte, so an
-                            // index above 255 throws instead of being stored.
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx = Convert.ToByte(IndiceBlock);
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(IndiceBlock);
 
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" || cmbBlock.SelectedValue.ToString() == "ZONE" || cmbBlock.SelectedValue.ToString() == "TIMER"
                                 || cmbBlock.SelectedValue.ToString() == "EQUATION")
@@ -181,7 +179,7 @@ namespace PanelAnchise
 
 
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Block = Convert.ToByte(IndiceCommonLine);
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx = Convert.ToByte(IndiceBlock);
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(IndiceBlock);
 
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" || cmbBlock.SelectedValue.ToString() == "ZONE" || cmbBlock.SelectedValue.ToString() == "TIMER"
                                 || cmbBlock.SelectedValue.ToString() == "EQUATION")
@@ -209,7 +207,7 @@ namespace PanelAnchise
 
 
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Block = Convert.ToByte(IndiceCommonLine);
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx = Convert.ToByte(IndiceBlock);
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(IndiceBlock);
 
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" || cmbBlock.SelectedValue.ToString() == "ZONE" || cmbBlock.SelectedValue.ToString() == "TIMER"
                                 || cmbBlock.SelectedValue.ToString() == "EQUATION")

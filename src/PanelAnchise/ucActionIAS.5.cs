@@ -610,7 +610,7 @@ namespace PanelAnchise
                     {
                         // For other models the format fields are hidden, and the silence label is
                         // changed to a different localized text.
-                        if (_Ram_Globale.LanCluster[_Cluster].Nodo[pann].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA")
+                        if (_Ram_Globale.LanCluster[_Cluster].Nodo[pann].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_Cluster].Nodo[pann].MODELLO != "PRAESIDIA-ULTRA")
                         {
                             pnlFor.Visible = false;
                             lblHow.Visible = false;
@@ -897,7 +897,7 @@ namespace PanelAnchise
                 // entries are listed instead.
                 if (Cluster != 255 && Panel != 255)
                 {
-                    if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")
+                    if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")
                     {
                         // Numbered entries start from 1, for example index 0 shows as the
                         // localized text followed by "1". No separator is added.
