@@ -91,6 +91,7 @@ namespace PanelAnchise.Tests
                 var lbl = new Label();
                 ram.LanCluster[0].Nodo[1].Panel.Model = letto.LanCluster[0].Nodo[1].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);
                 ram.LanCluster[0].Nodo[1].Panel.Flag.IsPanel = 1;      // as CreateNewSolution
+                letto.LanCluster[0].Nodo[1].Triggers[1].Option.ActivationEvt = 1;   // a flag the panel no longer holds is cleared on read
                 // write code -> the edit that section carries and where it is read back
                 var modifiche = new System.Collections.Generic.Dictionary<int, Func<AnchiseGeneral.Tag_RAM_Globale, bool, string>>
                 {
@@ -101,12 +102,12 @@ namespace PanelAnchise.Tests
                     [11] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Gruppi[1].Label, s, "Gruppo"),
                     [12] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Equation[1].Label, s, "Equazione"),
                     [13] = (r, s) => { if (s) r.LanCluster[0].Nodo[1].GrupMatrix[1].Row[2] = 1; return r.LanCluster[0].Nodo[1].GrupMatrix[1].Row[2].ToString(); },
-                    [14] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Triggers[1].Label, s, "Trigger"),
+                    [14] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Triggers[1].Label, s, "Trigger") + r.LanCluster[0].Nodo[1].Triggers[1].Option.ActivationEvt,
                     [15] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[5].Label, s, "Codice"),
                     [16] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[1].Label, s, "Azione"),
                     [101] = (r, s) => string.Join("|", Testo(ref r.LanCluster[0].Nodo[1].Panel.Label, s, "Centrale"), Testo(ref r.LanCluster[0].Nodo[1].Gruppi[1].Label, s, "Gruppo"),
                         Testo(ref r.LanCluster[0].Nodo[1].Timers[1].Label, s, "Timer"), Testo(ref r.LanCluster[0].Nodo[1].Festivita[1].Label, s, "Festa"),
-                        Testo(ref r.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[5].Label, s, "Codice")),
+                        Testo(ref r.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[5].Label, s, "Codice"), r.LanCluster[0].Nodo[1].CCCom.ComServices.EvacPrg.Address.IP.ToString("X")),
                     [200] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].PanelFPAMIAS.Label, s, "Centrale"),
                     [201] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Zone[2].Label, s, "Zona Praesidia"),
                 };
@@ -122,6 +123,7 @@ namespace PanelAnchise.Tests
                     Assert.True(comm.Write(w, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write " + w + " " + string.Join("|", testi));
                 }
                 Assert.True(!micro || (comm.open() >= 0 && comm.Read(32, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl)), "read 32 " + string.Join("|", testi));
+                if (micro) ram.LanCluster[0].Nodo[1].CCCom.ComServices.EvacPrg.Address.IP = 0xC800000A;    // 10.0.0.200: its high byte above 127
                 foreach (var c in coppie)
                 {
                     comm.open();
