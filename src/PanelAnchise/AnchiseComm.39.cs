@@ -60,10 +60,11 @@ namespace PanelAnchise
                 index = (int) MappaRam.CCOMModulePrg;
                 // The 44-byte buffer matches the block layout decoded below: services at 0-3,
                 // evacuation at 4-11, Espa444 at 12-16, WWO and log at 17-19, Smart485 mask at
-                // 20-21, two bytes skipped at 22-23, and Ethernet at 24-43. The returned length of
-                // this first read is not checked.
+                // 20-21, two bytes skipped at 22-23, and Ethernet at 24-43. A failed first read
+                // returns false before anything is decoded.
                 lung = LeggiPacketStruct(ref RecPacket, (uint) index, Convert.ToUInt32(RecPacket.Length), _Ram_Globale.LenPacket,
                     _Ram_Globale.TimeOUTSeriale, _Ram_Globale.TimeOutIP);
+                if (lung <= 0) return false;
                 /*=======================================
                 CCCOM_MODULE_PRG    
                 ========================================*/
@@ -129,13 +130,13 @@ namespace PanelAnchise
                     _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.Espa444.Flag.HandShake =
                         AnchiseFunction.SetBit(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.Espa444.Flag.HandShake, 1,
                             true);
-                // Parity is a two-bit value with its bits 0 and 1 taken from packet bits 5 and 6.
+                // Parity is a two-bit value with its bits 0 and 1 taken from packet bits 6 and 7.
                 _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.Espa444.Flag.Parity = 0;
-                if (AnchiseFunction.IsBitSet(RecPacket[offset + 3], 5))
+                if (AnchiseFunction.IsBitSet(RecPacket[offset + 3], 6))
                     _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.Espa444.Flag.Parity =
                         AnchiseFunction.SetBit(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.Espa444.Flag.Parity, 0,
                             true);
-                if (AnchiseFunction.IsBitSet(RecPacket[offset + 3], 6))
+                if (AnchiseFunction.IsBitSet(RecPacket[offset + 3], 7))
                     _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.Espa444.Flag.Parity =
                         AnchiseFunction.SetBit(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.Espa444.Flag.Parity, 1,
                             true);
@@ -296,8 +297,8 @@ namespace PanelAnchise
                     offset += 20;
                 }
 
-                // Only the second read's length decides the result. A short or failed first read
-                // still leaves the first block decoded from whatever the buffer holds.
+                // The first read has already been checked, so this second read's length decides
+                // the result.
                 ret &= lung > 0;
 
                 return ret;
