@@ -348,6 +348,7 @@ namespace PanelAnchise.Tests
                 n.Lan.LanServices.ntp.server = Testo("ntp.prova.it", 100);
                 n.Lan.Espa444.MyAddress = "7";
                 n.Lan.Espa444.PagerAddress = "9";
+                n.Lan.Espa444.Flag.Parity = 2;
                 n.Lan.AddressBook.Recipient[0].Tipo = 2;
                 n.Lan.AddressBook.Recipient[0].Address = Testo("10.0.0.9", 100);
                 ram.LanCluster[0].Nodo[1] = n;
@@ -357,6 +358,7 @@ namespace PanelAnchise.Tests
                 ram.ReadWriteByFTP.Clear();
                 n = ram.LanCluster[0].Nodo[1];
                 n.CCCom.ComServices.EthernetPrg.ip = ipBoard;
+                n.CCCom.ComServices.Espa444.Flag.Parity = 2;
                 n.DialerCompact.NumTel[0].Tipo = (byte)AnchiseGeneral.AddressType.IP;
                 n.DialerCompact.NumTel[0].CodCliente = Testo("123456", 6);
                 n.DialerCompact.NumTel[0].Port = 3061;
@@ -387,6 +389,8 @@ namespace PanelAnchise.Tests
                 Assert.Equal("ntp.prova.it", Testo(n.Lan.LanServices.ntp.server));
                 Assert.Equal("7", n.Lan.Espa444.MyAddress);
                 Assert.Equal("9", n.Lan.Espa444.PagerAddress);
+                Assert.Equal(2, n.Lan.Espa444.Flag.Parity);
+                Assert.Equal(2, n.CCCom.ComServices.Espa444.Flag.Parity);
                 Assert.Equal(3, n.CCCom.CCOMLocalPrg.Presence);
                 Assert.Equal("10.0.0.9", Testo(n.Lan.AddressBook.Recipient[0].Address));
                 Assert.Equal("123456", Testo(n.DialerCompact.NumTel[0].CodCliente));
