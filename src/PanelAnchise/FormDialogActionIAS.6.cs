@@ -465,7 +465,7 @@ namespace PanelAnchise
                             if (_Ram_Globale.LanCluster[j].IsPresente)
                             {
 
-                                int indiceNodo = IndiceNodoCluster(j);
+                                int indiceNodo = FormDialogAction.IndiceNodoCluster(_Ram_Globale, j);
                                 if (indiceNodo >= 0 && cluster == _Ram_Globale.LanCluster[j].NetworkPrg[indiceNodo].MyCluster)
                                 {
                                     CLUSTER = j;
@@ -485,26 +485,6 @@ namespace PanelAnchise
             }
             else CLUSTER = 255;
             return CLUSTER;
-        }
-
-        /// <summary>
-        /// Node index whose NetworkPrg gives the cluster's combo value, chosen as in
-        /// RiempiComboCluster; -1 when none.
-        /// </summary>
-        private int IndiceNodoCluster(int cl)
-        {
-            int indice = -1;
-            int _nPanels = 0;
-            for (int n = 0; n < 49; n++)
-            {
-                if (_Ram_Globale.LanCluster[cl].Nodo[n].IsPresente)
-                {
-                    _nPanels++;
-                    if (_Ram_Globale.LanCluster[cl].NetworkPrg[n].HornetGateway == 1) indice = n;
-                }
-            }
-            if (indice == -1 && _nPanels == 1) indice = 1;
-            return indice;
         }
         #endregion
 

@@ -3610,7 +3610,7 @@ namespace PanelAnchise
                             {
                                 // The lookup compares against the NetworkPrg entry of the node
                                 // RiempiComboCluster used for network x.
-                                int indiceNodo = IndiceNodoCluster(x);
+                                int indiceNodo = IndiceNodoCluster(_Ram_Globale, x);
                                 if (indiceNodo >= 0 && cluster == _Ram_Globale.LanCluster[x].NetworkPrg[indiceNodo].MyCluster)
                                 {
                                     indiceTabella = x;
@@ -3638,9 +3638,9 @@ namespace PanelAnchise
 
         /// <summary>
         /// Node index whose NetworkPrg gives the network's combo value, chosen as in
-        /// RiempiComboCluster; -1 when none.
+        /// RiempiComboCluster; -1 when none. The voice-side dialog uses it too.
         /// </summary>
-        private int IndiceNodoCluster(int i)
+        internal static int IndiceNodoCluster(AnchiseGeneral.Tag_RAM_Globale _Ram_Globale, int i)
         {
             int indice = -1;
             int NumNodo = 0;
