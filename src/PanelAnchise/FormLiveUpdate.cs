@@ -129,28 +129,12 @@ namespace PanelAnchise
 					int serverver = 0;
 					int clientver = 0;
 
-					for(int i = 0; i < splitserver.Length; i++) 
+					// The first of the four parts that differs decides.
+					for(int i = 0; i < splitserver.Length && i < 4; i++) 
 					{
 						if (serverver != clientver) break;
-						switch (i) 
-						{
-							case (0):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(splitclient[i]);
-								break;
-							case (1):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(splitclient[i]);
-								break;
-							case (2):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(splitclient[i]);
-								break;
-							case (3):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(splitclient[i]);
-								break;
-						}
+						serverver = Convert.ToInt32(splitserver[i]);
+						clientver = Convert.ToInt32(splitclient[i]);
 					}                   
 
                     if (serverver > clientver)
@@ -297,28 +281,12 @@ namespace PanelAnchise
 					int serverver = 0;
 					int clientver = 0;
 
-					for(int i = 0; i < splitserver.Length; i++) 
+					// The first of the four parts that differs decides.
+					for(int i = 0; i < splitserver.Length && i < 4; i++) 
 					{
 						if (serverver != clientver) break;
-						switch (i) 
-						{
-							case (0):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(thisVersionString[i]);
-								break;
-							case (1):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(thisVersionString[i]);
-								break;
-							case (2):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(thisVersionString[i]);
-								break;
-							case (3):
-								serverver = Convert.ToInt32(splitserver[i]);
-								clientver = Convert.ToInt32(thisVersionString[i]);
-								break;
-						}
+						serverver = Convert.ToInt32(splitserver[i]);
+						clientver = Convert.ToInt32(thisVersionString[i]);
 					}
 
 					if (serverver > clientver)
