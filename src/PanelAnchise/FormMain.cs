@@ -219,9 +219,12 @@ namespace PanelAnchise
                         Cabinet = Convert.ToByte(ultimoslot + 1);
 
                     // Cabinets run 0 to 3. Anything higher fails before SLot and Position are
-                    // written, but the enrolled bit has already been set.
+                    // written, and the enrolled bit is cleared again.
                     if (Cabinet > 3)
+                    {
+                        _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, false);
                         return false;
+                    }
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.Position = 0;
                     psuEnroll = true;
@@ -259,10 +262,13 @@ namespace PanelAnchise
                     else if ((ultimoslot > Cabinet) && (ultimoslot != 255))
                         Cabinet = Convert.ToByte(ultimoslot + 1);
 
-                    // Only cabinets 0 to 3 are accepted. The enrolled bit is already set when this
+                    // Only cabinets 0 to 3 are accepted. The enrolled bit is cleared again when this
                     // returns false.
                     if (Cabinet > 3)
+                    {
+                        _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled, 0, false);
                         return false;
+                    }
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.SLot = Cabinet;
                     _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[i].BoardCfg.Position = 0;
                     psuEnroll = true;
