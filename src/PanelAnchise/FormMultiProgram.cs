@@ -791,7 +791,7 @@ namespace PanelAnchise
 
         /// <summary>
         /// Copies the chosen device from the current configuration into the editor. Its settings
-        /// are written into slot 0 of its own loop through AggiornaStruct, and CopiaDA records the
+        /// are written into slot 0 of the edited loop through AggiornaStruct, and CopiaDA records the
         /// source address. The editor is then rebuilt so it shows the copied values.
         /// </summary>
         private void cmbPoint_SelectionChangeCommitted(object sender, EventArgs e)//SP1
@@ -829,8 +829,8 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Copies device LogicAdd of the given module and loop into device logicNew of the same
-        /// loop. The device is serialised into a 100-byte buffer with ScriviDevice and parsed back
+        /// Copies device LogicAdd of the given module and loop into device logicNew of the loop
+        /// being edited (_A). The device is serialised into a 100-byte buffer with ScriviDevice and parsed back
         /// with leggiCOMMONLINE. isNew picks the common-line layout from the firmware signature and
         /// model of the edited panel (_A), and both calls must use the same value so the read
         /// matches the write.
@@ -858,7 +858,7 @@ namespace PanelAnchise
             // byte 0 of the same buffer.
             indexBuff = 0;
             AnchiseComm.leggiCOMMONLINE(ref _Ram_Globale, buffer, ref indexBuff, 0, logicNew, Convert.ToByte(logicNew + 1),
-                                                   Modulo, Convert.ToByte(Loop), Convert.ToByte(Cluster), Convert.ToByte(Panel), isNew);
+                                                   Convert.ToByte(_A[3]), Convert.ToByte(_A[4]), Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), isNew);
         }
 
         /// <summary>
@@ -875,6 +875,7 @@ namespace PanelAnchise
         {
             byte Cluster = Convert.ToByte(cmbCluster.SelectedValue.ToString());
             byte Panel = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+            if (Panel == 255) { cmbModulo.DataSource = cmbLoop.DataSource = cmbPoint.DataSource = null; return; }
             RiempiComboModuli(ref cmbModulo, Cluster, Panel);
             RiempiComboLoop(ref cmbLoop, Cluster, Panel);
         }
