@@ -134,19 +134,25 @@ namespace PanelAnchise
                     address[0] = Convert.ToByte(cmbLogico.SelectedValue);
                     address[1] = LogicAdd;
 
-                    // The swap has three steps and uses slot 0 as temporary space: target to 0,
-                    // mover to target, then 0 to the mover's old address. Each step re-points the
-                    // children before the next step overwrites Father values.
+                    // The swap has three steps and uses a parking slot as temporary space: target to
+                    // parking, mover to target, then parking to the mover's old address. The parking
+                    // slot is 0, or the first free slot when the mover itself sits at 0. Each step
+                    // re-points the children before the next step overwrites Father values.
                     byte temp = Convert.ToByte(cmbLogico.SelectedValue);
-                    // First step: the device at the target address is parked in slot 0, and its
-                    // children are re-pointed to 0.
-                    AggiornaStruct(temp, 0);
+                    byte parcheggio = 0;
+                    if (LogicAdd == 0)
+                        for (byte c = 1; c < 241 && parcheggio == 0; c++)
+                            if (IsFree(c))
+                                parcheggio = c;
+                    // First step: the device at the target address is parked in the parking slot,
+                    // and its children are re-pointed to it.
+                    AggiornaStruct(temp, parcheggio);
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[temp].CommonLinePrg.Flags.Enrolled = 0;//disattivo la enrolled del device da switchare
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[0].CommonLinePrg.Flags.Enrolled = 16;//attivo la enrolled del device nell'indirizzo 0
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[parcheggio].CommonLinePrg.Flags.Enrolled = 16;//attivo la enrolled del device nell'indirizzo 0
                    trovaFigli(temp, ref figli);
                     foreach (int item in figli)
                     {
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[item].Father = 0;
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[item].Father = parcheggio;
                     }
 
                     // Second step: the device being moved goes to the now-empty target address,
@@ -154,8 +160,8 @@ namespace PanelAnchise
                     AggiornaStruct(LogicAdd, Convert.ToByte(cmbLogico.SelectedValue));
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[LogicAdd].CommonLinePrg.Flags.Enrolled = 0;//disattivo la enrolled del device dove switchare
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[Convert.ToByte(cmbLogico.SelectedValue)].CommonLinePrg.Flags.Enrolled = 16;//attivo la enrolled dove ho messo il device nel nuovo indirizzo
-                    // This runs after the Father = 0 pass above. Children of the parked device
-                    // already point to 0, so they are not caught here.
+                    // This runs after the Father = parcheggio pass above. Children of the parked
+                    // device already point to the parking slot, so they are not caught here.
                     trovaFigli(LogicAdd, ref figli);
                     foreach (int item in figli)
                     {
@@ -163,12 +169,12 @@ namespace PanelAnchise
                     }
 
 
-                    // Third step: the parked device in slot 0 goes to the address the mover left,
-                    // and its children are re-pointed from 0 to that address.
-                    AggiornaStruct(0,LogicAdd);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[0].CommonLinePrg.Flags.Enrolled = 0;//disattivo la enrolled del device dove switchare
+                    // Third step: the parked device in the parking slot goes to the address the mover
+                    // left, and its children are re-pointed from the parking slot to that address.
+                    AggiornaStruct(parcheggio,LogicAdd);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[parcheggio].CommonLinePrg.Flags.Enrolled = 0;//disattivo la enrolled del device dove switchare
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[LogicAdd].CommonLinePrg.Flags.Enrolled = 16;//attivo la enrolled del device nell'indirizzo 0
-                    trovaFigli(0, ref figli);
+                    trovaFigli(parcheggio, ref figli);
                     foreach (int item in figli)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[item].Father = LogicAdd;
@@ -182,10 +188,10 @@ namespace PanelAnchise
                         setLogicAdd = true;
                     }
 
-                    // Slot 0 is cleared after use. Any data it held before the swap is not
+                    // The parking slot is cleared after use. Any data it held before the swap is not
                     // restored.
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[0] = new T_LoopDevPrg();
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[0].CommonLinePrg.Label = "";
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[parcheggio] = new T_LoopDevPrg();
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[parcheggio].CommonLinePrg.Label = "";
                 }
             }
             this.Close();
