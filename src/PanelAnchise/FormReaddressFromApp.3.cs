@@ -666,7 +666,7 @@ namespace PanelAnchise
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { throw; }
         }
         private void ApriWait()
         {
