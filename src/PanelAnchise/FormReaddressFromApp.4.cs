@@ -24,6 +24,8 @@ namespace PanelAnchise
         public bool commandToLoopAggiorna(UInt16 tipoLettura, byte point, bool Restore, bool acquisisci, bool reindirizza)
         {
             bool ris = false;
+            bool aperto = false;
+            FormProgres formProgres = null;
 
             try
             {
@@ -65,6 +67,7 @@ namespace PanelAnchise
 
                 if (_Comm.open() >= 0)
                 {
+                    aperto = true;
                     // TipoComm 4 needs a second, direct cloud open after open(). A non-zero result
                     // aborts before any command is written.
                     if (_Comm._myCanale.TipoComm == 4)
@@ -172,7 +175,7 @@ namespace PanelAnchise
                         int conta2 = 0;
                         int conta3 = 0;
                         ris = false;
-                        FormProgres formProgres = new FormProgres(StringheFunct.CercaStringa((int)eStG.MAIN_STATUS, _DatiGlobali.StringheGlobali, (int)eStG.FINALE, true), 0, 200, false, _DatiGlobali);
+                        formProgres = new FormProgres(StringheFunct.CercaStringa((int)eStG.MAIN_STATUS, _DatiGlobali.StringheGlobali, (int)eStG.FINALE, true), 0, 200, false, _DatiGlobali);
                         formProgres.Show();
                         formProgres.pbbReW.Refresh();
                         formProgres.lblStato.Refresh();
@@ -208,9 +211,9 @@ namespace PanelAnchise
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].PassingCmd[j].Status == (uint)PassingCmd.END_TIMEOUT) ris = true;
 
 
-                                // conta3 restarts at 300 passes, so the bar cycles instead of
+                                // conta3 restarts past the bar maximum, so the bar cycles instead of
                                 // growing without limit.
-                                if ((conta3) == 300 | ris)
+                                if ((conta3) > formProgres.pbbReW.Maximum | ris)
                                 {
                                     conta3 = 0;
 
@@ -261,6 +264,8 @@ namespace PanelAnchise
             }
             catch (Exception ex)
             {
+                if (formProgres != null && !formProgres.IsDisposed) formProgres.Close();
+                if (aperto) _Comm.close();
                 Cursor = Cursors.Default;
                 return false;
             }
@@ -719,7 +724,13 @@ namespace PanelAnchise
             if (e.ColumnIndex == 1)
             {
 
-                int index = Convert.ToInt32(dgFromApp.Rows[e.RowIndex].Cells[1].Value.ToString());
+                int index;
+                object valore = dgFromApp.Rows[e.RowIndex].Cells[1].Value;
+                if (valore == null || !int.TryParse(valore.ToString(), out index) || index < 1 || index > dgFromApp.RowCount)
+                {
+                    dgFromApp.Rows[e.RowIndex].Cells[1].Value = (e.RowIndex + 1).ToString("000");
+                    return;
+                }
                 object[] moneyFormat = new object[dgFromApp.ColumnCount];
                 for (int i = 0; i < dgFromApp.ColumnCount; i++)
                 {
