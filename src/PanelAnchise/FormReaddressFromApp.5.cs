@@ -13,7 +13,13 @@ namespace PanelAnchise
             {
                 // The number typed into column 1 is read as the point's current logical address;
                 // row N holds logical N, so that row is index value - 1.
-                int Logical_partenza = Convert.ToInt32(dgLoopFromProcedure.Rows[e.RowIndex].Cells[1].Value.ToString());
+                int Logical_partenza;
+                if (!int.TryParse(Convert.ToString(dgLoopFromProcedure.Rows[e.RowIndex].Cells[1].Value), out Logical_partenza)
+                    || Logical_partenza < 1 || Logical_partenza > dgLoopFromProcedure.RowCount)
+                {
+                    dgLoopFromProcedure.Rows[e.RowIndex].Cells[1].Value = (e.RowIndex + 1).ToString("000");
+                    return;
+                }
                 int Logical_arrivo = 0;
                 // Every cell except column 1 is saved before it is overwritten, so the two rows
                 // swap their contents and each keeps its own logical number.
