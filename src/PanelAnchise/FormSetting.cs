@@ -369,8 +369,8 @@ namespace PanelAnchise
             }
             cb.DataSource = ds.Tables[0];
             // SelectedIndex is set before DisplayMember and ValueMember. With no cluster present
-            // the table is empty, and setting index 0 throws ArgumentOutOfRangeException.
-            cb.SelectedIndex = 0;
+            // the table is empty, so index 0 is set only when a row exists.
+            if (ds.Tables[0].Rows.Count > 0) cb.SelectedIndex = 0;
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
         }
@@ -391,17 +391,16 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[i].IsPresente)
                 {
                     rows = new object[2];
-                    // The cluster and the network entry are both indexed by i here, whereas
-                    // RiempiComboIP always reads NetworkPrg[0]. Keep these indexes in mind if
-                    // NetworkPrg has fewer entries than LanCluster.
-                    rows[0] = _Ram_Globale.LanCluster[i].NetworkPrg[i].MyPort;
-                    rows[1] = _Ram_Globale.LanCluster[i].NetworkPrg[i].MyPort;
+                    // The network entry is NetworkPrg[0], as in RiempiComboIP, so each port
+                    // row lines up with its IP row.
+                    rows[0] = _Ram_Globale.LanCluster[i].NetworkPrg[0].MyPort;
+                    rows[1] = _Ram_Globale.LanCluster[i].NetworkPrg[0].MyPort;
                     ds.Tables[0].Rows.Add(rows);
                 }
             }
             cb.DataSource = ds.Tables[0];
-            // As in RiempiComboIP, an empty table makes SelectedIndex = 0 throw.
-            cb.SelectedIndex = 0;
+            // As in RiempiComboIP, index 0 is set only when a row exists.
+            if (ds.Tables[0].Rows.Count > 0) cb.SelectedIndex = 0;
             cb.DisplayMember = "Descrizione";
             cb.ValueMember = "Indice";
         }
