@@ -20,7 +20,7 @@ namespace PanelAnchise
 
 				cmbRegistro.SelectedValue = (int)100;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
-				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask > 31)
+				if ((DisplayIAS ? _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask) > 31)
 				{
 					cmbNum.SelectedValue = ((j * 2) - 199);
 				}
