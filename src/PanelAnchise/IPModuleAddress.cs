@@ -250,6 +250,8 @@ namespace PanelAnchise
         /// </summary>
         private void ckbEsadecimale_CheckedChanged(object sender, EventArgs e)
         {
+            Boolean eraHex = txtKeyHex.Visible;
+            String chiavePrecedente = txtKey.Text;
             try
             {
                 txtKeyHex.Visible = ckbEsadecimale.Checked && ckbEsadecimale.Visible;
@@ -289,9 +291,9 @@ namespace PanelAnchise
                     txtKeyHex.Select(0, 0);
                 }
                 // Back to text: spaces are removed and each pair of hex digits becomes one
-                // character. An odd number of digits or a non-hex pair throws. The empty catch
-                // then leaves txtKey cleared.
-                if (txtKey.Visible)
+                // character, only when the hex box was the one shown. An odd number of digits or
+                // a non-hex pair throws. The catch then puts back the previous text key.
+                if (txtKey.Visible && eraHex)
                 {
                     txtKey.Text = "";
                     // Padding with spaces adds no hex digits once spaces are stripped below, so a
@@ -322,6 +324,7 @@ namespace PanelAnchise
             }
             catch (Exception ex)
             {
+                txtKey.Text = chiavePrecedente;
 
 
             }
@@ -679,7 +682,7 @@ namespace PanelAnchise
             this.txtKeyHex.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtKeyHex.ForeColor = System.Drawing.Color.Crimson;
             this.txtKeyHex.Location = new System.Drawing.Point(246, 125);
-            this.txtKeyHex.MaxLength = 32;
+            this.txtKeyHex.MaxLength = 96;
             this.txtKeyHex.Name = "txtKeyHex";
             this.txtKeyHex.Size = new System.Drawing.Size(309, 26);
             this.txtKeyHex.TabIndex = 6;
