@@ -110,7 +110,7 @@ namespace PanelAnchise
             _Z_Square.Process(data_in, in_offs, _Z_WorkBuffer, 0);
 
             // A zero last sample gives −∞.
-            _L = 20.0 * Math.Log10(Math.Abs(data_in[_FrameSize - 1]));
+            _L = 20.0 * Math.Log10(Math.Abs(data_in[in_offs + _FrameSize - 1]));
 
             _Z_Time_Weight.Process(_Z_WorkBuffer, 0, _Z_WorkBuffer, 0);
 
@@ -132,7 +132,7 @@ namespace PanelAnchise
 
             //SPL masurato con la costante di tempo FAST
 
-            _LA_F = 10.0 * Math.Log(_A_WorkBuffer[_FrameSize - 1]);
+            _LA_F = 10.0 * Math.Log10(_A_WorkBuffer[_FrameSize - 1]);
             // Min starts at 0 and Max at −200, so Min moves only once a level below 0 occurs.
             if (_LA_F_Min > _LA_F) _LA_F_Min = _LA_F;
             if (_LA_F_Max < _LA_F) _LA_F_Max = _LA_F;
@@ -146,7 +146,7 @@ namespace PanelAnchise
                 // The mean divides by _LongSize, not _Pos. Example: 5000-sample frames reach
                 // 720000 after exactly 144 frames.
                 double L_Mean = _Accum / (double)(_LongSize);
-                _LA_eq = 10.0 * Math.Log(L_Mean);
+                _LA_eq = 10.0 * Math.Log10(L_Mean);
                 _Terminated = true;
             }
             return true;
