@@ -15,8 +15,8 @@ namespace PanelAnchise
         private void structToformCabinet(byte Cabinet)
         {
             // Any exception, including an index out of range from Controls.Find(...)[0] when no
-            // control with the built name exists, is swallowed by the empty catch. The cabinet
-            // then stays partly drawn and no error is shown.
+            // control with the built name exists, is caught and its message is shown. The cabinet
+            // then stays partly drawn.
             try
             {
                 // Cabinet 0 is always marked as occupied, even when no board is found in it.
@@ -795,9 +795,9 @@ namespace PanelAnchise
                     }
                 #endregion  //boards
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
     }
