@@ -187,13 +187,15 @@ namespace PanelAnchise
 				}
 			}
 
-			// The slot found above only fills Cabinet and Slot. The entry cleared below is the
-			// first enrolled one among the seven LedModule entries, whatever its position.
+			// The slot found above fills Cabinet and Slot. The entry cleared below is the enrolled
+			// LedModule entry whose SLot and Position match that cabinet and slot.
 			if (found)
 			{
 				for (int k = 0; k < 7; k++)
 				{
-					if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[k].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+					if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[k].BoardCfg.BoardCfg_Flags.Enrolled == 1
+						&& _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[k].BoardCfg.SLot == Cabinet
+						&& _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[k].BoardCfg.Position == Slot)
 					{
 						_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[k].BoardCfg.SLot = 0;
 						_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[k].BoardCfg.BoardCfg_Flags.Enrolled = 0;
