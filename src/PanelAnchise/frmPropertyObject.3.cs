@@ -90,28 +90,28 @@ namespace PanelAnchise
                         o[0] = 2;
                         o[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[10].CommonLinePrg.Label; // nac 3
                         DS.Tables[0].Rows.Add(o);
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[0].Type != 0)
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[0].Type != 0)
                         {
                             o = new object[2];
                             o[0] = 3;
                             o[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[25].CommonLinePrg.Label; // nac 4
                             DS.Tables[0].Rows.Add(o);
                         }
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[1].Type != 0)
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[1].Type != 0)
                         {
                             o = new object[2];
                             o[0] = 4;
                             o[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[40].CommonLinePrg.Label; // nac 5
                             DS.Tables[0].Rows.Add(o);
                         }
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[2].Type != 0)
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[2].Type != 0)
                         {
                             o = new object[2];
                             o[0] = 5;
                             o[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[55].CommonLinePrg.Label; // nac 6
                             DS.Tables[0].Rows.Add(o);
                         }
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[3].Type != 0)
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[3].Type != 0)
                         {
                             o = new object[2];
                             o[0] = 6;
@@ -729,10 +729,17 @@ namespace PanelAnchise
             else if (Convert.ToInt32(cmbRegistro.SelectedValue) == 932)
             {
                 // Odd positions show 0x3000 and even positions show 0x30, by the same pairing rule
-                // as the other common-line lists.
+                // as the other common-line lists. Boards listing a single relay always show 0x30.
                 int val_prg = Convert.ToInt32(cmbCommonLine.SelectedValue);
                 int ind = cmbCommonLine.SelectedIndex;
-                if (ind % 2 != 0)
+                byte id_panel = 0;
+                if (cmbPanel.SelectedValue != null)
+                    id_panel = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                if (id_panel == 0)
+                    id_panel = Convert.ToByte(_A[1]);
+                if (ind % 2 != 0
+                    && (_Ram_Globale.LanCluster[_A[0]].Nodo[id_panel].MODELLO == "PRAESIDIA"
+                        || _Ram_Globale.LanCluster[_A[0]].Nodo[id_panel].MODELLO == "PRAESIDIA-ULTRA"))
                 {
                     visibilitaMask(12288);
                 }
@@ -743,11 +750,11 @@ namespace PanelAnchise
             }
             else if (Convert.ToInt32(cmbRegistro.SelectedValue) == 964)
             {
-                // The result depends on both the shared value and the row's position in the whole
-                // list, as laid out by case 964 in CaricaCommonLine. Any change to the row order
+                // The result depends on both the shared value and the row's position within its
+                // supply's three rows, as laid out by case 964 in CaricaCommonLine. Any change to the row order
                 // there changes which mask is shown here.
                 int val_prg = Convert.ToInt32(cmbCommonLine.SelectedValue);
-                int ind = cmbCommonLine.SelectedIndex;
+                int ind = cmbCommonLine.SelectedIndex % 3;
 
                 if (val_prg == 964)
                 {
@@ -960,9 +967,9 @@ namespace PanelAnchise
             else if (Convert.ToInt32(cmbRegistro.SelectedValue) == 738)
             {
                 int val = Convert.ToInt32(cmbNum.SelectedValue);
-                // These ranges mirror case 738. Values below 4 here are the terminals 4-8 that
+                // These ranges mirror case 738. Values up to 4 here are the terminals 4-8 that
                 // were stored shifted down by four at line 224.
-                if (val < 4)
+                if (val <= 4)
                     val = val + 1;
                 else if (val >= 19 && val <= 24)
                     val = val;
