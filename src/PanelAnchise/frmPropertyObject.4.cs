@@ -283,7 +283,7 @@ namespace PanelAnchise
                 btnPanel_Click(btnZone, System.EventArgs.Empty);
                 cmbRegistro.SelectedValue = 100;
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, System.EventArgs.Empty);
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask > 31)
+                if ((DisplayIAS ? _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask) > 31)
                 {
                     cmbNum.SelectedValue = ((Val - 100) * 2) + 1;
                 }
@@ -602,12 +602,12 @@ namespace PanelAnchise
             }
             else if (Val == 3)
             {
-                if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask >= 0) || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask <= 15))
+                if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask >= 0) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask <= 15))
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = 3;
                     cmbRegistro.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister.ToString();
                 }
-                else if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask >= 256) || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask <= 3840))
+                else if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask >= 256) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask <= 3840))
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = 3;
                     cmbRegistro.SelectedValue = -6;
