@@ -414,9 +414,8 @@ namespace PanelAnchise
             // a selection here.
             if (cmbCluster.SelectedValue.ToString() == "0")
             {
-                // Unlike the panel, cluster 0 is not mapped to the current cluster here; it is
-                // used as index 0.
-                cluster1 = 0;
+                // As for the panel, cluster 0 is mapped to the current cluster here.
+                cluster1 = Convert.ToByte(_A[0]);
             }
             else if (cmbCluster.SelectedValue.ToString() == "255")
             {
