@@ -86,9 +86,9 @@ namespace PanelAnchise {
                                 if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalCfg.type[p] == 3) // 3 -> terminali configurati come Zone
                                 {
                                     list = new object[2];
-                                    // For p <= 10 the value cell is left unset, so those rows
-                                    // carry a null value; above 10 the value is p - 1, e.g.
+                                    // The value is p up to 10 and p - 1 above, e.g.
                                     // terminal p = 11 gets value 10 and label "... 12".
+                                    list[0] = p;
                                     if (p > 10) list[0] = p - 1;
                                     list[1] = (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[p].CommonLinePrg.Label) + " " + (p + 1);
                                     ds.Tables[0].Rows.Add(list);
@@ -217,10 +217,9 @@ namespace PanelAnchise {
                 case "BESS":
                     i = AnchiseFunction.BLOCK_BESS;
                     for (int lx = 0; lx < 50; lx++) {
-                        // This lookup uses _A[0] and _A[1] rather than the Cluster and Panel
-                        // parameters, so the list comes from that panel whatever the arguments
-                        // are.
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[lx].IsPresent == 1) {
+                        // This lookup uses the Cluster and Panel parameters, so the list comes
+                        // from the panel given in the arguments.
+                        if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].BessPrg[lx].IsPresent == 1) {
                             list = new object[2];
                             list[0] = lx + i;
                             list[1] = StringheFunct.CercaStringa(525, _DatiGlobali.StringheGlobali, 100, true) + " " + (lx + 1);
@@ -382,18 +381,18 @@ namespace PanelAnchise {
         /// </summary>
         private void cmbBlock_SelectionChangeCommitted(object sender, EventArgs e) {
             byte x = 0;       //Panel
-            // SelectedValue is dereferenced here before the null check below, so these checks need
-            // a selected value to be present.
-            if (cmbPanel.SelectedValue.ToString() == "0") x = 0;
-            else if (cmbPanel.SelectedValue.ToString() == "255") x = 255;
+            // With no selected value these checks fall through to the null check below and x
+            // stays 0.
+            if (cmbPanel.SelectedValue?.ToString() == "0") x = 0;
+            else if (cmbPanel.SelectedValue?.ToString() == "255") x = 255;
             else {
                 if (cmbPanel.SelectedValue != null)
                     x = (Convert.ToByte(cmbPanel.SelectedValue.ToString()));
             }
 
             byte y = 0;        //Cluster
-            if (cmbCluster.SelectedValue.ToString() == "0") y = 0;
-            else if (cmbCluster.SelectedValue.ToString() == "255") y = 255;
+            if (cmbCluster.SelectedValue?.ToString() == "0") y = 0;
+            else if (cmbCluster.SelectedValue?.ToString() == "255") y = 255;
             else {
                 if (cmbCluster.SelectedValue != null)
                     y = (Convert.ToByte(cmbCluster.SelectedValue.ToString()));
