@@ -303,9 +303,10 @@ namespace PanelAnchise {
             if (oldRow != -1) {
                 bool Temp1 = false;
                 // Deletion is allowed only when the following slot is LIBERO, so only the last
-                // used action of a run can be cleared; oldRow + 1 must stay below the array
-                // length.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow + 1].ActionElement.What != (byte)AnchiseGeneral.What_Action_Func.LIBERO)
+                // used action of a run can be cleared; the last slot has no following slot and
+                // can always be cleared.
+                if (oldRow + 1 < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action.Length &&
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow + 1].ActionElement.What != (byte)AnchiseGeneral.What_Action_Func.LIBERO)
                     Temp1 = false;
                 else
                     Temp1 = true;
