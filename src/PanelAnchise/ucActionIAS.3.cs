@@ -10,8 +10,8 @@ namespace PanelAnchise
     {
         /// <summary>
         /// Loads stored action `index` of the panel at cluster `_A[0]`, node `_A[1]` into the form
-        /// controls. Any exception is swallowed by the empty catch, so a failure partway leaves the
-        /// form half-filled with no message.
+        /// controls. Any exception is logged and shown to the user, so a failure partway leaves the
+        /// form half-filled but the user is told.
         /// </summary>
         public void StructToForm(int index)
         {
@@ -46,13 +46,13 @@ namespace PanelAnchise
                 // L'action e' definita
                 int nBlock = 0;
                 int nIdx = 0;
-                cmbCluster.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].Cluster;
+                cmbCluster.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].Cluster.ToString();
                 // The cluster handler is called directly because setting SelectedValue in code
                 // does not raise SelectionChangeCommitted. It must run before cmbPanel is set,
                 // presumably so the panel list matches the chosen cluster.
                 cmbCluster_SelectionChangeCommitted(cmbCluster, EventArgs.Empty);
 
-                cmbPanel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].Panel;
+                cmbPanel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].Panel.ToString();
 
                 // PRAESIDIA Ultra ha le stesse Action di Praesidia
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA" && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO != "PRAESIDIA-ULTRA")
@@ -152,7 +152,7 @@ namespace PanelAnchise
                             cmbFor.Enabled = false;     // non posso attivare per sempre una linea esterna
                             nudFor.Enabled = false;
                         }
-                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.How;
+                        cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.How.ToString();
                         cmbHow_SelectionChangeCommitted(cmbHow, EventArgs.Empty);
                         // Always true inside case "0". Only GROUP, ZONE, TIMER and DIALER targets
                         // may have a duration. Any other block is forced to permanent with a zero
@@ -422,8 +422,10 @@ namespace PanelAnchise
                     AnchiseGraphics.SetDefaultSecondaryButtonStyle(btnAvanti1);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogManager.GetCurrentClassLogger().Error(ex);
+                MessageBox.Show(ex.Message);
             }
         }
 
