@@ -191,14 +191,15 @@ namespace PanelAnchise
                 {
                     if (cmbCluster.SelectedValue.ToString() != "0")
                     {
-                        // Only present clusters are scanned. NetworkPrg is indexed with the same j
-                        // as the cluster slot. If nothing matches, the result stays 0, which is
+                        // Only present clusters are scanned. NetworkPrg is indexed with the gateway
+                        // node chosen as in RiempiComboCluster. If nothing matches, the result stays 0, which is
                         // also a valid slot.
                         for (byte j = 0; j < 20; j++)
                         {
                             if (_Ram_Globale.LanCluster[j].IsPresente)
                             {
-                                if (cluster == _Ram_Globale.LanCluster[j].NetworkPrg[j].MyCluster)
+                                int primaria = FormDialogAction.IndiceNodoCluster(_Ram_Globale, j);
+                                if (primaria >= 0 && cluster == _Ram_Globale.LanCluster[j].NetworkPrg[primaria].MyCluster)
                                 {
                                     valore = j;
                                     break;
