@@ -1126,8 +1126,12 @@ namespace PanelAnchise
         private void lsvPunti_MouseUp(object sender, MouseEventArgs e)
         {
             if (listPuntOut.SelectedItems.Count == 0)
-                if (listPuntOut.Items.Count > 0)
-                    listPuntOut.Items.Find(currentName, false)[0].Selected = true;
+                if (listPuntOut.Items.Count > 0 && !String.IsNullOrEmpty(currentName))
+                {
+                    ListViewItem[] trovati = listPuntOut.Items.Find(currentName, false);
+                    if (trovati.Length > 0)
+                        trovati[0].Selected = true;
+                }
         }
 
         /// <summary>
