@@ -819,7 +819,7 @@ namespace PanelAnchise
 				RiempiList();
 			else {
 				RiempiZone();
-				if (dgZone.Rows.Count != 0) dgZone.FirstDisplayedScrollingRowIndex = scrollingRowIndex;
+				if (dgZone.Rows.Count != 0) dgZone.FirstDisplayedScrollingRowIndex = Math.Min(scrollingRowIndex, dgZone.Rows.Count - 1);
 			}
         }
 
@@ -898,7 +898,7 @@ namespace PanelAnchise
 			else
 			{
 				RiempiZone();
-				if (dgZone.Rows.Count != 0) dgZone.FirstDisplayedScrollingRowIndex = scrollingRowIndex;
+				if (dgZone.Rows.Count != 0) dgZone.FirstDisplayedScrollingRowIndex = Math.Min(scrollingRowIndex, dgZone.Rows.Count - 1);
 			}
 		}
 
