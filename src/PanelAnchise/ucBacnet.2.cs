@@ -135,7 +135,7 @@ namespace PanelAnchise
         /// </summary>
         private void dgCluster_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 bool installato = Convert.ToBoolean(dgLSP.Rows[e.RowIndex].Cells[2].Value.ToString());
                 installato = !installato;
@@ -174,7 +174,7 @@ namespace PanelAnchise
         /// </summary>
         private void dgZone_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 3)
+            if (e.ColumnIndex == 3 && e.RowIndex >= 0)
             {
                 bool installato = Convert.ToBoolean(dgObjectLSZ.Rows[e.RowIndex].Cells[2].Value.ToString());
                 installato = !installato;
@@ -490,7 +490,7 @@ namespace PanelAnchise
                         if (!trovato1)
                             MyBacnet_lspApp.Add(temp);
                     }
-                    else if (i >= 26 && i <= 33 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[1].Type != (byte)ExpansionType.NotPresent)
+                    else if (i >= 26 && i <= 33 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[1].Type != (byte)ExpansionType.NotPresent)
                     {
                         T_Bacnet_lsp temp;
                         temp = new T_Bacnet_lsp();
@@ -652,7 +652,7 @@ namespace PanelAnchise
                             if (!trovato1)
                                 MyBacnet_lspApp.Add(temp);
                         }
-                        else if (i >= 34 && i <= 39 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[1].Type != (byte)ExpansionType.NotPresent)
+                        else if (i >= 34 && i <= 39 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[1].Type != (byte)ExpansionType.NotPresent)
                         {
                             T_Bacnet_bo temp;
                             temp = new T_Bacnet_bo();
