@@ -174,7 +174,7 @@ namespace PanelAnchise
         private void dgObjectBO_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView Dgv = (DataGridView)sender;
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 // Column 2 holds the selection flag as a "True"/"False" string. Column 4 shows it
                 // as an image: Images[1] when selected, Images[0] when not. The two columns must
@@ -257,7 +257,7 @@ namespace PanelAnchise
             try
             {
                 // Copies the form into the structure first so that the write sends the current
-                // edits. An exception is caught here and the method still returns true.
+                // edits. An exception is caught here and the method returns false.
                 this.formTostruct();
                 if (!ancomm.ScriviBacnet(ref _Ram_Globale, _DatiGlobali, blSede, Convert.ToByte(_A[0]), Convert.ToByte(_A[1])))
                 {
@@ -270,6 +270,7 @@ namespace PanelAnchise
             catch (Exception)
             {
                 this.Cursor = Cursors.Default;
+                familyval = false;
             }
             return familyval;
         }
@@ -298,6 +299,7 @@ namespace PanelAnchise
             catch (Exception)
             {
                 this.Cursor = Cursors.Default;
+                familyval = false;
             }
             return familyval;
         }
@@ -883,7 +885,15 @@ namespace PanelAnchise
             if (e.ColumnIndex == 2)
             {
                 //Ho appena modificato la colonna logic addr della dg, controllo cha non vi siano doppioni
-                int newValue = Convert.ToInt32(dgLSP.Rows[e.RowIndex].Cells[2].Value.ToString());
+                int newValue;
+                if (!int.TryParse(Convert.ToString(dgLSP.Rows[e.RowIndex].Cells[2].Value), out newValue))
+                {
+                    if (bckIndex != -1)
+                    {
+                        dgLSP.Rows[e.RowIndex].Cells[2].Value = bckIndex;
+                    }
+                    return;
+                }
                 bool dup = false;
                 for (int idx = 0; idx < dgLSP.RowCount; idx++)
                 {
