@@ -10,9 +10,14 @@ namespace PanelAnchise
         {
             if (e.ColumnIndex == 2)
             {
-                // Column 2 holds the point index. The edited value and every other row's value are
-                // parsed as integers, so an empty or non-numeric cell throws here.
-                int ValoreCorrente = Convert.ToInt32(dgBI.Rows[e.RowIndex].Cells[2].Value.ToString());
+                // Column 2 holds the point index. An empty or non-numeric edited cell gets back the
+                // value captured on cell entry; otherwise every other row's value is parsed as an integer.
+                int ValoreCorrente;
+                if (!int.TryParse(Convert.ToString(dgBI.Rows[e.RowIndex].Cells[2].Value), out ValoreCorrente))
+                {
+                    if (bckIndex != -1) { dgBI.Rows[e.RowIndex].Cells[2].Value = bckIndex; }
+                    return;
+                }
                 bool Mess = false;
                 for (int jj = 0; jj < dgBI.RowCount; jj++)
                 {
@@ -38,11 +43,11 @@ namespace PanelAnchise
         }
         /// <summary>
         /// Remembers the index before editing so a rejected duplicate can be rolled back. Empty
-        /// cells leave the previous backup untouched.
+        /// cells clear the backup.
         /// </summary>
         private void dgBI_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            { if (dgBI.Rows[e.RowIndex].Cells[2].Value != null) bckIndex = Convert.ToInt32(dgBI.Rows[e.RowIndex].Cells[2].Value.ToString()); }
+            { if (dgBI.Rows[e.RowIndex].Cells[2].Value != null) bckIndex = Convert.ToInt32(dgBI.Rows[e.RowIndex].Cells[2].Value.ToString()); else bckIndex = -1; }
         }
 
         /// <summary> 
