@@ -136,17 +136,24 @@ namespace PanelAnchise
             {
                 object[] ob = list[oldRow];
                 ob[11] = txtEletricLoad.Text;
-                dgDevice.Rows[oldRow].Cells[11].Value = txtEletricLoad.Text;
                 ob[12] = txtAlarm.Text;
-                dgDevice.Rows[oldRow].Cells[12].Value = txtAlarm.Text;
+                foreach (DataGridViewRow r in dgDevice.Rows)
+                {
+                    if (Convert.ToString(r.Cells["progr"].Value) == oldRow.ToString())
+                    {
+                        r.Cells[11].Value = txtEletricLoad.Text;
+                        r.Cells[12].Value = txtAlarm.Text;
+                    }
+                }
 
                 int TotCarico = 0;
                 foreach (object[] z in list)
                 {
-                    if (z[11].ToString() != "")
-                        TotCarico += Convert.ToInt32(z[11]);
-                    if (z[12].ToString() != "")
-                        TotCarico += Convert.ToInt32(z[12]);
+                    int v;
+                    if (int.TryParse(z[11].ToString(), out v))
+                        TotCarico += v;
+                    if (int.TryParse(z[12].ToString(), out v))
+                        TotCarico += v;
                 }
                 txtTotal.Text = TotCarico.ToString();
             }
