@@ -505,9 +505,9 @@ namespace PanelAnchise
             byte livello = 0;
             for (int j = 0; j < 5; j++)
             {
-                // A 254 marks an unused slot and is left out of the text. Any other value is
+                // A 254 or 255 marks an unused slot and is left out of the text. Any other value is
                 // written as its decimal number.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Digit[j] != 254) //stringa da vuota
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Digit[j] != 254 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Digit[j] != 255) //stringa da vuota
                 {
                     txtDigit.Text += System.Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Digit[j]);
                 }
@@ -518,10 +518,10 @@ namespace PanelAnchise
 
             livello = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Level;
 
-            // This turns the code index into its position in the list. It also relies on the list
-            // not being empty when the entry is shown.
+            // This turns the code index into its position in the list. A hidden entry has none
+            // (-1), and its icon is left alone.
             index = AnchiseFunction.ListIndexof(listViewCode, index);
-            if (listViewCode.Items.Count > 0)
+            if (index >= 0)
             {
                 if (txtDigit.Text == "" || livello == 0)
                     listViewCode.Items[index].ImageIndex = 1;
@@ -560,9 +560,9 @@ namespace PanelAnchise
             if (cmbLevel.SelectedValue != null)
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[oldRow].Level = System.Convert.ToByte(cmbLevel.SelectedValue.ToString());
             byte currentLevel = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[oldRow].Level;
-            listViewCode.Items[listIndex].Text = txtLabel.Text;
-            if (listViewCode.Items.Count > 0)
+            if (listIndex >= 0)
             {
+                listViewCode.Items[listIndex].Text = txtLabel.Text;
                 if (txtDigit.Text == "" ||  currentLevel == 0)
                     listViewCode.Items[listIndex].ImageIndex = 1;
                 else listViewCode.Items[listIndex].ImageIndex = 0;
