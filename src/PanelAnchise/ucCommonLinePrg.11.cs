@@ -49,7 +49,7 @@ namespace PanelAnchise
             myAnchiseAcquisition.channel.Tunneling = _Ram_Globale.Tunneling;
 
             // The channel is closed only if the open succeeded. If the direct cloud open fails,
-            // the method returns false before reaching close().
+            // the channel is closed before the method returns false.
             if (myAnchiseAcquisition.openSenzaClose() >= 0)
             {
 
@@ -61,7 +61,10 @@ namespace PanelAnchise
                 {
                     MyCloud InitDirectCloud = new MyCloud();
                     if (InitDirectCloud.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), myAnchiseAcquisition.channel.ClientID, myAnchiseAcquisition.channel.Token, myAnchiseAcquisition.channel.ID_Panel, ref myAnchiseAcquisition.channel.Handle) != 0)
+                    {
+                        myAnchiseAcquisition.close();
                         return false;
+                    }
                 }
 
                 byte Modulo, Punto, Tipo;
