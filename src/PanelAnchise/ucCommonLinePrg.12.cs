@@ -57,7 +57,7 @@ namespace PanelAnchise
                     if (ckbNoSupervision.BackColor == selected_color) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.NoSupervision = myComInForm.Flags.NoSupervision;
                     if (ckbOutIgnoreReset.BackColor == selected_color) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.OutIgnoreReset = myComInForm.Flags.OutIgnoreReset;
                     if (ckbInverted.BackColor == selected_color) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Inverted = myComInForm.Flags.Inverted;
-                    if (ckbNoSupervision.BackColor == selected_color) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.OutNoSupervision = myComInForm.Flags.OutNoSupervision;
+                    if (ckbOutNoSupervision.BackColor == selected_color) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.OutNoSupervision = myComInForm.Flags.OutNoSupervision;
 
                     if (nudEWSensitivity.BackColor == selected_color) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.EWSensitivity = myComInForm.EWSensitivity;
                     if (nudEW2Sensitivity.BackColor == selected_color) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.EW2Sensitivity = myComInForm.EW2Sensitivity;
