@@ -313,10 +313,10 @@ namespace PanelAnchise
                 }
 
                 // This is the second block that writes Flags.OutNoSupervision. Its condition
-                // checks ckbNoSupervision, so this field can be written from the same form value
+                // checks ckbOutNoSupervision, so this field can be written from the same form value
                 // on either path.
                 if (myCom.Flags.OutNoSupervision != myComInForm.Flags.OutNoSupervision ||
-                    ckbNoSupervision.BackColor == selected_color)
+                    ckbOutNoSupervision.BackColor == selected_color)
                 {
                     foreach (int i in list)
                     {
