@@ -268,9 +268,9 @@ namespace PanelAnchise
                     {
                         ckbA.Checked = AnchiseFunction.IsBitSet(_MyCommnL.EWSensitivity, 7);
                         ckbPreA.Checked = AnchiseFunction.IsBitSet(_MyCommnL.EW2Sensitivity, 7);
-                        // Here Verification_OFF_Time is used whole, bit 7 included, as the
-                        // early-warning signal value.
-                        _tValue = _MyCommnL.Verification_OFF_Time;
+                        // Here Verification_OFF_Time, with bit 7 cleared, is the early-warning
+                        // signal value.
+                        _tValue = AnchiseFunction.SetBit(_MyCommnL.Verification_OFF_Time, 7, false);
                         cmbSigForEW.SelectedValue = Convert.ToString(_tValue);
                         if (_MyCommnL.EW2Sensitivity != 0)
                         {
