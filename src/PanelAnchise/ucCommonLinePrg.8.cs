@@ -141,8 +141,8 @@ namespace PanelAnchise
                     nudVericationOffTime.Value = 5;
                 }
 
-                // Values "1" and "8" are both handled as outputs, but Type is always stored as 1
-                // below, so "8" is not kept in memory by this path.
+                // Values "1" and "8" are both handled as outputs, and the selected value is stored
+                // as Type below.
                 if ((cmbType.SelectedValue.ToString() == "1")
                   || (cmbType.SelectedValue.ToString() == "8"))	// LX-2647 aggiunto "Fault Output" alla lista dei tipi che attivano la tabella soglie
                 {
@@ -168,7 +168,7 @@ namespace PanelAnchise
                         AnchiseFunction.EliminaIngressiInGruppoZeroIAS(ref _Ram_Globale, _A, 0, vv);
 
 
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type = 1;
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type = Convert.ToByte(cmbType.SelectedValue.ToString());
                     vv.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type;
                     AnchiseFunction.PulisciGruppiSbagliati(ref _Ram_Globale, _A, vv);
 
