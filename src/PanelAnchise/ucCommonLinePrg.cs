@@ -681,7 +681,7 @@ namespace PanelAnchise
             // Output rows work the same way as the input rows, but are gated by
             // marged_output_device in multi mode and by is_output_device otherwise.
             marged_OutTitle = MultiProgram == 1 ? (marged_OutTitle && marged_output_device) & showOutTitle : is_output_device & showOutTitle;
-            marged_RepeatitionOutput = MultiProgram == 1 ? (marged_RepeatitionOutput && marged_output_device) & showOutTitle : (is_output_device && is_output_device) & showRepeatitionOutput;
+            marged_RepeatitionOutput = MultiProgram == 1 ? (marged_RepeatitionOutput && marged_output_device) & showRepeatitionOutput : (is_output_device && is_output_device) & showRepeatitionOutput;
             marged_OutputGroups = MultiProgram == 1 ? (marged_OutputGroups && marged_output_device && is_output_device) & showOutputGroups : (is_output_device && is_output_device) & showOutputGroups;
             marged_OutputType = MultiProgram == 1 ? (marged_OutputType && marged_output_device && is_output_device) & showOutputType : (is_output_device && is_output_device) & showOutputType;
             marged_SigForStdby = MultiProgram == 1 ? (marged_SigForStdby && marged_output_device) & showSigForStdby : is_output_device & showSigForStdby;
