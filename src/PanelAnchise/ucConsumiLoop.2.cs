@@ -390,9 +390,9 @@ namespace PanelAnchise
 				        Iall += iF * Convert.ToDouble(dgLoop.Rows[ix].Cells[4].Value.ToString());
 			        }
 
-					// Cell 9 receives the standby total and cell 10 is set to 0.
+					// Cell 9 receives the standby total and cell 10 the alarm total.
 					dgLoop.Rows[ix].Cells[9].Value = Istby;
-					dgLoop.Rows[ix].Cells[10].Value = 0;
+					dgLoop.Rows[ix].Cells[10].Value = Iall;
 
 					ix = ix + 1;
 				}
