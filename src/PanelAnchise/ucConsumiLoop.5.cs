@@ -15,6 +15,12 @@ namespace PanelAnchise
 			double cariStdBy, cariAlarm;
             if(e.ColumnIndex==2)
             {
+                int nDispositivi;
+                if (!int.TryParse(System.Convert.ToString(dgLoop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out nDispositivi))
+                {
+                    nDispositivi = 0;
+                    dgLoop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 0;
+                }
                 // With no detector count set for the loop, the device count just typed in column 2
                 // caps columns 3 and 4. Both are rebuilt as combo cells listing 0..N, so the
                 // active-device and active-output counts cannot exceed the installed count.
@@ -30,7 +36,7 @@ namespace PanelAnchise
                     DataGridViewComboBoxCell cell2;
                     // The bound is the column 2 value plus one, so the list includes both zero and
                     // N. For example, a count of 5 gives six entries, 0 to 5.
-                    for (int i = 0; i < System.Convert.ToInt32(dgLoop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) + 1; i++)
+                    for (int i = 0; i < nDispositivi + 1; i++)
                     {
                         object[] obj = new object[2];
                         // The Indice column is typed as string, so the integer stored here becomes
