@@ -108,6 +108,7 @@ namespace PanelAnchise
             if (dialog.FileName != "")
             {
                 fileTextBoxWave.Text = dialog.FileName;
+                mActualWaveFile = null;
                 CreaFileAdpcm();
             }
         }
@@ -257,6 +258,7 @@ namespace PanelAnchise
                         + ".bin", FileMode.Create, FileAccess.ReadWrite);
                     fs.Seek(0, SeekOrigin.Begin);
                     fs.Write(messagebyte, 0, messagebyte.Length);
+                    fs.Close();
 
                     wavfilein.Close();
                     adpcmStream.Close();
@@ -339,6 +341,7 @@ namespace PanelAnchise
                     , FileMode.Create, FileAccess.ReadWrite);
                 fs.Seek(0, SeekOrigin.Begin);
                 fs.Write(messagebyte, 0, messagebyte.Length);
+                fs.Close();
                 wavfileout.Close();
                 adpcmStream.Close();
                 if (numCh == 1)
@@ -360,12 +363,12 @@ namespace PanelAnchise
             IMAADPCM.ADPCMState adpcmState = new IMAADPCM.ADPCMState();
             for (int i = 0; i < buffer.Length; i++)
             {
-                // The high nibble is decoded first and placed in the even slot. The ADPCM state
+                // The low nibble is decoded first and placed in the even slot. The ADPCM state
                 // carries over from one nibble to the next.
-                Byte Buff = Convert.ToByte((buffer[i] & 0xF0));
-                Buff = Convert.ToByte(Buff >> 4);
+                Byte Buff = Convert.ToByte(buffer[i] & 0x0F);
                 CampioniWav[i * 2] = IMAADPCM.decodeADPCM(Buff, ref adpcmState);
-                Buff = Convert.ToByte(buffer[i] & 0x0F);
+                Buff = Convert.ToByte((buffer[i] & 0xF0));
+                Buff = Convert.ToByte(Buff >> 4);
                 CampioniWav[i * 2 + 1] = IMAADPCM.decodeADPCM(Buff, ref adpcmState);
 
             }
@@ -423,14 +426,14 @@ namespace PanelAnchise
                     IMAADPCM.ADPCMState adpcmState = new IMAADPCM.ADPCMState();
                     for (int i = 0; i < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body.Length; i++)
                     {
-                        Byte Buff = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0xF0);
+                        Byte Buff = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0x0F);
+                        CampioniWav[i * 2] = IMAADPCM.decodeADPCM(Buff, ref adpcmState);
+                        Buff = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0xF0);
                         Buff = Convert.ToByte(Buff >> 4);
                         // Here the high nibble goes to the odd sample and the low nibble to the
                         // even one, matching the encoder, which puts the earlier sample in the low
                         // nibble.
                         CampioniWav[i * 2 + 1] = IMAADPCM.decodeADPCM(Buff, ref adpcmState);
-                        Buff = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0x0F);
-                        CampioniWav[i * 2] = IMAADPCM.decodeADPCM(Buff, ref adpcmState);
 
                     }
                     var wavBytes = CampioniWav
