@@ -516,7 +516,8 @@ namespace PanelAnchise
 
         /// <summary>
         /// InitForm must run before ShowPrg so that the grid rows exist when values are written
-        /// into them. Exceptions here are swallowed, which leaves the form partly filled.
+        /// into them. Exceptions here are reported and turn off the write-back, because the form
+        /// may be only partly filled.
         /// </summary>
         private void LoadForm()
         {
@@ -544,8 +545,10 @@ namespace PanelAnchise
                     pnlActionNoSelect.BringToFront();
                 dgAzioni.Columns[0].ReadOnly = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AggiornaStruttura = false;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -654,8 +657,8 @@ namespace PanelAnchise
                 }
             }
             InizilizzaAction(Indice, dgAzioni.RowCount - 1);
-            dgAzioni.Rows[Indice].Selected = true;
-            oldRow = Indice;
+            dgAzioni.Rows[dgAzioni.RowCount - 1].Selected = true;
+            oldRow = dgAzioni.RowCount - 1;
             StructToUnBodyAction(0, oldRow);
         }
         #endregion
