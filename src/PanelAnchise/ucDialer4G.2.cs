@@ -43,10 +43,9 @@ namespace PanelAnchise
 			// The new row is the last row of the grid, while tmp is the action index. The two
 			// values differ once lower indexes are already in use.
 			InizilizzaAction(tmp, dgAzioni.RowCount - 1);
-			// Selects by grid position using the action index. This matches the new row only when
-			// rows and indexes line up.
-			dgAzioni.Rows[tmp].Selected = true;
-			oldRow = tmp;
+			// Selects the new row by its grid position, which is the last row.
+			dgAzioni.Rows[dgAzioni.RowCount - 1].Selected = true;
+			oldRow = dgAzioni.RowCount - 1;
 			StructToUnBodyAction(0, oldRow);
 
 
@@ -392,9 +391,11 @@ namespace PanelAnchise
 
 		private void btnIntermittenze_Click(object sender, EventArgs e)
 		{
-			// A new synthesizer is made on each press, so a voice chosen earlier through cmbVoice
-			// is not used here.
+			// A new synthesizer is made on each press and given the voice chosen through cmbVoice.
+			if (speaker != null) speaker.Dispose();
 			speaker = new System.Speech.Synthesis.SpeechSynthesizer();
+			if (cmbVoice.SelectedValue != null && cmbVoice.SelectedValue.ToString() != "<select>")
+				speaker.SelectVoice(cmbVoice.SelectedValue.ToString());
 			speaker.Rate = Convert.ToInt32(speedUpDown.Value);
 			speaker.Volume = Convert.ToInt32(volumeUpDown.Value);
 			speaker.SpeakAsync(speakTextBox.Text);
