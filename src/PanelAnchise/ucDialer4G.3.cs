@@ -197,12 +197,12 @@ namespace PanelAnchise
 
             for (var i = 0; i < buffer.Length; i++)
             {
-                // Here the high nibble is decoded first. This is the opposite of the packing order
-                // used by the encoder above, which puts the first sample in the low nibble.
-                var sampOut = Convert.ToByte(buffer[i] & 0XF0);
-                sampOut = Convert.ToByte(sampOut >> 4);
+                // Here the low nibble is decoded first. This matches the packing order used by
+                // the encoder above, which puts the first sample in the low nibble.
+                var sampOut = Convert.ToByte(buffer[i] & 0X0F);
                 destBuffer[i * 2] = IMAADPCM.decodeADPCM(sampOut, ref Adpcm_State);
-                sampOut = Convert.ToByte(buffer[i] & 0X0F);
+                sampOut = Convert.ToByte(buffer[i] & 0XF0);
+                sampOut = Convert.ToByte(sampOut >> 4);
                 destBuffer[i * 2 + 1] = IMAADPCM.decodeADPCM(sampOut, ref Adpcm_State);
             }
 
@@ -252,14 +252,14 @@ namespace PanelAnchise
 
                     for (var i = 0; i < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body.Length; i++)
                     {
-                        var sampOut = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0XF0);
-                        sampOut = Convert.ToByte(sampOut >> 4);
-                        // Here the high nibble is written to the odd slot and the low nibble to
-                        // the even slot, which restores the encoder's sample order. The decoder
-                        // state is still advanced high-nibble first.
-                        destBuffer[i * 2 + 1] = IMAADPCM.decodeADPCM(sampOut, ref Adpcm_State);
-                        sampOut = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0X0F);
+                        var sampOut = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0X0F);
+                        // Here the low nibble is decoded first into the even slot and the high
+                        // nibble then into the odd slot, which restores the encoder's sample
+                        // order and advances the decoder state in the same order.
                         destBuffer[i * 2] = IMAADPCM.decodeADPCM(sampOut, ref Adpcm_State);
+                        sampOut = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[oldRowList].body[i] & 0XF0);
+                        sampOut = Convert.ToByte(sampOut >> 4);
+                        destBuffer[i * 2 + 1] = IMAADPCM.decodeADPCM(sampOut, ref Adpcm_State);
                     }
 
                     var wav = destBuffer.SelectMany(v => BitConverter.GetBytes(v)).ToArray();
