@@ -388,7 +388,7 @@ namespace PanelAnchise
 
             InizilizzaAction(_indice, dgAzioni.RowCount - 1);
             onLoad = false;
-            dgAzioni.Rows[_indice].Selected = true;
+            dgAzioni.Rows[dgAzioni.RowCount - 1].Selected = true;
             oldRow = _indice;
             StructToUnBodyAction(0, oldRow);
         }
@@ -512,7 +512,13 @@ namespace PanelAnchise
 
             cmbNumSms.SelectedValue = DialPrg.Gsm.NumSmsRedirect.ToString();
             txtCreditThreshold.Text = DialPrg.Gsm.CreditThreshold.ToString();
-            nudCreditCheckPeriod.Value = Convert.ToDecimal(DialPrg.Gsm.CreditCheckPeriod);
+            try
+            {
+                nudCreditCheckPeriod.Value = Convert.ToDecimal(DialPrg.Gsm.CreditCheckPeriod);
+            }
+            catch (Exception)
+            {
+            }
 
 
             // Users who fail the level-0 check do not see the volume, SMS redirect and credit
