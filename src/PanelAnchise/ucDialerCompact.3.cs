@@ -110,8 +110,8 @@ namespace PanelAnchise
                             case "txtKey":
                                 // When hex mode is off, the key box is regenerated from the
                                 // character box as space-separated hex before being parsed below.
-                                // At least 32 ASCII characters are required, or indexing past the
-                                // end throws. Single-digit values such as 0x0A are written without
+                                // Only the first 32 ASCII characters are used. Single-digit values
+                                // such as 0x0A are written without
                                 // a leading zero.
                                 if ( uc.Controls.Find("ckbEsadecimale", true).Length > 0) {
                                     CheckBox ck;
@@ -125,7 +125,7 @@ namespace PanelAnchise
                                         byte[] Key;
                                         Key = System.Text.Encoding.ASCII.GetBytes(txtHex.Text);
                                         Hex = "";
-                                        for (int k = 0; k < 32; k++) { Hex = Hex + Convert.ToString(Key[k], 16).ToUpper(); Hex = Hex + " "; }
+                                        for (int k = 0; k < 32 && k < Key.Length; k++) { Hex = Hex + Convert.ToString(Key[k], 16).ToUpper(); Hex = Hex + " "; }
                                         txtChr.Text = Hex;
                                     }
                                 }
@@ -300,9 +300,10 @@ namespace PanelAnchise
 
         private void btnIntermittenze_Click(object sender, EventArgs e)
         {
-            // A new synthesizer is created on every call, which drops any voice chosen earlier in
-            // the combo.
+            // A new synthesizer is created on every call, and the voice chosen in the combo is
+            // applied to it.
             speaker = new System.Speech.Synthesis.SpeechSynthesizer();
+            if (cmbVoice.SelectedValue != null && cmbVoice.SelectedValue.ToString() != "<select>") speaker.SelectVoice(cmbVoice.SelectedValue.ToString());
             speaker.Rate = Convert.ToInt32(speedUpDown.Value);
             speaker.Volume = Convert.ToInt32(volumeUpDown.Value);
             speaker.SpeakAsync(speakTextBox.Text);
@@ -315,9 +316,9 @@ namespace PanelAnchise
             {
                 fileTextBoxWave.Text = saveFileDialog1.FileName;
             }
+            else return;
 
-            // Cancelling the dialog keeps the previous path, so export can still go to the old
-            // file.
+            // Cancelling the dialog keeps the previous path and skips the export.
             if (fileTextBoxWave.Text == string.Empty)
             {
                 MessageBox.Show("Please select a location to save the file.", "File not defined", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -327,6 +328,7 @@ namespace PanelAnchise
                 try
                 {
                     speaker = new System.Speech.Synthesis.SpeechSynthesizer();
+                    if (cmbVoice.SelectedValue != null && cmbVoice.SelectedValue.ToString() != "<select>") speaker.SelectVoice(cmbVoice.SelectedValue.ToString());
                     speaker.Rate = Convert.ToInt32(speedUpDown.Value);
                     speaker.Volume = Convert.ToInt32(volumeUpDown.Value);
 
