@@ -132,9 +132,9 @@ namespace PanelAnchise
                     if (Dial.NumTel[index].Tipo == 2)
                     {
                         Dial.NumTel[index].Opzioni.backupSMS = 0;
-                        // The value stored here is SIAFlags with bit 0 set, not just 0x01, so the
-                        // other SIA flag bits are carried into backupSMS.
-                        if (((CheckBox)uc_contact.ckbBackupSMS).Checked) Dial.NumTel[index].Opzioni.backupSMS = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x01);
+                        // The value stored here is just the enable bit 0x01; the SIA flag bits
+                        // are not carried into backupSMS.
+                        if (((CheckBox)uc_contact.ckbBackupSMS).Checked) Dial.NumTel[index].Opzioni.backupSMS = 0x01;
                         if (uc_contact.cmbChannel.SelectedValue != null)
                         {
                             Dial.NumTel[index].Opzioni.channel = Convert.ToByte(uc_contact.cmbChannel.SelectedValue.ToString());
