@@ -899,6 +899,15 @@ namespace PanelAnchise
                                     Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf(" ") + 1).Trim();
                                     eq[ii].ivalue = (ushort)(Convert.ToByte(NodeNumberByte - 1) + (Convert.ToByte(Convert.ToByte(LoopNodeNumberByte - 1) + AnchiseFunction.BLOCK_RELE_MODULE_BASE) * 256));
                                 }
+                                else if (Stringa2.Substring(0, 3) == "LED")
+                                {
+                                    Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf("MODULE") + 6).Trim();
+                                    LoopNodeNumberByte = Convert.ToByte(Stringa1.Substring(0, Stringa1.IndexOf(" ")));
+                                    Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf("LED") + 3).Trim();
+                                    NodeNumberByte = Convert.ToByte(Stringa1.Substring(0, Stringa1.IndexOf(" ")));
+                                    Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf(" ") + 1).Trim();
+                                    eq[ii].ivalue = (ushort)(Convert.ToByte(NodeNumberByte - 1) + (Convert.ToByte(Convert.ToByte(LoopNodeNumberByte - 1) + AnchiseFunction.BLOCK_LED_MODULE_BASE) * 256));
+                                }
                                 else if (Stringa2.Substring(0, 3) == "16I")
                                 {
                                     Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf("MODULE") + 6).Trim();
@@ -927,7 +936,7 @@ namespace PanelAnchise
                                     Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf(" ") + 1).Trim();
                                     int mIndTerm = 0;
                                     AnchiseFunction.IsTerminal(NodeNumberByte, ref mIndTerm);
-                                    eq[ii].ivalue = (ushort)(Convert.ToByte(NodeNumberByte) + Convert.ToByte(AnchiseFunction.BLOCK_T_TERM) * 256);
+                                    eq[ii].ivalue = (ushort)(Convert.ToByte(mIndTerm) + Convert.ToByte(AnchiseFunction.BLOCK_T_TERM) * 256);
                                 }
 
                                 // State itypes 32–36 mirror the 0x20–0x24 cases in
