@@ -388,7 +388,10 @@ namespace PanelAnchise
 				}
 				// This overrides the status group taken from the raw buffer above, using the value
 				// in the RAM structure.
-				this.cmbStatusGroup.SelectedIndex =(int) this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].StatusToGroup;
+				if ((int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].StatusToGroup > 3)
+					this.cmbStatusGroup.SelectedIndex = -1;
+				else
+					this.cmbStatusGroup.SelectedIndex =(int) this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].StatusToGroup;
 				// Users who pass this level check see the input group label. All others see only a
 				// button, coloured to show how many groups are linked.
 				if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -460,6 +463,8 @@ namespace PanelAnchise
 
 		private void btnGroupIn_Click(object sender, EventArgs e)
 		{
+			if (this.oldRow == -1)
+				return;
 			int inputGroups = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups;
 			_Main.pubCommnLine.cabinet = 0;
 			_Main.pubCommnLine.loopModulo = 0;
@@ -598,6 +603,10 @@ namespace PanelAnchise
 				return;
 			try
 			{
+				// Text in the time fields that is empty or not numeric throws here, before any
+				// panel is changed.
+				ushort validationTime = Convert.ToUInt16(this.txtValidationTime.Text);
+				ushort sustainTime = Convert.ToUInt16(this.txtSustainTime.Text);
 				int source = oldRow;
 				t_equation_item[] equationItemArray = new t_equation_item[100];
 				t_equation_item[] sourceItems = new t_equation_item[100];
@@ -658,16 +667,14 @@ namespace PanelAnchise
 						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].OnActionId = Convert.ToUInt16(this.cmbActionID_ON.SelectedValue);
 						if (this.cmbStatusGroup.SelectedIndex >= 0)
 							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].StatusToGroup = Convert.ToByte(this.cmbStatusGroup.SelectedIndex);
-						// Text in the time fields that is empty or not numeric throws here. The
-						// exception is swallowed, so panels handled before it keep the copy and
-						// the rest do not get it.
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].ValidationTime = Convert.ToUInt16(this.txtValidationTime.Text);
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].SustainTime = Convert.ToUInt16(this.txtSustainTime.Text);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].ValidationTime = validationTime;
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].SustainTime = sustainTime;
 					}
 				}
 			}
 			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
