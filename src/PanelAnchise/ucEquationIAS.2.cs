@@ -231,14 +231,16 @@ public partial class ucEquationIAS : System.Windows.Forms.UserControl
                     this.CaricaCommonLine(ref cmbCommonLine, "16IO");
                     break;
                 case "EXT":
-                    this.cmbValore.Items.Add(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 162, true));
-                    this.cmbValore.Items.Add(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 163, true));
-                    this.cmbValore.Items.Add(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 164, true));
-                    this.cmbValore.Items.Add(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 166, true));
-                    this.cmbValore.Items.Add(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 167, true));
-                    this.cmbValore.Items.Add(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 168, true));
-                    this.cmbValore.Items.Add(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 169, true));
-                    this.cmbValore.SelectedIndex = 0;
+                    // The seven extinguishing states take the codes 0 to 6 in the order of their
+                    // strings.
+                    int[] statiExt = { 162, 163, 164, 166, 167, 168, 169 };
+                    for (int cont = 0; cont < statiExt.Length; cont++)
+                    {
+                        c = new object[2];
+                        c[0] = cont;
+                        c[1] = StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, statiExt[cont], true);
+                        ds2.Tables[0].Rows.Add(c);
+                    }
                     this.cmbValore.Visible = true;
                     this.lblValore.Visible = true;
                     this.cmbCommonLine.Enabled = true;
