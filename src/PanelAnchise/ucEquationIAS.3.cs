@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace PanelAnchise
@@ -242,10 +243,10 @@ namespace PanelAnchise
                 {
                     this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[num].EquationItem[i].itype = byte.MaxValue;
                     this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[num].EquationItem[i].ivalue = ushort.MaxValue;
-                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i] = byte.MaxValue;
-                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i + 1] = byte.MaxValue;
-                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i + 2] = byte.MaxValue;
-                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i + 3] = 0;
+                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i * 4] = byte.MaxValue;
+                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i * 4 + 1] = byte.MaxValue;
+                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i * 4 + 2] = byte.MaxValue;
+                    this.EquationPrg[num * this.SingleEquation_SIZE + 20 + i * 4 + 3] = byte.MaxValue;
                 }
                 this.txtEquation.Text = "";
             }
@@ -271,28 +272,28 @@ namespace PanelAnchise
                     {
                         string oldValue = array[i] + " " + array[i + 1];
                         // Numbers in the text are 1-based, while the label arrays are 0-based.
-                        text = text.Replace(oldValue, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Gruppi[Convert.ToInt32(array[i + 1]) - 1].Label);
+                        text = ReplaceReference(text, oldValue, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Gruppi[Convert.ToInt32(array[i + 1]) - 1].Label);
                         i++;
                         continue;
                     }
                     if (array[i] == "ZONE")
                     {
                         string oldValue2 = array[i] + " " + array[i + 1];
-                        text = text.Replace(oldValue2, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Zone[Convert.ToInt32(array[i + 1]) - 1].Label);
+                        text = ReplaceReference(text, oldValue2, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Zone[Convert.ToInt32(array[i + 1]) - 1].Label);
                         i++;
                         continue;
                     }
                     if (array[i] == "TIMER")
                     {
                         string oldValue3 = array[i] + " " + array[i + 1];
-                        text = text.Replace(oldValue3, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Timers[Convert.ToInt32(array[i + 1]) - 1].Label);
+                        text = ReplaceReference(text, oldValue3, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Timers[Convert.ToInt32(array[i + 1]) - 1].Label);
                         i++;
                         continue;
                     }
                     if (array[i] == "EQUATION")
                     {
                         string oldValue4 = array[i] + " " + array[i + 1];
-                        text = text.Replace(oldValue4, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[Convert.ToInt32(array[i + 1]) - 1].Label);
+                        text = ReplaceReference(text, oldValue4, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[Convert.ToInt32(array[i + 1]) - 1].Label);
                         i++;
                         continue;
                     }
@@ -355,6 +356,11 @@ namespace PanelAnchise
             {
                 MessageBox.Show("Error!");
             }
+        }
+
+        private static string ReplaceReference(string text, string oldValue, string newValue)
+        {
+            return Regex.Replace(text, Regex.Escape(oldValue) + @"(?!\d)", m => newValue ?? "");
         }
 
         /// <summary>
@@ -782,6 +788,8 @@ namespace PanelAnchise
                 this.EquationPrg[num2 + 20 + b3 * 4] = b2;
                 this.EquationPrg[num2 + 20 + b3 * 4 + 2] = (byte)(num % 256);
                 this.EquationPrg[num2 + 20 + b3 * 4 + 3] = (byte)(num / 256);
+                this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b3].itype = b2;
+                this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b3].ivalue = num;
                 this.StructToFormEquation(b);
             }
         }
