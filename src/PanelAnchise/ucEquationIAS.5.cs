@@ -444,8 +444,7 @@ namespace PanelAnchise
                 int len = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label.Length;
 
                 // The label is padded to at least 20 characters but not trimmed. A longer label
-                // keeps its length, and its bytes below overrun the 20-byte label area into the
-                // items.
+                // keeps its length, but only its first bytes below go into the 20-byte label area.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label.Length < 20)
                 {
                     for (int i = 0; i < 20 - len; i++)
@@ -457,9 +456,9 @@ namespace PanelAnchise
                 byte[] ss = new byte[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label.Length + 40];
                 enc.GetBytes(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label, 0, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label.Length, ss, 0);
 
-                // The byte loop counter caps at 255, and only Length - 1 bytes are copied. For a
+                // At most 19 bytes, and no more than Length - 1, are copied. For a
                 // 20-character ASCII label, bytes 0 to 18 are written.
-                for (byte i = 0; i < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label.Length - 1; i++)
+                for (byte i = 0; i < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label.Length - 1 && i < 19; i++)
                     EquationPrg[index + i] = ss[i];
                 for (int i = 0; i < 100; i++)
                 {
@@ -506,10 +505,9 @@ namespace PanelAnchise
                 item.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].Label + " (" + Convert.ToString(equation+1) + ")";
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
-
+                MessageBox.Show(ex.Message);
             }
         }
         // ret = -1 non operatore
@@ -957,9 +955,9 @@ namespace PanelAnchise
 
         /// <summary>
         /// Rebuilds the item order into prefix-like order with bracket items, not a string.
-        /// Operands are appended to l, and each operator is inserted just before the last entry. A
-        /// "(" item (0xFF, 1) is then prepended and a ")" item (0xFF, 0) appended, so every
-        /// operator wraps the whole list built so far. Returns false only when an operator arrives
+        /// Operands are appended to l, and each operator is inserted just before its right operand. A
+        /// "(" item (0xFF, 1) is then put before its left operand and a ")" item (0xFF, 0) appended,
+        /// so every operator wraps its two operands. Returns false only when an operator arrives
         /// with fewer than two slots to step back over; otherwise true, even if the loop hit its
         /// length cap.
         /// </summary>
@@ -1009,13 +1007,14 @@ namespace PanelAnchise
                     tmp1.itype = 0xFF;
                     tmp.ivalue = 1;
                     tmp1.ivalue = 0;
-                    // Insert at Count - 1 puts the operator before the most recent operand. With
+                    // The operator goes before the most recent operand. With
                     // only one entry in l, that means index 0.
-                    l.Insert(l.Count - 1, postfix[j]);
-                    // Each operator adds one "(" at the front and one ")" at the end. So for a
-                    // stack of n operators, n opening items lead the list, whatever their nesting
-                    // in the source.
-                    l.Insert(0, tmp); l.Insert(l.Count, tmp1);
+                    int start2 = OperandStart(l, l.Count - 1);
+                    int start1 = (start2 > 0) ? OperandStart(l, start2 - 1) : 0;
+                    l.Insert(start2, postfix[j]);
+                    // Each operator adds one "(" before its left operand and one ")" at the end,
+                    // so the brackets follow the nesting in the source.
+                    l.Insert(start1, tmp); l.Insert(l.Count, tmp1);
                     i += 3;
                     level = 0;
                 }
@@ -1050,6 +1049,21 @@ namespace PanelAnchise
 
             return true;
 
+        }
+
+        private static int OperandStart(List<AnchiseGeneral.t_equation_item> l, int end)
+        {
+            int depth = 0;
+            for (int k = end; k >= 0; k--)
+            {
+                if ((l[k].itype == 0xFF) && (l[k].ivalue == 0))
+                    depth++;
+                else if ((l[k].itype == 0xFF) && (l[k].ivalue == 1))
+                    depth--;
+                if (depth <= 0)
+                    return k;
+            }
+            return 0;
         }
 
         private void AddParentesi(ref AnchiseGeneral.t_equation_item[] postfix)
