@@ -173,8 +173,7 @@ namespace PanelAnchise
                 btnPunti.Enabled = f;
 
                 f = false;
-                // The btnNac value computed from the NAC modules is overwritten further down by
-                // the IFAMFFT scan. On this model family only that later scan decides btnNac.
+                // btnNac follows the NAC modules. The IFAMFFT scan further down decides btnFFT.
                 for (int i = 0; i < 16; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
@@ -212,7 +211,7 @@ namespace PanelAnchise
                 btnExt.Enabled = f;
 
                 f = false;
-                // Sixteen IFAMFFT modules are scanned. If any one of them is enrolled, btnNac is
+                // Sixteen IFAMFFT modules are scanned. If any one of them is enrolled, btnFFT is
                 // enabled.
                 for (int i = 0; i < 16; i++)
                 {
@@ -221,7 +220,7 @@ namespace PanelAnchise
                         f = true; break;
                     }
                 }
-                btnNac.Enabled = f;
+                btnFFT.Enabled = f;
             }
         }
 
