@@ -59,8 +59,8 @@ namespace PanelAnchise
                                                 // 7. The device address kkk, from 0 to 240, goes
                                                 // into Point.
                                                 pointToZoneExt.Block = System.Convert.ToByte(iii * 2 + jjj);
-                                                // Only loop devices set Point. NAC, PSU, relay and
-                                                // IO16 entries leave it at the default of a new
+                                                // Loop devices and NAC lines set Point. PSU, relay
+                                                // and IO16 entries leave it at the default of a new
                                                 // T_PointToZoneExt.
                                                 pointToZoneExt.Point = System.Convert.ToByte(kkk);
 
@@ -94,12 +94,12 @@ namespace PanelAnchise
                                         T_PointToZoneExt pointToZoneExt = new T_PointToZoneExt();
                                         //Punto di controllo per la zona e la zona agente
                                         pointToZoneExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelModule.ZoneToExt[i].Zona;
-                                        // The block number is the module index plus the line index
-                                        // plus the base. Module 1, line 2 and module 2, line 1
-                                        // both give base+3, so different lines can share a block
-                                        // number. Convert.ToByte throws OverflowException if the
+                                        // The block number is the module index plus the base, as
+                                        // BLOCK_NAC_MODULE_1, _2 and so on, and the line index goes
+                                        // into Point. Convert.ToByte throws OverflowException if the
                                         // sum goes past 255.
-                                        pointToZoneExt.Block = System.Convert.ToByte(iii + kkk + BaseAddress);
+                                        pointToZoneExt.Block = System.Convert.ToByte(iii + BaseAddress);
+                                        pointToZoneExt.Point = kkk;
 
                                         listPointToZone.Add(pointToZoneExt);
                                     }
@@ -122,8 +122,8 @@ namespace PanelAnchise
                                         T_PointToZoneExt pointToZoneExt = new T_PointToZoneExt();
                                         //Punto di controllo per la zona e la zona agente
                                         pointToZoneExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelModule.ZoneToExt[i].Zona;
-                                        // PSU lines use the same iii + kkk + base numbering as the
-                                        // NAC lines, with 3 lines per module instead of 4.
+                                        // PSU lines use iii + kkk + base numbering, with 3 lines
+                                        // per module instead of the NAC's 4.
                                         pointToZoneExt.Block = System.Convert.ToByte(iii + kkk + BaseAddress);
 
                                         listPointToZone.Add(pointToZoneExt);
