@@ -662,9 +662,9 @@ namespace PanelAnchise
 		}
 		private void btnIntermittenze_Click(object sender, EventArgs e)
 		{
-			// The pattern editor always gets the OutPattern of Extinguish[2], not
-			// Extinguish[_A[3]] that the rest of the page uses.
-			FormIntermittenze formIntermittenze = new FormIntermittenze(ref _Main, ref _Ram_Globale, _A, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[2].ModuleOnly.OutPattern);
+			// The pattern editor gets the OutPattern of Extinguish[_A[3]], the same module the
+			// rest of the page uses.
+			FormIntermittenze formIntermittenze = new FormIntermittenze(ref _Main, ref _Ram_Globale, _A, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.OutPattern);
 			formIntermittenze._tipoCline = 8;
 			formIntermittenze.ShowDialog();
 		}
