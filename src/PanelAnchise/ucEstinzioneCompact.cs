@@ -649,7 +649,7 @@ namespace PanelAnchise
             // its first entry.
             if (dlgTemp.DialogResult == DialogResult.Cancel && (IDAction < 0 || !(IDAction < 100)))
             {
-                switch (indexOld)
+                switch (index)
                 {
                     case 1:
                         cmbActionOnExt.SelectedIndex = 0;
