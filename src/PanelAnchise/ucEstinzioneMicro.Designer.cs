@@ -395,7 +395,8 @@ namespace PanelAnchise
                                         // Add Point to PointToZoneExt
                                         var _newPointOfZoneToExt = new AnchiseGeneral.T_PointToZoneExt();
                                         _newPointOfZoneToExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Zona;
-                                        _newPointOfZoneToExt.Block = Convert.ToByte(iNacModule + iNacPrg + newBase);
+                                        _newPointOfZoneToExt.Block = Convert.ToByte(iNacModule + newBase);
+                                        _newPointOfZoneToExt.Point = Convert.ToByte(iNacPrg);
 
                                         // Add element
                                         _newAllPointOfZoneToExt.Add(_newPointOfZoneToExt);
@@ -418,7 +419,8 @@ namespace PanelAnchise
                                         // Add Point to PointToZoneExt
                                         var _newPointOfZoneToExt = new AnchiseGeneral.T_PointToZoneExt();
                                         _newPointOfZoneToExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Zona;
-                                        _newPointOfZoneToExt.Block = Convert.ToByte(iPsuModule + iNacPrg + newBase);
+                                        _newPointOfZoneToExt.Block = Convert.ToByte(iPsuModule + newBase);
+                                        _newPointOfZoneToExt.Point = Convert.ToByte(iNacPrg);
 
                                         // Add element
                                         _newAllPointOfZoneToExt.Add(_newPointOfZoneToExt);
@@ -441,7 +443,8 @@ namespace PanelAnchise
                                         // Add Point to PointToZoneExt
                                         var _newPointOfZoneToExt = new AnchiseGeneral.T_PointToZoneExt();
                                         _newPointOfZoneToExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Zona;
-                                        _newPointOfZoneToExt.Block = Convert.ToByte(iReleModule + iRelePrg + newBase);
+                                        _newPointOfZoneToExt.Block = Convert.ToByte(iReleModule + newBase);
+                                        _newPointOfZoneToExt.Point = Convert.ToByte(iRelePrg);
 
                                         // Add element
                                         _newAllPointOfZoneToExt.Add(_newPointOfZoneToExt);
@@ -464,7 +467,8 @@ namespace PanelAnchise
                                         // Add Point to PointToZoneExt
                                         var _newPointOfZoneToExt = new AnchiseGeneral.T_PointToZoneExt();
                                         _newPointOfZoneToExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Zona;
-                                        _newPointOfZoneToExt.Block = Convert.ToByte(iIO16Module + iIO16Prg + newBase);
+                                        _newPointOfZoneToExt.Block = Convert.ToByte(iIO16Module + newBase);
+                                        _newPointOfZoneToExt.Point = Convert.ToByte(iIO16Prg);
 
                                         // Add element
                                         _newAllPointOfZoneToExt.Add(_newPointOfZoneToExt);
