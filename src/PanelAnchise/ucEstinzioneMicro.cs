@@ -13,8 +13,8 @@ namespace PanelAnchise
    
         public void StructToForm()
         {
-            // Any exception here silently ends the load at that step. The remaining controls keep
-            // their old values, and StructToGruppi at the end is skipped.
+            // Any exception here ends the load at that step and is reported in a message box. The
+            // remaining controls keep their old values, and StructToGruppi at the end is skipped.
             try
             {
                 ((CheckBox)this.ckbUseConfirm).Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.Flag.UseConfirm);
@@ -76,8 +76,9 @@ namespace PanelAnchise
 
                 this.StructToGruppi();
             }
-            catch (Exception) 
+            catch (Exception ex) 
             {
+                MessageBox.Show(ex.Message, this.Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         /// <summary>
