@@ -427,7 +427,10 @@ namespace PanelAnchise
                 {
                     if (_Ram_Globale.LanCluster[indiceCluster].Nodo[indicePanel].IsPresente)
                     {
-                        dgZone.Rows[i].Cells[1].Value = _Ram_Globale.LanCluster[indiceCluster].Nodo[indicePanel].Zone[i].Label;
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[_A[2]].Arbitraggio == 0)
+                            dgZone.Rows[i].Cells[1].Value = _Ram_Globale.LanCluster[indiceCluster].Nodo[indicePanel].Zone[i].Label;
+                        else
+                            dgZone.Rows[i].Cells[1].Value = _Ram_Globale.LanCluster[indiceCluster].Nodo[indicePanel].AudioZone[i].Label;
                     }
                 }
                 else
