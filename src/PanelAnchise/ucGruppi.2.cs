@@ -361,8 +361,9 @@ namespace PanelAnchise
             string text = "";
             int num2 = 0;
             // GroupIN may be null, in which case only the actions are listed.
-            if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupIN != null)
+            if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupIN != null)
             {
+                int num3 = 0;
                 foreach (AnchiseGeneral.T_GroupList_IN tGroupList_IN in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupIN)
                 {
                     int count = myList.Items.Count;
@@ -454,16 +455,17 @@ namespace PanelAnchise
                             break;
                     }
                     // In compact mode, type-2 entries with index 2 or 3 are not listed. These
-                    // skipped entries do not advance the tag counter.
+                    // skipped entries still advance the position counter.
                     if (!isExtCompact || tGroupList_IN.A_tipo_IN != 2 || (tGroupList_IN.indice_IN != 2 && tGroupList_IN.indice_IN != 3))
                     {
                         myList.Items.Add(text, imageIndex);
-                        // The tag is a running counter of the input rows added. The removal code
-                        // reads it as a position in GroupIN.
-                        myList.Items[count].Tag = num2.ToString();
+                        // The tag is the entry's position in GroupIN. The removal code reads it
+                        // as such.
+                        myList.Items[count].Tag = num3.ToString();
                         num2++;
                         count++;
                     }
+                    num3++;
                 }
             }
             // Action slots 0 to 99 are scanned. A What of 255 marks an unused slot, and only
