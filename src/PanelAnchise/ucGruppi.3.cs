@@ -146,7 +146,7 @@ namespace PanelAnchise
                         foreach (ListViewItem pt in listPuntiIn.Items) {
                             // The Tag of each point row holds its position in GroupIN or GroupOUT,
                             // so it is compared with ndx, the position found by the scan.
-                            if (System.Convert.ToInt32(pt.Tag) == ndx) {
+                            if (!pt.Tag.ToString().Contains("ACTION-") && System.Convert.ToInt32(pt.Tag) == ndx) {
                                 pt.Selected = true;
                                 listPuntiIn.Items[pt.Index].Selected = true;
                                 listPuntiIn.Select();
@@ -275,8 +275,8 @@ namespace PanelAnchise
         void btnApplyAll_Click(object sender, EventArgs e) {
             // Both loops run over whichever view is showing. The hidden view usually has nothing
             // selected, so its loop does no work.
-            foreach (int i in listGroup.SelectedIndices) {
-                GroupToStruct(i, false);
+            foreach (ListViewItem li in listGroup.SelectedItems) {
+                GroupToStruct(System.Convert.ToInt32(li.Tag), false);
             }
 
             foreach (DataGridViewRow r in dgGruppi.SelectedRows){
