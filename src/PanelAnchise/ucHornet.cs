@@ -424,9 +424,9 @@ namespace PanelAnchise
 
                     if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
                     {
-                        // Each part is compared separately. For example, "1.0.2" is refused with
+                        // The parts are compared in order, major first. For example, "1.0.2" is refused with
                         // the message, while "1.0.3" goes on to the read.
-                        if (Convert.ToByte(Verfw[0]) <= 1 && Convert.ToByte(Verfw[1]) <= 0 && Convert.ToByte(Verfw[2]) < 3)
+                        if (Convert.ToByte(Verfw[0]) < 1 || (Convert.ToByte(Verfw[0]) == 1 && Convert.ToByte(Verfw[1]) == 0 && Convert.ToByte(Verfw[2]) < 3))
                         {
                             FormDialogMessage f1 = new FormDialogMessage(StringheFunct.CercaStringa(141, _DatiGlobali.StringheGlobali, 106, true), 0);
                             f1.ShowDialog();
