@@ -316,6 +316,7 @@ namespace PanelAnchise
                 if (isFree)
                 {
 
+                    FormToStruct(oldRow);
                     RiempiListAction(ref listAction, 0, 0);
                     // After the list is rebuilt, the selection moves one sector back, but never
                     // below 0.
