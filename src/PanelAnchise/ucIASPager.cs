@@ -618,10 +618,21 @@ namespace PanelAnchise
             if (!(oldRow == -1))
             {
                 bool result = false;
-                // The list is rebuilt only when the entry after oldRow has What equal to 255. The
+                // The label and type of the current pager are cleared, then the list is rebuilt. The
                 // current row then steps back one, but never below 0.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[LineAB].Action[oldRow + 1].ActionElement.What == 255)
+                if (LineAB == 0)
+                {
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LineAPagerLabels.Label[oldRow] = "";
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PagersConfig.LineAPagersTypes[oldRow] = 0;
                     result = true;
+                }
+                else
+                    if (LineAB == 2)
+                {
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LineBPagerLabels.Label[oldRow] = "";
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PagersConfig.LineBPagersTypes[oldRow] = 0;
+                    result = true;
+                }
                 else
                     result = false;
                 if (result)
