@@ -245,6 +245,7 @@ namespace PanelAnchise
 
             FormDialogAudioFile fa = new FormDialogAudioFile(ref _Ram_Globale, _A, st, ind, _DatiGlobali);
             fa.ShowDialog();
+            if (ind < 0) return;
 
             //aggiornare per ogni modulo
             if (st == 0)
@@ -526,8 +527,8 @@ namespace PanelAnchise
                                 //apri file audio estratti
                                 string ff = Path.GetDirectoryName(f);
                                 string nomeFile = Path.GetFileName(c2);
-                                // An empty label means the slot was unused. Its body is not read
-                                // or cleared here.
+                                // An empty label means the slot was unused, so its body is
+                                // cleared here.
                                 if (c2 != "")
                                 {
                                     // Folder by type, mirroring the writer: 0 EMERGENCY, 1
@@ -552,6 +553,10 @@ namespace PanelAnchise
                                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[j].body =
                                             File.ReadAllBytes(ff + "\\VOICE" + "\\" + nomeFile);
                                     }
+                                }
+                                else
+                                {
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[j].body = null;
                                 }
                             }
                         }
