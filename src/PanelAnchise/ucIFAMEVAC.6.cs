@@ -444,6 +444,10 @@ namespace PanelAnchise
                                 {
                                     this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].AudioFile[c].body = System.IO.File.ReadAllBytes(path + @"\FILE\" + fileLabel1);
                                 }
+                                else
+                                {
+                                    this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].AudioFile[c].body = null;
+                                }
                             }
                         }
                     }
