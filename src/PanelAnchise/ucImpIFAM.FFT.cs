@@ -330,6 +330,7 @@ namespace PanelAnchise
             {
                 cmbLoopWired.Visible = true;
                 ckbLoopWired.Visible = false;
+                ckbEnrolled.Enabled = true;
                 // Valori 0, 1 e 2 da riservare. Il valore viene memorizzato, ma lo stack non agisce di conseguenza.
                 cmbLoopWired.SelectedValue = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMFFTModulePrg[_A[3]].BoardParams.RiserPrg[index].LoopWired);
             }
