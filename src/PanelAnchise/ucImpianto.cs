@@ -370,8 +370,8 @@ namespace PanelAnchise
             infoOpen.BringToFront();
         }//mouse hover sui nodi
         /// <summary>
-        /// Hides every tooltip with the matching name. The hover handler creates a new label each
-        /// time, so earlier ones stay in pnlImpianto, hidden.
+        /// Removes and disposes every tooltip with the matching name. The hover handler creates a
+        /// new label each time.
         /// </summary>
         private void NodoMouseLeft(object sender, EventArgs e)
         {
@@ -384,10 +384,10 @@ namespace PanelAnchise
 
             // Loops over all matches because repeated hovers can leave several labels with the
             // same name.
-            foreach (Control ctrl in pnlImpianto.Controls)
+            foreach (Control ctrl in pnlImpianto.Controls.Cast<Control>().ToList())
             {
                 if (ctrl.Name == strName)
-                    ctrl.Visible = false;
+                    ctrl.Dispose();
             }
         }//mouse left sui nodi
         //
@@ -871,6 +871,7 @@ namespace PanelAnchise
                 int numCluster = 0;
                 for (int i = 0; i < 20; i++)
                 {
+                    _Ram_Globale.LanCluster[i].WarningCluster = string.Join("|", _Ram_Globale.LanCluster[i].WarningCluster.Split('|').Where(w => w != i + "-B" && w != i + "-C"));
                     if (_Ram_Globale.LanCluster[i].IsPresente) numCluster++;
                 }
                 for (int i = 0; i < 20; i++)
@@ -884,10 +885,10 @@ namespace PanelAnchise
                                 if (_Ram_Globale.LanCluster[i].Nodo[x].FPMCPU_present)
                                 {
                                     //Controllo Cluster assegnato
-                                    if (_Ram_Globale.LanCluster[i].NetworkPrg[x].MyCluster != i + 1)
+                                    if (_Ram_Globale.LanCluster[i].NetworkPrg[x].MyCluster != i + 1 && !_Ram_Globale.LanCluster[i].WarningCluster.Split('|').Contains(i + "-B"))
                                     {
-                                        if (_Ram_Globale.LanCluster[i].WarningCluster != "") _Ram_Globale.LanCluster[i].WarningCluster = "|";
-                                        _Ram_Globale.LanCluster[i].WarningCluster = i + "-B";
+                                        if (_Ram_Globale.LanCluster[i].WarningCluster != "") _Ram_Globale.LanCluster[i].WarningCluster += "|";
+                                        _Ram_Globale.LanCluster[i].WarningCluster += i + "-B";
                                     }
                                     //controllo networkprg ClusterPrg[20]
                                     int ClusterPresenti = 0;
@@ -899,10 +900,10 @@ namespace PanelAnchise
                                     // For example, a single-cluster plant with an empty table
                                     // matches numCluster 1 and raises no C warning.
                                     if (ClusterPresenti == 0) ClusterPresenti++;
-                                    if (numCluster != ClusterPresenti)
+                                    if (numCluster != ClusterPresenti && !_Ram_Globale.LanCluster[i].WarningCluster.Split('|').Contains(i + "-C"))
                                     {
-                                        if (_Ram_Globale.LanCluster[i].WarningCluster != "") _Ram_Globale.LanCluster[i].WarningCluster = "|";
-                                        _Ram_Globale.LanCluster[i].WarningCluster = i + "-C";
+                                        if (_Ram_Globale.LanCluster[i].WarningCluster != "") _Ram_Globale.LanCluster[i].WarningCluster += "|";
+                                        _Ram_Globale.LanCluster[i].WarningCluster += i + "-C";
                                     }
                                 }
                             }
