@@ -295,9 +295,10 @@ namespace PanelAnchise
                     // this method stay assigned.
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].Attach = System.Convert.ToByte(textBox21.Text);
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyIdx = System.Convert.ToByte(textBox22.Text);
-                    // Bit 0x02 of BodyAction.Flags is the snapshot flag. This line only ever sets
-                    // it when the box is checked; it never clears it.
+                    // Bit 0x02 of BodyAction.Flags is the snapshot flag. It is set when the box is
+                    // checked and cleared when it is not.
                     if (ckbSnpshotSD.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyAction.Flags |= 0x02; // bit de snapshot degli inseguitori
+                    else if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyAction.Flags & 0x02) != 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyAction.Flags ^= 0x02;
 
 
                 }
