@@ -317,10 +317,12 @@ namespace PanelAnchise
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].Attach = Convert.ToByte(textBox21.Text);
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyIdx = Convert.ToByte(textBox22.Text);
 
-                    // Bit 1 of the body flags is the SD snapshot option. It is only set here, and
-                    // an unchecked box leaves the flag as it was.
+                    // Bit 1 of the body flags is the SD snapshot option. It is set when the box
+                    // is checked and cleared when it is unchecked.
                     if (ckbSnpshotSD.Checked == true)
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyAction.Flags |= 1 << 1;
+                    else if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyAction.Flags & (1 << 1)) != 0)
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].BodyAction.Flags ^= 1 << 1;
 
 
                 }
