@@ -367,7 +367,7 @@ namespace PanelAnchise
 						cellValues[cell.ColumnIndex] = cell.Value;
 						// Column 7 is the hidden "zona" column. In PC mode it holds the logger
 						// element index, which is replaced here by the event's active audio zones.
-						if (cell.ColumnIndex == 7) // zone
+						if (cell.ColumnIndex == 7 && data_from_database) // zone
 						{
 							string s = "";
 							// raccoglie le zone attive dell'evento
@@ -835,6 +835,7 @@ namespace PanelAnchise
 		{
 			// This handler is wired to both single and double clicks on cell content. The hidden
 			// "zona" cell gives the slot whose zone mask is shown.
+			if (!data_from_database) return;
 			AudioZoneToStruct( ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoggerIAS.Elements[Convert.ToInt32(dgLogger.Rows[e.RowIndex].Cells["zona"].Value)].ZonesMask);
 			pnlZoneAudio.Visible = true;
 		}
