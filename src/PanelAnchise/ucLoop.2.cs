@@ -266,7 +266,7 @@ namespace PanelAnchise
                     _Main.pbbReW.Refresh();
                     // The progress bar and label on the main form are passed by ref, so the write
                     // can update them while it runs.
-                    bool r = _Comm.Write(3, ref _Ram_Globale, ref _Main.pbbReW, 0, 255, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), 0, ref _Main.lblReW);
+                    ret = _Comm.Write(3, ref _Ram_Globale, ref _Main.pbbReW, 0, 255, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), 0, ref _Main.lblReW);
                     _Comm.close();
                     _Main.pbbReW.Visible = false;
                     _Main.pbbReW.Refresh();
