@@ -60,9 +60,14 @@ namespace PanelAnchise
 					if (_Comm._myCanale.TipoComm == 4)
 					{
 						MyCloud DirectClound = new MyCloud();
-						// A failed direct cloud open returns false without calling close on the
-						// channel opened just before, and without restoring the default cursor.
-						if (DirectClound.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0) return false;
+						// A failed direct cloud open closes the channel opened just before,
+						// restores the default cursor and returns false.
+						if (DirectClound.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+						{
+							_Comm.close();
+							this.Cursor = Cursors.Default;
+							return false;
+						}
 					}
 
 					//Indici indirizzi corrente
