@@ -132,6 +132,11 @@ namespace PanelAnchise
 
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            if (list.Count == 0)
+            {
+                e.HasMorePages = false;
+                return;
+            }
             // Each page draws one tile at the page origin at its native size. HasMorePages stays
             // true until every tile in the list has been printed.
             e.Graphics.DrawImageUnscaled(list[pageIndex], e.PageBounds.X, e.PageBounds.Y);
@@ -932,16 +937,16 @@ namespace PanelAnchise
                             // reached.
                             if ((vp.Value + largeChange) < vp.Maximum)
                                 vp.Value += largeChange;
-                            form.AutoScrollPosition = new Point(form.AutoScrollPosition.X, vp.Value + largeChange);
+                            form.AutoScrollPosition = new Point(form.AutoScrollPosition.X, vp.Value);
 
                             int change = vp.Value - value;
-                            // If an exception occurs before lastPart is set, the loop repeats.
-                            // When the same exception keeps happening, the loop does not end.
+                            // If an exception occurs before lastPart is set, the loop ends.
                             lastPart = change < largeChange;
                             total += change;
                         }
                         catch (Exception)
                         {
+                            lastPart = true;
                         }
                     }
                     // One more copy is made after the loop, at the final offset, so the bottom
