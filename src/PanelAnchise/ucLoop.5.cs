@@ -103,7 +103,7 @@ namespace PanelAnchise
                                 // Maximum; otherwise Value stays put, scrollIncrease becomes 0 and
                                 // the loop stops.
                                 if (f2.Value + widthIncrease < f2.Maximum) f2.Value += widthIncrease;
-                                form.AutoScrollPosition = new Point(f2.Value + widthIncrease, form.AutoScrollPosition.X);
+                                form.AutoScrollPosition = new Point(f2.Value, -form.AutoScrollPosition.Y);
                                 int scrollIncrease = f2.Value - previousScroll;
                                 // Example: LargeChange 100 and Value moving from 300 to 300 gives
                                 // 0 < 100, so capturing stops.
@@ -350,10 +350,11 @@ namespace PanelAnchise
         /// <summary>
         /// Sends readdress (106) or acquire (104) to the loop after the user confirms. Any other
         /// code sends neither flag. On success the view is rebuilt by loading ucModuleLoop again.
-        /// All exceptions are swallowed.
+        /// All exceptions are caught and reported to the user.
         /// </summary>
         public void PROCEDURA_AQUISISCI_REINDIRIZZA(ushort type_op)
         {
+            bool prgOn = false;
             try
             {
                 FormDialogQuestion f2 = new FormDialogQuestion(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 153, true), StringheFunct.CercaStringa(301, _Main._DatiGlobali.StringheGlobali, 105, true), StringheFunct.CercaStringa(301, _Main._DatiGlobali.StringheGlobali, 106, true));
@@ -363,6 +364,7 @@ namespace PanelAnchise
                     // Programming mode is switched on before the loop command and off again after
                     // it, whether the command succeeds or fails.
                     commandInOutPrg(1);
+                    prgOn = true;
                     bool REINDIRIZZA = false;
                     bool ACQUISISCI = false;
                     if (type_op == 106) REINDIRIZZA = true;
@@ -386,6 +388,7 @@ namespace PanelAnchise
                         f3.ShowDialog();
                     }
                     commandInOutPrg(0);
+                    prgOn = false;
 
                     this.Cursor = Cursors.Default;
                 }
@@ -393,7 +396,15 @@ namespace PanelAnchise
             }
             catch (Exception Ex)
             {
-
+                try
+                {
+                    if (prgOn) commandInOutPrg(0);
+                }
+                catch { }
+                this.Cursor = Cursors.Default;
+                _Main.lblReW.Visible = false;
+                FormDialogMessage f4 = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
+                f4.ShowDialog();
             }
         }
         /// <summary>
@@ -403,6 +414,8 @@ namespace PanelAnchise
         /// </summary>
         public void PROCEDURA_AGGIORNA()
         {
+            bool prgOn = false;
+            bool bckDone = false;
             try
             {
                 FormDialogQuestion f2 = new FormDialogQuestion(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 146, true), StringheFunct.CercaStringa(301, _Main._DatiGlobali.StringheGlobali, 105, true), StringheFunct.CercaStringa(301, _Main._DatiGlobali.StringheGlobali, 106, true));
@@ -410,11 +423,13 @@ namespace PanelAnchise
                 if (DialogResult.Yes == f2.DialogResult)
                 {
                     commandInOutPrg(1);
+                    prgOn = true;
                     if (commandToLoopAggiorna(104, 0, false, false, false))
                     {
                         // The backup has to be taken before AddLogTemp and the fill steps change
                         // the ram, or RestoreLoop would have nothing correct to bring back.
                         BckLoop();
+                        bckDone = true;
                         AddLogTemp(0, 0, 104);
                         {
                             OrdinaTemp(0, 0);
@@ -427,6 +442,7 @@ namespace PanelAnchise
                             {
                                 if (commandToLoopAggiorna(105, 0, false, false, false))
                                 {
+                                    bckDone = false;
                                     FormDialogMessage f5 = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 104, true), 2);
                                     f5.ShowDialog();
                                     AggiornaStruttura = false; //faccio ritornare false perchè mi serve per l'acquisisci
@@ -459,6 +475,7 @@ namespace PanelAnchise
                                     FormDialogMessage f6 = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
                                     f6.ShowDialog();
                                 }
+                                bckDone = false;
                             }
                         }
                     }
@@ -468,13 +485,32 @@ namespace PanelAnchise
                         f4.ShowDialog();
                     }
                     commandInOutPrg(0);
+                    prgOn = false;
                     this.Cursor = Cursors.Default;
                 }
                 _Main.lblReW.Visible = false;
             }
             catch (Exception Ex)
             {
-
+                try
+                {
+                    if (bckDone)
+                    {
+                        RestoreLoop();
+                        RestoreVarius();
+                        commandToLoopAggiorna(105, 0, true, false, false);
+                    }
+                }
+                catch { }
+                try
+                {
+                    if (prgOn) commandInOutPrg(0);
+                }
+                catch { }
+                this.Cursor = Cursors.Default;
+                _Main.lblReW.Visible = false;
+                FormDialogMessage f7 = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
+                f7.ShowDialog();
             }
         }
     }
