@@ -1106,11 +1106,10 @@ namespace PanelAnchise {
                                             // main-line chain walk.
                                             trovaFigliPrimoGradoPlus(sibling, startLoop);
 
-                                            // This position uses flag, the main-line direction
-                                            // flag, while the sibling above used flag2. The two
-                                            // can differ, so the two positions are computed
-                                            // independently.
-                                            int num5 = (!flag) ? ((count2 / 16 * 40) + ((15 - (count2 % 16)) * 11)) : (count2 * 11);
+                                            // This position uses flag2, the same direction flag
+                                            // as the sibling above, so both follow the branch
+                                            // row direction.
+                                            int num5 = (!flag2) ? ((count2 / 16 * 40) + ((15 - (count2 % 16)) * 11)) : (count2 * 11);
                                             // The row is labelled with j's letter, the branch
                                             // point, not the sibling's.
                                             char ch1 = dictionary[j];
