@@ -472,9 +472,8 @@ namespace PanelAnchise
                     for (int i = 0; i < nrGruppi_Hornet.Count; i++)
                     {
                         int Hornet_Index_Gruppo = nrGruppi_Hornet[i];
-                        // Unlike the zone grid, this scan stops at index 47, so node 48 is not
-                        // checked.
-                        for (int j = 0; j < 48; j++)
+                        // Like the zone grid, this scan covers indices 0 to 48.
+                        for (int j = 0; j <= 48; j++)
                         {
                             if ((_Ram_Globale.LanCluster[_A[0]].Nodo[j].IsPresente) && (j != _A[1]))
                             {
@@ -743,7 +742,7 @@ namespace PanelAnchise
                     if (ctr <= MaxGruppi)
                     {
                         if (LabelGruppi)
-                            dt.Tables[0].Columns.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[nrGruppi[i]].Label, System.Type.GetType("System.String"));
+                            dt.Tables[0].Columns.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[nrGruppi[i]].Label + " (G" + (i + 1).ToString() + ")", System.Type.GetType("System.String"));
                         else
                             dt.Tables[0].Columns.Add("G" + i.ToString(), System.Type.GetType("System.String"));
                     }
