@@ -725,8 +725,9 @@ namespace PanelAnchise
                             ft.Titolo = cmbType.Text;
                             ft.ShowDialog();
                         }
-                        // Together with the loop's own increment, z advances by 27 per page.
-                        z += 26;
+                        // Together with the loop's own increment, z advances by 27 after the first
+                        // page and by 25 after later pages.
+                        z += (z > 0) ? 24 : 26;
                     }
                 }
                 else
