@@ -28,9 +28,9 @@ namespace PanelAnchise
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
 
-                    // Opened in append mode, so choosing an existing file adds this export after
-                    // its current contents instead of replacing them.
-                    StreamWriter sw = new(saveFileDialog1.FileName, true);
+                    // Opened without append mode, so choosing an existing file replaces its
+                    // current contents with this export.
+                    StreamWriter sw = new(saveFileDialog1.FileName, false);
                     sw.WriteLine(StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 118, true) + " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Label + "(" + _A[1] + ")");
                     string sRiga = "";
                     for (int i = 0; i < dgMatrix.ColumnCount; i++)
