@@ -114,15 +114,15 @@ namespace PanelAnchise
 
                                     if (firstCol > 0)
                                     {
-                                        for (int k = firstCol; k < firstCol + 26; k++) //nuovo array
+                                        for (int k = firstCol + 1; k < firstCol + 26; k++) //nuovo array
                                         { 
                                             try
                                             {
                                                 if (dgMatrix.Columns.Count >= k)
                                                 {
-                                                    // counterNumberMax counts the pages already emitted.
-                                                    // It shifts grid column k back into the 27-slot row.
-                                                    vals[k - 25 * counterNumberMax] = row.Cells[k - 1].Tag.ToString();
+                                                    // The page's first column sets the shift of grid
+                                                    // column k back into the 27-slot row.
+                                                    vals[k - firstCol + 1] = row.Cells[k - 1].Tag.ToString();
                                                 }
                                                 else
                                                 {
@@ -138,10 +138,9 @@ namespace PanelAnchise
                                     {
                                         for (int k = 2; k < 27; k++)
                                         {
-                                            // This relies on every cell Tag having been set to ""
-                                            // or "X" by RiempiGridMatrix. A null Tag would throw
-                                            // here and end the whole print.
-                                            vals[k] = row.Cells[k - 1].Tag.ToString();
+                                            // Tags are "" or "X". A null Tag, as left by
+                                            // RiempiGridMatrixFill, gives an empty value.
+                                            vals[k] = Convert.ToString(row.Cells[k - 1].Tag);
                                         }
                                     }
 
@@ -226,10 +225,12 @@ namespace PanelAnchise
                             //crea un array di object contenete n elementi nell'array pari al numero delle colonne della standard grid 
                             object[] vals = new object[visibleColumnsCount + 1];
 
+                            int pos = 0;
                             foreach (DataGridViewCell cella in riga.Cells)
                             {
                                 if (cella.Visible)
                                 {
+                                    pos++;
                                     if (cella.ColumnIndex > 0)
                                     {
                                         try
@@ -238,14 +239,14 @@ namespace PanelAnchise
                                             {
                                                 if (cella.Tag != null)
                                                 {
-                                                    if (!string.IsNullOrEmpty(cella.Tag.ToString())) vals[cella.ColumnIndex + 1] = cella.Tag.ToString();
+                                                    if (!string.IsNullOrEmpty(cella.Tag.ToString())) vals[pos] = cella.Tag.ToString();
                                                 }
                                             }
                                             else
                                             {
                                                 if (cella.Tag != null)
                                                 {
-                                                    if (!string.IsNullOrEmpty(cella.Tag.ToString())) vals[cella.ColumnIndex + 1] = cella.Tag.ToString();
+                                                    if (!string.IsNullOrEmpty(cella.Tag.ToString())) vals[pos] = cella.Tag.ToString();
                                                 }
                                             }
                                         }
@@ -456,7 +457,7 @@ namespace PanelAnchise
             if (e.RowIndex >= 0 && e.ColumnIndex >= 1)
             {
                 //blocco cella diagonale
-                if (e.ColumnIndex - 1 != e.RowIndex)
+                if (onlyFill ? e.RowIndex < newRow.Count && newRow[e.RowIndex] != newCol[e.ColumnIndex - 1] : e.ColumnIndex - 1 != e.RowIndex)
                 {
                     if (!onlyFill) //caricamento standard tabella
                     {
@@ -546,9 +547,8 @@ namespace PanelAnchise
                             }
 
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[counter].AutoAlarmDelay = frm._AutoAlarmDelay;
-                            // In compact mode the diagonal check above compares grid positions,
-                            // not groups. So this test is the one that keeps a group from getting
-                            // both delays.
+                            // In compact mode the diagonal check above compares the translated
+                            // groups, so this test keeps a group from getting both delays as well.
                             if (counter != counter2) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[counter2].AutoAlarmDelay = frm._AutoAlarmDelayOut;
 
                             for (int i = 0; i < 240; i++)
