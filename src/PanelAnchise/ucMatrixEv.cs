@@ -156,6 +156,11 @@ namespace PanelAnchise
                 {
                     if (e.ColumnIndex == colSel)
                     {
+                        // The style is changed before the background is painted, so the header
+                        // is filled with the selection colour.
+                        e.CellStyle.BackColor = Color.Crimson;
+                        e.PaintBackground(e.ClipBounds, false);
+
                         Rectangle rect = dgMatrix.GetColumnDisplayRectangle(e.ColumnIndex, true);
                         var size = TextRenderer.MeasureText(e.Value.ToString(), e.CellStyle.Font);
                         if (dgMatrix.ColumnHeadersHeight < size.Width)
@@ -165,9 +170,6 @@ namespace PanelAnchise
 
                         e.Graphics.TranslateTransform(0, size.Width);
                         e.Graphics.RotateTransform(-90);
-                        // This changes the style only after the background would have been
-                        // painted, and this branch does not call PaintBackground.
-                        e.CellStyle.BackColor = Color.Crimson;
                         e.Graphics.DrawString(e.Value.ToString(), this.Font, Brushes.White, new PointF(rect.Y - (dgMatrix.ColumnHeadersHeight - size.Width), rect.X));
                         e.Graphics.RotateTransform(90);
                         e.Graphics.TranslateTransform(0, -size.Width);
