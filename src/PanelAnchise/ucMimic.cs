@@ -494,8 +494,8 @@ namespace PanelAnchise
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].MimicOutput[i].Mask = (ushort)(array[j + 2] + array[j + 3] * 256);
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].MimicOutput[i].BmsPanel = array[j + 4];
 
-                    // Each option gets a fresh byte holding only its own packed bit, at that bit's
-                    // position in the packed byte.
+                    // Each option gets a fresh byte holding only its own packed bit, stored in
+                    // bit 0.
                     flags = 0;
                     if (AnchiseFunction.IsBitSet(array[j + 5], 0))
                         flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
@@ -504,20 +504,20 @@ namespace PanelAnchise
 
                     flags = 0;
                     if (AnchiseFunction.IsBitSet(array[j + 5], 1))
-                        flags = AnchiseFunction.SetBit(flags, 1, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
 
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].MimicOutput[i].Option.IgnoreForBlink = flags;
                     flags = 0;
                     if (AnchiseFunction.IsBitSet(array[j + 5], 2))
-                        flags = AnchiseFunction.SetBit(flags, 2, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
 
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].MimicOutput[i].Option.IgnoreForBuzzer = flags;
                     j += 6;
                 }
 
 
-                // Buzzer flags are unpacked from offset 222, one bit per setting, with each kept
-                // at its packed bit position.
+                // Buzzer flags are unpacked from offset 222, one bit per setting, with each stored
+                // in bit 0.
                 flags = 0;
                 if (AnchiseFunction.IsBitSet(array[j], 0))
                     flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
@@ -525,12 +525,12 @@ namespace PanelAnchise
 
                 flags = 0;
                 if (AnchiseFunction.IsBitSet(array[j], 1))
-                    flags = AnchiseFunction.SetBit(flags, 1, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].Buzzer.BeepInFault = flags;
 
                 flags = 0;
                 if (AnchiseFunction.IsBitSet(array[j], 2))
-                    flags = AnchiseFunction.SetBit(flags, 2, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].Buzzer.BeepNewLedOn = flags;
 
                 j += 2;
