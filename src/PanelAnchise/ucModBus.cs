@@ -83,6 +83,8 @@ namespace PanelAnchise
         /// </summary>
         public void FormToStructGeneral()
         {
+            byte[] salvati = new byte[48];
+            int salvatiN = 0;
             try
             {
                 if (_type == 0)
@@ -92,6 +94,8 @@ namespace PanelAnchise
                     {
                         // The table for the selected node is zeroed first, so addresses of panels
                         // that are no longer present end up as 0 instead of keeping an old value.
+                        salvati[i] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BmsPrg[i];
+                        salvatiN = i + 1;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BmsPrg[i] = 0;
                     }
                     for (int i = 0; i < 49; i++)
@@ -123,6 +127,8 @@ namespace PanelAnchise
                     int riga = 0;
                     for (int i = 0; i < 48; i++)
                     {
+                        salvati[i] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BmsPrgIAS[i];
+                        salvatiN = i + 1;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BmsPrgIAS[i] = 0;
                     }
                     // This uses the same scan as SetGridClusterIAS, over nodes 0..48, so the rows
@@ -147,7 +153,12 @@ namespace PanelAnchise
             }
             catch (Exception)
             {
-
+                // The previous table is put back so a failed save leaves the stored values intact.
+                for (int i = 0; i < salvatiN; i++)
+                {
+                    if (_type == 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BmsPrg[i] = salvati[i];
+                    else _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BmsPrgIAS[i] = salvati[i];
+                }
             }
         }
         public void SetGridCluster(ref DataGridView dg)
