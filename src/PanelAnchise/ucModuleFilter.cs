@@ -278,6 +278,7 @@ namespace PanelAnchise
         {
             foreach (AnchiseGeneral.T_LoopDevPrg dev in loop.Device)
             {
+                if (dev.CommonLinePrg.Flags.Enrolled == 0) continue;
                 byte classe = 0;
                     classe = AnchiseGeneral.DeterminaClasse(dev, loop.Type);
                 switch (classe)
@@ -964,7 +965,7 @@ namespace PanelAnchise
             
             // The terminal entry uses fixed module number 60 in its tag and exists only on
             // PRAESIDIA-MICRO.
-            if (ckbTerminaliDev.Checked || ((CountDeviceChecked() == 0) && (CountTypeChecked() == 0)))
+            if (ckbTypeTerminali.Checked || ckbTerminaliDev.Checked || ((CountDeviceChecked() == 0) && (CountTypeChecked() == 0)))
             {
                 try
                 {
@@ -986,7 +987,7 @@ namespace PanelAnchise
             
             // Either BESS line box, or an empty selection, lists the single BESS entry. It uses
             // fixed module number 6 in its tag and is added only on PRAESIDIA-MICRO.
-            if (ckbBessLineIN.Checked || ckbBessLineOUT.Checked || ((CountDeviceChecked() == 0) && (CountTypeChecked() == 0)))
+            if (ckbTypeBess.Checked || ckbBessLineIN.Checked || ckbBessLineOUT.Checked || ((CountDeviceChecked() == 0) && (CountTypeChecked() == 0)))
             {
                 try
                 {
