@@ -99,16 +99,19 @@ namespace PanelAnchise
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[j].RecognizeTime = Convert.ToUInt16(nudRecognizeTime.Value);
                 }
             }
-            // The two correlation flags have no change test and are rewritten in every selected
-            // zone on each close. With rdbNo selected, both radio buttons are unchecked, so both
-            // flags become 0.
-            foreach (var j in list)
+            // The two correlation flags are written in every selected zone only when a radio
+            // button was touched, and only bit 0 of each flag byte changes. With rdbNo selected,
+            // both radio buttons are unchecked, so both bits become 0.
+            if (rdbTwoPrealarmForceAlarm.BackColor == Color.Red || rdbCorrelationTypeB.BackColor == Color.Red || rdbNo.BackColor == Color.Red)
             {
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[j].Flags.TwoPrealarmForceAlarm = Convert.ToByte(rdbTwoPrealarmForceAlarm.Checked);
-            }
-            foreach (var j in list)
-            {
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[j].Flags.CorrelationTypeB = Convert.ToByte(rdbCorrelationTypeB.Checked);
+                foreach (var j in list)
+                {
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[j].Flags.TwoPrealarmForceAlarm = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[j].Flags.TwoPrealarmForceAlarm, 0, rdbTwoPrealarmForceAlarm.Checked);
+                }
+                foreach (var j in list)
+                {
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[j].Flags.CorrelationTypeB = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[j].Flags.CorrelationTypeB, 0, rdbCorrelationTypeB.Checked);
+                }
             }
             if (_Inizio.ClearAir != Convert.ToByte(nudClearAir.Value) || nudClearAir.BackColor == Color.Red)
             {
@@ -156,7 +159,7 @@ namespace PanelAnchise
 
         /// <summary>
         /// This handler is shared by all three radio buttons, so each change colors the sender red.
-        /// The flags are written regardless of color.
+        /// The flags are written only when one of the radio buttons is red.
         /// </summary>
         private void rdb1_CheckedChanged(object sender, EventArgs e)
         {
