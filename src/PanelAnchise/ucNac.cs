@@ -176,7 +176,7 @@ namespace PanelAnchise
                 // selection made by RiempiComboCabinetPosition.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].BoardCfg.Position >= 0 &&
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].BoardCfg.Position <= 7)
-                    cmbPosition.SelectedIndex = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].BoardCfg.Position;
+                    cmbPosition.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].BoardCfg.SLot.ToString() + "#" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].BoardCfg.Position;
 
                 lblCabinet.Text = "_Cabinet " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].BoardCfg.SLot.ToString();
             }
@@ -494,6 +494,7 @@ namespace PanelAnchise
             else
                 oldRow = -1;
 
+            rele = 0;
             StructToRele(0);
         }
         /// <summary>
