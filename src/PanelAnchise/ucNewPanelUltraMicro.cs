@@ -42,6 +42,7 @@ namespace PanelAnchise
         private PictureBox btnMicro;
         private Panel panel6;
         private PictureBox pictureBox5;
+        private PictureBox _pctHover;
 
         /// <summary>
         /// Any exception is logged only at Debug level and then swallowed. A failure here leaves
@@ -144,6 +145,7 @@ namespace PanelAnchise
             {
 
                 PictureBox pct = (PictureBox)sender;
+                _pctHover = null;
                 // The match is on the designer's Name strings, so renaming a control leaves its
                 // image unchanged. A sender with any other name is ignored.
                 if (pct.Name == "btnNewMax")
@@ -184,6 +186,10 @@ namespace PanelAnchise
             try
             {
                 PictureBox pct = (PictureBox)sender;
+                if (pct == _pctHover)
+                    return;
+                _pctHover = pct;
+                Image oldImage = pct.Image;
                 if (pct.Name == "btnNewMax")
                 {
                     if (pct.Image != Properties.Resources.cabinet_previdia_selected)
@@ -215,6 +221,9 @@ namespace PanelAnchise
                     GC.Collect();
 
                 }
+
+                if (oldImage != null && pct.Image != oldImage)
+                    oldImage.Dispose();
 
                 GC.Collect();
 
