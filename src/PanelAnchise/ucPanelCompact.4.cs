@@ -735,14 +735,13 @@ namespace PanelAnchise
                     AnchiseFunction.AddressUiToByte(ref xx, _Ram_Globale.LanCluster[C].Nodo[N].Hornet.BitRate);
                     for (int i = 0; i < xx.Length; i++) _buffer[i + _buff_i] = xx[i];
                     _buffer[_buff_i + 4] = _Ram_Globale.LanCluster[C].Nodo[N].Hornet.Address;
-                    // The six PanelConfig bytes start at byte 5 of this 6-byte step, so they run
-                    // into the next step. CanChannel at the new offset is written after them and
-                    // takes over the first byte of that range.
+                    // The six PanelConfig bytes start at byte 5, so this step is 11 bytes and
+                    // CanChannel follows them.
                     for (int i = 0; i < 6; i++)
                     {
                         _buffer[_buff_i + 5 + i] = _Ram_Globale.LanCluster[C].Nodo[N].Hornet.PanelConfig[i];
                     }
-                    _buff_i += 6;
+                    _buff_i += 11;
                     _buffer[_buff_i] = _Ram_Globale.LanCluster[C].Nodo[N].Hornet.CanChannel;
                     _buff_i += 1;
 
@@ -1292,9 +1291,9 @@ namespace PanelAnchise
                         // Smart485InPrg
                         _ram_i = System.Convert.ToInt32(292);
                         _buffer[_ram_i] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.Service[0]));
-                        _buffer[_ram_i + 1] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.Service[0]));
-                        _buffer[_ram_i + 2] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.Service[0]));
-                        _buffer[_ram_i + 3] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.Service[0]));
+                        _buffer[_ram_i + 1] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.Service[1]));
+                        _buffer[_ram_i + 2] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.Service[2]));
+                        _buffer[_ram_i + 3] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.Service[3]));
                         _ram_i += 4;
 
                         // The evacuation address is 4 bytes low first, then a 16-bit port, type
@@ -1387,9 +1386,9 @@ namespace PanelAnchise
                         _buffer[_ram_i + 16] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.EthernetPrg.com_port % 0x100));
                         _buffer[_ram_i + 19] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.EthernetPrg.web_port / 0x100));
                         _buffer[_ram_i + 18] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.ComServices.EthernetPrg.web_port % 0x100));
-                        // The offset is still at the Ethernet fields when Presence and Dummy are
-                        // written here, so these two bytes go to the start of that area, and the
-                        // 256 evacuation zones follow 2 bytes later.
+                        // The 20 Ethernet bytes are passed, then Presence and Dummy are written,
+                        // and the 256 evacuation zones follow 2 bytes later.
+                        _ram_i += 20;
                         _buffer[_ram_i] = System.Convert.ToByte(_Ram_Globale.LanCluster[C].Nodo[N].CCCom.CCOMLocalPrg.Presence);
                         _buffer[1 + _ram_i] = System.Convert.ToByte((_Ram_Globale.LanCluster[C].Nodo[N].CCCom.CCOMLocalPrg.Dummy));
                         _ram_i += 2;
