@@ -42,8 +42,8 @@ namespace PanelAnchise
                     }
                     FromPanel[idx + 29] = DialPrg.NumTel[i].ActionOnRecognized;
                     // Only bit 0 of channel and of backupSMS is read. They become bits 0 and 1 of
-                    // byte 30. Bits are only ever set here and never cleared, so the byte also
-                    // keeps whatever it held before.
+                    // byte 30. The byte is cleared first, so an option that is off reads as 0.
+                    FromPanel[idx + 30] = 0;
                     if (AnchiseFunction.IsBitSet(DialPrg.NumTel[i].Opzioni.channel, 0) == true) FromPanel[idx + 30] = 1;
                     if (AnchiseFunction.IsBitSet(DialPrg.NumTel[i].Opzioni.backupSMS, 0) == true) FromPanel[idx + 30] = AnchiseFunction.SetBit(FromPanel[idx + 30], 1, true);
                     // The IP is stored as four bytes, least significant first. For example,
@@ -211,8 +211,9 @@ namespace PanelAnchise
 
                 // Byte 4025 is skipped. The channel mask at 4026 uses bit 0 for IP, bit 1 for
                 // GPRS, bit 2 for GSM and bit 3 for PSTN, each taken from bit 0 of its source
-                // field. This byte is not cleared first.
+                // field. This byte is cleared first.
                 idx = 4026;
+                FromPanel[idx] = 0;
                 if (AnchiseFunction.IsBitSet(DialPrg.CommChannels.IP, 0) == true) FromPanel[idx] = 1;
                 if (AnchiseFunction.IsBitSet(DialPrg.CommChannels.GPRS, 0) == true) FromPanel[idx] = AnchiseFunction.SetBit(FromPanel[idx], 1, true);
                 if (AnchiseFunction.IsBitSet(DialPrg.CommChannels.GSM, 0) == true) FromPanel[idx] = AnchiseFunction.SetBit(FromPanel[idx], 2, true);
