@@ -542,7 +542,7 @@ namespace PanelAnchise
                 {
                     // MaskNumeri is a 32-bit little-endian mask, one bit per entry of the 32-entry
                     // phone table above.
-                    DialPrg.Action[i].MaskNumeri = Convert.ToUInt32(FromPanel[offset + 0] + (FromPanel[offset + 1] << 8) + (FromPanel[offset + 2] << 16) + (FromPanel[offset + 3] << 24));
+                    DialPrg.Action[i].MaskNumeri = Convert.ToUInt32(FromPanel[offset + 0] + (FromPanel[offset + 1] << 8) + (FromPanel[offset + 2] << 16) + ((uint)FromPanel[offset + 3] << 24));
                     DialPrg.Action[i].BodyAction.FromZone = Convert.ToUInt16(FromPanel[offset + 4] + (FromPanel[offset + 5] << 8));
                     DialPrg.Action[i].BodyAction.ToZone = Convert.ToUInt16(FromPanel[offset + 6] + (FromPanel[offset + 7] << 8));
                     DialPrg.Action[i].BodyAction.FromEvent = FromPanel[offset + 8];
