@@ -780,7 +780,7 @@ namespace PanelAnchise
                     {
                         BuffPrg[calc_ind + 5 + jpm] = _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.PanelConfig[jpm];
                     }
-                    calc_ind += 6;
+                    calc_ind += 11;
                     BuffPrg[calc_ind] = _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.CanChannel;
                     calc_ind++;
 
@@ -1347,11 +1347,11 @@ namespace PanelAnchise
 
                         calc_ind = Convert.ToInt32(292);
 
-                        // The first service value fills all four bytes of this slot.
+                        // Each of the four service values takes one byte of this slot.
                         BuffPrg[calc_ind] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[0]);
-                        BuffPrg[calc_ind + 1] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[0]);
-                        BuffPrg[calc_ind + 2] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[0]);
-                        BuffPrg[calc_ind + 3] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[0]);
+                        BuffPrg[calc_ind + 1] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[1]);
+                        BuffPrg[calc_ind + 2] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[2]);
+                        BuffPrg[calc_ind + 3] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[3]);
 
                         calc_ind += 4;
 
@@ -1466,6 +1466,7 @@ namespace PanelAnchise
 
                         BuffPrg[calc_ind + 19] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EthernetPrg.web_port / 256);
                         BuffPrg[calc_ind + 18] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.EthernetPrg.web_port % 256);
+                        calc_ind += 20;
 
                         //******************CCOMLOCAL
                         BuffPrg[calc_ind] = Convert.ToByte(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.Presence);
