@@ -37,9 +37,10 @@ namespace PanelAnchise
                     }
                     FromPanel[29 + idx] = DialPrg.NumTel[i].ActionOnRecognized;
 
-                    // Byte 30 is written only when a flag is set. Bit 0 is the channel and bit 1
-                    // is the SMS backup. When neither flag is set, the byte keeps whatever the
-                    // buffer already held. Byte 31 of the entry is never written.
+                    // Byte 30 is cleared first, then a bit is set for each flag. Bit 0 is the
+                    // channel and bit 1 is the SMS backup. When neither flag is set, the byte is
+                    // 0. Byte 31 of the entry is never written.
+                    FromPanel[30 + idx] = 0;
                     if (AnchiseFunction.IsBitSet(DialPrg.NumTel[i].Opzioni.channel, 0))
                         FromPanel[30 + idx] = 1;
                     if (AnchiseFunction.IsBitSet(DialPrg.NumTel[i].Opzioni.backupSMS, 0))
@@ -233,9 +234,10 @@ namespace PanelAnchise
                     FromPanel[idx + 8] |= 4;
 
                 // Communication channel mask at 4026: IP is bit 0, GPRS bit 1, GSM bit 2 and PSTN
-                // bit 3. Byte 4025 is not written. As in the phone entries, the byte is only set,
-                // never cleared, when all channels are off.
+                // bit 3. Byte 4025 is not written. As in the phone entries, the byte is cleared
+                // first, so it is 0 when all channels are off.
                 idx = 4026;
+                FromPanel[idx] = 0;
                 if (AnchiseFunction.IsBitSet(DialPrg.CommChannels.IP, 0))
                     FromPanel[idx] = 1;
                 if (AnchiseFunction.IsBitSet(DialPrg.CommChannels.GPRS, 0))
