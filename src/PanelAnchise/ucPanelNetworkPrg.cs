@@ -201,17 +201,54 @@ namespace PanelAnchise
 		public void FormToStruct()
 		{
 			string[] Ip = txtIP.Text.Split('.');
+			string Errori = "";
 			try
 			{
-				_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyIP = Convert.ToInt32(((Convert.ToByte(Ip[3]) << 24) | Convert.ToByte(Ip[2]) << 16) | Convert.ToByte(Ip[1]) << 8 | Convert.ToByte(Ip[0]));
+				try
+				{
+					_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyIP = Convert.ToInt32(((Convert.ToByte(Ip[3]) << 24) | Convert.ToByte(Ip[2]) << 16) | Convert.ToByte(Ip[1]) << 8 | Convert.ToByte(Ip[0]));
+				}
+				catch (Exception)
+				{
+					Errori += lblIP.Text + " " + txtIP.Text + System.Environment.NewLine;
+				}
 				_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Label = txtLabel.Text;
-				// The port must fit a UInt16 (0..65535). A larger or non-numeric value throws and
-				// stops the remaining panel fields.
-				_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyPort = Convert.ToUInt16(txtPort.Text);
-				Ip = txtMyNetMask.Text.Split('.');
-				_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyNetMask = Convert.ToInt32(((Convert.ToByte(Ip[3]) << 24) | Convert.ToByte(Ip[2]) << 16) | Convert.ToByte(Ip[1]) << 8 | Convert.ToByte(Ip[0]));
-				Ip = txtMyGateway.Text.Split('.');
-				_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyGateway = Convert.ToInt32(((Convert.ToByte(Ip[3]) << 24) | Convert.ToByte(Ip[2]) << 16) | Convert.ToByte(Ip[1]) << 8 | Convert.ToByte(Ip[0]));
+				// The port must fit a UInt16 (0..65535). A larger or non-numeric value is not
+				// stored and is reported to the user.
+				try
+				{
+					_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyPort = Convert.ToUInt16(txtPort.Text);
+				}
+				catch (Exception)
+				{
+					Errori += lblPort.Text + " " + txtPort.Text + System.Environment.NewLine;
+				}
+				try
+				{
+					Ip = txtMyNetMask.Text.Split('.');
+					_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyNetMask = Convert.ToInt32(((Convert.ToByte(Ip[3]) << 24) | Convert.ToByte(Ip[2]) << 16) | Convert.ToByte(Ip[1]) << 8 | Convert.ToByte(Ip[0]));
+				}
+				catch (Exception)
+				{
+					Errori += lblMyNetMask.Text + " " + txtMyNetMask.Text + System.Environment.NewLine;
+				}
+				try
+				{
+					Ip = txtMyGateway.Text.Split('.');
+					_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyGateway = Convert.ToInt32(((Convert.ToByte(Ip[3]) << 24) | Convert.ToByte(Ip[2]) << 16) | Convert.ToByte(Ip[1]) << 8 | Convert.ToByte(Ip[0]));
+				}
+				catch (Exception)
+				{
+					Errori += lblMyGateway.Text + " " + txtMyGateway.Text + System.Environment.NewLine;
+				}
+				try
+				{
+					_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].MyCluster = Convert.ToByte(txtMyCluster.Text);
+				}
+				catch (Exception)
+				{
+					Errori += lblMyCluster.Text + " " + txtMyCluster.Text + System.Environment.NewLine;
+				}
 
 				_Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[1]].HornetGateway = Convert.ToByte(ckbHornetGateway.Checked);
 
@@ -240,6 +277,7 @@ namespace PanelAnchise
 					{
 					}
 				}
+				if (Errori != "") MessageBox.Show(Errori, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			catch (Exception)
 			{
@@ -316,6 +354,9 @@ namespace PanelAnchise
 				dg.Columns[0].SortMode = DataGridViewColumnSortMode.NotSortable;
 				dg.Columns[1].SortMode = DataGridViewColumnSortMode.NotSortable;
 				dg.Columns[2].SortMode = DataGridViewColumnSortMode.NotSortable;
+				dg.Columns[3].SortMode = DataGridViewColumnSortMode.NotSortable;
+				dg.Columns[4].SortMode = DataGridViewColumnSortMode.NotSortable;
+				dg.Columns[5].SortMode = DataGridViewColumnSortMode.NotSortable;
 
 				dg.Columns[0].Width = 25;
 				dg.Columns[1].Width = 80;
@@ -377,10 +418,11 @@ namespace PanelAnchise
 					}
 					else
 					{
+						e.Cancel = true;
 						dgCluster.CommitEdit(DataGridViewDataErrorContexts.Commit);
 						dgCluster.EndEdit();
 						dgCluster.ClearSelection();
-						dgCluster.CurrentCell = null;
+						dgCluster.BeginInvoke(new MethodInvoker(delegate { dgCluster.CurrentCell = null; }));
 					}
 				}
 			}
