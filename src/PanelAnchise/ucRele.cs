@@ -141,7 +141,7 @@ namespace PanelAnchise
             {                
                 // Only positions 0..7 are valid; other values leave the combo's default selection.
                 if( _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[_A[3]].BoardCfg.Position >=0 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[_A[3]].BoardCfg.Position <=7)
-                    cmbPosition.SelectedIndex = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[_A[3]].BoardCfg.Position;
+                    cmbPosition.SelectedIndex = 0;
                 lblCabinet.Text = "_Cabinet "+ _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[_A[3]].BoardCfg.SLot.ToString() ;
             }
             catch (Exception) { }
