@@ -495,7 +495,10 @@ namespace PanelAnchise
                     // Any answer other than OP_OK ends the walk test here.
                     retOp = _Comm.inOutProgrammazione(1, 0, _passo, (int)CENTRALE_TIPO._DIGIMAX_4000_RX, 0);
                     if (retOp != (int)ANSWER.OP_OK)
+                    {
+                        _Comm.close();
                         return false;
+                    }
 
                     // cerco lapanel
                     byte RicNet = 0;
@@ -522,6 +525,7 @@ namespace PanelAnchise
                                                    _Ram_Globale.LanCluster[_A[(int)MyLibrary.Event_Node.LAN]].Nodo[_A[(int)MyLibrary.Event_Node.NODE]].Repeater[0].Panel.FirmaRom.RtMapVersion,
                                                    Convert.ToByte(_A[(int)MyLibrary.Event_Node.LAN]), Convert.ToByte(_A[(int)MyLibrary.Event_Node.NODE]), ref _Ram_Globale, true, ref _Comm.MappaRam))
                     {
+                        _Comm.close();
                         return false;
                     }
                     // From here on the result is true, even if reading the last event or setting
@@ -580,11 +584,14 @@ namespace PanelAnchise
 
         /// <summary>
         /// Rebuilds listZone as 0-based zone indexes of the rows marked "1" in the walk-test grid.
+        /// When the grid has no "Sel" column, the list from the last start is kept.
         /// </summary>
         public void CalcolaListaZone()
         {
             try
             {
+                if (!dgWalkTest.Columns.Contains("Sel"))
+                    return;
                 listZone.Clear();
                 foreach (DataGridViewRow row in dgWalkTest.Rows)
                 {
