@@ -748,6 +748,7 @@ namespace PanelAnchise
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[0].Panel.FirmaRom.RtMapVersion, Convert.ToByte(_A[0]),
                         Convert.ToByte(_A[1]), ref _Ram_Globale, true, ref _Comm.MappaRam))
                     {
+                        _Comm.close();
                         return false;
                     }
                     AnchiseGeneral.T_LogElement[] TLogElement = new AnchiseGeneral.T_LogElement[1];
@@ -784,6 +785,7 @@ namespace PanelAnchise
                             }
                         }
                     }
+                    _Comm.close();
                 }
             }
             catch (Exception)
