@@ -143,7 +143,7 @@ namespace PanelAnchise
             try
             {
                 //___________________Data Servizio______________________
-                if (e.ColumnIndex == dgPoint.Columns["DataServizio"].Index)
+                if (e.RowIndex >= 0 && e.ColumnIndex == dgPoint.Columns["DataServizio"].Index)
                 {
                     DataGridViewCell c = (sender as DataGridView).CurrentCell;
                     Rectangle _tmpRect = c.DataGridView.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
