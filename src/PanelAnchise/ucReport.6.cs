@@ -145,7 +145,7 @@ namespace PanelAnchise
                                             // becomes "007".
                                             myRow[0] = i_dev.ToString("000");
                                             myRow[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Label;
-                                            myRow[2] = (inizio_ciclo_address + 1) + "/" + i_dev.ToString("000");
+                                            myRow[2] = (iAddress + 1) + "/" + i_dev.ToString("000");
                                             // The serial number is converted from its decimal text
                                             // into base 16.
                                             myRow[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Device[i_dev].SerialNumber.ToString(),MAX_NUM_READ,16);
@@ -233,7 +233,7 @@ namespace PanelAnchise
                                         object[] myRow2 = new object[25];
                                         myRow2[0] = (i_dev).ToString("000");
                                         myRow2[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Label;
-                                        myRow2[2] = (inizio_ciclo_address + 1) + "/" + i_dev.ToString("000");
+                                        myRow2[2] = (iAddress + 1) + "/" + i_dev.ToString("000");
                                         myRow2[3] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Device[i_dev].SerialNumber.ToString(), MAX_NUM_READ, 16);
                                         myRow2[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLoop].LoopPrg[iAddress].Device[i_dev].CommonLinePrg.Label;
                                         myRow2[5] = "";
