@@ -243,43 +243,47 @@ namespace PanelAnchise
                 // contaminazione
                 if (cbContaminaione.Checked)
                 {
-                    LeggiDati(READ_TYPE_CONTAMINAZIONE);
-                    updateDataLog(CONTAMINAZIONE_ROW, READ_TYPE_CONTAMINAZIONE);//7
+                    if (LeggiDati(READ_TYPE_CONTAMINAZIONE))
+                        updateDataLog(CONTAMINAZIONE_ROW, READ_TYPE_CONTAMINAZIONE);//7
                 }
 
                 // power
                 if (cbTensione.Checked)
                 {
-                    LeggiDati(READ_TYPE_POWER);
-                    updateDataLog(POWER_ROW, READ_TYPE_POWER);//8
+                    if (LeggiDati(READ_TYPE_POWER))
+                        updateDataLog(POWER_ROW, READ_TYPE_POWER);//8
 
                 }
 
                 // allarm
                 if (cbAllarmi.Checked)
                 {
-                    LeggiDati(READ_TYPE_ALLARM);
-                    updateDataLog(ALLARM_ROW, READ_TYPE_ALLARM);//9
+                    if (LeggiDati(READ_TYPE_ALLARM))
+                        updateDataLog(ALLARM_ROW, READ_TYPE_ALLARM);//9
 
                 }
 
                 if (cbErrori.Checked)
                 {
-                    LeggiDati(READ_TYPE_ERROR);
-                    // The error flag is cleared before updateDataLog runs. Later grid rebuilds
-                    // therefore stop painting column 10 with the "not read" colour.
-                    this.need_read_error = false;
-                    updateDataLog(ERROR_ROW, READ_TYPE_ERROR);//10
+                    if (LeggiDati(READ_TYPE_ERROR))
+                    {
+                        // The error flag is cleared before updateDataLog runs. Later grid rebuilds
+                        // therefore stop painting column 10 with the "not read" colour.
+                        this.need_read_error = false;
+                        updateDataLog(ERROR_ROW, READ_TYPE_ERROR);//10
+                    }
                 }
 
                 // data intervento
                 if (cbNextDate.Checked)
                 {
-                    LeggiDati(READ_TYPE_DATA);
-                    // This also clears the error flag, not a date flag. After a date read, column
-                    // 10 loses its "not read" colouring on rebuild.
-                    this.need_read_error = false;
-                    updateDataLog(DATE_ROW, READ_TYPE_DATA);//6
+                    if (LeggiDati(READ_TYPE_DATA))
+                    {
+                        // This also clears the error flag, not a date flag. After a date read, column
+                        // 10 loses its "not read" colouring on rebuild.
+                        this.need_read_error = false;
+                        updateDataLog(DATE_ROW, READ_TYPE_DATA);//6
+                    }
 
                 }
 
