@@ -347,7 +347,8 @@ namespace PanelAnchise
                     // 10 to base 16 text.
                     objValues[3] = AnchiseFunction.ConvertAny2Any(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLOOP].LoopPrg[iMODULE].Device[iPoint].SerialNumber.ToString(), 10, 16);
                     objValues[4] = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLOOP].LoopPrg[iMODULE].Device[iPoint].CommonLinePrg.Label;
-                    objValues[5] = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLOOP].LoopPrg[iMODULE].Device[iPoint].CommonLinePrg.Zona].Label;
+                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLOOP].LoopPrg[iMODULE].Device[iPoint].CommonLinePrg.Zona <= 1000)
+                        objValues[5] = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iLOOP].LoopPrg[iMODULE].Device[iPoint].CommonLinePrg.Zona].Label;
                     DateTime date = AnchiseFunction.SecondsToDateTime(1, this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Logger.Elements[l].TimeDate);
                     objValues[6] = date.ToShortDateString();
                     objValues[7] = date.ToString("t");
@@ -599,8 +600,11 @@ namespace PanelAnchise
                 DataSet dsDB = new DataSet();
 
                 OleDbConnection conn = new OleDbConnection();
-                // Loading always reads from the default data database path.
+                // Loading reads from the open solution's database, or the default data database
+                // path when no solution file is named.
                 string Path = AnchiseGeneral.PathDataDB();
+                if (_Ram_Globale.Soluzione.NOME_FILE != "")
+                    Path = Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb";
 
                 bool res = Database.ApriChiudiConnessione(ref conn, "", "", Path, true);
 
