@@ -137,9 +137,9 @@ namespace PanelAnchise {
             if (p5)soglie.Add(Soglia5);
             soglie.Sort();
             soglie.Reverse();
-            // With no active threshold, max and min keep their previous values; max starts at 1 so
-            // the paint divisions never see zero from the defaults.
-            if (soglie.Count>0) {
+            // With no active threshold above zero, max and min keep their previous values; max
+            // starts at 1 so the paint divisions never see zero from the defaults.
+            if (soglie.Count>0 && soglie[0]>0) {
                 // Integer arithmetic, so the scale is the highest active threshold plus percentage
                 // per cent, truncated: 500 with percentage 10 gives 550, and 7 gives 7.
                 // Convert.ToInt32 does not round here.
@@ -294,8 +294,8 @@ namespace PanelAnchise {
                         h += c.Height;
                 }
                 pnlGeneral.Height = h;
-            } catch (Exception) {
-                MessageBox.Show("ucSoglieMicro_Paint");
+            } catch (Exception ex) {
+                System.Diagnostics.Trace.WriteLine("ucSoglieMicro_Paint: " + ex);
             }
         }
         
@@ -326,7 +326,7 @@ namespace PanelAnchise {
                 if (pnlNum5.Visible) soglie.Add(Convert.ToInt32(nud5.Value));
                 soglie.Sort();
                 soglie.Reverse();
-                if (soglie.Count > 0) {
+                if (soglie.Count > 0 && soglie[0] > 0) {
                     max = Convert.ToInt32(soglie[0] * (100 + percentage) / 100);
                     min = 0;
                 }
