@@ -867,7 +867,7 @@ namespace PanelAnchise
                                     .Cells["TIPOTEST_Val"].Value.ToString());
                                 this.Enabled = false;
                                 OleDbConnection myConn = new OleDbConnection();
-                                if (Database.ApriChiudiConnessione(ref myConn, "", "", AnchiseGeneral.PathDataDB(), true))
+                                if (Database.ApriChiudiConnessione(ref myConn, "", "", _Ram_Globale.Soluzione.NOME_FILE != "" ? Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb" : AnchiseGeneral.PathDataDB(), true))
                                 {
                                     Database.DeleteDevice_TEST(ref _Ram_Globale, _Ram_Globale.Soluzione.ID_SOLUZIONE, _A[0],
                                         _A[1], 0, 0, Seconds, TIPOTEST, myConn);
@@ -900,7 +900,7 @@ namespace PanelAnchise
                                     .Cells["ID_WALKTEST"].Value.ToString());
                                 this.Enabled = false;
                                 OleDbConnection myConn = new OleDbConnection();
-                                if (Database.ApriChiudiConnessione(ref myConn, "", "", AnchiseGeneral.PathDataDB(), true))
+                                if (Database.ApriChiudiConnessione(ref myConn, "", "", _Ram_Globale.Soluzione.NOME_FILE != "" ? Application.StartupPath + "\\Data\\" + _Ram_Globale.Soluzione.NOME_FILE + ".mdb" : AnchiseGeneral.PathDataDB(), true))
                                 {
                                     // This call takes the walk-test ID before the seconds, the
                                     // reverse of the DeleteDevice_TEST order above.
@@ -959,9 +959,10 @@ namespace PanelAnchise
                     // DaCloud is set before CheckLoginCloud because that method reloads the grid
                     // using this field.
                     DaCloud = true;
-                    // On a failed login this can run the "_offline" branch. The lines after it
-                    // still run afterwards.
+                    // On a failed login this can run the "_offline" branch. The cloud view is
+                    // then not applied.
                     CheckLoginCloud();
+                    if (!DaCloud) break;
                     pnlSaveCloud.Visible = true;
                     btnSwitchToPC.Visible = true;
                     btnSaveOnCloud.Visible = true;
