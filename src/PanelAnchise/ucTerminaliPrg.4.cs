@@ -428,12 +428,12 @@ namespace PanelAnchise
 
         /// <summary>
         /// Opens the input-group editor for the selected line and refreshes its display afterwards.
-        /// This method has no check for a negative indiceCommonline and indexes TerminalPrg
-        /// directly.
+        /// This method returns without action when indiceCommonline is negative.
         /// </summary>
         private void ShowGroupIn(byte Arbitraggio)
         {
             int inputGroup = 0;
+            if (indiceCommonline < 0) return;
             inputGroup = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].CommonLinePrg.InputGroups;
 
             // pubCommnLine on the main form tells the group dialog which device it is editing, so
