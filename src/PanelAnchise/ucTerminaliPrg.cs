@@ -193,12 +193,17 @@ namespace PanelAnchise
         {
             try
             {
-                // This save runs before indiceCommonline is checked. If the relay (-1) was
-                // selected last, TerminalPrg[-1] throws, the empty catch swallows it and the click
-                // does nothing. The screen then stays on the relay until a main-board line is
-                // picked.
-                FormToStruct(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].CommonLinePrg, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Zone, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[indiceCommonline] = Convert.ToByte(cmbType.SelectedValue);
+                // This save runs before indiceCommonline changes. If the relay (-1) was
+                // selected last, the form is saved into RelePrg instead of a terminal slot.
+                if (indiceCommonline != -1)
+                {
+                    FormToStruct(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].CommonLinePrg, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Zone, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalCfg.type[indiceCommonline] = Convert.ToByte(cmbType.SelectedValue);
+                }
+                else
+                {
+                    FormToStruct(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.CommonLinePrg, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.Zone, ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.NewIOPrg);
+                }
                 PictureBox SelPictBox = (PictureBox)sender;
 
                 foreach (Control ctl in pnlExp.Controls)
