@@ -227,7 +227,7 @@ namespace PanelAnchise
         /// </summary>
         private void cmbMode_SelectedValueChanged(object sender, EventArgs e)
         {
-            if (cmbMode.SelectedValue.ToString() != null)
+            if (cmbMode.SelectedValue != null)
             {
                 // Convert.ToInt32 throws FormatException if the mode value is not numeric.
                 if (Convert.ToInt32(cmbMode.SelectedValue.ToString()) > 0)
