@@ -43,9 +43,9 @@ namespace PanelAnchise
                         cluster = Convert.ToInt32(cmbCluster.SelectedValue.ToString());
                 }
 
-                // A panel or cluster value of 0 falls back to the entries in _A. The value 255 is
-                // kept here as-is, while SetCommnLineBlock also replaces 255.
-                if (panel == 0)
+                // A panel or cluster value of 0 falls back to the entries in _A. Panel 255 is
+                // replaced as well, as in SetCommnLineBlock.
+                if (panel == 0 || panel == 255)
                     panel = _A[1];
                 if (cluster == 0)
                     cluster = _A[0];
@@ -370,7 +370,7 @@ namespace PanelAnchise
                     if (cmbCluster.SelectedValue != null)
                         cluster = Convert.ToInt32(cmbCluster.SelectedValue.ToString());
                 }
-                // Unlike the other two methods, panel 255 is also replaced here, so the model
+                // Unlike SelectCommnLineBlock, panel 255 is also replaced here, so the model
                 // lookup below always indexes a real node.
                 if (panel == 0 || panel == 255)
                     panel = _A[1];
