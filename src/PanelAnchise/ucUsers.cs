@@ -397,10 +397,9 @@ namespace PanelAnchise
                     {
                         if (_Ram_Globale.User[i].isPresent)
                         {
-                            // Finds the logged-in operator's slot by matching both IDUser and
-                            // Username. A rename in this session breaks the match, and the
-                            // operator copy is then left unchanged.
-                            if (_Ram_Globale.CurrentUser.IDUser == _Ram_Globale.User[i].IDUser && _Ram_Globale.CurrentUser.Username == _Ram_Globale.User[i].Username)
+                            // Finds the logged-in operator's slot by matching IDUser, so a
+                            // rename in this session still finds the slot.
+                            if (_Ram_Globale.CurrentUser.IDUser == _Ram_Globale.User[i].IDUser)
                             {
 
                                 // This PIN compare must run before line 388 copies the new PIN
