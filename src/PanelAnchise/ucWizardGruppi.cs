@@ -1048,6 +1048,11 @@ namespace PanelAnchise
 
                             // guardo se non è presente
                             bool isSet = false;
+                            var uscitaInGruppi = new List<int>();
+                            this.TrovaGruppiUscitePresente(ref uscitaInGruppi, group_OUT);
+                            if (uscitaInGruppi.Count == 1)
+                                if (uscitaInGruppi[0] == 0)
+                                    this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].MyGrupList[0].GroupOUT.Remove(group_OUT);
                             foreach (var aggiunta in this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].MyGrupList[this.MyGruppo].GroupOUT)
                             {
                                 if (aggiunta.Equals(group_OUT))
@@ -1407,6 +1412,12 @@ namespace PanelAnchise
                                     else
                                         this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].ExtinguishCompact.PanelOnly.GroupToExt = 0;
                                     break;
+                                case 50: // lan panel
+                                    this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Lan.EvacPrg.EvacZonePrg[group_OUT.indice_OUT].EvacGroups = 0;
+                                    break;
+                                case 51: // Fine Lan
+                                    this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Lan.EvacPrg.EndMsgGroups = 0;
+                                    break;
                                 case 150: // Ripetitore Talmenex: PSUM (alimentatore)
                                     this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].InimEvacPrg.EvacZonePrg[group_OUT.indice_OUT].EvacGroups = 0;
                                     break;
@@ -1470,7 +1481,8 @@ namespace PanelAnchise
             else if (this.modeView == "_grid")
             {
                 this.RiempiGridView();
-                dgZone.FirstDisplayedScrollingRowIndex = scrollingRowIndex;
+                if (scrollingRowIndex >= 0 && scrollingRowIndex < dgZone.RowCount)
+                    dgZone.FirstDisplayedScrollingRowIndex = scrollingRowIndex;
             }
         }
 
@@ -1526,6 +1538,8 @@ namespace PanelAnchise
                             item.BackColor = System.Drawing.Color.Transparent;
                             item.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
                         }
+
+                        item.Selected = !item.Selected;
                     }
                 }
                 else
@@ -1609,7 +1623,7 @@ namespace PanelAnchise
                         }
                         this.lsvPoint.Items.Add(strInOut[0] + " " + strInOut[3], imgIndex);
                         // Tag must match the list position even when an item throws, so the
-                        // counter advances only for added items and the failing item is skipped.
+                        // counter also advances for a failing item, which is skipped.
                         this.lsvPoint.Items[this.lsvPoint.Items.Count - 1].Tag = indice.ToString();
                         ++indice;
                         continue;
@@ -1721,7 +1735,9 @@ namespace PanelAnchise
                     ++indice;
                 }
                 catch (Exception)
-                { }
+                {
+                    ++indice;
+                }
             }
         }
         #endregion
@@ -2230,6 +2246,9 @@ namespace PanelAnchise
 
                         continue;
                     }
+
+                    // Types without a row still advance the counter, so row numbers match list positions.
+                    indice++;
                 }
 
                 // Binding creates the columns named after the DataTable, so column names are set
@@ -3378,6 +3397,7 @@ namespace PanelAnchise
         /// </summary>
         private void cmbGruppo_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[MyGruppo].Label = this.lblLabel.Text;
             this.MyGruppo = Convert.ToInt32(this.cmbGruppo.SelectedValue);
             this._A[9] = this.MyGruppo;
             lblLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[MyGruppo].Label;
