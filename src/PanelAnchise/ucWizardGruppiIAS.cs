@@ -1226,9 +1226,9 @@ namespace PanelAnchise
                 List<IngressoUscite> ListaPunti = new List<IngressoUscite>();
                 int index = 0;
                 ListaPunti = (inOut == "_in") ? Ingresso : Uscite;
-                // Only the tipo values handled below get a row. Other tipo values, for example 150
-                // system zones, get no row in grid view. They also do not advance index, so
-                // positions in column 0 no longer match list positions after them.
+                // Only the tipo values handled below get a row. Other tipo values get no row in
+                // grid view. They also do not advance index, so positions in column 0 no longer
+                // match list positions after them.
                 foreach (IngressoUscite ingres in ListaPunti)
                 {
                     string[] s = AnchiseFunction.CreaStringInOutIAS(_Ram_Globale, _DatiGlobali, _A, ingres);
@@ -1497,6 +1497,22 @@ namespace PanelAnchise
                         o[0] = index.ToString();       //il punto in numerico usato internamente questa tabella
                         o[1] = s[0];            //il punto                       
                         o[3] = s[1];            //loop
+                        ds.Tables[0].Rows.Add(o);
+
+                        index++;
+                    }
+
+                    if (ingres.tipo == 150)
+                    {
+                        object[] o = new object[6];
+                        if (ingres.gruppo == MyGruppo)
+                        {
+                            o[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GruppiIAS[Convert.ToUInt16(MyGruppo)].Label;
+                        }
+                        else o[2] = StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 133, true);
+
+                        o[0] = index.ToString();       //il punto in numerico usato internamente questa tabella
+                        o[1] = s[0];            //il punto
                         ds.Tables[0].Rows.Add(o);
 
                         index++;
