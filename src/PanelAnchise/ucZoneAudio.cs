@@ -360,7 +360,7 @@ namespace PanelAnchise
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
 
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].AmpBoardParams.Zone != 0XFFFF)
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].AmpBoardParams.Zone != 0XFFFF && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].AmpBoardParams.Zone < dgZone.RowCount)
                         {
                             dgZone.Rows[Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].AmpBoardParams.Zone)].Cells[Amp + 2].Tag = "true";
                             DataGridViewImageCell checkCell = (DataGridViewImageCell)dgZone.Rows[Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].AmpBoardParams.Zone)].Cells[Amp + 2];
