@@ -115,7 +115,7 @@ namespace PanelAnchise
         /// <summary>
         /// Compacts an Access file through the JRO JetEngine COM object, which is late-bound by
         /// ProgID so no interop reference is needed at compile time. The compacted copy is written
-        /// to a fixed temporary path and then replaces the original file.
+        /// to a uniquely named temporary file beside the original and then replaces the original file.
         /// </summary>
         public static void CompactAccessDB(string connectionString, string mdwfilename) 
         {
@@ -125,7 +125,8 @@ namespace PanelAnchise
                 // The first argument is the source connection string and the second describes the
                 // destination; Engine Type=5 asks Jet for the Jet 4.0 file format. CompactDatabase
                 // fails if the destination file already exists.
-                object[] paramss = new object[] { connectionString, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\tempdb.mdb;Jet OLEDB:Engine Type=5" };
+                string tempFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(mdwfilename)), Guid.NewGuid().ToString("N") + ".mdb");
+                object[] paramss = new object[] { connectionString, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tempFile + ";Jet OLEDB:Engine Type=5" };
                 JetEngine.GetType().InvokeMember("CompactDatabase", 
                        System.Reflection.BindingFlags.InvokeMethod,
                        null, JetEngine, paramss);
@@ -134,7 +135,7 @@ namespace PanelAnchise
                 // Delete or Move fails after that point, the catch below swallows the error and no
                 // message is shown.
                 System.IO.File.Delete(mdwfilename);
-                System.IO.File.Move("C:\\tempdb.mdb", mdwfilename);
+                System.IO.File.Move(tempFile, mdwfilename);
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(JetEngine);
 
                 JetEngine = null;
