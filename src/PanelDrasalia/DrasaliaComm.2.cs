@@ -285,9 +285,10 @@ namespace PanelAnchise
                                         for (byte libero = 1; libero < 49; libero++)
                                         {
                                             // Slot 0 is never used here. The first free slot from
-                                            // 1 takes the node, and only one slot is used per node
-                                            // because of the break below.
-                                            if (!SP_RAM.LanCluster[clusterDest].Nodo[libero].IsPresente)
+                                            // 1 not kept for a later addressed source node takes the
+                                            // node, and only one slot is used per node because of
+                                            // the break below.
+                                            if (!SP_RAM.LanCluster[clusterDest].Nodo[libero].IsPresente && !(libero > nodo && RamSorgente.LanCluster[i].Nodo[libero].IsPresente && RamSorgente.LanCluster[i].Nodo[libero].Hornet.Address >= 0 && RamSorgente.LanCluster[i].Nodo[libero].Hornet.Address < 49))
                                             {
                                                 if (!SoloCentraliPresenti)
                                                 {
@@ -490,10 +491,15 @@ namespace PanelAnchise
                                     SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress].NodeCfg = RamSorgente.LanCluster[clSorg].Nodo[nodo].NodeCfg;
 
                                     // IAS panel, network and channel settings are copied only for
-                                    // PRAESIDIA-ULTRA nodes. Here the IAS channel object is not
-                                    // created when it is missing.
+                                    // PRAESIDIA-ULTRA nodes. The IAS channel object is created
+                                    // when it is missing.
                                     if (SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress].MODELLO == "PRAESIDIA-ULTRA")
                                     {
+                                        if (SP_RAM.LanCluster[clusterLibero].CanaleNodoIAS[nodoAddress] == null)
+                                        {
+                                            SP_RAM.LanCluster[clusterLibero].CanaleNodoIAS[nodoAddress] = new AnchiseSerialTcpSetting();
+                                            SP_RAM.LanCluster[clusterLibero].CanaleNodoIAS[nodoAddress].SerialeLocale = default(AnchiseSerialTcpSetting.Locale);
+                                        }
                                         SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress].PanelFPAMIAS = RamSorgente.LanCluster[clSorg].Nodo[nodo].PanelFPAMIAS;
                                         SP_RAM.LanCluster[clusterLibero].Nodo[nodoAddress].NetWorkIASPrg = RamSorgente.LanCluster[clSorg].Nodo[nodo].NetWorkIASPrg;
                                         SP_RAM.LanCluster[clusterLibero].CanaleNodoIAS[nodoAddress].IPAddress = RamSorgente.LanCluster[clSorg].CanaleNodoIAS[nodo].IPAddress;
