@@ -595,9 +595,9 @@ namespace PanelAnchise
                     if (Risposta)
                     {
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicActionIAS[abc].Period = Convert.ToUInt16(Temporaneo[Offset + 0] + Temporaneo[Offset + 1] * 0x100);
-                        // The cast to byte keeps only the low byte of the index. For example,
-                        // bytes 0x05 and 0x01 give 5, not 261.
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicActionIAS[abc].ActionIdx = (byte)(Temporaneo[Offset + 2] + Temporaneo[Offset + 3] * 0x100);
+                        // The index is read as a little-endian word. For example,
+                        // bytes 0x05 and 0x01 give 261.
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicActionIAS[abc].ActionIdx = (ushort)(Temporaneo[Offset + 2] + Temporaneo[Offset + 3] * 0x100);
                         Offset += 4;
                     }
                     else
