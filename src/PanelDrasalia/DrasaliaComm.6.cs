@@ -124,7 +124,7 @@ namespace PanelAnchise {
 
             // The call succeeds only if the packet write reports a positive count. The result is
             // returned without retrying.
-            ok &= ScriviPacketStruct(mybuffer, AdressCompResp, 52, 0, Convert.ToByte(IndexRepeater)) > 0;
+            ok &= ScriviPacketStruct(mybuffer, AdressCompResp, (byte)mybuffer.Length, 0, Convert.ToByte(IndexRepeater)) > 0;
             return ok;
         }
 
