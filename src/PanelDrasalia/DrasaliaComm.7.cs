@@ -200,9 +200,8 @@ namespace PanelAnchise
                 // overwritten together.
                 numLett = ScriviPacketStructModuleLoop(myBuffer, indirizzo, 8192, 0, Convert.ToByte((FromPanel)));
                 myBuffer = new Byte[numByteDaLeggere];
-                // st starts as true and is never set to false here. The result reports only that
-                // no exception was thrown, not whether the write succeeded.
-                if (numLett > 0) st = true;
+                // st reports whether the write transferred any bytes.
+                st = numLett > 0;
                 return st;
             }
             catch (Exception ex)
@@ -299,7 +298,7 @@ namespace PanelAnchise
 
                 // All 266 bytes go out, but only bytes 0..11 are filled in. The rest stay zero.
                 numLett = ScriviPacketStructModuleLoop(myBuffer, indirizzo, 266, 0, Convert.ToByte((FromPanel)));
-                if (numLett > 0) st = true;
+                st = numLett > 0;
                 return st;
             }
             catch (Exception ex)
@@ -582,8 +581,9 @@ namespace PanelAnchise
                     numLett = myBuffer.Length;
                 }
                 // Each module takes 214 bytes: 5 inputs of 6 bytes, 32 outputs of 6 bytes, and a
-                // 2-byte buzzer field. nmax starts at 0 for the first module loaded, even if
-                // FromPanel is greater than 0.
+                // 2-byte buzzer field. nmax starts at the offset of module FromPanel in the
+                // buffer.
+                nmax = FromPanel * (5 * 6 + 32 * 6 + 2);
                 for (int moduli = FromPanel; moduli < fpanel; moduli++)
                 {
                     // A short read fails on the first module. Because st is combined with the
