@@ -907,16 +907,15 @@ namespace PanelAnchise
                                             byte iii = 1;
                                             for (byte i = 0; i < 49; i++)
                                             {
-                                                // MyNumCluster is 0 on this path, so the prompt's
-                                                // choices act on cluster 0, not on NCLuster.
-                                                if (MyTempoRam.LanCluster[MyNumCluster].IsPresente)
+                                                // The prompt's choices act on cluster NCLuster.
+                                                if (MyTempoRam.LanCluster[NCLuster].IsPresente)
                                                 {
                                                     iii = i;
                                                     break;
                                                 }
                                             }
-                                            MyTempoRam.LanCluster[MyNumCluster].IsPresente = true;
-                                            MyTempoRam.LanCluster[MyNumCluster].Nodo[iii].IsPresente = true;
+                                            MyTempoRam.LanCluster[NCLuster].IsPresente = true;
+                                            MyTempoRam.LanCluster[NCLuster].Nodo[iii].IsPresente = true;
                                             MyTest = true;
                                         }
                                         else if (result == System.Windows.MessageBoxResult.Yes)
@@ -924,14 +923,14 @@ namespace PanelAnchise
                                             byte iii = 1;
                                             for (byte i = 0; i < 49; i++)
                                             {
-                                                if (MyTempoRam.LanCluster[MyNumCluster].IsPresente)
+                                                if (MyTempoRam.LanCluster[NCLuster].IsPresente)
                                                 {
                                                     iii = i;
                                                     break;
                                                 }
                                             }
-                                            MyTempoRam.LanCluster[MyNumCluster].IsPresente = false;
-                                            MyTempoRam.LanCluster[MyNumCluster].Nodo[iii].IsPresente = false;
+                                            MyTempoRam.LanCluster[NCLuster].IsPresente = false;
+                                            MyTempoRam.LanCluster[NCLuster].Nodo[iii].IsPresente = false;
                                         }
                                     }
                                 }
@@ -1222,7 +1221,7 @@ namespace PanelAnchise
                                                 byte iii = 1;
                                                 for (byte i = 0; i < 49; i++)
                                                 {
-                                                    if (MyTempoRam.LanCluster[iFreeCluster].IsPresente)
+                                                    if (MyTempoRam.LanCluster[iFreeCluster].Nodo[i].IsPresente)
                                                     {
                                                         iii = i;
                                                         break;
@@ -1478,7 +1477,7 @@ namespace PanelAnchise
                                             }
                                             else
                                             {
-                                                // Any later prompt on this path acts on cluster 0.
+                                                // MyNumCluster is reset to 0 on this path.
                                                 MyNumCluster = 0;
                                                 // struttura letta senza IDANET danet    
                                                 if (LeggiNodeCfg(ref MyRam, 0, 1, iFreeCluster, 0, false, false, Convert.ToByte(SP_RAM.LanCluster[iFreeCluster].indexCanaleNodoIAS)))
@@ -1966,14 +1965,14 @@ namespace PanelAnchise
                                                         byte iii = 1;
                                                         for (byte i = 0; i < 49; i++)
                                                         {
-                                                            if (MyTempoRam.LanCluster[MyNumCluster].IsPresente)
+                                                            if (MyTempoRam.LanCluster[iFreeCluster].IsPresente)
                                                             {
                                                                 iii = i;
                                                                 break;
                                                             }
                                                         }
-                                                        MyTempoRam.LanCluster[MyNumCluster].IsPresente = true;
-                                                        MyTempoRam.LanCluster[MyNumCluster].Nodo[iii].IsPresente = true;
+                                                        MyTempoRam.LanCluster[iFreeCluster].IsPresente = true;
+                                                        MyTempoRam.LanCluster[iFreeCluster].Nodo[iii].IsPresente = true;
                                                         MyTest = true;
                                                     }
                                                     else if (result == System.Windows.MessageBoxResult.Yes)
@@ -1981,14 +1980,14 @@ namespace PanelAnchise
                                                         byte iii = 1;
                                                         for (byte i = 0; i < 49; i++)
                                                         {
-                                                            if (MyTempoRam.LanCluster[MyNumCluster].IsPresente)
+                                                            if (MyTempoRam.LanCluster[iFreeCluster].IsPresente)
                                                             {
                                                                 iii = i;
                                                                 break;
                                                             }
                                                         }
-                                                        MyTempoRam.LanCluster[MyNumCluster].IsPresente = false;
-                                                        MyTempoRam.LanCluster[MyNumCluster].Nodo[iii].IsPresente = false;
+                                                        MyTempoRam.LanCluster[iFreeCluster].IsPresente = false;
+                                                        MyTempoRam.LanCluster[iFreeCluster].Nodo[iii].IsPresente = false;
                                                     }
                                                 }
                                             }
