@@ -28,8 +28,8 @@ namespace PanelAnchise
         {
             // Any failure inside, such as a missing control name (Controls.Find returning an empty
             // array), an out-of-range Address or Position, or a cast of the wrong control type, is
-            // swallowed. Everything painted before the failing step stays on screen, and
-            // everything after it is skipped without notice.
+            // caught and its message is shown. Everything painted before the failing step stays on
+            // screen, and everything after it is skipped.
             try
             {
 
@@ -966,9 +966,9 @@ namespace PanelAnchise
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
 
