@@ -1090,7 +1090,7 @@ namespace PanelAnchise
             // 
             this.txtKeyHex.ForeColor = System.Drawing.Color.DimGray;
             this.txtKeyHex.Location = new System.Drawing.Point(16, 62);
-            this.txtKeyHex.MaxLength = 32;
+            this.txtKeyHex.MaxLength = 96;
             this.txtKeyHex.Name = "txtKeyHex";
             this.txtKeyHex.ReadOnly = true;
             this.txtKeyHex.Size = new System.Drawing.Size(296, 22);
