@@ -289,11 +289,12 @@ namespace PanelAnchise
 
         /// <summary>
         /// Switches the key between text and hex views and converts the contents from one form to
-        /// the other. Any exception stops the conversion partway and is swallowed, so the target
-        /// box may end up empty or partial.
+        /// the other. Any exception stops the conversion partway, and the text key is put back as
+        /// it was, so the hex box may end up empty or partial.
         /// </summary>
         private void ckbEsadecimale_CheckedChanged(object sender, EventArgs e)
         {
+            String chiavePrecedente = txtKey.Text;
             try
             {
                 txtKeyHex.Visible = ckbEsadecimale.Checked;
@@ -338,7 +339,7 @@ namespace PanelAnchise
                     txtKeyHex.Focus();
                     txtKeyHex.Select(0, 0);
                 }
-                // Hex to text: txtKey is cleared first, so it stays empty if decoding fails.
+                // Hex to text: txtKey is cleared first; the catch puts it back if decoding fails.
                 if (txtKey.Visible)//diventa testo
                 {
                     txtKey.Text = "";
@@ -384,7 +385,7 @@ namespace PanelAnchise
             }
             catch (Exception ex)
             {
-
+                txtKey.Text = chiavePrecedente;
             }
         }
 

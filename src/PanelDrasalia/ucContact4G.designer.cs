@@ -291,6 +291,7 @@ namespace PanelAnchise
 
         private void ckbEsadecimale_CheckedChanged(object sender, EventArgs e)
         {
+            String chiavePrecedente = txtKey.Text;
             try
             {
                 txtKeyHex.Visible = ckbEsadecimale.Checked;
@@ -363,6 +364,7 @@ namespace PanelAnchise
             }
             catch (Exception)
             {
+                txtKey.Text = chiavePrecedente;
             }
         }
         public void updateKeyHex()
