@@ -20,6 +20,8 @@ namespace PanelAnchise
         public bool commandToLoopAggiorna(UInt16 tipoLettura, byte point, bool Restore, bool acquisisci, bool reindirizza)
         {
             bool bres = false;
+            bool aperto = false;
+            FormProgres FP = null;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -56,6 +58,7 @@ namespace PanelAnchise
                 _Comm._DatiGlobali = _DatiGlobali;
                 if (_Comm.open() >= 0)
                 {
+                    aperto = true;
                     if (_Comm._myCanale.TipoComm == MyTypeComm.Cloud)
                     {
                         MyCloud cc = new MyCloud();
@@ -145,7 +148,7 @@ namespace PanelAnchise
                         int retrId = 0;
                         int it = 0;
                         bres = false;
-                        FormProgres FP = new FormProgres(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 144, true), 0, 200, false, _DatiGlobali);
+                        FP = new FormProgres(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 144, true), 0, 200, false, _DatiGlobali);
                         FP.Show();
                         FP.pbbReW.Refresh();
                         FP.lblStato.Refresh();
@@ -170,7 +173,7 @@ namespace PanelAnchise
                                 }
                                 if (retrId == 10) bContinue = false;
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nLoop].PassingCmd[nCanale].Status == 3) bres = true;
-                                if (it == 300 | bres)
+                                if (it > FP.pbbReW.Maximum | bres)
                                 {
                                     it = 0;
 
@@ -251,6 +254,8 @@ namespace PanelAnchise
             catch (Exception W)
             {
                 logger.Warn(W.Message);
+                if (FP != null && !FP.IsDisposed) FP.Close();
+                if (aperto) _Comm.close();
                 this.Cursor = Cursors.Default;
                 return false;
             }
