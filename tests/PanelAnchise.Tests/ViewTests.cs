@@ -631,6 +631,13 @@ namespace PanelAnchise.Tests
                 Leave(m);
                 Assert.Equal(new[] { zona, zona }, new[] { Convert.ToString(loop.Device[1].CommonLinePrg.Zona), Convert.ToString(loop.Device[2].CommonLinePrg.Zona) });
                 Assert.True(AnchiseFunction.IsBitSet(loop.Device[1].Options.LedBlink, 6) && AnchiseFunction.IsBitSet(loop.Device[2].Options.LedBlink, 6), "LED blink not applied");
+                // The dialog's copy of a point of another loop lands in slot 0 of the loop being edited, not of the source loop.
+                var sorgente = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[1];
+                sorgente.Device[3].CommonLinePrg.Zona = 7;
+                sorgente.Device[0].CommonLinePrg.Zona = 9;
+                using (var multi = new FormMultiProgram(new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, ref m._Ram_Globale, m._DatiGlobali, 0, m))
+                    multi.AggiornaStruct(3, 0, 0, 1, 0, 1);
+                Assert.Equal(new[] { 7, 9 }, new int[] { loop.Device[0].CommonLinePrg.Zona, sorgente.Device[0].CommonLinePrg.Zona });
 
                 // Group wizard of group 3: the first loop device becomes one of its inputs.
                 var gruppo = new int[10];
