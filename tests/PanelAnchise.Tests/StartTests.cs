@@ -48,6 +48,14 @@ namespace PanelAnchise.Tests
                 ViewTests.Open(m, "ucGruppi", errors);
                 ViewTests.Ctl<ListView>(m, "listGroup").Items[0].Selected = true;
                 Assert.Equal("Modulo estinzione 1 blocco", ViewTests.Ctl<ListView>(m, "listPuntOut").Items[0].Text.Trim());
+
+                // A PSU that would land past cabinet 3 is refused and its entry stays free.
+                var alimentatori = m._Ram_Globale.LanCluster[0].Nodo[1].PSUModule;
+                alimentatori[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                alimentatori[0].BoardCfg.SLot = 3;
+                for (int i = 1; i < 4; i++) alimentatori[i].BoardCfg.BoardCfg_Flags.Enrolled = 0;
+                m.AggiungiModuloCanInPosition(0, 3, 0);
+                Assert.False(AnchiseFunction.IsBitSet(alimentatori[1].BoardCfg.BoardCfg_Flags.Enrolled, 0));
             });
             errors.AddRange(ViewTests.Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
