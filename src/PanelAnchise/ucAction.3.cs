@@ -170,13 +170,14 @@ namespace PanelAnchise
                 {
                     if (cmbCluster.SelectedValue.ToString() != "0")
                     {
-                        // The scan looks for the present cluster whose own MyCluster equals the
+                        // The scan looks for the present cluster whose gateway node has a MyCluster equal to the
                         // value. If no cluster matches, indice stays 0.
                         for (byte cl = 0; cl < 20; cl++)
                         {
                             if (_Ram_Globale.LanCluster[cl].IsPresente)
                             {
-                                if (cluster == _Ram_Globale.LanCluster[cl].NetworkPrg[(int)cl].MyCluster)
+                                int indiceNodo = FormDialogAction.IndiceNodoCluster(_Ram_Globale, cl);
+                                if (indiceNodo >= 0 && cluster == _Ram_Globale.LanCluster[cl].NetworkPrg[indiceNodo].MyCluster)
                                 {
                                     indice = cl;
                                     break;
