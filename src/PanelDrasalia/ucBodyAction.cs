@@ -2093,7 +2093,8 @@ namespace PanelAnchise {
                 if (cmbCluster.SelectedValue.ToString() != "0") {
                     for (byte j = 0; j < 20; j++) {
                         if (_Ram_Globale.LanCluster[j].IsPresente) {
-                            if (cluster == _Ram_Globale.LanCluster[j].NetworkPrg[j].MyCluster) {
+                            int indiceNodo = FormDialogAction.IndiceNodoCluster(_Ram_Globale, j);
+                            if (indiceNodo >= 0 && cluster == _Ram_Globale.LanCluster[j].NetworkPrg[indiceNodo].MyCluster) {
                                 cl = j;
                                 break;
                             }
