@@ -156,7 +156,7 @@ namespace PanelAnchise
         #region PANEL
         private void dgPanel_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 bool installato = Convert.ToBoolean(dgObject.Rows[e.RowIndex].Cells[2].Value.ToString());
                 installato = !installato;
@@ -191,7 +191,7 @@ namespace PanelAnchise
         #region EVENT
         private void dgEventi_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 bool installato = Convert.ToBoolean(dgLSZ.Rows[e.RowIndex].Cells[2].Value.ToString());
                 installato = !installato;
