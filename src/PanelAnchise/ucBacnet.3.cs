@@ -199,7 +199,7 @@ namespace PanelAnchise
         private void dgBO_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView Dgv = (DataGridView)sender;
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 bool iSel = Convert.ToBoolean(Dgv.Rows[e.RowIndex].Cells[2].Value.ToString());
                 iSel = !iSel;
@@ -213,7 +213,7 @@ namespace PanelAnchise
         private void dgObjectBI_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView Dgv = (DataGridView)sender;
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 bool iSel = Convert.ToBoolean(Dgv.Rows[e.RowIndex].Cells[2].Value.ToString());
                 iSel = !iSel;
@@ -230,7 +230,7 @@ namespace PanelAnchise
         private void dgBI_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView Dgv = (DataGridView)sender;
-            if (e.ColumnIndex == 4)
+            if (e.ColumnIndex == 4 && e.RowIndex >= 0)
             {
                 bool iSel = Convert.ToBoolean(Dgv.Rows[e.RowIndex].Cells[2].Value.ToString());
                 iSel = !iSel;
