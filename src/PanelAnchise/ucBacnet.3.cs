@@ -942,7 +942,15 @@ namespace PanelAnchise
             if (e.ColumnIndex == 2)
             {
                 //Ho appena modificato la colonna logic addr della dg, controllo cha non vi siano doppioni
-                int newValue = Convert.ToInt32(dgLSZ.Rows[e.RowIndex].Cells[2].Value.ToString());
+                int newValue;
+                if (!int.TryParse(Convert.ToString(dgLSZ.Rows[e.RowIndex].Cells[2].Value), out newValue))
+                {
+                    if (bckIndex != -1)
+                    {
+                        dgLSZ.Rows[e.RowIndex].Cells[2].Value = bckIndex;
+                    }
+                    return;
+                }
                 bool dup = false;
                 for (int idx = 0; idx < dgLSZ.RowCount; idx++)
                 {
@@ -984,7 +992,15 @@ namespace PanelAnchise
             if (e.ColumnIndex == 2)
             {
                 //Ho appena modificato la colonna logic addr della dg, controllo cha non vi siano doppioni
-                int newValue = Convert.ToInt32(dgBO.Rows[e.RowIndex].Cells[2].Value.ToString());
+                int newValue;
+                if (!int.TryParse(Convert.ToString(dgBO.Rows[e.RowIndex].Cells[2].Value), out newValue))
+                {
+                    if (bckIndex != -1)
+                    {
+                        dgBO.Rows[e.RowIndex].Cells[2].Value = bckIndex;
+                    }
+                    return;
+                }
                 bool dup = false;
                 for (int idx = 0; idx < dgBO.RowCount; idx++)
                 {
