@@ -641,9 +641,9 @@ namespace PanelAnchise
                     myItemArray[1] = lsp[iii].Label;
                     byte c = 0;
                     // c is computed from iii but never read afterwards; for iii = 0, (-1) / 8
-                    // truncates toward zero to 0, so Convert.ToByte does not throw on the first
-                    // row.
-                    c = Convert.ToByte(Convert.ToByte((iii - 1) / 8));
+                    // truncates toward zero to 0, and larger values wrap to a byte without
+                    // throwing.
+                    c = unchecked((byte)((iii - 1) / 8));
                     if (toAddOrAdded == 1)
                         myItemArray[2] = iii.ToString();
                     else
