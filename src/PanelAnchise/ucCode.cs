@@ -399,8 +399,8 @@ namespace PanelAnchise {
         }
 
         /// <summary>
-        /// Loads code slot index into the edit fields. Each digit other than 254 is appended as its
-        /// decimal text, so the bytes 4, 0, 7, 254, 254 show as "407".
+        /// Loads code slot index into the edit fields. Each digit other than 254 or 255 is appended as
+        /// its decimal text, so the bytes 4, 0, 7, 254, 254 show as "407".
         /// </summary>
         private void StructToCode(int index) {
             this.txtLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Label;
@@ -408,7 +408,7 @@ namespace PanelAnchise {
             byte level = 0;
 
             for (int i = 0; i < 5; i++) {
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Digit[i] != 254) {
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Digit[i] != 254 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Digit[i] != 255) {
                     this.txtDigit.Text += Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[index].Digit[i]);
                 }
             }
@@ -419,7 +419,7 @@ namespace PanelAnchise {
 
             //Ritrovo l'indice della vista e imposto
             index = AnchiseFunction.ListIndexof(listViewCode, index);
-            if (listViewCode.Items.Count > 0) {
+            if (index >= 0) {
                 if (this.txtDigit.Text == "" || level == 0)
                     this.listViewCode.Items[index].ImageIndex = 1;
                 else
@@ -463,8 +463,8 @@ namespace PanelAnchise {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[oldRow].Level = Convert.ToByte(this.cmbLevel.SelectedValue.ToString());
 
             byte level = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciList.CodeOfCode[IndexRepeater].Codici[oldRow].Level;
-            this.listViewCode.Items[index].Text = txtLabel.Text;
-            if (listViewCode.Items.Count > 0) {
+            if (index >= 0) {
+                this.listViewCode.Items[index].Text = txtLabel.Text;
                 // The tile shows the empty icon when no PIN is typed or the level is 0, which is
                 // the same rule StructToCode applies.
                 if (this.txtDigit.Text == "" || level == 0)
