@@ -274,6 +274,16 @@ namespace PanelAnchise.Tests
                 Assert.Equal(new byte[] { 4, 0, 7, 254, 254 }, codice.Digit);
                 Assert.Equal(livello, codice.Level);
 
+                // Voice codes with empty codes hidden: code 1, at level 0, has no tile; copying the codes to all panels opens it, and leaving keeps its digits.
+                m.hideEmpty = true;
+                nodo.CodiciIAS[0].Digit = new byte[] { 4, 0, 7, 254, 254 };
+                nodo.CodiciIAS[0].Level = 0;
+                Open(m, "ucCodeIAS", errors);
+                Clic(Ctl<Button>(m, "btnCopyToAll"));
+                Leave(m);
+                m.hideEmpty = false;
+                Assert.Equal(new byte[] { 4, 0, 7, 254, 254 }, m._Ram_Globale.LanCluster[0].Nodo[1].CodiciIAS[0].Digit);
+
                 // PSU board of the panel.
                 Open(m, "ucPsu1000", errors);
                 Ctl<NumericUpDown>(m, "nudFanOn").Value = 55;
