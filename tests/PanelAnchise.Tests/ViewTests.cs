@@ -523,6 +523,16 @@ namespace PanelAnchise.Tests
                 Assert.Equal(new object[] { "Sirene tutte", 0, 1, (int)AnchiseFunction.BLOCK_GROUP, 3, 30, "Incendio nord", 2, 5, (int)AnchiseFunction.BLOCK_ACTION, 0, "Doppio consenso", 0 },
                     new object[] { azione.Label, (int)azione.ActionElement.What, (int)azione.ActionElement.How, (int)azione.ActionElement.Where.Block, (int)azione.ActionElement.Where.Idx, (int)azione.ActionElement.For,
                         t.Label, (int)t.Zona.Start, (int)t.Zona.End, (int)t.Uscita.block, (int)t.Uscita.address, nodo.Equation[0].Label.TrimEnd(), (int)nodo.Equation[0].OnActionId });
+
+                // The last action, opened from its own line, is deleted.
+                nodo.ActionList.ActionOfAction[0].Action[99].Label = "Ultima";
+                m.pubCommnLine.tipo = 80;
+                m.pubCommnLine.indice = 99;
+                Open(m, "ucAction", errors);
+                m.pubCommnLine.indice = -1;
+                Clic(Ctl<Button>(m, "btnDelete"));
+                Leave(m);
+                Assert.Equal("Action 100", m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[99].Label);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
