@@ -533,6 +533,17 @@ namespace PanelAnchise.Tests
                 Clic(Ctl<Button>(m, "btnDelete"));
                 Leave(m);
                 Assert.Equal("Action 100", m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[99].Label);
+
+                // On a Micro panel an action on the zone of base terminal 3 shows that zone.
+                Nuova(m, "btnMicro");
+                var micro = m._Ram_Globale.LanCluster[0].Nodo[1];
+                micro.TerminalCfg.type[2] = 3;
+                micro.ActionList.ActionOfAction[0].Action[0].ActionElement.What = 0;
+                micro.ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Block = AnchiseFunction.BLOCK_ZONE;
+                micro.ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Idx = 2;
+                Open(m, "ucAction", errors);
+                Assert.Equal("2", Ctl<ComboBox>(m, "cmbCommonLine").SelectedValue);
+                Leave(m);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
