@@ -369,11 +369,11 @@ namespace PanelAnchise
             byte Panel = 0;
             // "0" and "255" are kept as literal values; 0 is then replaced by the panel in _A[1],
             // while 255 passes through unchanged.
-            if (cmbPanel.SelectedValue.ToString() == "0")
+            if (cmbPanel.SelectedValue?.ToString() == "0")
             {
                 Panel = 0;
             }
-            else if (cmbPanel.SelectedValue.ToString() == "255")
+            else if (cmbPanel.SelectedValue?.ToString() == "255")
             {
                 Panel = 255;
             }
@@ -382,11 +382,11 @@ namespace PanelAnchise
                 if (cmbPanel.SelectedValue != null) Panel = Convert.ToByte(cmbPanel.SelectedValue.ToString());
             }
             byte Cluster = 0;
-            if (cmbCluster.SelectedValue.ToString() == "0")
+            if (cmbCluster.SelectedValue?.ToString() == "0")
             {
                 Cluster = 0;
             }
-            else if (cmbCluster.SelectedValue.ToString() == "255")
+            else if (cmbCluster.SelectedValue?.ToString() == "255")
             {
                 Cluster = 255;
             }
