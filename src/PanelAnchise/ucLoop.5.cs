@@ -87,9 +87,8 @@ namespace PanelAnchise
                     //Then I'm drawing the control
                     using (var bg = Graphics.FromImage(b))
                     {
-                        // Ends once the scroll bar can no longer move a full page. Exceptions
-                        // inside a step are swallowed and redraw stays false, so an exception
-                        // thrown before it is set repeats the step.
+                        // Ends once the scroll bar can no longer move a full page, or when a
+                        // step throws.
                         while (!redraw)
                         {
                             try
@@ -112,7 +111,7 @@ namespace PanelAnchise
                             }
                             catch (Exception Ex)
                             {
-
+                                redraw = true;
                             }
                         }
                         // One last capture after the loop, pasted at the final offset, so the area
