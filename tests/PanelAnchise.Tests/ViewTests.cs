@@ -645,6 +645,16 @@ namespace PanelAnchise.Tests
                 var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
                 Assert.NotEqual("0", zona);
                 Assert.Equal(new[] { zona, zona }, new[] { Convert.ToString(loop.Device[1].CommonLinePrg.Zona), Convert.ToString(loop.Device[2].CommonLinePrg.Zona) });
+                // Only the input supervision changed for both: each keeps its own output supervision (bit 7).
+                loop.Device[1].CommonLinePrg.Flags.OutNoSupervision = 0x80;
+                loop.Device[2].CommonLinePrg.Flags.OutNoSupervision = 0;
+                Open(m, "ucLoop", errors);
+                Ctl<DataGridView>(m, "dgDevice").SelectAll();
+                var supervisione = Ctl<CheckBox>(m, "ckbNoSupervision");
+                supervisione.Checked = !supervisione.Checked;
+                Ctl<Button>(m, "btnApplyAll").PerformClick();
+                Leave(m);
+                Assert.Equal(new[] { 0x80, 0 }, new[] { (int)loop.Device[1].CommonLinePrg.Flags.OutNoSupervision, (int)loop.Device[2].CommonLinePrg.Flags.OutNoSupervision });
 
                 // The same through the bulk-edit dialog (FormMultiProgram): another zone and the LED blink set there reach both on OK.
                 Open(m, "ucLoop", errors);
