@@ -168,6 +168,11 @@ namespace PanelAnchise.Tests
                 Ctl<Button>(m, "btnVerifica").PerformClick();
                 Assert.Equal(Math.Round(0.35 * 2, 2).ToString(), Ctl<Label>(m, "lblRis1").Text);   // their stand-by current
                 Assert.True(double.Parse(Ctl<Label>(m, "lblRis2").Text) > 0, "loop resistance: " + Ctl<Label>(m, "lblRis2").Text);
+                // A count cleared by the user is taken as 0 when the edit ends.
+                var grid = Ctl<DataGridView>(m, "dgLoop");
+                grid.Rows[0].Cells[2].Value = "";
+                typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
+                Assert.Equal("0", Convert.ToString(grid.Rows[0].Cells[2].Value));
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
