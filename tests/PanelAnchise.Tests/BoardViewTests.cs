@@ -173,6 +173,23 @@ namespace PanelAnchise.Tests
                 grid.Rows[0].Cells[2].Value = "";
                 typeof(DataGridView).GetMethod("OnCellEndEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(2, 0) });
                 Assert.Equal("0", Convert.ToString(grid.Rows[0].Cells[2].Value));
+
+                // A sounder (type 7, MoreInfo 3) is counted while the device at the view's address 0 is a special one (MoreInfo bit 5).
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                nodo.Repeater[0].Panel.FirmaRom.PrgMapVersion = nodo.Repeater[0].Panel.FirmaRom.StructVersion = 11;
+                nodo.Repeater[0].Panel.FirmaRom.CmdVersion = nodo.Repeater[0].Panel.FirmaRom.RtMapVersion = 11;
+                nodo.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                nodo.LoopModulePrg[0].LoopPrg[0].Type = 4;
+                for (int d = 0; d < 2; d++)
+                {
+                    nodo.LoopModulePrg[0].LoopPrg[0].Device[d].CommonLinePrg.Flags.Enrolled = 16;
+                    nodo.LoopModulePrg[0].LoopPrg[0].Device[d].CommonLinePrg.Type = 7;
+                    nodo.LoopModulePrg[0].LoopPrg[0].Device[d].CommonLinePrg.Flags.MoreInfo = (byte)(d == 0 ? 0x20 : 3);
+                }
+                m._Ram_Globale.LanCluster[0].Nodo[1] = nodo;
+                Open(m, "ucConsumiLoop", errors);
+                var sirene = Ctl<DataGridView>(m, "dgLoop").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells[5].Value) == "17");
+                Assert.Equal("1", Convert.ToString(sirene.Cells[2].Value));
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
