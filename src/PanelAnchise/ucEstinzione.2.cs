@@ -59,9 +59,9 @@ namespace PanelAnchise
                                                 // 7. The device address kkk, from 0 to 240, goes
                                                 // into Point.
                                                 pointToZoneExt.Block = System.Convert.ToByte(iii * 2 + jjj);
-                                                // Loop devices and NAC lines set Point. PSU, relay
-                                                // and IO16 entries leave it at the default of a new
-                                                // T_PointToZoneExt.
+                                                // Loop devices put the device address in Point,
+                                                // and NAC, PSU, relay and IO16 entries the line
+                                                // index.
                                                 pointToZoneExt.Point = System.Convert.ToByte(kkk);
 
                                                 // A device matching two configured zone slots with
@@ -122,9 +122,10 @@ namespace PanelAnchise
                                         T_PointToZoneExt pointToZoneExt = new T_PointToZoneExt();
                                         //Punto di controllo per la zona e la zona agente
                                         pointToZoneExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelModule.ZoneToExt[i].Zona;
-                                        // PSU lines use iii + kkk + base numbering, with 3 lines
-                                        // per module instead of the NAC's 4.
-                                        pointToZoneExt.Block = System.Convert.ToByte(iii + kkk + BaseAddress);
+                                        // PSU lines use the same numbering as the NAC lines, with
+                                        // 3 lines per module instead of 4.
+                                        pointToZoneExt.Block = System.Convert.ToByte(iii + BaseAddress);
+                                        pointToZoneExt.Point = kkk;
 
                                         listPointToZone.Add(pointToZoneExt);
                                     }
@@ -150,7 +151,8 @@ namespace PanelAnchise
                                         // Relay entries read Zona and Mode straight from RelePrg,
                                         // with no CommonLinePrg, and no per-line enrolled check is
                                         // made here.
-                                        pointToZoneExt.Block = System.Convert.ToByte(iii + kkk + BaseAddress);
+                                        pointToZoneExt.Block = System.Convert.ToByte(iii + BaseAddress);
+                                        pointToZoneExt.Point = kkk;
 
                                         listPointToZone.Add(pointToZoneExt);
                                     }
@@ -175,7 +177,8 @@ namespace PanelAnchise
                                         pointToZoneExt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].PanelModule.ZoneToExt[i].Zona;
                                         // IO16 lines follow the same block numbering as NAC, with
                                         // LinePrg holding Zona and Mode directly.
-                                        pointToZoneExt.Block = System.Convert.ToByte(iii + kkk + BaseAddress);
+                                        pointToZoneExt.Block = System.Convert.ToByte(iii + BaseAddress);
+                                        pointToZoneExt.Point = kkk;
 
                                         listPointToZone.Add(pointToZoneExt);
                                     }
