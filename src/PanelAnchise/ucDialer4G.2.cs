@@ -681,6 +681,7 @@ namespace PanelAnchise
 			if (browseDialog.FileName != "")
 			{
 				fileTextBoxWave.Text = browseDialog.FileName;
+				mActualWaveFile = null;
 				CreaFileAdpcm();
 			}
 		}

@@ -420,6 +420,7 @@ namespace PanelAnchise
             if (op.FileName != "")
             {
                 fileTextBoxWave.Text = op.FileName;
+                mActualWaveFile = null;
                 CreaFileAdpcm();
             }
         }
