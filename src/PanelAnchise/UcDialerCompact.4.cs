@@ -96,14 +96,13 @@ namespace PanelAnchise
             for (int i = 0; i < buffer.Length; i++)
             {
                 byte temp;
-                // The high nibble is decoded first here, as the earlier sample. This order is the
-                // reverse of the packing in CreaFileAdpcm, where the low nibble holds the first
-                // sample.
-                temp = Convert.ToByte(buffer[i] & 0xF0);
-                temp = Convert.ToByte(temp >> 4);
+                // The low nibble is decoded first here, as the earlier sample. This matches the
+                // packing in CreaFileAdpcm, where the low nibble holds the first sample.
+                temp = Convert.ToByte(buffer[i] & 0x0F);
                 int16Samples[(i * 2)] = global::WAV.IMAADPCM.decodeADPCM(temp, ref adpcmState);
 
-                temp = Convert.ToByte(buffer[i] & 0x0F);
+                temp = Convert.ToByte(buffer[i] & 0xF0);
+                temp = Convert.ToByte(temp >> 4);
                 int16Samples[((i * 2)) + 1] = global::WAV.IMAADPCM.decodeADPCM(temp, ref adpcmState);
             }
             // The decoded samples are flattened to 16-bit little-endian bytes and wrapped as mono
@@ -158,16 +157,15 @@ namespace PanelAnchise
                 for (int i = 0; i < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.Message_Body[oldRowList].body.Length; i++)
                 {
                     byte temp;
+                    temp = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.Message_Body[oldRowList].body[i] & 0x0F);
+                    int16Samples[((i * 2))] = global::WAV.IMAADPCM.decodeADPCM(temp, ref adpcmState);
+
                     temp = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.Message_Body[oldRowList].body[i] & 0xF0);
                     temp = Convert.ToByte(temp >> 4);
                     // Here the high nibble goes to the odd slot and the low nibble to the even
-                    // slot, which matches the packing order in CreaFileAdpcm. The decode still
-                    // runs high-then-low through a single state, so the state sequence differs
-                    // from the slot order.
+                    // slot, which matches the packing order in CreaFileAdpcm, and the decode runs
+                    // low-then-high through the single state in the same order.
                     int16Samples[(i * 2) + 1] = global::WAV.IMAADPCM.decodeADPCM(temp, ref adpcmState);
-
-                    temp = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.Message_Body[oldRowList].body[i] & 0x0F);
-                    int16Samples[((i * 2))] = global::WAV.IMAADPCM.decodeADPCM(temp, ref adpcmState);
                 }
                 byte[] dataBytes = int16Samples.SelectMany(v => BitConverter.GetBytes(v)).ToArray();
                 var stream = new WAV.WaveMemoryStream(dataBytes, 8000, 16, 1);
