@@ -225,7 +225,8 @@ namespace PanelAnchise
 
 		/// <summary>
 		/// Writes the control values back into the program struct. The Convert.ToByte and ToUInt16
-		/// calls throw on out-of-range or non-numeric text, such as an empty credit field.
+		/// calls throw on out-of-range or non-numeric text; a credit field with such text keeps
+		/// its stored value.
 		/// </summary>
 		public void ExtractPrg(ref AnchiseGeneral.T_RemoteDial4GPrg	DialPrg)
 		{
@@ -329,8 +330,11 @@ namespace PanelAnchise
 			DialPrg.Gsm.VolumeIn = Convert.ToByte(nudVolumeIn.Value);
 			DialPrg.Gsm.VolumeOut = Convert.ToByte(nudVolumeOut.Value);
 			DialPrg.Gsm.NumSmsRedirect = Convert.ToByte(cmbNumSms.SelectedValue.ToString());
-			DialPrg.Gsm.CreditThreshold = Convert.ToByte(txtCreditThreshold.Text);
-			DialPrg.Gsm.CreditCheckPeriod = Convert.ToByte(txtCreditCheckPeriod.Text);
+			byte bCredit;
+			if (byte.TryParse(txtCreditThreshold.Text, out bCredit))
+				DialPrg.Gsm.CreditThreshold = bCredit;
+			if (byte.TryParse(txtCreditCheckPeriod.Text, out bCredit))
+				DialPrg.Gsm.CreditCheckPeriod = bCredit;
 
 		}
 		private void dataGridView1_DataError(object sender, DataGridViewDataErrorEventArgs e)
