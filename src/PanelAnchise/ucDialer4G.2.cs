@@ -427,6 +427,8 @@ namespace PanelAnchise
 			try
 			{
 				speaker = new System.Speech.Synthesis.SpeechSynthesizer();
+				if (cmbVoice.SelectedValue != null && cmbVoice.SelectedValue.ToString() != "<select>")
+					speaker.SelectVoice(cmbVoice.SelectedValue.ToString());
 				speaker.Rate = Convert.ToInt32(speedUpDown.Value);
 				speaker.Volume = Convert.ToInt32(volumeUpDown.Value);
 
