@@ -421,7 +421,7 @@ namespace PanelAnchise
 			{
 				fileTextBoxWave.Text = saveFileDialog1.FileName;
 			}
-			// Also true when the user cancels the dialog with an empty name.
+			else return;
 			if (fileTextBoxWave.Text == string.Empty)
 			{ MessageBox.Show("Please select a location to save the file.", "File not defined", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 			try
