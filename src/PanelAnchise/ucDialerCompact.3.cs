@@ -82,9 +82,8 @@ namespace PanelAnchise
                                 if(Dial.NumTel[i].Tipo == 2)
                                 {
                                     Dial.NumTel[i].Opzioni.backupSMS = 0;
-                                    // The SMS backup value ORs with SIAFlags, so it can carry more
-                                    // than bit 0.
-                                    if (uc.ckbBackupSMS.Checked) Dial.NumTel[i].Opzioni.backupSMS = Convert.ToByte(Dial.NumTel[i].SIAFlags | 0x01);
+                                    // The SMS backup value is just the enable bit 0x01.
+                                    if (uc.ckbBackupSMS.Checked) Dial.NumTel[i].Opzioni.backupSMS = 0x01;
                                     if (uc.cmbChannel.SelectedValue != null)
                                     {
                                         Dial.NumTel[i].Opzioni.channel = Convert.ToByte(uc.cmbChannel.SelectedValue.ToString());

@@ -420,7 +420,7 @@ namespace PanelAnchise
                     {
                         Dial.NumTel[index].Opzioni.backupSMS = 0;
                         if (uc_contact.ckbBackupSMS.Checked)
-                            Dial.NumTel[index].Opzioni.backupSMS = Convert.ToByte(Dial.NumTel[index].SIAFlags | 1);
+                            Dial.NumTel[index].Opzioni.backupSMS = 1;
                         if (uc_contact.cmbChannel.SelectedValue != null)
                         {
                             if (Convert.ToByte(uc_contact.cmbChannel.SelectedValue.ToString()) != 6)
