@@ -239,7 +239,7 @@ namespace PanelAnchise
             InizilizzaAction(index, dgAzioniCentrale.RowCount - 1);
             // onLoad is cleared after the row is built and filled.
             onLoad = false;
-            dgAzioniCentrale.Rows[index].Selected = true;
+            dgAzioniCentrale.Rows[dgAzioniCentrale.RowCount - 1].Selected = true;
             oldRowActionCentrale = index;
             StructToUnBodyActionCen(0, oldRowActionCentrale);
         }
