@@ -26,11 +26,27 @@ namespace PanelAnchise.Tests
                 Nuova(m, "btnNewMax");
                 m.AggiungiModuloCanInPosition(7, 0, 0);   // an extinguishing board, as the panel view adds it
                 m._Ram_Globale.LanCluster[0].Nodo[1].Extinguish[0].ModuleOnly.Flag.LocalStopMode = 2;
+                // Zone 8 is extinguished; the four lines of NAC modules 1 and 2 sit in it.
+                m._Ram_Globale.LanCluster[0].Nodo[1].Extinguish[0].PanelModule.ZoneToExt[0].Zona = 7;
+                m._Ram_Globale.LanCluster[0].Nodo[1].Extinguish[0].PanelModule.ZoneToExt[0].Number = 1;
+                for (int modulo = 0; modulo < 2; modulo++)
+                {
+                    m._Ram_Globale.LanCluster[0].Nodo[1].NacsModule[modulo].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    for (int linea = 0; linea < 4; linea++)
+                    {
+                        m._Ram_Globale.LanCluster[0].Nodo[1].NacsModule[modulo].NacPrg[linea].CommonLinePrg.Zona = 7;
+                        m._Ram_Globale.LanCluster[0].Nodo[1].NacsModule[modulo].NacPrg[linea].CommonLinePrg.Mode = 0;
+                    }
+                }
                 Open(m, "ucEstinzione", errors);
                 Clic(Trova(m.panelMainDock, c => c is PictureBox && "2".Equals(Convert.ToString(c.Tag))));   // the local stop input
                 Atteso(errors, 2, Convert.ToInt32(Ctl<ComboBox>(m, "cmbLocalStopMode").SelectedValue ?? -1), "local stop mode shown");
                 Leave(m);
                 Atteso(errors, 2, m._Ram_Globale.LanCluster[0].Nodo[1].Extinguish[0].ModuleOnly.Flag.LocalStopMode, "LocalStopMode");
+                // Each NAC line is its module's block (32, 33) and its line as the point.
+                var nac = m._Ram_Globale.LanCluster[0].Nodo[1].Extinguish[0].ModuleOnly.PointToZoneExt
+                    .Where(p => p.Zona == 7 && p.Block >= 32 && p.Block < 64).Select(p => p.Block * 10 + p.Point).OrderBy(x => x);
+                Assert.Equal(new[] { 320, 321, 322, 323, 330, 331, 332, 333 }, nac);
 
                 Open(m, "ucBess", errors);
                 Ctl<ComboBox>(m, "cmbLvByExt").SelectedValue = "2";
