@@ -250,6 +250,7 @@ namespace PanelAnchise.Tests
                     m.AggiungiControl("ucDialer", "", m.A, false);
                     var rubrica = (DataGridView)m.panelMainDock.Controls.Find("dgRubrica", true)[0];
                     rubrica.Rows[2].Cells[1].Value = "0123456789*#";
+                    m.panelMainDock.Controls.Find("txtCreditThreshold", true)[0].Text = "";   // the credit threshold left blank
                     answer = "btnOption2";   // the messages over the node's own channel
                     Assert.True(m.Scrivi());
                     d.NumTel[2].Numero = Enumerable.Repeat((byte)255, 20).ToArray();
