@@ -416,13 +416,10 @@ namespace PanelAnchise
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[num].EquationItem[i].itype = 255;
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[num].EquationItem[i].ivalue = 65535;
-                    // These writes step by i, not by i*4, so the four-byte slots overlap across
-                    // iterations. Each i overwrites bytes +1..+3 of the previous pass. Only the
-                    // structure is cleared item-aligned.
-                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i] = 255;
-                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i + 1] = 255;
-                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i + 2] = 255;
-                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i + 3] = 0;
+                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i * 4] = 255;
+                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i * 4 + 1] = 255;
+                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i * 4 + 2] = 255;
+                    EquationPrg[(num) * SingleEquation_SIZE + 20 + i * 4 + 3] = 255;
                 }
                 txtEquation.Text = "";
             }
