@@ -433,7 +433,8 @@ namespace PanelAnchise
                 enc.EncoderFallback = new EncoderReplacementFallback("");
                 int numbytes = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label.Length;
                 // A label shorter than 20 characters is padded with spaces to 20 characters, so
-                // the label area is always filled. A longer label keeps its full length.
+                // the label area is always filled. A longer label keeps its full length, but only
+                // its first bytes go into the 20-byte label area.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label.Length < 20)
                 {
                     for (int i = 0; i < 20 - numbytes; i++) { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label += " "; }
@@ -441,7 +442,7 @@ namespace PanelAnchise
                 // The 40 spare bytes leave room for characters that encode to more than one byte.
                 byte[] bytes = new byte[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label.Length + 40];
                 enc.GetBytes(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label, 0, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label.Length, bytes, 0);
-                for (n = 0; n < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label.Length - 1; n++)
+                for (n = 0; n < _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label.Length - 1 && n < 19; n++)
                     EquationPrg[e_index + n] = bytes[n];
 
                 // Rebuilds all 100 items from the byte image. For example, item 3 of equation e
