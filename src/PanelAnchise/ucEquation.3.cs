@@ -656,7 +656,7 @@ namespace PanelAnchise
 						encoding.GetBytes(this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label, 0, this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length, numArray, 0);
 						// The bytes go into the local EquationPrg buffer, not into the buffer of
 						// each node, and the last byte is left out.
-						for (byte index1 = 0; index1 < this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length - 1; ++index1)
+						for (byte index1 = 0; index1 < this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length - 1 && index1 < 19; ++index1)
 							this.EquationPrg[num + (int)index1] = numArray[(int)index1];
 						for (int index1 = 0; index1 < 100; ++index1)
 						{
