@@ -481,8 +481,9 @@ namespace PanelAnchise
                 //'Rinominare Equazioni in base alla label
                 item.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].Label + " (" + Convert.ToString(equation + 1) + ")";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
