@@ -501,7 +501,10 @@ namespace PanelAnchise
                     }
                 } // fine for(int i=0;i<100;i++) 
 
-                cmbStatusGroup.SelectedIndex = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].StatusToGroup;
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].StatusToGroup > 3)
+                    cmbStatusGroup.SelectedIndex = -1;
+                else
+                    cmbStatusGroup.SelectedIndex = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].StatusToGroup;
                 // Users passing the level check edit the input group id directly. Other users get
                 // a button whose image and colour show none, one or several groups.
                 if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -589,6 +592,7 @@ namespace PanelAnchise
         /// </summary>
         private void btnGroupIn_Click(object sender, EventArgs e)
         {
+            if (oldRow == -1) return;
             int oldProps = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[oldRow].InputGroups;
             _Main.pubCommnLine.cabinet = 0;
             _Main.pubCommnLine.loopModulo = 0;
