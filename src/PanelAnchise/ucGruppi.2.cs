@@ -578,9 +578,9 @@ namespace PanelAnchise
                     {
                         myList.Items.Add(text, imageIndex);
                         myList.Items[count].Tag = num2.ToString();
-                        num2++;
                         count++;
                     }
+                    num2++;
                 }
             }
             myList.EndUpdate();
