@@ -1118,9 +1118,9 @@ namespace PanelAnchise
 		/// </summary>
 		private void btnApplyAll_Click(object sender, System.EventArgs e)
 		{
-            foreach (int index in listGroup.SelectedIndices)
+            foreach (ListViewItem item in listGroup.SelectedItems)
             {
-                GroupToStruct(index);
+                GroupToStruct(Convert.ToInt32(item.Tag));
             }
             foreach (DataGridViewRow row in dgGruppi.SelectedRows)
 			{
