@@ -1028,7 +1028,8 @@ namespace PanelAnchise
                 RiempiGridView();
                 // In this path scrollingRowIndex keeps the value saved by the last grid add,
                 // because removal does not save it again.
-                dgZone.FirstDisplayedScrollingRowIndex = scrollingRowIndex;
+                if (scrollingRowIndex >= 0 && scrollingRowIndex < dgZone.RowCount)
+                    dgZone.FirstDisplayedScrollingRowIndex = scrollingRowIndex;
             }
         }
         /// <summary>
@@ -1085,6 +1086,8 @@ namespace PanelAnchise
                             itm.BackColor = System.Drawing.Color.Transparent;
                             itm.ForeColor = AnchiseGraphics.praesidia_font_color_dark;
                         }
+
+                        itm.Selected = !itm.Selected;
                     }
                 }
                 else
@@ -1116,8 +1119,8 @@ namespace PanelAnchise
             foreach (IngressoUscite ingres in ListaPunti)
             {
                 // Each point is wrapped in its own try, so one point that fails to format is left
-                // out and the rest still appear. The index is not advanced for a failed point, so
-                // later Tags stay packed.
+                // out and the rest still appear. The index still advances for a failed point, so
+                // later Tags stay equal to list positions.
                 try
                 {
                     string[] s = AnchiseFunction.CreaStringInOutIAS(_Ram_Globale, _DatiGlobali, _A, ingres);
@@ -1191,7 +1194,7 @@ namespace PanelAnchise
 
                     index++;
                 }
-                catch (Exception) { }
+                catch (Exception) { index++; }
             }
         }
 
