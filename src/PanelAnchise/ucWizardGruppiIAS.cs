@@ -688,6 +688,9 @@ namespace PanelAnchise
                             NewGroupOUT.commontype_OUT = ie.tipoDevice;
                             //Verifico se il punto non è gia appartenente al gruppo
                             bool presente = false;
+                            List<int> gruppi_out = new List<int>();
+                            TrovaGruppiUscitePresente(ref gruppi_out, NewGroupOUT);
+                            if (gruppi_out.Count == 1) if (gruppi_out[0] == 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[0].GroupOUT.Remove(NewGroupOUT);
                             foreach (var Old in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[MyGruppo].GroupOUT)
                                 if (Old.Equals(NewGroupOUT))
                                 {
@@ -979,6 +982,12 @@ namespace PanelAnchise
                                     break;
                                 case 27:
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[OutdatedGroupOUT.Modulo_OUT].PanelOnly.GroupToExt = 0;
+                                    break;
+                                case 50:
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[OutdatedGroupOUT.indice_OUT].EvacGroups = 0;
+                                    break;
+                                case 51:
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EndMsgGroups = 0;
                                     break;
                             }
                         }
