@@ -515,6 +515,14 @@ namespace PanelAnchise.Tests
                 Assert.Equal("Sirene tutte", azione.Label);
                 Assert.Equal(3, azione.ActionElement.Where.Idx);
 
+                // Equation 3, whose status group lies past the list, still shows its times.
+                nodo.Equation[2].StatusToGroup = 5;
+                nodo.Equation[2].ValidationTime = 7;
+                Open(m, "ucEquation", errors);
+                Ctl<ListView>(m, "lswEquation").Items[2].Selected = true;
+                Assert.Equal("7", Ctl<TextBox>(m, "txtValidationTime").Text);
+                Leave(m);
+
                 // The three survive save and open.
                 SalvaERiapri(m);
                 nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
