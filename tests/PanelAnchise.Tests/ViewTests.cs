@@ -702,7 +702,13 @@ namespace PanelAnchise.Tests
                 Assert.True(punti.Items.Count > 0, "no points listed");
                 punti.Items[0].Selected = true;
                 Ctl<Button>(m, "btnAddToGroup").PerformClick();
+                // A name typed for group 3 is kept when group 4 is chosen next.
+                Ctl<TextBox>(m, "lblLabel").Text = "Sirene nord";
+                var gruppi = Ctl<ComboBox>(m, "cmbGruppo");
+                gruppi.SelectedValue = "3";
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gruppi, new object[] { EventArgs.Empty });
                 Leave(m);
+                Assert.Equal("Sirene nord", m._Ram_Globale.LanCluster[0].Nodo[1].Gruppi[2].Label);
                 var ingressi = m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[2].GroupIN;
                 Assert.Single(ingressi);
                 Assert.Equal(1, ingressi[0].indice_IN);
