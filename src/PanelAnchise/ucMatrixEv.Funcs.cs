@@ -837,9 +837,9 @@ namespace PanelAnchise
 
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // The true argument appends, so picking an existing file adds a second header
-                    // and more rows after the old ones.
-                    StreamWriter sw = new StreamWriter(saveFileDialog.FileName, true);
+                    // The false argument overwrites, so picking an existing file replaces its
+                    // contents with this export.
+                    StreamWriter sw = new StreamWriter(saveFileDialog.FileName, false);
                     string rigaScritta = "";
 
                     // salva la riga delle intestazioni:
