@@ -1186,19 +1186,19 @@ namespace PanelAnchise {
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].MimicOutput[index4].BmsRegister = (ushort)((uint)Buffer[index1 + 0] + (uint)Buffer[index1 + 1] * 256U);
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].MimicOutput[index4].Mask = (ushort)((uint)Buffer[index1 + 2] + (uint)Buffer[index1 + 3] * 256U);
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].MimicOutput[index4].BmsPanel = Buffer[index1 + 4];
-                        // Mimic output and buzzer options keep their source bit positions. For
-                        // example, IgnoreForBuzzer is stored as 4 when set.
+                        // Each mimic output and buzzer option is stored in bit 0, where the
+                        // writers read it. For example, IgnoreForBuzzer is stored as 1 when set.
                         byte num65 = 0;
                         if (AnchiseFunction.IsBitSet(Buffer[index1 + 5], (byte)0))
                             num65 = AnchiseFunction.SetBit(num65, (byte)0, true);
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].MimicOutput[index4].Option.BlinkIfFirst = num65;
                         byte num66 = 0;
                         if (AnchiseFunction.IsBitSet(Buffer[index1 + 5], (byte)1))
-                            num66 = AnchiseFunction.SetBit(num66, (byte)1, true);
+                            num66 = AnchiseFunction.SetBit(num66, (byte)0, true);
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].MimicOutput[index4].Option.IgnoreForBlink = num66;
                         byte num67 = 0;
                         if (AnchiseFunction.IsBitSet(Buffer[index1 + 5], (byte)2))
-                            num67 = AnchiseFunction.SetBit(num67, (byte)2, true);
+                            num67 = AnchiseFunction.SetBit(num67, (byte)0, true);
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].MimicOutput[index4].Option.IgnoreForBuzzer = num67;
                         index1 += 6;
                     }
@@ -1208,11 +1208,11 @@ namespace PanelAnchise {
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].Buzzer.BeepInAlarm = num68;
                     byte num69 = 0;
                     if (AnchiseFunction.IsBitSet(Buffer[index1 + 0], (byte)1))
-                        num69 = AnchiseFunction.SetBit(num69, (byte)1, true);
+                        num69 = AnchiseFunction.SetBit(num69, (byte)0, true);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].Buzzer.BeepInFault = num69;
                     byte num70 = 0;
                     if (AnchiseFunction.IsBitSet(Buffer[index1 + 0], (byte)2))
-                        num70 = AnchiseFunction.SetBit(num70, (byte)2, true);
+                        num70 = AnchiseFunction.SetBit(num70, (byte)0, true);
                     _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].MimicPrg[index3].Buzzer.BeepNewLedOn = num70;
                     index1 += 2;
                 }
