@@ -1405,19 +1405,18 @@ namespace PanelAnchise
                                 newFlag = 0;
                                 if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 0))
                                     newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
-                                // BlinkIfFirst is stored as 1, while IgnoreForBlink is stored as 2
-                                // and IgnoreForBuzzer as 4. The buzzer flags below keep their bit
-                                // positions the same way.
+                                // Every output option, like the buzzer flags below, is stored in
+                                // bit 0, so a set option is stored as 1.
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].Option.BlinkIfFirst = newFlag;
 
                                 newFlag = 0;
                                 if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 1))
-                                    newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].Option.IgnoreForBlink = newFlag;
 
                                 newFlag = 0;
                                 if (AnchiseFunction.IsBitSet(data[indirizzo + 5], 2))
-                                    newFlag = AnchiseFunction.SetBit(newFlag, 2, true);
+                                    newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicOutput[i].Option.IgnoreForBuzzer = newFlag;
 
                                 indirizzo += 6;
@@ -1430,11 +1429,11 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].Buzzer.BeepInAlarm = newFlag;
                             newFlag = 0;
                             if (AnchiseFunction.IsBitSet(data[indirizzo], 1))
-                                newFlag = AnchiseFunction.SetBit(newFlag, 1, true);
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].Buzzer.BeepInFault = newFlag;
                             newFlag = 0;
                             if (AnchiseFunction.IsBitSet(data[indirizzo], 2))
-                                newFlag = AnchiseFunction.SetBit(newFlag, 2, true);
+                                newFlag = AnchiseFunction.SetBit(newFlag, 0, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].Buzzer.BeepNewLedOn = newFlag;
                             indirizzo += 2;
 
