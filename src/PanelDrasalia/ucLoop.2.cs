@@ -90,9 +90,9 @@ namespace PanelAnchise
                             {
                                 if (!(Convert.ToByte(sr[0]) > 1))
                                 {
-                                    if (!(Convert.ToByte(sr[1]) > 0))
+                                    if (Convert.ToByte(sr[0]) < 1 || !(Convert.ToByte(sr[1]) > 0))
                                     {
-                                        if (Convert.ToByte(sr[2]) < 10)
+                                        if (Convert.ToByte(sr[0]) < 1 || Convert.ToByte(sr[2]) < 10)
                                         {
                                             FormDialogMessage FM = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 147, true), 0);
                                             FM.ShowDialog();
@@ -107,9 +107,9 @@ namespace PanelAnchise
                             {
                                 if (!(Convert.ToByte(sr[0]) > 1))
                                 {
-                                    if (!(Convert.ToByte(sr[1]) > 0))
+                                    if (Convert.ToByte(sr[0]) < 1 || !(Convert.ToByte(sr[1]) > 0))
                                     {
-                                        if (Convert.ToByte(sr[2]) < 4)
+                                        if (Convert.ToByte(sr[0]) < 1 || Convert.ToByte(sr[2]) < 4)
                                         {
                                             FormDialogMessage FM = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 148, true), 0);
                                             FM.ShowDialog();
