@@ -132,9 +132,16 @@ namespace PanelAnchise.Tests
                 Ctl<Button>(m, "btnMimic").PerformClick();
                 Assert.Equal("ucMimic", m.panelMainDock.Controls[0].Name);
                 Leave(m);
+                m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[0].Option.IgnoreForBuzzer = 1;
+                m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].Buzzer.BeepInFault = 1;
                 Open(m, "ucMimic", errors);
                 Clic(Ctl<PictureBox>(m, "pcbOut1"));
                 Atteso(errors, 101, Convert.ToInt32(Ctl<ComboBox>(m, "cmbNum").SelectedValue ?? -1), "output zone shown");
+                // Copied to mimic board 2, the options stay set as the writers read them (bit 0).
+                object vista = m.panelMainDock.Controls[0];
+                vista.GetType().GetMethod("CopyTo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vista, new object[] { (byte)0, (byte)1 });
+                Atteso(errors, 1, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[1].MimicOutput[0].Option.IgnoreForBuzzer, "copied IgnoreForBuzzer");
+                Atteso(errors, 1, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[1].Buzzer.BeepInFault, "copied BeepInFault");
                 Leave(m);
 
                 m._Ram_Globale.LanCluster[0].Nodo[1].LedModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;   // a LED board, as read from the panel
