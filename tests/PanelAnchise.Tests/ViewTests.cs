@@ -261,6 +261,19 @@ namespace PanelAnchise.Tests
                 typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { new DataGridViewCellEventArgs(2, 0) });
                 Leave(m);
                 Assert.NotEqual(0, m._Ram_Globale.LanCluster[0].Nodo[1].GrupMatrix[0].Row[1]);
+                // Compact view: only group 0's row and group 1's column remain; that link can be removed there.
+                Open(m, "ucMatrixEv", errors);
+                Clic(Ctl<Button>(m, "btnFill"));
+                OnDialog = f =>
+                {
+                    ((CheckBox)Trova(f, c => c is CheckBox)).Checked = false;
+                    ((Button)Trova(f, c => c is Button)).PerformClick();
+                };
+                dg = Ctl<DataGridView>(m, "dgMatrix");
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dg, new object[] { new DataGridViewCellEventArgs(1, 0) });
+                OnDialog = null;
+                Leave(m);
+                Assert.Equal(0, m._Ram_Globale.LanCluster[0].Nodo[1].GrupMatrix[0].Row[1]);
 
                 // Access code: the first code gets a label and new digits, its level stays.
                 byte livello = m._Ram_Globale.LanCluster[0].Nodo[1].CodiciList.CodeOfCode[0].Codici[0].Level;
