@@ -39,7 +39,7 @@ namespace PanelAnchise
     /// _Ram_Globale for the node selected by _A[0] (cluster) and _A[1] (panel). Each section's file
     /// offset comes from the RAM map built by CaricaAddress, so the map must be loaded before any
     /// section is read. Any exception, including a file too short for a section copy, ends the
-    /// import silently and skips the success message.
+    /// import with an error message instead of the success message.
     /// </summary>
     private void ImportPrgSD()
     {
@@ -779,8 +779,8 @@ namespace PanelAnchise
                 flag = AnchiseFunction.SetBit(flag, 1, true);
               _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[Index].Option.Mode = flag;
               flag = 0;
-              // ActivationEvt is only ever set to 1 here, never cleared, so a previous value of 1
-              // survives when bit 2 is 0.
+              // ActivationEvt is cleared first and set to 1 only when bit 2 is set.
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[Index].Option.ActivationEvt = 0;
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 13], 2))
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[Index].Option.ActivationEvt = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[Index].Option.ActivationEvt, 0, true);
               flag = 0;
@@ -934,13 +934,13 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.BitRate = System.Convert.ToUInt32((((System.Convert.ToUInt32(_tbuff[Puntatore])) * 256 + _tbuff[Puntatore + 1]) * 256 + _tbuff[Puntatore + 2]) * 256 + _tbuff[Puntatore + 3]);
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.Address = _tbuff[Puntatore + 4];
             // The six config bytes start at offset 5, right after the address, so the cursor ends
-            // on the CAN channel after moving 6.
+            // on the CAN channel after moving 11.
             for (int index4 = 0; index4 < 6; index4++)
             {
               _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.PanelConfig[index4] = _tbuff[Puntatore + 5 + index4];
             }
 
-            Puntatore += 6;
+            Puntatore += 11;
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.CanChannel = _tbuff[Puntatore];
             Puntatore++;
             i = i + Puntatore;
@@ -982,8 +982,9 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].MyPort = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
             _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].MyCluster = _tbuff[Puntatore + 2];
             _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].HornetGateway = _tbuff[Puntatore + 3];
+            Puntatore += 4;
             // No map entry is looked up for the BMS block. It is read at the network start plus
-            // the cursor, which is 732 at this point, so it depends on the network layout above.
+            // the cursor, which is 736 at this point, so it depends on the network layout above.
             i = i + Puntatore;
             Puntatore = 0;
 
@@ -1525,16 +1526,15 @@ namespace PanelAnchise
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 3], 3))
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Stop = 0x01;
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = 0x00;
-              // Bits 4–5 form the 2-bit HandShake. Bits 5–6 form Parity, so bit 5 feeds both
-              // fields.
+              // Bits 4–5 form the 2-bit HandShake and bits 6–7 form the 2-bit Parity.
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 3], 4))
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 0, true);
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 3], 5))
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 1, true);
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = 0x00;
-              if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 3], 5))
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 0, true);
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 3], 6))
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 0, true);
+              if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 3], 7))
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 1, true);
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.AppendZoneLabel = 0x00;
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 4], 0))
@@ -1650,7 +1650,7 @@ namespace PanelAnchise
       }
       catch (Exception ex)
       {
-
+        MessageBox.Show("Importazione da file non riuscita: " + ex.Message);
       }
     }
   }
