@@ -25,7 +25,7 @@ namespace PanelAnchise
         /// little-endian version word. Every block below is located by its offset from
         /// LoopModulePrg in the RAM map, plus 2 to skip that version word. Any exception, including
         /// a file shorter than a block expects, is caught at the end of the method. In that case
-        /// the import stops partway and no message is shown, so the configuration can be left
+        /// the import stops partway with an error message, and the configuration can be left
         /// partly overwritten.
         /// </summary>
         private void ImportPrgSD()
@@ -813,8 +813,8 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.Mode = newFlag;
 
                             newFlag = 0;
-                            // ActivationEvt is only ever set here, never cleared, so a value
-                            // already in memory survives when the bit is 0.
+                            // ActivationEvt is cleared first and set only when bit 2 is set.
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.ActivationEvt = 0;
                             if (AnchiseFunction.IsBitSet(data[indirizzo + 13], 2))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.ActivationEvt = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].Triggers[p].Option.ActivationEvt, 0, true);
                             newFlag = 0;
@@ -990,10 +990,9 @@ namespace PanelAnchise
                         {
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.PanelConfig[i] = data[indirizzo + 5 + i];
                         }
-                        // The index advances by 6 while the bytes read reach indirizzo + 10.
-                        // CanChannel therefore comes from the byte right after the bit rate, which
-                        // is also PanelConfig[0].
-                        indirizzo += 6;
+                        // The index advances by 11, past PanelConfig, so CanChannel comes from the
+                        // byte right after it.
+                        indirizzo += 11;
 
                         _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.CanChannel = data[indirizzo];
                         indirizzo++;
@@ -1641,16 +1640,15 @@ namespace PanelAnchise
                             if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 3))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Stop = 1;
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = 0;
-                            // HandShake is built from bits 4 to 5 and Parity from bits 5 to 6, so
-                            // bit 5 feeds both fields.
+                            // HandShake is built from bits 4 to 5 and Parity from bits 6 to 7.
                             if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 4))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 0, true);
                             if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 5))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.HandShake, 1, true);
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = 0;
-                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 5))
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 0, true);
                             if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 6))
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 0, true);
+                            if (AnchiseFunction.IsBitSet(data[indirizzo + 3], 7))
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Flag.Parity, 1, true);
 
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Espa444.Option.AppendZoneLabel = 0;
@@ -1776,7 +1774,7 @@ namespace PanelAnchise
 
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { MessageBox.Show("Importazione da file non riuscita: " + ex.Message); }
         }
 
         #endregion
