@@ -316,6 +316,8 @@ namespace PanelAnchise.Tests
                         m._Ram_Globale.LanCluster[0].Nodo[1].Panel.Label = "Centrale SD";
                         m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Label = "Linea SD";
                         m._Ram_Globale.LanCluster[0].Nodo[1].Zone[1].Label = "Zona SD";
+                        m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.PanelConfig[1] = 0x5A;     // the CAN channel follows the six config bytes
+                        m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.CanChannel = 7;
                         sd(m);
                         Assert.Equal(new[] { "0D0C0B0A.dat" }, Directory.GetFiles(cartella).Select(Path.GetFileName));
                         Nuova(m, famiglia);
@@ -327,6 +329,8 @@ namespace PanelAnchise.Tests
                     (m => Agganciata(m) == vista, m =>
                     {
                         Assert.Equal("Centrale SD|Linea SD|Zona SD", modello(m._Ram_Globale));
+                        Assert.Equal(0x5A, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.PanelConfig[1]);
+                        Assert.Equal(7, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.CanChannel);
                         Assert.Contains("Importazione da file eseguita con successo!", testi);     // every section read, the mimic block too
                         Chiudi(m);
                     }));
