@@ -117,11 +117,11 @@ namespace PanelAnchise
             soglie.Sort();
             soglie.Reverse();
 
-            if (soglie.Count > 0)
+            if (soglie.Count > 0 && soglie[0] > 0)
             {
                 // Scale top is the highest limit plus percentage, in integer math. With 1000 and
                 // 10 it gives 1100, and with 15 and 10 it gives 16 (1650 / 100 truncated). With no
-                // limits, max keeps its previous value.
+                // limit above zero, max keeps its previous value.
                 max = Convert.ToInt32(soglie[0] * (100 + percentage) / 100);
                 min = 0;
             }
@@ -354,7 +354,7 @@ namespace PanelAnchise
             }
             catch (Exception ex)
             {
-                MessageBox.Show("ucSoglie_Paint");
+                System.Diagnostics.Trace.WriteLine("ucSoglie_Paint: " + ex);
             }
         }
 
@@ -386,7 +386,7 @@ namespace PanelAnchise
                 soglie.Sort();
                 soglie.Reverse();
 
-                if (soglie.Count > 0)
+                if (soglie.Count > 0 && soglie[0] > 0)
                 {
                     max = Convert.ToInt32(soglie[0] * (100 + percentage) / 100);
                     min = 0;
