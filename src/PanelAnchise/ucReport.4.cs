@@ -604,6 +604,7 @@ namespace PanelAnchise
             {
                 // Double-clicking a date column opens the calendar under that cell. Its tag
                 // records row, column and column name, so DateSelected knows where to write.
+                if (e.RowIndex < 0) return;
                 if (e.ColumnIndex == dgLampade.Columns["DataNext"].Index)
                 {
                     // This line will get the Cell with focus

@@ -217,6 +217,7 @@ namespace PanelAnchise
         {
             try
             {
+                if (e.RowIndex < 0) return;
                 if (e.ColumnIndex == dgLampade.Columns["DataNext"].Index)
                 {
 
