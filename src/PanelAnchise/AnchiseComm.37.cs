@@ -75,9 +75,9 @@ namespace PanelAnchise
                     {
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicAction[i].Delay = (ushort)(PlusPacket[j] + PlusPacket[j + 1] * 256);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicAction[i].Period = (ushort)(PlusPacket[j + 2] + PlusPacket[j + 3] * 256);
-                        // The cast to byte keeps only the low byte. For example, bytes 7 and 1
-                        // give 263, which is stored as 7.
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicAction[i].ActionIdx = (byte)(PlusPacket[j + 4] + PlusPacket[j + 5] * 256);
+                        // The index is read as a little-endian word. For example, bytes 7 and 1
+                        // give 263.
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicAction[i].ActionIdx = (ushort)(PlusPacket[j + 4] + PlusPacket[j + 5] * 256);
                         byte bit = 0; //Verifica su flag
                         if (AnchiseFunction.IsBitSet(PlusPacket[j + 6], 0)) bit = AnchiseFunction.SetBit(bit, 0, true);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].PeriodicAction[i].Flag.Enabled = bit;

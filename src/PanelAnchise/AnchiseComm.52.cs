@@ -1237,13 +1237,13 @@ namespace PanelAnchise {
                     Buffer = new byte[40];
                     Array.Copy((Array)LongBuffer, Offset, (Array)Buffer, 0, Buffer.Length);
                     index1 = 0;
-                    // Five periodic actions of 8 bytes. The 16-bit value at + 4 is narrowed to a
-                    // byte when stored, so only its low byte is kept.
+                    // Five periodic actions of 8 bytes. The action index at + 4 is a 16-bit
+                    // value, low byte first.
                     for (int index3 = 0; index3 < 5; ++index3)
                     {
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PeriodicAction[index3].Delay = (ushort)((uint)Buffer[index1] + (uint)Buffer[index1 + 1] * 256U);
                         _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PeriodicAction[index3].Period = (ushort)((uint)Buffer[index1 + 2] + (uint)Buffer[index1 + 3] * 256U);
-                        _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PeriodicAction[index3].ActionIdx = (byte)((uint)Buffer[index1 + 4] + (uint)Buffer[index1 + 5] * 256U);
+                        _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PeriodicAction[index3].ActionIdx = (ushort)((uint)Buffer[index1 + 4] + (uint)Buffer[index1 + 5] * 256U);
                         // Enabled is stored as 1 and Now as 2 when set; each keeps its source bit.
                         byte num71 = 0;
                         if (AnchiseFunction.IsBitSet(Buffer[index1 + 6], (byte)0))
