@@ -322,7 +322,7 @@ namespace PanelAnchise.Tests
         public void WalkTestFromTheLogIsSavedAndReopened()
         {
             string nome = "WT" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            int letti = -1, aperti = -1;
+            int letti = -1, aperti = -1, senzaZona = -1;
             string punto = null;
             InMain(m =>
             {
@@ -345,6 +345,10 @@ namespace PanelAnchise.Tests
                 al.SelectedIndex = 1;
                 typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(al, new object[] { EventArgs.Empty });
                 letti = ((DataGridView)uc.Controls.Find("dgWalkTest", true)[0]).Rows.Count;
+                // the same log when the point's device has no zone (65535)
+                m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[5].CommonLinePrg.Zona = 65535;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(al, new object[] { EventArgs.Empty });
+                senzaZona = ((DataGridView)uc.Controls.Find("dgWalkTest", true)[0]).Rows.Count;
                 // saved under a name typed in
                 passi.Enqueue(f =>
                 {
@@ -377,6 +381,7 @@ namespace PanelAnchise.Tests
             });
             passi.Clear();
             Assert.Equal(1, letti);
+            Assert.Equal(1, senzaZona);
             Assert.Equal(1, aperti);
             Assert.Equal("1/005", punto);
         }
