@@ -607,6 +607,7 @@ namespace PanelAnchise.Tests
             printed = "";
             string autonomia = null;
             int righe = 0;
+            bool calendario = true;
             try
             {
                 InMain(m =>
@@ -627,6 +628,10 @@ namespace PanelAnchise.Tests
                     var dg = (DataGridView)uc.Controls.Find("dgLampade", true)[0];
                     righe = dg.Rows.Count;
                     if (righe > 0) autonomia = dg.Rows[0].Cells[12].Value as string;
+                    // a double-click on a date column's header opens no calendar
+                    if (righe > 0) dg.CurrentCell = dg.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    uc.GetType().GetMethod("dgPoint_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { dg, new DataGridViewCellEventArgs(dg.Columns["DataServizio"].Index, -1) });
+                    calendario = uc.Controls.Find("mocLampade", true)[0].Visible;
                     foreach (DataGridViewRow r in dg.Rows) r.Cells["selected"].Value = true;
                     Click(uc.Controls.Find("btnPrint", true)[0]);
                     Click(uc.Controls.Find("btnConfirmPrint", true)[0]);
@@ -635,6 +640,7 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); }
             Assert.Equal(1, righe);
             Assert.Equal("0", autonomia);
+            Assert.False(calendario, "calendar opened from the header");
             Assert.True(File.Exists(printed), "no print file");
             File.Delete(printed);
         }
