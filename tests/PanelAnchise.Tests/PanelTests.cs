@@ -97,7 +97,7 @@ namespace PanelAnchise.Tests
                 {
                     [1] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Zone[1].Label, s, "Zona"),
                     [2] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Panel.Label, s, "Centrale"),
-                    [6] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Timers[1].Label, s, "Timer"),
+                    [6] = (r, s) => { if (s) r.LanCluster[0].Nodo[1].PeriodicAction[1].ActionIdx = 65535; return Testo(ref r.LanCluster[0].Nodo[1].Timers[1].Label, s, "Timer") + r.LanCluster[0].Nodo[1].PeriodicAction[1].ActionIdx; },
                     [7] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Festivita[1].Label, s, "Festa"),
                     [11] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Gruppi[1].Label, s, "Gruppo"),
                     [12] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Equation[1].Label, s, "Equazione"),
