@@ -880,20 +880,24 @@ namespace PanelAnchise
             }
         }
 
+        /// <summary>
+        /// Reads the index typed in column 2 of the row. Text that is not a number gets back the
+        /// value captured on cell entry, and false is returned.
+        /// </summary>
+        private bool LeggiIndiceDigitato(DataGridView dg, int riga, out int valore)
+        {
+            if (int.TryParse(Convert.ToString(dg.Rows[riga].Cells[2].Value), out valore)) return true;
+            if (bckIndex != -1) dg.Rows[riga].Cells[2].Value = bckIndex;
+            return false;
+        }
+
         private void dgLSP_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             if (e.ColumnIndex == 2)
             {
                 //Ho appena modificato la colonna logic addr della dg, controllo cha non vi siano doppioni
                 int newValue;
-                if (!int.TryParse(Convert.ToString(dgLSP.Rows[e.RowIndex].Cells[2].Value), out newValue))
-                {
-                    if (bckIndex != -1)
-                    {
-                        dgLSP.Rows[e.RowIndex].Cells[2].Value = bckIndex;
-                    }
-                    return;
-                }
+                if (!LeggiIndiceDigitato(dgLSP, e.RowIndex, out newValue)) return;
                 bool dup = false;
                 for (int idx = 0; idx < dgLSP.RowCount; idx++)
                 {
@@ -943,14 +947,7 @@ namespace PanelAnchise
             {
                 //Ho appena modificato la colonna logic addr della dg, controllo cha non vi siano doppioni
                 int newValue;
-                if (!int.TryParse(Convert.ToString(dgLSZ.Rows[e.RowIndex].Cells[2].Value), out newValue))
-                {
-                    if (bckIndex != -1)
-                    {
-                        dgLSZ.Rows[e.RowIndex].Cells[2].Value = bckIndex;
-                    }
-                    return;
-                }
+                if (!LeggiIndiceDigitato(dgLSZ, e.RowIndex, out newValue)) return;
                 bool dup = false;
                 for (int idx = 0; idx < dgLSZ.RowCount; idx++)
                 {
@@ -993,14 +990,7 @@ namespace PanelAnchise
             {
                 //Ho appena modificato la colonna logic addr della dg, controllo cha non vi siano doppioni
                 int newValue;
-                if (!int.TryParse(Convert.ToString(dgBO.Rows[e.RowIndex].Cells[2].Value), out newValue))
-                {
-                    if (bckIndex != -1)
-                    {
-                        dgBO.Rows[e.RowIndex].Cells[2].Value = bckIndex;
-                    }
-                    return;
-                }
+                if (!LeggiIndiceDigitato(dgBO, e.RowIndex, out newValue)) return;
                 bool dup = false;
                 for (int idx = 0; idx < dgBO.RowCount; idx++)
                 {

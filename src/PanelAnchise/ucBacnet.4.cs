@@ -13,11 +13,7 @@ namespace PanelAnchise
                 // Column 2 holds the point index. An empty or non-numeric edited cell gets back the
                 // value captured on cell entry; otherwise every other row's value is parsed as an integer.
                 int ValoreCorrente;
-                if (!int.TryParse(Convert.ToString(dgBI.Rows[e.RowIndex].Cells[2].Value), out ValoreCorrente))
-                {
-                    if (bckIndex != -1) { dgBI.Rows[e.RowIndex].Cells[2].Value = bckIndex; }
-                    return;
-                }
+                if (!LeggiIndiceDigitato(dgBI, e.RowIndex, out ValoreCorrente)) return;
                 bool Mess = false;
                 for (int jj = 0; jj < dgBI.RowCount; jj++)
                 {

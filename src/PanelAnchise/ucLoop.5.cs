@@ -395,16 +395,24 @@ namespace PanelAnchise
             }
             catch (Exception Ex)
             {
-                try
-                {
-                    if (prgOn) commandInOutPrg(0);
-                }
-                catch { }
-                this.Cursor = Cursors.Default;
-                _Main.lblReW.Visible = false;
-                FormDialogMessage f4 = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
-                f4.ShowDialog();
+                ChiudiProceduraFallita(prgOn);
             }
+        }
+        /// <summary>
+        /// Ends a loop procedure that threw: programming mode is switched off again if it was
+        /// switched on, and the user is told that the procedure failed.
+        /// </summary>
+        private void ChiudiProceduraFallita(bool prgOn)
+        {
+            try
+            {
+                if (prgOn) commandInOutPrg(0);
+            }
+            catch { }
+            this.Cursor = Cursors.Default;
+            _Main.lblReW.Visible = false;
+            FormDialogMessage f = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
+            f.ShowDialog();
         }
         /// <summary>
         /// Update with review: reads the loop (104), backs up the current data, fills the ram with
@@ -501,15 +509,7 @@ namespace PanelAnchise
                     }
                 }
                 catch { }
-                try
-                {
-                    if (prgOn) commandInOutPrg(0);
-                }
-                catch { }
-                this.Cursor = Cursors.Default;
-                _Main.lblReW.Visible = false;
-                FormDialogMessage f7 = new FormDialogMessage(StringheFunct.CercaStringa(323, _DatiGlobali.StringheGlobali, 143, true), 0);
-                f7.ShowDialog();
+                ChiudiProceduraFallita(prgOn);
             }
         }
     }
