@@ -233,10 +233,18 @@ namespace PanelAnchise
             try
             {
                 logger.Debug("Try checkStatus");
-                // Only a WebException counts as failure, but directoryListSimple catches its own
-                // exceptions and never rethrows. So res stays true whenever the listing code
-                // returns.
-                directoryListSimple("/");
+                // Only a WebException counts as failure. The listing request is made here, so an
+                // unreachable server or rejected login reaches the catch below.
+                FtpWebRequest statusRequest = (FtpWebRequest)WebRequest.Create(host + "/");
+                statusRequest.Credentials = new NetworkCredential(user, pass);
+                statusRequest.UsePassive = true;
+                statusRequest.KeepAlive = false;
+                statusRequest.Timeout = 5000;
+                statusRequest.Method = WebRequestMethods.Ftp.ListDirectory;
+                using (FtpWebResponse statusResponse = (FtpWebResponse)statusRequest.GetResponse())
+                {
+                    logger.Debug("checkStatus reply: {0}", statusResponse.StatusDescription);
+                }
             }
             catch (WebException ex)
             {
