@@ -315,7 +315,7 @@ namespace PanelAnchise
                                         InOut.tipo = 6;
 
 
-                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupOUT.Add(new T_GroupList_OUT { A_panel_OUT = _A[1], A_tipo_OUT = InOut.tipo, indice_OUT = InOut.indice, Modulo_OUT = InOut.loopModulo, Loop_OUT = InOut.loopOnModulo, protocollo_OUT = InOut.protocollo, commontype_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[panRet].LinePrg[lin].Type});
+                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupIN.Add(new T_GroupList_IN { A_panel_IN = _A[1], A_tipo_IN = InOut.tipo, indice_IN = InOut.indice, Modulo_IN = InOut.loopModulo, Loop_IN = InOut.loopOnModulo, protocollo_IN = InOut.protocollo, commontype_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[panRet].LinePrg[lin].Type});
                                         break;
                                     }
                                 }
