@@ -785,7 +785,7 @@ namespace PanelAnchise
         #region Disable
         public const byte LOG_ID_DISABLE_UP_LIMIT = 0x96;
         public const byte ID_EVT_DISABLE = 0x96;
-        public const byte ID_EVT_DISABLE_RESET = 0x96;
+        public const byte ID_EVT_DISABLE_RESET = 0x97;
         public const byte LOG_ID_DISABLE_DOWN_LIMIT = 0x97;
         #endregion
 
