@@ -328,28 +328,28 @@ namespace PanelAnchise
         /// </summary>
         private void FormToStruct()
         {
-            if (ckbPaginaA2.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.PaginaA2 = 1;
-            if (ckbPaginaA3.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.PaginaA3 = 1;
-            if (ckbPaginaA4.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.PaginaA4 = 1;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.PaginaA2 = (byte)(ckbPaginaA2.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.PaginaA3 = (byte)(ckbPaginaA3.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.PaginaA4 = (byte)(ckbPaginaA4.Checked ? 1 : 0);
 
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.CommRag = txtCommRag.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.CommIndirizzo = txtCommIndirizzo.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.CommUbicazione = txtCommUbicazione.Text;
 
-            if (ckbCollettiva.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Collettiva = 1;
-            if (ckbIndirizzata.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Indirizzata = 1;
-            if (ckbAsd.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Asd = 1;
-            if (ckbEstinzione.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Estinzione = 1;
-            if (ckbCivile.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Civile = 1;
-            if (ckbIndustriale.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Industriale = 1;
-            if (ckbRischio.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Rischio = 1;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Collettiva = (byte)(ckbCollettiva.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Indirizzata = (byte)(ckbIndirizzata.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Asd = (byte)(ckbAsd.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Estinzione = (byte)(ckbEstinzione.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Civile = (byte)(ckbCivile.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Industriale = (byte)(ckbIndustriale.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Rischio = (byte)(ckbRischio.Checked ? 1 : 0);
 
-            if (ckbDoc1.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc1 = 1;
-            if (ckbDoc2.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc2 = 1;
-            if (ckbDoc3.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc3 = 1;
-            if (ckbDoc4.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc4 = 1;
-            if (ckbDoc5.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc5 = 1;
-            if (ckbDoc6.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc6 = 1;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc1 = (byte)(ckbDoc1.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc2 = (byte)(ckbDoc2.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc3 = (byte)(ckbDoc3.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc4 = (byte)(ckbDoc4.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc5 = (byte)(ckbDoc5.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.doc6 = (byte)(ckbDoc6.Checked ? 1 : 0);
 
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Nomedoc1 = txtNomeDoc1.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Nomedoc2 = txtNomeDoc2.Text;
@@ -360,11 +360,11 @@ namespace PanelAnchise
 
             // When both the yes box and the no box are ticked, yes wins and 1 is stored.
             if (ckbDifformitaSi.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Difformita = 1;
-            else if (ckbDifformitaNo.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Difformita = 2;
+            else _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Difformita = (byte)(ckbDifformitaNo.Checked ? 2 : 0);
             if (ckbSoluzioneDiffSi.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.SoluzioneDiff = 1;
-            else if (ckbSoluzioneDiffNo.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.SoluzioneDiff = 2;
+            else _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.SoluzioneDiff = (byte)(ckbSoluzioneDiffNo.Checked ? 2 : 0);
             if (ckbInfoCommSi.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.InfoComm = 1;
-            else if (ckbInfoCommNo.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.InfoComm = 2;
+            else _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.InfoComm = (byte)(ckbInfoCommNo.Checked ? 2 : 0);
 
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialeBPrg.Note1 = txtNote1.Text;
 
@@ -549,13 +549,13 @@ namespace PanelAnchise
                         if (domanda.DialogResult == DialogResult.Yes)
                             indiceSalvataggio = index;
                     }
-                    // The save runs only if the connection opened, but the confirmation message
-                    // below is shown in either case.
+                    // The save and the confirmation message below run only if the connection
+                    // opened.
                     Database.SaveLISTACONTROLLOINIZIALE_B(ref _Ram_Globale, _A[0], _A[1], indiceSalvataggio, connessione);
+                    FormDialogMessage messaggio = new FormDialogMessage(StringheFunct.CercaStringa(307, _DatiGlobali.StringheGlobali, 100, true), 2);
+                    messaggio.ShowDialog();
                 }
 
-                FormDialogMessage messaggio = new FormDialogMessage(StringheFunct.CercaStringa(307, _DatiGlobali.StringheGlobali, 100, true), 2);
-                messaggio.ShowDialog();
                 connessione.Close();
             }
             else
