@@ -674,7 +674,9 @@ namespace PanelAnchise
 
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
 
 
@@ -731,7 +733,7 @@ namespace PanelAnchise
                                 // Swap order: the live database is moved aside, the copied file
                                 // takes its place, and only then is the old one deleted. A failure
                                 // partway leaves the live file renamed rather than lost, and the
-                                // empty catch hides it.
+                                // catch shows the error to the user.
                                 System.IO.File.Move(AnchiseGeneral.PathDataDB(), pathfinal1);
                                 System.IO.File.Move(pathfinal, AnchiseGeneral.PathDataDB());
                                 System.IO.File.Delete(pathfinal1);
@@ -797,7 +799,9 @@ namespace PanelAnchise
 
             }
             catch (Exception ex)
-            { }
+            {
+                MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
 
 
