@@ -273,18 +273,17 @@ namespace PanelAnchise
                         clusterTo = Convert.ToByte(Convert.ToByte(newCluster) + 1);
                     }
                     bool trovato = false;
-                    // The loop bound is clusterTo, but it indexes nodes of clusterNumber. In the
-                    // cluster 3 example, node slots 0 to 3 are checked. The channel data is always
-                    // read from cluster 0.
-                    for (int i = 0; i < clusterTo; i++)
+                    // The loop scans the 49 node slots of clusterNumber, and the channel data is
+                    // read from that same cluster.
+                    for (int i = 0; i < 49; i++)
                     {
                         if (_Ram_Globale.LanCluster[clusterNumber].Nodo[i].IsPresente)
                             if (_Ram_Globale.LanCluster[clusterNumber].NetworkPrg[i].HornetGateway == 1)
                             {
-                                _Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[0].CanaleNodo[i].IPAddress;
-                                _Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[0].CanaleNodo[i].SerialeLocale.NumPorta;
-                                _Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[0].CanaleNodo[i].hornetGateway;
-                                _Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[0].CanaleNodo[i].TipoComm;
+                                _Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].IPAddress;
+                                _Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].SerialeLocale.NumPorta;
+                                _Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].hornetGateway;
+                                _Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].TipoComm;
 
                                 trovato = true;
                                 break;
@@ -294,14 +293,14 @@ namespace PanelAnchise
                     // used. If none is present either, _myCanale is left untouched.
                     if (!trovato)
                     {
-                        for (int i = 0; i < clusterTo; i++)
+                        for (int i = 0; i < 49; i++)
                         {
                             if (_Ram_Globale.LanCluster[clusterNumber].Nodo[i].IsPresente)
                             {
-                                _Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[0].CanaleNodo[i].IPAddress;
-                                _Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[0].CanaleNodo[i].SerialeLocale.NumPorta;
-                                _Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[0].CanaleNodo[i].hornetGateway;
-                                _Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[0].CanaleNodo[i].TipoComm;
+                                _Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].IPAddress;
+                                _Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].SerialeLocale.NumPorta;
+                                _Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].hornetGateway;
+                                _Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[clusterNumber].CanaleNodo[i].TipoComm;
                                 break;
                             }
                         }
