@@ -225,6 +225,9 @@ namespace PanelAnchise
                     // Forces one full refresh (label, meter, curve) even when the loaded value
                     // equals the slider's current value and no ValueChanged fires.
                     trc1_ValueChanged(trc1, EventArgs.Empty);
+                    trc1_ValueChanged(trc2, EventArgs.Empty);
+                    trc1_ValueChanged(trc3, EventArgs.Empty);
+                    trc1_ValueChanged(trc4, EventArgs.Empty);
                 }
                 else if (typeForm == 2)
                 {
