@@ -178,9 +178,11 @@ namespace PanelAnchise {
          }
 
         private void rendiGruppodiRete(int oldRow) {
-            // The label is always taken from node _PanelRep, even when the edited node is itself a
-            // panel and its grid showed its own labels.
-            string labelPanel = _Ram_Globale.LanCluster[_A[0]].Nodo[_PanelRep].Gruppi[oldRow].Label;
+            // The label is taken from the same node whose labels the grid showed: node _PanelRep
+            // when the edited node is not a panel, otherwise the edited node itself.
+            string labelPanel = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Flag.IsPanel == 0
+                ? _Ram_Globale.LanCluster[_A[0]].Nodo[_PanelRep].Gruppi[oldRow].Label
+                : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[oldRow].Label;
             // Nodes 0 to 48 are walked; only those marked present get the HornetGroup flag and the
             // copied label, at the same group index.
             for (int i = 0; i < 49; i++) {
