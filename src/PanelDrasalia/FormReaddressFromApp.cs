@@ -537,10 +537,12 @@ namespace PanelAnchise
             {
                 // A row is applied when it has a physical address in cell 2, or when cell 6 alone
                 // is filled. Cell 6 is the target logical in both cases. A non-numeric cell 6
-                // throws, and the catch then stops processing the remaining rows.
+                // throws, and only that row is skipped.
                 foreach (DataGridViewRow dr in dgFromApp.Rows)
                 {
                     len = dr.Index;
+                    try
+                    {
                     if (dgFromApp.Rows[dr.Index].Cells[2].Value != null)
                     {
                         if (dgFromApp.Rows[dr.Index].Cells[2].Value.ToString() != "")
@@ -558,6 +560,10 @@ namespace PanelAnchise
                             ScrollingRowIndex = dgLoop.FirstDisplayedScrollingRowIndex;
                             aggiornaDeviceFromApp(Convert.ToInt32(dgFromApp[6, dr.Index].Value), dr.Index);
                         }
+                    }
+                    }
+                    catch (Exception)
+                    {
                     }
                 }
 
