@@ -566,6 +566,11 @@ namespace PanelAnchise
                             fm.ShowDialog();
                             _commReader.close();
                         }
+                        else
+                        {
+                            fm = new FormDialogMessage(StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 127, true) + " " + ipToString() + " " + StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 128, true), 0);
+                            fm.ShowDialog();
+                        }
                     }
                     else
                     {
@@ -608,6 +613,7 @@ namespace PanelAnchise
                     else
                     {
                         fm = new FormDialogMessage(StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 127, true) + " " + ipToString() + " " + StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 128, true), 0);
+                        fm.ShowDialog();
                     }
                 }
             }
@@ -615,6 +621,7 @@ namespace PanelAnchise
             {
                 logger.Warn(ex.Message);
                 fm = new FormDialogMessage(StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 127, true) + " " + ipToString() + " " + StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 128, true), 0);
+                fm.ShowDialog();
             }
             finally
             {
