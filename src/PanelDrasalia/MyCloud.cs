@@ -2211,14 +2211,18 @@ namespace PanelAnchise
                         else if (rdmet == 49)
                         {
                             // For code 49 the current handle is closed first and the method waits
-                            // 2 s before reopening. Query is not rebuilt in this branch, so the
-                            // next attempt still carries the previous handle.
+                            // 2 s before reopening. Query is then rebuilt with the new handle.
                             DirectClose(DATAUrl, ClientID, Token, Handle); //devo chiudere l'handle errato ricevuto
                             Thread.Sleep(2000);
                             if (DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle) != 0)
                             {
                                 rdmet = 1;
                                 break;
+                            }
+                            else
+                            {
+                                MyParam.Handle = Handle;
+                                Query = CompilaJSon_Req("DIRFIRESEND", MyParam);
                             }
                         }
                         nummet += 1;
@@ -2301,6 +2305,11 @@ namespace PanelAnchise
                             {
                                 rdmet = 1;
                                 break;
+                            }
+                            else
+                            {
+                                MyParam.Handle = Handle;
+                                Query = CompilaJSon_Req("DirectFireRead", MyParam);
                             }
                         }
                         nummet += 1;
@@ -2401,6 +2410,11 @@ namespace PanelAnchise
                                 rdmet = 1;
                                 break;
                             }
+                            else
+                            {
+                                MyParam.Handle = Handle;
+                                Query = CompilaJSon_Req("DirectFireWrite", MyParam);
+                            }
                         }
                         nummet += 1;
                     }
@@ -2458,7 +2472,7 @@ namespace PanelAnchise
                         //62 ERR_CLOUD_HANDLE_INVALID, 4 ERR_CLOUD_NO_SESSION
                         if ((rdmet == 62) || (rdmet == 4))
                         {
-                            // In this method the results of DirectOpen are not checked. If the
+                            // In this branch the result of DirectOpen is not checked. If the
                             // reopen fails, the loop keeps trying with the handle as it stands
                             // until the three attempts are used up.
                             DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle);
@@ -2470,7 +2484,16 @@ namespace PanelAnchise
                         {
                             DirectClose(DATAUrl, ClientID, Token, Handle); //devo chiudere l'handle errato ricevuto
                             Thread.Sleep(2000);
-                            DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle);
+                            if (DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle) != 0)
+                            {
+                                rdmet = 1;
+                                break;
+                            }
+                            else
+                            {
+                                MyParam.Handle = Handle;
+                                Query = CompilaJSon_Req("DIRAWREAD", MyParam);
+                            }
                         }
                         nummet += 1;
                     }
@@ -2552,7 +2575,16 @@ namespace PanelAnchise
                         {
                             DirectClose(DATAUrl, ClientID, Token, Handle); //devo chiudere l'handle errato ricevuto
                             Thread.Sleep(2000);
-                            DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle);
+                            if (DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle) != 0)
+                            {
+                                rdmet = 1;
+                                break;
+                            }
+                            else
+                            {
+                                MyParam.Handle = Handle;
+                                Query = CompilaJSon_Req("DIRAWWRITE", MyParam);
+                            }
                         }
                         nummet += 1;
                     }
@@ -2612,7 +2644,16 @@ namespace PanelAnchise
                         {
                             DirectClose(DATAUrl, ClientID, Token, Handle); //devo chiudere l'handle errato ricevuto
                             Thread.Sleep(2000);
-                            DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle);
+                            if (DirectOpen(DATAUrl, ClientID, Token, IDCentrale, ref Handle) != 0)
+                            {
+                                rdmet = 1;
+                                break;
+                            }
+                            else
+                            {
+                                MyParam.Handle = Handle;
+                                Query = CompilaJSon_Req("DIRPRIMECOMMAND", MyParam);
+                            }
                         }
                         nummet += 1;
                     }
