@@ -193,7 +193,7 @@ namespace PanelAnchise
                 // APIUrl is used as a format string and must hold a {0} placeholder. The whole
                 // request JSON from CompilaJSon_Req goes into the URL at that spot, so the request
                 // has no body.
-                Uri u = new Uri(string.Format(APIUrl, sJSon));
+                Uri u = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 Task<HttpResponseMessage> response = client.GetAsync(u);
 
                 // This spins the calling thread until the request task ends. If the task faulted,
@@ -232,7 +232,7 @@ namespace PanelAnchise
                 // carico i dati dal WebServices
                 HttpClient client = new HttpClient();
                 client.MaxResponseContentBufferSize = 256000;
-                Uri u = new Uri(string.Format(APIUrl, sJSon));
+                Uri u = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 Task<HttpResponseMessage> response = client.GetAsync(u);
 
                 while (!response.IsCompleted) { }
@@ -307,6 +307,7 @@ namespace PanelAnchise
                 // The handle must be created before DownloadFileAsync starts. The completion
                 // handler calls Set on whatever waiter holds at that moment.
                 waiter = new AutoResetEvent(false);
+                statusRet = 0;
                 Uri u = new Uri(string.Format(APIUrl, sJSon));
                 MyClient = new WebClient();
                 MyClient.Encoding = System.Text.Encoding.UTF8;
@@ -320,9 +321,8 @@ namespace PanelAnchise
                 // This blocks the calling thread until the completion handler signals.
                 waiter.WaitOne();
                 
-                // This returns 0 whenever no exception was thrown before or during the wait. The
-                // statusRet set by the handler is not read here.
-                return 0;
+                // This returns 0 only when the handler reported success through statusRet.
+                return statusRet == 100 ? 0 : 1;
             }
             catch
             {
@@ -439,11 +439,14 @@ namespace PanelAnchise
                 string d = System.Text.Encoding.UTF8.GetString(result);
                 MemoryStream ms = new MemoryStream(result);
                 DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(Response_Parameters_SAVECONFIGURATION));
-                // If the reply is not a valid response, ReadObject throws before statusRet is
-                // assigned. The finally block still releases the caller, which then sees the
-                // previous statusRet.
+                // If the reply is not a valid response, the catch sets statusRet to 1 and the
+                // finally block still releases the caller.
                 Response_Parameters_SAVECONFIGURATION ret = (Response_Parameters_SAVECONFIGURATION)ser.ReadObject(ms);
                 statusRet = ret.Status;
+            }
+            catch
+            {
+                statusRet = 1;
             }
            
             finally
@@ -475,7 +478,7 @@ namespace PanelAnchise
             try
             {
                 waiter = new AutoResetEvent(false);
-                Uri u = new Uri(string.Format(APIUrl, sJSon));
+                Uri u = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 MyClient = new WebClient();
                 MyClient.Encoding = System.Text.Encoding.UTF8;
                 MyClient.Headers[System.Net.HttpRequestHeader.ContentType] = "application/octet-stream";
