@@ -652,7 +652,7 @@ namespace PanelAnchise
             {
                 HttpClient httpClient = new HttpClient();
                 httpClient.MaxResponseContentBufferSize = 256000;
-                Uri uri = new Uri(string.Format(APIUrl, sJSon));
+                Uri uri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 var task = httpClient.GetAsync(uri);
                 while (!task.IsCompleted) { }
 
@@ -683,7 +683,7 @@ namespace PanelAnchise
             {
                 HttpClient httpClient = new HttpClient();
                 httpClient.MaxResponseContentBufferSize = 256000;
-                Uri uri = new Uri(string.Format(APIUrl, sJSon));
+                Uri uri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 var task = httpClient.GetAsync(uri);
                 while (!task.IsCompleted) { }
 
@@ -709,7 +709,7 @@ namespace PanelAnchise
             {
                 HttpClient httpClient = new HttpClient();
                 httpClient.MaxResponseContentBufferSize = 256000;
-                Uri uri = new Uri(string.Format(APIUrl, sJSon));
+                Uri uri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 var task = httpClient.GetAsync(uri);
                 while (!task.IsCompleted) { }
 
@@ -741,7 +741,7 @@ namespace PanelAnchise
             {
                 HttpClient httpClient = new HttpClient();
                 httpClient.MaxResponseContentBufferSize = 256000;
-                Uri uri = new Uri(string.Format(APIUrl, sJSon));
+                Uri uri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 var task = httpClient.GetAsync(uri);
                 while (!task.IsCompleted) { }
 
@@ -773,7 +773,7 @@ namespace PanelAnchise
             {
                 HttpClient httpClient = new HttpClient();
                 httpClient.MaxResponseContentBufferSize = 256000;
-                Uri uri = new Uri(string.Format(APIUrl, sJSon));
+                Uri uri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 var task = httpClient.GetAsync(uri);
                 while (!task.IsCompleted) { }
 
@@ -796,8 +796,9 @@ namespace PanelAnchise
 
         /// <summary>
         /// Downloads the camera configuration and writes the raw body to onvif.xml under pathData,
-        /// replacing any existing file. The body is not parsed, so p2 is left as passed in and the
-        /// service status is never inspected.
+        /// replacing any existing file. An HTTP error status, or a JSON body with a nonzero Status,
+        /// returns 1 and leaves the file untouched, except Status 68 (no list), which returns 0
+        /// with no file. p2 is left as passed in.
         /// </summary>
         public int EseguiOpCloudGetDeviceOnvif(String APIUrl, String sJSon, String pathData, ref Response_Parameters_FTPDOWNLOADFILES p2)
         {
@@ -817,6 +818,21 @@ namespace PanelAnchise
 
                 Task<Stream> task2 = task.Result.Content.ReadAsStreamAsync();
                 while (!task2.IsCompleted) { }
+
+                if (!task.Result.IsSuccessStatusCode) return 1;
+                try
+                {
+                    ser = new DataContractJsonSerializer(typeof(Response_Parameters_FTPDOWNLOADFILES));
+                    Response_Parameters_FTPDOWNLOADFILES esito = (Response_Parameters_FTPDOWNLOADFILES)ser.ReadObject(task2.Result);
+                    // Status 68 means the service holds no camera list: no file, as the caller expects.
+                    if (esito.Status == 68) return 0;
+                    if (esito.Status != 0) return 1;
+                }
+                catch
+                {
+                    // Not a JSON status object, so the body is the configuration file itself.
+                }
+                task2.Result.Seek(0, SeekOrigin.Begin);
 
                 // The whole body is buffered in memory, capped by MaxResponseContentBufferSize, so
                 // Length is available here. Read fills byStr in one call from the start of the
@@ -882,7 +898,7 @@ namespace PanelAnchise
                 TimeSpan tm = new TimeSpan(0, 5, 30);
                 httpClient.Timeout = tm;
                 httpClient.MaxResponseContentBufferSize = 50000000;
-                Uri uri = new Uri(string.Format(APIUrl, sJSon));
+                Uri uri = new Uri(string.Format(APIUrl, Uri.EscapeDataString(sJSon)));
                 var task = httpClient.GetAsync(uri);
                 while (!task.IsCompleted) { }
 
