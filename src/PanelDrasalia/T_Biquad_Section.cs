@@ -123,7 +123,7 @@ namespace PanelAnchise
 				omega 	= 2 * Math.PI * F_High/FS;
 				alpha 	= Math.Sin(omega)/(2*Q);
 				_B[0] 	= (1 + Math.Cos(omega))/2;
-				_B[1] 	= 1 + Math.Cos(omega);
+				_B[1] 	= -(1 + Math.Cos(omega));
 				_B[2] 	= (1 + Math.Cos(omega))/2;
 				_A[0] 	= 1 + alpha;
 				_A[1] 	= -2 * Math.Cos(omega);
