@@ -1493,13 +1493,18 @@ namespace PanelAnchise
             MyBind.ReceiveTimeout = System.TimeSpan.FromMinutes(3);
         }
 
+        private static string cameraHost;
+
         private static bool AcceptAllCertifications(object sender, X509Certificate certification, X509Chain chain, SslPolicyErrors sslPolicyErrors)
         {
-            return true;
+            // The camera shows its own certificate; any other host's is checked as usual.
+            System.Net.HttpWebRequest request = sender as System.Net.HttpWebRequest;
+            return sslPolicyErrors == SslPolicyErrors.None || (request != null && request.RequestUri.Host == cameraHost);
         }
 
-        public static void IgnoreBadCertificates()
+        public void IgnoreBadCertificates()
         {
+            cameraHost = txtIP.Text;
             System.Net.ServicePointManager.ServerCertificateValidationCallback = AcceptAllCertifications;
         }
 
