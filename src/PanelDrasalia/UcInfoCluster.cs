@@ -115,7 +115,7 @@ namespace PanelAnchise
         }
         /// <summary>
         /// Closing the control saves the form into the shared structure unless AggiornaStruttura
-        /// has been cleared, so Cancel alone only hides the parent and does not prevent this save.
+        /// has been cleared; Cancel reloads the stored values first, so this save writes them back.
         /// </summary>
         protected override void OnHandleDestroyed(System.EventArgs e)
         {
@@ -273,6 +273,8 @@ namespace PanelAnchise
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
+            StructToForm();
+            RiempiComboHornet(ref cmbHornetGateway, _A[0]);
             Parent.Visible = false;
         }
 
