@@ -128,47 +128,47 @@ namespace PanelAnchise
                         if (cmbNum.SelectedValue != null)
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(600 + Convert.ToUInt16(Convert.ToUInt16(cmbNum.SelectedValue) / 2));
                         break;
-                    // These fixed codes write to DisplayIAS.Bitmap[_index] even though this is the
-                    // repeater branch of the form.
+                    // These fixed codes are stored as the register number itself in the repeater
+                    // bitmap.
                     case (7378)://Presenza Lan
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7378);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7378);
                         break;
                     case (7379)://Fault Lan
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7379);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7379);
                         break;
                     case (7376)://Presenza Relè
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7376);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7376);
                         break;
                     case (7377)://Fault Relè
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7377);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7377);
                         break;
 
                     case (7380)://AC Fail
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7380);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7380);
                         break;
 
                     case (7381)://Battery Fail
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7381);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7381);
                         break;
 
                     case (7382)://Sounder Fail
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7382);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7382);
                         break;
 
                     case (7383)://Teleprocessing Fail
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7383);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7383);
                         break;
 
                     case (7384)://Relè 1 Bidirectional Tamper
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7384);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7384);
                         break;
 
                     case (7385)://Ethernet Fail
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7385);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7385);
                         break;
 
                     case (7386)://Swap Fail
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(7386);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(7386);
                         break;
 
                     // Each external module takes three registers: number 4 gives 3000 + 4 * 3 =
@@ -177,7 +177,7 @@ namespace PanelAnchise
                     case (3000)://Terminali Moduli Esterni
                         if (cmbNum.SelectedValue != null)
                         {
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].BmsRegister = Convert.ToUInt16(3000 + Convert.ToUInt16(Convert.ToUInt16(cmbNum.SelectedValue) * 3));
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = Convert.ToUInt16(3000 + Convert.ToUInt16(Convert.ToUInt16(cmbNum.SelectedValue) * 3));
                         }
                         break;
                     // Bus LSC register = 1000 + line * 120 + 1 + (number - 1) / 2, using integer
