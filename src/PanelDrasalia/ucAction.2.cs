@@ -27,20 +27,20 @@ namespace PanelAnchise
 
             int idxCL = _A[1];
             int idxCluster = _A[0];
-            if (cmbPanel.SelectedValue.ToString() == "0")
+            if (cmbPanel.SelectedValue?.ToString() == "0")
             { // tutti
                 idxCL = 0;
             }
-            else if (cmbPanel.SelectedValue.ToString() == "255")
+            else if (cmbPanel.SelectedValue?.ToString() == "255")
             { // tutti
                 idxCL = 255;
             }
             else { if (cmbPanel.SelectedValue != null) idxCL = Convert.ToByte(cmbPanel.SelectedValue.ToString()); }
-            if (cmbCluster.SelectedValue.ToString() == "0")
+            if (cmbCluster.SelectedValue?.ToString() == "0")
             { // tutti
                 idxCluster = 0;
             }
-            else if (cmbCluster.SelectedValue.ToString() == "255")
+            else if (cmbCluster.SelectedValue?.ToString() == "255")
             { // tutti
                 idxCluster = 255;
             }
@@ -843,7 +843,7 @@ namespace PanelAnchise
                 {
                     foreach (int index2 in targettedSlaves)
                     {
-                        if (index != index2)
+                        if (!targettedSlaves.Contains(index))
                         {
                             result = index;
                             break;
