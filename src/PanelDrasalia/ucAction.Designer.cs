@@ -138,7 +138,7 @@ namespace PanelAnchise
                             SetIndexBlock(ref indexCommonLine, ref commonlineIvalue, cmbBlock.SelectedValue.ToString());
 
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Block = Convert.ToByte(commonlineIvalue);
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToByte(indexCommonLine);
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(indexCommonLine);
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" || cmbBlock.SelectedValue.ToString() == "ZONE" || cmbBlock.SelectedValue.ToString() == "TIMER" || cmbBlock.SelectedValue.ToString() == "EQUATION")
                             {
                             }
@@ -165,7 +165,7 @@ namespace PanelAnchise
                             SetIndexBlock(ref indexCommonLine, ref commonlineIvalue, cmbBlock.SelectedValue.ToString());
 
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Block = Convert.ToByte(commonlineIvalue);
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToByte(indexCommonLine);
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(indexCommonLine);
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" || cmbBlock.SelectedValue.ToString() == "ZONE" || cmbBlock.SelectedValue.ToString() == "TIMER" || cmbBlock.SelectedValue.ToString() == "EQUATION")
                             {
                             }
@@ -200,7 +200,7 @@ namespace PanelAnchise
                             SetIndexBlock(ref indexCommonLine, ref commonlineIvalue, cmbBlock.SelectedValue.ToString());
 
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Block = Convert.ToByte(commonlineIvalue);
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToByte(indexCommonLine);
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[IndexRepeater].Action[oldRow].ActionElement.Where.Idx = Convert.ToUInt16(indexCommonLine);
                             if (cmbBlock.SelectedValue.ToString() == "GROUP" || cmbBlock.SelectedValue.ToString() == "ZONE" || cmbBlock.SelectedValue.ToString() == "TIMER" || cmbBlock.SelectedValue.ToString() == "EQUATION")
                             {
                             }
