@@ -283,8 +283,8 @@ namespace PanelAnchise
             if (lListOfUsedIndex.Count == 0)
             {
                 // If no unused row is referenced, the lowest unused one is taken. When there are
-                // no unused rows at all, lListOfIndex is empty and indexing [0] throws.
-                JFree = lListOfIndex[0];
+                // no unused rows at all, JFree stays -1.
+                if (lListOfIndex.Count > 0) JFree = lListOfIndex[0];
             }
             else
             {
@@ -558,6 +558,7 @@ namespace PanelAnchise
             FormToStruct(oldRow);
 
             freeAction = FindFreeAction();
+            if (freeAction < 0) return;
             // Index 0 is not added to the list, but it is still shown and edited below.
             if (freeAction > 0) AddList(ref listAction, freeAction);
 
@@ -575,10 +576,10 @@ namespace PanelAnchise
             if (oldRow != -1)
             {
                 bool nascondi = false;
-                // Reads the row after the current one, so the last row (index 99) would go out of
-                // range. A row is cleared only when the next row is unused, so only the end of a
+                // Reads the row after the current one; the last row (index 99) has no next row
+                // and counts as the end. A row is cleared only when the next row is unused, so only the end of a
                 // chain can be deleted.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow + 1].ActionElement.What != StructAction.Azione.NOTUSED)
+                if (oldRow + 1 < 100 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow + 1].ActionElement.What != StructAction.Azione.NOTUSED)
                     nascondi = false;
                 else nascondi = true;
 
@@ -614,7 +615,7 @@ namespace PanelAnchise
                 else { if (cmbPanel.SelectedValue != null) p = Convert.ToByte(cmbPanel.SelectedValue.ToString()); }
 
                 byte c = 0;
-                if (cmbCluster.SelectedValue.ToString() == "0") c = 0;
+                if (cmbCluster.SelectedValue.ToString() == "0") c = Convert.ToByte(_A[0]);
                 else if (cmbCluster.SelectedValue.ToString() == "255") c = 255;
                 else {
                         if (cmbCluster.SelectedValue != null) c = Convert.ToByte(cmbCluster.SelectedValue.ToString());
@@ -794,7 +795,7 @@ namespace PanelAnchise
         private void dgZone_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView d = (DataGridView)sender;
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 // The selection state lives in the cell Tag as "True" or "False"; the image only
                 // mirrors it.
