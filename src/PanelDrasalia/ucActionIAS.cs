@@ -102,9 +102,8 @@ namespace PanelAnchise
                 break;
                 case "POINT":
                 {
-                    // The second model test reads the panel from _A rather than from Cluster and
-                    // Panel, so the result can differ when another cluster or panel is selected.
-                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") ||(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
+                    // Both model tests read the panel chosen by Cluster and Panel.
+                    if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") ||(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
                     {
                         cmbPuntoStart.Enabled = true;
                         k = AnchiseFunction.BLOCK_LOOP_BASE;
