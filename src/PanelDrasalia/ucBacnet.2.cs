@@ -74,7 +74,7 @@ namespace PanelAnchise
                                 MyBacnet_lspApp.Add(MyLinee);
                             }
                         }
-                        else if (q >= 26 && q <= 33&& _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[1].Type != 0)
+                        else if (q >= 26 && q <= 33&& _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[1].Type != 0)
                         {
                             AnchiseGeneral.T_Bacnet_bo MyLinee = new AnchiseGeneral.T_Bacnet_bo();
                             MyLinee.Type = 112 + 34;
@@ -236,7 +236,7 @@ namespace PanelAnchise
                             MyBacnet_lspApp.Add(MyLinee);
                         }
                     }
-                    else if (q >= 34 && q <= 39 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExpansionPrgs[1].Type != 0)
+                    else if (q >= 34 && q <= 39 && _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].ExpansionPrgs[1].Type != 0)
                     {
 
                         AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
