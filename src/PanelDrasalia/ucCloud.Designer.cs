@@ -664,6 +664,7 @@ namespace PanelAnchise {
         }
 
         private void dgEventi_CellClick(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex < 0) return;
            //provo a modificare il valore
             if (e.ColumnIndex == 6) {
                 Boolean appo = Convert.ToBoolean(dgEventi.Rows[e.RowIndex].Cells[5].Value.ToString());
@@ -722,6 +723,7 @@ namespace PanelAnchise {
         }
 
         private void dgEventiFast_CellContentClick(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex < 0) return;
             //provo a modificare il valore
             if (e.ColumnIndex == 6) {
                 Boolean appo = Convert.ToBoolean(dgEventiFast.Rows[e.RowIndex].Cells[5].Value.ToString());
@@ -1301,7 +1303,7 @@ namespace PanelAnchise {
         public void RiempiComboTimeRegion(ref ComboBox cmb, string TimeArea) {
             string path = Application.StartupPath + @"\TimeArea\" + TimeArea + ".txt";
 
-            using (StreamReader strRead = new StreamReader(File.Open(path, FileMode.Open))) {
+            using (StreamReader strRead = new StreamReader(File.Open(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))) {
                 DataSet ds = new DataSet();
                 ds.Tables.Add();
 
