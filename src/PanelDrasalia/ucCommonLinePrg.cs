@@ -109,8 +109,10 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Output.OutputSignals.ByBit.SigForStdby = 228;
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Output.OutputSignals.ByBit.SigForEW = 228;
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Verification_OFF_Time = 0;
-                            // Each field is zeroed first, so a combo with no selection leaves 0
-                            // here and the 255 test below then also yields 0, not a flagged value.
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.EW2Sensitivity = 255;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.EWSensitivity = 255;
+                            // Each sensitivity is preset to 255, so a combo with no selection leaves 255
+                            // here and the 255 test below then yields 0, not a flagged value.
                             if (cmbSigForEW.SelectedValue != null)
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[_A[5]].CommonLinePrg.Verification_OFF_Time = Convert.ToByte(cmbSigForEW.SelectedValue.ToString());
                             if (cmbSigForPreal.SelectedValue != null)
