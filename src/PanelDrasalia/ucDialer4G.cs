@@ -215,12 +215,12 @@ namespace PanelAnchise
             row[1] = StringheFunct.CercaStringa(228, _DatiGlobali.StringheGlobali, 111, true);
             data.Tables[0].Rows.Add(row);
 
-            // The labels come from Dialer.NumTel, while the contact editor reads Dialer4G.NumTel.
+            // The labels come from Dialer4G.NumTel, the same list the contact editor reads.
             for (int i = 0; i < 15; i++)
             {
                 row = new Object[2];
                 row[0] = i.ToString();
-                row[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.NumTel[i].Label;
+                row[1] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer4G.NumTel[i].Label;
                 data.Tables[0].Rows.Add(row);
             }
             // DisplayMember and ValueMember are set after DataSource; both name columns of the
