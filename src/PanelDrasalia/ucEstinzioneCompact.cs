@@ -443,7 +443,7 @@ namespace PanelAnchise
                     //First NAC
                     blockId = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     // There are 16 NAC modules with 4 lines each, and only enrolled modules are
-                    // scanned. These entries get a Block but no Point.
+                    // scanned. Each entry's Block is its module's, with the line in Point.
                     for (int InNac = 0; InNac < 16; InNac++)
                     {
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[InNac].BoardCfg.BoardCfg_Flags.Enrolled == 1)
@@ -456,7 +456,8 @@ namespace PanelAnchise
                                     {
                                         T_PointToZoneExt Pt = new T_PointToZoneExt();
                                         Pt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[InZE].Zona;
-                                        Pt.Block = Convert.ToByte(InNac + InLine + blockId);
+                                        Pt.Block = Convert.ToByte(InNac + blockId);
+                                        Pt.Point = Convert.ToByte(InLine);
 
                                         PointToZoneExt.Add(Pt);
                                     }
@@ -481,7 +482,8 @@ namespace PanelAnchise
                                     {
                                         T_PointToZoneExt Pt = new T_PointToZoneExt();
                                         Pt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[InZE].Zona;
-                                        Pt.Block = Convert.ToByte(InNac + InLine + blockId);
+                                        Pt.Block = Convert.ToByte(InNac + blockId);
+                                        Pt.Point = Convert.ToByte(InLine);
 
                                         PointToZoneExt.Add(Pt);
                                     }
@@ -507,7 +509,8 @@ namespace PanelAnchise
                                     {
                                         T_PointToZoneExt Pt = new T_PointToZoneExt();
                                         Pt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[InZE].Zona;
-                                        Pt.Block = Convert.ToByte(InRele + InLine + blockId);
+                                        Pt.Block = Convert.ToByte(InRele + blockId);
+                                        Pt.Point = Convert.ToByte(InLine);
 
                                         PointToZoneExt.Add(Pt);
                                     }
@@ -532,7 +535,8 @@ namespace PanelAnchise
                                     {
                                         T_PointToZoneExt Pt = new T_PointToZoneExt();
                                         Pt.Zona = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[InZE].Zona;
-                                        Pt.Block = Convert.ToByte(InIO16 + InLine + blockId);
+                                        Pt.Block = Convert.ToByte(InIO16 + blockId);
+                                        Pt.Point = Convert.ToByte(InLine);
 
                                         PointToZoneExt.Add(Pt);
                                     }
