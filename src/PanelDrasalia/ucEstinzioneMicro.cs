@@ -687,7 +687,7 @@ namespace PanelAnchise
             // PRAESIDIA nodes have four relays and every other model has one. The count comes from
             // the MODELLO text, so the comparison is exact and case-sensitive.
             byte Num = 4;
-            if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA") Num = 1;
+            if ((Cluster != 255) && (Panel != 255) && (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA")) Num = 1;
             if ((Cluster != 255) && (Panel != 255))
             {
                 for (int i = DaNac; i < Num; i++)
