@@ -647,6 +647,7 @@ namespace PanelAnchise
             }
             else
             {
+                if ((oldRow >= 0)) UnaZonaToStruct(0, oldRow);
                 RiempiListZone(ref listZone, Convert.ToByte(nudZoneNumber.Value));
 
                 pnlEvacSettings.Visible = true;
@@ -744,6 +745,7 @@ namespace PanelAnchise
         /// </summary>
         private void ucEvac_Load(object sender, EventArgs e)
         {
+            oldRow = -1;
             RiempiComboType(ref cmbType);
             RiempiComboEvacMsg(ref cmbMsgForStdby);
             RiempiComboEvacMsg(ref cmbMsgForPreActive);
@@ -753,7 +755,7 @@ namespace PanelAnchise
 
             if (_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA")
             {
-                if (_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.RemoteEvacPrg.ZoneNumber > 0)
+                if (_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.RemoteEvacPrg.ZoneNumber > 0 && listZone.Items.Count > 0)
                 {
                     StructToUnaZona(0, 0);
                     oldRow = 0;
@@ -763,7 +765,7 @@ namespace PanelAnchise
             }
             else
             {
-                if (_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.EvacPrg.ZoneNumber > 0)
+                if (_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.EvacPrg.ZoneNumber > 0 && listZone.Items.Count > 0)
                 {
                     StructToUnaZona(0, 0);
                     oldRow = 0;
