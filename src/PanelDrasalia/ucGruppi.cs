@@ -146,8 +146,8 @@ public partial class ucGruppi : UserControl
 			{
 				b = AnchiseFunction.SetBit(b, 3, stato: true);
 			}
-			cmbScenario.SelectedValue = b;
-			cmbLogicMode.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].LogicMode;
+			cmbScenario.SelectedValue = b.ToString();
+			cmbLogicMode.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].LogicMode.ToString();
 			ckbDoorHolder.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].DoorHolder);
 		}
 		else
