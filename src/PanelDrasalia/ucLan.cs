@@ -167,6 +167,7 @@ namespace PanelAnchise
                     this.btnNewMap.Visible = true;
                     this.btnChangeImage.Visible = true;
                     this.btnDeleteMaps.Visible = true;
+                    this.btnAddMarker.Visible = true;
                     this.btnAddLink.Visible = true;
                     this.btnAddAction.Visible = true;
                     break;
