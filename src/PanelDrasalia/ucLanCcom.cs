@@ -465,9 +465,9 @@ namespace PanelAnchise
 			RiempiComboSmartLevel(ref cmbCurrentSmartLevel);
 			if (oldRowOutput >= 0)
 			{
-				// The form is reloaded from the current row and written back, so the row's data
-				// survives the combo being rebuilt.
-				StructoOutput(oldRowOutput);
+				// The form is written back to the current row, so the row's data survives the
+				// combo being rebuilt.
+				FormtoOutput(oldRowOutput);
 				// When no level remains enabled, or the current row's level has been removed from
 				// the list (SelectedValue reads null), the selection falls back to 255 (none) and
 				// no row is current.
