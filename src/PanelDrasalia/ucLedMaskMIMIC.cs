@@ -919,7 +919,7 @@ namespace PanelAnchise
             StatusSet.Tables[0].Columns.Add(cd1);
 
             object[] objman = new object[2];
-            for (Int32 i = 0; i < 1000; i++)
+            for (Int32 i = 0; i < 240; i++)
             {
                 objman = new object[] { i, _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].Gruppi[i].Label };
                 StatusSet.Tables[0].Rows.Add(objman);
@@ -1197,11 +1197,11 @@ namespace PanelAnchise
             else if (Convert.ToInt32(cmbRegistro.SelectedValue) == 964)
             {
                 Int32 num = Convert.ToInt32(cmbCommonLine.SelectedValue); //specifico evento
-                Int32 j = cmbCommonLine.SelectedIndex; //specifica uscita
-                // For PSU lines the byte used depends on both the stored value and the row
-                // position in the whole list, following the irregular value layout built in
-                // CaricaCommonLine. SelectedIndex counts rows across all enrolled modules, so it
-                // only matches the j values below when the earlier modules are present.
+                Int32 j = cmbCommonLine.SelectedIndex % 3; //specifica uscita
+                // For PSU lines the byte used depends on both the stored value and the output
+                // position within its module, following the irregular value layout built in
+                // CaricaCommonLine. Every enrolled module adds exactly three rows, so
+                // SelectedIndex % 3 gives that position whichever modules are present.
                 switch (num)
                 {
                     case 964:
@@ -1705,9 +1705,9 @@ namespace PanelAnchise
                 cmbCommonLine.SelectedValue = Convert.ToString(Val);
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
                 // SelectedValue selects the first row with this value, which is the even line of
-                // the pair. A mask above 31 means high-byte bits, so the selection moves one row
+                // the pair. A mask above 119 (0x77) means high-byte bits, so the selection moves one row
                 // down to the odd line before the mask is rebuilt.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask > 31)
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask > 119)
                 {
                     cmbCommonLine.SelectedIndex += 1;
                     cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
