@@ -411,8 +411,10 @@ namespace PanelAnchise
 						}
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					logger.Error(ex.Message);
+					MessageBox.Show(ex.Message);
 				}
 			}
 		}
