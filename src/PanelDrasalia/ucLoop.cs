@@ -304,9 +304,9 @@ namespace PanelAnchise
                     }
                 }
                 start++;
-                // This scan only visits indices 0..15 before wrapping and counting a pass. The
-                // update version scans all 241.
-                if (start >= 16)
+                // This scan visits every slot (0..240) before wrapping and counting a pass, as the
+                // update version does.
+                if (start >= 241)
                 {
                     start = 0;
                     loopCicle++;
@@ -414,7 +414,7 @@ namespace PanelAnchise
                     }
                 }
                 start++;
-                // Unlike the first layout, this scan covers every slot (0..240) before a pass is
+                // As in the first layout, this scan covers every slot (0..240) before a pass is
                 // counted.
                 if (start >= 241)
                 {
@@ -715,12 +715,20 @@ namespace PanelAnchise
                     // positions left at 254. For example, "1234" becomes {1, 2, 3, 4, 254}. A PIN
                     // longer than five characters, or one with a non-digit, throws, and the method
                     // returns 0.
-                    byte[] PinPasw = new byte[] { 254, 254, 254, 254, 254 };
-                    for (int i = 0; i < PinPasw.Length; i++) PinPasw[i] = 254;
-                    for (int i = 0; i < _Ram_Globale.CurrentUser.Pin_Panel.Length; i++) PinPasw[i] = Convert.ToByte(_Ram_Globale.CurrentUser.Pin_Panel.Substring(i, 1));
+                    try
+                    {
+                        byte[] PinPasw = new byte[] { 254, 254, 254, 254, 254 };
+                        for (int i = 0; i < PinPasw.Length; i++) PinPasw[i] = 254;
+                        for (int i = 0; i < _Ram_Globale.CurrentUser.Pin_Panel.Length; i++) PinPasw[i] = Convert.ToByte(_Ram_Globale.CurrentUser.Pin_Panel.Substring(i, 1));
 
-                    if (InOutPrg == 1) Ritorno = _Comm.inOutProgrammazione(1, 0, PinPasw, 0,0);
-                    else Ritorno = _Comm.inOutProgrammazione(0, 0, PinPasw, 0, 0);
+                        if (InOutPrg == 1) Ritorno = _Comm.inOutProgrammazione(1, 0, PinPasw, 0,0);
+                        else Ritorno = _Comm.inOutProgrammazione(0, 0, PinPasw, 0, 0);
+                    }
+                    catch (Exception)
+                    {
+                        _Comm.close();
+                        throw;
+                    }
                 }
                 // close is called even when opening failed, so a partly opened channel is not left
                 // open.
