@@ -417,7 +417,7 @@ namespace PanelAnchise
 								{
 
 								}
-								else if (check_duplicati[values[0].ToString()].gruppo == Convert.ToInt32(list_gruppi[ig]))
+								else if (Ingressi.Any(x => CreaStringInOut(x) == values[0].ToString() && x.gruppo == Convert.ToInt32(list_gruppi[ig])))
 								{
 									values[i + 2] = "X";
 									break;
