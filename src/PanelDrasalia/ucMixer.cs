@@ -959,9 +959,10 @@ namespace PanelAnchise
                 btnStart.Tag = "1";
                 btnStart.ImageIndex = 1;
                 CountAggiornaMixer = 0;
-                // RunWorkerAsync throws if the worker is still busy. A quick stop/start before the
-                // previous loop has exited can hit that.
-                thrPolling.RunWorkerAsync();
+                // If the previous loop has not exited yet it keeps polling, because the Tag is
+                // "1" again, so a new run is started only when the worker is idle.
+                if (!thrPolling.IsBusy)
+                    thrPolling.RunWorkerAsync();
 
                 timerAggiornaMixer.Start();
                 timerAggiornaMixer.Enabled = true;
@@ -1250,9 +1251,8 @@ namespace PanelAnchise
 
                         byte DivBy8 = 0;
                         // j runs over zone numbers below SystemZonesNum. When a whole mask byte is
-                        // zero, j += 8 skips ahead. That jump lands one past the next byte's first
-                        // zone (loop ++ included), e.g. from j = 0 to j = 9, so that byte's first
-                        // zone is never tested.
+                        // zero, j moves to the last zone of that byte, so the loop ++ lands on the
+                        // next byte's first zone.
                         for (int j = 0; j < 1000; j++)
                         {
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SystemZonesNum > j)
@@ -1280,7 +1280,7 @@ namespace PanelAnchise
                                     }
                                 }
                                 else
-                                    j = j + 8;
+                                    j = DivBy8 * 8 + 7;
                             }
                         }
                     }
@@ -1319,7 +1319,7 @@ namespace PanelAnchise
                                     }
                                 }
                                 else
-                                    j = j + 8;
+                                    j = DivBy8 * 8 + 7;
                             }
                         }
                     }
@@ -1412,7 +1412,7 @@ namespace PanelAnchise
                                     }
                                 }
                                 else
-                                    j = j + 8;
+                                    j = DivBy8 * 8 + 7;
                             }
                         }
                     }
@@ -1534,7 +1534,7 @@ namespace PanelAnchise
                                     }
                                 }
                                 else
-                                    j = j + 8;
+                                    j = DivBy8 * 8 + 7;
                             }
                         }
                     }
@@ -1735,13 +1735,14 @@ namespace PanelAnchise
                         CountAggiornaMixer++;
                     }
 
-                    // ReadVolumi is one-shot: it is cleared before the read, so a failed read is
-                    // not retried automatically. ret is overwritten here, so the return value
-                    // reflects the volume read rather than the channel read.
+                    // ReadVolumi is one-shot: it is cleared once the read has returned, so a failed
+                    // read is not retried automatically and the timer copies the volumes only after
+                    // it. ret is overwritten here, so the return value reflects the volume read
+                    // rather than the channel read.
                     if (ReadVolumi == 1)
                     {
-                        ReadVolumi = 0;
                         ret = _Comm.LeggiVolumiMIXER(ref _Ram_Globale, 0, 255, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), false, _Comm._myCanale.hornetGateway, 0);
+                        ReadVolumi = 0;
                     }
 
                     // A pending play/stop request exists only while both MixerIDsource and
@@ -1989,9 +1990,14 @@ namespace PanelAnchise
             }
         }
 
+        /// <summary>
+        /// A start clicked while the previous loop was ending found the worker still busy, so the
+        /// loop is run again here while the mixer is running.
+        /// </summary>
         private void thrPolling_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-
+            if (btnStart.Tag.ToString() == "1")
+                thrPolling.RunWorkerAsync();
         }
 
         private void btnPlay_Click(object sender, EventArgs e)
