@@ -76,8 +76,8 @@ namespace PanelAnchise
         {
             // Reads the model name and the Panel.Model bits of the selected node. These flags must
             // be set before the three Update calls below, because those calls read them.
-            if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA" ||
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA") is_max = true;
+            is_max = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA" ||
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA";
 
             // Bit 2 of Panel.Model set, with is_max false, marks a node without a second loop.
             is_2Loop = is_max || !AnchiseFunction.IsBitSet(
