@@ -485,7 +485,7 @@ namespace PanelAnchise
                     byte np = Convert.ToByte(cellContent[0]);
 
                     double consumo = Convert.ToDouble(
-                        121 * _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nc].PassingCmd[nl].Bytes.ByDirty.Data[np]
+                        121.0 * _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[nc].PassingCmd[nl].Bytes.ByDirty.Data[np]
                         / 850);
 
                     // The "00.00" format always shows at least two integer digits, so 5 is shown
