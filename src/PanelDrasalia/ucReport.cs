@@ -60,7 +60,7 @@ namespace PanelAnchise
                     // copied by position, not by name.
                     object[] row = { PointPrg.ToString("000"),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Label,
-                                   (iLoopPrg + 1).ToString() + "/" + i.ToString("000"),
+                                   (iLoopPrg + 1).ToString() + "/" + PointPrg.ToString("000"),
                                    AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].SerialNumber.ToString(), MAX_NUM_READ, 16),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Label,
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Zona].Label,
@@ -201,7 +201,7 @@ namespace PanelAnchise
                 {
                     object[] row = { PointPrg.ToString("000"),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Label,
-                                   (iLoopPrg + 1).ToString() + "/" + i.ToString("000"),
+                                   (iLoopPrg + 1).ToString() + "/" + PointPrg.ToString("000"),
                                    AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].SerialNumber.ToString(), MAX_NUM_READ, 16),
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Label,
                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[iModPrg].LoopPrg[iLoopPrg].Device[PointPrg].CommonLinePrg.Zona].Label,
