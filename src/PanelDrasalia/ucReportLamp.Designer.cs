@@ -291,11 +291,12 @@ namespace PanelAnchise
             this.rdbRptE6.Size = new System.Drawing.Size(131, 15);
             this.rdbRptE6.Style = (MetroFramework.MetroColorStyle)15;
             this.rdbRptE6.TabIndex = 37;
-            this.rdbRptE6.Tag = "5";
+            this.rdbRptE6.Tag = "6";
             this.rdbRptE6.Text = "_Revisione dispostivi";
             this.rdbRptE6.UseCustomBackColor = true;
             this.rdbRptE6.UseCustomForeColor = true;
             this.rdbRptE6.UseSelectable = true;
+            this.rdbRptE6.CheckedChanged += new System.EventHandler(this.rdbRptT3_CheckedChanged);
             // 
             // flpTop
             // 
