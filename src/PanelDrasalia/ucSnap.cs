@@ -1494,9 +1494,8 @@ namespace PanelAnchise
 
 						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[i].Panel == panel)
 						{
-							// Zone here is compared with 255, while the "no zone" value elsewhere
-							// is 65535.
-							if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[i].Zone == 255 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[i].Block == 255)
+							// Zone is compared with 65535, the "no zone" value used elsewhere.
+							if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[i].Zone == 65535 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[i].Block == 255)
 								return i;
 
 							if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[i].Zone == zone)
@@ -1536,7 +1535,7 @@ namespace PanelAnchise
 
 						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].SnapshotInfo[i].Panel == panel)
 						{
-							if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].SnapshotInfo[i].Zone == 255 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].SnapshotInfo[i].Block == 255)
+							if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].SnapshotInfo[i].Zone == 65535 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].SnapshotInfo[i].Block == 255)
 								return i;
 
 							if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].SnapshotInfo[i].Zone == zone)
