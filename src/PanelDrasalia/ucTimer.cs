@@ -291,8 +291,8 @@ namespace PanelAnchise
         private void SetModeView()
         {
             // Any view change leaves real-time mode, so status colours never stay on screen in
-            // another view.
-            if (isInRealTimeMode) SetOFFRealTime();
+            // another view. Pressing real time again is left to RealTime, which turns it off.
+            if (isInRealTimeMode && viewMode != "_realtime") SetOFFRealTime();
             // All menu buttons go back to the unselected colour. Only the button for the current
             // view is highlighted below.
             ResetLoadButton();
@@ -792,6 +792,9 @@ namespace PanelAnchise
             {
                 timer1.Stop();
             }
+
+            if (_Comm != null)
+                _Comm.close();
         }
 
         // Imposta il tipo di colore da mostrare durante il real time
@@ -915,7 +918,7 @@ namespace PanelAnchise
             {
                 var Btn = (Button)sender;
                 string tag = Btn.Tag.ToString();
-                if (oldRow >= 0)
+                if ((tag == "_periodics" ? oldRowPeridcTimer : oldRow) >= 0)
                 {
                     int ActionId = -1;
                     try
