@@ -34,34 +34,33 @@ namespace PanelAnchise
             {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.TipoVerifica = 0;
             }
-            // These page and attachment flags are written only when their box is ticked, and then
-            // the value is 1.
-            if (ckbPaginaA2.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.PaginaA2 = 1;
-            if (ckbPaginaA3.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.PaginaA3 = 1;
-            if (ckbPaginaA4.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.PaginaA4 = 1;
-            if (ckbAllegati.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Allegati = 1;
+            // These page and attachment flags are 1 when their box is ticked and 0 when it is not.
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.PaginaA2 = (byte)(ckbPaginaA2.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.PaginaA3 = (byte)(ckbPaginaA3.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.PaginaA4 = (byte)(ckbPaginaA4.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Allegati = (byte)(ckbAllegati.Checked ? 1 : 0);
 
             // Client text fields are copied exactly as typed. An empty box stores an empty string.
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.CommRag = txtCommRag.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.CommIndirizzo = txtCommIndirizzo.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.CommUbicazione = txtCommUbicazione.Text;
-            // Each system-type and building-type flag is set to 1 only when its box is ticked.
+            // Each system-type and building-type flag is 1 when its box is ticked and 0 otherwise.
             // More than one can be 1 at the same time, because nothing here makes them exclusive.
-            if (ckbCollettiva.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Collettiva = 1;
-            if (ckbIndirizzata.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Indirizzata = 1;
-            if (ckbAsd.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Asd = 1;
-            if (ckbEstinzione.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Estinzione = 1;
-            if (ckbCivile.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Civile = 1;
-            if (ckbIndustriale.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Industriale = 1;
-            if (ckbRischio.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Rischio = 1;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Collettiva = (byte)(ckbCollettiva.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Indirizzata = (byte)(ckbIndirizzata.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Asd = (byte)(ckbAsd.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Estinzione = (byte)(ckbEstinzione.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Civile = (byte)(ckbCivile.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Industriale = (byte)(ckbIndustriale.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Rischio = (byte)(ckbRischio.Checked ? 1 : 0);
             // Each document flag pairs by number with the document name below: doc1 goes with
             // Nomedoc1, and so on up to 6.
-            if (ckbDoc1.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc1 = 1;
-            if (ckbDoc2.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc2 = 1;
-            if (ckbDoc3.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc3 = 1;
-            if (ckbDoc4.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc4 = 1;
-            if (ckbDoc5.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc5 = 1;
-            if (ckbDoc6.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc6 = 1;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc1 = (byte)(ckbDoc1.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc2 = (byte)(ckbDoc2.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc3 = (byte)(ckbDoc3.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc4 = (byte)(ckbDoc4.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc5 = (byte)(ckbDoc5.Checked ? 1 : 0);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.doc6 = (byte)(ckbDoc6.Checked ? 1 : 0);
             // Document names are stored whether or not the matching doc box is ticked.
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Nomedoc1 = txtNomeDoc1.Text;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Nomedoc2 = txtNomeDoc2.Text;
@@ -71,17 +70,17 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Nomedoc6 = txtNomeDoc6.Text;
             // The Yes/No pair maps to 1 for Yes and 2 for No, which leaves 0 for "not answered".
             // Yes is tested first, so if both boxes are ticked the value is 1. If neither is
-            // ticked the field is not written and keeps its previous value.
+            // ticked 0 is stored.
             if (ckbDifformitaSi.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Difformita = 1;
-            else if (ckbDifformitaNo.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Difformita = 2;
+            else _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Difformita = (byte)(ckbDifformitaNo.Checked ? 2 : 0);
             // This uses the same Yes = 1, No = 2 mapping, with Yes taking priority when both are
-            // ticked. If neither box is ticked the field is left unchanged.
+            // ticked. If neither box is ticked 0 is stored.
             if (ckbSoluzioneDiffSi.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.SoluzioneDiff = 1;
-            else if (ckbSoluzioneDiffNo.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.SoluzioneDiff = 2;
+            else _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.SoluzioneDiff = (byte)(ckbSoluzioneDiffNo.Checked ? 2 : 0);
             // This uses the same Yes = 1, No = 2 mapping as the pairs above. When neither box is
-            // ticked the existing value stays.
+            // ticked 0 is stored.
             if (ckbInfoCommSi.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.InfoComm = 1;
-            else if (ckbInfoCommNo.Checked) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.InfoComm = 2;
+            else _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.InfoComm = (byte)(ckbInfoCommNo.Checked ? 2 : 0);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ListaControlloInizialePrg.Note1 = txtNote1.Text;
             // The inspection team is kept as four fixed name/role pairs. Nome1 goes with Funz1,
             // and so on up to 4. Empty rows store empty strings.
