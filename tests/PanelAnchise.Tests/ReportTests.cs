@@ -412,15 +412,19 @@ namespace PanelAnchise.Tests
                         f.Controls.Find("txtCommRag", true)[0].Text = nome;
                         var item17 = f.Controls.Find("ckbA2Check17", true);
                         if (item17.Length > 0) ((CheckBox)item17[0]).Checked = true;
+                        var doc1 = (CheckBox)f.Controls.Find("ckbDoc1", true)[0];
+                        doc1.Checked = true;
                         Click(f.Controls.Find("btnSave", true)[0]);
                         // unticked after the save: closing keeps what the form shows
                         if (item17.Length > 0) ((CheckBox)item17[0]).Checked = false;
+                        doc1.Checked = false;
                         f.Close();
                     }));
                     return true;
                 });
                 Click(doc.Controls.Find("btnNew" + d, true)[0]);
                 if (d == "A") Assert.Equal(0, m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialePrg.A2Check17);
+                Assert.Equal(0, d == "A" ? m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialePrg.doc1 : m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialeBPrg.doc1);
                 m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialePrg.CommRag = "";
                 m._Ram_Globale.LanCluster[0].Nodo[1].ListaControlloInizialeBPrg.CommRag = "";
                 // open the document: the newest row of the list, then the form shows what was saved
