@@ -725,6 +725,11 @@ namespace PanelAnchise.Tests
                 var ingressi = m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[2].GroupIN;
                 Assert.Single(ingressi);
                 Assert.Equal(1, ingressi[0].indice_IN);
+                // A network panel line linked to the same group is one of its inputs (tipo 6), not an output.
+                var nodo = m._Ram_Globale.LanCluster[0].Nodo[1];
+                nodo.BessPrg[4].LinePrg[3].InputGroups = nodo.LoopModulePrg[ingressi[0].Modulo_IN].LoopPrg[ingressi[0].Loop_IN].Device[ingressi[0].indice_IN].CommonLinePrg.InputGroups;
+                AnchiseFunction.CaricaIngressiInMyGrupList(ref m._Ram_Globale, gruppo, 2);
+                Assert.Contains(nodo.MyGrupList[2].GroupIN, g => g.A_tipo_IN == 6 && g.Modulo_IN == 4 && g.indice_IN == 3);
 
                 // A mimic output on a loop of type 4 shows its stored mimic address in the device panel.
                 m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Type = 4;
