@@ -496,6 +496,11 @@ namespace PanelAnchise
                             // unlike the serial branch.
                             _ANCHISE.close();
                         }
+                        else
+                        {
+                            frm = new FormDialogMessage(StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 127, true) + " " + ipToStringIAS() + " " + StringheFunct.CercaStringa(130, _DatiGlobali.StringheGlobali, 128, true), 0);
+                            frm.ShowDialog();
+                        }
                     }
                     else
                     {
