@@ -773,6 +773,13 @@ namespace PanelAnchise.Tests
                     login();
                     Assert.False(lista(main, "btnElimina"));
                 }) });
+                // A name (kept whole under /class, as the survey export stores it) and a search holding '&' and '+' reach the cloud whole.
+                string nota = Path.Combine(dir, "nota.txt");
+                File.WriteAllText(nota, "nota");
+                Assert.Equal(0, System.Threading.Tasks.Task.Run(() => new MyCloud_CFG().SaveConfiguration(AnchiseGeneral.Url_Direct_Cloud(), "11", "PC1", token, nota, "Sede & uffici + 1", "", "/class")).Result);
+                var trovate = new MyCloud_CFG.Lista_Soluzioni_PATH[0];
+                Assert.Equal(0, new MyCloud_CFG().ListConfigurations(AnchiseGeneral.Url_Direct_Cloud(), "11", "PC1", token, "& uffici +", ref trovate));
+                Assert.Equal("Sede & uffici + 1", Assert.Single(trovate).Name);
             }
             finally
             {
