@@ -548,6 +548,9 @@ namespace PanelAnchise.Tests
                     Assert.Equal("Allarme 4G", m._Ram_Globale.LanCluster[0].Nodo[1].Dialer.Sms[2].body.Trim('\0', ' '));
                     // The cloud page (section 41, which this map version has): its keep-alive written and read back.
                     m.AggiungiControl("ucCloud", "", m.A, false);
+                    // A click on the header (row -1) of the events grid's image column toggles nothing and throws nothing.
+                    var cloud = m.panelMainDock.Controls.Find("ucCloud", true)[0];
+                    cloud.GetType().GetMethod("dgEventi_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cloud, new object[] { cloud, new DataGridViewCellEventArgs(6, -1) });
                     ((NumericUpDown)m.panelMainDock.Controls.Find("nudKeepAliveTimeoutMax", true)[0]).Value = 27;
                     Assert.True(m.Scrivi());
                     m._Ram_Globale.LanCluster[0].Nodo[1].CloudParametersPrg.KeepAliveTimeout = 0;
