@@ -232,8 +232,8 @@ namespace PanelAnchise {
         private void FormToStruct() {
             try {
                 // In the cluster and panel combos, 0 means the local cluster or panel and 255
-                // means all. Any other panel value is looked up and replaced by that node's Hornet
-                // address.
+                // means all. Any other panel value is already that node's Hornet address and is
+                // stored as it is.
                 if (cmbPanel.SelectedValue != null) {
                     int c = -1;
                     if (cmbCluster.SelectedValue != null) {
@@ -246,9 +246,9 @@ namespace PanelAnchise {
                         }
                         if (cmbPanel.SelectedValue.ToString() != "255" && cmbPanel.SelectedValue.ToString() != "0") {
                             // The combo holds the MyCluster number rather than the LanCluster
-                            // index, so it is mapped back before the array is indexed.
+                            // index, so it is mapped back to the index.
                             byte clster = indiceClusterFromCombo(Convert.ToByte(c));
-                            _BodyAction.Panel = _Ram_Globale.LanCluster[clster].Nodo[Convert.ToByte(cmbPanel.SelectedValue)].Hornet.Address;
+                            _BodyAction.Panel = Convert.ToByte(cmbPanel.SelectedValue);
                         } else {
                             _BodyAction.Panel = Convert.ToByte(cmbPanel.SelectedValue);
                         }
@@ -367,12 +367,14 @@ namespace PanelAnchise {
                     } else {
                         // For any other protocol each typed character must be a decimal digit. For
                         // example, "27" gives the bytes 2 and 7, and the bytes past the text
-                        // length keep their earlier values.
+                        // length are set to 255.
                         if (txtCodiceEventoInviato.Text != "") {
                             _BodyAction.CodiceEvento[0] = Convert.ToByte(txtCodiceEventoInviato.Text.Substring(0, 1));
                             for (int i = 1; i < 4; i++) {
                                 if (txtCodiceEventoInviato.Text.Length > i) {
                                     _BodyAction.CodiceEvento[i] = Convert.ToByte(txtCodiceEventoInviato.Text.Substring(i, 1));
+                                } else {
+                                    _BodyAction.CodiceEvento[i] = 255;
                                 }
                             }
                         } else {
@@ -466,7 +468,7 @@ namespace PanelAnchise {
         /// Loads _BodyAction into the controls. Each combo's value is set and its commit handler is
         /// called by hand, so the dependent combo downstream is refilled before it is given a
         /// value. Setting SelectedValue in code does not raise SelectionChangeCommitted. Any
-        /// exception stops the load silently.
+        /// exception stops the load, is shown, and turns off the save on close.
         /// </summary>
         public void StructToForm() {
             try {
@@ -532,10 +534,10 @@ namespace PanelAnchise {
                             byte v4 = _BodyAction.CodiceEvento[3];
                             string vv = "";
                             // A byte of 255 marks an unused position, so it adds no character.
-                            if (v1 != 255) vv = char.ConvertFromUtf32(v1);
-                            if (v2 != 255) vv += char.ConvertFromUtf32(v2);
-                            if (v3 != 255) vv += char.ConvertFromUtf32(v3);
-                            if (v4 != 255) vv += char.ConvertFromUtf32(v4);
+                            if (v1 != 255) vv = v1.ToString();
+                            if (v2 != 255) vv += v2.ToString();
+                            if (v3 != 255) vv += v3.ToString();
+                            if (v4 != 255) vv += v4.ToString();
                             txtCodiceEventoInviato.Text = vv.ToString();
                         }
                     } else {
@@ -551,7 +553,8 @@ namespace PanelAnchise {
                 cmbFlagWich.SelectedValue = Convert.ToString(tmpId);
                 ckbPriority.Checked = AnchiseFunction.IsBitSet(_BodyAction.Flags, 0);
             } catch (Exception ex) {
-
+                AggiornaStruttura = false;
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -1438,6 +1441,7 @@ namespace PanelAnchise {
             ds.Tables[0].Columns.Add(col);
             ds.Tables[0].Columns.Add(col1);
             object[] row0;
+            if (Cluster == 255) Cluster = Convert.ToByte(_A[0]);
             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-MICRO") {
                 for (int i = Da; i < 1000; i++) {
                     row0 = new object[2] { i, _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Zone[i].Label + " (" + Convert.ToString(i + 1) + ")" };
@@ -1479,6 +1483,7 @@ namespace PanelAnchise {
             ds.Tables[0].Columns.Add(col);
             ds.Tables[0].Columns.Add(col1);
             object[] row0;
+            if (Cluster == 255) Cluster = Convert.ToByte(_A[0]);
             // The model test reads the local cluster _A[0], not the Cluster argument.
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].MODELLO != "PRAESIDIA-MICRO") {
                 for (int i = Da; i < 1000; i++) {
@@ -1562,7 +1567,7 @@ namespace PanelAnchise {
             ds.Tables[0].Columns.Add(col1);
             object[] row0 = new object[2] { "255", StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 123) };
             ds.Tables[0].Rows.Add(row0);
-            if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-MICRO") {
+            if (Cluster == 255 || Panel == 255 || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-MICRO") {
                 bool specifico = Cluster != 255 && Panel != 255;
                 bool praesidia = specifico && (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA");
                 row0 = new object[2] { "POINT", specifico && !praesidia ? StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 102) : StringheFunct.CercaStringa(143, _DatiGlobali.StringheGlobali, 132) };
