@@ -770,6 +770,18 @@ namespace PanelAnchise.Tests
                 Leave(m);
                 var corpoAzione = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0].BodyAction;
                 Assert.Equal(new[] { 0, 0, 2, 7 }, new[] { (int)corpoAzione.Cluster, (int)corpoAzione.Panel, (int)corpoAzione.FromZone, (int)corpoAzione.ToZone });
+                // All clusters with a zone range: the range lists are still filled and the edit is kept.
+                azione = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0];
+                azione.BodyAction.Cluster = 255;
+                m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0] = azione;
+                m.AggiungiControl("ucDialer", "", m.A, false);
+                Application.DoEvents();
+                corpo = Trova(m.panelMainDock, c => c is ucBodyAction);
+                Assert.Equal(new object[] { "255", "2", "7" }, new object[] { lista("cmbCluster").SelectedValue, lista("cmbZonaStart").SelectedValue, lista("cmbZonaStop").SelectedValue });
+                lista("cmbZonaStop").SelectedValue = "8";
+                Leave(m);
+                corpoAzione = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0].BodyAction;
+                Assert.Equal(new[] { 255, 2, 8 }, new[] { (int)corpoAzione.Cluster, (int)corpoAzione.FromZone, (int)corpoAzione.ToZone });
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
