@@ -555,6 +555,15 @@ namespace PanelAnchise.Tests
                 Leave(m);
                 Assert.Equal("Action 100", m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[99].Label);
 
+                // New takes the first empty action that no action chains to: 2 and 3 are chained, so it is 4.
+                nodo.ActionList.ActionOfAction[0].Action[98].NextAction = 1;
+                nodo.ActionList.ActionOfAction[0].Action[97].NextAction = 2;
+                Open(m, "ucAction", errors);
+                OnDialog = f => f.Close();
+                Clic(Ctl<Button>(m, "btnNew"));
+                Assert.Equal("4", Ctl<Label>(m, "lblN").Text);
+                Leave(m);
+
                 // On a Micro panel an action on the zone of base terminal 3 shows that zone.
                 Nuova(m, "btnMicro");
                 var micro = m._Ram_Globale.LanCluster[0].Nodo[1];
