@@ -785,7 +785,7 @@ namespace PanelAnchise
             DataGridView dgv = (DataGridView)sender;
             // Only the image column toggles. Clicks on the label column fall through to
             // CheckSelected.
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 bool isOn = Convert.ToBoolean(dgv.Rows[e.RowIndex].Cells[1].Tag.ToString());
                 isOn = !isOn;

@@ -442,7 +442,7 @@ namespace PanelAnchise
 
             DataGridView dg = (DataGridView)sender;
             // Clicks in column 0 or in a header are not toggled, but the flag is still recomputed.
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 bool isFilter = Convert.ToBoolean(dg.Rows[e.RowIndex].Cells[1].Tag.ToString());
                 isFilter = !isFilter;

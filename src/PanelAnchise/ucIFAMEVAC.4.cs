@@ -235,7 +235,7 @@ namespace PanelAnchise
             var dg = (DataGridView)sender;
             // Only clicks on the selection column toggle a zone. The overall flag is still
             // recomputed on every click.
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 var taglet = Convert.ToBoolean(dg.Rows[e.RowIndex].Cells[1].Tag.ToString());
                 taglet = !taglet;

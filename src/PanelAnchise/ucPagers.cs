@@ -760,7 +760,7 @@ namespace PanelAnchise
         private void dgZone_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dg = (DataGridView)sender;
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 // The Tag string is the source of truth. It is toggled, and the image is swapped
                 // to match.
