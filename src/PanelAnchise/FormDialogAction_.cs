@@ -1279,11 +1279,11 @@ namespace PanelAnchise
 			Point.Enabled = false;
 			byte Panel = (byte)_A[1];
 			byte Cluster = (byte)_A[0];
-			if (cmbPanel.SelectedValue.ToString() == "0")
+			if (cmbPanel.SelectedValue?.ToString() == "0")
 			{
 				Panel = 0;
 			}
-			else if (cmbPanel.SelectedValue.ToString() == "255")
+			else if (cmbPanel.SelectedValue?.ToString() == "255")
 			{
 				Panel = 255;
 			}
@@ -1292,11 +1292,11 @@ namespace PanelAnchise
 				if (cmbPanel.SelectedValue != null) Panel = Convert.ToByte(cmbPanel.SelectedValue.ToString());
 			}
 
-			if (cmbCluster.SelectedValue.ToString() == "0")
+			if (cmbCluster.SelectedValue?.ToString() == "0")
 			{
 				Cluster = 0;
 			}
-			else if (cmbCluster.SelectedValue.ToString() == "255")
+			else if (cmbCluster.SelectedValue?.ToString() == "255")
 			{
 				Cluster = 255;
 			}

@@ -546,11 +546,11 @@ namespace PanelAnchise
 
             int Panel = _A[1];
             int Cluster = _A[0];
-            if (cmbPanel.SelectedValue.ToString() == "0")
+            if (cmbPanel.SelectedValue?.ToString() == "0")
             {
                 Panel = 0;
             }
-            else if (cmbPanel.SelectedValue.ToString() == "255")
+            else if (cmbPanel.SelectedValue?.ToString() == "255")
             {
                 Panel = 255;
             }
@@ -558,11 +558,11 @@ namespace PanelAnchise
             {
                 if (cmbPanel.SelectedValue != null) Panel = Convert.ToByte(cmbPanel.SelectedValue.ToString());
             }
-            if (cmbCluster.SelectedValue.ToString() == "0")
+            if (cmbCluster.SelectedValue?.ToString() == "0")
             {
                 Cluster = 0;
             }
-            else if (cmbCluster.SelectedValue.ToString() == "255")
+            else if (cmbCluster.SelectedValue?.ToString() == "255")
             {
                 Cluster = 255;
             }
