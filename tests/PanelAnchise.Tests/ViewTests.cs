@@ -545,6 +545,14 @@ namespace PanelAnchise.Tests
                     new object[] { azione.Label, (int)azione.ActionElement.What, (int)azione.ActionElement.How, (int)azione.ActionElement.Where.Block, (int)azione.ActionElement.Where.Idx, (int)azione.ActionElement.For,
                         t.Label, (int)t.Zona.Start, (int)t.Zona.End, (int)t.Uscita.block, (int)t.Uscita.address, nodo.Equation[0].Label.TrimEnd(), (int)nodo.Equation[0].OnActionId });
 
+                // A bypass of group 300 keeps its group, which does not fit in a byte.
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.What = 4;
+                nodo.ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Idx = 299;
+                Open(m, "ucAction", errors);
+                Ctl<ComboBox>(m, "cmbCommonLine").SelectedValue = "300";
+                Leave(m);
+                Assert.Equal(300, m._Ram_Globale.LanCluster[0].Nodo[1].ActionList.ActionOfAction[0].Action[0].ActionElement.Where.Idx);
+
                 // The last action, opened from its own line, is deleted.
                 nodo.ActionList.ActionOfAction[0].Action[99].Label = "Ultima";
                 m.pubCommnLine.tipo = 80;
