@@ -347,7 +347,7 @@ namespace PanelAnchise
                 // SelectedValue is set from code here. SelectionChangeCommitted only fires on user
                 // action, so the handler is called by hand to update the field visibility and
                 // rebuild the zone list.
-                cmbType.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.RemoteEvacPrg.Type;
+                cmbType.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.RemoteEvacPrg.Type.ToString();
                 // Setting the value raises nudZoneNumber_ValueChanged, which rebuilds the zone
                 // list. It only fires if the value actually changes.
                 nudZoneNumber.Value = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.RemoteEvacPrg.ZoneNumber;
@@ -373,7 +373,7 @@ namespace PanelAnchise
                     }
                 }
 
-                cmbType.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.EvacPrg.Type;
+                cmbType.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.EvacPrg.Type.ToString();
                 nudZoneNumber.Value = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.EvacPrg.ZoneNumber;
                 cmbType_SelectionChangeCommitted(cmbType, EventArgs.Empty);
             }
@@ -493,10 +493,10 @@ namespace PanelAnchise
                 {
                     txtEndMsgGroups.Text = Convert.ToString(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].EvacGroups);
                     showEvacGroups(true);
-                    cmbMsgForStdby.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForStdby;
-                    cmbMsgForPreActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForPreActive;
-                    cmbMsgForActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForActive;
-                    cmbMsgForAlert.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForAlert;
+                    cmbMsgForStdby.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForStdby.ToString();
+                    cmbMsgForPreActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForPreActive.ToString();
+                    cmbMsgForActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForActive.ToString();
+                    cmbMsgForAlert.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Message.MsgForAlert.ToString();
                     // Only bit 0 of the flag is shown in the check box.
                     ckbSilenceble.Checked = AnchiseFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[index].Flag.Silenceble, 0);
 
@@ -522,10 +522,10 @@ namespace PanelAnchise
                 {
                     txtEndMsgGroups.Text = Convert.ToString(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].EvacGroups);
                     showEvacGroups(true);
-                    cmbMsgForStdby.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForStdby;
-                    cmbMsgForPreActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForPreActive;
-                    cmbMsgForActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForActive;
-                    cmbMsgForAlert.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForAlert;
+                    cmbMsgForStdby.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForStdby.ToString();
+                    cmbMsgForPreActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForPreActive.ToString();
+                    cmbMsgForActive.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForActive.ToString();
+                    cmbMsgForAlert.SelectedValue = _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Message.MsgForAlert.ToString();
                     ckbSilenceble.Checked = AnchiseFunction.IsBitSet(_RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index].Flag.Silenceble, 0);
                 }
                 else
