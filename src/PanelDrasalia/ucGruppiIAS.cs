@@ -484,7 +484,7 @@ namespace PanelAnchise
 
         /// <summary>
         /// Fills the input list for group myGruppo and returns the number of device entries added.
-        /// Each device item's Tag is a running counter of the device items shown. Actions targeting
+        /// Each device item's Tag is the entry's position in the group's input list. Actions targeting
         /// the group are appended after them, with Tag "ACTION-" plus the action index, so that
         /// later code can tell the two kinds apart.
         /// </summary>
@@ -498,6 +498,7 @@ namespace PanelAnchise
 			string txt = "";
             int icoInt = 0;
             int idxListItem = 0;
+            int idxElem = 0;
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[0].GroupIN != null)
             {
                 foreach (AnchiseGeneral.T_GroupList_IN elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupIN)
@@ -601,15 +602,16 @@ namespace PanelAnchise
                             break;
                     }
                     // On extended compact panels, entries of type 2 with index 2 or 3 are not
-                    // shown. They also do not advance the Tag counter.
+                    // shown. The Tag of shown entries still holds their position in the group list.
                     if (elem.A_tipo_IN == 2 && isExtCompact && (elem.indice_IN == 2 || elem.indice_IN == 3)) { }
                     else
                     {
                         myList.Items.Add(txt, icoInt);
-                        myList.Items[myItemCount].Tag = idxListItem.ToString();
+                        myList.Items[myItemCount].Tag = idxElem.ToString();
                         idxListItem++;
                         myItemCount++;
                     }
+                    idxElem++;
                 }
             }
 
@@ -634,8 +636,8 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Fills the output list for group myGruppo. Device items are tagged with a running
-        /// counter, as in the input list.
+        /// Fills the output list for group myGruppo. Device items are tagged with their position
+        /// in the group's output list, as in the input list.
         /// </summary>
         public void caricaListViewUsciteAssegnati(ref System.Windows.Forms.ListView myList, int myGruppo)
         {
@@ -646,6 +648,7 @@ namespace PanelAnchise
             string txt = "";
             int icoInt = 0;
             int idxListItem = 0;
+            int idxElem = 0;
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT != null)
                 foreach (AnchiseGeneral.T_GroupList_OUT elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT)
                 {
@@ -730,10 +733,11 @@ namespace PanelAnchise
                     else
                     {
                         myList.Items.Add(txt, icoInt);
-                        myList.Items[myItemCount].Tag = idxListItem.ToString();
+                        myList.Items[myItemCount].Tag = idxElem.ToString();
                         idxListItem++;
                         myItemCount++;
                     }
+                    idxElem++;
 
                     #endregion
                 }
@@ -1688,7 +1692,7 @@ namespace PanelAnchise
                 {
                     btnGroupOut.Visible = false;
                 }
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[index].Label != null)
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GruppiIAS[index].Label != null)
                     txtDescrizione.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GruppiIAS[index].Label;
 				// The order here matters. Setting ckbImpulsiva.Checked fires
 				// ckbImpulsiva_CheckedChanged, which overwrites txtDeactivation_time with 65535 or
