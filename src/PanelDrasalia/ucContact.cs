@@ -290,7 +290,8 @@ namespace PanelAnchise
         /// <summary>
         /// Switches the key between text and hex views and converts the contents from one form to
         /// the other. Any exception stops the conversion partway, and the text key is put back as
-        /// it was, so the hex box may end up empty or partial.
+        /// it was, so the hex box may end up empty or partial. A failed hex to text conversion
+        /// also shows the error.
         /// </summary>
         private void ckbEsadecimale_CheckedChanged(object sender, EventArgs e)
         {
@@ -386,17 +387,19 @@ namespace PanelAnchise
             catch (Exception ex)
             {
                 txtKey.Text = chiavePrecedente;
+                if (txtKey.Visible) MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         /// <summary>
         /// Used only when the text view is active. It writes into txtKey the uppercase hex codes of
         /// the first 32 characters of txtKeyHex, each followed by a space. If txtKeyHex has fewer
-        /// than 32 characters, ByteA[i] throws; the exception is swallowed and txtKey stays
-        /// cleared.
+        /// than 32 characters, ByteA[i] throws; the exception is swallowed and txtKey keeps its
+        /// previous text.
         /// </summary>
         public void updateKeyHex()
         {
+            String chiavePrecedente = txtKey.Text;
             try
             {
                 if (!ckbEsadecimale.Checked)
@@ -416,7 +419,7 @@ namespace PanelAnchise
             }
             catch (Exception ex)
             {
-
+                txtKey.Text = chiavePrecedente;
             }
         }
 
