@@ -376,7 +376,7 @@ namespace PanelAnchise
                     txtKey.Text = "";
                     byte[] Dati_byte = System.Text.Encoding.ASCII.GetBytes(txtKeyHex.Text);
                     string Hex_String = "";
-                    for (int j = 0; j < 32; j++)
+                    for (int j = 0; j < 32 && j < Dati_byte.Length; j++)
                     {
                         Hex_String += Convert.ToString(Dati_byte[j], 16).ToUpper();
                         Hex_String += " ";
@@ -687,7 +687,10 @@ namespace PanelAnchise
 
         private void cmbType_DropDown(object sender, EventArgs e)
         {
+            object sel = cmbType.SelectedValue;
             RiempiComboTipo(ref cmbType);
+            if (sel != null)
+                cmbType.SelectedValue = sel;
         }
 
 
