@@ -362,9 +362,10 @@ namespace PanelAnchise
                 }
                 txtKeyHex.Focus();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 txtKey.Text = chiavePrecedente;
+                if (txtKey.Visible) MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         public void updateKeyHex()
