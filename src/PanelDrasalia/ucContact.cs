@@ -833,7 +833,10 @@ namespace PanelAnchise
         /// </summary>
         private void cmbType_DropDown(object sender, EventArgs e)
         {
+            object sel = cmbType.SelectedValue;
             RiempiComboTipoAggiornata(ref cmbType);
+            if (sel != null)
+                cmbType.SelectedValue = sel;
         }
 
         /// <summary>
