@@ -179,11 +179,13 @@ namespace PanelAnchise.Tests
                 Leave(m);
                 Assert.Equal("Zona nord", m._Ram_Globale.LanCluster[0].Nodo[1].Zone[2].Label);
 
+                m._Ram_Globale.LanCluster[0].Nodo[1].Gruppi[0].EvacScenario = 3;   // the stored scenario is shown and kept
                 Open(m, "ucGruppi", errors);
                 Ctl<ListView>(m, "listGroup").Items[0].Selected = true;
                 Ctl<TextBox>(m, "txtActivation_time").Text = "17";
                 Leave(m);
                 Assert.Equal(17, m._Ram_Globale.LanCluster[0].Nodo[1].Gruppi[0].activation_time);
+                Assert.Equal(3, m._Ram_Globale.LanCluster[0].Nodo[1].Gruppi[0].EvacScenario);
 
                 Open(m, "ucTimer", errors);
                 Ctl<TextBox>(m, "txtDescrizione").Text = "Notte";
