@@ -197,6 +197,30 @@ namespace PanelAnchise.Tests
         }
 
         [Fact]
+        public void EvacZoneEditsOfTheLanBoardSurviveAZoneCountChange()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                m._Ram_Globale.LanCluster[0].Nodo[1].Lan.RemoteEvacPrg.Type = 1;
+                m._Ram_Globale.LanCluster[0].Nodo[1].Lan.RemoteEvacPrg.ZoneNumber = 2;
+                m._Ram_Globale.LanCluster[0].Nodo[1].Lan.EvacPrg.EvacZonePrg[1].Message.MsgForActive = 2;
+                Open(m, "ucLan", errors);
+                Clic(Ctl<Button>(m, "btnEvacTab"));
+                Application.DoEvents();
+                Ctl<ListView>(m, "listZone").Items[1].Selected = true;
+                Ctl<ComboBox>(m, "cmbMsgForActive").SelectedValue = "1";
+                Ctl<NumericUpDown>(m, "nudZoneNumber").Value = 3;
+                Leave(m);
+                var lan = m._Ram_Globale.LanCluster[0].Nodo[1].Lan;
+                Assert.Equal("1 3 1", lan.RemoteEvacPrg.Type + " " + lan.RemoteEvacPrg.ZoneNumber + " " + lan.EvacPrg.EvacZonePrg[1].Message.MsgForActive);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+
+        [Fact]
         public void LoopDeviceAddedAndEditedReachesTheModel()
         {
             var errors = new List<string>();
