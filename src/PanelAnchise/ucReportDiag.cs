@@ -1332,9 +1332,8 @@ namespace PanelAnchise
                         value = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].DeviceInfoBackup[loop].Lamp[adr].ErrorCounter.ToString();
                         break;
                     case READ_TYPE_POWER:
-                        // Integer arithmetic runs before the conversion to double. For example,
-                        // raw 500 gives 500*121/850 = 71, and raw 850 gives 121.
-                        value = Convert.ToDouble((this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].PassingCmd[loop].Bytes.ByDirty.Data[adr] * 121) / 850).ToString();
+                        // Divided as a double, so raw 500 gives 500*121/850 = 71.18.
+                        value = Convert.ToDouble((this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].PassingCmd[loop].Bytes.ByDirty.Data[adr] * 121) / 850.0).ToString("00.00");
                         break;
                     case READ_TYPE_ALLARM:
                         value = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].PassingCmd[loop].Bytes.ByDirty.Data[adr].ToString();
