@@ -611,7 +611,7 @@ namespace PanelAnchise.Tests
             printed = "";
             string autonomia = null;
             int righe = 0;
-            bool calendario = true;
+            bool calendario = true, sesto = false;
             try
             {
                 InMain(m =>
@@ -639,12 +639,16 @@ namespace PanelAnchise.Tests
                     foreach (DataGridViewRow r in dg.Rows) r.Cells["selected"].Value = true;
                     Click(uc.Controls.Find("btnPrint", true)[0]);
                     Click(uc.Controls.Find("btnConfirmPrint", true)[0]);
+                    // the sixth report type chosen: the grid takes its columns
+                    ((RadioButton)uc.Controls.Find("rdbRptE6", true)[0]).Checked = true;
+                    sesto = dg.Columns["Sorveglianza"].Visible;
                 });
             }
             finally { stub.Kill(); }
             Assert.Equal(1, righe);
             Assert.Equal("0", autonomia);
             Assert.False(calendario, "calendar opened from the header");
+            Assert.True(sesto, "sixth report type not shown");
             Assert.True(File.Exists(printed), "no print file");
             File.Delete(printed);
         }
