@@ -627,7 +627,15 @@ namespace PanelAnchise.Tests
                 nodo.PeriodicAction[0].ActionIdx = 2;
                 nodo.PeriodicAction[0].Period = 60;
                 Open(m, "ucTimer", errors);
+                // a timer chosen first, then the periodics: the periodic's action opens for editing
+                Ctl<ListView>(m, "listViewTimer").Items[0].Selected = true;
+                Clic(Ctl<Button>(m, "btnPreriodiche"));
                 Ctl<ListView>(m, "listViewPeriodics").Items[0].Selected = true;
+                string azione = null;
+                OnDialog = f => { azione = f.GetType().Name; f.Close(); };
+                Clic(Ctl<Button>(m, "btnPeriodicAction"));
+                OnDialog = null;
+                Assert.Equal("FormDialogAction", azione);
                 Ctl<NumericUpDown>(m, "nudlblPeriodicPeriod").Value = 90;
                 Leave(m);
                 var periodica = m._Ram_Globale.LanCluster[0].Nodo[1].PeriodicAction[0];
