@@ -655,7 +655,7 @@ namespace PanelAnchise
             int num_op = 0, num_num = 0, i = 0;
 
 
-            while (eq[i].ivalue != 65535 || eq[i].itype != 255)
+            while (i < eq.Length && (eq[i].ivalue != 65535 || eq[i].itype != 255))
             {
                 if (eq[i].itype == 255)         //operatori
                     num_op++;
