@@ -599,9 +599,9 @@ namespace PanelAnchise
             int num = 0;
             int num2 = 0;
             int num3 = 0;
-            // The scan stops at the first end marker (type 255, value 65535). A list with no end
-            // marker within its length would run past the array.
-            while (eq[num3].ivalue != ushort.MaxValue || eq[num3].itype != byte.MaxValue)
+            // The scan stops at the first end marker (type 255, value 65535) or at the end of a
+            // list that has none.
+            while (num3 < eq.Length && (eq[num3].ivalue != ushort.MaxValue || eq[num3].itype != byte.MaxValue))
             {
                 if (eq[num3].itype == byte.MaxValue)
                 {
