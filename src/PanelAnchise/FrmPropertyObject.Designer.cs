@@ -131,10 +131,10 @@ namespace PanelAnchise
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				cmbCommonLine.SelectedValue = j;
 				cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
-				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask <= 31)
+				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask <= 119)
 				{
 				}
-				else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask > 31)
+				else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask > 119)
 				{
 					cmbCommonLine.SelectedIndex += 1; cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
 				}

@@ -533,8 +533,8 @@ namespace PanelAnchise
             ds.Tables[0].Columns.Add(dc1);
 
             object[] o = new object[2];
-            // All 1000 groups are always listed, whatever the panel model.
-            for (int i = 0; i < 1000; i++)
+            // Groups take registers 600..719, two a register, so 240 groups are listed.
+            for (int i = 0; i < 240; i++)
             {
                 o = new object[2];
                 o[0] = i;

@@ -404,10 +404,10 @@ namespace PanelAnchise
                 // items for each register being adjacent and in order.
                 cmbCommonLine.SelectedValue = Val;
                 cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, System.EventArgs.Empty);
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask <= 31)
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask <= 119)
                 { 
                 }
-                else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask > 31)
+                else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask > 119)
                 {
                     cmbCommonLine.SelectedIndex = cmbCommonLine.SelectedIndex + 1;
                     cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, System.EventArgs.Empty);
