@@ -777,18 +777,26 @@ namespace PanelAnchise
                     // four-digit PIN "1234" becomes 01 02 03 04 FE. Each character is converted as
                     // one decimal digit, so a non-digit character throws and the whole command is
                     // abandoned by the catch.
-                    byte[] msg = new byte[5];
-                    for (int i = 0; i < msg.Length; i++) msg[i] = 0xfe;
-                    // A PIN longer than five characters overflows the buffer and throws
-                    // IndexOutOfRangeException, which is caught below, so programming mode is then
-                    // neither entered nor left.
-                    for (int i = 0; i < _Ram_Globale.CurrentUser.Pin_Panel.Length; i++) msg[i] = Convert.ToByte(_Ram_Globale.CurrentUser.Pin_Panel.Substring(i, 1));
+                    try
+                    {
+                        byte[] msg = new byte[5];
+                        for (int i = 0; i < msg.Length; i++) msg[i] = 0xfe;
+                        // A PIN longer than five characters overflows the buffer and throws
+                        // IndexOutOfRangeException, which is caught below, so programming mode is then
+                        // neither entered nor left.
+                        for (int i = 0; i < _Ram_Globale.CurrentUser.Pin_Panel.Length; i++) msg[i] = Convert.ToByte(_Ram_Globale.CurrentUser.Pin_Panel.Substring(i, 1));
 
 
-                    if(InOutPrg==1)
-                        _Comm.inOutProgrammazione(1, 0, msg, 0, 0);
-                    else
-                        _Comm.inOutProgrammazione(0, 0, msg, 0, 0);
+                        if(InOutPrg==1)
+                            _Comm.inOutProgrammazione(1, 0, msg, 0, 0);
+                        else
+                            _Comm.inOutProgrammazione(0, 0, msg, 0, 0);
+                    }
+                    catch (Exception)
+                    {
+                        _Comm.close();
+                        throw;
+                    }
                 }
                 _Comm.close();
 
