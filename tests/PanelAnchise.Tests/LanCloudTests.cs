@@ -451,6 +451,15 @@ namespace PanelAnchise.Tests
                     letta();
                     Assert.Equal(new object[] { "vigilanza@prova.it", "4" }, riga(0));
                     Assert.Equal("Vigilanza", e("txtLabel").Text.Trim('\0', ' '));
+                    // A smart-level output's flag, ticked on the serial tab, is kept when another level is ticked.
+                    ViewTests.Clic(c("btnSerial"));
+                    ViewTests.Clic(c("btnAdvSmart"));
+                    if (!((CheckBox)c("ckbSmartLAdd1")).Checked) ViewTests.Clic(c("ckbSmartLAdd1"));
+                    Scegli(c("cmbCurrentSmartLevel"), 1);
+                    bool tacitabile = !((CheckBox)c("ckbTacitabile")).Checked;
+                    ViewTests.Clic(c("ckbTacitabile"));
+                    ViewTests.Clic(c("ckbSmartLAdd2"));
+                    Assert.Equal(tacitabile, AnchiseFunction.IsBitSet(m._Ram_Globale.LanCluster[0].Nodo[1].CCCom.CCOMLocalPrg.LocalSmartLevel[0].Outputs[0].Flags.Tacitabile, 0));
                 });
                 Assert.Empty(ViewTests.Thrown);
             }
