@@ -246,9 +246,8 @@ namespace PanelAnchise
             switch (panelMainDock.Tag.ToString())
             {
                 case "ucImpianto":
-                    // The first of the 20 clusters flagged RW_Totale decides the search range.
-                    // Without one, clusterNumber is 0 and clusterTo is 20. With one, clusterTo is
-                    // one past it; for example, cluster 3 gives clusterNumber 3 and clusterTo 4.
+                    // The first of the 20 clusters flagged RW_Totale is the cluster searched.
+                    // Without one, clusterNumber is 0; for example, cluster 3 gives clusterNumber 3.
                     int newCluster = -1;
                     int networkprg = -1;
                     //individuo il cluster con la ram_totale
@@ -261,16 +260,13 @@ namespace PanelAnchise
                         }
                     }
                     byte clusterNumber;
-                    byte clusterTo;
                     if (newCluster == -1)
                     {
                         clusterNumber = 0;
-                        clusterTo = 20;
                     }
                     else
                     {
                         clusterNumber = Convert.ToByte(newCluster);
-                        clusterTo = Convert.ToByte(Convert.ToByte(newCluster) + 1);
                     }
                     bool trovato = false;
                     // The loop scans the 49 node slots of clusterNumber, and the channel data is

@@ -234,26 +234,8 @@ namespace PanelAnchise {
                 // In the cluster and panel combos, 0 means the local cluster or panel and 255
                 // means all. Any other panel value is already that node's Hornet address and is
                 // stored as it is.
-                if (cmbPanel.SelectedValue != null) {
-                    int c = -1;
-                    if (cmbCluster.SelectedValue != null) {
-                        if (cmbCluster.SelectedValue.ToString() == "0") {
-                            c = 0;
-                        } else if (cmbCluster.SelectedValue.ToString() == "255") {
-                            c = 255;
-                        } else {
-                            c = Convert.ToByte(cmbCluster.SelectedValue);
-                        }
-                        if (cmbPanel.SelectedValue.ToString() != "255" && cmbPanel.SelectedValue.ToString() != "0") {
-                            // The combo holds the MyCluster number rather than the LanCluster
-                            // index, so it is mapped back to the index.
-                            byte clster = indiceClusterFromCombo(Convert.ToByte(c));
-                            _BodyAction.Panel = Convert.ToByte(cmbPanel.SelectedValue);
-                        } else {
-                            _BodyAction.Panel = Convert.ToByte(cmbPanel.SelectedValue);
-                        }
-                    }
-                }
+                if (cmbPanel.SelectedValue != null && cmbCluster.SelectedValue != null)
+                    _BodyAction.Panel = Convert.ToByte(cmbPanel.SelectedValue);
                 if (cmbCluster.SelectedValue != null)
                     _BodyAction.Cluster = Convert.ToByte(cmbCluster.SelectedValue);
                 // 65535 in both FromZone and ToZone means that no zone range is set, and

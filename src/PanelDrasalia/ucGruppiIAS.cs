@@ -647,7 +647,6 @@ namespace PanelAnchise
             myList.LargeImageList = imgLST_Inim_H;
             string txt = "";
             int icoInt = 0;
-            int idxListItem = 0;
             int idxElem = 0;
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT != null)
                 foreach (AnchiseGeneral.T_GroupList_OUT elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupOUT)
@@ -734,7 +733,6 @@ namespace PanelAnchise
                     {
                         myList.Items.Add(txt, icoInt);
                         myList.Items[myItemCount].Tag = idxElem.ToString();
-                        idxListItem++;
                         myItemCount++;
                     }
                     idxElem++;
