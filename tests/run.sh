@@ -9,6 +9,7 @@ out=tests/PanelAnchise.Tests/bin/Debug
 cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/* "$out/"
 rm -rf "$out/Data" && mkdir -p "$out/Data" && sqlite3 "$out/Data/DB.mdb" < Data/DB.sql || exit 1
 gcc -shared -fPIC -o "$out/modemlines.so" stubs/Serial/modemlines.c -ldl || exit 1     # the backup CPU's serial line (README)
+mkdir -p "$HOME/Desktop"     # where Mono's file dialog opens once the folder it last used is gone; without it the dialog refuses every file
 # One process per test class: the program calls GC.Collect often, and what each class leaves on the heap
 # would slow every class after it.
 : > /tmp/xunit.txt; status=0
