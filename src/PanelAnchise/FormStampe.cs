@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports viewer and report classes (PanelDrasalia/Rpt), which can't be
+// Stand-in for the Crystal Reports viewer and report classes (Rpt/SubReportTest.cs), which can't be
 // had: a plain renderer that shows the data the callers pass as a table and prints it.
 using System;
 using System.Collections.Generic;
