@@ -12,7 +12,7 @@ using Xunit;
 
 namespace PanelAnchise.Tests
 {
-    /// <summary>Issue #5's panel jobs from FormMain, against the panel stand-in (stubs/PanelStub) on a free loopback port.</summary>
+    /// <summary>The panel jobs from FormMain, against the panel stand-in (stubs/PanelStub) on a free loopback port.</summary>
     public class PanelJobsTests
     {
         [Fact]
