@@ -426,15 +426,15 @@ namespace PanelAnchise {
                 ds.Tables[0].Columns.Add(dc176);
                 // Adding data    
                 object[] objArray = new object[176];
-                // num counts devices placed in the current main-line row, 0 to 15. count2 does the
+                // mainCount counts devices placed in the current main-line row, 0 to 15. branchCount does the
                 // same for sibling rows.
-                int num = 0;
-                int count2 = 0;
-                // flag and flag2 choose the direction of the current row. true fills slots left to
+                int mainCount = 0;
+                int branchCount = 0;
+                // mainLeftToRight and branchLeftToRight choose the direction of the current row. true fills slots left to
                 // right, false fills them right to left. They flip after each full row, so
                 // consecutive rows snake back and forth.
-                bool flag = true;
-                bool flag2 = true;
+                bool mainLeftToRight = true;
+                bool branchLeftToRight = true;
                 // Next candidate branch letter. It only moves forward, and letters already in list
                 // are skipped, so each branch point gets a distinct letter for the whole build.
                 char c = 'A';
@@ -448,12 +448,12 @@ namespace PanelAnchise {
                 {
                     for (int j2 = startLoop; j2 < labelsLoops; j2++)
                     {
-                        // 241 entries, one per device address 0 to 240. array marks roots (255)
-                        // and child counts on the branch side; array2 holds branch counts for
+                        // 241 entries, one per device address 0 to 240. childCounts marks roots (255)
+                        // and child counts on the branch side; branchCounts holds branch counts for
                         // root-line devices. Both default to 0, which means not enrolled or not
                         // classified.
-                        int[] array = new int[241];
-                        int[] array2 = new int[241];
+                        int[] childCounts = new int[241];
+                        int[] branchCounts = new int[241];
                         // First pass: classify every enrolled device before anything is placed,
                         // because placement needs the counts for devices later in address order.
                         for (byte b = 0; b < 241; b++)
@@ -470,7 +470,7 @@ namespace PanelAnchise {
                                 // Father 255 marks a device attached directly to the main line.
                                 if (father == 255)
                                 {
-                                    array[(int)b] = 255;
+                                    childCounts[(int)b] = 255;
                                     // trovaFigli and trovaFigli0XFF fill the shared Figli and
                                     // Figli0XFF lists. Their counts must be read right after these
                                     // calls, because the next call overwrites them.
@@ -478,27 +478,27 @@ namespace PanelAnchise {
                                     trovaFigli0XFF(b, startLoop);
                                     // A count of 0 is stored as 1, so "more than 1" below always
                                     // means a real split with at least two children.
-                                    array2[(int)b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
+                                    branchCounts[(int)b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
                                     continue;
                                 }
                                 // Father is used as an index, so it must be in 0..240 unless it is
                                 // 255. A value of 241 to 254 throws IndexOutOfRange and ends the
                                 // build through the catch.
-                                if (array[father] != 255 && array[father] 
+                                if (childCounts[father] != 255 && childCounts[father] 
                                 	!= 0)
                                 {
                                     trovaFigli((int)b, startLoop);
                                     // Child of a device already classified with a count. Its own
-                                    // child count is kept in array, not array2. This relies on the
+                                    // child count is kept in childCounts, not branchCounts. This relies on the
                                     // father having a lower address than the child, since the pass
                                     // runs in address order.
-                                    array[(int)b] = Figli.Count == 0 ? 1 : Figli.Count;
+                                    childCounts[(int)b] = Figli.Count == 0 ? 1 : Figli.Count;
                                     continue;
                                 }
                                 // Child whose father is unclassified or a root: it is counted in
-                                // array2 like a main-line device.
+                                // branchCounts like a main-line device.
                                 trovaFigli0XFF(b, startLoop);
-                                array2[(int)b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
+                                branchCounts[(int)b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
                             }
                         }
                         // Second pass: lay out the main line. Only devices marked 255 in the first
@@ -507,21 +507,21 @@ namespace PanelAnchise {
                         {
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                             {
-                                if (array[(int)i] == byte.MaxValue)
+                                if (childCounts[(int)i] == byte.MaxValue)
                                 {
                                     int father2 = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[startLoop].Device[i].Father;
                                     trovaFigli0XFF(i, startLoop);
-                                    // Slot base for position num. Left to right: num * 11, so num
-                                    // 3 gives base 33. Right to left: the num / 16 * 40 term is 0
-                                    // because num < 16 here, leaving (15 - num) * 11, so num 0
-                                    // gives base 165 (slot 16) and num 15 gives base 0 (slot 1).
-                                    int num2 = (!flag) ? ((num / 16 * 40) + ((15 - (num % 16)) * 11)) : (num * 11);
+                                    // Slot base for position mainCount. Left to right: mainCount * 11, so mainCount
+                                    // 3 gives base 33. Right to left: the mainCount / 16 * 40 term is 0
+                                    // because mainCount < 16 here, leaving (15 - mainCount) * 11, so mainCount 0
+                                    // gives base 165 (slot 16) and mainCount 15 gives base 0 (slot 1).
+                                    int deviceBase = (!mainLeftToRight) ? ((mainCount / 16 * 40) + ((15 - (mainCount % 16)) * 11)) : (mainCount * 11);
                                     if (father2 == byte.MaxValue)
                                     {
                                         // Label goes in field 0. Tipo gets "0" as a placeholder
                                         // until the switch replaces it by loop type.
-                                        objArray[num2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Label;
-                                        objArray[1 + num2] = "0";
+                                        objArray[deviceBase] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Label;
+                                        objArray[1 + deviceBase] = "0";
                                         // The loop Type selects the device-type caption. Only
                                         // types 3 and 4 also draw an icon. For other types Image
                                         // stays null.
@@ -532,17 +532,17 @@ namespace PanelAnchise {
                                                     // CercaStringa looks up a localized caption. The
                                                     // device type is appended zero-padded, for example
                                                     // type 7 becomes " (007)".
-                                                    objArray[1 + num2] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
+                                                    objArray[1 + deviceBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
                                                     break;
                                                 }
                                             case 2:
                                                 {
-                                                    objArray[1 + num2] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
+                                                    objArray[1 + deviceBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
                                                     break;
                                                 }
                                             case 3:
                                                 {
-                                                    objArray[1 + num2] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
+                                                    objArray[1 + deviceBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
                                                     // imgLST_Talmenex_H is indexed by device type minus
                                                     // 1. Type must be 1 to the image count, or the index
                                                     // throws and ends the build through the catch.
@@ -556,13 +556,13 @@ namespace PanelAnchise {
                                                         graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
-                                                    byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
-                                                    objArray[4 + num2] = array3;
+                                                    byte[] iconBytes = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
+                                                    objArray[4 + deviceBase] = iconBytes;
                                                     break;
                                                 }
                                             case 4:
                                                 {
-                                                    objArray[1 + num2] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
+                                                    objArray[1 + deviceBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type.ToString("000") + ")";
                                                     Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
@@ -570,8 +570,8 @@ namespace PanelAnchise {
                                                         graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
-                                                    byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
-                                                    objArray[4 + num2] = array3;
+                                                    byte[] iconBytes = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
+                                                    objArray[4 + deviceBase] = iconBytes;
                                                     break;
                                                 }
                                         }
@@ -579,21 +579,21 @@ namespace PanelAnchise {
                                         // other types field 2 is an empty string.
                                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Type == 4)
                                         {
-                                            objArray[2 + num2] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].SerialNumber.ToString(), 10, 16);
+                                            objArray[2 + deviceBase] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].SerialNumber.ToString(), 10, 16);
                                         }
                                         else
                                         {
-                                            objArray[2 + num2] = "";
+                                            objArray[2 + deviceBase] = "";
                                         }
                                         // Address as three digits, for example address 5 becomes
                                         // "005".
-                                        objArray[3 + num2] = ((byte)i).ToString("000");
+                                        objArray[3 + deviceBase] = ((byte)i).ToString("000");
                                         // This overwrites the caption chosen in the switch, so
                                         // main-line devices always show "Line O" in field 1. Icons
                                         // and other fields from the switch stay.
-                                        objArray[1 + num2] = "Line " + "O";
-                                        objArray[5 + num2] = null;
-                                        objArray[6 + num2] = "";
+                                        objArray[1 + deviceBase] = "Line " + "O";
+                                        objArray[5 + deviceBase] = null;
+                                        objArray[6 + deviceBase] = "";
                                         // Image 7 of imgLoopOrder is the connecting-line graphic
                                         // used for all arrow fields here.
                                         Bitmap bitmap2 = new Bitmap(imgLoopOrder.Images[7]);
@@ -603,17 +603,17 @@ namespace PanelAnchise {
                                             graphics2.DrawImage(imgLoopOrder.Images[7], new System.Drawing.Point(0, 0));
                                         }
                                         ImageConverter converter2 = new ImageConverter();
-                                        byte[] array4 = (byte[])converter2.ConvertTo(bitmap2, typeof(byte[]));
+                                        byte[] arrowBytes = (byte[])converter2.ConvertTo(bitmap2, typeof(byte[]));
                                         // The arrow is left out on left-to-right rows and kept on
                                         // right-to-left rows. Underscores draw the connection in
                                         // the same pattern.
-                                        objArray[7 + num2] = (flag ? null : array4);
-                                        objArray[9 + num2] = (flag ? " " : "____________________");
-                                        objArray[10 + num2] = (flag ? " " : "____________________");
+                                        objArray[7 + deviceBase] = (mainLeftToRight ? null : arrowBytes);
+                                        objArray[9 + deviceBase] = (mainLeftToRight ? " " : "____________________");
+                                        objArray[10 + deviceBase] = (mainLeftToRight ? " " : "____________________");
                                         // A main-line device that splits into more than one branch
                                         // gets a letter. The rows for those branches show the same
                                         // letter.
-                                        if (array2[(int)i] > 1)
+                                        if (branchCounts[(int)i] > 1)
                                         {
                                             // Skip letters already taken. c is a char, so after
                                             // 'Z' it moves on to '[' and beyond, with no wrap.
@@ -625,22 +625,22 @@ namespace PanelAnchise {
                                             // Stored by address so branch rows can find the letter
                                             // of their parent device.
                                             dictionary[(int)i] = c2;
-                                            objArray[3 + num2] = ((byte)i).ToString("000");
+                                            objArray[3 + deviceBase] = ((byte)i).ToString("000");
                                             // This field was just set to a non-null string, so the
                                             // marker is always written, for example "(A)".
-                                            if ((string)objArray[3 + num2] != null)
+                                            if ((string)objArray[3 + deviceBase] != null)
                                             {
-                                                objArray[6 + num2] = "(" + c2 + ")";
+                                                objArray[6 + deviceBase] = "(" + c2 + ")";
                                             }
                                             list.Add(c);
                                         }
                                         else
                                         {
-                                            objArray[3 + num2] = ((byte)i).ToString("000");
+                                            objArray[3 + deviceBase] = ((byte)i).ToString("000");
                                         }
-                                        // num advances only for root devices whose own father is
+                                        // mainCount advances only for root devices whose own father is
                                         // 255.
-                                        num++;
+                                        mainCount++;
                                     }
                                     // Devices reached through the main line and shown after it in
                                     // the same row.
@@ -673,25 +673,25 @@ namespace PanelAnchise {
                                                     break;
                                                 }
                                             }
-                                            // Same slot formula as above, using the updated num.
-                                            int i02 = (!flag) ? ((num / 16 * 40) + ((15 - (num % 16)) * 11)) : (num * 11);
-                                            objArray[i02] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Label;
-                                            objArray[1 + i02] = "0";
+                                            // Same slot formula as above, using the updated mainCount.
+                                            int chainBase = (!mainLeftToRight) ? ((mainCount / 16 * 40) + ((15 - (mainCount % 16)) * 11)) : (mainCount * 11);
+                                            objArray[chainBase] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Label;
+                                            objArray[1 + chainBase] = "0";
                                             switch (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Type)
                                             {
                                                 case 1:
                                                     {
-                                                        objArray[1 + i02] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
+                                                        objArray[1 + chainBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
                                                         break;
                                                     }
                                                 case 2:
                                                     {
-                                                        objArray[1 + i02] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
+                                                        objArray[1 + chainBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
                                                         break;
                                                     }
                                                 case 3:
                                                     {
-                                                        objArray[1 + i02] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
+                                                        objArray[1 + chainBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
                                                         Bitmap bitmap5 = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
                                                         using (Graphics graphics5 = Graphics.FromImage(bitmap5))
                                                         {
@@ -699,13 +699,13 @@ namespace PanelAnchise {
                                                             graphics5.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter3 = new ImageConverter();
-                                                        byte[] array5 = (byte[])converter3.ConvertTo(bitmap5, typeof(byte[]));
-                                                        objArray[4 + i02] = array5;
+                                                        byte[] iconBytes = (byte[])converter3.ConvertTo(bitmap5, typeof(byte[]));
+                                                        objArray[4 + chainBase] = iconBytes;
                                                         break;
                                                     }
                                                 case 4:
                                                     {
-                                                        objArray[1 + i02] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
+                                                        objArray[1 + chainBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
                                                         Bitmap bitmap5 = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
                                                         using (Graphics graphics5 = Graphics.FromImage(bitmap5))
                                                         {
@@ -713,25 +713,25 @@ namespace PanelAnchise {
                                                             graphics5.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter3 = new ImageConverter();
-                                                        byte[] array5 = (byte[])converter3.ConvertTo(bitmap5, typeof(byte[]));
-                                                        objArray[4 + i02] = array5;
+                                                        byte[] iconBytes = (byte[])converter3.ConvertTo(bitmap5, typeof(byte[]));
+                                                        objArray[4 + chainBase] = iconBytes;
                                                         break;
                                                     }
                                             }
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Type == 4)
                                             {
-                                                objArray[2 + i02] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].SerialNumber.ToString(), 10, 16);
+                                                objArray[2 + chainBase] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].SerialNumber.ToString(), 10, 16);
                                             }
                                             else
                                             {
-                                                objArray[2 + i02] = "";
+                                                objArray[2 + chainBase] = "";
                                             }
-                                            objArray[3 + i02] = ((byte)childOtherGen).ToString("000");
+                                            objArray[3 + chainBase] = ((byte)childOtherGen).ToString("000");
                                             // Branch-chain devices leave the type caption blank,
                                             // unlike main-line devices.
-                                            objArray[1 + i02] = "";
-                                            objArray[5 + i02] = null;
-                                            objArray[6 + i02] = "";
+                                            objArray[1 + chainBase] = "";
+                                            objArray[5 + chainBase] = null;
+                                            objArray[6 + chainBase] = "";
                                             Bitmap bitmap4 = new Bitmap(imgLoopOrder.Images[7]);
                                             using (Graphics graphics4 = Graphics.FromImage(bitmap4))
                                             {
@@ -739,11 +739,11 @@ namespace PanelAnchise {
                                                 graphics4.DrawImage(imgLoopOrder.Images[7], new System.Drawing.Point(0, 0));
                                             }
                                             ImageConverter converter4 = new ImageConverter();
-                                            var array1 = (byte[])converter4.ConvertTo(bitmap4, typeof(byte[]));
+                                            var arrowDBytes = (byte[])converter4.ConvertTo(bitmap4, typeof(byte[]));
                                             // Arrow placement is the reverse of the main-line
                                             // device: frecciaD on left-to-right rows, frecciaS on
                                             // right-to-left rows.
-                                            objArray[7 + i02] = (flag ? array1 : null);
+                                            objArray[7 + chainBase] = (mainLeftToRight ? arrowDBytes : null);
                                             Bitmap bitmap3 = new Bitmap(imgLoopOrder.Images[7]);
                                             using (Graphics graphics3 = Graphics.FromImage(bitmap3))
                                             {
@@ -751,10 +751,10 @@ namespace PanelAnchise {
                                                 graphics3.DrawImage(imgLoopOrder.Images[7], new System.Drawing.Point(0, 0));
                                             }
                                             ImageConverter converter5 = new ImageConverter();
-                                            var array6 = (byte[])converter5.ConvertTo(bitmap3, typeof(byte[]));
-                                            objArray[10 + i02] = (flag ? null : array6);
-                                            objArray[9 + i02] = "_____________________";
-                                            if (array2[childOtherGen] > 1)
+                                            var arrowSBytes = (byte[])converter5.ConvertTo(bitmap3, typeof(byte[]));
+                                            objArray[10 + chainBase] = (mainLeftToRight ? null : arrowSBytes);
+                                            objArray[9 + chainBase] = "_____________________";
+                                            if (branchCounts[childOtherGen] > 1)
                                             {
                                                 while (list.Contains(c))
                                                 {
@@ -762,41 +762,41 @@ namespace PanelAnchise {
                                                 }
                                                 char c2 = c;
                                                 dictionary[childOtherGen] = c2;
-                                                objArray[3 + i02] = ((byte)childOtherGen).ToString("000");
-                                                if ((string)objArray[3 + i02] != null)
+                                                objArray[3 + chainBase] = ((byte)childOtherGen).ToString("000");
+                                                if ((string)objArray[3 + chainBase] != null)
                                                 {
-                                                    objArray[6 + i02] = "(" + c2 + ")";
+                                                    objArray[6 + chainBase] = "(" + c2 + ")";
                                                 }
                                                 list.Add(c);
                                             }
                                             else
                                             {
-                                                objArray[3 + i02] = ((byte)childOtherGen).ToString("000");
+                                                objArray[3 + chainBase] = ((byte)childOtherGen).ToString("000");
                                             }
                                            
-                                            num++;
+                                            mainCount++;
                                             // A full row of 16 is written out. The buffer is
                                             // replaced, not cleared, because the DataRow already
                                             // holds references to the old array.
-                                            if (num == 16)
+                                            if (mainCount == 16)
                                             {
                                                 ds.Tables[0].Rows.Add(objArray[0], objArray[1], objArray[2], objArray[3], objArray[4], objArray[5], objArray[6], objArray[7], objArray[8], objArray[9], objArray[10], objArray[11], objArray[12], objArray[13], objArray[14], objArray[15], objArray[16], objArray[17], objArray[18], objArray[19], objArray[20], objArray[21], objArray[22], objArray[23], objArray[24], objArray[25], objArray[26], objArray[27], objArray[28], objArray[29], objArray[30], objArray[31], objArray[32], objArray[33], objArray[34], objArray[35], objArray[36], objArray[37], objArray[38], objArray[39], objArray[40], objArray[41], objArray[42], objArray[43], objArray[44], objArray[45], objArray[46], objArray[47], objArray[48], objArray[49], objArray[50], objArray[51], objArray[52], objArray[53], objArray[54], objArray[55], objArray[56], objArray[57], objArray[58], objArray[59], objArray[60], objArray[61], objArray[62], objArray[63], objArray[64], objArray[65], objArray[66], objArray[67], objArray[68], objArray[69], objArray[70], objArray[71], objArray[72], objArray[73], objArray[74], objArray[75], objArray[76], objArray[77], objArray[78], objArray[79], objArray[80], objArray[81], objArray[82], objArray[83], objArray[84], objArray[85], objArray[86], objArray[87], objArray[88], objArray[89], objArray[90], objArray[91], objArray[92], objArray[93], objArray[94], objArray[95], objArray[96], objArray[97], objArray[98], objArray[99], objArray[100], objArray[101], objArray[102], objArray[103], objArray[104], objArray[105], objArray[106], objArray[107], objArray[108], objArray[109], objArray[110], objArray[111], objArray[112], objArray[113], objArray[114], objArray[115], objArray[116], objArray[117], objArray[118], objArray[119], objArray[120], objArray[121], objArray[122], objArray[123], objArray[124], objArray[125], objArray[126], objArray[127], objArray[128], objArray[129], objArray[130], objArray[131], objArray[132], objArray[133], objArray[134], objArray[135], objArray[136], objArray[137], objArray[138], objArray[139], objArray[140], objArray[141], objArray[142], objArray[143], objArray[144], objArray[145], objArray[146], objArray[147], objArray[148], objArray[149], objArray[150], objArray[151], objArray[152], objArray[153], objArray[154], objArray[155], objArray[156], objArray[157], objArray[158], objArray[159], objArray[160], objArray[161], objArray[162], objArray[163], objArray[164], objArray[165], objArray[166], objArray[167], objArray[168], objArray[169], objArray[170], objArray[171], objArray[172], objArray[173], objArray[174], objArray[175]);
                                                 objArray = new object[176];
-                                                num = 0;
+                                                mainCount = 0;
                                                 // The direction flips only after a full row of 16,
                                                 // which makes the next row snake back.
-                                                flag = !flag;
+                                                mainLeftToRight = !mainLeftToRight;
                                             }
                                         }
 
                                     }
                                     // The direction resets, so each main-line device with its
                                     // chain starts a new row left to right.
-                                    flag = true;
+                                    mainLeftToRight = true;
                                     // The row is written even if it is partly filled. Unused slots
                                     // stay null and become DBNull.
                                     ds.Tables[0].Rows.Add(objArray[0], objArray[1], objArray[2], objArray[3], objArray[4], objArray[5], objArray[6], objArray[7], objArray[8], objArray[9], objArray[10], objArray[11], objArray[12], objArray[13], objArray[14], objArray[15], objArray[16], objArray[17], objArray[18], objArray[19], objArray[20], objArray[21], objArray[22], objArray[23], objArray[24], objArray[25], objArray[26], objArray[27], objArray[28], objArray[29], objArray[30], objArray[31], objArray[32], objArray[33], objArray[34], objArray[35], objArray[36], objArray[37], objArray[38], objArray[39], objArray[40], objArray[41], objArray[42], objArray[43], objArray[44], objArray[45], objArray[46], objArray[47], objArray[48], objArray[49], objArray[50], objArray[51], objArray[52], objArray[53], objArray[54], objArray[55], objArray[56], objArray[57], objArray[58], objArray[59], objArray[60], objArray[61], objArray[62], objArray[63], objArray[64], objArray[65], objArray[66], objArray[67], objArray[68], objArray[69], objArray[70], objArray[71], objArray[72], objArray[73], objArray[74], objArray[75], objArray[76], objArray[77], objArray[78], objArray[79], objArray[80], objArray[81], objArray[82], objArray[83], objArray[84], objArray[85], objArray[86], objArray[87], objArray[88], objArray[89], objArray[90], objArray[91], objArray[92], objArray[93], objArray[94], objArray[95], objArray[96], objArray[97], objArray[98], objArray[99], objArray[100], objArray[101], objArray[102], objArray[103], objArray[104], objArray[105], objArray[106], objArray[107], objArray[108], objArray[109], objArray[110], objArray[111], objArray[112], objArray[113], objArray[114], objArray[115], objArray[116], objArray[117], objArray[118], objArray[119], objArray[120], objArray[121], objArray[122], objArray[123], objArray[124], objArray[125], objArray[126], objArray[127], objArray[128], objArray[129], objArray[130], objArray[131], objArray[132], objArray[133], objArray[134], objArray[135], objArray[136], objArray[137], objArray[138], objArray[139], objArray[140], objArray[141], objArray[142], objArray[143], objArray[144], objArray[145], objArray[146], objArray[147], objArray[148], objArray[149], objArray[150], objArray[151], objArray[152], objArray[153], objArray[154], objArray[155], objArray[156], objArray[157], objArray[158], objArray[159], objArray[160], objArray[161], objArray[162], objArray[163], objArray[164], objArray[165], objArray[166], objArray[167], objArray[168], objArray[169], objArray[170], objArray[171], objArray[172], objArray[173], objArray[174], objArray[175]);
-                                    num = 0;
+                                    mainCount = 0;
                                     // Cleared in place. The written DataRow copied the values, so
                                     // reusing the array does not change it.
                                     Array.Clear(objArray, 0, objArray.Length);
@@ -804,16 +804,16 @@ namespace PanelAnchise {
                             }
                         }
                         // Writes any leftover partial row. With the flush above this is normally
-                        // skipped, because num is 0 after each device.
-                        if (num > 0)
+                        // skipped, because mainCount is 0 after each device.
+                        if (mainCount > 0)
                         {
                             ds.Tables[0].Rows.Add(objArray[0], objArray[1], objArray[2], objArray[3], objArray[4], objArray[5], objArray[6], objArray[7], objArray[8], objArray[9], objArray[10], objArray[11], objArray[12], objArray[13], objArray[14], objArray[15], objArray[16], objArray[17], objArray[18], objArray[19], objArray[20], objArray[21], objArray[22], objArray[23], objArray[24], objArray[25], objArray[26], objArray[27], objArray[28], objArray[29], objArray[30], objArray[31], objArray[32], objArray[33], objArray[34], objArray[35], objArray[36], objArray[37], objArray[38], objArray[39], objArray[40], objArray[41], objArray[42], objArray[43], objArray[44], objArray[45], objArray[46], objArray[47], objArray[48], objArray[49], objArray[50], objArray[51], objArray[52], objArray[53], objArray[54], objArray[55], objArray[56], objArray[57], objArray[58], objArray[59], objArray[60], objArray[61], objArray[62], objArray[63], objArray[64], objArray[65], objArray[66], objArray[67], objArray[68], objArray[69], objArray[70], objArray[71], objArray[72], objArray[73], objArray[74], objArray[75], objArray[76], objArray[77], objArray[78], objArray[79], objArray[80], objArray[81], objArray[82], objArray[83], objArray[84], objArray[85], objArray[86], objArray[87], objArray[88], objArray[89], objArray[90], objArray[91], objArray[92], objArray[93], objArray[94], objArray[95], objArray[96], objArray[97], objArray[98], objArray[99], objArray[100], objArray[101], objArray[102], objArray[103], objArray[104], objArray[105], objArray[106], objArray[107], objArray[108], objArray[109], objArray[110], objArray[111], objArray[112], objArray[113], objArray[114], objArray[115], objArray[116], objArray[117], objArray[118], objArray[119], objArray[120], objArray[121], objArray[122], objArray[123], objArray[124], objArray[125], objArray[126], objArray[127], objArray[128], objArray[129], objArray[130], objArray[131], objArray[132], objArray[133], objArray[134], objArray[135], objArray[136], objArray[137], objArray[138], objArray[139], objArray[140], objArray[141], objArray[142], objArray[143], objArray[144], objArray[145], objArray[146], objArray[147], objArray[148], objArray[149], objArray[150], objArray[151], objArray[152], objArray[153], objArray[154], objArray[155], objArray[156], objArray[157], objArray[158], objArray[159], objArray[160], objArray[161], objArray[162], objArray[163], objArray[164], objArray[165], objArray[166], objArray[167], objArray[168], objArray[169], objArray[170], objArray[171], objArray[172], objArray[173], objArray[174], objArray[175]);
-                            num = 0;
-                            flag = !flag;
+                            mainCount = 0;
+                            mainLeftToRight = !mainLeftToRight;
                         }
                         // Four empty rows separate the main line from the branch section in the
                         // report.
-                        for (int num3 = 0; num3 < 4; num3++)
+                        for (int blankRow = 0; blankRow < 4; blankRow++)
                         {
                             DataRow row = ds.Tables[0].NewRow();
                             ds.Tables[0].Rows.InsertAt(row, ds.Tables[0].Rows.Count);
@@ -826,12 +826,12 @@ namespace PanelAnchise {
 
                             // Temporary count. It is replaced by 0 below when TrovaAll finds
                             // nothing.
-                            array[j] = Figli.Count;
+                            childCounts[j] = Figli.Count;
 
                             // TrovaAll refills Figli, overwriting the list from trovaFigli.
                             TrovaAll(j, startLoop);
                             if (Figli.Count == 0)
-                            { array[j] = 0;
+                            { childCounts[j] = 0;
                             }
                             if (Figli.Count > 1)
                             {
@@ -879,7 +879,7 @@ namespace PanelAnchise {
                                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Flags.Enrolled, 4))
                                 {
                                     // Only branch points with more than one child produce rows.
-                                    if (array[j] > 1)
+                                    if (childCounts[j] > 1)
                                     {
                                         countFigli = true;
                                         // KeyNotFoundException here if j never got a letter
@@ -902,8 +902,8 @@ namespace PanelAnchise {
                                                         graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
-                                                    byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
-                                                    objArray[4 + i % countColumn * 11] = array3;
+                                                    byte[] iconBytes = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
+                                                    objArray[4 + i % countColumn * 11] = iconBytes;
                                                     break;
                                                 }
                                             case 2:
@@ -926,8 +926,8 @@ namespace PanelAnchise {
                                                         graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[child].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
-                                                    byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
-                                                    objArray[4 + i % countColumn * 11] = array3;
+                                                    byte[] iconBytes = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
+                                                    objArray[4 + i % countColumn * 11] = iconBytes;
                                                     break;
                                                 }
                                         }
@@ -987,7 +987,7 @@ namespace PanelAnchise {
                             }
 
                             // primoGrado entries are the branches split off the chain above. They
-                            // share count2 and flag2 for snake order.
+                            // share branchCount and branchLeftToRight for snake order.
                             for (int i1 = 0; i1 < primoGrado.Count; i1++)
                             {
                                 int sibling = primoGrado[i1];
@@ -1006,15 +1006,15 @@ namespace PanelAnchise {
                                     // Only direct children of j go in this row.
                                     if (siblingFather == j)
                                     {
-                                        // Same snake formula as the main line, driven by count2
-                                        // and flag2. For example, count2 = 2 on a right-to-left
+                                        // Same snake formula as the main line, driven by branchCount
+                                        // and branchLeftToRight. For example, branchCount = 2 on a right-to-left
                                         // row gives base (15 - 2) * 11 = 143.
-                                        int num4 = (!flag2) ? ((count2 / 16 * 40) + ((15 - (count2 % 16)) * 11)) : (count2 * 11);
+                                        int siblingBase = (!branchLeftToRight) ? ((branchCount / 16 * 40) + ((15 - (branchCount % 16)) * 11)) : (branchCount * 11);
                                         // j must already have a letter, or this lookup throws and
                                         // ends the build.
                                         char ch1Fratello = dictionary[j];
-                                        objArray[num4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Label;
-                                        objArray[1 + num4] = "0";
+                                        objArray[siblingBase] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Label;
+                                        objArray[1 + siblingBase] = "0";
                                         switch (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Type)
                                         {
                                             case 3:
@@ -1026,23 +1026,23 @@ namespace PanelAnchise {
                                                         graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[j].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
-                                                    byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
-                                                    objArray[4 + num4] = array3;
+                                                    byte[] iconBytes = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
+                                                    objArray[4 + siblingBase] = iconBytes;
                                                     break;
                                                 }
                                             case 2:
                                                 {
-                                                    objArray[1 + num4] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type.ToString("000") + ")";
+                                                    objArray[1 + siblingBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type.ToString("000") + ")";
                                                     break;
                                                 }
                                             case 1:
                                                 {
-                                                    objArray[1 + num4] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type.ToString("000") + ")";
+                                                    objArray[1 + siblingBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type.ToString("000") + ")";
                                                     break;
                                                 }
                                             case 4:
                                                 {
-                                                    objArray[1 + num4] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type.ToString("000") + ")";
+                                                    objArray[1 + siblingBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type.ToString("000") + ")";
                                                     Bitmap bitmap = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1].Height);
                                                     using (Graphics graphics = Graphics.FromImage(bitmap))
                                                     {
@@ -1050,19 +1050,19 @@ namespace PanelAnchise {
                                                         graphics.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                     }
                                                     ImageConverter converter = new ImageConverter();
-                                                    byte[] array3 = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
-                                                    objArray[4 + num4] = array3;
+                                                    byte[] iconBytes = (byte[])converter.ConvertTo(bitmap, typeof(byte[]));
+                                                    objArray[4 + siblingBase] = iconBytes;
                                                     break;
                                                 }
                                         }
-                                        objArray[2 + num4] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].SerialNumber.ToString(), 10, 16);
-                                        objArray[3 + num4] = ((byte)sibling).ToString("000");
+                                        objArray[2 + siblingBase] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[sibling].SerialNumber.ToString(), 10, 16);
+                                        objArray[3 + siblingBase] = ((byte)sibling).ToString("000");
                                         // SideLabel is the father's address, zero-padded.
-                                        objArray[5 + num4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[j2].Device[sibling].Father.ToString("000");
-                                        objArray[1 + num4] = " (" + ch1Fratello.ToString() + ")";
-                                        objArray[3 + num4] = ((byte)sibling).ToString("000");
-                                        objArray[6 + num4] = "";
-                                        objArray[9 + num4] = "_____________________";
+                                        objArray[5 + siblingBase] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[j2].Device[sibling].Father.ToString("000");
+                                        objArray[1 + siblingBase] = " (" + ch1Fratello.ToString() + ")";
+                                        objArray[3 + siblingBase] = ((byte)sibling).ToString("000");
+                                        objArray[6 + siblingBase] = "";
+                                        objArray[9 + siblingBase] = "_____________________";
 
                                         List<int> levelDevices = new List<int>();
                                         for (int k2 = 0; k2 < primoGrado.Count; k2++)
@@ -1076,23 +1076,23 @@ namespace PanelAnchise {
                                         }
                                         if (levelDevices.Contains(sibling))
                                         {
-                                            objArray[6 + num4] = "";
+                                            objArray[6 + siblingBase] = "";
                                             while (list.Contains(c))
                                             {
                                                 c++;
                                             }
                                             char c2 = c;
                                             dictionary[sibling] = c2;
-                                            objArray[3 + num4] = ((byte)sibling).ToString("000");
-                                            if ((string)objArray[3 + num4] != null)
+                                            objArray[3 + siblingBase] = ((byte)sibling).ToString("000");
+                                            if ((string)objArray[3 + siblingBase] != null)
                                             {
-                                                objArray[6 + num4] = "(" + c2 + ")";
+                                                objArray[6 + siblingBase] = "(" + c2 + ")";
                                             }
                                             list.Add(c);
                                         }
-                                        // count2 advances only for direct children placed in this
+                                        // branchCount advances only for direct children placed in this
                                         // block.
-                                        count2++;
+                                        branchCount++;
                                     }
 
                                     // The descendants of this sibling continue in the same row
@@ -1106,25 +1106,25 @@ namespace PanelAnchise {
                                             // main-line chain walk.
                                             trovaFigliPrimoGradoPlus(sibling, startLoop);
 
-                                            // This position uses flag2, the same direction flag
+                                            // This position uses branchLeftToRight, the same direction flag
                                             // as the sibling above, so both follow the branch
                                             // row direction.
-                                            int num5 = (!flag2) ? ((count2 / 16 * 40) + ((15 - (count2 % 16)) * 11)) : (count2 * 11);
+                                            int descendantBase = (!branchLeftToRight) ? ((branchCount / 16 * 40) + ((15 - (branchCount % 16)) * 11)) : (branchCount * 11);
                                             // The row is labelled with j's letter, the branch
                                             // point, not the sibling's.
                                             char ch1 = dictionary[j];
-                                            objArray[num5] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Label;
-                                            objArray[1 + num5] = "0";
+                                            objArray[descendantBase] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Label;
+                                            objArray[1 + descendantBase] = "0";
                                             switch (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Type)
                                             {
                                                 case 1:
                                                     {
-                                                        objArray[1 + num5] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
+                                                        objArray[1 + descendantBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 101, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
                                                         break;
                                                     }
                                                 case 2:
                                                     {
-                                                        objArray[1 + num5] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
+                                                        objArray[1 + descendantBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 103, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
                                                         break;
                                                     }
                                                 case 3:
@@ -1136,13 +1136,13 @@ namespace PanelAnchise {
                                                             graphics7.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter7 = new ImageConverter();
-                                                        byte[] array7 = (byte[])converter7.ConvertTo(bitmap7, typeof(byte[]));
-                                                        objArray[4 + num5] = array7;
+                                                        byte[] iconBytes = (byte[])converter7.ConvertTo(bitmap7, typeof(byte[]));
+                                                        objArray[4 + descendantBase] = iconBytes;
                                                         break;
                                                     }
                                                 case 4:
                                                     {
-                                                        objArray[1 + num5] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
+                                                        objArray[1 + descendantBase] = StringheFunct.CercaStringa(111, _DatiGlobali.StringheGlobali, 104, true) + " (" + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type.ToString("000") + ")";
                                                         Bitmap bitmap7 = new Bitmap(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Width, imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1].Height);
                                                         using (Graphics graphics7 = Graphics.FromImage(bitmap7))
                                                         {
@@ -1150,18 +1150,18 @@ namespace PanelAnchise {
                                                             graphics7.DrawImage(imgLST_Inim_H.Images[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].CommonLinePrg.Type - 1], new System.Drawing.Point(0, 0));
                                                         }
                                                         ImageConverter converter7 = new ImageConverter();
-                                                        byte[] array7 = (byte[])converter7.ConvertTo(bitmap7, typeof(byte[]));
-                                                        objArray[4 + num5] = array7;
+                                                        byte[] iconBytes = (byte[])converter7.ConvertTo(bitmap7, typeof(byte[]));
+                                                        objArray[4 + descendantBase] = iconBytes;
                                                         break;
                                                     }
                                             }
-                                            objArray[2 + num5] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].SerialNumber.ToString(), 10, 16);
-                                            objArray[3 + num5] = ((byte)childOtherGen).ToString("000");
-                                            objArray[5 + num5] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[j2].Device[childOtherGen].Father.ToString("000");
-                                            objArray[1 + num5] = " (" + ch1.ToString() + ")";
-                                            objArray[3 + num5] = ((byte)childOtherGen).ToString("000");
-                                            objArray[6 + num5] = "";
-                                            objArray[9 + num5] = "_____________________";
+                                            objArray[2 + descendantBase] = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[childOtherGen].SerialNumber.ToString(), 10, 16);
+                                            objArray[3 + descendantBase] = ((byte)childOtherGen).ToString("000");
+                                            objArray[5 + descendantBase] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[j2].Device[childOtherGen].Father.ToString("000");
+                                            objArray[1 + descendantBase] = " (" + ch1.ToString() + ")";
+                                            objArray[3 + descendantBase] = ((byte)childOtherGen).ToString("000");
+                                            objArray[6 + descendantBase] = "";
+                                            objArray[9 + descendantBase] = "_____________________";
 
                                             List<int> levelDevices = new List<int>();
                                             for (int k2 = 0; k2 < figliPrimoGrado.Count; k2++)
@@ -1175,29 +1175,29 @@ namespace PanelAnchise {
                                             }
                                             if (levelDevices.Contains(childOtherGen))
                                             {
-                                                objArray[6 + num5] = "";
+                                                objArray[6 + descendantBase] = "";
                                                 while (list.Contains(c))
                                                 {
                                                     c++;
                                                 }
                                                 char c2 = c;
                                                 dictionary[childOtherGen] = c2;
-                                                objArray[3 + num5] = ((byte)childOtherGen).ToString("000");
-                                                if ((string)objArray[3 + num5] != null)
+                                                objArray[3 + descendantBase] = ((byte)childOtherGen).ToString("000");
+                                                if ((string)objArray[3 + descendantBase] != null)
                                                 {
-                                                    objArray[6 + num5] = "(" + c2 + ")";
+                                                    objArray[6 + descendantBase] = "(" + c2 + ")";
                                                 }
                                                 list.Add(c);
                                             }
-                                            count2++;
+                                            branchCount++;
                                             // A full row of 16 is written, and the buffer is
                                             // replaced so the row keeps its own array.
-                                            if (count2 == 16)
+                                            if (branchCount == 16)
                                             {
                                                 ds.Tables[0].Rows.Add(objArray[0], objArray[1], objArray[2], objArray[3], objArray[4], objArray[5], objArray[6], objArray[7], objArray[8], objArray[9], objArray[10], objArray[11], objArray[12], objArray[13], objArray[14], objArray[15], objArray[16], objArray[17], objArray[18], objArray[19], objArray[20], objArray[21], objArray[22], objArray[23], objArray[24], objArray[25], objArray[26], objArray[27], objArray[28], objArray[29], objArray[30], objArray[31], objArray[32], objArray[33], objArray[34], objArray[35], objArray[36], objArray[37], objArray[38], objArray[39], objArray[40], objArray[41], objArray[42], objArray[43], objArray[44], objArray[45], objArray[46], objArray[47], objArray[48], objArray[49], objArray[50], objArray[51], objArray[52], objArray[53], objArray[54], objArray[55], objArray[56], objArray[57], objArray[58], objArray[59], objArray[60], objArray[61], objArray[62], objArray[63], objArray[64], objArray[65], objArray[66], objArray[67], objArray[68], objArray[69], objArray[70], objArray[71], objArray[72], objArray[73], objArray[74], objArray[75], objArray[76], objArray[77], objArray[78], objArray[79], objArray[80], objArray[81], objArray[82], objArray[83], objArray[84], objArray[85], objArray[86], objArray[87], objArray[88], objArray[89], objArray[90], objArray[91], objArray[92], objArray[93], objArray[94], objArray[95], objArray[96], objArray[97], objArray[98], objArray[99], objArray[100], objArray[101], objArray[102], objArray[103], objArray[104], objArray[105], objArray[106], objArray[107], objArray[108], objArray[109], objArray[110], objArray[111], objArray[112], objArray[113], objArray[114], objArray[115], objArray[116], objArray[117], objArray[118], objArray[119], objArray[120], objArray[121], objArray[122], objArray[123], objArray[124], objArray[125], objArray[126], objArray[127], objArray[128], objArray[129], objArray[130], objArray[131], objArray[132], objArray[133], objArray[134], objArray[135], objArray[136], objArray[137], objArray[138], objArray[139], objArray[140], objArray[141], objArray[142], objArray[143], objArray[144], objArray[145], objArray[146], objArray[147], objArray[148], objArray[149], objArray[150], objArray[151], objArray[152], objArray[153], objArray[154], objArray[155], objArray[156], objArray[157], objArray[158], objArray[159], objArray[160], objArray[161], objArray[162], objArray[163], objArray[164], objArray[165], objArray[166], objArray[167], objArray[168], objArray[169], objArray[170], objArray[171], objArray[172], objArray[173], objArray[174], objArray[175]);
                                                 objArray = new object[176];
-                                                count2 = 0;
-                                                flag2 = !flag2;
+                                                branchCount = 0;
+                                                branchLeftToRight = !branchLeftToRight;
                                             }
 
                                         }
@@ -1205,8 +1205,8 @@ namespace PanelAnchise {
                                     // Written for every primoGrado entry with the enrolled bit,
                                     // even when nothing was placed, so empty rows can appear.
                                     ds.Tables[0].Rows.Add(objArray[0], objArray[1], objArray[2], objArray[3], objArray[4], objArray[5], objArray[6], objArray[7], objArray[8], objArray[9], objArray[10], objArray[11], objArray[12], objArray[13], objArray[14], objArray[15], objArray[16], objArray[17], objArray[18], objArray[19], objArray[20], objArray[21], objArray[22], objArray[23], objArray[24], objArray[25], objArray[26], objArray[27], objArray[28], objArray[29], objArray[30], objArray[31], objArray[32], objArray[33], objArray[34], objArray[35], objArray[36], objArray[37], objArray[38], objArray[39], objArray[40], objArray[41], objArray[42], objArray[43], objArray[44], objArray[45], objArray[46], objArray[47], objArray[48], objArray[49], objArray[50], objArray[51], objArray[52], objArray[53], objArray[54], objArray[55], objArray[56], objArray[57], objArray[58], objArray[59], objArray[60], objArray[61], objArray[62], objArray[63], objArray[64], objArray[65], objArray[66], objArray[67], objArray[68], objArray[69], objArray[70], objArray[71], objArray[72], objArray[73], objArray[74], objArray[75], objArray[76], objArray[77], objArray[78], objArray[79], objArray[80], objArray[81], objArray[82], objArray[83], objArray[84], objArray[85], objArray[86], objArray[87], objArray[88], objArray[89], objArray[90], objArray[91], objArray[92], objArray[93], objArray[94], objArray[95], objArray[96], objArray[97], objArray[98], objArray[99], objArray[100], objArray[101], objArray[102], objArray[103], objArray[104], objArray[105], objArray[106], objArray[107], objArray[108], objArray[109], objArray[110], objArray[111], objArray[112], objArray[113], objArray[114], objArray[115], objArray[116], objArray[117], objArray[118], objArray[119], objArray[120], objArray[121], objArray[122], objArray[123], objArray[124], objArray[125], objArray[126], objArray[127], objArray[128], objArray[129], objArray[130], objArray[131], objArray[132], objArray[133], objArray[134], objArray[135], objArray[136], objArray[137], objArray[138], objArray[139], objArray[140], objArray[141], objArray[142], objArray[143], objArray[144], objArray[145], objArray[146], objArray[147], objArray[148], objArray[149], objArray[150], objArray[151], objArray[152], objArray[153], objArray[154], objArray[155], objArray[156], objArray[157], objArray[158], objArray[159], objArray[160], objArray[161], objArray[162], objArray[163], objArray[164], objArray[165], objArray[166], objArray[167], objArray[168], objArray[169], objArray[170], objArray[171], objArray[172], objArray[173], objArray[174], objArray[175]);
-                                    count2 = 0;
-                                    // Cleared in place after copying. count2 restarts so the next
+                                    branchCount = 0;
+                                    // Cleared in place after copying. branchCount restarts so the next
                                     // sibling starts at slot 1.
                                     Array.Clear(objArray, 0, objArray.Length);
                                 }
