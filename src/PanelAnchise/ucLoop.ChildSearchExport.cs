@@ -103,17 +103,17 @@ namespace PanelAnchise
 		{
 			figliPrimoGrado.Clear();
 			figliDelfratello.Clear();
-			var list = new List<int>();
+			var usedFathers = new List<int>();
 			for (var c = 0; c < 241; c++)
 			{
 				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].CommonLinePrg.Flags.Enrolled != 0)
 				{
-					// list holds fathers already represented. Only the first child found for Padre
+					// usedFathers holds fathers already represented. Only the first child found for Padre
 					// enters figliPrimoGrado.
-					if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father == Padre && !list.Contains(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father))
+					if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father == Padre && !usedFathers.Contains(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father))
 					{
 						figliPrimoGrado.Add(c);
-						list.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father);
+						usedFathers.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father);
 					}
 
 					// A device whose father is already collected goes on as the next first-degree
@@ -123,10 +123,10 @@ namespace PanelAnchise
 					{
 						if (figliPrimoGrado.Count > 0 && figliPrimoGrado[figliPrimoGrado.Count - 1] == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father)
 						{
-							if (!list.Contains(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father))
+							if (!usedFathers.Contains(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father))
 							{
 								figliPrimoGrado.Add(c);
-								list.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father);
+								usedFathers.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[c].Father);
 							}
 						}
 						else figliDelfratello.Add(c);
@@ -165,208 +165,208 @@ namespace PanelAnchise
 		}
 
 		/// <summary>
-		/// Export has three targets picked in the dialog. Yes means cloud (num 0): the chosen cloud
-		/// file is downloaded, extended and uploaded back. No means append to a local file (num 1).
-		/// Ignore means write a new file (num 2). Any other result leaves text empty and nothing is
+		/// Export has three targets picked in the dialog. Yes means cloud (exportMode 0): the chosen cloud
+		/// file is downloaded, extended and uploaded back. No means append to a local file (exportMode 1).
+		/// Ignore means write a new file (exportMode 2). Any other result leaves exportPath empty and nothing is
 		/// written.
 		/// </summary>
 		private void btnExportJson_Click(object sender, EventArgs e)
 		{
-			var text = "";
-			var num = 0;
+			var exportPath = "";
+			var exportMode = 0;
 			var dialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 111, true), StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 112, true), StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 113, true), StringheFunct.CercaStringa(524, _DatiGlobali.StringheGlobali, 114, true));
 			dialogOptions.ShowDialog();
 			if (dialogOptions.DialogResult == DialogResult.Yes)
 			{
-				num = 0;
-				var flag = false;
+				exportMode = 0;
+				var loggedIn = false;
 				// A login is only asked for when ClientID or Token is empty. The export goes on
 				// only if it succeeds.
 				if (_Ram_Globale.ClientID == "" || _Ram_Globale.Token == "")
 				{
 					var formLoginCloud = new FormLoginCloud(ref _Ram_Globale, _DatiGlobali);
 					formLoginCloud.ShowDialog();
-					if (formLoginCloud.log) flag = true;
+					if (formLoginCloud.log) loggedIn = true;
 				}
-				else flag = true;
-				if (flag)
+				else loggedIn = true;
+				if (loggedIn)
 				{
 					Cursor = Cursors.WaitCursor;
 					var dataSet = new DataSet();
 					dataSet.Tables.Add("Data");
 					dataSet.Tables[0].Columns.Add("ID", Type.GetType("System.Int32"));
 					dataSet.Tables[0].Columns.Add("FILE", Type.GetType("System.String"));
-					MyCloud_CFG.Lista_Soluzioni_PATH[] array = null;
-					byte b = 0;
+					MyCloud_CFG.Lista_Soluzioni_PATH[] cloudFiles = null;
+					byte listResult = 0;
 					var myCloud_CFG = new MyCloud_CFG();
-					b = myCloud_CFG.ListConfigurations(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, "", ref array, "/class/");
+					listResult = myCloud_CFG.ListConfigurations(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, "", ref cloudFiles, "/class/");
 					// The grid is filled only when the listing returns 0. Otherwise FormQuickLink
 					// gets an empty table and nothing is imported.
-					if (b == 0) ScriviFileClass_Cloud(array, ref dataSet);
+					if (listResult == 0) ScriviFileClass_Cloud(cloudFiles, ref dataSet);
 					var formQuickLink = new FormQuickLink(ref _Main, ref _Ram_Globale, ref _A, "Class", dataSet);
 					// The first grid row picks the cloud file. Its local path becomes the file
 					// that is read, rewritten and uploaded.
-					if (formQuickLink.dgParam.RowCount > 0) text = ImportaFileDaCloud(formQuickLink.dgParam.Rows[0].Cells[0].Value.ToString(), formQuickLink.dgParam.Rows[0].Cells[1].Value.ToString());
+					if (formQuickLink.dgParam.RowCount > 0) exportPath = ImportaFileDaCloud(formQuickLink.dgParam.Rows[0].Cells[0].Value.ToString(), formQuickLink.dgParam.Rows[0].Cells[1].Value.ToString());
 					Cursor = Cursors.Default;
 				}
 			}
 			else if (dialogOptions.DialogResult == DialogResult.No)
 			{
-				num = 1;
+				exportMode = 1;
 				var openFileDialog = new OpenFileDialog();
 				openFileDialog.ShowDialog();
-				if (openFileDialog.FileName != "") text = openFileDialog.FileName;
+				if (openFileDialog.FileName != "") exportPath = openFileDialog.FileName;
 			}
 			else if (dialogOptions.DialogResult == DialogResult.Ignore)
 			{
-				num = 2;
+				exportMode = 2;
 				var saveFileDialog = new SaveFileDialog();
 				saveFileDialog.Filter = "Json Files (*.json)|*.json";
 				saveFileDialog.DefaultExt = "json";
 				saveFileDialog.AddExtension = true;
 				saveFileDialog.ShowDialog();
-				if (saveFileDialog.FileName != "") text = saveFileDialog.FileName;
+				if (saveFileDialog.FileName != "") exportPath = saveFileDialog.FileName;
 			}
 
-			if (text != "")
+			if (exportPath != "")
 			{
 				try
 				{
 					var root = new Root();
-					var text2 = "";
-					text2 = _Ram_Globale.LanCluster[_A[0]].Label;
+					var systemLabel = "";
+					systemLabel = _Ram_Globale.LanCluster[_A[0]].Label;
 					// Both append modes parse the existing file first, so the new system is added
 					// beside the ones already there.
-					if (num == 1 || num == 0)
-						using (var streamReader = new StreamReader(text))
+					if (exportMode == 1 || exportMode == 0)
+						using (var streamReader = new StreamReader(exportPath))
 						{
-							var text3 = streamReader.ReadToEnd();
-							var root2 = new Root();
-							var memoryStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(text3));
-							var dataContractJsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(root2.GetType());
-							root2 = dataContractJsonSerializer.ReadObject(memoryStream) as Root;
-							root = root2;
+							var fileJson = streamReader.ReadToEnd();
+							var parsedRoot = new Root();
+							var memoryStream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(fileJson));
+							var dataContractJsonSerializer = new System.Runtime.Serialization.Json.DataContractJsonSerializer(parsedRoot.GetType());
+							parsedRoot = dataContractJsonSerializer.ReadObject(memoryStream) as Root;
+							root = parsedRoot;
 							var k = 1;
-							var i = text2;
+							var candidateLabel = systemLabel;
 							// Setting j to -1 restarts the scan, so each new candidate is checked
 							// against every system. Example: with "Loop" and "Loop 1" already
 							// present, the label becomes "Loop 2".
 							for (var j = 0; j < root.systems.Count; j++)
 							{
-								if (!(root.systems[j].label == i)) continue;
-								i = text2 + " " + k;
+								if (!(root.systems[j].label == candidateLabel)) continue;
+								candidateLabel = systemLabel + " " + k;
 								++k;
 								j = -1;
 							}
 
-							text2 = i;
+							systemLabel = candidateLabel;
 						}
 
-					var obj2 = new Root();
-					obj2.author_id = 0L;
-					obj2.version = "1.0.1";
-					obj2.updated_at = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
-					var obj3 = new Systems();
-					obj3.cloud_id = 0;
-					obj3.label = text2;
-					obj3.updated_at = obj2.updated_at;
-					obj3.created_at = obj2.updated_at;
-					var obj = new panels();
-					obj.id = 0;
-					obj.label = "Default Panel";
+					var newRoot = new Root();
+					newRoot.author_id = 0L;
+					newRoot.version = "1.0.1";
+					newRoot.updated_at = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
+					var newSystem = new Systems();
+					newSystem.cloud_id = 0;
+					newSystem.label = systemLabel;
+					newSystem.updated_at = newRoot.updated_at;
+					newSystem.created_at = newRoot.updated_at;
+					var defaultPanel = new panels();
+					defaultPanel.id = 0;
+					defaultPanel.label = "Default Panel";
 					// Each system always lists a placeholder panel with id 0, followed by this
 					// node's panel.
-					var obj4 = new panels();
-					obj4.id = _A[1];
-					obj4.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Label;
-					obj3.panels = new List<panels>();
-					obj3.panels.Add(obj);
-					obj3.panels.Add(obj4);
-					obj3.zones = new List<zones>();
-					obj3.loops = new List<loops>();
-					var obj5 = new loops();
-					obj5.panel = _A[1];
-					obj5.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Label;
-					var obj6 = new AnchiseFTP.Points();
-					obj6.list = new List<List>();
-					obj6.add = new List<Add>();
-					obj6.swap = new List<Swap>();
-					obj6.delete = new List<Delete>();
-					var list = new List<int>();
+					var nodePanel = new panels();
+					nodePanel.id = _A[1];
+					nodePanel.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Panel.Label;
+					newSystem.panels = new List<panels>();
+					newSystem.panels.Add(defaultPanel);
+					newSystem.panels.Add(nodePanel);
+					newSystem.zones = new List<zones>();
+					newSystem.loops = new List<loops>();
+					var exportLoop = new loops();
+					exportLoop.panel = _A[1];
+					exportLoop.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Label;
+					var loopPoints = new AnchiseFTP.Points();
+					loopPoints.list = new List<List>();
+					loopPoints.add = new List<Add>();
+					loopPoints.swap = new List<Swap>();
+					loopPoints.delete = new List<Delete>();
+					var zoneIds = new List<int>();
 					for (var l = 0; l < 241; l++)
 					{
 						// Only devices with bit 4 of Enrolled set are exported. The tree searches
 						// above accept any nonzero Enrolled value.
 						if (!AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Flags.Enrolled, 4)) continue;
-						var obj7 = new List();
-						obj7.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Label;
-						obj7.logic_addr = l;
+						var pointEntry = new List();
+						pointEntry.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Label;
+						pointEntry.logic_addr = l;
 						// Zona is stored 0-based, but zone ids in the file start at 1. Id 0 is
 						// kept for the "Unassigned Points" zone added below.
-						obj7.zone = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Zona + 1;
-						obj7.cloud_uid = 0;
-						var text4 = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].SerialNumber.ToString(), 10, 16);
+						pointEntry.zone = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].CommonLinePrg.Zona + 1;
+						pointEntry.cloud_uid = 0;
+						var serialHex = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[l].SerialNumber.ToString(), 10, 16);
 						// This adds one leading zero only. A 7-digit hex serial becomes 8 digits;
 						// shorter ones stay shorter than 8.
-						if (text4.Length < 8) text4 = "0" + text4;
-						obj7.serial = text4;
-						obj6.list.Add(obj7);
-						if (!list.Contains(obj7.zone)) list.Add(obj7.zone);
+						if (serialHex.Length < 8) serialHex = "0" + serialHex;
+						pointEntry.serial = serialHex;
+						loopPoints.list.Add(pointEntry);
+						if (!zoneIds.Contains(pointEntry.zone)) zoneIds.Add(pointEntry.zone);
 					}
 
-					var obj8 = new zones();
-					obj8.id = 0;
-					obj8.index = 0;
-					obj8.label = "Unassigned Points";
-					obj8.panel = 0;
-					obj3.zones.Add(obj8);
-					for (var m = 0; m < list.Count; m++)
+					var unassignedZone = new zones();
+					unassignedZone.id = 0;
+					unassignedZone.index = 0;
+					unassignedZone.label = "Unassigned Points";
+					unassignedZone.panel = 0;
+					newSystem.zones.Add(unassignedZone);
+					for (var m = 0; m < zoneIds.Count; m++)
 					{
-						var obj9 = new zones();
-						obj9.id = list[m];
-						obj9.index = list[m];
+						var exportZone = new zones();
+						exportZone.id = zoneIds[m];
+						exportZone.index = zoneIds[m];
 						// The id is turned back into a 0-based index here, so zone id 1 reads
 						// Zone[0].
-						obj9.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[list[m] - 1].Label;
-						obj9.panel = _A[1];
-						obj3.zones.Add(obj9);
+						exportZone.label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[zoneIds[m] - 1].Label;
+						exportZone.panel = _A[1];
+						newSystem.zones.Add(exportZone);
 					}
 
-					obj5.points = new AnchiseFTP.Points();
-					obj5.points = obj6;
-					obj3.loops.Add(obj5);
-					var text5 = "";
-					if (num == 2)
+					exportLoop.points = new AnchiseFTP.Points();
+					exportLoop.points = loopPoints;
+					newSystem.loops.Add(exportLoop);
+					var jsonText = "";
+					if (exportMode == 2)
 					{
-						obj2.systems = new List<Systems>();
-						obj2.systems.Add(obj3);
-						text5 = Newtonsoft.Json.JsonConvert.SerializeObject(obj2, Newtonsoft.Json.Formatting.Indented);
+						newRoot.systems = new List<Systems>();
+						newRoot.systems.Add(newSystem);
+						jsonText = Newtonsoft.Json.JsonConvert.SerializeObject(newRoot, Newtonsoft.Json.Formatting.Indented);
 					}
 					else
 					{
-						root.systems.Add(obj3);
+						root.systems.Add(newSystem);
 						root.updated_at = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture);
-						text5 = Newtonsoft.Json.JsonConvert.SerializeObject(root, Newtonsoft.Json.Formatting.Indented);
+						jsonText = Newtonsoft.Json.JsonConvert.SerializeObject(root, Newtonsoft.Json.Formatting.Indented);
 					}
 
-					if (num == 2)
+					if (exportMode == 2)
 					{
-						File.WriteAllText(text, text5);
+						File.WriteAllText(exportPath, jsonText);
 					}
 					else
 					{
-						File.WriteAllText(text, text5);
-						if (num == 0)
+						File.WriteAllText(exportPath, jsonText);
+						if (exportMode == 0)
 						{
 							// The old archive is deleted first, so the zip holds only this export.
 							if (File.Exists(Application.StartupPath + "\\MyArchive.zip")) File.Delete(Application.StartupPath + "\\MyArchive.zip");
 							using (var zipFile = new ZipFile(Application.StartupPath + "\\MyArchive.zip"))
 							{
-								zipFile.AddFile(text);
+								zipFile.AddFile(exportPath);
 								zipFile.Save(Application.StartupPath + "\\MyArchive.zip");
 							}
 
-							long length = new FileInfo(text).Length;
+							long length = new FileInfo(exportPath).Length;
 							new MyCloud().LeggiQuotaInstallatore(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ClientID, _Ram_Globale.Token, ref _Ram_Globale.QuotaAssigned, ref _Ram_Globale.QuotaUsed);
 							Thread.Sleep(1500);
 							// Quota is in units of 1,000,000 bytes and is checked against the JSON
@@ -382,7 +382,7 @@ namespace PanelAnchise
 								var myCloud_CFG = new MyCloud_CFG();
 								var task = Task.Factory.StartNew(delegate
 								{
-									bRes = myCloud_CFG.SaveConfiguration(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, text, Path.GetFileName(text), "", "/class");
+									bRes = myCloud_CFG.SaveConfiguration(AnchiseGeneral.Url_Direct_Cloud(), _Ram_Globale.ID_Panel, _Ram_Globale.ClientID, _Ram_Globale.Token, exportPath, Path.GetFileName(exportPath), "", "/class");
 								});
 								// DoEvents keeps the form responsive while the upload runs on
 								// another thread. The bar steps by 1 per pass and stops at
