@@ -257,103 +257,103 @@ namespace PanelAnchise
                 rxPos += 3;
                 // Each phone record here is 146 bytes: a 100-byte number, 6-byte customer code,
                 // type, action, two option bytes, supervision time, a 32-byte key and the port.
-                for (int num1 = 0; num1 < 15; num1++)
+                for (int idxPhone = 0; idxPhone < 15; idxPhone++)
                 {
                     for (int a1 = 0; a1 < 100; a1++)
                     {
-                        DialPrg.NumTel[num1].Numero[a1] = FromPanel[rxPos + a1];
+                        DialPrg.NumTel[idxPhone].Numero[a1] = FromPanel[rxPos + a1];
                     }
                     for (int a1 = 0; a1 < 6; a1++)
                     {
-                        DialPrg.NumTel[num1].CodCliente[a1] = FromPanel[100 + rxPos + a1];
+                        DialPrg.NumTel[idxPhone].CodCliente[a1] = FromPanel[100 + rxPos + a1];
                     }
-                    DialPrg.NumTel[num1].Tipo = FromPanel[106 + rxPos];
-                    DialPrg.NumTel[num1].ActionOnRecognized = FromPanel[107 + rxPos];
+                    DialPrg.NumTel[idxPhone].Tipo = FromPanel[106 + rxPos];
+                    DialPrg.NumTel[idxPhone].ActionOnRecognized = FromPanel[107 + rxPos];
                     //Opzioni sia -IP
-                    DialPrg.NumTel[num1].Opzioni.SIA_ZoneSet = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_PointSet = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_BlockSet = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_EventLabel = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_PointLabel = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_ZoneLabel = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_PanelLabel = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_SendMac = 0;
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 0)) DialPrg.NumTel[num1].Opzioni.SIA_ZoneSet = 1;      // SIA_ZoneSet
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 1)) DialPrg.NumTel[num1].Opzioni.SIA_PointSet = 2;     // SIA_PointSet
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 2)) DialPrg.NumTel[num1].Opzioni.SIA_BlockSet = 4;     // SIA_BlockSet
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 3)) DialPrg.NumTel[num1].Opzioni.SIA_EventLabel = 8;    // SIA_EventLabel
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 4)) DialPrg.NumTel[num1].Opzioni.SIA_PointLabel = 16;   // SIA_PointLabel
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 5)) DialPrg.NumTel[num1].Opzioni.SIA_ZoneLabel = 32;    // SIA_ZoneLabel
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 6)) DialPrg.NumTel[num1].Opzioni.SIA_PanelLabel = 64;   // SIA_PanelLabel
-                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 7)) DialPrg.NumTel[num1].Opzioni.SIA_SendMac = 1;       // SIA_SendMac
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_ZoneSet = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_PointSet = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_BlockSet = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_EventLabel = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_PointLabel = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_ZoneLabel = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_PanelLabel = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_SendMac = 0;
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 0)) DialPrg.NumTel[idxPhone].Opzioni.SIA_ZoneSet = 1;      // SIA_ZoneSet
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 1)) DialPrg.NumTel[idxPhone].Opzioni.SIA_PointSet = 2;     // SIA_PointSet
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 2)) DialPrg.NumTel[idxPhone].Opzioni.SIA_BlockSet = 4;     // SIA_BlockSet
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 3)) DialPrg.NumTel[idxPhone].Opzioni.SIA_EventLabel = 8;    // SIA_EventLabel
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 4)) DialPrg.NumTel[idxPhone].Opzioni.SIA_PointLabel = 16;   // SIA_PointLabel
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 5)) DialPrg.NumTel[idxPhone].Opzioni.SIA_ZoneLabel = 32;    // SIA_ZoneLabel
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 6)) DialPrg.NumTel[idxPhone].Opzioni.SIA_PanelLabel = 64;   // SIA_PanelLabel
+                    if (AnchiseFunction.IsBitSet(FromPanel[108 + rxPos], 7)) DialPrg.NumTel[idxPhone].Opzioni.SIA_SendMac = 1;       // SIA_SendMac
                     //Opzioni SIA IP
-                    DialPrg.NumTel[num1].Opzioni.SIA_ModeAes = 0;
-                    DialPrg.NumTel[num1].Opzioni.SIA_Type = 0;
-                    DialPrg.NumTel[num1].Opzioni.LanBackup = 0;
-                    DialPrg.NumTel[num1].Opzioni.canale = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_ModeAes = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_Type = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.LanBackup = 0;
+                    DialPrg.NumTel[idxPhone].Opzioni.canale = 0;
                     // The bits of the second option byte are split into fields. Bits 0 and 1 go to
                     // SIA_ModeAes, bits 2 to 4 to SIA_Type, and bit 6 to LanBackup; bit 5 is not
                     // read.
-                    DialPrg.NumTel[num1].Opzioni.SIA_ModeAes = AnchiseFunction.SetBit(DialPrg.NumTel[num1].Opzioni.SIA_ModeAes, 0, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 0)); //SIA_AES_MODE
-                    DialPrg.NumTel[num1].Opzioni.SIA_ModeAes = AnchiseFunction.SetBit(DialPrg.NumTel[num1].Opzioni.SIA_ModeAes, 1, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 1));
-                    DialPrg.NumTel[num1].Opzioni.SIA_Type = AnchiseFunction.SetBit(DialPrg.NumTel[num1].Opzioni.SIA_Type, 0, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 2)); //SIA_SIA_CONTACTIDMODE
-                    DialPrg.NumTel[num1].Opzioni.SIA_Type = AnchiseFunction.SetBit(DialPrg.NumTel[num1].Opzioni.SIA_Type, 1, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 3)); //SIA_SIA_MODE
-                    DialPrg.NumTel[num1].Opzioni.SIA_Type = AnchiseFunction.SetBit(DialPrg.NumTel[num1].Opzioni.SIA_Type, 2, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 4)); //SIA_O2OD_MODE
-                    DialPrg.NumTel[num1].Opzioni.LanBackup = AnchiseFunction.SetBit(DialPrg.NumTel[num1].Opzioni.LanBackup, 0, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 6));      //LanBackup
-                    if (AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 7)) DialPrg.NumTel[num1].Opzioni.canale = 1;            //Canale invio
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_ModeAes = AnchiseFunction.SetBit(DialPrg.NumTel[idxPhone].Opzioni.SIA_ModeAes, 0, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 0)); //SIA_AES_MODE
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_ModeAes = AnchiseFunction.SetBit(DialPrg.NumTel[idxPhone].Opzioni.SIA_ModeAes, 1, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 1));
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_Type = AnchiseFunction.SetBit(DialPrg.NumTel[idxPhone].Opzioni.SIA_Type, 0, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 2)); //SIA_SIA_CONTACTIDMODE
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_Type = AnchiseFunction.SetBit(DialPrg.NumTel[idxPhone].Opzioni.SIA_Type, 1, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 3)); //SIA_SIA_MODE
+                    DialPrg.NumTel[idxPhone].Opzioni.SIA_Type = AnchiseFunction.SetBit(DialPrg.NumTel[idxPhone].Opzioni.SIA_Type, 2, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 4)); //SIA_O2OD_MODE
+                    DialPrg.NumTel[idxPhone].Opzioni.LanBackup = AnchiseFunction.SetBit(DialPrg.NumTel[idxPhone].Opzioni.LanBackup, 0, AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 6));      //LanBackup
+                    if (AnchiseFunction.IsBitSet(FromPanel[109 + rxPos], 7)) DialPrg.NumTel[idxPhone].Opzioni.canale = 1;            //Canale invio
 
-                    DialPrg.NumTel[num1].SupervisionTime = Convert.ToUInt16(FromPanel[110 + rxPos] + (FromPanel[110 + rxPos + 1] << 8));
-                    for (int a1 = 0; a1 < 32; a1++) DialPrg.NumTel[num1].Key[a1] = FromPanel[112 + rxPos + a1];
-                    DialPrg.NumTel[num1].Port = Convert.ToUInt16(FromPanel[144 + rxPos] + (FromPanel[144 + rxPos + 1] << 8));
+                    DialPrg.NumTel[idxPhone].SupervisionTime = Convert.ToUInt16(FromPanel[110 + rxPos] + (FromPanel[110 + rxPos + 1] << 8));
+                    for (int a1 = 0; a1 < 32; a1++) DialPrg.NumTel[idxPhone].Key[a1] = FromPanel[112 + rxPos + a1];
+                    DialPrg.NumTel[idxPhone].Port = Convert.ToUInt16(FromPanel[144 + rxPos] + (FromPanel[144 + rxPos + 1] << 8));
                     rxPos += 146;
                 }
                 //---------------------------
                 //     Azioni di intervento
                 //---------------------------
                 rxPos += (byte)(2);
-                int num2 = 0;
-                while (num2 < 100)
+                int idxAction = 0;
+                while (idxAction < 100)
                 {
                     try
                     {
                         // This uses the same overflow fallback as the compact layout. A top byte
                         // of 0x80 or above makes Convert throw, and BitConverter then reads the
                         // value.
-                        DialPrg.Action[num2].MaskNumeri = Convert.ToUInt32(FromPanel[rxPos] + (FromPanel[rxPos + 1] << 8) + (FromPanel[rxPos + 2] << 16) + (FromPanel[rxPos + 3] << 24));
+                        DialPrg.Action[idxAction].MaskNumeri = Convert.ToUInt32(FromPanel[rxPos] + (FromPanel[rxPos + 1] << 8) + (FromPanel[rxPos + 2] << 16) + (FromPanel[rxPos + 3] << 24));
                     }
                     catch (Exception)
                     {
-                        DialPrg.Action[num2].MaskNumeri = BitConverter.ToUInt32(FromPanel, rxPos);
+                        DialPrg.Action[idxAction].MaskNumeri = BitConverter.ToUInt32(FromPanel, rxPos);
                     }
-                    DialPrg.Action[num2].BodyAction.FromZone = Convert.ToUInt16(FromPanel[rxPos + 4] + (FromPanel[rxPos + 5] << 8));
-                    DialPrg.Action[num2].BodyAction.ToZone = Convert.ToUInt16(FromPanel[rxPos + 6] + (FromPanel[rxPos + 7] << 8));
-                    DialPrg.Action[num2].BodyAction.FromEvent = FromPanel[rxPos + 8];
-                    DialPrg.Action[num2].BodyAction.ToEvent = FromPanel[rxPos + 9];
-                    DialPrg.Action[num2].BodyAction.FromPoint = FromPanel[rxPos + 10];
-                    DialPrg.Action[num2].BodyAction.ToPoint = FromPanel[rxPos + 11];
-                    DialPrg.Action[num2].BodyAction.Block = FromPanel[rxPos + 12];
-                    DialPrg.Action[num2].BodyAction.Cluster = FromPanel[rxPos + 13];
-                    DialPrg.Action[num2].BodyAction.Panel = FromPanel[rxPos + 14];
+                    DialPrg.Action[idxAction].BodyAction.FromZone = Convert.ToUInt16(FromPanel[rxPos + 4] + (FromPanel[rxPos + 5] << 8));
+                    DialPrg.Action[idxAction].BodyAction.ToZone = Convert.ToUInt16(FromPanel[rxPos + 6] + (FromPanel[rxPos + 7] << 8));
+                    DialPrg.Action[idxAction].BodyAction.FromEvent = FromPanel[rxPos + 8];
+                    DialPrg.Action[idxAction].BodyAction.ToEvent = FromPanel[rxPos + 9];
+                    DialPrg.Action[idxAction].BodyAction.FromPoint = FromPanel[rxPos + 10];
+                    DialPrg.Action[idxAction].BodyAction.ToPoint = FromPanel[rxPos + 11];
+                    DialPrg.Action[idxAction].BodyAction.Block = FromPanel[rxPos + 12];
+                    DialPrg.Action[idxAction].BodyAction.Cluster = FromPanel[rxPos + 13];
+                    DialPrg.Action[idxAction].BodyAction.Panel = FromPanel[rxPos + 14];
                     for (int a1 = 0; a1 < 4; a1++)
                     {
-                        DialPrg.Action[num2].BodyAction.CodiceEvento[a1] = FromPanel[rxPos + 15 + a1];
+                        DialPrg.Action[idxAction].BodyAction.CodiceEvento[a1] = FromPanel[rxPos + 15 + a1];
                     }
-                    for (int a1 = 0; a1 < 4; a1++) DialPrg.Action[num2].MessaggiVocali[a1] = FromPanel[rxPos + 19 + a1];
-                    DialPrg.Action[num2].IdxSms = FromPanel[rxPos + 23];
-                    DialPrg.Action[num2].BodyAction.Flags = FromPanel[rxPos + 24];
+                    for (int a1 = 0; a1 < 4; a1++) DialPrg.Action[idxAction].MessaggiVocali[a1] = FromPanel[rxPos + 19 + a1];
+                    DialPrg.Action[idxAction].IdxSms = FromPanel[rxPos + 23];
+                    DialPrg.Action[idxAction].BodyAction.Flags = FromPanel[rxPos + 24];
                     rxPos += 28;
-                    num2++;
+                    idxAction++;
                 }
 
 
                 //---------------------------
                 //     Sms Command
                 //---------------------------
-                for (int num1 = 0; num1 < 10; num1++)
+                for (int idxSmsCmd = 0; idxSmsCmd < 10; idxSmsCmd++)
                 {
                     for (int a1 = 0; a1 < 20; a1++)
-                        DialPrg.SmsCmdx[num1].Text[a1] = FromPanel[rxPos + a1];
-                    DialPrg.SmsCmdx[num1].Action = FromPanel[rxPos + 20];
+                        DialPrg.SmsCmdx[idxSmsCmd].Text[a1] = FromPanel[rxPos + a1];
+                    DialPrg.SmsCmdx[idxSmsCmd].Action = FromPanel[rxPos + 20];
                     rxPos += 21;
                 }
                 //---------------------------------
