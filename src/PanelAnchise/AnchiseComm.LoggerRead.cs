@@ -407,8 +407,8 @@ namespace PanelAnchise
         public bool LeggiFirmaRomPRAESIDIA_E_COMPACT(ref Tag_RAM_Globale _RamLocale, byte c, byte indexCanaleNodo, byte Panel, bool hornetGateway, bool ShowMsg)
         {
             bool flag = true;
-            bool flag2 = LeggiFirmaRom(ref _RamLocale, 0, 255, c, Panel, false, hornetGateway, indexCanaleNodo, 0);
-            if (flag2)
+            bool firmaLetta = LeggiFirmaRom(ref _RamLocale, 0, 255, c, Panel, false, hornetGateway, indexCanaleNodo, 0);
+            if (firmaLetta)
             {
                 // CaricaAddress also loads MappaRam, so on success the address map used by later
                 // reads matches the detected firmware.
@@ -422,8 +422,8 @@ namespace PanelAnchise
                         _RamLocale.LanCluster[c].Nodo[Panel].MODELLO = "PRAESIDIA";
                     // The signature is read again because its interpretation may depend on the
                     // model just set.
-                    flag2 = LeggiFirmaRom(ref _RamLocale, 0, 255, c, Panel, false, hornetGateway, indexCanaleNodo, 0);
-                    if (flag2)
+                    firmaLetta = LeggiFirmaRom(ref _RamLocale, 0, 255, c, Panel, false, hornetGateway, indexCanaleNodo, 0);
+                    if (firmaLetta)
                     {
                         if (!CaricaAddress(_RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.PrgMapVersion, _RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.StructVersion, _RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.CmdVersion, _RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.RtMapVersion, c, Panel, ref _RamLocale, false, ref MappaRam))
                         {
@@ -432,8 +432,8 @@ namespace PanelAnchise
                             if (_RamLocale.LanCluster[c].Nodo[Panel].MODELLO != "PRAESIDIA")
                                 _RamLocale.LanCluster[c].Nodo[Panel].MODELLO = "PRAESIDIA-MICRO";
 
-                            flag2 = LeggiFirmaRom(ref _RamLocale, 0, 255, c, Panel, false, hornetGateway, indexCanaleNodo, 0);
-                            if (flag2)
+                            firmaLetta = LeggiFirmaRom(ref _RamLocale, 0, 255, c, Panel, false, hornetGateway, indexCanaleNodo, 0);
+                            if (firmaLetta)
                             {
                                 if (!CaricaAddress(_RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.PrgMapVersion, _RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.StructVersion, _RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.CmdVersion, _RamLocale.LanCluster[c].Nodo[Panel].Repeater[0].Panel.FirmaRom.RtMapVersion, c, Panel, ref _RamLocale, false, ref MappaRam))
                                 {
