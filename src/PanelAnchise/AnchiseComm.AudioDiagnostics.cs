@@ -84,55 +84,55 @@ namespace PanelAnchise
                         bool controllo = AnchiseFunction.IsBitSet(get_DataFrame[2 + (44 * j)], 5);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.UpDown[j] = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.UpDown[j], 0, controllo);
 
-                        // num2 is reused by both rate reads. That works because Array.Copy
+                        // rateBytes is reused by both rate reads. That works because Array.Copy
                         // overwrites all four bytes before each reverse.
-                        byte[] num2 = new byte[4];
+                        byte[] rateBytes = new byte[4];
                         UInt32 number = 0;
 
-                        byte[] num4 = new byte[8];
+                        byte[] counterBytes = new byte[8];
                         UInt64 number2 = 0;
 
                         // Each of the four ports takes a 44-byte block in the frame, starting at
                         // 44 * j. Counters are big-endian on the wire, so each slice is reversed
                         // before BitConverter reads it on the little-endian host. For example,
                         // port 1's TX_Bytes come from bytes 48..55.
-                        Array.Copy(get_DataFrame, 4 + (44 * j), num4, 0, 8);
-                        Array.Reverse(num4);
-                        number2 = (UInt64)BitConverter.ToUInt64(num4, 0);
+                        Array.Copy(get_DataFrame, 4 + (44 * j), counterBytes, 0, 8);
+                        Array.Reverse(counterBytes);
+                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.TX_Bytes[j] = number2;
 
-                        num4 = new byte[8];
+                        counterBytes = new byte[8];
                         number2 = 0;
-                        Array.Copy(get_DataFrame, 12 + (44 * j), num4, 0, 8);
-                        Array.Reverse(num4);
-                        number2 = (UInt64)BitConverter.ToUInt64(num4, 0);
+                        Array.Copy(get_DataFrame, 12 + (44 * j), counterBytes, 0, 8);
+                        Array.Reverse(counterBytes);
+                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.RX_Bytes[j] = number2;
 
-                        num4 = new byte[8];
+                        counterBytes = new byte[8];
                         number2 = 0;
-                        Array.Copy(get_DataFrame, 20 + (44 * j), num4, 0, 8);
-                        Array.Reverse(num4);
-                        number2 = (UInt64)BitConverter.ToUInt64(num4, 0);
+                        Array.Copy(get_DataFrame, 20 + (44 * j), counterBytes, 0, 8);
+                        Array.Reverse(counterBytes);
+                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.CRC_Errors[j] = number2;
 
-                        num4 = new byte[8];
+                        counterBytes = new byte[8];
                         number2 = 0;
-                        Array.Copy(get_DataFrame, 28 + (44 * j), num4, 0, 8);
-                        Array.Reverse(num4);
-                        number2 = (UInt64)BitConverter.ToUInt64(num4, 0);
+                        Array.Copy(get_DataFrame, 28 + (44 * j), counterBytes, 0, 8);
+                        Array.Reverse(counterBytes);
+                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.Symbol_Errors[j] = number2;
 
                         // The two 32-bit rates sit at offsets 36 and 40 of each block. For port 3
                         // the last one ends at byte 175, so it never overlaps the firmware bytes
                         // at 180..182.
-                        Array.Copy(get_DataFrame, 36 + (44 * j), num2, 0, 4);
-                        Array.Reverse(num2);
-                        number = (UInt32)BitConverter.ToUInt32(num2, 0);
+                        Array.Copy(get_DataFrame, 36 + (44 * j), rateBytes, 0, 4);
+                        Array.Reverse(rateBytes);
+                        number = (UInt32)BitConverter.ToUInt32(rateBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.TX_Rate_B_s[j] = number;
 
-                        Array.Copy(get_DataFrame, 40 + (44 * j), num2, 0, 4);
-                        Array.Reverse(num2);
-                        number = (UInt32)BitConverter.ToUInt32(num2, 0);
+                        Array.Copy(get_DataFrame, 40 + (44 * j), rateBytes, 0, 4);
+                        Array.Reverse(rateBytes);
+                        number = (UInt32)BitConverter.ToUInt32(rateBytes, 0);
                        
 
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.RX_Rate_B_s[j] = number;
