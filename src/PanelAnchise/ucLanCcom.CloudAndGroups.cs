@@ -22,9 +22,9 @@ namespace PanelAnchise
 			Button button = (Button)sender;
 			// The button Tag must hold 1 to 10. Tags 1 to 4 are input group lists and tags 5 to 10
 			// are output group lists.
-			int num = Convert.ToInt32(button.Tag.ToString());
+			int tagNumber = Convert.ToInt32(button.Tag.ToString());
 			int groupID = 1;
-			switch (num)
+			switch (tagNumber)
 			{
 			case 1:
 				groupID = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].SilenceInGroups;
@@ -62,12 +62,12 @@ namespace PanelAnchise
 			_Main.pubCommnLine.loopOnModulo = 0;
 			_Main.pubCommnLine.indice = 0;
 			// Each button gets its own type code: tags 1 to 10 map to 110 to 119.
-			_Main.pubCommnLine.tipo = num + 109;
+			_Main.pubCommnLine.tipo = tagNumber + 109;
 			_Main.pubCommnLine.protocollo = 0;
 			_Main.pubCommnLine.tipoDevice = 0;
 			// Output group buttons (tag 5 and up) open the list with zone 1, and input group
 			// buttons open it with zone 0.
-			int zone = ((num >= 5) ? 1 : 0);
+			int zone = ((tagNumber >= 5) ? 1 : 0);
 			// The dialog edits the group ids in _Ram_Globale directly, so the text boxes below are
 			// refreshed from the structure rather than from the dialog.
 			FormGroupList formGroupList = new FormGroupList(ref _Ram_Globale, _DatiGlobali, groupID, zone, _Main, 0);
@@ -89,50 +89,50 @@ namespace PanelAnchise
 			txtFaultOutGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].FaultOutGroups);
 			txtResetOutGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[0].ResetOutGroups);
 			TextBox textBox = new TextBox();
-			Button button2 = new Button();
+			Button viewButton = new Button();
 			// This pairs the tag with the text box holding that group id and the button that
 			// replaces it once a group is linked.
-			switch (num)
+			switch (tagNumber)
 			{
 			case 1:
 				textBox = txtSilenceInGroups;
-				button2 = btnViewInG;
+				viewButton = btnViewInG;
 				break;
 			case 2:
 				textBox = txtOffDIalerInGroups;
-				button2 = btnViewInG2;
+				viewButton = btnViewInG2;
 				break;
 			case 3:
 				textBox = txtResetInGroups;
-				button2 = btnViewInG3;
+				viewButton = btnViewInG3;
 				break;
 			case 4:
 				textBox = txtTestDialerInGroups;
-				button2 = btnViewInG4;
+				viewButton = btnViewInG4;
 				break;
 			case 5:
 				textBox = txtExtinguishmentOutGroups;
-				button2 = btnViewOutG;
+				viewButton = btnViewOutG;
 				break;
 			case 6:
 				textBox = txtSilenceOutGroups;
-				button2 = btnViewOutG2;
+				viewButton = btnViewOutG2;
 				break;
 			case 7:
 				textBox = txtOffDialerOutGroups;
-				button2 = btnViewOutG3;
+				viewButton = btnViewOutG3;
 				break;
 			case 8:
 				textBox = txtDialerOnOutGroups;
-				button2 = btnViewOutG4;
+				viewButton = btnViewOutG4;
 				break;
 			case 9:
 				textBox = txtFaultOutGroups;
-				button2 = btnViewOutG5;
+				viewButton = btnViewOutG5;
 				break;
 			case 10:
 				textBox = txtResetOutGroups;
-				button2 = btnViewOutG6;
+				viewButton = btnViewOutG6;
 				break;
 			}
 			// When this user-level check returns true, the plain text box stays visible and the
@@ -144,25 +144,25 @@ namespace PanelAnchise
 			// The text box is hidden and the view button is shown on top of it. The button icon
 			// then reflects how many groups are chained from the stored id.
 			textBox.Visible = false;
-			button2.Visible = false;
-			button2.Visible = true;
-			button2.BringToFront();
+			viewButton.Visible = false;
+			viewButton.Visible = true;
+			viewButton.BringToFront();
 			// The text must parse as a UInt16, or Convert throws.
-			int num2 = CaricaNumGruppi(Convert.ToUInt16(textBox.Text));
+			int groupCount = CaricaNumGruppi(Convert.ToUInt16(textBox.Text));
 			// The icon index means 0 for no group, 1 for a single group and 2 for more than one.
-			if (num2 == 0)
+			if (groupCount == 0)
 			{
-				button2.ImageIndex = 0;
+				viewButton.ImageIndex = 0;
 			}
-			else if (num2 == 1)
+			else if (groupCount == 1)
 			{
-				button2.ImageIndex = 1;
+				viewButton.ImageIndex = 1;
 			}
-			else if (num2 > 0)
+			else if (groupCount > 0)
 			{
-				button2.ImageIndex = 2;
+				viewButton.ImageIndex = 2;
 			}
-			button2.Refresh();
+			viewButton.Refresh();
 		}
 
 		/// <summary>
@@ -172,31 +172,31 @@ namespace PanelAnchise
 		/// </summary>
 		public int CaricaNumGruppi(int id)
 		{
-			bool flag = true;
-			int num = id;
-			int num2 = 0;
-			int num3 = 0;
-			while (flag)
+			bool searching = true;
+			int currentGroup = id;
+			int stepCount = 0;
+			int groupCount = 0;
+			while (searching)
 			{
-				if (num != ushort.MaxValue)
+				if (currentGroup != ushort.MaxValue)
 				{
-					_ = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
-					num3++;
-					num = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].NextGroup;
+					_ = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].GroupId;
+					groupCount++;
+					currentGroup = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].NextGroup;
 				}
 				else
 				{
-					flag = false;
+					searching = false;
 				}
-				num2++;
+				stepCount++;
 				// The walk stops after 10000 steps, so a NextGroup chain that loops back on itself
 				// cannot hang the UI.
-				if (num2 >= 10000)
+				if (stepCount >= 10000)
 				{
-					flag = false;
+					searching = false;
 				}
 			}
-			return num3;
+			return groupCount;
 		}
 
 		private void ckbAbilitaServer_CheckedChanged(object sender, EventArgs e)
@@ -223,23 +223,23 @@ namespace PanelAnchise
 				formSetting.ShowDialog();
 				if (_Ram_Globale.ClientID != "" && _Ram_Globale.Token != "" && _Ram_Globale.ID_Panel != "")
 				{
-					string text = "";
+					string titleSuffix = "";
 					// When the panel id matches an associated cloud panel, its name is appended to
 					// the dialog title.
 					for (int i = 0; i < _Ram_Globale.CentraliAssociateCloud.Length; i++)
 					{
 						if (_Ram_Globale.CentraliAssociateCloud[i].IdCentrale.ToString() == _Ram_Globale.ID_Panel)
 						{
-							text = " (" + _Ram_Globale.CentraliAssociateCloud[i].Name + ") ";
+							titleSuffix = " (" + _Ram_Globale.CentraliAssociateCloud[i].Name + ") ";
 							break;
 						}
 					}
-					string tab = _Tab;
-					if (!(tab == "_onvif"))
+					string selectedTab = _Tab;
+					if (!(selectedTab == "_onvif"))
 					{
-						if (tab == "_map")
+						if (selectedTab == "_map")
 						{
-							FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 139) + text, StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 143), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 144), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 145));
+							FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 139) + titleSuffix, StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 143), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 144), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 145));
 							formDialogOptions.ShowDialog();
 							// Yes reads from the cloud, No writes to it, and Ignore deletes the
 							// stored setup. Any other result does nothing.
@@ -259,7 +259,7 @@ namespace PanelAnchise
 					}
 					else
 					{
-						FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 139) + text, StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 140), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 141), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 142));
+						FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 139) + titleSuffix, StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 140), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 141), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 142));
 						formDialogOptions.ShowDialog();
 						if (DialogResult.Yes == formDialogOptions.DialogResult)
 						{
@@ -280,21 +280,21 @@ namespace PanelAnchise
 			// This is the same flow as above for when the credentials were already present.
 			if (_Ram_Globale.ClientID != "" && _Ram_Globale.Token != "" && _Ram_Globale.ID_Panel != "")
 			{
-				string text2 = "";
+				string titleSuffix = "";
 				for (int j = 0; j < _Ram_Globale.CentraliAssociateCloud.Length; j++)
 				{
 					if (_Ram_Globale.CentraliAssociateCloud[j].IdCentrale.ToString() == _Ram_Globale.ID_Panel)
 					{
-						text2 = " (" + _Ram_Globale.CentraliAssociateCloud[j].Name + ") ";
+						titleSuffix = " (" + _Ram_Globale.CentraliAssociateCloud[j].Name + ") ";
 						break;
 					}
 				}
-				string tab2 = _Tab;
-				if (!(tab2 == "_onvif"))
+				string selectedTab = _Tab;
+				if (!(selectedTab == "_onvif"))
 				{
-					if (tab2 == "_map")
+					if (selectedTab == "_map")
 					{
-						FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 139) + text2, StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 143), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 144), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 145));
+						FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 139) + titleSuffix, StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 143), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 144), StringheFunct.CercaStringa(322, this._DatiGlobali.StringheGlobali, 145));
 						formDialogOptions.ShowDialog();
 						if (DialogResult.Yes == formDialogOptions.DialogResult)
 						{
@@ -312,7 +312,7 @@ namespace PanelAnchise
 				}
 				else
 				{
-					FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 139) + text2, StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 140), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 141), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 142));
+					FormDialogOptions formDialogOptions = new FormDialogOptions(StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 139) + titleSuffix, StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 140), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 141), StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 142));
 					formDialogOptions.ShowDialog();
 					if (DialogResult.Yes == formDialogOptions.DialogResult)
 					{
@@ -331,15 +331,15 @@ namespace PanelAnchise
 		}
 
 		/// <summary>
-		/// Downloads the map (num 0) or camera (num 1) setup for the node at _A and rebuilds the
+		/// Downloads the map (mapOrCamera 0) or camera (mapOrCamera 1) setup for the node at _A and rebuilds the
 		/// matching panel from the data read.
 		/// </summary>
 		public void LeggiCmMappeCloud(string _Tab)
 		{
-			int num = 0;
+			int mapOrCamera = 0;
 			if (_Tab == "_onvif")
 			{
-				num = 1;
+				mapOrCamera = 1;
 			}
 			// The channel is rebuilt on every call so it carries the current token, client id,
 			// panel id and tunneling setting.
@@ -363,9 +363,9 @@ namespace PanelAnchise
 				// block whether the call succeeds, fails or throws.
 				_Main.panelMainDock.Enabled = false;
 				_Main._Comm._DatiGlobali = _DatiGlobali;
-				if (_Main._Comm.LeggiCCOM_MAP_CAM_CLOUD(ref _Ram_Globale, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), num))
+				if (_Main._Comm.LeggiCCOM_MAP_CAM_CLOUD(ref _Ram_Globale, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), mapOrCamera))
 				{
-					if (num == 0)
+					if (mapOrCamera == 0)
 					{
 						// A new map panel is created, so the map view shows the data just read
 						// instead of the old state.
@@ -374,7 +374,7 @@ namespace PanelAnchise
 						pnlMapTab.Controls.Clear();
 						pnlMapTab.Controls.Add(pnl_map);
 					}
-					else if (num == 1)
+					else if (mapOrCamera == 1)
 					{
 						// The flag on the outgoing camera panel is cleared before that panel is
 						// removed and replaced with one built from the new data.
@@ -401,14 +401,14 @@ namespace PanelAnchise
 		}
 
 		/// <summary>
-		/// Uploads the map (num 0) or camera (num 1) setup, or deletes it when Elimina is true.
+		/// Uploads the map (mapOrCamera 0) or camera (mapOrCamera 1) setup, or deletes it when Elimina is true.
 		/// </summary>
 		public void ScriviCmMappeCloud(string _Tab, bool Elimina)
 		{
-			int num = 0;
+			int mapOrCamera = 0;
 			if (_Tab == "_onvif")
 			{
-				num = 1;
+				mapOrCamera = 1;
 			}
 			_Main._Comm.channel = new AnchiseChannel(_Main._Comm._myCanale.TipoComm, _Main._Comm._myCanale);
 			_Main._Comm.channel.Token = _Ram_Globale.Token;
@@ -428,15 +428,15 @@ namespace PanelAnchise
 				_Main._Comm._DatiGlobali = _DatiGlobali;
 				// On-screen map and camera edits are copied into the structure before the upload,
 				// so that the data sent includes them.
-				if (num == 0)
+				if (mapOrCamera == 0)
 				{
 					pnl_map.updateMarkerMap(pnl_map.CurrentMap);
 				}
-				else if (num == 1)
+				else if (mapOrCamera == 1)
 				{
 					pnl_onvif.FormToStruct();
 				}
-				if (_Main._Comm.ScriviCCOM_MAP_CAM_CLOUD(ref _Ram_Globale, Elimina, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), num))
+				if (_Main._Comm.ScriviCCOM_MAP_CAM_CLOUD(ref _Ram_Globale, Elimina, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), mapOrCamera))
 				{
 					FormDialogMessage formDialogMessage = new FormDialogMessage(StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 138) + Environment.NewLine + StringheFunct.CercaStringa(232, _DatiGlobali.StringheGlobali, 103), 2);
 					formDialogMessage.ShowDialog();
@@ -502,10 +502,10 @@ namespace PanelAnchise
 			_ = TimeZoneInfo.Local;
 			DataSet dataSet = new DataSet();
 			dataSet.Tables.Add();
-			DataColumn column = new DataColumn("Indice", Type.GetType("System.String"));
-			DataColumn column2 = new DataColumn("Descrizione", Type.GetType("System.String"));
-			dataSet.Tables[0].Columns.Add(column);
-			dataSet.Tables[0].Columns.Add(column2);
+			DataColumn indexColumn = new DataColumn("Indice", Type.GetType("System.String"));
+			DataColumn descriptionColumn = new DataColumn("Descrizione", Type.GetType("System.String"));
+			dataSet.Tables[0].Columns.Add(indexColumn);
+			dataSet.Tables[0].Columns.Add(descriptionColumn);
 			object[] values = new object[2];
 			values = new object[2] { 255, StringheFunct.CercaStringa(523, _DatiGlobali.StringheGlobali, 115) };
 			dataSet.Tables[0].Rows.Add(values);
@@ -575,33 +575,33 @@ namespace PanelAnchise
 		/// </summary>
 		public void StructoOutput(int Index)
 		{
-			int num = 0;
-			int num2 = 0;
+			int levelIndex = 0;
+			int outputIndex = 0;
 			if (Index < 3)
 			{
-				num = 0;
-				num2 = Index;
+				levelIndex = 0;
+				outputIndex = Index;
 			}
 			else if (Index > 2 && Index < 6)
 			{
-				num = 1;
-				num2 = Index % 3;
+				levelIndex = 1;
+				outputIndex = Index % 3;
 			}
 			else if (Index > 5 && Index < 9)
 			{
-				num = 2;
-				num2 = Index % 3;
+				levelIndex = 2;
+				outputIndex = Index % 3;
 			}
 			else if (Index > 8)
 			{
-				num = 3;
-				num2 = Index % 3;
+				levelIndex = 3;
+				outputIndex = Index % 3;
 			}
-			txtLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Label;
-			ckbTacitabile.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile, 0);
-			ckbLogOutActivation.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation, 0);
-			ckbOutputLatched.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched, 0);
-			txtOutputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].OutputGroup);
+			txtLabel.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Label;
+			ckbTacitabile.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.Tacitabile, 0);
+			ckbLogOutActivation.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.LogOutActivation, 0);
+			ckbOutputLatched.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.OutputLatched, 0);
+			txtOutputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].OutputGroup);
 		}
 
 		/// <summary>
@@ -610,34 +610,34 @@ namespace PanelAnchise
 		/// </summary>
 		public void FormtoOutput(int Index)
 		{
-			int num = 0;
-			int num2 = 0;
+			int levelIndex = 0;
+			int outputIndex = 0;
 			if (Index < 3)
 			{
-				num = 0;
-				num2 = Index;
+				levelIndex = 0;
+				outputIndex = Index;
 			}
 			else if (Index >= 3 && Index < 6)
 			{
-				num = 1;
-				num2 = Index % 3;
+				levelIndex = 1;
+				outputIndex = Index % 3;
 			}
 			else if (Index > 5 && Index < 9)
 			{
-				num = 2;
-				num2 = Index % 3;
+				levelIndex = 2;
+				outputIndex = Index % 3;
 			}
 			else if (Index > 8)
 			{
-				num = 3;
-				num2 = Index % 3;
+				levelIndex = 3;
+				outputIndex = Index % 3;
 			}
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Label = txtLabel.Text;
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.Tacitabile, 0, ckbTacitabile.Checked);
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.LogOutActivation, 0, ckbLogOutActivation.Checked);
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].Flags.OutputLatched, 0, ckbOutputLatched.Checked);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Label = txtLabel.Text;
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.Tacitabile = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.Tacitabile, 0, ckbTacitabile.Checked);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.LogOutActivation = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.LogOutActivation, 0, ckbLogOutActivation.Checked);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.OutputLatched = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].Flags.OutputLatched, 0, ckbOutputLatched.Checked);
 			// The group text must parse as a UInt16, or Convert throws.
-			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].OutputGroup = Convert.ToUInt16(txtOutputGroups.Text);
+			_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].OutputGroup = Convert.ToUInt16(txtOutputGroups.Text);
 		}
 
 		/// <summary>
@@ -649,30 +649,30 @@ namespace PanelAnchise
 			Button button = (Button)sender;
 			FormtoOutput(oldRowOutput);
 			int index = oldRowOutput;
-			int num = 0;
-			int num2 = 0;
+			int levelIndex = 0;
+			int outputIndex = 0;
 			if (index < 3)
 			{
-				num = 0;
-				num2 = index;
+				levelIndex = 0;
+				outputIndex = index;
 			}
 			else if (index > 2 && index < 6)
 			{
-				num = 1;
-				num2 = index % 3;
+				levelIndex = 1;
+				outputIndex = index % 3;
 			}
 			else if (index > 5 && index < 9)
 			{
-				num = 2;
-				num2 = index % 3;
+				levelIndex = 2;
+				outputIndex = index % 3;
 			}
 			else if (index > 8)
 			{
-				num = 3;
-				num2 = index % 3;
+				levelIndex = 3;
+				outputIndex = index % 3;
 			}
 			int groupID = 1;
-			groupID = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].OutputGroup;
+			groupID = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].OutputGroup;
 			_Main.pubCommnLine.cabinet = 0;
 			_Main.pubCommnLine.loopModulo = 0;
 			_Main.pubCommnLine.loopOnModulo = 0;
@@ -690,11 +690,11 @@ namespace PanelAnchise
 				formGroupList.Location = new Point(button.Left, button.Top);
 			}
 			formGroupList.ShowDialog();
-			txtOutputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[num].Outputs[num2].OutputGroup);
+			txtOutputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.CCOMLocalPrg.LocalSmartLevel[levelIndex].Outputs[outputIndex].OutputGroup);
 			TextBox textBox = new TextBox();
-			Button button2 = new Button();
+			Button viewButton = new Button();
 			textBox = txtOutputGroups;
-			button2 = btnViewOutGSmart;
+			viewButton = btnViewOutGSmart;
 			// This follows the same rule as the input and output group buttons: when the check
 			// returns true, the text box stays and the icon is not updated.
 			if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
@@ -702,23 +702,23 @@ namespace PanelAnchise
 				return;
 			}
 			textBox.Visible = false;
-			button2.Visible = false;
-			button2.Visible = true;
-			button2.BringToFront();
-			int num3 = CaricaNumGruppi(Convert.ToUInt16(textBox.Text));
-			if (num3 == 0)
+			viewButton.Visible = false;
+			viewButton.Visible = true;
+			viewButton.BringToFront();
+			int groupCount = CaricaNumGruppi(Convert.ToUInt16(textBox.Text));
+			if (groupCount == 0)
 			{
-				button2.ImageIndex = 0;
+				viewButton.ImageIndex = 0;
 			}
-			else if (num3 == 1)
+			else if (groupCount == 1)
 			{
-				button2.ImageIndex = 1;
+				viewButton.ImageIndex = 1;
 			}
-			else if (num3 > 0)
+			else if (groupCount > 0)
 			{
-				button2.ImageIndex = 2;
+				viewButton.ImageIndex = 2;
 			}
-			button2.Refresh();
+			viewButton.Refresh();
 		}
 
 		private void ckbDiscardEventLabel_CheckedChanged(object sender, EventArgs e)
