@@ -14,7 +14,7 @@ namespace PanelAnchise
     }
 
     /// <summary>
-    /// Holder named GC by the group/output code (Funzioni.Uscite.cs). Because it hides System.GC
+    /// Holder named GC by the group/output code (AnchiseFunction.MyGroupOutputs.cs). Because it hides System.GC
     /// in this namespace, Collect and WaitForPendingFinalizers forward to System.GC.
     /// </summary>
     public static class GC
@@ -29,7 +29,7 @@ namespace PanelAnchise
         public enum ESA_STATO_ARBITRAGGIO { A_Primario = 0, A_Secondario = 1 }
 
         // A_tipo_OUT of the group lists; the same numbers are read back by
-        // AnchiseFunction.CreaStringInOut and the group clean-up of AnchiseFunction.3.cs.
+        // AnchiseFunction.CreaStringInOut and the group clean-up of AnchiseFunction.GroupListCompact.cs.
         public enum TipoIngressiUscite
         {
             TIU_In_Loop = 1,
@@ -229,7 +229,7 @@ namespace PanelAnchise
         }
     }
 
-    /// <summary>IngressoUscite.tipo of AnchiseFunction.7.cs ("TIPO: 1 Ingresso 2 Uscita").</summary>
+    /// <summary>IngressoUscite.tipo of AnchiseFunction.GroupZeroUpdates.cs ("TIPO: 1 Ingresso 2 Uscita").</summary>
     public enum MyTipo
     {
         Ingresso = 1,
