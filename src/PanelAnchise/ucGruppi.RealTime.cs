@@ -370,21 +370,21 @@ public partial class ucGruppi : UserControl
 				}
 				continue;
 			}
-			int num2 = AnchiseFunction.ListIndexof(listGroup, i);
-			if (num2 == -1)
+			int itemIndex = AnchiseFunction.ListIndexof(listGroup, i);
+			if (itemIndex == -1)
 			{
 				continue;
 			}
 			// The item is reset first, so it keeps the default colours when no enabled bit is set.
-			listGroup.Items[num2].BackColor = listGroup.BackColor;
-			listGroup.Items[num2].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
-			for (int num3 = 7; num3 >= 0; num3--)
+			listGroup.Items[itemIndex].BackColor = listGroup.BackColor;
+			listGroup.Items[itemIndex].ForeColor = AnchiseGraphics.praesidia_font_color_dark;
+			for (int bitIndex = 7; bitIndex >= 0; bitIndex--)
 			{
-				if (AnchiseFunction.IsBitSet(legend, Convert.ToByte(num3)) && AnchiseFunction.IsBitSet(bufferTem[i], Convert.ToByte(num3)) && Controls.Find("pnlBit" + (num3 + 1), searchAllChildren: true).Length != 0)
+				if (AnchiseFunction.IsBitSet(legend, Convert.ToByte(bitIndex)) && AnchiseFunction.IsBitSet(bufferTem[i], Convert.ToByte(bitIndex)) && Controls.Find("pnlBit" + (bitIndex + 1), searchAllChildren: true).Length != 0)
 				{
-					Panel panel2 = (Panel)Controls.Find("pnlBit" + (num3 + 1), searchAllChildren: true)[0];
-					listGroup.Items[num2].BackColor = panel2.BackColor;
-					listGroup.Items[num2].ForeColor = panel2.ForeColor;
+					Panel panel2 = (Panel)Controls.Find("pnlBit" + (bitIndex + 1), searchAllChildren: true)[0];
+					listGroup.Items[itemIndex].BackColor = panel2.BackColor;
+					listGroup.Items[itemIndex].ForeColor = panel2.ForeColor;
 				}
 			}
 		}
@@ -536,24 +536,24 @@ public partial class ucGruppi : UserControl
 			// follows the final newline.
 			for (int i = 1; i < array.Length - 1; i++)
 			{
-				string[] array2 = array[i].Split(new string[1] { ";" }, StringSplitOptions.None);
-				if (array2[0] != "")
+				string[] lineFields = array[i].Split(new string[1] { ";" }, StringSplitOptions.None);
+				if (lineFields[0] != "")
 				{
 					byte result;
 					// byte.TryParse rejects numbers above 255 and non-numbers; the check then
 					// keeps only 1 to 240, so 0 is ignored too.
-					bool flag = byte.TryParse(array2[0], out result);
+					bool flag = byte.TryParse(lineFields[0], out result);
 					if (flag && result - 1 >= 0 && result - 1 < 240)
 					{
 						// Labels longer than 20 characters are cut to 20. Example: a 25-character
 						// text keeps its first 20.
-						if (array2[1].Length > 20)
+						if (lineFields[1].Length > 20)
 						{
-							_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[result - 1].Label = array2[1].Substring(0, 20);
+							_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[result - 1].Label = lineFields[1].Substring(0, 20);
 						}
 						else
 						{
-							_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[result - 1].Label = array2[1];
+							_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[result - 1].Label = lineFields[1];
 						}
 					}
 				}
