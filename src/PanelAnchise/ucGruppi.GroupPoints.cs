@@ -22,10 +22,10 @@ namespace PanelAnchise
             ListViewItem listViewItem = new ListViewItem();
             if (!isInTableViewMode)
             {
-                foreach (ListViewItem listViewItem2 in listGroup.SelectedItems)
+                foreach (ListViewItem selectedGroup in listGroup.SelectedItems)
                 {
-                    num = Convert.ToInt32(listViewItem2.Tag);
-                    listViewItem = listViewItem2;
+                    num = Convert.ToInt32(selectedGroup.Tag);
+                    listViewItem = selectedGroup;
                     break;
                 }
             }
@@ -41,12 +41,12 @@ namespace PanelAnchise
             }
             foreach (object obj in listPuntiIn.SelectedItems)
             {
-                ListViewItem listViewItem3 = (ListViewItem)obj;
+                ListViewItem inputItem = (ListViewItem)obj;
                 // Action rows carry a tag of the form "ACTION-i" rather than a list position. They
                 // would not convert to an int, so they are never collected for removal.
-                if (!listViewItem3.Tag.ToString().Contains("ACTION"))
+                if (!inputItem.Tag.ToString().Contains("ACTION"))
                 {
-                    list.Add(Convert.ToInt32(listViewItem3.Tag));
+                    list.Add(Convert.ToInt32(inputItem.Tag));
                 }
             }
             // Outputs are only read when no plain input is selected, so one call never removes
@@ -59,8 +59,8 @@ namespace PanelAnchise
             {
                 foreach (object obj2 in listPuntOut.SelectedItems)
                 {
-                    ListViewItem listViewItem4 = (ListViewItem)obj2;
-                    list.Add(Convert.ToInt32(listViewItem4.Tag));
+                    ListViewItem outputItem = (ListViewItem)obj2;
+                    list.Add(Convert.ToInt32(outputItem.Tag));
                 }
                 if (list.Count > 0)
                 {
@@ -74,25 +74,25 @@ namespace PanelAnchise
             }
             if (str == "_in")
             {
-                List<AnchiseGeneral.T_GroupList_IN> list2 = new List<AnchiseGeneral.T_GroupList_IN>();
-                foreach (int num2 in list)
+                List<AnchiseGeneral.T_GroupList_IN> removedInputs = new List<AnchiseGeneral.T_GroupList_IN>();
+                foreach (int inputIndex in list)
                 {
                     AnchiseGeneral.T_GroupList_IN item = default(AnchiseGeneral.T_GroupList_IN);
                     // The entry is copied field by field into a new struct so that the later
                     // Remove can find it by value.
-                    item.A_panel_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[num2].A_panel_IN;
-                    item.A_tipo_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[num2].A_tipo_IN;
-                    item.indice_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[num2].indice_IN;
-                    item.Modulo_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[num2].Modulo_IN;
-                    item.Loop_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[num2].Loop_IN;
-                    item.protocollo_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[num2].protocollo_IN;
-                    item.commontype_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[num2].commontype_IN;
-                    List<int> list3 = new List<int>();
-                    TrovaGruppiIngressoPresente(ref list3, item);
+                    item.A_panel_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[inputIndex].A_panel_IN;
+                    item.A_tipo_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[inputIndex].A_tipo_IN;
+                    item.indice_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[inputIndex].indice_IN;
+                    item.Modulo_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[inputIndex].Modulo_IN;
+                    item.Loop_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[inputIndex].Loop_IN;
+                    item.protocollo_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[inputIndex].protocollo_IN;
+                    item.commontype_IN = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN[inputIndex].commontype_IN;
+                    List<int> inputGroups = new List<int>();
+                    TrovaGruppiIngressoPresente(ref inputGroups, item);
                     // A count of 1 means this group is the only one holding the point. Only then
                     // is the point's own group field reset to 65535; a point still in other groups
                     // keeps its field.
-                    if (list3.Count == 1)
+                    if (inputGroups.Count == 1)
                     {
                         switch (item.A_tipo_IN)
                         {
@@ -170,40 +170,40 @@ namespace PanelAnchise
                     // Entries are collected here and removed after the loop. The selected tags are
                     // positions in GroupIN, and removing inside the loop would shift the positions
                     // of later selections.
-                    list2.Add(item);
+                    removedInputs.Add(item);
                 }
-                foreach (AnchiseGeneral.T_GroupList_IN item2 in list2)
+                foreach (AnchiseGeneral.T_GroupList_IN removedInput in removedInputs)
                 {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN.Remove(item2);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupIN.Remove(removedInput);
                 }
             }
             else if (str == "_out")
             {
-                int num3 = 0;
-                List<AnchiseGeneral.T_GroupList_OUT> list4 = new List<AnchiseGeneral.T_GroupList_OUT>();
-                foreach (int num4 in list)
+                int orphanOutputs = 0;
+                List<AnchiseGeneral.T_GroupList_OUT> removedOutputs = new List<AnchiseGeneral.T_GroupList_OUT>();
+                foreach (int outputIndex in list)
                 {
-                    AnchiseGeneral.T_GroupList_OUT item3 = default(AnchiseGeneral.T_GroupList_OUT);
-                    item3.A_panel_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num4].A_panel_OUT;
-                    item3.A_tipo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num4].A_tipo_OUT;
-                    item3.indice_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num4].indice_OUT;
-                    item3.Modulo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num4].Modulo_OUT;
-                    item3.Loop_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num4].Loop_OUT;
-                    item3.protocollo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num4].protocollo_OUT;
-                    item3.commontype_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num4].commontype_OUT;
-                    List<int> list5 = new List<int>();
-                    TrovaGruppiUscitePresente(ref list5, item3);
+                    AnchiseGeneral.T_GroupList_OUT outputEntry = default(AnchiseGeneral.T_GroupList_OUT);
+                    outputEntry.A_panel_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].A_panel_OUT;
+                    outputEntry.A_tipo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].A_tipo_OUT;
+                    outputEntry.indice_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].indice_OUT;
+                    outputEntry.Modulo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].Modulo_OUT;
+                    outputEntry.Loop_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].Loop_OUT;
+                    outputEntry.protocollo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].protocollo_OUT;
+                    outputEntry.commontype_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].commontype_OUT;
+                    List<int> outputGroups = new List<int>();
+                    TrovaGruppiUscitePresente(ref outputGroups, outputEntry);
                     // This first pass only counts outputs that belong to no other group, so the
                     // dialog below is shown at most once per call.
-                    if (list5.Count == 1)
+                    if (outputGroups.Count == 1)
                     {
-                        num3++;
+                        orphanOutputs++;
                     }
                 }
                 // If no output is left without a group, the result stays None, and every removed
                 // output follows the reset path.
                 DialogResult dialogResult = DialogResult.None;
-                if (num3 > 0)
+                if (orphanOutputs > 0)
                 {
                     string msg = StringheFunct.CercaStringa(217, _DatiGlobali.StringheGlobali, 100, true);
                     msg = msg + Environment.NewLine + StringheFunct.CercaStringa(217, _DatiGlobali.StringheGlobali, 101, true);
@@ -216,19 +216,19 @@ namespace PanelAnchise
                     formDialogOptions.ShowDialog();
                     dialogResult = formDialogOptions.DialogResult;
                 }
-                foreach (int num5 in list)
+                foreach (int outputIndex in list)
                 {
-                    AnchiseGeneral.T_GroupList_OUT item4 = default(AnchiseGeneral.T_GroupList_OUT);
-                    item4.A_panel_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num5].A_panel_OUT;
-                    item4.A_tipo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num5].A_tipo_OUT;
-                    item4.indice_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num5].indice_OUT;
-                    item4.Modulo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num5].Modulo_OUT;
-                    item4.Loop_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num5].Loop_OUT;
-                    item4.protocollo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num5].protocollo_OUT;
-                    item4.commontype_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[num5].commontype_OUT;
-                    List<int> list6 = new List<int>();
-                    TrovaGruppiUscitePresente(ref list6, item4);
-                    if (list6.Count == 1)
+                    AnchiseGeneral.T_GroupList_OUT outputEntry = default(AnchiseGeneral.T_GroupList_OUT);
+                    outputEntry.A_panel_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].A_panel_OUT;
+                    outputEntry.A_tipo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].A_tipo_OUT;
+                    outputEntry.indice_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].indice_OUT;
+                    outputEntry.Modulo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].Modulo_OUT;
+                    outputEntry.Loop_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].Loop_OUT;
+                    outputEntry.protocollo_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].protocollo_OUT;
+                    outputEntry.commontype_OUT = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT[outputIndex].commontype_OUT;
+                    List<int> outputGroups = new List<int>();
+                    TrovaGruppiUscitePresente(ref outputGroups, outputEntry);
+                    if (outputGroups.Count == 1)
                     {
                         // A Yes result moves an output that is in no other group into group 0 and
                         // sets its group field to 0. Any other result sets the field to 65535.
@@ -237,38 +237,38 @@ namespace PanelAnchise
                             // The entry is added to group 0 before its field is changed. Types 50
                             // and 51 have no case in this switch, so their fields stay unchanged
                             // on this path.
-                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupOUT.Add(item4);
-                            switch (item4.A_tipo_OUT)
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupOUT.Add(outputEntry);
+                            switch (outputEntry.A_tipo_OUT)
                             {
                                 case 1:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[item4.Modulo_OUT].LoopPrg[item4.Loop_OUT].Device[item4.indice_OUT].CommonLinePrg.OutputGroup = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[outputEntry.Modulo_OUT].LoopPrg[outputEntry.Loop_OUT].Device[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 0;
                                     break;
                                 case 2:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[item4.Modulo_OUT].NacPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[outputEntry.Modulo_OUT].NacPrg[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 0;
                                     break;
                                 case 3:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[item4.Modulo_OUT].RelePrg[item4.indice_OUT].OutputGroup = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[outputEntry.Modulo_OUT].RelePrg[outputEntry.indice_OUT].OutputGroup = 0;
                                     break;
                                 case 4:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[item4.Modulo_OUT].LinePrg[item4.indice_OUT].OutputGroup = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[outputEntry.Modulo_OUT].LinePrg[outputEntry.indice_OUT].OutputGroup = 0;
                                     break;
                                 case 5:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[item4.Modulo_OUT].NacPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[outputEntry.Modulo_OUT].NacPrg[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 0;
                                     break;
                                 case 6:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[item4.Modulo_OUT].LinePrg[item4.indice_OUT].OutputGroup = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[outputEntry.Modulo_OUT].LinePrg[outputEntry.indice_OUT].OutputGroup = 0;
                                     break;
                                 case 37:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[item4.Modulo_OUT].PanelOnly.GroupToExt = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[outputEntry.Modulo_OUT].PanelOnly.GroupToExt = 0;
                                     break;
                                 case 27:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[item4.Modulo_OUT].PanelOnly.GroupToExt = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[outputEntry.Modulo_OUT].PanelOnly.GroupToExt = 0;
                                     break;
                                 case 150:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[item4.indice_OUT].EvacGroups = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[outputEntry.indice_OUT].EvacGroups = 0;
                                     break;
                                 case 61:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 0;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 0;
                                     break;
                                 case 62:
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.CommonLinePrg.OutputGroup = 0;
@@ -279,43 +279,43 @@ namespace PanelAnchise
                         {
                             // This path also covers types 50 and 51. Those are written without a
                             // module index.
-                            switch (item4.A_tipo_OUT)
+                            switch (outputEntry.A_tipo_OUT)
                             {
                                 case 1:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[item4.Modulo_OUT].LoopPrg[item4.Loop_OUT].Device[item4.indice_OUT].CommonLinePrg.OutputGroup = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[outputEntry.Modulo_OUT].LoopPrg[outputEntry.Loop_OUT].Device[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 65535;
                                     break;
                                 case 2:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[item4.Modulo_OUT].NacPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[outputEntry.Modulo_OUT].NacPrg[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 65535;
                                     break;
                                 case 3:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[item4.Modulo_OUT].RelePrg[item4.indice_OUT].OutputGroup = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[outputEntry.Modulo_OUT].RelePrg[outputEntry.indice_OUT].OutputGroup = 65535;
                                     break;
                                 case 4:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[item4.Modulo_OUT].LinePrg[item4.indice_OUT].OutputGroup = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[outputEntry.Modulo_OUT].LinePrg[outputEntry.indice_OUT].OutputGroup = 65535;
                                     break;
                                 case 5:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[item4.Modulo_OUT].NacPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[outputEntry.Modulo_OUT].NacPrg[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 65535;
                                     break;
                                 case 6:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[item4.Modulo_OUT].LinePrg[item4.indice_OUT].OutputGroup = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[outputEntry.Modulo_OUT].LinePrg[outputEntry.indice_OUT].OutputGroup = 65535;
                                     break;
                                 case 37:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[item4.Modulo_OUT].PanelOnly.GroupToExt = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].BessPrg[outputEntry.Modulo_OUT].PanelOnly.GroupToExt = 65535;
                                     break;
                                 case 27:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[item4.Modulo_OUT].PanelOnly.GroupToExt = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[outputEntry.Modulo_OUT].PanelOnly.GroupToExt = 65535;
                                     break;
                                 case 50:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[item4.indice_OUT].EvacGroups = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EvacZonePrg[outputEntry.indice_OUT].EvacGroups = 65535;
                                     break;
                                 case 51:
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.EvacPrg.EndMsgGroups = 65535;
                                     break;
                                 case 150:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[item4.indice_OUT].EvacGroups = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InimEvacPrg.EvacZonePrg[outputEntry.indice_OUT].EvacGroups = 65535;
                                     break;
                                 case 61:
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[item4.indice_OUT].CommonLinePrg.OutputGroup = 65535;
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[outputEntry.indice_OUT].CommonLinePrg.OutputGroup = 65535;
                                     break;
                                 case 62:
                                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelePrg.CommonLinePrg.OutputGroup = 65535;
@@ -323,13 +323,13 @@ namespace PanelAnchise
                             }
                         }
                     }
-                    list4.Add(item4);
+                    removedOutputs.Add(outputEntry);
                 }
                 // Removal runs after the dialog pass, for the same reason as the input removal:
                 // the indices must stay valid.
-                foreach (AnchiseGeneral.T_GroupList_OUT item5 in list4)
+                foreach (AnchiseGeneral.T_GroupList_OUT removedOutput in removedOutputs)
                 {
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT.Remove(item5);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[num].GroupOUT.Remove(removedOutput);
                 }
             }
             // Both lists are reloaded so their tags are renumbered to match the shortened GroupIN
@@ -359,11 +359,11 @@ namespace PanelAnchise
             myList.LargeImageList = imgLST_Inim_H;
             int imageIndex = 0;
             string text = "";
-            int num2 = 0;
+            int inputRows = 0;
             // GroupIN may be null, in which case only the actions are listed.
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupIN != null)
             {
-                int num3 = 0;
+                int entryPosition = 0;
                 foreach (AnchiseGeneral.T_GroupList_IN tGroupList_IN in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupIN)
                 {
                     int count = myList.Items.Count;
@@ -461,11 +461,11 @@ namespace PanelAnchise
                         myList.Items.Add(text, imageIndex);
                         // The tag is the entry's position in GroupIN. The removal code reads it
                         // as such.
-                        myList.Items[count].Tag = num3.ToString();
-                        num2++;
+                        myList.Items[count].Tag = entryPosition.ToString();
+                        inputRows++;
                         count++;
                     }
-                    num3++;
+                    entryPosition++;
                 }
             }
             // Action slots 0 to 99 are scanned. A What of 255 marks an unused slot, and only
@@ -474,15 +474,15 @@ namespace PanelAnchise
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[0].Action[i].ActionElement.What != byte.MaxValue && AnchiseFunction.BLOCK_GROUP == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[0].Action[i].ActionElement.Where.Block && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[0].Action[i].ActionElement.Where.Idx == myGruppo)
                 {
-                    string text2 = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[0].Action[i].Label;
-                    myList.Items.Add(text2, 24);
+                    string actionLabel = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionList.ActionOfAction[0].Action[i].Label;
+                    myList.Items.Add(actionLabel, 24);
                     // The "ACTION-" prefix lets the removal code tell action rows apart from point
                     // rows.
                     myList.Items[myList.Items.Count - 1].Tag = "ACTION-" + i.ToString();
                 }
             }
             myList.EndUpdate();
-            return num2;
+            return inputRows;
         }
 
         /// <summary>
@@ -498,7 +498,7 @@ namespace PanelAnchise
             myList.LargeImageList = imgLST_Inim_H;
             int imageIndex = 0;
             string text = "";
-            int num2 = 0;
+            int entryPosition = 0;
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupOUT != null)
             {
                 foreach (AnchiseGeneral.T_GroupList_OUT tGroupList_OUT in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[myGruppo].GroupOUT)
@@ -577,10 +577,10 @@ namespace PanelAnchise
                     if (!isExtCompact || tGroupList_OUT.A_tipo_OUT != 2 || tGroupList_OUT.indice_OUT != 3)
                     {
                         myList.Items.Add(text, imageIndex);
-                        myList.Items[count].Tag = num2.ToString();
+                        myList.Items[count].Tag = entryPosition.ToString();
                         count++;
                     }
-                    num2++;
+                    entryPosition++;
                 }
             }
             myList.EndUpdate();
