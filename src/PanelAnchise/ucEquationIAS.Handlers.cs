@@ -311,12 +311,12 @@ namespace PanelAnchise
                         oldValue6 = oldValue6 + " " + array[i + 2] + " " + array[i + 3];
                         // The device address is used directly as an index, without subtracting 1.
                         byte b = Convert.ToByte(array[i + 1]);
-                        byte b2 = Convert.ToByte(array[i + 3]);
+                        byte loopNumber = Convert.ToByte(array[i + 3]);
                         // The loop number in the text counts two loops per module. For example,
                         // loop 3 gives module (3-1)/2 = 1 and loop (3-1)%2 = 0.
-                        byte b3 = (byte)(Convert.ToByte(b2 - 1) / 2);
-                        byte b4 = (byte)(Convert.ToByte(b2 - 1) % 2);
-                        text = text.Replace(oldValue6, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[b3].LoopPrg[b4].Label + " " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[b3].LoopPrg[b4].Device[b].CommonLinePrg.Label);
+                        byte loopModule = (byte)(Convert.ToByte(loopNumber - 1) / 2);
+                        byte loopIndex = (byte)(Convert.ToByte(loopNumber - 1) % 2);
+                        text = text.Replace(oldValue6, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[loopModule].LoopPrg[loopIndex].Label + " " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[loopModule].LoopPrg[loopIndex].Device[b].CommonLinePrg.Label);
                         i++;
                         i++;
                         i++;
@@ -326,9 +326,9 @@ namespace PanelAnchise
                     {
                         string oldValue7 = array[i] + " " + array[i + 1] + " " + array[i + 2];
                         oldValue7 = oldValue7 + " " + array[i + 3] + " " + array[i + 4];
-                        byte b5 = Convert.ToByte(array[i + 4]);
-                        byte b6 = Convert.ToByte(array[i + 2]);
-                        text = text.Replace(oldValue7, "NAC MOD. " + b6 + " " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[b6 - 1].NacPrg[b5 - 1].CommonLinePrg.Label);
+                        byte nacLine = Convert.ToByte(array[i + 4]);
+                        byte nacModule = Convert.ToByte(array[i + 2]);
+                        text = text.Replace(oldValue7, "NAC MOD. " + nacModule + " " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[nacModule - 1].NacPrg[nacLine - 1].CommonLinePrg.Label);
                         i++;
                         i++;
                         i++;
@@ -341,9 +341,9 @@ namespace PanelAnchise
                     }
                     string oldValue8 = array[i] + " " + array[i + 1] + " " + array[i + 2];
                     oldValue8 = oldValue8 + " " + array[i + 3] + " " + array[i + 4];
-                    byte b7 = Convert.ToByte(array[i + 4]);
-                    byte b8 = Convert.ToByte(array[i + 2]);
-                    text = text.Replace(oldValue8, "16IO MOD. " + b8 + " " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].IOModule16[b8 - 1].LinePrg[b7 - 1].Label);
+                    byte ioLine = Convert.ToByte(array[i + 4]);
+                    byte ioModule = Convert.ToByte(array[i + 2]);
+                    text = text.Replace(oldValue8, "16IO MOD. " + ioModule + " " + this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].IOModule16[ioModule - 1].LinePrg[ioLine - 1].Label);
                     i++;
                     i++;
                     i++;
@@ -400,30 +400,30 @@ namespace PanelAnchise
                 {
                     b = Convert.ToByte(this.oldRow);
                 }
-                byte b2 = this.findnextfreeelement(b);
+                byte freeSlot = this.findnextfreeelement(b);
                 // findnextfreeelement returns 0 when the equation has no items, so there is
                 // nothing to remove.
-                if (b2 <= 0)
+                if (freeSlot <= 0)
                 {
                     return;
                 }
                 ASCIIEncoding asciiEncoding = new ASCIIEncoding();
                 t_equation_item[] array = new t_equation_item[100];
                 this.string_to_equation(this.txtEquation.Text, ref array);
-                byte b3 = 0;
+                byte endIndex = 0;
                 for (int i = 0; i < 100; i++)
                 {
                     if (array[i].itype == 255 && array[i].ivalue == 65535)
                     {
-                        b3 = (byte)i;
+                        endIndex = (byte)i;
                         break;
                     }
                 }
-                // If b3 is 0, the first item is already the end marker and nothing is cleared.
-                if (b3 > 0)
+                // If endIndex is 0, the first item is already the end marker and nothing is cleared.
+                if (endIndex > 0)
                 {
-                    array[b3 - 1].itype = byte.MaxValue;
-                    array[b3 - 1].ivalue = ushort.MaxValue;
+                    array[endIndex - 1].itype = byte.MaxValue;
+                    array[endIndex - 1].ivalue = ushort.MaxValue;
                 }
                 for (int j = 0; j < 100; j++)
                 {
@@ -452,27 +452,27 @@ namespace PanelAnchise
         private void btnCheck_Click(object sender, EventArgs e)
         {
             t_equation_item[] array = new t_equation_item[100];
-            t_equation_item[] array2 = new t_equation_item[100];
+            t_equation_item[] storedItems = new t_equation_item[100];
             // Both buffers start filled with end markers, so the scans always find a terminator
             // even when no row is selected.
             for (int i = 0; i < 100; i++)
             {
                 array[i].itype = byte.MaxValue;
                 array[i].ivalue = ushort.MaxValue;
-                array2[i].itype = byte.MaxValue;
-                array2[i].ivalue = ushort.MaxValue;
+                storedItems[i].itype = byte.MaxValue;
+                storedItems[i].ivalue = ushort.MaxValue;
             }
             if (this.oldRow >= 0)
             {
                 for (int j = 0; j < 100; j++)
                 {
-                    array2[j].itype = this.EquationPrg[this.oldRow * this.SingleEquation_SIZE + 20 + j * 4];
+                    storedItems[j].itype = this.EquationPrg[this.oldRow * this.SingleEquation_SIZE + 20 + j * 4];
                     // The value is rebuilt from the low byte at offset +2 and the high byte at
                     // offset +3.
-                    array2[j].ivalue = (ushort)(this.EquationPrg[this.oldRow * this.SingleEquation_SIZE + 20 + j * 4 + 2] + this.EquationPrg[this.oldRow * this.SingleEquation_SIZE + 20 + j * 4 + 3] * 256);
+                    storedItems[j].ivalue = (ushort)(this.EquationPrg[this.oldRow * this.SingleEquation_SIZE + 20 + j * 4 + 2] + this.EquationPrg[this.oldRow * this.SingleEquation_SIZE + 20 + j * 4 + 3] * 256);
                 }
             }
-            this.to_postfixSmart(ref array2, ref array);
+            this.to_postfixSmart(ref storedItems, ref array);
             if (!this.eq_check_error(array))
             {
                 FormDialogMessage formDialogMessage = new FormDialogMessage(StringheFunct.CercaStringa(206, this._DatiGlobali.StringheGlobali, 159, bUsaMaiuscole: true), 0);
@@ -501,7 +501,7 @@ namespace PanelAnchise
             // Stack pointer. Values are pushed with pre-increment, so slot 0 is never used and a
             // single value on the stack means num == 1.
             int num = 0;
-            int num2 = 0;
+            int itemIndex = 0;
             byte[] array = new byte[this.EquationPrg_SIZE];
             for (int i = 0; i < 100; i++)
             {
@@ -509,9 +509,9 @@ namespace PanelAnchise
             }
             // Only an item with type 255 and value 65535 ends the list. An item with type 255 and
             // any other value is an operator code.
-            while (postfix_buffer[num2].itype != byte.MaxValue || postfix_buffer[num2].ivalue != ushort.MaxValue)
+            while (postfix_buffer[itemIndex].itype != byte.MaxValue || postfix_buffer[itemIndex].ivalue != ushort.MaxValue)
             {
-                if (postfix_buffer[num2].itype != byte.MaxValue)
+                if (postfix_buffer[itemIndex].itype != byte.MaxValue)
                 {
                     // Operands are not looked up. Each one just counts as a true value of 1.
                     array[++num] = 1;
@@ -522,55 +522,55 @@ namespace PanelAnchise
                     {
                         return -1;
                     }
-                    // The right operand is popped first. For example, "A B >" pops B into num3,
-                    // then A into num4, and tests A > B.
-                    int num3 = array[num--];
-                    int num4 = array[num--];
-                    int num5;
-                    switch (postfix_buffer[num2].ivalue)
+                    // The right operand is popped first. For example, "A B >" pops B into rightOperand,
+                    // then A into leftOperand, and tests A > B.
+                    int rightOperand = array[num--];
+                    int leftOperand = array[num--];
+                    int opResult;
+                    switch (postfix_buffer[itemIndex].ivalue)
                     {
                         // Code 3 adds the two values. A sum of 1 + 1 gives 2, so later comparisons
                         // can see counts larger than 1.
                         case 3:
-                            num5 = num4 + num3;
+                            opResult = leftOperand + rightOperand;
                             break;
                         // Code 2 is an exclusive OR of the two truth values. With a constant 1 as
                         // the right operand it flips the left one (0 becomes 1, 1 becomes 0).
                         case 2:
                             {
-                                bool flag = num4 > 0;
-                                bool flag2 = num3 > 0;
-                                num5 = ((flag ^ flag2) ? 1 : 0);
+                                bool flag = leftOperand > 0;
+                                bool flag2 = rightOperand > 0;
+                                opResult = ((flag ^ flag2) ? 1 : 0);
                                 break;
                             }
                         case 4:
-                            num5 = ((num4 > num3) ? 1 : 0);
+                            opResult = ((leftOperand > rightOperand) ? 1 : 0);
                             break;
                         case 5:
-                            num5 = ((num4 < num3) ? 1 : 0);
+                            opResult = ((leftOperand < rightOperand) ? 1 : 0);
                             break;
                         case 6:
-                            num5 = ((num4 >= num3) ? 1 : 0);
+                            opResult = ((leftOperand >= rightOperand) ? 1 : 0);
                             break;
                         case 7:
-                            num5 = ((num4 <= num3) ? 1 : 0);
+                            opResult = ((leftOperand <= rightOperand) ? 1 : 0);
                             break;
                         case 8:
-                            num5 = ((num4 != num3) ? 1 : 0);
+                            opResult = ((leftOperand != rightOperand) ? 1 : 0);
                             break;
                         case 9:
-                            num5 = ((num4 == num3) ? 1 : 0);
+                            opResult = ((leftOperand == rightOperand) ? 1 : 0);
                             break;
                         case 10:
                             {
-                                bool flag = num4 != 0;
-                                num5 = ((flag & (num3 != 0)) ? 1 : 0);
+                                bool flag = leftOperand != 0;
+                                opResult = ((flag & (rightOperand != 0)) ? 1 : 0);
                                 break;
                             }
                         case 11:
                             {
-                                bool flag = num4 != 0;
-                                num5 = ((flag | (num3 != 0)) ? 1 : 0);
+                                bool flag = leftOperand != 0;
+                                opResult = ((flag | (rightOperand != 0)) ? 1 : 0);
                                 break;
                             }
                         default:
@@ -578,9 +578,9 @@ namespace PanelAnchise
                     }
                     // Convert.ToByte throws on a value above 255. Deeply chained additions could
                     // reach that, and the exception would go to the caller.
-                    array[++num] = Convert.ToByte(num5);
+                    array[++num] = Convert.ToByte(opResult);
                 }
-                num2++;
+                itemIndex++;
             }
             if (num != 1)
             {
@@ -597,23 +597,23 @@ namespace PanelAnchise
         public bool eq_check_error(t_equation_item[] eq)
         {
             int num = 0;
-            int num2 = 0;
-            int num3 = 0;
+            int operandCount = 0;
+            int itemIndex = 0;
             // The scan stops at the first end marker (type 255, value 65535) or at the end of a
             // list that has none.
-            while (num3 < eq.Length && (eq[num3].ivalue != ushort.MaxValue || eq[num3].itype != byte.MaxValue))
+            while (itemIndex < eq.Length && (eq[itemIndex].ivalue != ushort.MaxValue || eq[itemIndex].itype != byte.MaxValue))
             {
-                if (eq[num3].itype == byte.MaxValue)
+                if (eq[itemIndex].itype == byte.MaxValue)
                 {
                     num++;
                 }
                 else
                 {
-                    num2++;
+                    operandCount++;
                 }
-                num3++;
+                itemIndex++;
             }
-            if (num2 != num + 1)
+            if (operandCount != num + 1)
             {
                 return false;
             }
@@ -659,14 +659,14 @@ namespace PanelAnchise
             {
                 this.EquationModify[i] = false;
                 byte[] bytes = new byte[this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[i].Label.Length + 40];
-                byte[] bytes2 = encoding.GetBytes(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[i].Label + "\0");
+                byte[] labelBytes = encoding.GetBytes(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[i].Label + "\0");
                 encoding.GetBytes(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[i].Label + "\0", 0, this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[i].Label.Length, bytes, 0);
                 // Label bytes are copied to the start of the record without the trailing null. The
                 // label must fit in the 20 bytes before the item block, or it overwrites the first
                 // items.
-                for (byte b = 0; b < bytes2.Length - 1; b++)
+                for (byte b = 0; b < labelBytes.Length - 1; b++)
                 {
-                    this.EquationPrg[i * this.SingleEquation_SIZE + b] = bytes2[b];
+                    this.EquationPrg[i * this.SingleEquation_SIZE + b] = labelBytes[b];
                 }
                 for (int j = 0; j < 100; j++)
                 {
@@ -746,8 +746,8 @@ namespace PanelAnchise
                 b = Convert.ToByte(this.oldRow);
             }
             uint num = b;
-            byte b2 = this.findnextfreeelement((ushort)num);
-            if (b2 >= 100)
+            byte freeSlot = this.findnextfreeelement((ushort)num);
+            if (freeSlot >= 100)
             {
                 return;
             }
@@ -755,12 +755,12 @@ namespace PanelAnchise
             this.EquationModify[b] = true;
             // Operators are stored as type 255 with the operator code in the value low byte. The
             // high byte is 0, so the slot no longer reads as free.
-            this.EquationPrg[num + 20 + b2 * 4] = byte.MaxValue;
-            this.EquationPrg[num + 20 + b2 * 4 + 2] = op;
-            this.EquationPrg[num + 20 + b2 * 4 + 3] = 0;
-            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b2].itype = byte.MaxValue;
-            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b2].ivalue = op;
-            string text = this.to_infixAddItem(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b2]);
+            this.EquationPrg[num + 20 + freeSlot * 4] = byte.MaxValue;
+            this.EquationPrg[num + 20 + freeSlot * 4 + 2] = op;
+            this.EquationPrg[num + 20 + freeSlot * 4 + 3] = 0;
+            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[freeSlot].itype = byte.MaxValue;
+            this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[freeSlot].ivalue = op;
+            string text = this.to_infixAddItem(this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[freeSlot]);
             AppendText(ref this.txtEquation, text, Color.Red);
         }
 
@@ -775,21 +775,21 @@ namespace PanelAnchise
             {
                 b = Convert.ToByte(this.oldRow);
             }
-            byte b2 = 0;
+            byte itemType = 0;
             ushort num = 0;
-            b2 |= 242;
+            itemType |= 242;
             num = 1;
             this.EquationModify[b] = true;
             ushort num2 = b;
-            byte b3 = this.findnextfreeelement(num2);
-            if (b3 < 100)
+            byte freeSlot = this.findnextfreeelement(num2);
+            if (freeSlot < 100)
             {
                 num2 *= this.SingleEquation_SIZE;
-                this.EquationPrg[num2 + 20 + b3 * 4] = b2;
-                this.EquationPrg[num2 + 20 + b3 * 4 + 2] = (byte)(num % 256);
-                this.EquationPrg[num2 + 20 + b3 * 4 + 3] = (byte)(num / 256);
-                this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b3].itype = b2;
-                this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[b3].ivalue = num;
+                this.EquationPrg[num2 + 20 + freeSlot * 4] = itemType;
+                this.EquationPrg[num2 + 20 + freeSlot * 4 + 2] = (byte)(num % 256);
+                this.EquationPrg[num2 + 20 + freeSlot * 4 + 3] = (byte)(num / 256);
+                this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[freeSlot].itype = itemType;
+                this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].EquationIAS[b].EquationItem[freeSlot].ivalue = num;
                 this.StructToFormEquation(b);
             }
         }
