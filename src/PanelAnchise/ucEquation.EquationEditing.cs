@@ -11,10 +11,10 @@ namespace PanelAnchise
 	{
 		void AggiungiToEquation(int CurrentEquation)
 		{
-			byte num1 = 0;
-			ushort num2 = 0;
+			byte itemType = 0;
+			ushort itemValue = 0;
 			Button button = null;
-			uint index1;
+			uint recordStart;
 			foreach (Control control in pnlOperandi.Controls)
 			{
 				if (control is Button && control.BackColor == Color.Crimson)
@@ -28,101 +28,101 @@ namespace PanelAnchise
 			switch (button.Tag.ToString())
 			{
 				case "COUNTER":
-					num1 |= 247;
+					itemType |= 247;
 					break;
 				case "GROUP":
-					num1 |= 0;
+					itemType |= 0;
 					break;
 				case "ZONE":
-					num1 |= 16;
+					itemType |= 16;
 					break;
 				case "POINT":
-					num1 |= 32;
+					itemType |= 32;
 					break;
 				case "PANEL":
-					num1 |= 240;
+					itemType |= 240;
 					break;
 				case "TIMER":
-					num1 |= 241;
+					itemType |= 241;
 					break;
 				case "NUMBER":
-					num1 |= 242;
+					itemType |= 242;
 					break;
 				case "EQUATION":
-					num1 |= 243;
+					itemType |= 243;
 					break;
 				case "FESTIVE":
-					num1 |= 244;
+					itemType |= 244;
 					break;
 				case "NAC":
-					num1 |= 32;
+					itemType |= 32;
 					break;
 				case "PSU":
-					num1 |= 32;
+					itemType |= 32;
 					break;
 				case "RELE":
-					num1 |= 32;
+					itemType |= 32;
 					break;
 				case "LED":
-					num1 |= 32;
+					itemType |= 32;
 					break;
 				case "16IO":
-					num1 |= 32;
+					itemType |= 32;
 					break;
 				case "EXT":
-					num1 |= 244;
+					itemType |= 244;
 					break;
 				case "DIALER":
-					num1 |= 245;
+					itemType |= 245;
 					break;
                 case "LINE":
                 case "TERMINALI":
-                    num1 |= 32;
+                    itemType |= 32;
                     break;
                 case "LOOP":
-                    num1 |= 248;
+                    itemType |= 248;
                     break;
                 case "I/O":
-					num1 |= 32;
+					itemType |= 32;
 					break;
 			}
 			// Type codes below 240 are device families whose low bits carry the sub-state chosen
 			// in cmbValore; codes 240 and up are taken as they stand, with no state bits merged
 			// in.
-			if (num1 < (byte)240)
+			if (itemType < (byte)240)
 			{
 				// For a 16IO module, state indexes 0 and 1 go in as they are, and from index 2
 				// upward each is shifted up by one, so index 2 is stored as 3.
 				if (button.Tag.ToString() == "16IO")
 				{
 					if ((int)cmbValore.SelectedIndex > 1)
-						num1 |= (byte)((uint)(byte)cmbValore.SelectedIndex + 1U);
+						itemType |= (byte)((uint)(byte)cmbValore.SelectedIndex + 1U);
 					else
-						num1 |= (byte)cmbValore.SelectedIndex;
+						itemType |= (byte)cmbValore.SelectedIndex;
 				}
 				else
 				{
-					num1 |= (byte)cmbValore.SelectedIndex;
+					itemType |= (byte)cmbValore.SelectedIndex;
 				}
 			}
 			// For PANEL, DIALER and COUNTER, the combo index itself is the operand value, and no
 			// line or number is read.
-			if (num1 == 240)
+			if (itemType == 240)
 			{
-				num2 = (byte)cmbValore.SelectedIndex;
+				itemValue = (byte)cmbValore.SelectedIndex;
 			}
-            else if (num1 == 245)
-				num2 = (byte)cmbValore.SelectedIndex;
-			else if (num1 == 247)
+            else if (itemType == 245)
+				itemValue = (byte)cmbValore.SelectedIndex;
+			else if (itemType == 247)
             {
-                num2 = (byte)cmbValore.SelectedIndex;
+                itemValue = (byte)cmbValore.SelectedIndex;
             }
             else
 			{
-				int num2a = -1;
-				byte num3 = 0;
+				int blockNumber = -1;
+				byte blockOffset = 0;
 				// These operands take a line or module from cmbCommonLine, and the method stops if
-				// none is selected. num2a then holds the block number (the high byte), and num3
+				// none is selected. blockNumber then holds the block number (the high byte), and blockOffset
 				// the offset within that block.
 				if (button.Tag.ToString() == "POINT" || button.Tag.ToString() == "NAC" || button.Tag.ToString() == "PSU" || button.Tag.ToString() == "RELE" || button.Tag.ToString() == "LED" || button.Tag.ToString() == "16IO" 
                         || button.Tag.ToString() == "EXT"
@@ -133,60 +133,60 @@ namespace PanelAnchise
 					switch (button.Tag.ToString())
 					{
 						case "POINT":
-							num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
+							blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
                             break;
 						case "NAC":
-							num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
+							blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
 							// The module offset is the selected block minus the family's base
 							// block, and Convert.ToByte throws if the selection lies below that
 							// base.
-							num3 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
+							blockOffset = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
 							break;
 						case "PSU":
-							num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
-							num3 =
+							blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
+							blockOffset =
                                 Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
 							break;
 						case "RELE":
-							num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
-							num3 =Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
+							blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
+							blockOffset =Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
 							break;
 						case "LED":
-							num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
-							num3 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
+							blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
+							blockOffset = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
 							break;
 						case "16IO":
-							num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
-							num3 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
+							blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
+							blockOffset = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
 							break;
 						case "EXT":
-							num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
-							num3 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue));
+							blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
+							blockOffset = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue));
 							break;
                         case "LINE":
                             // For LINE and TERMINALI, the block is fixed and the offset comes from
                             // the selection. The number typed in txtNum is not used for these.
-                            num2a = AnchiseFunction.BLOCK_L_TERM;
-							num3 = Convert.ToByte(Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue))- AnchiseFunction.BLOCK_L_TERM);
+                            blockNumber = AnchiseFunction.BLOCK_L_TERM;
+							blockOffset = Convert.ToByte(Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue))- AnchiseFunction.BLOCK_L_TERM);
                             break;
 						case "TERMINALI":
-							num2a = AnchiseFunction.BLOCK_T_TERM;
-							num3 = Convert.ToByte(Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue)) - AnchiseFunction.BLOCK_T_TERM);
+							blockNumber = AnchiseFunction.BLOCK_T_TERM;
+							blockOffset = Convert.ToByte(Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue)) - AnchiseFunction.BLOCK_T_TERM);
 							break;
                         case "LOOP":
-                            num2a = Convert.ToByte(cmbCommonLine.SelectedValue);
+                            blockNumber = Convert.ToByte(cmbCommonLine.SelectedValue);
                             break;
                         case "I/O":
                             {
 								// A plain I/O operand maps to the first NAC module block, with the
 								// selection as the offset. The first relay module block is the
 								// exception: it maps onto itself with an offset of zero.
-								num2a = AnchiseFunction.BLOCK_NAC_MODULE_1;
-								num3 = Convert.ToByte(Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue)));
+								blockNumber = AnchiseFunction.BLOCK_NAC_MODULE_1;
+								blockOffset = Convert.ToByte(Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue)));
 								if (Convert.ToByte(cmbCommonLine.SelectedValue) == AnchiseFunction.BLOCK_RELE_MODULE_1)
 								{
-									num2a = AnchiseFunction.BLOCK_RELE_MODULE_1;
-									num3 = 0;
+									blockNumber = AnchiseFunction.BLOCK_RELE_MODULE_1;
+									blockOffset = 0;
 								}
 								break;
 							}
@@ -194,28 +194,28 @@ namespace PanelAnchise
 				}
 				// The method goes on only if a number was typed or a block was chosen. Otherwise
 				// no item is added.
-				if (this.txtNum.Text != "" || num2a >= 0)
+				if (this.txtNum.Text != "" || blockNumber >= 0)
 				{
 					if (button.Tag.ToString() != "EXT")
 					{
-						if (num2a >= 0)
+						if (blockNumber >= 0)
 						{
 							// For blocks at or above the NAC module base, value = offset or typed
 							// number + block * 256. For example, block 0x41 with number 5 gives
 							// 0x4105.
-							if (num2a >= AnchiseFunction.BLOCK_NAC_MODULE_BASE)
+							if (blockNumber >= AnchiseFunction.BLOCK_NAC_MODULE_BASE)
 							{
-								if (num2a == AnchiseFunction.BLOCK_L_TERM)
-									num2 = (ushort)((uint)Convert.ToByte(num3) + (uint)num2a * 256U);
-								else if (num2a == AnchiseFunction.BLOCK_T_TERM)
-									num2 = (ushort)((uint)Convert.ToByte(num3) + (uint)num2a * 256U);
+								if (blockNumber == AnchiseFunction.BLOCK_L_TERM)
+									itemValue = (ushort)((uint)Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
+								else if (blockNumber == AnchiseFunction.BLOCK_T_TERM)
+									itemValue = (ushort)((uint)Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
 								else
-									num2 = (ushort)((uint)Convert.ToByte(this.txtNum.Text) + (uint)num2a * 256U);
+									itemValue = (ushort)((uint)Convert.ToByte(this.txtNum.Text) + (uint)blockNumber * 256U);
 							}
 							else if (button.Tag.ToString() == "LOOP")
-								num2 = (ushort)num2a;
-							else if (num2a < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
-								num2 = (ushort)((uint)Convert.ToByte(this.txtNum.Text) + (uint)num2a * 256U);
+								itemValue = (ushort)blockNumber;
+							else if (blockNumber < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
+								itemValue = (ushort)((uint)Convert.ToByte(this.txtNum.Text) + (uint)blockNumber * 256U);
 						}
 						else
 						{
@@ -223,7 +223,7 @@ namespace PanelAnchise
 							// take the typed number as a full 16-bit value, which must fit a
 							// ushort.
 							if (this.txtNum.Text != "")
-								num2 = Convert.ToUInt16(this.txtNum.Text);
+								itemValue = Convert.ToUInt16(this.txtNum.Text);
 							else
 								return;
 						}
@@ -232,8 +232,8 @@ namespace PanelAnchise
 					{
 						// For EXT, the block goes in the high byte and the state index in the low
 						// byte. For example, block 3 with state 2 gives 0x0302.
-						num2 = (ushort)((uint)num2a * 256U);
-						num2 |= (byte)cmbValore.SelectedIndex;
+						itemValue = (ushort)((uint)blockNumber * 256U);
+						itemValue |= (byte)cmbValore.SelectedIndex;
 					}
 				}
 				else
@@ -244,27 +244,27 @@ namespace PanelAnchise
 			}
 			Tag_RAM_Globale ramGlobale = this._Ram_Globale;
 			int[] numArray = this._A;
-			int index3 = (int)numArray[0];
+			int clusterIndex = (int)numArray[0];
 			numArray = this._A;
-			int index4 = (int)numArray[1];
-			uint index5 = (uint)CurrentEquation;
+			int nodeIndex = (int)numArray[1];
+			uint equationIndex = (uint)CurrentEquation;
 			// The item is placed in the first free slot of the equation. A result of 100 or more
 			// means the equation's 100 slots are full.
-			byte num4 = this.findnextfreeelement((ushort)index5);
-			if (num4 >= (byte)100)
+			byte freeSlot = this.findnextfreeelement((ushort)equationIndex);
+			if (freeSlot >= (byte)100)
 				return;
 			// Layout of each equation record: 20 bytes of label, then 100 items of 4 bytes
 			// starting at offset 20. Byte 0 holds the type, and bytes 2 and 3 hold the value, low
 			// byte first.
-			index1 = index5 * (uint)SingleEquation_SIZE;
+			recordStart = equationIndex * (uint)SingleEquation_SIZE;
 			// The item is written both into the raw EquationPrg buffer and into the RAM structure,
 			// and the two must stay in step.
-			this.EquationPrg[(long)((ulong)(index1 + 20U) + (ulong)num4 * 4UL)] = num1;
-			ramGlobale.LanCluster[index3].Nodo[index4].Equation[CurrentEquation].EquationItem[(int)num4].itype =(byte)num1;
-			this.EquationPrg[(long)((ulong)(index1 + 20U) + (ulong)num4 * 4UL) + 2L] = (byte)((uint)num2 % 256U);
-			this.EquationPrg[(long)((ulong)(index1 + 20U) + (ulong)num4 * 4UL) + 3L] = (byte)((uint)num2 / 256U);
-			ramGlobale.LanCluster[index3].Nodo[index4].Equation[CurrentEquation].EquationItem[(int)num4].ivalue = num2;
-			string str = to_infixAddItem(ramGlobale.LanCluster[index3].Nodo[index4].Equation[CurrentEquation].EquationItem[(int)num4]);
+			this.EquationPrg[(long)((ulong)(recordStart + 20U) + (ulong)freeSlot * 4UL)] = itemType;
+			ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[(int)freeSlot].itype =(byte)itemType;
+			this.EquationPrg[(long)((ulong)(recordStart + 20U) + (ulong)freeSlot * 4UL) + 2L] = (byte)((uint)itemValue % 256U);
+			this.EquationPrg[(long)((ulong)(recordStart + 20U) + (ulong)freeSlot * 4UL) + 3L] = (byte)((uint)itemValue / 256U);
+			ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[(int)freeSlot].ivalue = itemValue;
+			string str = to_infixAddItem(ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[(int)freeSlot]);
 			ucEquation.AppendText(ref this.txtEquation, str, Color.Black);
 		}
 
@@ -275,25 +275,25 @@ namespace PanelAnchise
 		public int CaricaNumGruppi(int id)
 		{
 			bool flag = true;
-			int num1 = id;
-			int num2 = 0;
-			int num3 = 0;
+			int currentGroup = id;
+			int stepCount = 0;
+			int linkCount = 0;
 			while (flag)
 			{
 				// An id of 65535 on entry returns 0.
-				if (num1 != (int)ushort.MaxValue)
+				if (currentGroup != (int)ushort.MaxValue)
 				{
-					int groupId = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num1].GroupId;
-					++num3;
-					num1 = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num1].NextGroup;
+					int groupId = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].GroupId;
+					++linkCount;
+					currentGroup = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].NextGroup;
 				}
 				else
 					flag = false;
-				++num2;
-				if (num2 >= 10000)
+				++stepCount;
+				if (stepCount >= 10000)
 					flag = false;
 			}
-			return num3;
+			return linkCount;
 		}
 
 		/// <summary>
@@ -307,24 +307,24 @@ namespace PanelAnchise
 			{
 				uint index = (uint)equation * (uint)SingleEquation_SIZE;
 				txtDescrizione.ResetText();
-				string str1 = "";
-				for (int index1 = 0; index1 < 20; ++index1)
+				string equationText = "";
+				for (int charIndex = 0; charIndex < 20; ++charIndex)
 				{
 					// The label ends at its first zero byte or after 20 bytes.
-					if ((int)EquationPrg[(long)index + (long)index1] == 0)
+					if ((int)EquationPrg[(long)index + (long)charIndex] == 0)
 					{
 						break;
 					}
-					txtDescrizione.Text += Convert.ToChar(EquationPrg[(long)index + (long)index1]).ToString();
+					txtDescrizione.Text += Convert.ToChar(EquationPrg[(long)index + (long)charIndex]).ToString();
 				}
                 // The label read byte by byte just above is read again here as UTF-8 over the same
                 // 20 bytes, cut at the first NUL, and this result replaces it.
                 Encoding encoding = (Encoding)Encoding.GetEncoding("utf-8").Clone();
                 encoding.EncoderFallback = (EncoderFallback)new EncoderReplacementFallback("");
-                string str2 = encoding.GetString(EquationPrg, (int)index, 20);
-                if (str2.Contains<char>(char.MinValue))
-                    str2 = str2.Substring(0, str2.IndexOf(char.MinValue));
-                txtDescrizione.Text = str2;
+                string utf8Label = encoding.GetString(EquationPrg, (int)index, 20);
+                if (utf8Label.Contains<char>(char.MinValue))
+                    utf8Label = utf8Label.Substring(0, utf8Label.IndexOf(char.MinValue));
+                txtDescrizione.Text = utf8Label;
 				// Equations 0 and 1 are read-only: editing and the operand and operator panels are
 				// turned off for them.
 				if ((int)equation > 1)
@@ -365,26 +365,26 @@ namespace PanelAnchise
 				ListViewItem item = this.lswEquation.Items[(int)equation];
 				item.ImageIndex = 1;
 				t_equation_item[] tex1 = new t_equation_item[100];
-				for (int index1 = 0; index1 < 100; ++index1)
+				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
-					tex1[index1].itype = (byte) 255;
-                    tex1[index1].ivalue = (ushort)65535;
+					tex1[itemIndex].itype = (byte) 255;
+                    tex1[itemIndex].ivalue = (ushort)65535;
                 }
-				for (int index1 = 0; index1 < 100; ++index1)
+				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
-					tex1[index1].itype = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[index1].itype;
-					tex1[index1].ivalue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[index1].ivalue;
+					tex1[itemIndex].itype = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[itemIndex].itype;
+					tex1[itemIndex].ivalue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[itemIndex].ivalue;
 				}
 				if (this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[0].itype != (ushort)255 && this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[0].ivalue != (ushort)65535)
 					item.ImageIndex = 2;
-				for (int index1 = 0; index1 < 100; ++index1)
+				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
 					// A slot with 255 in both the type byte and the high value byte marks the end
 					// of the equation.
-					if (this.EquationPrg[(long)index + 20L + (long)index1 * 4L] == (byte) 255 && this.EquationPrg[(long)index + 20L + (long)index1 * 4L + 3L] == (byte)255)
+					if (this.EquationPrg[(long)index + 20L + (long)itemIndex * 4L] == (byte) 255 && this.EquationPrg[(long)index + 20L + (long)itemIndex * 4L + 3L] == (byte)255)
 						break;
 					item.ImageIndex = 2;
-					str1 += this.ConvertToText((uint)index + 20U + (uint)index1 * 4U);
+					equationText += this.ConvertToText((uint)index + 20U + (uint)itemIndex * 4U);
 				}
 				// This overrides the status group taken from the raw buffer above, using the value
 				// in the RAM structure.
@@ -401,8 +401,8 @@ namespace PanelAnchise
                     // A value outside 0 to 9999 is taken as no group, since 65535 ends the list.
                     if (num >= 0 && num < 10000)
                     {
-                        int index1 = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
-                        txtInputGroups.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index1].Label + " (" + Convert.ToString(index1 + 1) + ")";
+                        int groupIndex = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
+                        txtInputGroups.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[groupIndex].Label + " (" + Convert.ToString(groupIndex + 1) + ")";
                     }
                     else
                         btnViewInG.SendToBack();
@@ -489,8 +489,8 @@ namespace PanelAnchise
 			if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
 			{
 				txtInputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups);
-				int num2 = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups);
-				if (num2 >= 0 && num2 < 10000)
+				int inputGroupId = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups);
+				if (inputGroupId >= 0 && inputGroupId < 10000)
 				{
 					int index = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[(int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups].GroupId;
 					txtInputGroups.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Label + " (" + Convert.ToString(index + 1) + ")";
@@ -503,18 +503,18 @@ namespace PanelAnchise
 				btnViewInG.Visible = false;
 				btnViewInG.Visible = true;
 				btnViewInG.BringToFront();
-				int num3 = CaricaNumGruppi(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups);
-				if (num3 == 0)
+				int groupCount = CaricaNumGruppi(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups);
+				if (groupCount == 0)
 				{
 					btnViewInG.ImageIndex = 0;
 					btnViewInG.BackColor = Color.Crimson;
 				}
-				else if (num3 == 1)
+				else if (groupCount == 1)
 				{
 					btnViewInG.ImageIndex = 1;
 					btnViewInG.BackColor = Color.Green;
 				}
-				else if (num3 > 0)
+				else if (groupCount > 0)
 				{
 					btnViewInG.ImageIndex = 2;
 					btnViewInG.BackColor = Color.Green;
@@ -535,7 +535,7 @@ namespace PanelAnchise
 					return;
 				Button button = (Button)sender;
 				string str = button.Tag.ToString();
-				int num1 = str == "_on" ? (int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[this.oldRow].OnActionId : (int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[this.oldRow].OffActionId;
+				int currentActionId = str == "_on" ? (int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[this.oldRow].OnActionId : (int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[this.oldRow].OffActionId;
 				this._Main.pubCommnLine.cabinet = 0;
 				this._Main.pubCommnLine.loopModulo = 0;
 				this._Main.pubCommnLine.loopOnModulo = 0;
@@ -556,7 +556,7 @@ namespace PanelAnchise
 				}
 				int indexAction = str == "_on" ? actionIdOn : actionIdOff;
 				FormDialogAction formDialogAction = new FormDialogAction(ref this._Ram_Globale, this._A, _DatiGlobali, (byte)0, indexAction, _Main.ModalitaIAS);
-				int num2 = (int)formDialogAction.ShowDialog();
+				int dialogResult = (int)formDialogAction.ShowDialog();
 				this.RiempiAzione(ref this.cmbActionID_ON);
 				this.RiempiAzione(ref this.cmbActionID_OFF);
 				if (str == "_on")
@@ -610,65 +610,65 @@ namespace PanelAnchise
 				int source = oldRow;
 				t_equation_item[] equationItemArray = new t_equation_item[100];
 				t_equation_item[] sourceItems = new t_equation_item[100];
-				for (int index2 = 0; index2 < 100; ++index2)
+				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
-					equationItemArray[index2].itype = byte.MaxValue;
-					equationItemArray[index2].ivalue = (ushort)65535;
-					sourceItems[index2].itype = byte.MaxValue;
-					sourceItems[index2].ivalue = (ushort)65535;
+					equationItemArray[itemIndex].itype = byte.MaxValue;
+					equationItemArray[itemIndex].ivalue = (ushort)65535;
+					sourceItems[itemIndex].itype = byte.MaxValue;
+					sourceItems[itemIndex].ivalue = (ushort)65535;
 				}
 				if (source >= 0)
 				{
-					for (int index2 = 0; index2 < 100; ++index2)
+					for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 					{
 						// The items are rebuilt from the raw buffer, with the value as the low
 						// byte plus the high byte times 256. They are converted to postfix form
 						// before being stored.
-						sourceItems[index2].itype =
-							(byte)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)index2 * 4L];
-						sourceItems[index2].ivalue = (ushort)((int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)index2 * 4L + 2L] + (int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)index2 * 4L + 3L] * 256);
+						sourceItems[itemIndex].itype =
+							(byte)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)itemIndex * 4L];
+						sourceItems[itemIndex].ivalue = (ushort)((int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)itemIndex * 4L + 2L] + (int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)itemIndex * 4L + 3L] * 256);
 					}
 				}
 				this.to_postfixSmart(ref sourceItems, ref equationItemArray);
-				for (int index2 = 0; index2 < 100; ++index2)
+				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
-					this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[index2].itype = equationItemArray[index2].itype;
-					this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[index2].ivalue = equationItemArray[index2].ivalue;
+					this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].itype = equationItemArray[itemIndex].itype;
+					this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].ivalue = equationItemArray[itemIndex].ivalue;
 				}
 				// Copies the label, items, actions, status and times to the same equation index on
 				// every panel that is present, out of the 48 in the cluster.
-				for (byte index2 = 0; index2 < (byte)48; ++index2)
+				for (byte panelIndex = 0; panelIndex < (byte)48; ++panelIndex)
 				{
-					if (this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].IsPresente)
+					if (this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].IsPresente)
 					{
 						int num = (int)((uint)oldRow * (uint)this.SingleEquation_SIZE);
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label = this.txtDescrizione.Text;
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label = this.txtDescrizione.Text;
 						Encoding encoding = (Encoding)Encoding.GetEncoding("utf-8").Clone();
 						encoding.EncoderFallback = (EncoderFallback)new EncoderReplacementFallback("");
-						int length = this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length;
+						int length = this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length;
 						// The label is padded with spaces to 20 characters.
-						if (this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length < 20)
+						if (this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length < 20)
 						{
-							for (int index1 = 0; index1 < 20 - length; ++index1)
-								this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label += " ";
+							for (int padIndex = 0; padIndex < 20 - length; ++padIndex)
+								this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label += " ";
 						}
-						byte[] numArray = new byte[this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length + 40];
-						encoding.GetBytes(this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label, 0, this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length, numArray, 0);
+						byte[] numArray = new byte[this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length + 40];
+						encoding.GetBytes(this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label, 0, this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length, numArray, 0);
 						// The bytes go into the local EquationPrg buffer, not into the buffer of
 						// each node, and the last byte is left out.
-						for (byte index1 = 0; index1 < this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].Label.Length - 1 && index1 < 19; ++index1)
-							this.EquationPrg[num + (int)index1] = numArray[(int)index1];
-						for (int index1 = 0; index1 < 100; ++index1)
+						for (byte byteIndex = 0; byteIndex < this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length - 1 && byteIndex < 19; ++byteIndex)
+							this.EquationPrg[num + (int)byteIndex] = numArray[(int)byteIndex];
+						for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 						{
-							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].EquationItem[index1].itype = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[index1].itype;
-							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].EquationItem[index1].ivalue = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[index1].ivalue;
+							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].EquationItem[itemIndex].itype = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].itype;
+							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].EquationItem[itemIndex].ivalue = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].ivalue;
 						}
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].OffActionId = Convert.ToUInt16(this.cmbActionID_OFF.SelectedValue);
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].OnActionId = Convert.ToUInt16(this.cmbActionID_ON.SelectedValue);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].OffActionId = Convert.ToUInt16(this.cmbActionID_OFF.SelectedValue);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].OnActionId = Convert.ToUInt16(this.cmbActionID_ON.SelectedValue);
 						if (this.cmbStatusGroup.SelectedIndex >= 0)
-							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].StatusToGroup = Convert.ToByte(this.cmbStatusGroup.SelectedIndex);
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].ValidationTime = validationTime;
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)index2].Equation[oldRow].SustainTime = sustainTime;
+							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].StatusToGroup = Convert.ToByte(this.cmbStatusGroup.SelectedIndex);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].ValidationTime = validationTime;
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].SustainTime = sustainTime;
 					}
 				}
 			}
