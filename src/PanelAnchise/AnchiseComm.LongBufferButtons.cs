@@ -33,13 +33,13 @@ namespace PanelAnchise {
 				// 600000. Only PRAESIDIA uses this size. Other models use the span MimicPrg -
 				// LoopModulePrg plus 14336 bytes.
 				bool flag_Es50 = AnchiseFunction.IsNewCommonLine(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Repeater[0].Panel.FirmaRom, _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO);
-				uint num = 600000;
+				uint bufferSize = 600000;
 				if (flag_Es50) {
-					num = 700000;
+					bufferSize = 700000;
 				}
-				byte[] array = new byte[num];
+				byte[] array = new byte[bufferSize];
 				if(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
-					array = new byte[num];
+					array = new byte[bufferSize];
 				}
 				else {
 					array = new byte[(MappaRam.MimicPrg - (MappaRam.LoopModulePrg) + 14336)];
@@ -63,8 +63,8 @@ namespace PanelAnchise {
 					// gives 44.
 					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
 				}
-				uint num2 = MappaRam.LoopModulePrg;
-				int num3 = 0;
+				uint blockAddress = MappaRam.LoopModulePrg;
+				int byteCount = 0;
 				int num4 = 0;
 				// The cluster is changed only on request, so a caller that already set
 				// _myCanale.Cluster keeps it.
@@ -77,7 +77,7 @@ namespace PanelAnchise {
 					MyCloud myCloud = new MyCloud();
 					int i = 0;
 					if(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
-						i = Convert.ToInt32(num);
+						i = Convert.ToInt32(bufferSize);
 					} else {
 						i = (int)(MappaRam.MimicPrg - (MappaRam.LoopModulePrg)) + 14336;
 					}
@@ -85,58 +85,58 @@ namespace PanelAnchise {
 					array = new byte[i];
 					Array.Copy(this.LongBufferCloud, array, array.Length);
 
-					int num5 = 0;
-					int num6 = i;
-					byte[] array2 = new byte[64000];
-					int num7 = array2.Length;
-					int num8 = num7;
+					int bytesSent = 0;
+					int transferSize = i;
+					byte[] blockBuffer = new byte[64000];
+					int blockSize = blockBuffer.Length;
+					int blockLength = blockSize;
 					// The progress bar counts bytes, so its maximum is the total transfer size.
-					this.pb.Maximum = num6;
+					this.pb.Maximum = transferSize;
 					this.pb.Value = 0;
-					while (num5 < num6) {
+					while (bytesSent < transferSize) {
 						try {
-							if (num5 + num8 < num6) {
-								Array.Copy(array, num5, array2, 0, num8);
+							if (bytesSent + blockLength < transferSize) {
+								Array.Copy(array, bytesSent, blockBuffer, 0, blockLength);
 							} else {
-								Array.Copy(array, num5, array2, 0, num6 - num5);
+								Array.Copy(array, bytesSent, blockBuffer, 0, transferSize - bytesSent);
 							}
 						} catch (Exception) {
 						}
-						if (num5 + num8 <= num6) {
-							num5 += Convert.ToUInt16(num8);
-							num8 = num7;
+						if (bytesSent + blockLength <= transferSize) {
+							bytesSent += Convert.ToUInt16(blockLength);
+							blockLength = blockSize;
 						} else {
-							num5 += Convert.ToUInt16(num8);
-							num8 = num6 - num5;
+							bytesSent += Convert.ToUInt16(blockLength);
+							blockLength = transferSize - bytesSent;
 						}
-						if (myCloud.DirectFireWrite(AnchiseGeneral.Url_Direct_Cloud(), AnchiseGeneral.Url_Direct_Cloud(), ref array2, num2, num8, 160, Convert.ToByte(this._myCanale.Panel), this.channel.ID_Panel, ref this.channel.Handle, this.channel.ClientID, this.channel.Token, this.channel.Tunneling, 1) != 0) {
+						if (myCloud.DirectFireWrite(AnchiseGeneral.Url_Direct_Cloud(), AnchiseGeneral.Url_Direct_Cloud(), ref blockBuffer, blockAddress, blockLength, 160, Convert.ToByte(this._myCanale.Panel), this.channel.ID_Panel, ref this.channel.Handle, this.channel.ClientID, this.channel.Token, this.channel.Tunneling, 1) != 0) {
 							// The first rejected block aborts the write. -1 makes the final check
 							// return false.
-							num5 = -1;
+							bytesSent = -1;
 							break;
 						}
-						if (num8 > 0) {
+						if (blockLength > 0) {
 							try {
-								num2 += Convert.ToUInt32(num8);
-								this.pb.Value += num8;
+								blockAddress += Convert.ToUInt32(blockLength);
+								this.pb.Value += blockLength;
 								this.pb.Refresh();
 							} catch (Exception) {
 							}
 						}
 					}
-					num3 = num5;
+					byteCount = bytesSent;
 				} else {
 					Array.Copy(this.LongBufferCloud, array, array.Length);
 					if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
-						num3 = ScriviPacketStruct(array, num2, Convert.ToInt32(num));
+						byteCount = ScriviPacketStruct(array, blockAddress, Convert.ToInt32(bufferSize));
 					} else {
 						Array.Resize(ref array, 300000);
-						num3 = ScriviPacketStruct(array, num2, array.Length);
+						byteCount = ScriviPacketStruct(array, blockAddress, array.Length);
 					}
 				}
 				bool result;
 				// Any non-negative byte count from either path counts as success.
-				if (num3 >= 0) {
+				if (byteCount >= 0) {
 					result = true;
 				} else {
 					result = false;
@@ -177,8 +177,8 @@ namespace PanelAnchise {
 				} else {
 					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
 				}
-				uint num = MappaRam.LoopModulePrg;
-				int num2 = 0;
+				uint blockAddress = MappaRam.LoopModulePrg;
+				int byteCount = 0;
 				int num3 = 0;
 				if (CambiaClusterCanele) {
 					_myCanale.Cluster = Cluster;
@@ -187,50 +187,50 @@ namespace PanelAnchise {
 				// before the whole read is abandoned.
 				if (_myCanale.TipoComm == 4) {
 					MyCloud myCloud = new MyCloud();
-					int num4 = 0;
+					int bufferSize = 0;
 					if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
-						num4 = array.Length;
+						bufferSize = array.Length;
 					} else if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA-ULTRA") {
-						num4 = array.Length;
+						bufferSize = array.Length;
 					} else {
-						num4 = 300000;
+						bufferSize = 300000;
 					}
-					array = new byte[num4];
-					int num5 = 0;
-					int num6 = num4;
-					byte[] array2 = new byte[64000];
-					int num7 = array2.Length;
-					int num8 = num7;
-					this.pb.Maximum = num6;
+					array = new byte[bufferSize];
+					int bytesRead = 0;
+					int transferSize = bufferSize;
+					byte[] blockBuffer = new byte[64000];
+					int blockSize = blockBuffer.Length;
+					int blockLength = blockSize;
+					this.pb.Maximum = transferSize;
 					this.pb.Value = 0;
-					while (num5 < num6) {
-						bool flag = false;
+					while (bytesRead < transferSize) {
+						bool blockRead = false;
 						for (int i = 0; i < channel.opt.tries; i++) {
-							if (myCloud.DirectFireRead(AnchiseGeneral.Url_Direct_Cloud(), AnchiseGeneral.Url_Direct_Cloud(), ref array2, num, num8, 160, Convert.ToByte(this._myCanale.Panel), this.channel.ID_Panel, ref this.channel.Handle, this.channel.ClientID, this.channel.Token, this.channel.Tunneling, 1) == 0) {
-								flag = true;
+							if (myCloud.DirectFireRead(AnchiseGeneral.Url_Direct_Cloud(), AnchiseGeneral.Url_Direct_Cloud(), ref blockBuffer, blockAddress, blockLength, 160, Convert.ToByte(this._myCanale.Panel), this.channel.ID_Panel, ref this.channel.Handle, this.channel.ClientID, this.channel.Token, this.channel.Tunneling, 1) == 0) {
+								blockRead = true;
 								try {
 									// The last block is clipped to the bytes still missing, so the
 									// target array is never overrun.
-									if (num5 + num8 < num6) {
-										Array.Copy(array2, 0, array, num5, num8);
+									if (bytesRead + blockLength < transferSize) {
+										Array.Copy(blockBuffer, 0, array, bytesRead, blockLength);
 									} else {
-										Array.Copy(array2, 0, array, num5, num6 - num5);
+										Array.Copy(blockBuffer, 0, array, bytesRead, transferSize - bytesRead);
 									}
 								} catch (Exception) {
 								}
-								if (num5 + num8 <= num6) {
-									num5 += Convert.ToUInt16(num8);
-									num8 = num7;
+								if (bytesRead + blockLength <= transferSize) {
+									bytesRead += Convert.ToUInt16(blockLength);
+									blockLength = blockSize;
 								} else {
-									num5 += Convert.ToUInt16(num8);
-									num8 = num6 - num5;
+									bytesRead += Convert.ToUInt16(blockLength);
+									blockLength = transferSize - bytesRead;
 								}
-								if (num8 > 0) {
+								if (blockLength > 0) {
 									try {
 										// Address, destination offset and progress all move by the
 										// same count, so each block lands where it was read from.
-										num += Convert.ToUInt32(num8);
-										this.pb.Value += num8;
+										blockAddress += Convert.ToUInt32(blockLength);
+										this.pb.Value += blockLength;
 										this.pb.Refresh();
 									} catch (Exception) {
 									}
@@ -238,29 +238,29 @@ namespace PanelAnchise {
 								break;
 							}
 						}
-						if (!flag) {
+						if (!blockRead) {
 							// A block that fails every retry resets the count to 0. This makes the
 							// length check below report failure instead of returning a partial
 							// buffer.
-							num5 = 0;
+							bytesRead = 0;
 							break;
 						}
 					}
-					num2 = num5;
+					byteCount = bytesRead;
 				} else {
 					if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
-						num2 = LeggiPacketStruct(ref array, num, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+						byteCount = LeggiPacketStruct(ref array, blockAddress, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					} else if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA-ULTRA") {
-						num2 = LeggiPacketStruct(ref array, num, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+						byteCount = LeggiPacketStruct(ref array, blockAddress, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					} else {
 						array = new byte[300000];
-						num2 = LeggiPacketStruct(ref array, num, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+						byteCount = LeggiPacketStruct(ref array, blockAddress, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					}
 				}
 				bool result;
 				// Success requires the full requested length. On failure LongBuffer becomes a
 				// single byte rather than null, so callers reading Length do not throw.
-				if (num2 >= array.Length) {
+				if (byteCount >= array.Length) {
 					this.LongBuffer = new byte[array.Length];
 					array.CopyTo(this.LongBuffer, 0);
 					result = AxErrState;
@@ -300,18 +300,18 @@ namespace PanelAnchise {
 				} else {
 					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
 				}
-				uint num = 0;
-				int num2 = 0;
+				uint recordAddress = 0;
+				int byteCount = 0;
 				int num3 = 0;
 				if (CambiaClusterCanele) {
 					_myCanale.Cluster = Cluster;
 				}
 				for (int i = (int)FromPanel; i < AxFrom; i++) {
-					num = (uint)(MappaRam.PanelRt + (ulong)(long)i);
-					num2 = LeggiPacketStruct(ref array, num, (uint)10, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+					recordAddress = (uint)(MappaRam.PanelRt + (ulong)(long)i);
+					byteCount = LeggiPacketStruct(ref array, recordAddress, (uint)10, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					// A short read stops the scan at once and returns false. Panels decoded
 					// earlier keep their new values.
-					if (num2 >= array.Length) {
+					if (byteCount >= array.Length) {
 						byte b = 0;
 						// Bits 0 and 1 of byte 0 encode the cabinet. Both set gives 3, only bit 0
 						// gives 1, only bit 1 gives 2, and neither gives 0.
@@ -370,33 +370,33 @@ namespace PanelAnchise {
 				} else {
 					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
 				}
-				uint num = 0;
-				int num2 = 0;
-				int num3 = 0;
+				uint blockAddress = 0;
+				int byteCount = 0;
+				int recordOffset = 0;
 				if (CambiaClusterCanele) {
 					_myCanale.Cluster = Cluster;
 				}
-				num = MappaRam.CustomButtonPrg;
+				blockAddress = MappaRam.CustomButtonPrg;
 				// IndexRepeater 100 is the sentinel for the IAS display. Any other value is the
 				// index of an ordinary repeater display.
 				if (IndexRepeater != 100) {
 					//NORMAL REPEATER
-					num2 = LeggiPacketStruct(ref array, num, (uint)array.Length, 0, Convert.ToByte(IndexRepeater), _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
-					if (num2 >= array.Length) {
+					byteCount = LeggiPacketStruct(ref array, blockAddress, (uint)array.Length, 0, Convert.ToByte(IndexRepeater), _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+					if (byteCount >= array.Length) {
 						for (int i = (int)FromPanel; i < AxFrom; i++) {
-							LeggiStringa(ref _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Label, array, num3);
-							num3 += 20;
+							LeggiStringa(ref _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Label, array, recordOffset);
+							recordOffset += 20;
 							// Little-endian: low byte first. Bytes 0x2C, 0x01 give 44 + 1 * 256 =
 							// 300.
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId = (ushort)((int)array[num3] + (int)array[num3 + 1] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos = (ushort)((int)array[num3 + 2] + (int)array[num3 + 3] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos = (ushort)((int)array[num3 + 4] + (int)array[num3 + 5] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize = (ushort)((int)array[num3 + 6] + (int)array[num3 + 7] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize = (ushort)((int)array[num3 + 8] + (int)array[num3 + 9] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber = (ushort)((int)array[num3 + 10] + (int)array[num3 + 11] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId = (ushort)((int)array[recordOffset] + (int)array[recordOffset + 1] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos = (ushort)((int)array[recordOffset + 2] + (int)array[recordOffset + 3] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos = (ushort)((int)array[recordOffset + 4] + (int)array[recordOffset + 5] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize = (ushort)((int)array[recordOffset + 6] + (int)array[recordOffset + 7] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize = (ushort)((int)array[recordOffset + 8] + (int)array[recordOffset + 9] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber = (ushort)((int)array[recordOffset + 10] + (int)array[recordOffset + 11] * 256);
 							// Bit 0 of the flags byte drives both Enabled and isPresente, so a
 							// disabled button is treated as absent.
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 0)) {
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 0)) {
 								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Enabled = 1;
 								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].isPresente = true;
 							} else {
@@ -407,14 +407,14 @@ namespace PanelAnchise {
 							// Flag bits 1 to 4 are shifted down into level bits 0 to 3. For
 							// example, flags 0x0B (bits 0, 1 and 3) gives Enabled 1 and Level
 							// 0x05.
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 1)) level = AnchiseFunction.SetBit(level, 0, true);
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 2)) level = AnchiseFunction.SetBit(level, 1, true);
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 3)) level = AnchiseFunction.SetBit(level, 2, true);
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 4)) level = AnchiseFunction.SetBit(level, 3, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 1)) level = AnchiseFunction.SetBit(level, 0, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 2)) level = AnchiseFunction.SetBit(level, 1, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 3)) level = AnchiseFunction.SetBit(level, 2, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 4)) level = AnchiseFunction.SetBit(level, 3, true);
 							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level = level;
 							// This skips the flags byte and the spare byte, moving to the next
 							// 34-byte record.
-							num3 += 14;
+							recordOffset += 14;
 						}
 					} else {
 						bool result = false;
@@ -423,20 +423,20 @@ namespace PanelAnchise {
 				} else {
 					//REPEATER IAS
 
-					num2 = LeggiPacketStructIAS(ref array, num, (uint)array.Length, 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+					byteCount = LeggiPacketStructIAS(ref array, blockAddress, (uint)array.Length, 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					// The IAS display is read with its own packet call, using fixed argument 4.
 					// The record layout is the same.
-					if (num2 >= array.Length) {
+					if (byteCount >= array.Length) {
 						for (int i = (int)FromPanel; i < AxFrom; i++) {
-							LeggiStringa(ref _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Label, array, num3);
-							num3 += 20;
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId = (ushort)((int)array[num3] + (int)array[num3 + 1] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos = (ushort)((int)array[num3 + 2] + (int)array[num3 + 3] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos = (ushort)((int)array[num3 + 4] + (int)array[num3 + 5] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize = (ushort)((int)array[num3 + 6] + (int)array[num3 + 7] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize = (ushort)((int)array[num3 + 8] + (int)array[num3 + 9] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber = (ushort)((int)array[num3 + 10] + (int)array[num3 + 11] * 256);
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 0)) {
+							LeggiStringa(ref _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Label, array, recordOffset);
+							recordOffset += 20;
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId = (ushort)((int)array[recordOffset] + (int)array[recordOffset + 1] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos = (ushort)((int)array[recordOffset + 2] + (int)array[recordOffset + 3] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos = (ushort)((int)array[recordOffset + 4] + (int)array[recordOffset + 5] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize = (ushort)((int)array[recordOffset + 6] + (int)array[recordOffset + 7] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize = (ushort)((int)array[recordOffset + 8] + (int)array[recordOffset + 9] * 256);
+							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber = (ushort)((int)array[recordOffset + 10] + (int)array[recordOffset + 11] * 256);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 0)) {
 								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Enabled = 1;
 								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].isPresente = true;
 							} else {
@@ -444,12 +444,12 @@ namespace PanelAnchise {
 								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].isPresente = false;
 							}
 							byte level = 0;
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 1)) level = AnchiseFunction.SetBit(level, 0, true);
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 2)) level = AnchiseFunction.SetBit(level, 1, true);
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 3)) level = AnchiseFunction.SetBit(level, 2, true);
-							if (AnchiseFunction.IsBitSet(array[num3 + 12], 4)) level = AnchiseFunction.SetBit(level, 3, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 1)) level = AnchiseFunction.SetBit(level, 0, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 2)) level = AnchiseFunction.SetBit(level, 1, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 3)) level = AnchiseFunction.SetBit(level, 2, true);
+							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 4)) level = AnchiseFunction.SetBit(level, 3, true);
 							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level = level;
-							num3 += 14;
+							recordOffset += 14;
 						}
 					} else {
 						bool result = false;
@@ -493,71 +493,71 @@ namespace PanelAnchise {
 				if (CambiaClusterCanele) {
 					_myCanale.Cluster = Cluster;
 				}
-				uint num = 0;
-				int num2 = 0;
-				int num3 = 0;
+				uint blockAddress = 0;
+				int byteCount = 0;
+				int recordOffset = 0;
 				if (IndexRepeater != 100) {
 					for (int i = (int)FromPanel; i < (int)AxTo; i++) {
 						// questo è il comando per scrivere i bottoni di un reppetitore tradizionale
-						ScriviStringa(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Label, ref array, num3);
-						num3 += 20;
+						ScriviStringa(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Label, ref array, recordOffset);
+						recordOffset += 20;
 						// Each value is split little-endian. 300 is written as 300 % 256 = 44,
 						// then 300 / 256 = 1.
-						array[num3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId % 256);
-						array[num3 + 1] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId / 256);
-						array[num3 + 2] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos % 256);
-						array[num3 + 3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos / 256);
-						array[num3 + 4] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos % 256);
-						array[num3 + 5] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos / 256);
-						array[num3 + 6] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize % 256);
-						array[num3 + 7] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize / 256);
-						array[num3 + 8] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize % 256);
-						array[num3 + 9] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize / 256);
-						array[num3 + 10] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber % 256);
-						array[num3 + 11] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber / 256);
+						array[recordOffset] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId % 256);
+						array[recordOffset + 1] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId / 256);
+						array[recordOffset + 2] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos % 256);
+						array[recordOffset + 3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos / 256);
+						array[recordOffset + 4] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos % 256);
+						array[recordOffset + 5] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos / 256);
+						array[recordOffset + 6] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize % 256);
+						array[recordOffset + 7] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize / 256);
+						array[recordOffset + 8] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize % 256);
+						array[recordOffset + 9] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize / 256);
+						array[recordOffset + 10] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber % 256);
+						array[recordOffset + 11] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber / 256);
 						// The flags byte starts at zero in the fresh array, so only bits need
 						// setting. Enabled goes to bit 0, and level bits 0 to 3 go to bits 1 to 4,
 						// the inverse of the read mapping.
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Enabled, 0)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 0, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 0)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 1, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 1)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 2, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 2)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 3, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 3)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 4, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Enabled, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 0, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 1, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 1)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 2, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 2)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 3, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 3)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 4, true);
 						// This skips the flags byte and leaves the spare byte as zero.
-						num3 += 14;
+						recordOffset += 14;
 					}
-					num = MappaRam.CustomButtonPrg;
+					blockAddress = MappaRam.CustomButtonPrg;
 					// The block is sent once, after every record has been encoded.
-					num2 = ScriviPacketStruct(array, num, 340, 0, Convert.ToByte(IndexRepeater));
+					byteCount = ScriviPacketStruct(array, blockAddress, 340, 0, Convert.ToByte(IndexRepeater));
 				} else {
 					for (int i = (int)FromPanel; i < (int)AxTo; i++) {
 						// questo è il comando per scrivere i bottoni del reppetitore IAS
-						ScriviStringa(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Label, ref array, num3);
-						num3 += 20;
-						array[num3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId % 256);
-						array[num3 + 1] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId / 256);
-						array[num3 + 2] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos % 256);
-						array[num3 + 3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos / 256);
-						array[num3 + 4] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos % 256);
-						array[num3 + 5] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos / 256);
-						array[num3 + 6] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize % 256);
-						array[num3 + 7] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize / 256);
-						array[num3 + 8] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize % 256);
-						array[num3 + 9] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize / 256);
-						array[num3 + 10] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber % 256);
-						array[num3 + 11] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber / 256);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Enabled, 0)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 0, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 0)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 1, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 1)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 2, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 2)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 3, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 3)) array[num3 + 12] = AnchiseFunction.SetBit(array[num3 + 12], 4, true);
-						num3 += 14;
+						ScriviStringa(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Label, ref array, recordOffset);
+						recordOffset += 20;
+						array[recordOffset] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId % 256);
+						array[recordOffset + 1] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId / 256);
+						array[recordOffset + 2] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos % 256);
+						array[recordOffset + 3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos / 256);
+						array[recordOffset + 4] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos % 256);
+						array[recordOffset + 5] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos / 256);
+						array[recordOffset + 6] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize % 256);
+						array[recordOffset + 7] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize / 256);
+						array[recordOffset + 8] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize % 256);
+						array[recordOffset + 9] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize / 256);
+						array[recordOffset + 10] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber % 256);
+						array[recordOffset + 11] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber / 256);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Enabled, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 0, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 1, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 1)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 2, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 2)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 3, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 3)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 4, true);
+						recordOffset += 14;
 					}
-					num = MappaRam.CustomButtonPrg;
-					num2 = ScriviPacketStructIAS(array, num, array.Length, 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+					blockAddress = MappaRam.CustomButtonPrg;
+					byteCount = ScriviPacketStructIAS(array, blockAddress, array.Length, 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 				}
 				// Only a positive byte count from the write counts as success.
-				AxErrState &= (num2 > 0);
+				AxErrState &= (byteCount > 0);
 				return AxErrState;
 			} catch (Exception ex) {
 				MessageBox.Show(ex.Message);
