@@ -5,7 +5,7 @@ namespace PanelAnchise
     public partial class FormMain : Form
     {
         /// <summary>
-        /// Controls created by InitializeComponent (FormMain.14.cs). The dock, the breadcrumb
+        /// Controls created by InitializeComponent (FormMain.Layout.Designer.cs). The dock, the breadcrumb
         /// root and the read/write progress pair are used by the views, so they are public.
         /// </summary>
         private System.ComponentModel.IContainer components = null;

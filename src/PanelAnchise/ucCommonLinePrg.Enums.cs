@@ -2,7 +2,7 @@ namespace PanelAnchise
 {
     public partial class ucCommonLinePrg
     {
-        // Language sections read by the combo fillers of ucCommonLinePrg.13.cs. Inputs is the
+        // Language sections read by the combo fillers of ucCommonLinePrg.ComboFillers.cs. Inputs is the
         // tone list (same ids as ucConsumiLoop's section 250), set2 the signal names (section
         // 121, as in ucTerminaliPrg), Comments the "<select>" texts (section 221, as in
         // ucTerminaliPrg/ucEstinzione); the other four have no counterpart in the code.
