@@ -18,20 +18,20 @@ public partial class FormMain : Form
     /// </summary>
     public void manual()
     {
-        string text = null;
-        string text2 = null;
-        string text3 = Path.Combine(Application.StartupPath, "Previdia_Manuale del software_IT.pdf");
-        string text4 = Path.Combine(Application.StartupPath, "Previdia_Software manual_EN.pdf");
-        // Only the first visible UserControl in the dock panel counts. If none is visible, text
+        string screenName = null;
+        string helpPage = null;
+        string italianPdf = Path.Combine(Application.StartupPath, "Previdia_Manuale del software_IT.pdf");
+        string englishPdf = Path.Combine(Application.StartupPath, "Previdia_Software manual_EN.pdf");
+        // Only the first visible UserControl in the dock panel counts. If none is visible, screenName
         // stays null and the switch goes to its default branch, which opens the manual's start
         // page.
-        foreach (Control control2 in panelMainDock.Controls)
+        foreach (Control dockedControl in panelMainDock.Controls)
         {
-            if (control2 is UserControl && control2.Visible)
+            if (dockedControl is UserControl && dockedControl.Visible)
             {
                 // The switch matches this Name exactly and case-sensitively. A screen whose Name
                 // is not listed opens the manual's start page.
-                text = control2.Name;
+                screenName = dockedControl.Name;
                 break;
             }
         }
@@ -46,20 +46,20 @@ public partial class FormMain : Form
             // instead.
             try
             {
-                switch (text)
+                switch (screenName)
                 {
                     case "ucNewPanelUltraMicro":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/pagina%20iniziale.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/pagina%20iniziale.htm";
                         break;
                     case "ucPanel":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
                         break;
                     case "ucCpu":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_programmazione.htm";
                         break;
                     case "ucRepeater":
                     {
-                        // The visible instance is looked up again by type because text holds only
+                        // The visible instance is looked up again by type because screenName holds only
                         // the Name. Inner panels are reachable only through the typed control.
                         ucRepeater ucRepeater4 = panelMainDock.Controls.OfType<ucRepeater>().FirstOrDefault((ucRepeater ctrl) => ctrl.Visible);
                         // The node model decides the page for repeaters on these two models. For
@@ -67,61 +67,61 @@ public partial class FormMain : Form
                         // repeater parameters page.
                         if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-MICRO")
                         {
-                            // If neither pnlFront nor pnlDisplay is visible, text2 stays null. The
+                            // If neither pnlFront nor pnlDisplay is visible, helpPage stays null. The
                             // probe at the end then cannot build a request, and the local PDF
                             // opens.
                             if (ucRepeater4.pnlFront.Visible)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/compact_micro_programmazione.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/compact_micro_programmazione.htm";
                             }
                             else if (ucRepeater4.pnlDisplay.Visible)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_display.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_display.htm";
                             }
                         }
                         else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-C200xZE")
                         {
                             if (ucRepeater4.pnlFront.Visible)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/compact_micro_programmazione.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/compact_micro_programmazione.htm";
                             }
                             else if (ucRepeater4.pnlDisplay.Visible)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_display.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_display.htm";
                             }
                         }
                         else if (ucRepeater4.pnlFront.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_parametri.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_parametri.htm";
                         }
                         else if (ucRepeater4.pnlDisplay.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_display.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpmcpu_display.htm";
                         }
                         break;
                     }
                     case "ucCode":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/codici_incendio.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/codici_incendio.htm";
                         break;
                     case "ucFiltroEventi":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/filtro%20eventi.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/filtro%20eventi.htm";
                         break;
                     case "ucAction":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/azioni_incendio.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/azioni_incendio.htm";
                         break;
                     case "ucLed":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/led_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/led_programmazione.htm";
                         break;
                     case "ucLedCompact":
-                        // Both models lead to the same page. For any other model text2 stays null,
+                        // Both models lead to the same page. For any other model helpPage stays null,
                         // which ends in the local PDF.
                         if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-C200xZE")
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/led_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/led_programmazione.htm";
                         }
                         else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-MICRO")
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/led_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/led_programmazione.htm";
                         }
                         break;
                     case "ucEstinzione":
@@ -131,30 +131,30 @@ public partial class FormMain : Form
                         // pnlPoint were both visible, the zones page would be chosen.
                         if (ucEstinzione4.pnlZone.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/estinzione_zone.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/estinzione_zone.htm";
                         }
                         else if (ucEstinzione4.pnlPoint.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/estinzione_ingressi.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/estinzione_ingressi.htm";
                         }
                         else if (ucEstinzione4.pnlGroupAction.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/estinzione_gruppi.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/estinzione_gruppi.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/estinzione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/estinzione.htm";
                         }
                         break;
                     }
                     case "ucEstinzioneCompact":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/estinzione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/estinzione.htm";
                         break;
                     case "ucEstinzioneMicro":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/estinzione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/estinzione.htm";
                         break;
                     case "ucDispalyEventi":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20centrale.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20centrale.htm";
                         break;
                     case "ucLoop":
                     {
@@ -164,11 +164,11 @@ public partial class FormMain : Form
                         // mode.
                         if (ucLoop4.pnlLegend.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20loop.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20loop.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/loop_dispositivi.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/loop_dispositivi.htm";
                         }
                         break;
                     }
@@ -179,11 +179,11 @@ public partial class FormMain : Form
                         // pnlLegend.
                         if (ucGruppi4.pnlLegend.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20gruppi.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20gruppi.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_incendio.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_incendio.htm";
                         }
                         break;
                     }
@@ -194,36 +194,36 @@ public partial class FormMain : Form
                         // periodic or holiday panel is also visible.
                         if (ucTimer4.pnlLegend.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20timer.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20timer.htm";
                         }
                         else if (ucTimer4.pnlPeriodicsNoSelected.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/azioni%20periodiche.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/azioni%20periodiche.htm";
                         }
                         else if (ucTimer4.pnlHolidays.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/festività.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/festività.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/timer.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/timer.htm";
                         }
                         break;
                     }
                     case "ucReportDiag":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/diagnostica.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/diagnostica.htm";
                         break;
                     case "ucReportNewWT":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/walk%20test.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/walk%20test.htm";
                         break;
                     case "ucReportLamp":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/diagnostica.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/diagnostica.htm";
                         break;
                     case "ucUsers":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/tasto%20gestione%20account.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/tasto%20gestione%20account.htm";
                         break;
                     case "ucPanelUltra":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
                         break;
                     case "ucRepeaterIAS":
                     {
@@ -232,25 +232,25 @@ public partial class FormMain : Form
                         // to the display page.
                         if (ucRepeaterIAS2.pnlFront.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpamias_parametri.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpamias_parametri.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpamias_display.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpamias_display.htm";
                         }
                         break;
                     }
                     case "ucCpuFPAMIAS":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/fpamias_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/fpamias_programmazione.htm";
                         break;
                     case "ucCodeIAS":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/codici_vocale.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/codici_vocale.htm";
                         break;
                     case "ucActionIAS":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/azioni_vocale.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/azioni_vocale.htm";
                         break;
                     case "ucDialer4G":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_programmazione.htm";
                         break;
                     case "ucDialerCompact":
                         // The MICRO and non-MICRO branches below map tabs to the same pages. Both
@@ -261,27 +261,27 @@ public partial class FormMain : Form
                             ucDialerCompact ucDialerCompact2 = panelMainDock.Controls.OfType<ucDialerCompact>().FirstOrDefault((ucDialerCompact ctrl) => ctrl.Visible);
                             // All tab panels can be Visible at the same time. The tab in front is
                             // the one at child index 0 in its parent's z-order. The first panel
-                            // found at index 0 decides the page. If none is at index 0, text2
+                            // found at index 0 decides the page. If none is at index 0, helpPage
                             // stays null.
                             if (ucDialerCompact2.pnlOptionTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlOptionTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_programmazione.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_programmazione.htm";
                             }
                             else if (ucDialerCompact2.pnlAddressTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlAddressTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_contatti.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_contatti.htm";
                             }
                             else if (ucDialerCompact2.pnlVocalTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlVocalTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
                             }
                             else if (ucDialerCompact2.pnlActionTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlActionTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_azioni.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_azioni.htm";
                             }
                             else if (ucDialerCompact2.pnlMsgTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlMsgTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_sms.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_sms.htm";
                             }
                         }
                         else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-MICRO")
@@ -289,23 +289,23 @@ public partial class FormMain : Form
                             ucDialerCompact ucDialerCompact3 = panelMainDock.Controls.OfType<ucDialerCompact>().FirstOrDefault((ucDialerCompact ctrl) => ctrl.Visible);
                             if (ucDialerCompact3.pnlOptionTab.Parent.Controls.GetChildIndex(ucDialerCompact3.pnlOptionTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_programmazione.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_programmazione.htm";
                             }
                             else if (ucDialerCompact3.pnlAddressTab.Parent.Controls.GetChildIndex(ucDialerCompact3.pnlAddressTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_contatti.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_contatti.htm";
                             }
                             else if (ucDialerCompact3.pnlVocalTab.Parent.Controls.GetChildIndex(ucDialerCompact3.pnlVocalTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
                             }
                             else if (ucDialerCompact3.pnlActionTab.Parent.Controls.GetChildIndex(ucDialerCompact3.pnlActionTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_azioni.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_azioni.htm";
                             }
                             else if (ucDialerCompact3.pnlMsgTab.Parent.Controls.GetChildIndex(ucDialerCompact3.pnlMsgTab) == 0)
                             {
-                                text2 = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_sms.htm";
+                                helpPage = AnchiseGeneral.EnglishManual + "#programmazione/comunicatore_tel_sms.htm";
                             }
                         }
                         break;
@@ -317,44 +317,44 @@ public partial class FormMain : Form
                         // and BACnet is unchecked.
                         if (ucLan4.pnlMapTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/mappe_comunicatore.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/mappe_comunicatore.htm";
                         }
                         else if (ucLan4.pnlAddressTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_contatti.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_contatti.htm";
                         }
                         else if (ucLan4.pnlActionTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_azioni.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_azioni.htm";
                         }
                         else if (ucLan4.btnOnvifTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_telecamere.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_telecamere.htm";
                         }
                         else if (ucLan4.pnlEvacTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/sistemi%20evac.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/sistemi%20evac.htm";
                         }
                         else if (ucLan4.pnlCloudTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/cloud.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/cloud.htm";
                         }
                         else if (ucLan4.ckbBacnet.Checked && ucLan4.pnlBacnet.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/bacnet_punti.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/bacnet_punti.htm";
                         }
                         else if (ucLan4.ckbBacnet.Checked)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/bacnet_licenza.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/bacnet_licenza.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_programmazione.htm";
                         }
                         break;
                     }
                     case "ucIFAMAMP":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifamamp_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifamamp_programmazione.htm";
                         break;
                     case "ucIFAMEVAC":
                     {
@@ -363,41 +363,41 @@ public partial class FormMain : Form
                         // priority, audio file and SD card tabs all share the audio file page.
                         if (ucIFAMEVAC4.pnlAudioServer.Parent.Controls.GetChildIndex(ucIFAMEVAC4.pnlAudioServer) == 0)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_iass.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_iass.htm";
                         }
                         else if (ucIFAMEVAC4.pnlPriority.Parent.Controls.GetChildIndex(ucIFAMEVAC4.pnlPriority) == 0)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#/programmazione/ifamevac_file%20audio.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#/programmazione/ifamevac_file%20audio.htm";
                         }
                         else if (ucIFAMEVAC4.pnlAudioFile.Parent.Controls.GetChildIndex(ucIFAMEVAC4.pnlAudioFile) == 0)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_file%20audio.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_file%20audio.htm";
                         }
                         else if (ucIFAMEVAC4.pnlSdCard.Parent.Controls.GetChildIndex(ucIFAMEVAC4.pnlSdCard) == 0)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_file%20audio.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_file%20audio.htm";
                         }
                         else if (ucIFAMEVAC4.pnlCmpMsg.Parent.Controls.GetChildIndex(ucIFAMEVAC4.pnlCmpMsg) == 0)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_messaggi%20composti.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_messaggi%20composti.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifamevac_programmazione.htm";
                         }
                         break;
                     }
                     case "ucIASPager":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/basi%20microfoniche.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/basi%20microfoniche.htm";
                         break;
                     case "ucIFAMFFT":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifamfft_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifamfft_programmazione.htm";
                         break;
                     case "ucPsu":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifm24160_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifm24160_programmazione.htm";
                         break;
                     case "ucPsu1000":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifampsu_programmazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifampsu_programmazione.htm";
                         break;
                     case "ucNac":
                     {
@@ -406,40 +406,40 @@ public partial class FormMain : Form
                         // of this control goes to the expansion-module page.
                         if (ucNac2.pnlCompact.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/terminale_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/terminale_programmazione.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifmxio_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifmxio_programmazione.htm";
                         }
                         break;
                     }
                     case "ucZone":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/zone.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/zone.htm";
                         break;
                     case "ucAssegnaZone":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/zone_dispositivi.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/zone_dispositivi.htm";
                         break;
                     case "ucWizardGruppi":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_dispositivi.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_dispositivi.htm";
                         break;
                     case "ucIasEvac":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_zone%20audio.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_zone%20audio.htm";
                         break;
                     case "ucZoneAudio":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/zone%20audio.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/zone%20audio.htm";
                         break;
                     case "ucEquation":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/equazioni.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/equazioni.htm";
                         break;
                     case "ucLogger":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/registro%20eventi.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/registro%20eventi.htm";
                         break;
                     case "ucMatrixEv":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/matrice%20evacuazione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/matrice%20evacuazione.htm";
                         break;
                     case "ucTrigger":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/trigger.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/trigger.htm";
                         break;
                     case "ucMapsCam":
                     {
@@ -448,22 +448,22 @@ public partial class FormMain : Form
                         // Otherwise the camera page is used.
                         if (ucMapsCam4.mtbMappe.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/mappe_display.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/mappe_display.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/mappe_telecamere.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/mappe_telecamere.htm";
                         }
                         break;
                     }
                     case "ucDataOra":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/data_ora.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/data_ora.htm";
                         break;
                     case "ucIASAudioSector":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/settori%20audio.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/settori%20audio.htm";
                         break;
                     case "ucGruppiIAS":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_vocale.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/gruppi%20di%20uscite_vocale.htm";
                         break;
                     case "ucLanCcom":
                     {
@@ -473,40 +473,40 @@ public partial class FormMain : Form
                         // also match in that view.
                         if (ucLanCcom4.pnlSplitterBacnet.Visible && ucLanCcom4.pnlSplitterMail.Visible && ucLanCcom4.pnlSplitterDns.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/c-com_lan.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/c-com_lan.htm";
                         }
                         else if (ucLanCcom4.pnlRubrica.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/c-com_contatti.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/c-com_contatti.htm";
                         }
                         else if (ucLanCcom4.panelAction.Visible && ucLanCcom4.pnlActionTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/c-com_azioni.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/c-com_azioni.htm";
                         }
                         else if (ucLanCcom4.dgAzioniCentrale.Visible && ucLanCcom4.pnlActionTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/c-com_azioni.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/c-com_azioni.htm";
                         }
                         else if (ucLanCcom4.pnlOnvifTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_telecamere.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifmlan_telecamere.htm";
                         }
                         else if (ucLanCcom4.pnlEvacTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/sistemi%20evac.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/sistemi%20evac.htm";
                         }
                         else if (ucLanCcom4.pnlMapTab.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#/programmazione/mappe_comunicatore.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#/programmazione/mappe_comunicatore.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/c-com_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/c-com_programmazione.htm";
                         }
                         break;
                     }
                     case "ucCloud":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/cloud.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/cloud.htm";
                         break;
                     case "ucPanelMicro":
                     {
@@ -515,11 +515,11 @@ public partial class FormMain : Form
                         // settings rather than general panel programming.
                         if (ucPanelMicro4.pnlFastSettings.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
                         }
                         break;
                     }
@@ -528,11 +528,11 @@ public partial class FormMain : Form
                         ucPanelCompact ucPanelCompact4 = panelMainDock.Controls.OfType<ucPanelCompact>().FirstOrDefault((ucPanelCompact ctrl) => ctrl.Visible);
                         if (ucPanelCompact4.pnlFastSettings.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/centrale_programmazione.htm";
                         }
                         break;
                     }
@@ -544,60 +544,60 @@ public partial class FormMain : Form
                         // checks.
                         if (ucTerminaliPrg4.pnlMainBoard.Visible && ucTerminaliPrg4.cmbType.Text == "INPUT")
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ingresso_parametri.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ingresso_parametri.htm";
                         }
                         else if (ucTerminaliPrg4.pnlMainBoard.Visible && ucTerminaliPrg4.cmbType.Text == "OUTPUT")
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/uscita_parametri.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/uscita_parametri.htm";
                         }
                         else if (ucTerminaliPrg4.pnlExp.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/m-exp_espansione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/m-exp_espansione.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/terminale_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/terminale_programmazione.htm";
                         }
                         break;
                     }
                     case "ucHornet":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                         break;
                     case "ucIFAMIDANET":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                         break;
                     case "ucModuleLoop":
                     {
                         ucModuleLoop ucModuleLoop4 = panelMainDock.Controls.OfType<ucModuleLoop>().FirstOrDefault((ucModuleLoop ctrl) => ctrl.Visible);
-                        // If neither pnlCompact nor pnlMax is visible, text2 stays null, which
+                        // If neither pnlCompact nor pnlMax is visible, helpPage stays null, which
                         // ends in the local PDF.
                         if (ucModuleLoop4.pnlCompact.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/loop_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/loop_programmazione.htm";
                         }
                         else if (ucModuleLoop4.pnlMax.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ifm2l_programmazione.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ifm2l_programmazione.htm";
                         }
                         break;
                     }
                     case "ucRealTime":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20dispositvo.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/tempo%20reale%20dispositvo.htm";
                         break;
                     case "ucMicroZone":
                         // A[3] picks the input or the output page. Any value other than 1 or 2
-                        // leaves text2 null, which ends in the local PDF.
+                        // leaves helpPage null, which ends in the local PDF.
                         if (A[3] == 1)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/ingresso.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/ingresso.htm";
                         }
                         else if (A[3] == 2)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/uscita.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/uscita.htm";
                         }
                         break;
                     case "ucEquationIAS":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/equazioni.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/equazioni.htm";
                         break;
                     case "ucTimerIAS":
                     {
@@ -606,28 +606,28 @@ public partial class FormMain : Form
                         // visible. Every other state of this screen shows the timer page.
                         if (ucTimerIAS4.pnlPeriodicsNoSelected.Visible)
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/azioni%20periodiche.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/azioni%20periodiche.htm";
                         }
                         else
                         {
-                            text2 = AnchiseGeneral.EnglishManual + "#programmazione/timer.htm";
+                            helpPage = AnchiseGeneral.EnglishManual + "#programmazione/timer.htm";
                         }
                         break;
                     }
                     case "ucMixer":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/mixer.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/mixer.htm";
                         break;
                     case "ucExpModule":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/m-exp_espansione.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/m-exp_espansione.htm";
                         break;
                     case "ucImpianto":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                         break;
                     case "ucConsumiLoop":
-                        text2 = AnchiseGeneral.EnglishManual + "#programmazione/consumi%20del%20loop.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#programmazione/consumi%20del%20loop.htm";
                         break;
                     case "ucNewPanelMicro":
-                        text2 = AnchiseGeneral.EnglishManual + "#software/pagina%20iniziale.htm";
+                        helpPage = AnchiseGeneral.EnglishManual + "#software/pagina%20iniziale.htm";
                         break;
                     default:
                         // Process.Start(string) on .NET Framework goes through the shell, so the
@@ -657,7 +657,7 @@ public partial class FormMain : Form
                         });
                         httpWebResponse6.Close();
                         // Returning here skips the page probe at the end of the method, which
-                        // would otherwise run with whatever text2 held.
+                        // would otherwise run with whatever helpPage held.
                         return;
                     }
                 }
@@ -668,20 +668,20 @@ public partial class FormMain : Form
                     // message.
                     if (Database.findLanguage() != "italiano.str")
                     {
-                        if (System.IO.File.Exists(text4))
+                        if (System.IO.File.Exists(englishPdf))
                         {
                             Process.Start(new ProcessStartInfo
                             {
-                                FileName = text4,
+                                FileName = englishPdf,
                                 UseShellExecute = true
                             });
                         }
                     }
-                    else if (System.IO.File.Exists(text3))
+                    else if (System.IO.File.Exists(italianPdf))
                     {
                         Process.Start(new ProcessStartInfo
                         {
-                            FileName = text3,
+                            FileName = italianPdf,
                             UseShellExecute = true
                         });
                     }
@@ -697,16 +697,16 @@ public partial class FormMain : Form
             {
                 try
                 {
-                    switch (text)
+                    switch (screenName)
                     {
                         case "ucNewPanelUltraMicro":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/pagina%20iniziale.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/pagina%20iniziale.htm";
                             break;
                         case "ucPanel":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
                             break;
                         case "ucCpu":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/fpmcpu_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/fpmcpu_programmazione.htm";
                             break;
                         case "ucRepeater":
                         {
@@ -714,48 +714,48 @@ public partial class FormMain : Form
                             // looked up, so the ucRepeater lookup is never done for them.
                             if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-MICRO")
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/compact_micro_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/compact_micro_programmazione.htm";
                                 break;
                             }
                             if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-C200xZE")
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/compact_micro_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/compact_micro_programmazione.htm";
                                 break;
                             }
                             // Only non-MICRO and non-C200xZE repeaters reach this line. If neither
-                            // panel is visible, text2 stays null.
+                            // panel is visible, helpPage stays null.
                             ucRepeater ucRepeater4 = panelMainDock.Controls.OfType<ucRepeater>().FirstOrDefault((ucRepeater ctrl) => ctrl.Visible);
                             if (ucRepeater4.pnlFront.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/fpmcpu_parametri.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/fpmcpu_parametri.htm";
                                 break;
                             }
                             if (ucRepeater4.pnlDisplay.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/fpmcpu_display.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/fpmcpu_display.htm";
                             }
                             break;
                         }
                         case "ucCode":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/codici_incendio.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/codici_incendio.htm";
                             break;
                         case "ucFiltroEventi":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/filtro%20eventi.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/filtro%20eventi.htm";
                             break;
                         case "ucAction":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/azioni_incendio.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/azioni_incendio.htm";
                             break;
                         case "ucLed":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/led_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/led_programmazione.htm";
                             break;
                         case "ucLedCompact":
                             if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-C200xZE")
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/led_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/led_programmazione.htm";
                             }
                             else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-MICRO")
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/led_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/led_programmazione.htm";
                             }
                             break;
                         case "ucEstinzione":
@@ -763,41 +763,41 @@ public partial class FormMain : Form
                             ucEstinzione ucEstinzione3 = panelMainDock.Controls.OfType<ucEstinzione>().FirstOrDefault((ucEstinzione ctrl) => ctrl.Visible);
                             if (ucEstinzione3.pnlZone.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/estinzione_zone.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/estinzione_zone.htm";
                             }
                             else if (ucEstinzione3.pnlPoint.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/estinzione_ingressi.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/estinzione_ingressi.htm";
                             }
                             else if (ucEstinzione3.pnlGroupAction.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/estinzione_gruppi.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/estinzione_gruppi.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/estinzione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/estinzione.htm";
                             }
                             break;
                         }
                         case "ucEstinzioneCompact":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/estinzione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/estinzione.htm";
                             break;
                         case "ucEstinzioneMicro":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/estinzione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/estinzione.htm";
                             break;
                         case "ucDispalyEventi":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20centrale.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20centrale.htm";
                             break;
                         case "ucLoop":
                         {
                             ucLoop ucLoop3 = panelMainDock.Controls.OfType<ucLoop>().FirstOrDefault((ucLoop ctrl) => ctrl.Visible);
                             if (ucLoop3.pnlLegend.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20loop.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20loop.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/loop_dispositivi.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/loop_dispositivi.htm";
                             }
                             break;
                         }
@@ -806,11 +806,11 @@ public partial class FormMain : Form
                             ucGruppi ucGruppi3 = panelMainDock.Controls.OfType<ucGruppi>().FirstOrDefault((ucGruppi ctrl) => ctrl.Visible);
                             if (ucGruppi3.pnlLegend.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20gruppi.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20gruppi.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_incendio.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_incendio.htm";
                             }
                             break;
                         }
@@ -819,61 +819,61 @@ public partial class FormMain : Form
                             ucTimer ucTimer3 = panelMainDock.Controls.OfType<ucTimer>().FirstOrDefault((ucTimer ctrl) => ctrl.Visible);
                             if (ucTimer3.pnlLegend.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20timer.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20timer.htm";
                             }
                             else if (ucTimer3.pnlPeriodicsNoSelected.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/azioni%20periodiche.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/azioni%20periodiche.htm";
                             }
                             else if (ucTimer3.pnlHolidays.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/festività.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/festività.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/timer.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/timer.htm";
                             }
                             break;
                         }
                         case "ucReportDiag":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/diagnostica.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/diagnostica.htm";
                             break;
                         case "ucReportNewWT":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/walk%20test.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/walk%20test.htm";
                             break;
                         case "ucReportLamp":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/diagnostica.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/diagnostica.htm";
                             break;
                         case "ucUsers":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/tasto%20gestione%20account.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/tasto%20gestione%20account.htm";
                             break;
                         case "ucPanelUltra":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
                             break;
                         case "ucRepeaterIAS":
                         {
                             ucRepeaterIAS ucRepeaterIAS = panelMainDock.Controls.OfType<ucRepeaterIAS>().FirstOrDefault((ucRepeaterIAS ctrl) => ctrl.Visible);
                             if (ucRepeaterIAS.pnlFront.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/fpamias_parametri.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/fpamias_parametri.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/fpamias_display.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/fpamias_display.htm";
                             }
                             break;
                         }
                         case "ucCpuFPAMIAS":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/fpamias_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/fpamias_programmazione.htm";
                             break;
                         case "ucCodeIAS":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/codici_vocale.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/codici_vocale.htm";
                             break;
                         case "ucActionIAS":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/azioni_vocale.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/azioni_vocale.htm";
                             break;
                         case "ucDialer4G":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_programmazione.htm";
                             break;
                         case "ucDialerCompact":
                             // Tabs map to pages in the same way as in the English branch. The
@@ -883,23 +883,23 @@ public partial class FormMain : Form
                                 ucDialerCompact ucDialerCompact = panelMainDock.Controls.OfType<ucDialerCompact>().FirstOrDefault((ucDialerCompact ctrl) => ctrl.Visible);
                                 if (ucDialerCompact.pnlOptionTab.Parent.Controls.GetChildIndex(ucDialerCompact.pnlOptionTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_programmazione.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_programmazione.htm";
                                 }
                                 else if (ucDialerCompact.pnlAddressTab.Parent.Controls.GetChildIndex(ucDialerCompact.pnlAddressTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_contatti.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_contatti.htm";
                                 }
                                 else if (ucDialerCompact.pnlVocalTab.Parent.Controls.GetChildIndex(ucDialerCompact.pnlVocalTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
                                 }
                                 else if (ucDialerCompact.pnlActionTab.Parent.Controls.GetChildIndex(ucDialerCompact.pnlActionTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_azioni.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_azioni.htm";
                                 }
                                 else if (ucDialerCompact.pnlMsgTab.Parent.Controls.GetChildIndex(ucDialerCompact.pnlMsgTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_sms.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_sms.htm";
                                 }
                             }
                             else if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-MICRO")
@@ -907,23 +907,23 @@ public partial class FormMain : Form
                                 ucDialerCompact ucDialerCompact2 = panelMainDock.Controls.OfType<ucDialerCompact>().FirstOrDefault((ucDialerCompact ctrl) => ctrl.Visible);
                                 if (ucDialerCompact2.pnlOptionTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlOptionTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_programmazione.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_programmazione.htm";
                                 }
                                 else if (ucDialerCompact2.pnlAddressTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlAddressTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_contatti.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_contatti.htm";
                                 }
                                 else if (ucDialerCompact2.pnlVocalTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlVocalTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_messaggi%20vocali.htm";
                                 }
                                 else if (ucDialerCompact2.pnlActionTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlActionTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_azioni.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_azioni.htm";
                                 }
                                 else if (ucDialerCompact2.pnlMsgTab.Parent.Controls.GetChildIndex(ucDialerCompact2.pnlMsgTab) == 0)
                                 {
-                                    text2 = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_sms.htm";
+                                    helpPage = AnchiseGeneral.ItalianManual + "#programmazione/comunicatore_tel_sms.htm";
                                 }
                             }
                             break;
@@ -932,44 +932,44 @@ public partial class FormMain : Form
                             ucLan ucLan3 = panelMainDock.Controls.OfType<ucLan>().FirstOrDefault((ucLan ctrl) => ctrl.Visible);
                             if (ucLan3.pnlMapTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/mappe_comunicatore.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/mappe_comunicatore.htm";
                             }
                             else if (ucLan3.pnlAddressTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_contatti.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_contatti.htm";
                             }
                             else if (ucLan3.pnlActionTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_azioni.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_azioni.htm";
                             }
                             else if (ucLan3.pnlOnvifTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_telecamere.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_telecamere.htm";
                             }
                             else if (ucLan3.pnlEvacTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/sistemi%20evac.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/sistemi%20evac.htm";
                             }
                             else if (ucLan3.pnlCloudTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/cloud.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/cloud.htm";
                             }
                             else if (ucLan3.ckbBacnet.Checked && ucLan3.pnlBacnetTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/bacnet_punti.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/bacnet_punti.htm";
                             }
                             else if (ucLan3.ckbBacnet.Checked)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/bacnet_licenza.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/bacnet_licenza.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_programmazione.htm";
                             }
                             break;
                         }
                         case "ucIFAMAMP":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifamamp_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifamamp_programmazione.htm";
                             break;
                         case "ucIFAMEVAC":
                         {
@@ -978,103 +978,103 @@ public partial class FormMain : Form
                             // Visibility alone cannot tell these tabs apart.
                             if (ucIFAMEVAC3.pnlAudioServer.Parent.Controls.GetChildIndex(ucIFAMEVAC3.pnlAudioServer) == 0)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_iass.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_iass.htm";
                             }
                             else if (ucIFAMEVAC3.pnlPriority.Parent.Controls.GetChildIndex(ucIFAMEVAC3.pnlPriority) == 0)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#/programmazione/ifamevac_file%20audio.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#/programmazione/ifamevac_file%20audio.htm";
                             }
                             else if (ucIFAMEVAC3.pnlAudioFile.Parent.Controls.GetChildIndex(ucIFAMEVAC3.pnlAudioFile) == 0)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_file%20audio.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_file%20audio.htm";
                             }
                             else if (ucIFAMEVAC3.pnlSdCard.Parent.Controls.GetChildIndex(ucIFAMEVAC3.pnlSdCard) == 0)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_file%20audio.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_file%20audio.htm";
                             }
                             else if (ucIFAMEVAC3.pnlCmpMsg.Parent.Controls.GetChildIndex(ucIFAMEVAC3.pnlCmpMsg) == 0)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_messaggi%20composti.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_messaggi%20composti.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifamevac_programmazione.htm";
                             }
                             break;
                         }
                         case "ucIASPager":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/basi%20microfoniche.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/basi%20microfoniche.htm";
                             break;
                         case "ucIFAMFFT":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifamfft_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifamfft_programmazione.htm";
                             break;
                         case "ucPsu":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifm24160_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifm24160_programmazione.htm";
                             break;
                         case "ucPsu1000":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifampsu_programmazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifampsu_programmazione.htm";
                             break;
                         case "ucNac":
                         {
                             ucNac ucNac = panelMainDock.Controls.OfType<ucNac>().FirstOrDefault((ucNac ctrl) => ctrl.Visible);
                             if (ucNac.pnlCompact.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/terminale_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/terminale_programmazione.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifmxio_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifmxio_programmazione.htm";
                             }
                             break;
                         }
                         case "ucZone":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/zone.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/zone.htm";
                             break;
                         case "ucAssegnaZone":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/zone_dispositivi.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/zone_dispositivi.htm";
                             break;
                         case "ucWizardGruppi":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_dispositivi.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_dispositivi.htm";
                             break;
                         case "ucIasEvac":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_zone%20audio.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_zone%20audio.htm";
                             break;
                         case "ucZoneAudio":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/zone%20audio.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/zone%20audio.htm";
                             break;
                         case "ucEquation":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/equazioni.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/equazioni.htm";
                             break;
                         case "ucLogger":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/registro%20eventi.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/registro%20eventi.htm";
                             break;
                         case "ucMatrixEv":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/matrice%20evacuazione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/matrice%20evacuazione.htm";
                             break;
                         case "ucTrigger":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/trigger.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/trigger.htm";
                             break;
                         case "ucMapsCam":
                         {
                             ucMapsCam ucMapsCam3 = panelMainDock.Controls.OfType<ucMapsCam>().FirstOrDefault((ucMapsCam ctrl) => ctrl.Visible);
                             if (ucMapsCam3.mtbMappe.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/mappe_display.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/mappe_display.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/mappe_telecamere.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/mappe_telecamere.htm";
                             }
                             break;
                         }
                         case "ucDataOra":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/data_ora.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/data_ora.htm";
                             break;
                         case "ucIASAudioSector":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/settori%20audio.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/settori%20audio.htm";
                             break;
                         case "ucGruppiIAS":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_vocale.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/gruppi%20di%20uscite_vocale.htm";
                             break;
                         case "ucLanCcom":
                         {
@@ -1083,51 +1083,51 @@ public partial class FormMain : Form
                             // the English branch.
                             if (ucLanCcom3.pnlSplitterBacnet.Visible && ucLanCcom3.pnlSplitterMail.Visible && ucLanCcom3.pnlSplitterDns.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/c-com_lan.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/c-com_lan.htm";
                             }
                             else if (ucLanCcom3.pnlRubrica.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/c-com_contatti.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/c-com_contatti.htm";
                             }
                             else if (ucLanCcom3.panelAction.Visible && ucLanCcom3.pnlActionTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/c-com_azioni.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/c-com_azioni.htm";
                             }
                             else if (ucLanCcom3.dgAzioniCentrale.Visible && ucLanCcom3.pnlActionTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/c-com_azioni.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/c-com_azioni.htm";
                             }
                             else if (ucLanCcom3.pnlOnvifTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_telecamere.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifmlan_telecamere.htm";
                             }
                             else if (ucLanCcom3.pnlEvacTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/sistemi%20evac.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/sistemi%20evac.htm";
                             }
                             else if (ucLanCcom3.pnlMapTab.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#/programmazione/mappe_comunicatore.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#/programmazione/mappe_comunicatore.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/c-com_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/c-com_programmazione.htm";
                             }
                             break;
                         }
                         case "ucCloud":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/cloud.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/cloud.htm";
                             break;
                         case "ucPanelMicro":
                         {
                             ucPanelMicro ucPanelMicro3 = panelMainDock.Controls.OfType<ucPanelMicro>().FirstOrDefault((ucPanelMicro ctrl) => ctrl.Visible);
                             if (ucPanelMicro3.pnlFastSettings.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
                             }
                             break;
                         }
@@ -1136,11 +1136,11 @@ public partial class FormMain : Form
                             ucPanelCompact ucPanelCompact3 = panelMainDock.Controls.OfType<ucPanelCompact>().FirstOrDefault((ucPanelCompact ctrl) => ctrl.Visible);
                             if (ucPanelCompact3.pnlFastSettings.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/centrale_programmazione.htm";
                             }
                             break;
                         }
@@ -1151,86 +1151,86 @@ public partial class FormMain : Form
                             // output parameter pages.
                             if (ucTerminaliPrg3.pnlMainBoard.Visible && ucTerminaliPrg3.cmbType.Text == "INPUT")
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ingresso_parametri.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ingresso_parametri.htm";
                             }
                             else if (ucTerminaliPrg3.pnlMainBoard.Visible && ucTerminaliPrg3.cmbType.Text == "OUTPUT")
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/uscita_parametri.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/uscita_parametri.htm";
                             }
                             else if (ucTerminaliPrg3.pnlExp.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/m-exp_espansione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/m-exp_espansione.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/terminale_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/terminale_programmazione.htm";
                             }
                             break;
                         }
                         case "ucHornet":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                             break;
                         case "ucIFAMIDANET":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                             break;
                         case "ucModuleLoop":
                         {
                             ucModuleLoop ucModuleLoop3 = panelMainDock.Controls.OfType<ucModuleLoop>().FirstOrDefault((ucModuleLoop ctrl) => ctrl.Visible);
                             if (ucModuleLoop3.pnlCompact.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/loop_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/loop_programmazione.htm";
                             }
                             else if (ucModuleLoop3.pnlMax.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ifm2l_programmazione.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ifm2l_programmazione.htm";
                             }
                             break;
                         }
                         case "ucRealTime":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20dispositvo.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/tempo%20reale%20dispositvo.htm";
                             break;
                         case "ucMicroZone":
-                            // Only 1 and 2 map to a page. Any other A[3] leaves text2 null, which
+                            // Only 1 and 2 map to a page. Any other A[3] leaves helpPage null, which
                             // ends in the local PDF.
                             if (A[3] == 1)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/ingresso.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/ingresso.htm";
                             }
                             else if (A[3] == 2)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/uscita.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/uscita.htm";
                             }
                             break;
                         case "ucEquationIAS":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/equazioni.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/equazioni.htm";
                             break;
                         case "ucTimerIAS":
                         {
                             ucTimerIAS ucTimerIAS3 = panelMainDock.Controls.OfType<ucTimerIAS>().FirstOrDefault((ucTimerIAS ctrl) => ctrl.Visible);
                             if (ucTimerIAS3.pnlPeriodicsNoSelected.Visible)
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/azioni%20periodiche.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/azioni%20periodiche.htm";
                             }
                             else
                             {
-                                text2 = AnchiseGeneral.ItalianManual + "#programmazione/timer.htm";
+                                helpPage = AnchiseGeneral.ItalianManual + "#programmazione/timer.htm";
                             }
                             break;
                         }
                         case "ucMixer":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/mixer.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/mixer.htm";
                             break;
                         case "ucExpModule":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/m-exp_espansione.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/m-exp_espansione.htm";
                             break;
                         case "ucImpianto":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/reti%20hornet%20e%20idanet.htm";
                             break;
                         case "ucConsumiLoop":
-                            text2 = AnchiseGeneral.ItalianManual + "#programmazione/consumi%20del%20loop.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#programmazione/consumi%20del%20loop.htm";
                             break;
                         case "ucNewPanelMicro":
-                            text2 = AnchiseGeneral.ItalianManual + "#software/pagina%20iniziale.htm";
+                            helpPage = AnchiseGeneral.ItalianManual + "#software/pagina%20iniziale.htm";
                             break;
                         default:
                             // Unknown or null screen names open the Italian start page through the
@@ -1263,20 +1263,20 @@ public partial class FormMain : Form
                     {
                         if (Database.findLanguage() != "italiano.str")
                         {
-                            if (System.IO.File.Exists(text4))
+                            if (System.IO.File.Exists(englishPdf))
                             {
                                 Process.Start(new ProcessStartInfo
                                 {
-                                    FileName = text4,
+                                    FileName = englishPdf,
                                     UseShellExecute = true
                                 });
                             }
                         }
-                        else if (System.IO.File.Exists(text3))
+                        else if (System.IO.File.Exists(italianPdf))
                         {
                             Process.Start(new ProcessStartInfo
                             {
-                                FileName = text3,
+                                FileName = italianPdf,
                                 UseShellExecute = true
                             });
                         }
@@ -1307,20 +1307,20 @@ public partial class FormMain : Form
                     // The PDF choice here also follows Database.findLanguage(), not FileLingua.
                     if (Database.findLanguage() != "italiano.str")
                     {
-                        if (System.IO.File.Exists(text4))
+                        if (System.IO.File.Exists(englishPdf))
                         {
                             Process.Start(new ProcessStartInfo
                             {
-                                FileName = text4,
+                                FileName = englishPdf,
                                 UseShellExecute = true
                             });
                         }
                     }
-                    else if (System.IO.File.Exists(text3))
+                    else if (System.IO.File.Exists(italianPdf))
                     {
                         Process.Start(new ProcessStartInfo
                         {
-                            FileName = text3,
+                            FileName = italianPdf,
                             UseShellExecute = true
                         });
                     }
@@ -1329,14 +1329,14 @@ public partial class FormMain : Form
         }
         // The chosen page is opened only after a GET on its address returns OK. The part after '#'
         // is not sent in the HTTP request, so the check really tests whether the manual itself can
-        // be reached. If text2 is null, WebRequest.Create throws and the local PDF is used.
+        // be reached. If helpPage is null, WebRequest.Create throws and the local PDF is used.
         try
         {
             try
             {
-                // A null text2 comes from screens where no condition matched. Create throws on it,
+                // A null helpPage comes from screens where no condition matched. Create throws on it,
                 // which sends this case to the catch below.
-                HttpWebRequest httpWebRequest7 = (HttpWebRequest)WebRequest.Create(text2);
+                HttpWebRequest httpWebRequest7 = (HttpWebRequest)WebRequest.Create(helpPage);
                 HttpWebResponse httpWebResponse2 = (HttpWebResponse)httpWebRequest7.GetResponse();
                 // Any status other than OK that does not throw leaves nothing opened and shows no
                 // message.
@@ -1344,7 +1344,7 @@ public partial class FormMain : Form
                 {
                     Process.Start(new ProcessStartInfo
                     {
-                        FileName = text2,
+                        FileName = helpPage,
                         UseShellExecute = true
                     });
                     // The response is closed after the browser is started. On the exception path
@@ -1358,20 +1358,20 @@ public partial class FormMain : Form
                 // matching language opens only if the file exists.
                 if (Database.findLanguage() != "italiano.str")
                 {
-                    if (System.IO.File.Exists(text4))
+                    if (System.IO.File.Exists(englishPdf))
                     {
                         Process.Start(new ProcessStartInfo
                         {
-                            FileName = text4,
+                            FileName = englishPdf,
                             UseShellExecute = true
                         });
                     }
                 }
-                else if (System.IO.File.Exists(text3))
+                else if (System.IO.File.Exists(italianPdf))
                 {
                     Process.Start(new ProcessStartInfo
                     {
-                        FileName = text3,
+                        FileName = italianPdf,
                         UseShellExecute = true
                     });
                 }
@@ -1384,13 +1384,13 @@ public partial class FormMain : Form
             // round leaves the method.
             try
             {
-                HttpWebRequest httpWebRequest6 = (HttpWebRequest)WebRequest.Create(text2);
+                HttpWebRequest httpWebRequest6 = (HttpWebRequest)WebRequest.Create(helpPage);
                 HttpWebResponse httpWebResponse5 = (HttpWebResponse)httpWebRequest6.GetResponse();
                 if (httpWebResponse5.StatusCode == HttpStatusCode.OK)
                 {
                     Process.Start(new ProcessStartInfo
                     {
-                        FileName = text2,
+                        FileName = helpPage,
                         UseShellExecute = true
                     });
                     httpWebResponse5.Close();
@@ -1402,20 +1402,20 @@ public partial class FormMain : Form
                 // and a missing file is skipped with no message.
                 if (Database.findLanguage() != "italiano.str")
                 {
-                    if (System.IO.File.Exists(text4))
+                    if (System.IO.File.Exists(englishPdf))
                     {
                         Process.Start(new ProcessStartInfo
                         {
-                            FileName = text4,
+                            FileName = englishPdf,
                             UseShellExecute = true
                         });
                     }
                 }
-                else if (System.IO.File.Exists(text3))
+                else if (System.IO.File.Exists(italianPdf))
                 {
                     Process.Start(new ProcessStartInfo
                     {
-                        FileName = text3,
+                        FileName = italianPdf,
                         UseShellExecute = true
                     });
                 }
