@@ -36,38 +36,38 @@ namespace PanelAnchise
 			bool result;
 			try
 			{
-				bool flag2 = false;
+				bool mapOnly = false;
 				// When the map view has its pnlS panel visible, nothing goes to the panel and only
 				// the map file is written (see the else branch at the end). Any failure to find or
-				// cast the control leaves flag2 false and the normal write runs.
+				// cast the control leaves mapOnly false and the normal write runs.
 				if (panelMainDock.Tag.ToString() == "ucMapsCam")
 				{
 					try
 					{
 						ucMapsCam ucMapsCam = (ucMapsCam)panelMainDock.Controls.Find(panelMainDock.Tag.ToString(), true)[0];
-						flag2 = ucMapsCam.pnlS.Visible;
+						mapOnly = ucMapsCam.pnlS.Visible;
 					}
 					catch (Exception)
 					{
 					}
 				}
-				if (!flag2)
+				if (!mapOnly)
 				{
 					// The IAS channel's address, port and type are saved here because the
 					// ucIFAMEVAC branch overwrites them with values typed in the view. They are
 					// put back after its write. If CanaleNodoIAS[A[1]] is null, the saved values
 					// stay empty and 0.
-					string text = "";
-					string text2 = "";
-					int num = 0;
+					string savedIpAddress = "";
+					string savedNumPorta = "";
+					int savedTipoComm = 0;
 					// Panel is reset to 0 so that a Hornet address from an earlier call never
 					// carries over. Only the gateway branches below set it again.
 					_Comm._myCanale.Panel = 0;
 					if (_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]] != null)
 					{
-						text = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
-						text2 = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta;
-						num = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm;
+						savedIpAddress = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress;
+						savedNumPorta = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta;
+						savedTipoComm = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm;
 					}
 					// Sections 60 and 63 of ucIFAMEVAC go out over the IP and port typed in the
 					// view, forced to TipoComm 2. This change is made to the stored IAS channel
@@ -79,11 +79,11 @@ namespace PanelAnchise
 						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = ucIFAMEVAC.txtCommPort.Text;
 						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = 2;
 					}
-					bool flag3 = false;
-					// For the cluster view, flag3 records whether any present node in any present
+					bool ultraWithFpam = false;
+					// For the cluster view, ultraWithFpam records whether any present node in any present
 					// cluster is a PRAESIDIA-ULTRA with FPAM_present. The inner break only leaves
 					// the node loop, so every cluster is still scanned. The result only sets
-					// flag3; it does not pick the channel.
+					// ultraWithFpam; it does not pick the channel.
 					if (panelMainDock.Tag.ToString() == "ucCluster")
 					{
 						int i = 0;
@@ -96,7 +96,7 @@ namespace PanelAnchise
 								{
 									if (_Ram_Globale.LanCluster[i].Nodo[j].IsPresente && _Ram_Globale.LanCluster[i].Nodo[j].FPAM_present && _Ram_Globale.LanCluster[i].Nodo[j].MODELLO == "PRAESIDIA-ULTRA")
 									{
-										flag3 = true;
+										ultraWithFpam = true;
 										break;
 									}
 									j++;
@@ -104,45 +104,45 @@ namespace PanelAnchise
 							}
 							i++;
 						}
-						// b is the first present cluster. If none is present, b stays 0 and
+						// firstCluster is the first present cluster. If none is present, firstCluster stays 0 and
 						// cluster 0 is used.
-						byte b = 0;
-						int num2 = 0;
-						while (num2 < 20)
+						byte firstCluster = 0;
+						int clusterNum = 0;
+						while (clusterNum < 20)
 						{
-							if (!_Ram_Globale.LanCluster[num2].IsPresente)
+							if (!_Ram_Globale.LanCluster[clusterNum].IsPresente)
 							{
-								num2++;
+								clusterNum++;
 								continue;
 							}
-							b = (byte)num2;
+							firstCluster = (byte)clusterNum;
 							break;
 						}
-						// In cluster b, indexCanaleNodo becomes the first present node that has an
+						// In cluster firstCluster, indexCanaleNodo becomes the first present node that has an
 						// FPMCPU or is not a PRAESIDIA-ULTRA. If no node matches, the previous
 						// indexCanaleNodo is kept.
-						int num3 = 0;
-						while (num3 < 49)
+						int channelNodeIndex = 0;
+						while (channelNodeIndex < 49)
 						{
-							if (_Ram_Globale.LanCluster[b].Nodo[num3].IsPresente && (_Ram_Globale.LanCluster[b].Nodo[num3].FPMCPU_present || _Ram_Globale.LanCluster[b].Nodo[num3].MODELLO != "PRAESIDIA-ULTRA"))
+							if (_Ram_Globale.LanCluster[firstCluster].Nodo[channelNodeIndex].IsPresente && (_Ram_Globale.LanCluster[firstCluster].Nodo[channelNodeIndex].FPMCPU_present || _Ram_Globale.LanCluster[firstCluster].Nodo[channelNodeIndex].MODELLO != "PRAESIDIA-ULTRA"))
 							{
-								_Ram_Globale.LanCluster[b].indexCanaleNodo = num3;
+								_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo = channelNodeIndex;
 								break;
 							}
-							num3++;
+							channelNodeIndex++;
 						}
-						if (_Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].IPAddress == null)
+						if (_Ram_Globale.LanCluster[firstCluster].CanaleNodo[_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo].IPAddress == null)
 						{
-							_Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].IPAddress = "0.0.00";
+							_Ram_Globale.LanCluster[firstCluster].CanaleNodo[_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo].IPAddress = "0.0.00";
 						}
-						_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].IPAddress;
-						_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].SerialeLocale.NumPorta;
-						_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].hornetGateway;
-						_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].TipoComm;
+						_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[firstCluster].CanaleNodo[_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo].IPAddress;
+						_Comm._myCanale.SerialeLocale.NumPorta = _Ram_Globale.LanCluster[firstCluster].CanaleNodo[_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo].SerialeLocale.NumPorta;
+						_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[firstCluster].CanaleNodo[_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo].hornetGateway;
+						_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[firstCluster].CanaleNodo[_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo].TipoComm;
 						// SerialeLocale is assigned after its NumPorta was set. So the port that
 						// ends up in use is the one in the source's SerialeLocale object. The same
 						// order is used in every branch below.
-						_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[b].CanaleNodo[_Ram_Globale.LanCluster[b].indexCanaleNodo].SerialeLocale;
+						_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[firstCluster].CanaleNodo[_Ram_Globale.LanCluster[firstCluster].indexCanaleNodo].SerialeLocale;
 					}
 					else if (_Ram_Globale.LanCluster[A[0]].CanaleNodo[A[1]].hornetGateway)
 					{
@@ -275,20 +275,20 @@ namespace PanelAnchise
 						_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale;
 						_Comm._myCanale.FirmwareVer = _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].FirmwareVer;
 					}
-					// b2 is the first present node in the current cluster whose NetworkPrg marks
-					// it as a Hornet gateway (value 1). If none exists, b2 stays 0. b2 is passed
+					// gatewayNode is the first present node in the current cluster whose NetworkPrg marks
+					// it as a Hornet gateway (value 1). If none exists, gatewayNode stays 0. gatewayNode is passed
 					// to every write, and AssegnaCanaleLetturaTotale may change it for the cluster
 					// writes.
-					byte b2 = 0;
-					byte b3 = 0;
-					while ((int)b3 < 49)
+					byte gatewayNode = 0;
+					byte nodeIndex = 0;
+					while ((int)nodeIndex < 49)
 					{
-						if (_Ram_Globale.LanCluster[A[0]].Nodo[b3].IsPresente && _Ram_Globale.LanCluster[A[0]].NetworkPrg[b3].HornetGateway == 1)
+						if (_Ram_Globale.LanCluster[A[0]].Nodo[nodeIndex].IsPresente && _Ram_Globale.LanCluster[A[0]].NetworkPrg[nodeIndex].HornetGateway == 1)
 						{
-							b2 = Convert.ToByte(b3);
+							gatewayNode = Convert.ToByte(nodeIndex);
 							break;
 						}
-						b3++;
+						nodeIndex++;
 					}
 					// MaxTent is always taken from the node's main channel slot, even when the IAS
 					// channel or the gateway slot supplied the transport.
@@ -314,18 +314,18 @@ namespace PanelAnchise
 						_Comm._DatiGlobali = _DatiGlobali;
 						_Comm.channel.TimeOutIP = _Ram_Globale.TimeOutIP;
 						_Comm.channel.TimeOUTSeriale = _Ram_Globale.TimeOUTSeriale;
-						string text3;
-						string text4 = panelMainDock.Tag.ToString();
-						text3 = text4;
-						switch (text3)
+						string viewName;
+						string viewTag = panelMainDock.Tag.ToString();
+						viewName = viewTag;
+						switch (viewName)
 						{
 						case "ucTerminaliPrg":
 							AggiornaStrutturaContenuto("ucTerminaliPrg");
-							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucPanelMicro":
 							AggiornaStrutturaContenuto("ucPanelMicro");
-							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucImpianto":
 							// Writing the whole system asks for confirmation first. Answering No
@@ -341,12 +341,12 @@ namespace PanelAnchise
 									if (!ModalitaIAS)
 									{
 										RiorganizzaNetwork(_Canale.IPAddress);
-										flag = _Comm.Write(0, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+										flag = _Comm.Write(0, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 									}
 									else
 									{
 										RiorganizzaNetworkULTRAVOX(_Canale.IPAddress);
-										flag = _Comm.Write(1000, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+										flag = _Comm.Write(1000, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 									}
 								}
 							}
@@ -357,7 +357,7 @@ namespace PanelAnchise
 							break;
 						case "ucCpuFPAMIAS":
 							AggiornaStrutturaContenuto("ucCpuFPAMIAS");
-							flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucPanelUltra":
 							AggiornaStrutturaContenuto("ucPanelUltra");
@@ -368,7 +368,7 @@ namespace PanelAnchise
 							// nested call's result is ignored, so flag only reports section 200.
 							if (NumSezione == 0)
 							{
-								flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_present)
 								{
 									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_canale == -1)
@@ -405,7 +405,7 @@ namespace PanelAnchise
 									// if the write throws, because the catch swallows the
 									// exception.
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
-									flag = _Comm.Write(201, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+									flag = _Comm.Write(201, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 								catch (Exception)
 								{
@@ -418,7 +418,7 @@ namespace PanelAnchise
 								try
 								{
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
-									flag = _Comm.Write(202, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+									flag = _Comm.Write(202, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 								catch (Exception)
 								{
@@ -435,22 +435,22 @@ namespace PanelAnchise
 							// written with arguments 0 and 60. A section of 0 writes section 62.
 							if (NumSezione == 63)
 							{
-								flag = _Comm.Write(60, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[9]), Convert.ToByte(A[9] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								flag = _Comm.Write(60, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[9]), Convert.ToByte(A[9] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							}
 							else if (NumSezione != 0)
 							{
-								flag = _Comm.Write(NumSezione, ref _Ram_Globale, ref pbbReW, 0, 60, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								flag = _Comm.Write(NumSezione, ref _Ram_Globale, ref pbbReW, 0, 60, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							}
 							else
 							{
-								flag = _Comm.Write(62, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+								flag = _Comm.Write(62, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							}
 							// The IAS channel values saved at the start are put back, undoing the
 							// temporary ones set at 79. This runs only when Write returns; an
 							// exception skips it.
-							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = text;
-							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = text2;
-							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = num;
+							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = savedIpAddress;
+							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = savedNumPorta;
+							_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = savedTipoComm;
 							break;
 						case "ucIASAudioSector":
 							lblReW.Visible = true;
@@ -458,25 +458,25 @@ namespace PanelAnchise
 							AggiornaStrutturaContenuto("ucIASAudioSector");
 							// The range [A[3], A[3]+1) limits this write to the one item selected
 							// in the view.
-							flag = _Comm.Write(77, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(77, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucIFAMAMP":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucIFAMAMP");
-							flag = _Comm.Write(70, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(70, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucIFAMFFT":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucIFAMFFT");
-							flag = _Comm.Write(71, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(71, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRepeaterIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucRepeaterIAS");
-							flag = _Comm.Write(73, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(73, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucEquationIAS":
 							lblReW.Visible = true;
@@ -484,25 +484,25 @@ namespace PanelAnchise
 							AggiornaStrutturaContenuto("ucEquationIAS");
 							// The Equation, Action and Timer views for IAS all use section 75 over
 							// the range 0 to 255.
-							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucActionIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucActionIAS");
-							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucTimerIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucTimerIAS");
-							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucZoneAudio":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucZoneAudio");
-							flag = _Comm.Write(72, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(72, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							// Only after a successful write is the modified legend hidden and the
 							// modify flag cleared, so a failed write leaves the changes marked as
 							// unsaved.
@@ -517,19 +517,19 @@ namespace PanelAnchise
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucIasEvac");
-							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucZone":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucZone");
-							flag = _Comm.Write(1, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(1, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucDataOra":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucDataOra");
-							flag = _Comm.Write(31, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(31, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucPanel":
 						case "ucPanelCompact":
@@ -547,7 +547,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(4, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(4, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucCpu":
 							lblReW.Visible = true;
@@ -562,7 +562,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucModuleLoop":
 						case "ucLoop":
@@ -578,7 +578,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(3, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(3, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucNac":
 							lblReW.Visible = true;
@@ -597,7 +597,7 @@ namespace PanelAnchise
 							// the group section 186 for module A[3]. Any other value writes
 							// nothing, and flag stays false. The Relay, IO16, PSU and LED cases
 							// follow the same rule.
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio == 0) ? _Comm.Write(5, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio == 0) ? _Comm.Write(5, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucTimer":
 							lblReW.Visible = true;
@@ -612,13 +612,13 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(6, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(6, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucFestivita":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucFestivita");
-							flag = _Comm.Write(7, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(7, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRele":
 							lblReW.Visible = true;
@@ -633,7 +633,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio == 0) ? _Comm.Write(8, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio == 0) ? _Comm.Write(8, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucCluster":
 						{
@@ -643,7 +643,7 @@ namespace PanelAnchise
 							// otherwise flag stays false.
 							if (_Comm.ControllaConnessioneCloud(ref _Ram_Globale, 1, 9))
 							{
-								if (flag3)
+								if (ultraWithFpam)
 								{
 									string empty = "0.0.0.0";
 									for (int indiceCluster = 0; indiceCluster < 20; indiceCluster++)
@@ -686,18 +686,18 @@ namespace PanelAnchise
 										ucPanelNetworkPrg.Dispose();
 									}
 									AggiornaStrutturaContenuto("ucCluster");
-									AssegnaCanaleLetturaTotale(ref b2);
+									AssegnaCanaleLetturaTotale(ref gatewayNode);
 									// Section 9999 is the cluster write used when an ULTRA FPAM is
 									// present. Without one, section 9 is used and the
 									// reorganisation follows _Canale's IP.
-									flag = _Comm.Write(9999, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+									flag = _Comm.Write(9999, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 								else
 								{
 									RiorganizzaNetwork(_Canale.IPAddress);
 									AggiornaStrutturaContenuto("ucCluster");
-									AssegnaCanaleLetturaTotale(ref b2);
-									flag = _Comm.Write(9, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+									AssegnaCanaleLetturaTotale(ref gatewayNode);
+									flag = _Comm.Write(9, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 							}
 							break;
@@ -715,7 +715,7 @@ namespace PanelAnchise
 								// A non-zero IndexRepeater sends the write to that repeater with
 								// section 26. Otherwise the panel's own section 10 is written. The
 								// Code and Action views follow the same pattern.
-								flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : _Comm.Write(10, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW));
+								flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(10, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
 							}
 							break;
 						}
@@ -732,7 +732,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(186, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(186, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucGruppi":
 							lblReW.Visible = true;
@@ -747,7 +747,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucEquation":
 							lblReW.Visible = true;
@@ -762,35 +762,35 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(12, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(12, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucEquation");
 							break;
 						case "ucMatrixEv":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucMatrixEv");
-							flag = _Comm.Write(13, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(13, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucMatrixEv");
 							break;
 						case "ucTrigger":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucTrigger");
-							flag = _Comm.Write(14, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(14, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucTrigger");
 							break;
 						case "ucCode":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucCode");
-							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : _Comm.Write(15, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW));
+							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(15, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
 							AggiornaContenuto("ucCode");
 							break;
 						case "ucCodeIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucCodeIAS");
-							flag = _Comm.Write(115, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(115, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucCodeIAS");
 							break;
 						case "ucAction":
@@ -806,7 +806,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : _Comm.Write(16, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW));
+							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(16, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
 							AggiornaContenuto("ucAction");
 							break;
 						case "ucDialer":
@@ -819,7 +819,7 @@ namespace PanelAnchise
 							// the data is read from the "ucDialer4G" view; otherwise from the
 							// current view.
 							AggiornaStrutturaContenuto((!(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12) || !(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12)) ? "ucDialer4G" : key);
-							flag = _Comm.Write(17, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(17, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							// After the main dialer write succeeds, the compact dialer also writes
 							// its action labels, then its contact labels. Each step runs only if
 							// the one before it succeeded.
@@ -827,14 +827,14 @@ namespace PanelAnchise
 							{
 								if (flag)
 								{
-									flag = _Comm.ScriviLabelAction(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+									flag = _Comm.ScriviLabelAction(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 								}
 								if (flag)
 								{
-									flag = _Comm.ScriviLabelContact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+									flag = _Comm.ScriviLabelContact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 								}
 							}
-							DialogResult dialogResult2 = DialogResult.None;
+							DialogResult messagesAnswer = DialogResult.None;
 							// The voice and SMS message prompt appears for the full dialer, and
 							// for a compact dialer only when it is enrolled. Otherwise the result
 							// is Cancel and no messages are written.
@@ -846,19 +846,19 @@ namespace PanelAnchise
 								string Text = StringheFunct.CercaStringa(217, _DatiGlobali.StringheGlobali, 113);
 								FormDialogOptions formDialogOptions = new FormDialogOptions(message, btnYS, btnNO, Text);
 								formDialogOptions.ShowDialog();
-								dialogResult2 = formDialogOptions.DialogResult;
+								messagesAnswer = formDialogOptions.DialogResult;
 							}
 							else
 							{
-								dialogResult2 = DialogResult.Cancel;
+								messagesAnswer = DialogResult.Cancel;
 							}
-							if (DialogResult.Yes == dialogResult2)
+							if (DialogResult.Yes == messagesAnswer)
 							{
 								// Yes: the messages are written over the dialer's own channel,
-								// found by ImpostaCanaleMemoriaDialer. num2 becomes 1 when the
+								// found by ImpostaCanaleMemoriaDialer. messageStep becomes 1 when the
 								// header is written, then 2 when the SMS write also succeeds. Up
-								// to 3 tries are made until num2 is 2. flag is then set from
-								// num2.
+								// to 3 tries are made until messageStep is 2. flag is then set from
+								// messageStep.
 								if (ImpostaCanaleMemoriaDialer(0))
 								{
 									_Comm._myCanale.IPAddress = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.IPAddress;
@@ -866,8 +866,8 @@ namespace PanelAnchise
 									_Comm._myCanale.hornetGateway = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.hornetGateway;
 									_Comm._myCanale.TipoComm = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.TipoComm;
 									_Comm._myCanale.SerialeLocale = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Dialer.CanaleDailer.SerialeLocale;
-									int num2 = 0;
-									int num3 = 0;
+									int messageStep = 0;
+									int messageTries = 0;
 									do
 									{
 										// Each try waits before opening the connection, and again
@@ -878,47 +878,47 @@ namespace PanelAnchise
 											if (key == "ucDialer")
 											{
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 												if (flag)
 												{
-													num2 = 1;
+													messageStep = 1;
 												}
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
-												if (flag && num2 == 1)
+												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												if (flag && messageStep == 1)
 												{
-													num2 = 2;
+													messageStep = 2;
 												}
 											}
 											else if (key == "ucDialerCompact")
 											{
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 												if (flag)
 												{
-													num2 = 1;
+													messageStep = 1;
 												}
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
-												if (flag && num2 == 1)
+												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												if (flag && messageStep == 1)
 												{
-													num2 = 2;
+													messageStep = 2;
 												}
 											}
 										}
-										num3++;
+										messageTries++;
 									}
-									while (num3 < 3 && num2 != 2);
-									flag = num2 == 2;
+									while (messageTries < 3 && messageStep != 2);
+									flag = messageStep == 2;
 									_Comm.close();
 								}
 							}
-							else if (DialogResult.No == dialogResult2)
+							else if (DialogResult.No == messagesAnswer)
 							{
 								// No: the messages are written over the current channel. The SMS
 								// part runs only if the header succeeded. Up to 3 tries are made,
 								// and the loop stops at the first success.
-								int num4 = 0;
+								int messageRetries = 0;
 								do
 								{
 									Thread.Sleep(2000);
@@ -927,21 +927,21 @@ namespace PanelAnchise
 										if (key == "ucDialer")
 										{
 											Thread.Sleep(2000);
-											flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+											flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											Thread.Sleep(2000);
 											if (flag)
 											{
-												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											}
 										}
 										else if (key == "ucDialerCompact")
 										{
 											Thread.Sleep(2000);
-											flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+											flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											Thread.Sleep(2000);
 											if (flag)
 											{
-												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, b2);
+												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											}
 										}
 									}
@@ -949,9 +949,9 @@ namespace PanelAnchise
 									{
 										break;
 									}
-									num4++;
+									messageRetries++;
 								}
-								while (num4 < 3);
+								while (messageRetries < 3);
 							}
 							// After the message writes, _myCanale is reset to the node's normal
 							// channel: the gateway slot if the node is behind a gateway, otherwise
@@ -1020,7 +1020,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio == 0) ? _Comm.Write(18, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio == 0) ? _Comm.Write(18, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucPsu":
 							lblReW.Visible = true;
@@ -1035,7 +1035,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio == 0) ? _Comm.Write(19, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio == 0) ? _Comm.Write(19, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucPsu1000":
 							lblReW.Visible = true;
@@ -1050,19 +1050,19 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(74, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 1, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(74, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 1, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucHornet":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucHornet");
-							flag = _Comm.Write(20, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(20, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucLed":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucLed");
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio == 0) ? _Comm.Write(21, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW)));
+							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio == 0) ? _Comm.Write(21, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucEstinzione":
 							lblReW.Visible = true;
@@ -1077,7 +1077,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(22, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(22, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucLan":
 						{
@@ -1117,7 +1117,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(24, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(24, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							// Old_ip is updated even when the write fails, and becomes the new
 							// reference IP.
 							_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.Old_ip = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.ip;
@@ -1155,29 +1155,29 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(32, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(32, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.Old_ip = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.ip;
 							break;
 						}
 						case "ucCloud":
 							AggiornaStrutturaContenuto("ucCloud");
-							flag = _Comm.Write(41, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(41, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRepeater":
 							AggiornaStrutturaContenuto("ucRepeater");
-							flag = _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRepeaterDisplay":
 							AggiornaStrutturaContenuto("ucRepeater");
 							// ucRepeaterDisplay refreshes the data from the "ucRepeater" view and
 							// writes section 2 with the repeater index.
-							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucMapsCam":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucMapsCam");
-							flag = _Comm.Write(28, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+							flag = _Comm.Write(28, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucReport":
 						{
@@ -1187,36 +1187,36 @@ namespace PanelAnchise
 								if (ucReport.cmbModulo.SelectedValue != null)
 								{
 									ucReport.AggiornaDataServizio(Convert.ToInt32(ucReport.cmbModulo.SelectedValue.ToString()), ucReport.dgLampade);
-									byte b5 = Convert.ToByte(ucReport.cmbModulo.SelectedValue.ToString());
-									byte b6 = 0;
-									byte b7 = 0;
-									byte b8 = 0;
+									byte emergencyItem = Convert.ToByte(ucReport.cmbModulo.SelectedValue.ToString());
+									byte emergencyFirstModule = 0;
+									byte emergencyEndModule = 0;
+									byte emergencyHalf = 0;
 									// Each loop module has two items. A selected value v maps to
 									// module v/2 and half v%2, so v=5 gives module 2, half 1. The
 									// value 255 means all modules 0 to 7, with half 0.
-									if (b5 != byte.MaxValue)
+									if (emergencyItem != byte.MaxValue)
 									{
-										b6 = Convert.ToByte((int)Convert.ToByte(b5) / 2);
-										b7 = Convert.ToByte((int)b6 + 1);
-										b8 = Convert.ToByte((int)Convert.ToByte(b5) % 2);
+										emergencyFirstModule = Convert.ToByte((int)Convert.ToByte(emergencyItem) / 2);
+										emergencyEndModule = Convert.ToByte((int)emergencyFirstModule + 1);
+										emergencyHalf = Convert.ToByte((int)Convert.ToByte(emergencyItem) % 2);
 									}
 									else
 									{
-										b6 = 0;
-										b7 = Convert.ToByte(8);
+										emergencyFirstModule = 0;
+										emergencyEndModule = Convert.ToByte(8);
 									}
-									byte b9 = b6;
-									while (b9 < b7)
+									byte emergencyModule = emergencyFirstModule;
+									while (emergencyModule < emergencyEndModule)
 									{
 										// Only enrolled modules are written. There is a 1-second
 										// pause after each one. flag holds only the result of the
 										// last write; if no module is enrolled, it stays false.
-										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b9].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)emergencyModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
-											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b9), Convert.ToByte(b8), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(emergencyModule), Convert.ToByte(emergencyHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
 										}
-										b9++;
+										emergencyModule++;
 									}
 								}
 								break;
@@ -1224,30 +1224,30 @@ namespace PanelAnchise
 							if (((System.Windows.Forms.TabControl)ucReport.mtbReport).SelectedTab.Tag.ToString() == "_Diagnostica" && ucReport.cmbModuloD.SelectedValue != null)
 							{
 								ucReport.AggiornaDataServizio(Convert.ToInt32(ucReport.cmbModuloD.SelectedValue.ToString()), ucReport.dgPoint);
-								byte b10 = Convert.ToByte(ucReport.cmbModuloD.SelectedValue.ToString());
-								byte b11 = 0;
-								byte b12 = 0;
-								byte b13 = 0;
-								if (b10 != byte.MaxValue)
+								byte diagnosticItem = Convert.ToByte(ucReport.cmbModuloD.SelectedValue.ToString());
+								byte diagnosticFirstModule = 0;
+								byte diagnosticEndModule = 0;
+								byte diagnosticHalf = 0;
+								if (diagnosticItem != byte.MaxValue)
 								{
-									b11 = Convert.ToByte((int)Convert.ToByte(b10) / 2);
-									b12 = Convert.ToByte((int)b11 + 1);
-									b13 = Convert.ToByte((int)Convert.ToByte(b10) % 2);
+									diagnosticFirstModule = Convert.ToByte((int)Convert.ToByte(diagnosticItem) / 2);
+									diagnosticEndModule = Convert.ToByte((int)diagnosticFirstModule + 1);
+									diagnosticHalf = Convert.ToByte((int)Convert.ToByte(diagnosticItem) % 2);
 								}
 								else
 								{
-									b11 = 0;
-									b12 = Convert.ToByte(8);
+									diagnosticFirstModule = 0;
+									diagnosticEndModule = Convert.ToByte(8);
 								}
-								byte b14 = b11;
-								while ((int)b14 < (int)b12)
+								byte diagnosticModule = diagnosticFirstModule;
+								while ((int)diagnosticModule < (int)diagnosticEndModule)
 								{
-									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b14].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)diagnosticModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 									{
-										flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b14), Convert.ToByte(b13), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+										flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(diagnosticModule), Convert.ToByte(diagnosticHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 										Thread.Sleep(1000);
 									}
-									b14++;
+									diagnosticModule++;
 								}
 							}
 							break;
@@ -1257,46 +1257,46 @@ namespace PanelAnchise
 							ucReportDiag ucReportDiag = (ucReportDiag)panelMainDock.Controls.Find("ucReportDiag", true)[0];
 							if (ucReportDiag.cmbLoop.SelectedValue != null)
 							{
-								byte b15 = Convert.ToByte(ucReportDiag.cmbLoop.SelectedValue.ToString());
-								byte b16 = 0;
-								byte b17 = 0;
-								byte b18 = 0;
-								if (b15 != byte.MaxValue)
+								byte reportDiagItem = Convert.ToByte(ucReportDiag.cmbLoop.SelectedValue.ToString());
+								byte reportDiagFirstModule = 0;
+								byte reportDiagEndModule = 0;
+								byte reportDiagHalf = 0;
+								if (reportDiagItem != byte.MaxValue)
 								{
-									b16 = Convert.ToByte((int)Convert.ToByte(b15) / 2);
-									b17 = Convert.ToByte((int)b16 + 1);
-									b18 = Convert.ToByte((int)Convert.ToByte(b15) % 2);
+									reportDiagFirstModule = Convert.ToByte((int)Convert.ToByte(reportDiagItem) / 2);
+									reportDiagEndModule = Convert.ToByte((int)reportDiagFirstModule + 1);
+									reportDiagHalf = Convert.ToByte((int)Convert.ToByte(reportDiagItem) % 2);
 								}
 								else
 								{
-									b16 = 0;
-									b17 = Convert.ToByte(8);
+									reportDiagFirstModule = 0;
+									reportDiagEndModule = Convert.ToByte(8);
 								}
-								bool flag6 = false;
+								bool reportDiagWasUltra = false;
 								// As at 355, an ULTRA node is reported as "PRAESIDIA" during these
 								// writes and set back afterwards, even if a write throws.
 								if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
 								{
-									flag6 = true;
+									reportDiagWasUltra = true;
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
 								}
 								try
 								{
-									byte b19 = b16;
-									while ((int)b19 < (int)b17)
+									byte reportDiagModule = reportDiagFirstModule;
+									while ((int)reportDiagModule < (int)reportDiagEndModule)
 									{
-										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b19].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)reportDiagModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
-											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b19), Convert.ToByte(b18), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportDiagModule), Convert.ToByte(reportDiagHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
 										}
-										b19++;
+										reportDiagModule++;
 									}
 								}
 								catch (Exception)
 								{
 								}
-								if (flag6)
+								if (reportDiagWasUltra)
 								{
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA-ULTRA";
 								}
@@ -1309,44 +1309,44 @@ namespace PanelAnchise
 							if (ucReportLamp.cmbModulo.SelectedValue != null)
 							{
 								ucReportLamp.AggiornaDataServizio(Convert.ToInt32(ucReportLamp.cmbModulo.SelectedValue.ToString()), ucReportLamp.dgLampade);
-								byte b20 = Convert.ToByte(ucReportLamp.cmbModulo.SelectedValue.ToString());
-								byte b21 = 0;
-								byte b22 = 0;
-								byte b23 = 0;
-								if (b20 != byte.MaxValue)
+								byte reportLampItem = Convert.ToByte(ucReportLamp.cmbModulo.SelectedValue.ToString());
+								byte reportLampFirstModule = 0;
+								byte reportLampEndModule = 0;
+								byte reportLampHalf = 0;
+								if (reportLampItem != byte.MaxValue)
 								{
-									b21 = Convert.ToByte((int)Convert.ToByte(b20) / 2);
-									b22 = Convert.ToByte((int)b21 + 1);
-									b23 = Convert.ToByte((int)Convert.ToByte(b20) % 2);
+									reportLampFirstModule = Convert.ToByte((int)Convert.ToByte(reportLampItem) / 2);
+									reportLampEndModule = Convert.ToByte((int)reportLampFirstModule + 1);
+									reportLampHalf = Convert.ToByte((int)Convert.ToByte(reportLampItem) % 2);
 								}
 								else
 								{
-									b21 = 0;
-									b22 = Convert.ToByte(8);
+									reportLampFirstModule = 0;
+									reportLampEndModule = Convert.ToByte(8);
 								}
-								bool flag7 = false;
+								bool reportLampWasUltra = false;
 								if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO == "PRAESIDIA-ULTRA")
 								{
-									flag7 = true;
+									reportLampWasUltra = true;
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
 								}
 								try
 								{
-									byte b24 = b21;
-									while ((int)b24 < (int)b22)
+									byte reportLampModule = reportLampFirstModule;
+									while ((int)reportLampModule < (int)reportLampEndModule)
 									{
-										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)b24].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)reportLampModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
-											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(b24), Convert.ToByte(b23), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), b2, ref lblReW);
+											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportLampModule), Convert.ToByte(reportLampHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
 										}
-										b24++;
+										reportLampModule++;
 									}
 								}
 								catch (Exception)
 								{
 								}
-								if (flag7)
+								if (reportLampWasUltra)
 								{
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA-ULTRA";
 								}
@@ -1363,33 +1363,33 @@ namespace PanelAnchise
 					_Comm.close();
 					if (_Ram_Globale.ReadWriteByFTP.Count > 0)
 					{
-						string text5 = "";
+						string failureMessage = "";
 						// Each failure tag adds its own localised line, matched by substring, so a
 						// new tag needs a matching check here.
 						foreach (string current in _Ram_Globale.ReadWriteByFTP)
 						{
 							if (current.Contains("Onvif"))
 							{
-								text5 += StringheFunct.CercaStringa(201, _DatiGlobali.StringheGlobali, 170);
+								failureMessage += StringheFunct.CercaStringa(201, _DatiGlobali.StringheGlobali, 170);
 							}
 							if (current.Contains("Bacnet"))
 							{
-								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 135);
+								failureMessage = failureMessage + Environment.NewLine + StringheFunct.CercaStringa(241, _DatiGlobali.StringheGlobali, 135);
 							}
 							if (current.Contains("SD"))
 							{
-								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, 140);
+								failureMessage = failureMessage + Environment.NewLine + StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, 140);
 							}
 							if (current.Contains("Map"))
 							{
-								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, 142);
+								failureMessage = failureMessage + Environment.NewLine + StringheFunct.CercaStringa(252, _DatiGlobali.StringheGlobali, 142);
 							}
 							if (current.Contains("CCom"))
 							{
-								text5 = text5 + Environment.NewLine + StringheFunct.CercaStringa(231, _DatiGlobali.StringheGlobali, 411);
+								failureMessage = failureMessage + Environment.NewLine + StringheFunct.CercaStringa(231, _DatiGlobali.StringheGlobali, 411);
 							}
 						}
-						System.Windows.Forms.MessageBox.Show(text5, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						System.Windows.Forms.MessageBox.Show(failureMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					// A single generic failure box covers every failed or skipped write, except
 					// sections where flag was set to true on purpose.
