@@ -32,7 +32,7 @@ namespace PanelAnchise
 			pbbReW.Value = 0;
 			pbbReW.Visible = true;
 			pbbReW.Refresh();
-			bool flag = false;
+			bool scritto = false;
 			bool result;
 			try
 			{
@@ -303,7 +303,7 @@ namespace PanelAnchise
 					// ReadWriteByFTP collects failure tags during this write; it is emptied first
 					// so only this call's failures are reported at the end.
 					_Ram_Globale.ReadWriteByFTP.Clear();
-					// If open fails, no write is attempted and flag stays false, so the generic
+					// If open fails, no write is attempted and scritto stays false, so the generic
 					// failure box is shown. The UI stays enabled in that case.
 					if (_Comm.open() >= 0)
 					{
@@ -321,11 +321,11 @@ namespace PanelAnchise
 						{
 						case "ucTerminaliPrg":
 							AggiornaStrutturaContenuto("ucTerminaliPrg");
-							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucPanelMicro":
 							AggiornaStrutturaContenuto("ucPanelMicro");
-							flag = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(101, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucImpianto":
 							// Writing the whole system asks for confirmation first. Answering No
@@ -341,23 +341,23 @@ namespace PanelAnchise
 									if (!ModalitaIAS)
 									{
 										RiorganizzaNetwork(_Canale.IPAddress);
-										flag = _Comm.Write(0, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+										scritto = _Comm.Write(0, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 									}
 									else
 									{
 										RiorganizzaNetworkULTRAVOX(_Canale.IPAddress);
-										flag = _Comm.Write(1000, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+										scritto = _Comm.Write(1000, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 									}
 								}
 							}
 							else
 							{
-								flag = true;
+								scritto = true;
 							}
 							break;
 						case "ucCpuFPAMIAS":
 							AggiornaStrutturaContenuto("ucCpuFPAMIAS");
-							flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucPanelUltra":
 							AggiornaStrutturaContenuto("ucPanelUltra");
@@ -365,10 +365,10 @@ namespace PanelAnchise
 							// through a nested Scrivi(201) or Scrivi(202). The first time,
 							// FPMCPU_canale is -1 and the user is asked which of the two to use.
 							// The answer is stored as 1 or 2, so later saves do not ask again. The
-							// nested call's result is ignored, so flag only reports section 200.
+							// nested call's result is ignored, so scritto only reports section 200.
 							if (NumSezione == 0)
 							{
-								flag = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+								scritto = _Comm.Write(200, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_present)
 								{
 									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].FPMCPU_canale == -1)
@@ -405,7 +405,7 @@ namespace PanelAnchise
 									// if the write throws, because the catch swallows the
 									// exception.
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
-									flag = _Comm.Write(201, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+									scritto = _Comm.Write(201, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 								catch (Exception)
 								{
@@ -418,7 +418,7 @@ namespace PanelAnchise
 								try
 								{
 									_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].MODELLO = "PRAESIDIA";
-									flag = _Comm.Write(202, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+									scritto = _Comm.Write(202, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 								catch (Exception)
 								{
@@ -435,15 +435,15 @@ namespace PanelAnchise
 							// written with arguments 0 and 60. A section of 0 writes section 62.
 							if (NumSezione == 63)
 							{
-								flag = _Comm.Write(60, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[9]), Convert.ToByte(A[9] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+								scritto = _Comm.Write(60, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[9]), Convert.ToByte(A[9] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							}
 							else if (NumSezione != 0)
 							{
-								flag = _Comm.Write(NumSezione, ref _Ram_Globale, ref pbbReW, 0, 60, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+								scritto = _Comm.Write(NumSezione, ref _Ram_Globale, ref pbbReW, 0, 60, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							}
 							else
 							{
-								flag = _Comm.Write(62, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+								scritto = _Comm.Write(62, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							}
 							// The IAS channel values saved at the start are put back, undoing the
 							// temporary ones set at 79. This runs only when Write returns; an
@@ -458,25 +458,25 @@ namespace PanelAnchise
 							AggiornaStrutturaContenuto("ucIASAudioSector");
 							// The range [A[3], A[3]+1) limits this write to the one item selected
 							// in the view.
-							flag = _Comm.Write(77, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(77, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucIFAMAMP":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucIFAMAMP");
-							flag = _Comm.Write(70, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(70, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucIFAMFFT":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucIFAMFFT");
-							flag = _Comm.Write(71, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(71, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRepeaterIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucRepeaterIAS");
-							flag = _Comm.Write(73, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(73, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), Convert.ToByte(A[3] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucEquationIAS":
 							lblReW.Visible = true;
@@ -484,29 +484,29 @@ namespace PanelAnchise
 							AggiornaStrutturaContenuto("ucEquationIAS");
 							// The Equation, Action and Timer views for IAS all use section 75 over
 							// the range 0 to 255.
-							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucActionIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucActionIAS");
-							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucTimerIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucTimerIAS");
-							flag = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(75, ref _Ram_Globale, ref pbbReW, 0, byte.MaxValue, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucZoneAudio":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucZoneAudio");
-							flag = _Comm.Write(72, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(72, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							// Only after a successful write is the modified legend hidden and the
 							// modify flag cleared, so a failed write leaves the changes marked as
 							// unsaved.
-							if (flag)
+							if (scritto)
 							{
 								ucZoneAudio ucZoneAudio = (ucZoneAudio)panelMainDock.Controls.Find("ucZoneAudio", true)[0];
 								ucZoneAudio.lblLegend.Visible = false;
@@ -517,19 +517,19 @@ namespace PanelAnchise
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucIasEvac");
-							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucZone":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucZone");
-							flag = _Comm.Write(1, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(1, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucDataOra":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucDataOra");
-							flag = _Comm.Write(31, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(31, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucPanel":
 						case "ucPanelCompact":
@@ -547,7 +547,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(4, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(4, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucCpu":
 							lblReW.Visible = true;
@@ -562,7 +562,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucModuleLoop":
 						case "ucLoop":
@@ -578,7 +578,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(3, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(3, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucNac":
 							lblReW.Visible = true;
@@ -595,9 +595,9 @@ namespace PanelAnchise
 							}
 							// Arbitraggio decides the write. 0 writes the NAC section. 1 writes
 							// the group section 186 for module A[3]. Any other value writes
-							// nothing, and flag stays false. The Relay, IO16, PSU and LED cases
+							// nothing, and scritto stays false. The Relay, IO16, PSU and LED cases
 							// follow the same rule.
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio == 0) ? _Comm.Write(5, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
+							scritto = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio == 0) ? _Comm.Write(5, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].NacsModule[A[3]].Arbitraggio != 1) ? scritto : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucTimer":
 							lblReW.Visible = true;
@@ -612,13 +612,13 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(6, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(6, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucFestivita":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucFestivita");
-							flag = _Comm.Write(7, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(7, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRele":
 							lblReW.Visible = true;
@@ -633,14 +633,14 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio == 0) ? _Comm.Write(8, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
+							scritto = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio == 0) ? _Comm.Write(8, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].RelayModule[A[3]].Arbitraggio != 1) ? scritto : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucCluster":
 						{
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							// The cluster write runs only if the cloud connection check passes;
-							// otherwise flag stays false.
+							// otherwise scritto stays false.
 							if (_Comm.ControllaConnessioneCloud(ref _Ram_Globale, 1, 9))
 							{
 								if (ultraWithFpam)
@@ -690,14 +690,14 @@ namespace PanelAnchise
 									// Section 9999 is the cluster write used when an ULTRA FPAM is
 									// present. Without one, section 9 is used and the
 									// reorganisation follows _Canale's IP.
-									flag = _Comm.Write(9999, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+									scritto = _Comm.Write(9999, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 								else
 								{
 									RiorganizzaNetwork(_Canale.IPAddress);
 									AggiornaStrutturaContenuto("ucCluster");
 									AssegnaCanaleLetturaTotale(ref gatewayNode);
-									flag = _Comm.Write(9, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+									scritto = _Comm.Write(9, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 								}
 							}
 							break;
@@ -707,7 +707,7 @@ namespace PanelAnchise
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							ucFiltroEventi ucFiltroEventi = (ucFiltroEventi)panelMainDock.Controls.Find(panelMainDock.Tag.ToString(), true)[0];
-							// Only filter types 0 and 2 are written; any other type leaves flag
+							// Only filter types 0 and 2 are written; any other type leaves scritto
 							// false.
 							if ((int)ucFiltroEventi.tipoFiltro == 0 || (int)ucFiltroEventi.tipoFiltro == 2)
 							{
@@ -715,7 +715,7 @@ namespace PanelAnchise
 								// A non-zero IndexRepeater sends the write to that repeater with
 								// section 26. Otherwise the panel's own section 10 is written. The
 								// Code and Action views follow the same pattern.
-								flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(10, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
+								scritto = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(10, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
 							}
 							break;
 						}
@@ -732,7 +732,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(186, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(186, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucGruppi":
 							lblReW.Visible = true;
@@ -747,7 +747,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(11, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucEquation":
 							lblReW.Visible = true;
@@ -762,35 +762,35 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(12, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(12, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucEquation");
 							break;
 						case "ucMatrixEv":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucMatrixEv");
-							flag = _Comm.Write(13, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(13, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucMatrixEv");
 							break;
 						case "ucTrigger":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucTrigger");
-							flag = _Comm.Write(14, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(14, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucTrigger");
 							break;
 						case "ucCode":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucCode");
-							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(15, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
+							scritto = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(15, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
 							AggiornaContenuto("ucCode");
 							break;
 						case "ucCodeIAS":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucCodeIAS");
-							flag = _Comm.Write(115, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(115, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							AggiornaContenuto("ucCodeIAS");
 							break;
 						case "ucAction":
@@ -806,7 +806,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(16, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
+							scritto = ((IndexRepeater != 0) ? _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : _Comm.Write(16, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW));
 							AggiornaContenuto("ucAction");
 							break;
 						case "ucDialer":
@@ -819,19 +819,19 @@ namespace PanelAnchise
 							// the data is read from the "ucDialer4G" view; otherwise from the
 							// current view.
 							AggiornaStrutturaContenuto((!(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12) || !(_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion < 12)) ? "ucDialer4G" : key);
-							flag = _Comm.Write(17, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(17, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							// After the main dialer write succeeds, the compact dialer also writes
 							// its action labels, then its contact labels. Each step runs only if
 							// the one before it succeeded.
 							if (key == "ucDialerCompact")
 							{
-								if (flag)
+								if (scritto)
 								{
-									flag = _Comm.ScriviLabelAction(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+									scritto = _Comm.ScriviLabelAction(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 								}
-								if (flag)
+								if (scritto)
 								{
-									flag = _Comm.ScriviLabelContact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+									scritto = _Comm.ScriviLabelContact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 								}
 							}
 							DialogResult messagesAnswer = DialogResult.None;
@@ -857,7 +857,7 @@ namespace PanelAnchise
 								// Yes: the messages are written over the dialer's own channel,
 								// found by ImpostaCanaleMemoriaDialer. messageStep becomes 1 when the
 								// header is written, then 2 when the SMS write also succeeds. Up
-								// to 3 tries are made until messageStep is 2. flag is then set from
+								// to 3 tries are made until messageStep is 2. scritto is then set from
 								// messageStep.
 								if (ImpostaCanaleMemoriaDialer(0))
 								{
@@ -878,14 +878,14 @@ namespace PanelAnchise
 											if (key == "ucDialer")
 											{
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
-												if (flag)
+												scritto = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												if (scritto)
 												{
 													messageStep = 1;
 												}
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
-												if (flag && messageStep == 1)
+												scritto = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												if (scritto && messageStep == 1)
 												{
 													messageStep = 2;
 												}
@@ -893,14 +893,14 @@ namespace PanelAnchise
 											else if (key == "ucDialerCompact")
 											{
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
-												if (flag)
+												scritto = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												if (scritto)
 												{
 													messageStep = 1;
 												}
 												Thread.Sleep(2000);
-												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
-												if (flag && messageStep == 1)
+												scritto = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												if (scritto && messageStep == 1)
 												{
 													messageStep = 2;
 												}
@@ -909,7 +909,7 @@ namespace PanelAnchise
 										messageTries++;
 									}
 									while (messageTries < 3 && messageStep != 2);
-									flag = messageStep == 2;
+									scritto = messageStep == 2;
 									_Comm.close();
 								}
 							}
@@ -927,25 +927,25 @@ namespace PanelAnchise
 										if (key == "ucDialer")
 										{
 											Thread.Sleep(2000);
-											flag = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+											scritto = _Comm.ScriviMessaggiVocaliHeader(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											Thread.Sleep(2000);
-											if (flag)
+											if (scritto)
 											{
-												flag = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												scritto = _Comm.ScriviMessaggiSms(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											}
 										}
 										else if (key == "ucDialerCompact")
 										{
 											Thread.Sleep(2000);
-											flag = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+											scritto = _Comm.ScriviMessaggiVocaliHeaderCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											Thread.Sleep(2000);
-											if (flag)
+											if (scritto)
 											{
-												flag = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
+												scritto = _Comm.ScriviMessaggiSmsCompact(ref _Ram_Globale, 0, 100, Convert.ToByte(A[0]), Convert.ToByte(A[1]), false, _Ram_Globale.LanCluster[Convert.ToByte(A[0])].CanaleNodo[Convert.ToByte(A[1])].hornetGateway, gatewayNode);
 											}
 										}
 									}
-									if (flag)
+									if (scritto)
 									{
 										break;
 									}
@@ -1020,7 +1020,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio == 0) ? _Comm.Write(18, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
+							scritto = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio == 0) ? _Comm.Write(18, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].IOModule16[A[3]].Arbitraggio != 1) ? scritto : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucPsu":
 							lblReW.Visible = true;
@@ -1035,7 +1035,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio == 0) ? _Comm.Write(19, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
+							scritto = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio == 0) ? _Comm.Write(19, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].PSUModule[A[3]].Arbitraggio != 1) ? scritto : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucPsu1000":
 							lblReW.Visible = true;
@@ -1050,19 +1050,19 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(74, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 1, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(74, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[3]), 1, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucHornet":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucHornet");
-							flag = _Comm.Write(20, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(20, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucLed":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucLed");
-							flag = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio == 0) ? _Comm.Write(21, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio != 1) ? flag : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
+							scritto = ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio == 0) ? _Comm.Write(21, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW) : ((_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LedModule[A[2]].Arbitraggio != 1) ? scritto : _Comm.Write(186, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[2]), 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW)));
 							break;
 						case "ucEstinzione":
 							lblReW.Visible = true;
@@ -1077,7 +1077,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(22, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(22, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucLan":
 						{
@@ -1117,7 +1117,7 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(24, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(24, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							// Old_ip is updated even when the write fails, and becomes the new
 							// reference IP.
 							_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.Old_ip = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.ip;
@@ -1155,29 +1155,29 @@ namespace PanelAnchise
 							{
 								AnchiseFunction.CreaGrupList_COMPACT(ref _Ram_Globale, A);
 							}
-							flag = _Comm.Write(32, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(32, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.Old_ip = _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].Lan.LanConfig.ip;
 							break;
 						}
 						case "ucCloud":
 							AggiornaStrutturaContenuto("ucCloud");
-							flag = _Comm.Write(41, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(41, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRepeater":
 							AggiornaStrutturaContenuto("ucRepeater");
-							flag = _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(26, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucRepeaterDisplay":
 							AggiornaStrutturaContenuto("ucRepeater");
 							// ucRepeaterDisplay refreshes the data from the "ucRepeater" view and
 							// writes section 2 with the repeater index.
-							flag = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(2, ref _Ram_Globale, ref pbbReW, Convert.ToByte(IndexRepeater), 1, Convert.ToByte(A[2]), Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucMapsCam":
 							lblReW.Visible = true;
 							lblReW.Refresh();
 							AggiornaStrutturaContenuto("ucMapsCam");
-							flag = _Comm.Write(28, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+							scritto = _Comm.Write(28, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							break;
 						case "ucReport":
 						{
@@ -1209,11 +1209,11 @@ namespace PanelAnchise
 									while (emergencyModule < emergencyEndModule)
 									{
 										// Only enrolled modules are written. There is a 1-second
-										// pause after each one. flag holds only the result of the
+										// pause after each one. scritto holds only the result of the
 										// last write; if no module is enrolled, it stays false.
 										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)emergencyModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
-											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(emergencyModule), Convert.ToByte(emergencyHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+											scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(emergencyModule), Convert.ToByte(emergencyHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
 										}
 										emergencyModule++;
@@ -1244,7 +1244,7 @@ namespace PanelAnchise
 								{
 									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)diagnosticModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 									{
-										flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(diagnosticModule), Convert.ToByte(diagnosticHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+										scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(diagnosticModule), Convert.ToByte(diagnosticHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 										Thread.Sleep(1000);
 									}
 									diagnosticModule++;
@@ -1287,7 +1287,7 @@ namespace PanelAnchise
 									{
 										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)reportDiagModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
-											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportDiagModule), Convert.ToByte(reportDiagHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+											scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportDiagModule), Convert.ToByte(reportDiagHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
 										}
 										reportDiagModule++;
@@ -1337,7 +1337,7 @@ namespace PanelAnchise
 									{
 										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)reportLampModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
-											flag = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportLampModule), Convert.ToByte(reportLampHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+											scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportLampModule), Convert.ToByte(reportLampHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
 										}
 										reportLampModule++;
@@ -1392,8 +1392,8 @@ namespace PanelAnchise
 						System.Windows.Forms.MessageBox.Show(failureMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
 					// A single generic failure box covers every failed or skipped write, except
-					// sections where flag was set to true on purpose.
-					if (!flag)
+					// sections where scritto was set to true on purpose.
+					if (!scritto)
 					{
 						System.Windows.Forms.MessageBox.Show(StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 169), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					}
@@ -1405,7 +1405,7 @@ namespace PanelAnchise
 				lblReW.Visible = false;
 				pbbReW.Visible = false;
 				pbbReW.Refresh();
-				result = flag;
+				result = scritto;
 			}
 			catch (Exception)
 			{
