@@ -645,7 +645,7 @@ namespace PanelAnchise
 							{
 								if (ultraWithFpam)
 								{
-									string empty = "0.0.0.0";
+									string cpuIpAddress = "0.0.0.0";
 									for (int indiceCluster = 0; indiceCluster < 20; indiceCluster++)
 									{
 										if (!_Ram_Globale.LanCluster[indiceCluster].IsPresente)
@@ -662,7 +662,7 @@ namespace PanelAnchise
 													{
 														_Ram_Globale.LanCluster[indiceCluster].CanaleNodo[k].IPAddress = "0.0.00";
 													}
-													empty = _Ram_Globale.LanCluster[indiceCluster].CanaleNodo[k].IPAddress;
+													cpuIpAddress = _Ram_Globale.LanCluster[indiceCluster].CanaleNodo[k].IPAddress;
 													_Ram_Globale.LanCluster[indiceCluster].NetworkPrg[k].HornetGateway = 0;
 													A[1] = k;
 												}
@@ -673,7 +673,7 @@ namespace PanelAnchise
 											}
 										}
 									}
-									RiorganizzaNetwork(empty);
+									RiorganizzaNetwork(cpuIpAddress);
 									ucCluster ucCluster = (ucCluster)panelMainDock.Controls.Find("ucCluster", true)[0];
 									// An open network-settings panel is disposed before the
 									// structure is refreshed. Its AggiornaStruttura flag is
