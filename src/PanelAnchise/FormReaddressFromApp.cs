@@ -268,75 +268,75 @@ namespace PanelAnchise
 				// beats an add at the same address.
 				if (_currentLoop.points.swap != null)
 				{
-					foreach (AnchiseFunction.Swap current2 in _currentLoop.points.swap)
+					foreach (AnchiseFunction.Swap swapPoint in _currentLoop.points.swap)
 					{
-						bool flag2 = false;
+						bool oldSerialFound = false;
 						// Stops at RowCount - 1, so the last dgLoop row, often the new-row
 						// placeholder, is never searched.
-						for (int num6 = 0; num6 < dgLoop.RowCount - 1; num6++)
+						for (int swapRow = 0; swapRow < dgLoop.RowCount - 1; swapRow++)
 						{
 							// Matches either an equal serial or one contained in serial_old, so a
 							// short loop serial can match a longer old one. The empty check stops
 							// "" from matching, since every string contains "".
-							if ((dgLoop.Rows[num6].Cells[1].Value.ToString() == current2.serial_old || current2.serial_old.Contains(dgLoop.Rows[num6].Cells[1].Value.ToString())) && dgLoop.Rows[num6].Cells[1].Value.ToString() != "")
+							if ((dgLoop.Rows[swapRow].Cells[1].Value.ToString() == swapPoint.serial_old || swapPoint.serial_old.Contains(dgLoop.Rows[swapRow].Cells[1].Value.ToString())) && dgLoop.Rows[swapRow].Cells[1].Value.ToString() != "")
 							{
-								dataSet.Tables[0].Rows[num6][0] = dgLoop.Rows[num6].Cells[0].Value.ToString();
-								dataSet.Tables[0].Rows[num6][1] = "";
-								dataSet.Tables[0].Rows[num6][2] = current2.serial;
-								dataSet.Tables[0].Rows[num6][3] = current2.label;
-								dataSet.Tables[0].Rows[num6][4] = current2.serial_old;
-								dataSet.Tables[0].Rows[num6][5] = "_Swap";
-								dataSet.Tables[0].Rows[num6][6] = 11;
-								flag2 = true;
+								dataSet.Tables[0].Rows[swapRow][0] = dgLoop.Rows[swapRow].Cells[0].Value.ToString();
+								dataSet.Tables[0].Rows[swapRow][1] = "";
+								dataSet.Tables[0].Rows[swapRow][2] = swapPoint.serial;
+								dataSet.Tables[0].Rows[swapRow][3] = swapPoint.label;
+								dataSet.Tables[0].Rows[swapRow][4] = swapPoint.serial_old;
+								dataSet.Tables[0].Rows[swapRow][5] = "_Swap";
+								dataSet.Tables[0].Rows[swapRow][6] = 11;
+								oldSerialFound = true;
 								break;
 							}
 						}
-						if (!flag2)
+						if (!oldSerialFound)
 						{
 							// When the old serial is not in the loop, the swap goes to the first
 							// address that is empty both here and in dgLoop; if none exists it is
 							// dropped.
-							int num9 = -1;
-							for (int num12 = 0; num12 < dataSet.Tables[0].Rows.Count; num12++)
+							int freeRow = -1;
+							for (int tableRow = 0; tableRow < dataSet.Tables[0].Rows.Count; tableRow++)
 							{
 								// Uses the table row index on dgLoop, so dgLoop must have at least
 								// as many rows as are scanned before a free one.
-								if (dataSet.Tables[0].Rows[num12][2].ToString() == "" && dgLoop.Rows[num12].Cells[1].Value.ToString() == "")
+								if (dataSet.Tables[0].Rows[tableRow][2].ToString() == "" && dgLoop.Rows[tableRow].Cells[1].Value.ToString() == "")
 								{
-									num9 = num12;
+									freeRow = tableRow;
 									break;
 								}
 							}
-							if (num9 >= 0)
+							if (freeRow >= 0)
 							{
-								dataSet.Tables[0].Rows[num9][0] = (num9 + 1).ToString("000");
-								dataSet.Tables[0].Rows[num9][1] = "";
-								dataSet.Tables[0].Rows[num9][2] = current2.serial;
-								dataSet.Tables[0].Rows[num9][3] = current2.label;
-								dataSet.Tables[0].Rows[num9][4] = current2.serial_old;
-								dataSet.Tables[0].Rows[num9][5] = "_Swap";
-								dataSet.Tables[0].Rows[num9][6] = 11;
+								dataSet.Tables[0].Rows[freeRow][0] = (freeRow + 1).ToString("000");
+								dataSet.Tables[0].Rows[freeRow][1] = "";
+								dataSet.Tables[0].Rows[freeRow][2] = swapPoint.serial;
+								dataSet.Tables[0].Rows[freeRow][3] = swapPoint.label;
+								dataSet.Tables[0].Rows[freeRow][4] = swapPoint.serial_old;
+								dataSet.Tables[0].Rows[freeRow][5] = "_Swap";
+								dataSet.Tables[0].Rows[freeRow][6] = 11;
 							}
 						}
 					}
 				}
 				if (_currentLoop.points.delete != null)
 				{
-					foreach (AnchiseFunction.Delete current3 in _currentLoop.points.delete)
+					foreach (AnchiseFunction.Delete deletePoint in _currentLoop.points.delete)
 					{
 						// Deletes are applied last and can overwrite a swap or add on the same
 						// address; the first matching loop row takes it.
-						for (int num17 = 0; num17 < dgLoop.RowCount - 1; num17++)
+						for (int deleteRow = 0; deleteRow < dgLoop.RowCount - 1; deleteRow++)
 						{
-							if ((dgLoop.Rows[num17].Cells[1].Value.ToString() == current3.serial || current3.serial.Contains(dgLoop.Rows[num17].Cells[1].Value.ToString())) && dgLoop.Rows[num17].Cells[1].Value.ToString() != "")
+							if ((dgLoop.Rows[deleteRow].Cells[1].Value.ToString() == deletePoint.serial || deletePoint.serial.Contains(dgLoop.Rows[deleteRow].Cells[1].Value.ToString())) && dgLoop.Rows[deleteRow].Cells[1].Value.ToString() != "")
 							{
-								dataSet.Tables[0].Rows[num17][0] = dgLoop.Rows[num17].Cells[0].Value.ToString();
-								dataSet.Tables[0].Rows[num17][1] = "";
-								dataSet.Tables[0].Rows[num17][2] = current3.serial;
-								dataSet.Tables[0].Rows[num17][3] = current3.label;
-								dataSet.Tables[0].Rows[num17][4] = "";
-								dataSet.Tables[0].Rows[num17][5] = "_Del";
-								dataSet.Tables[0].Rows[num17][6] = 11;
+								dataSet.Tables[0].Rows[deleteRow][0] = dgLoop.Rows[deleteRow].Cells[0].Value.ToString();
+								dataSet.Tables[0].Rows[deleteRow][1] = "";
+								dataSet.Tables[0].Rows[deleteRow][2] = deletePoint.serial;
+								dataSet.Tables[0].Rows[deleteRow][3] = deletePoint.label;
+								dataSet.Tables[0].Rows[deleteRow][4] = "";
+								dataSet.Tables[0].Rows[deleteRow][5] = "_Del";
+								dataSet.Tables[0].Rows[deleteRow][6] = 11;
 								break;
 							}
 						}
@@ -345,14 +345,14 @@ namespace PanelAnchise
 				Dictionary<int, string> dictionary = new Dictionary<int, string>();
 				try
 				{
-					for (int num22 = 0; num22 < _currentSys.zones.Count; num22++)
+					for (int zoneRow = 0; zoneRow < _currentSys.zones.Count; zoneRow++)
 					{
-						if (_currentSys.zones[num22].id != "0" && _currentSys.zones[num22].panel == Convert.ToString(_currentLoop.panel))
+						if (_currentSys.zones[zoneRow].id != "0" && _currentSys.zones[zoneRow].panel == Convert.ToString(_currentLoop.panel))
 						{
 							// Maps zone index to label for this panel. Dictionary.Add throws on a
 							// repeated index, and the catch then stops filling, so later zones are
 							// lost.
-							dictionary.Add(Convert.ToInt32(_currentSys.zones[num22].index.ToString()), _currentSys.zones[num22].label.ToString());
+							dictionary.Add(Convert.ToInt32(_currentSys.zones[zoneRow].index.ToString()), _currentSys.zones[zoneRow].label.ToString());
 						}
 					}
 				}
@@ -360,24 +360,24 @@ namespace PanelAnchise
 				{
 				}
 				dg.Rows.Clear();
-				for (int num27 = 0; num27 < dataSet.Tables[0].Rows.Count; num27++)
+				for (int gridRow = 0; gridRow < dataSet.Tables[0].Rows.Count; gridRow++)
 				{
 					dg.Rows.Add(1);
-					dg.Rows[dg.Rows.Count - 1].Cells[1].Value = dataSet.Tables[0].Rows[num27][0];
-					dg.Rows[dg.Rows.Count - 1].Cells[2].Value = dataSet.Tables[0].Rows[num27][2];
-					dg.Rows[dg.Rows.Count - 1].Cells[3].Value = dataSet.Tables[0].Rows[num27][3];
-					dg.Rows[dg.Rows.Count - 1].Cells[4].Value = dataSet.Tables[0].Rows[num27][4];
-					dg.Rows[dg.Rows.Count - 1].Cells[5].Value = dataSet.Tables[0].Rows[num27][5];
-					dg.Rows[dg.Rows.Count - 1].Cells[6].Value = dataSet.Tables[0].Rows[num27][6];
+					dg.Rows[dg.Rows.Count - 1].Cells[1].Value = dataSet.Tables[0].Rows[gridRow][0];
+					dg.Rows[dg.Rows.Count - 1].Cells[2].Value = dataSet.Tables[0].Rows[gridRow][2];
+					dg.Rows[dg.Rows.Count - 1].Cells[3].Value = dataSet.Tables[0].Rows[gridRow][3];
+					dg.Rows[dg.Rows.Count - 1].Cells[4].Value = dataSet.Tables[0].Rows[gridRow][4];
+					dg.Rows[dg.Rows.Count - 1].Cells[5].Value = dataSet.Tables[0].Rows[gridRow][5];
+					dg.Rows[dg.Rows.Count - 1].Cells[6].Value = dataSet.Tables[0].Rows[gridRow][6];
 					int key = 0;
 					// Zona holds the index from zonaIDtozonaIndex; 0 or an unknown index leaves
 					// the zone cell blank. The Tag keeps the raw index.
-					if (int.TryParse(dataSet.Tables[0].Rows[num27][7].ToString(), out key))
+					if (int.TryParse(dataSet.Tables[0].Rows[gridRow][7].ToString(), out key))
 					{
 						if (dictionary.ContainsKey(key))
 						{
-							dg.Rows[dg.Rows.Count - 1].Cells[7].Value = dictionary[Convert.ToInt32(dataSet.Tables[0].Rows[num27][7])];
-							dg.Rows[dg.Rows.Count - 1].Cells[7].Tag = dataSet.Tables[0].Rows[num27][7];
+							dg.Rows[dg.Rows.Count - 1].Cells[7].Value = dictionary[Convert.ToInt32(dataSet.Tables[0].Rows[gridRow][7])];
+							dg.Rows[dg.Rows.Count - 1].Cells[7].Tag = dataSet.Tables[0].Rows[gridRow][7];
 						}
 					}
 				}
@@ -415,7 +415,7 @@ namespace PanelAnchise
 				dataSet.Tables[0].Columns.Add(dataColumn4);
 				dataSet.Tables[0].Columns.Add(dataColumn5);
 				dataSet.Tables[0].Columns.Add(dataColumn6);
-				List<int> list2 = new List<int>();
+				List<int> queuedPoints = new List<int>();
 				for (int num = 0; num < 240; num++)
 				{
 					if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Type != 0)
@@ -426,13 +426,13 @@ namespace PanelAnchise
 						{
 							// Packs the four address bytes big-endian into one serial, e.g. bytes
 							// 1,2,3,4 give 16909060, shown as hex "1020304" after conversion.
-							uint num4 = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[0]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[1]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[2]) * 256u) + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[3];
+							uint pointSerial = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[0]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[1]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[2]) * 256u) + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[3];
 							bool flag = false;
-							for (int num7 = 0; num7 < dgLoop.RowCount; num7++)
+							for (int loopRow = 0; loopRow < dgLoop.RowCount; loopRow++)
 							{
-								if (dgLoop.Rows[num7].Cells[1].Value.ToString() == AnchiseFunction.ConvertAny2Any(Convert.ToString(num4), 10, 16))
+								if (dgLoop.Rows[loopRow].Cells[1].Value.ToString() == AnchiseFunction.ConvertAny2Any(Convert.ToString(pointSerial), 10, 16))
 								{
-									_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Logical = Convert.ToByte(dgLoop.Rows[num7].Cells[0].Value.ToString());
+									_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Logical = Convert.ToByte(dgLoop.Rows[loopRow].Cells[0].Value.ToString());
 									flag = true;
 									break;
 								}
@@ -441,86 +441,86 @@ namespace PanelAnchise
 							{
 								// Devices whose serial is not in dgLoop are queued to take free
 								// addresses in order.
-								list2.Add(num);
+								queuedPoints.Add(num);
 							}
 						}
 					}
 				}
-				int num11 = 0;
-				foreach (int current in list2)
+				int nextFreeRow = 0;
+				foreach (int current in queuedPoints)
 				{
-					// num11 moves past each address it hands out, so no two queued devices get the
+					// nextFreeRow moves past each address it hands out, so no two queued devices get the
 					// same empty row; devices left over when empty rows run out keep their old
 					// Logical.
-					for (int num14 = num11; num14 < dgLoop.RowCount; num14++)
+					for (int emptyRow = nextFreeRow; emptyRow < dgLoop.RowCount; emptyRow++)
 					{
-						if (dgLoop.Rows[num14].Cells[1].Value.ToString() == "")
+						if (dgLoop.Rows[emptyRow].Cells[1].Value.ToString() == "")
 						{
-							_Ram_Globale.TempLoop[(int)nCent].Tpoint[current].Logical = Convert.ToByte(dgLoop.Rows[num14].Cells[0].Value.ToString());
-							num11 = num14 + 1;
+							_Ram_Globale.TempLoop[(int)nCent].Tpoint[current].Logical = Convert.ToByte(dgLoop.Rows[emptyRow].Cells[0].Value.ToString());
+							nextFreeRow = emptyRow + 1;
 							break;
 						}
 					}
 				}
-				for (int num19 = 0; num19 < dgLoop.RowCount; num19++)
+				for (int loopRow = 0; loopRow < dgLoop.RowCount; loopRow++)
 				{
-					bool flag2 = false;
-					for (int num24 = 0; num24 < 240; num24++)
+					bool addressUsed = false;
+					for (int pointIndex = 0; pointIndex < 240; pointIndex++)
 					{
 						// Every device whose Logical equals this row's address is listed, so two
 						// devices on one address make two rows.
-						if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Logical == Convert.ToByte(dgLoop.Rows[num19].Cells[0].Value.ToString()))
+						if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Logical == Convert.ToByte(dgLoop.Rows[loopRow].Cells[0].Value.ToString()))
 						{
-							flag2 = true;
+							addressUsed = true;
 							// Unlike the earlier filter, 255 bytes are allowed here, but a device
 							// with any zero byte is hidden while its address still counts as used.
-							if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Type != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[0] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[1] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[2] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[3] != 0)
+							if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Type != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[0] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[1] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[2] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[3] != 0)
 							{
 								object[] cells = new object[6];
-								cells[0] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Logical.ToString("000");
-								cells[1] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Father.ToString("000");
-								uint num27 = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[0]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[1]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[2]) * 256u) + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Address[3];
-								cells[2] = AnchiseFunction.ConvertAny2Any(Convert.ToString(num27), 10, 16);
-								cells[3] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[num24].Type;
-								cells[4] = num24.ToString();
+								cells[0] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Logical.ToString("000");
+								cells[1] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Father.ToString("000");
+								uint pointSerial = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[0]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[1]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[2]) * 256u) + _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[3];
+								cells[2] = AnchiseFunction.ConvertAny2Any(Convert.ToString(pointSerial), 10, 16);
+								cells[3] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Type;
+								cells[4] = pointIndex.ToString();
 								cells[5] = "";
 								dataSet.Tables[0].Rows.Add(cells);
 							}
 						}
 					}
-					if (!flag2)
+					if (!addressUsed)
 					{
-						object[] cells2 = new object[6]
+						object[] emptyCells = new object[6]
 						{
-							Convert.ToByte(dgLoop.Rows[num19].Cells[0].Value.ToString()).ToString("000"),
+							Convert.ToByte(dgLoop.Rows[loopRow].Cells[0].Value.ToString()).ToString("000"),
 							"",
 							"",
 							"",
 							"",
 							""
 						};
-						dataSet.Tables[0].Rows.Add(cells2);
+						dataSet.Tables[0].Rows.Add(emptyCells);
 					}
 				}
 				dg.Rows.Clear();
-				for (int num30 = 0; num30 < dataSet.Tables[0].Rows.Count; num30++)
+				for (int gridRow = 0; gridRow < dataSet.Tables[0].Rows.Count; gridRow++)
 				{
 					dg.Rows.Add(1);
-					dg.Rows[dg.Rows.Count - 1].Cells[1].Value = dataSet.Tables[0].Rows[num30][0];
-					dg.Rows[dg.Rows.Count - 1].Cells[2].Value = dataSet.Tables[0].Rows[num30][2];
-					dg.Rows[dg.Rows.Count - 1].Cells[4].Value = dataSet.Tables[0].Rows[num30][1];
-					dg.Rows[dg.Rows.Count - 1].Cells[3].Value = dataSet.Tables[0].Rows[num30][3];
-					dg.Rows[dg.Rows.Count - 1].Cells[7].Value = dataSet.Tables[0].Rows[num30][4];
-					if (dataSet.Tables[0].Rows[num30][3].ToString() != "")
+					dg.Rows[dg.Rows.Count - 1].Cells[1].Value = dataSet.Tables[0].Rows[gridRow][0];
+					dg.Rows[dg.Rows.Count - 1].Cells[2].Value = dataSet.Tables[0].Rows[gridRow][2];
+					dg.Rows[dg.Rows.Count - 1].Cells[4].Value = dataSet.Tables[0].Rows[gridRow][1];
+					dg.Rows[dg.Rows.Count - 1].Cells[3].Value = dataSet.Tables[0].Rows[gridRow][3];
+					dg.Rows[dg.Rows.Count - 1].Cells[7].Value = dataSet.Tables[0].Rows[gridRow][4];
+					if (dataSet.Tables[0].Rows[gridRow][3].ToString() != "")
 					{
 						// Both branches use the same image; column 5 is hidden below.
-						dg[5, num30].Value = new Bitmap(imgLST_Inim_H.Images[18]);
+						dg[5, gridRow].Value = new Bitmap(imgLST_Inim_H.Images[18]);
 					}
 					else
 					{
-						dg[5, num30].Value = new Bitmap(imgLST_Inim_H.Images[18]);
+						dg[5, gridRow].Value = new Bitmap(imgLST_Inim_H.Images[18]);
 					}
-					dg.Rows[dg.Rows.Count - 1].Cells[8].Value = dataSet.Tables[0].Rows[num30][5];
+					dg.Rows[dg.Rows.Count - 1].Cells[8].Value = dataSet.Tables[0].Rows[gridRow][5];
 				}
 				dg.Columns[0].HeaderText = "";
 				dg.Columns[1].HeaderText = StringheFunct.CercaStringa(122, _DatiGlobali.StringheGlobali, 100, bUsaMaiuscole: true);
