@@ -162,27 +162,27 @@ namespace PanelAnchise
 		{
 			bool flag = true;
 			int num = id;
-			int num2 = 0;
-			int num3 = 0;
+			int stepCount = 0;
+			int groupCount = 0;
 			while (flag)
 			{
 				if (num != 65535)
 				{
 					int groupId = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
-					num3++;
+					groupCount++;
 					num = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].NextGroup;
 				}
 				else
 				{
 					flag = false;
 				}
-				num2++;
-				if (num2 >= 10000)
+				stepCount++;
+				if (stepCount >= 10000)
 				{
 					flag = false;
 				}
 			}
-			return num3;
+			return groupCount;
 		}
 		private void ucEstinzione_Load(object sender, EventArgs e)
 		{
@@ -237,9 +237,9 @@ namespace PanelAnchise
 				// divided by 2 picks the module and the remainder picks the loop. For example, 5
 				// gives module 2, loop 1, shown as "L2".
 				byte b = Convert.ToByte(Convert.ToByte(commonlineIvalue) / 2);
-				byte b2 = Convert.ToByte(Convert.ToByte(commonlineIvalue) % 2);
-				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 160, true) + " L" + Convert.ToString(b2 + 1) + " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(int)b].LoopPrg[(int)b2].Label;
-				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(int)b].LoopPrg[(int)b2].Device[(int)Point].CommonLinePrg.Label;
+				byte loopIndex = Convert.ToByte(Convert.ToByte(commonlineIvalue) % 2);
+				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 160, true) + " L" + Convert.ToString(loopIndex + 1) + " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(int)b].LoopPrg[(int)loopIndex].Label;
+				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(int)b].LoopPrg[(int)loopIndex].Device[(int)Point].CommonLinePrg.Label;
 			}
 			else if (tipo == "NAC")
 			{
@@ -361,14 +361,14 @@ namespace PanelAnchise
 					lblMaxPoint.Visible = false;
 					byte b = 0;
 					int num = 0;
-					int num2 = 0;
+					int actionValue = 0;
 					// The row is added only if all three values parse. Either way the pickers are
 					// reset afterwards.
 					if (byte.TryParse(Convert.ToString(cmbCommonLine.SelectedValue), out b))
 					{
 						if (int.TryParse(Convert.ToString(cmbNum.SelectedValue), out num))
 						{
-							if (int.TryParse(Convert.ToString(cmbAzione.SelectedValue), out num2))
+							if (int.TryParse(Convert.ToString(cmbAzione.SelectedValue), out actionValue))
 							{
 								this.dgPointToExt.Rows.Add(1);
 								this.dgPointToExt.Rows[this.dgPointToExt.RowCount - 1].Cells["Point"].Value = this.cmbOperandi.SelectedValue;
@@ -381,10 +381,10 @@ namespace PanelAnchise
 								this.dgPointToExt.Rows[this.dgPointToExt.RowCount - 1].Cells["Azione"].Value = Convert.ToInt32(this.cmbAzione.SelectedValue);
 								this.dgPointToExt.Rows[this.dgPointToExt.RowCount - 1].Cells["DescAzione"].Value = Convert.ToString(this.cmbAzione.Text);
 								string text = "";
-								string text2 = "";
-								this.DescCommonline(this.cmbOperandi.SelectedValue.ToString(), Convert.ToByte(this.cmbCommonLine.SelectedValue), Convert.ToByte(this.cmbNum.SelectedValue), ref text, ref text2);
+								string descPoint = "";
+								this.DescCommonline(this.cmbOperandi.SelectedValue.ToString(), Convert.ToByte(this.cmbCommonLine.SelectedValue), Convert.ToByte(this.cmbNum.SelectedValue), ref text, ref descPoint);
 								this.dgPointToExt.Rows[this.dgPointToExt.RowCount - 1].Cells["DescCommon"].Value = text;
-								this.dgPointToExt.Rows[this.dgPointToExt.RowCount - 1].Cells["DescIndice"].Value = text2;
+								this.dgPointToExt.Rows[this.dgPointToExt.RowCount - 1].Cells["DescIndice"].Value = descPoint;
 							}
 						}
 					}
@@ -633,8 +633,8 @@ namespace PanelAnchise
 				// Picture tags 0 to 2 are input ports and map to input index 0 to 2 with type 1;
 				// tags 3 to 6 are output ports and map to output index 0 to 3 with type 2. Tag 5,
 				// for example, gives output index 2.
-				int num2 = (num <= 2) ? num : (num - 3);
-				int num3 = (num <= 2) ? 1 : 2;
+				int portIndex = (num <= 2) ? num : (num - 3);
+				int portType = (num <= 2) ? 1 : 2;
 				pictureBox.BackgroundImage = Properties.Resources.general_icon_selected_red;
 				// The form still holds the values of the port shown before this click. They must
 				// be written back into the module data before StructToIn or StructToOut loads the
@@ -642,18 +642,18 @@ namespace PanelAnchise
 				FormToUnaIO();
 				ImpostaTitolo(num);
 				MostraInOut(num);
-				if (num3 == 1)
+				if (portType == 1)
 				{
-					StructToIn(num2);
+					StructToIn(portIndex);
 				}
 				else
 				{
-					StructToOut(num2);
+					StructToOut(portIndex);
 				}
 				// _Current and _type are set only after the new port has loaded. FormToUnaIO reads
 				// them, so on the next click it saves into the port that was on screen.
-				_Current = num2;
-				_type = num3;
+				_Current = portIndex;
+				_type = portType;
 			}
 			catch (Exception exc)
 			{
