@@ -62,11 +62,11 @@ namespace PanelAnchise
 			string text = tipo;
 			if (text != null)
 			{
-				int num2;
-				int num4;
-				int num6;
-				int num8;
-				int num12;
+				int loopModule;
+				int nacModule;
+				int psuModule;
+				int releModule;
+				int ioModule;
 				switch (text)
 				{
 				case "POINT":
@@ -80,10 +80,10 @@ namespace PanelAnchise
 					{
 						b = 1;
 					}
-					num2 = 0;
-					while (num2 < 8)
+					loopModule = 0;
+					while (loopModule < 8)
 					{
-						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[num2].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[loopModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 						{
 							for (int i = 0; i < b; i++)
 							{
@@ -93,47 +93,47 @@ namespace PanelAnchise
 								// together.
 								array = new object[2]
 								{
-									num2 * 2 + i,
-									_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[num2].LoopPrg[i].Label
+									loopModule * 2 + i,
+									_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[loopModule].LoopPrg[i].Label
 								};
 								dataSet.Tables[0].Rows.Add(array);
 							}
 						}
-						num2++;
+						loopModule++;
 					}
 					break;
 				case "NAC":
 					num = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
-					for (num4 = 0; num4 < 16; num4++)
+					for (nacModule = 0; nacModule < 16; nacModule++)
 					{
-						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[num4].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[nacModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 						{
 							// Value is module index plus BLOCK_NAC_MODULE_BASE; the selection
 							// handler subtracts the same base to get the module index.
 							array = new object[2]
 							{
-								num4 + num,
+								nacModule + num,
 								null
 							};
 							// PRAESIDIA panels show a numbered label per module (1-based); other
 							// models share one fixed string.
-							array[1] = ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ? (StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 161, true) + " " + (num4 + 1)) : StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 100, true));
+							array[1] = ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ? (StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 161, true) + " " + (nacModule + 1)) : StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 100, true));
 							dataSet.Tables[0].Rows.Add(array);
 						}
 					}
 					break;
 				case "PSU":
 					num = AnchiseFunction.BLOCK_PSU_MODULE_BASE;
-					for (num6 = 0; num6 < 4; num6++)
+					for (psuModule = 0; psuModule < 4; psuModule++)
 					{
-						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[num6].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[psuModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 						{
 							array = new object[2]
 							{
-								num6 + num,
+								psuModule + num,
 								null
 							};
-							array[1] = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 162, true) + " " + (num6 + 1);
+							array[1] = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 162, true) + " " + (psuModule + 1);
 							dataSet.Tables[0].Rows.Add(array);
 						}
 					}
@@ -141,17 +141,17 @@ namespace PanelAnchise
 				case "RELE":
 				{
 					num = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
-					for (num8 = 0; num8 < 16; num8++)
+					for (releModule = 0; releModule < 16; releModule++)
 					{
-						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[num8].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[releModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 						{
 							array = new object[2]
 							{
-								num8 + num,
+								releModule + num,
 								null
 							};
 							// Same labelling rule as the NAC case: numbered only on PRAESIDIA.
-							array[1] = ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ? (StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 163, true) + " " + (num8 + 1)) : StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 101, true));
+							array[1] = ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") ? (StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 163, true) + " " + (releModule + 1)) : StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 101, true));
 							dataSet.Tables[0].Rows.Add(array);
 						}
 					}
@@ -159,16 +159,16 @@ namespace PanelAnchise
 				}
 				case "16IO":
 					num = AnchiseFunction.BLOCK_16_IO_MODULE_BASE;
-					for (num12 = 0; num12 < 4; num12++)
+					for (ioModule = 0; ioModule < 4; ioModule++)
 					{
-						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[num12].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[ioModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 						{
 							array = new object[2]
 							{
-								num12 + num,
+								ioModule + num,
 								null
 							};
-							array[1] = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 164, true) + " " + (num12 + 1);
+							array[1] = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 164, true) + " " + (ioModule + 1);
 							dataSet.Tables[0].Rows.Add(array);
 						}
 					}
@@ -482,11 +482,11 @@ namespace PanelAnchise
 					if (byte.TryParse(cmbCommonLine.SelectedValue.ToString(), out result))
 					{
 						result = Convert.ToByte(cmbCommonLine.SelectedValue);
-						byte num2 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
+						byte psuModule = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
 						int cluster2 = _A[0];
 						int panel2 = _A[1];
 						byte daNac2 = 0;
-						RiempiComboPsu(ref cmbNum, num2, Convert.ToByte(cluster2), Convert.ToByte(panel2), daNac2);
+						RiempiComboPsu(ref cmbNum, psuModule, Convert.ToByte(cluster2), Convert.ToByte(panel2), daNac2);
 					}
 					return;
 				}
@@ -495,11 +495,11 @@ namespace PanelAnchise
 					if (byte.TryParse(cmbCommonLine.SelectedValue.ToString(), out result))
 					{
 						result = Convert.ToByte(cmbCommonLine.SelectedValue);
-						byte num3 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
+						byte releModule = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
 						int cluster3 = _A[0];
 						int panel3 = _A[1];
 						byte daNac3 = 0;
-						RiempiComboRele(ref cmbNum, num3, Convert.ToByte(cluster3), Convert.ToByte(panel3), daNac3);
+						RiempiComboRele(ref cmbNum, releModule, Convert.ToByte(cluster3), Convert.ToByte(panel3), daNac3);
 					}
 					return;
 				}
@@ -510,7 +510,7 @@ namespace PanelAnchise
 						result = Convert.ToByte(cmbCommonLine.SelectedValue);
 						// The LED module index is computed but no list is filled, so cmbNum keeps
 						// its previous contents.
-						byte num4 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
+						byte ledModule = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_LED_MODULE_BASE);
 					}
 					return;
 				}
@@ -520,11 +520,11 @@ namespace PanelAnchise
 					return;
 				}
 				result = Convert.ToByte(cmbCommonLine.SelectedValue);
-				byte num5 = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
+				byte ioModule = Convert.ToByte(Convert.ToByte(cmbCommonLine.SelectedValue) - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
 				int cluster4 = _A[0];
 				int panel4 = _A[1];
 				byte daNac4 = 0;
-				RiempiCombo16IO(ref cmbNum, num5, Convert.ToByte(cluster4), Convert.ToByte(panel4), daNac4);
+				RiempiCombo16IO(ref cmbNum, ioModule, Convert.ToByte(cluster4), Convert.ToByte(panel4), daNac4);
 			}
 			catch (Exception)
 			{
@@ -709,20 +709,20 @@ namespace PanelAnchise
 		public int CaricaNumGruppi(int id)
 		{
 			int num = id;
-			int num2 = 0;
-			int num3 = 0;
+			int stepCount = 0;
+			int groupCount = 0;
 			while (num != 65535)
 			{
 				// groupId is read but not used; the count depends only on the links.
 				int groupId = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
-				num3++;
+				groupCount++;
 				num = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].NextGroup;
-				if (++num2 >= 10000)
+				if (++stepCount >= 10000)
 				{
 					break;
 				}
 			}
-			return num3;
+			return groupCount;
 		}
 
 		private void ucEstinzione_Load(object sender, EventArgs e)
