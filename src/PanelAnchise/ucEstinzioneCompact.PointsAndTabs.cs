@@ -119,8 +119,8 @@ namespace PanelAnchise
             lblErrorPoint.Visible = false;
             lblMaxPoint.Visible = false;
             byte b;
-            int num, num2;
-            if (byte.TryParse(Convert.ToString(cmbCommonLine.SelectedValue), out b) && int.TryParse(Convert.ToString(cmbNum.SelectedValue), out num) && int.TryParse(Convert.ToString(cmbAzione.SelectedValue), out num2))
+            int num, actionValue;
+            if (byte.TryParse(Convert.ToString(cmbCommonLine.SelectedValue), out b) && int.TryParse(Convert.ToString(cmbNum.SelectedValue), out num) && int.TryParse(Convert.ToString(cmbAzione.SelectedValue), out actionValue))
             {
                 dgPointToExt.Rows.Add(1);
                 DataGridViewRow row = dgPointToExt.Rows[dgPointToExt.RowCount - 1];
@@ -129,7 +129,7 @@ namespace PanelAnchise
                 row.Cells["CommonLine"].Value = numBlock(tipo, b);
                 row.Cells["Block"].Value = Convert.ToInt32(cmbCommonLine.SelectedValue);
                 row.Cells["Indice"].Value = num;
-                row.Cells["Azione"].Value = num2;
+                row.Cells["Azione"].Value = actionValue;
                 row.Cells["DescAzione"].Value = Convert.ToString(cmbAzione.Text);
                 string desc = "";
                 string descIndice = "";
