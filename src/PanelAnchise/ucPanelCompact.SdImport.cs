@@ -835,70 +835,70 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.CustomerCodes[2] = _tbuff[Puntatore + 2];
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.CustomerCodes[3] = _tbuff[Puntatore + 3];
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.CustomerCodes[4] = _tbuff[Puntatore + 4];
-            byte flag1 = 0;
+            byte flagValue = 0;
             // Panel flag bits are each stored as a separate 0/1 field.
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 0))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.BuzzerMute = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.BuzzerMute = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 1))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.ModBusTcpDisabled = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.ModBusTcpDisabled = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 2))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.stopPrealarmOnSilence = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.stopPrealarmOnSilence = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 3))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.DimLCDOnMainFault = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.DimLCDOnMainFault = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 4))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.TwoAlarmSkipPrealarm = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.TwoAlarmSkipPrealarm = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 5))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.BackupPanel = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.BackupPanel = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 6))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.IsPanel = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.IsPanel = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 7))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.LockSilence = flag1;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Flag.LockSilence = flagValue;
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.ClearSilenceTime = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
-            flag1 = 0;
+            flagValue = 0;
             // Gas flags keep their file bit positions for bits 0–5, so for example PopGasAlarm is
             // 0 or 8. Bit 6 is stored as 0/1.
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 8], 0))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasAlarm = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasAlarm = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 8], 1))
-              flag1 = AnchiseFunction.SetBit(flag1, 1, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasPrealarm = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 1, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasPrealarm = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 8], 2))
-              flag1 = AnchiseFunction.SetBit(flag1, 2, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasAlert = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 2, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.MuteGasAlert = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 8], 3))
-              flag1 = AnchiseFunction.SetBit(flag1, 3, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasAlarm = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 3, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasAlarm = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 8], 4))
-              flag1 = AnchiseFunction.SetBit(flag1, 4, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasPrelarm = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 4, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasPrelarm = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 8], 5))
-              flag1 = AnchiseFunction.SetBit(flag1, 5, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasAlert = flag1;
-            flag1 = 0;
+              flagValue = AnchiseFunction.SetBit(flagValue, 5, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.PopGasAlert = flagValue;
+            flagValue = 0;
             if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 8], 6))
-              flag1 = AnchiseFunction.SetBit(flag1, 0, true);
-            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.RestoreSounderOnGas = flag1;
+              flagValue = AnchiseFunction.SetBit(flagValue, 0, true);
+            _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.GasFlag.RestoreSounderOnGas = flagValue;
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.AfterExtinguishLockTime = _tbuff[Puntatore + 9];
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.EvacuateMode.Mode = _tbuff[Puntatore + 10];
             // Byte 11 of this block is padding.
@@ -908,8 +908,8 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.RepeaterAddress = (ushort)(_tbuff[Puntatore + 14] + _tbuff[Puntatore + 15] * 256);
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.AfterResetTime = _tbuff[Puntatore + 15];
             // Eleven priority bytes follow at offsets 16–26, and the model byte is at 27.
-            for (int index3 = 0; index3 < 11; index3++)
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.ActiveEvtPriority[index3] = _tbuff[Puntatore + 16 + index3];
+            for (int priorityByte = 0; priorityByte < 11; priorityByte++)
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.ActiveEvtPriority[priorityByte] = _tbuff[Puntatore + 16 + priorityByte];
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Panel.Model = _tbuff[Puntatore + 27];
 
             i = i + Puntatore;
@@ -935,9 +935,9 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.Address = _tbuff[Puntatore + 4];
             // The six config bytes start at offset 5, right after the address, so the cursor ends
             // on the CAN channel after moving 11.
-            for (int index4 = 0; index4 < 6; index4++)
+            for (int configByte = 0; configByte < 6; configByte++)
             {
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.PanelConfig[index4] = _tbuff[Puntatore + 5 + index4];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Hornet.PanelConfig[configByte] = _tbuff[Puntatore + 5 + configByte];
             }
 
             Puntatore += 11;
@@ -953,23 +953,23 @@ namespace PanelAnchise
             _tbuff = new byte[736];
 
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index5 = 0; index5 < 20; index5++)
+            for (int clusterEntry = 0; clusterEntry < 20; clusterEntry++)
             {
-              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[index5].Label, _tbuff, Puntatore);
+              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[clusterEntry].Label, _tbuff, Puntatore);
               Puntatore = Puntatore + 20;
               // IP addresses are packed with the first file byte in the low 8 bits. For example,
               // bytes C0 A8 01 0A give 0x0A01A8C0.
-              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[index5].IP = System.Convert.ToInt32((System.Convert.ToByte(_tbuff[Puntatore + 3]) << 24 | System.Convert.ToByte(_tbuff[Puntatore + 2]) << 16 | System.Convert.ToByte(_tbuff[Puntatore + 1]) << 8 | System.Convert.ToByte(_tbuff[Puntatore])));
-              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[index5].Port = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
-              for (int index6 = 0; index6 < 5; index6++)
+              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[clusterEntry].IP = System.Convert.ToInt32((System.Convert.ToByte(_tbuff[Puntatore + 3]) << 24 | System.Convert.ToByte(_tbuff[Puntatore + 2]) << 16 | System.Convert.ToByte(_tbuff[Puntatore + 1]) << 8 | System.Convert.ToByte(_tbuff[Puntatore])));
+              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[clusterEntry].Port = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
+              for (int panelByte = 0; panelByte < 5; panelByte++)
               {
-                _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[index5].Panels[index6] = _tbuff[Puntatore + 6 + index6];
+                _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[clusterEntry].Panels[panelByte] = _tbuff[Puntatore + 6 + panelByte];
               }
               // The cursor moves 6 bytes (IP and port) plus 5 panel bytes, then 5 more after the
               // RepeaterOf pair, which leaves 3 bytes unused.
               Puntatore += 11;
-              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[index5].RepeaterOf.Cluster = Convert.ToByte(_tbuff[Puntatore]);
-              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[index5].RepeaterOf.Panels = Convert.ToByte(_tbuff[Puntatore + 1]);
+              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[clusterEntry].RepeaterOf.Cluster = Convert.ToByte(_tbuff[Puntatore]);
+              _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].ClusterPrg[clusterEntry].RepeaterOf.Panels = Convert.ToByte(_tbuff[Puntatore + 1]);
               Puntatore += 5;
             }
 
@@ -991,9 +991,9 @@ namespace PanelAnchise
             _tbuff = new byte[49];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
             // The 49 BMS bytes are copied as-is.
-            for (int index7 = 0; index7 < 49; index7++)
+            for (int bmsByte = 0; bmsByte < 49; bmsByte++)
             {
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].BmsPrg[index7] = _tbuff[index7];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].BmsPrg[bmsByte] = _tbuff[bmsByte];
               Puntatore++;
             }
 
@@ -1005,14 +1005,14 @@ namespace PanelAnchise
             // 30 LED entries of 10 bytes each, plus 4 trailing bytes = 304.
             _tbuff = new byte[304];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index8 = 0; index8 < 30; index8++)
+            for (int led = 0; led < 30; led++)
             {
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[index8].BmsPanel = _tbuff[Puntatore];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[index8].StandByCol = _tbuff[Puntatore + 1];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[index8].BmsRegister = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[index8].RedMask = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[index8].GreenMask = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[index8].YellowMask = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[led].BmsPanel = _tbuff[Puntatore];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[led].StandByCol = _tbuff[Puntatore + 1];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[led].BmsRegister = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[led].RedMask = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[led].GreenMask = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].LedModuleCompact.LedPrg[led].YellowMask = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
               Puntatore = Puntatore + 10;
             }
 
@@ -1042,10 +1042,10 @@ namespace PanelAnchise
             else
               Puntatore += 48;
 
-            for (int index9 = 0; index9 < 4; index9++)
+            for (int patternIndex = 0; patternIndex < 4; patternIndex++)
             {
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].RelayModule[0].Pattern[index9].NacPattern = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].RelayModule[0].Pattern[index9].Length = _tbuff[Puntatore + 2];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].RelayModule[0].Pattern[patternIndex].NacPattern = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].RelayModule[0].Pattern[patternIndex].Length = _tbuff[Puntatore + 2];
               Puntatore += 4;
             }
 
@@ -1057,27 +1057,27 @@ namespace PanelAnchise
             // 10 custom buttons of 34 bytes each = 340.
             _tbuff = new byte[340];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index10 = 0; index10 < 10; index10++)
+            for (int buttonIndex = 0; buttonIndex < 10; buttonIndex++)
             {
-              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].Label, _tbuff, Puntatore);
+              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].Label, _tbuff, Puntatore);
               Puntatore = Puntatore + 20;
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].ActionId = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].xPos = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].yPos = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].xSize = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].ySize = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].BitMapNumber = (ushort)(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].ActionId = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].xPos = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].yPos = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].xSize = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].ySize = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].BitMapNumber = (ushort)(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
               // Bit 0 both enables the button and marks it present, so the two fields always agree
               // after import.
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 12], 0))
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].Flags.Enabled = 1;
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].isPresente = true;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].Flags.Enabled = 1;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].isPresente = true;
               }
               else
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].Flags.Enabled = 0;
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].isPresente = false;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].Flags.Enabled = 0;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].isPresente = false;
               }
               
               // Bits 1–4 of the flag byte become the 4-bit Level, shifted down by one position.
@@ -1090,7 +1090,7 @@ namespace PanelAnchise
                 flag = AnchiseFunction.SetBit(flag, 2, true);
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 12], 4))
                 flag = AnchiseFunction.SetBit(flag, 3, true);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[index10].Flags.Level = flag;
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Button[buttonIndex].Flags.Level = flag;
               Puntatore = Puntatore + 14;
             }
 
@@ -1103,26 +1103,26 @@ namespace PanelAnchise
             _tbuff = new byte[180];
 
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index11 = 0; index11 < 10; index11++)
+            for (int bitmapIndex = 0; bitmapIndex < 10; bitmapIndex++)
             {
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].xPos = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].yPos = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].xSize = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].ySize = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].BmsPanel = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].BmsRegister = (ushort)(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].Mask = (ushort)(_tbuff[Puntatore + 12] + _tbuff[Puntatore + 13] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].IdBmpSet = _tbuff[Puntatore + 14];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].IdBmpUnset = _tbuff[Puntatore + 15];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].xPos = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].yPos = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].xSize = (ushort)(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].ySize = (ushort)(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].BmsPanel = (ushort)(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].BmsRegister = (ushort)(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].Mask = (ushort)(_tbuff[Puntatore + 12] + _tbuff[Puntatore + 13] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].IdBmpSet = _tbuff[Puntatore + 14];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].IdBmpUnset = _tbuff[Puntatore + 15];
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 16], 0))
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].Flags.Enabled = 1;
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].isPresente = true;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].Flags.Enabled = 1;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].isPresente = true;
               }
               else
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].Flags.Enabled = 0;
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[index11].isPresente = false;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].Flags.Enabled = 0;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Bitmap[bitmapIndex].isPresente = false;
               }
               
               Puntatore = Puntatore + 18;
@@ -1137,30 +1137,30 @@ namespace PanelAnchise
             // usual 20.
             _tbuff = new byte[640];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index12 = 0; index12 < 10; index12++)
+            for (int labelIndex = 0; labelIndex < 10; labelIndex++)
             {
-              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].Label, _tbuff, Puntatore, 50);
+              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].Label, _tbuff, Puntatore, 50);
               Puntatore = Puntatore + 50;
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].xPos = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].yPos = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].xPos = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].yPos = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
               // The 32-bit color sits at offsets 6–9, little-endian. Bytes 4–5 are not read.
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].Color = System.Convert.ToUInt32((((System.Convert.ToUInt32(_tbuff[Puntatore + 9])) * 256 + _tbuff[Puntatore + 8]) * 256 + _tbuff[Puntatore + 7]) * 256 + _tbuff[Puntatore + 6]);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].Color = System.Convert.ToUInt32((((System.Convert.ToUInt32(_tbuff[Puntatore + 9])) * 256 + _tbuff[Puntatore + 8]) * 256 + _tbuff[Puntatore + 7]) * 256 + _tbuff[Puntatore + 6]);
               byte flag = 0;
               // Bits 0–1 select the font, and bit 2 enables the label and marks it present.
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 10], 0))
                 flag = AnchiseFunction.SetBit(flag, 0, true);
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 10], 1))
                 flag = AnchiseFunction.SetBit(flag, 1, true);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].Stile.Font = flag;
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].Stile.Font = flag;
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 10], 2))
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].Stile.Enabled = 1;
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].isPresente = true;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].Stile.Enabled = 1;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].isPresente = true;
               }
               else
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].Stile.Enabled = 0;
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[index12].isPresente = false;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].Stile.Enabled = 0;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Display[0].Label[labelIndex].isPresente = false;
               }
               
               Puntatore = Puntatore + 14;
@@ -1188,9 +1188,9 @@ namespace PanelAnchise
             // BuffToStruct may have just filled.
             _tbuff = new byte[32 * 20];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index13 = 0; index13 < 32; index13++)
+            for (int phoneNumber = 0; phoneNumber < 32; phoneNumber++)
             {
-              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].DialerCompact.NumTel[index13].Label, _tbuff, Puntatore);
+              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].DialerCompact.NumTel[phoneNumber].Label, _tbuff, Puntatore);
               Puntatore = Puntatore + 20;
             }
 
@@ -1201,9 +1201,9 @@ namespace PanelAnchise
             i = i + 2;
             _tbuff = new byte[32 * 20];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index14 = 0; index14 < 32; index14++)
+            for (int dialerAction = 0; dialerAction < 32; dialerAction++)
             {
-              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].DialerCompact.ActionLabel[index14], _tbuff, Puntatore);
+              LeggiStringa(ref _Ram_Globale.LanCluster[cluster].Nodo[panel].DialerCompact.ActionLabel[dialerAction], _tbuff, Puntatore);
               Puntatore = Puntatore + 20;
             }
 
@@ -1216,29 +1216,29 @@ namespace PanelAnchise
             // mask bytes.
             _tbuff = new byte[830];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index15 = 0; index15 < 5; index15++)
+            for (int filter = 0; filter < 5; filter++)
             {
-              for (int index16 = 0; index16 < 125; index16++)
+              for (int zoneByte = 0; zoneByte < 125; zoneByte++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[index15].MskZone[index16] = _tbuff[Puntatore];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[filter].MskZone[zoneByte] = _tbuff[Puntatore];
                 Puntatore++;
               }
 
-              for (int index17 = 0; index17 < 32; index17++)
+              for (int eventByte = 0; eventByte < 32; eventByte++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[index15].MskEvent[index17] = _tbuff[Puntatore];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[filter].MskEvent[eventByte] = _tbuff[Puntatore];
                 Puntatore++;
               }
 
-              for (int index18 = 0; index18 < 3; index18++)
+              for (int clusterByte = 0; clusterByte < 3; clusterByte++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[index15].MskCluster[index18] = _tbuff[Puntatore];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[filter].MskCluster[clusterByte] = _tbuff[Puntatore];
                 Puntatore++;
               }
 
-              for (int index19 = 0; index19 < 6; index19++)
+              for (int panelMaskByte = 0; panelMaskByte < 6; panelMaskByte++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[index15].MskPanel[index19] = _tbuff[Puntatore];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].FilterAcceptEvent[filter].MskPanel[panelMaskByte] = _tbuff[Puntatore];
                 Puntatore++;
               }
             }
@@ -1257,21 +1257,21 @@ namespace PanelAnchise
             // read.
             _tbuff = new byte[16000];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index20 = 0; index20 < 1000; index20++)
+            for (int snapshotIndex = 0; snapshotIndex < 1000; snapshotIndex++)
             {
               // The IP is little-endian, as in the network section. For example, bytes 0A 00 00 01
               // give 0x0100000A.
               uint ip = Convert.ToUInt32((Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(_tbuff[Puntatore + 3]) * 256) + _tbuff[Puntatore + 2]) * 256) + _tbuff[Puntatore + 1]) * 256) + _tbuff[Puntatore]));
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].IP = ip;
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].IP = ip;
               Puntatore += 4;
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Port = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Zone = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Cluster = _tbuff[Puntatore + 4];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Panel = _tbuff[Puntatore + 5];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Block = _tbuff[Puntatore + 6];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Point = _tbuff[Puntatore + 7];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Camera = _tbuff[Puntatore + 8];
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[index20].Preset = _tbuff[Puntatore + 9];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Port = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Zone = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Cluster = _tbuff[Puntatore + 4];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Panel = _tbuff[Puntatore + 5];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Block = _tbuff[Puntatore + 6];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Point = _tbuff[Puntatore + 7];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Camera = _tbuff[Puntatore + 8];
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].SnapshotInfo[snapshotIndex].Preset = _tbuff[Puntatore + 9];
               Puntatore += 12;
             }
 
@@ -1295,36 +1295,36 @@ namespace PanelAnchise
             // and 2 buzzer bytes.
             _tbuff = new byte[14336];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);
-            for (int index21 = 0; index21 < 64; index21++)
+            for (int mimicIndex = 0; mimicIndex < 64; mimicIndex++)
             {
-              for (int index2 = 0; index2 < 5; index2++)
+              for (int mimicInput = 0; mimicInput < 5; mimicInput++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicInputPrg[index2].OnActionId = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicInputPrg[index2].OffActionId = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicInputPrg[index2].Function = _tbuff[Puntatore + 4];
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicInputPrg[index2].Option.L2Required = _tbuff[Puntatore + 5];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicInputPrg[mimicInput].OnActionId = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicInputPrg[mimicInput].OffActionId = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicInputPrg[mimicInput].Function = _tbuff[Puntatore + 4];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicInputPrg[mimicInput].Option.L2Required = _tbuff[Puntatore + 5];
                 Puntatore += 6;
               }
 
-              for (int i2 = 0; i2 < 32; i2++)
+              for (int mimicOutput = 0; mimicOutput < 32; mimicOutput++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicOutput[i2].BmsRegister = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicOutput[i2].Mask = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicOutput[i2].BmsPanel = _tbuff[Puntatore + 4];
-                byte flag2 = 0;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicOutput[mimicOutput].BmsRegister = (ushort)(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicOutput[mimicOutput].Mask = (ushort)(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicOutput[mimicOutput].BmsPanel = _tbuff[Puntatore + 4];
+                byte outputFlag = 0;
                 // Output option bits keep their file positions. For example, IgnoreForBuzzer is 0
                 // or 4.
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 0))
-                  flag2 = AnchiseFunction.SetBit(flag2, 0, true);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicOutput[i2].Option.BlinkIfFirst = flag2;
-                flag2 = 0;
+                  outputFlag = AnchiseFunction.SetBit(outputFlag, 0, true);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicOutput[mimicOutput].Option.BlinkIfFirst = outputFlag;
+                outputFlag = 0;
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 1))
-                  flag2 = AnchiseFunction.SetBit(flag2, 1, true);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicOutput[i2].Option.IgnoreForBlink = flag2;
-                flag2 = 0;
+                  outputFlag = AnchiseFunction.SetBit(outputFlag, 1, true);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicOutput[mimicOutput].Option.IgnoreForBlink = outputFlag;
+                outputFlag = 0;
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 5], 2))
-                  flag2 = AnchiseFunction.SetBit(flag2, 2, true);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].MimicOutput[i2].Option.IgnoreForBuzzer = flag2;
+                  outputFlag = AnchiseFunction.SetBit(outputFlag, 2, true);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].MimicOutput[mimicOutput].Option.IgnoreForBuzzer = outputFlag;
                 Puntatore = Puntatore + 6;
               }
 
@@ -1332,15 +1332,15 @@ namespace PanelAnchise
               byte flag = 0;
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore], 0))
                 flag = AnchiseFunction.SetBit(flag, 0, true);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].Buzzer.BeepInAlarm = flag;
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].Buzzer.BeepInAlarm = flag;
               flag = 0;
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore], 1))
                 flag = AnchiseFunction.SetBit(flag, 1, true);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].Buzzer.BeepInFault = flag;
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].Buzzer.BeepInFault = flag;
               flag = 0;
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore], 2))
                 flag = AnchiseFunction.SetBit(flag, 2, true);
-              _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[index21].Buzzer.BeepNewLedOn = flag;
+              _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[mimicIndex].Buzzer.BeepNewLedOn = flag;
               Puntatore += 2;
             }
 
@@ -1363,12 +1363,12 @@ namespace PanelAnchise
               // both little-endian.
               _tbuff = new byte[800];
               System.Array.Copy(bytes, start_img_init, _tbuff, 0, _tbuff.Length);
-              for (int index23 = 0; index23 < 100; index23++)
+              for (int descriptorIndex = 0; descriptorIndex < 100; descriptorIndex++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Img[0].Descrittore[index23].addr_inizio = System.Convert.ToUInt32(((System.Convert.ToUInt32(_tbuff[Puntatore + 3]) * 256 + _tbuff[Puntatore + 2]) * 256 + _tbuff[Puntatore + 1]) * 256) + _tbuff[Puntatore];
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Img[0].Descrittore[index23].lenImg = System.Convert.ToUInt32(((System.Convert.ToUInt32(_tbuff[Puntatore + 7]) * 256 + _tbuff[Puntatore + 6]) * 256 + _tbuff[Puntatore + 5]) * 256) + _tbuff[Puntatore + 4];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Img[0].Descrittore[descriptorIndex].addr_inizio = System.Convert.ToUInt32(((System.Convert.ToUInt32(_tbuff[Puntatore + 3]) * 256 + _tbuff[Puntatore + 2]) * 256 + _tbuff[Puntatore + 1]) * 256) + _tbuff[Puntatore];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Img[0].Descrittore[descriptorIndex].lenImg = System.Convert.ToUInt32(((System.Convert.ToUInt32(_tbuff[Puntatore + 7]) * 256 + _tbuff[Puntatore + 6]) * 256 + _tbuff[Puntatore + 5]) * 256) + _tbuff[Puntatore + 4];
                 // Every imported image is tagged as bmp regardless of its content.
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].Img[0].Descrittore[index23].ext = "bmp";
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].Img[0].Descrittore[descriptorIndex].ext = "bmp";
                 Puntatore += 8;
               }
 
@@ -1435,9 +1435,9 @@ namespace PanelAnchise
               _tbuff = new byte[288];
               System.Array.Copy(bytes, Puntatore, _tbuff, 0, _tbuff.Length);
               Puntatore = 0;
-              for (int index24 = 0; index24 < 16; index24++)
+              for (int keyByte = 0; keyByte < 16; keyByte++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.AES_Key[index24] = _tbuff[Puntatore + index24];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.AES_Key[keyByte] = _tbuff[Puntatore + keyByte];
               }
 
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.Enrolled = 0x00;
@@ -1459,21 +1459,21 @@ namespace PanelAnchise
               if (AnchiseFunction.IsBitSet(_tbuff[Puntatore], 3))
                 _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.BackupPorts = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0, true);
               Puntatore += 1;
-              for (int index25 = 0; index25 < 32; index25++)
+              for (int cloudEvent = 0; cloudEvent < 32; cloudEvent++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.EvtToCloud[index25] = _tbuff[Puntatore + index25];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.EvtToCloud[cloudEvent] = _tbuff[Puntatore + cloudEvent];
               }
 
               Puntatore += 32;
-              for (int index26 = 0; index26 < 200; index26++)
+              for (int softwareByte = 0; softwareByte < 200; softwareByte++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.SoftwareData[index26] = _tbuff[Puntatore + index26];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.SoftwareData[softwareByte] = _tbuff[Puntatore + softwareByte];
               }
 
               Puntatore += 200;
-              for (int index27 = 0; index27 < 32; index27++)
+              for (int timeZoneByte = 0; timeZoneByte < 32; timeZoneByte++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.TimeZone[index27] = _tbuff[Puntatore + index27];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.TimeZone[timeZoneByte] = _tbuff[Puntatore + timeZoneByte];
               }
 
               Puntatore += 32;
@@ -1492,9 +1492,9 @@ namespace PanelAnchise
               System.Array.Copy(bytes, Puntatore, _tbuff, 0, _tbuff.Length);
               Puntatore = 0;
 
-              for (int index28 = 0; index28 < 4; index28++)
+              for (int service = 0; service < 4; service++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[index28] = _tbuff[Puntatore + index28];
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.ComServices.Service[service] = _tbuff[Puntatore + service];
               }
 
               // The evac address is 8 bytes of data inside a 10-byte slot: IP, port, type and zone
@@ -1582,9 +1582,9 @@ namespace PanelAnchise
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.Presence = System.Convert.ToByte(_tbuff[Puntatore]);
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.Dummy = System.Convert.ToByte(_tbuff[Puntatore + 1]);
               Puntatore += 2;
-              for (int index29 = 0; index29 < 256; index29++)
+              for (int evacZone = 0; evacZone < 256; evacZone++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index29].EvacGroups = System.Convert.ToUInt16(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[evacZone].EvacGroups = System.Convert.ToUInt16(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
                 byte flag = 0;
                 // Each message field is a 2-bit value taken from two adjacent bits of byte 2,
                 // shifted down to bits 0–1.
@@ -1592,41 +1592,41 @@ namespace PanelAnchise
                   flag = AnchiseFunction.SetBit(flag, 0, true);
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 2], 1))
                   flag = AnchiseFunction.SetBit(flag, 1, true);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index29].Message.MsgForStdby = flag;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[evacZone].Message.MsgForStdby = flag;
                 flag = 0;
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 2], 2))
                   flag = AnchiseFunction.SetBit(flag, 0, true);
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 2], 3))
                   flag = AnchiseFunction.SetBit(flag, 1, true);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index29].Message.MsgForAlert = flag;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[evacZone].Message.MsgForAlert = flag;
                 flag = 0;
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 2], 4))
                   flag = AnchiseFunction.SetBit(flag, 0, true);
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 2], 5))
                   flag = AnchiseFunction.SetBit(flag, 1, true);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index29].Message.MsgForPreActive = flag;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[evacZone].Message.MsgForPreActive = flag;
                 flag = 0;
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 2], 6))
                   flag = AnchiseFunction.SetBit(flag, 0, true);
                 if (AnchiseFunction.IsBitSet(_tbuff[Puntatore + 2], 7))
                   flag = AnchiseFunction.SetBit(flag, 1, true);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index29].Message.MsgForActive = flag;
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[index29].Flag.Silenceble = System.Convert.ToByte(_tbuff[Puntatore + 3]);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[evacZone].Message.MsgForActive = flag;
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalEvacPrg.EvacZonePrg[evacZone].Flag.Silenceble = System.Convert.ToByte(_tbuff[Puntatore + 3]);
                 Puntatore += 4;
               }
 
-              for (int index30 = 0; index30 < 15; index30++)
+              for (int smartIn = 0; smartIn < 15; smartIn++)
               {
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].SilenceInGroups = System.Convert.ToUInt16(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].OffDIalerInGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].ResetInGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].TestDialerInGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].ExtinguishmentOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].SilenceOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].OffDialerOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 12] + _tbuff[Puntatore + 13] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].DialerOnOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 14] + _tbuff[Puntatore + 15] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].FaultOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 16] + _tbuff[Puntatore + 17] * 256);
-                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[index30].ResetOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 18] + _tbuff[Puntatore + 19] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].SilenceInGroups = System.Convert.ToUInt16(_tbuff[Puntatore] + _tbuff[Puntatore + 1] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].OffDIalerInGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 2] + _tbuff[Puntatore + 3] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].ResetInGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 4] + _tbuff[Puntatore + 5] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].TestDialerInGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 6] + _tbuff[Puntatore + 7] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].ExtinguishmentOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 8] + _tbuff[Puntatore + 9] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].SilenceOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 10] + _tbuff[Puntatore + 11] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].OffDialerOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 12] + _tbuff[Puntatore + 13] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].DialerOnOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 14] + _tbuff[Puntatore + 15] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].FaultOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 16] + _tbuff[Puntatore + 17] * 256);
+                _Ram_Globale.LanCluster[cluster].Nodo[panel].CCCom.CCOMLocalPrg.LocalSmart485InPrg.Smart485InGroups[smartIn].ResetOutGroups = System.Convert.ToUInt16(_tbuff[Puntatore + 18] + _tbuff[Puntatore + 19] * 256);
                 Puntatore += 20;
               }
 
