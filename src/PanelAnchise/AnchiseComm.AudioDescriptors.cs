@@ -602,7 +602,7 @@ namespace PanelAnchise
                 // On modules the descriptor table sits at this fixed address, which replaces the
                 // panel's table address set just above. The in-memory fallback still uses the
                 // panel offset.
-                RomAddress = (uint)0x200000;
+                RomAddress = 0x200000;
                 if (LongBuffer.Length == 1)
                 {
                     ret = LeggiPacketStructModuleIAS(
@@ -696,7 +696,7 @@ namespace PanelAnchise
                 UInt32 RomAddress = 0;
                 int ret = 0;
                 int buffLocPos = 0;
-                RomAddress = (uint)0x200000;
+                RomAddress = 0x200000;
                 RomAddress = RomAddress + 1920; //saltiamo il settore del descrittore in ram che per il moduli è il primo settore
                 // The loop starts at entry 0, not at FromPanel, so it always covers entries 0 to
                 // maxpan-1.

@@ -98,28 +98,28 @@ namespace PanelAnchise
                         // port 1's TX_Bytes come from bytes 48..55.
                         Array.Copy(get_DataFrame, 4 + (44 * j), counterBytes, 0, 8);
                         Array.Reverse(counterBytes);
-                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
+                        number2 = BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.TX_Bytes[j] = number2;
 
                         counterBytes = new byte[8];
                         number2 = 0;
                         Array.Copy(get_DataFrame, 12 + (44 * j), counterBytes, 0, 8);
                         Array.Reverse(counterBytes);
-                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
+                        number2 = BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.RX_Bytes[j] = number2;
 
                         counterBytes = new byte[8];
                         number2 = 0;
                         Array.Copy(get_DataFrame, 20 + (44 * j), counterBytes, 0, 8);
                         Array.Reverse(counterBytes);
-                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
+                        number2 = BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.CRC_Errors[j] = number2;
 
                         counterBytes = new byte[8];
                         number2 = 0;
                         Array.Copy(get_DataFrame, 28 + (44 * j), counterBytes, 0, 8);
                         Array.Reverse(counterBytes);
-                        number2 = (UInt64)BitConverter.ToUInt64(counterBytes, 0);
+                        number2 = BitConverter.ToUInt64(counterBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.Symbol_Errors[j] = number2;
 
                         // The two 32-bit rates sit at offsets 36 and 40 of each block. For port 3
@@ -127,12 +127,12 @@ namespace PanelAnchise
                         // at 180..182.
                         Array.Copy(get_DataFrame, 36 + (44 * j), rateBytes, 0, 4);
                         Array.Reverse(rateBytes);
-                        number = (UInt32)BitConverter.ToUInt32(rateBytes, 0);
+                        number = BitConverter.ToUInt32(rateBytes, 0);
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.TX_Rate_B_s[j] = number;
 
                         Array.Copy(get_DataFrame, 40 + (44 * j), rateBytes, 0, 4);
                         Array.Reverse(rateBytes);
-                        number = (UInt32)BitConverter.ToUInt32(rateBytes, 0);
+                        number = BitConverter.ToUInt32(rateBytes, 0);
                        
 
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMIDANETModulePrg.RX_Rate_B_s[j] = number;
@@ -603,7 +603,7 @@ namespace PanelAnchise
                 // amplifier's Zone decides which zone is triggered.
                 UInt16 newZone = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[FromPanel].AmpBoardParams.Zone;
                 // HowManyPanel is passed through unchanged as the second request value.
-                byte newPanel = (byte)HowManyPanel;
+                byte newPanel = HowManyPanel;
 
                 byte[] IndexZone;
                 IndexZone = new byte[125];
@@ -614,8 +614,8 @@ namespace PanelAnchise
                 IndexZone[j] = AnchiseFunction.SetBit(IndexZone[j], Convert.ToByte(newZone - (j * 8)), true);
                 // The message and the target panel come from the first scenario of that zone.
                 // Other scenarios are not used by this request.
-                byte message = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioZone[(int)newZone].AudioZoneScenario[0].EvacuationMessages.Message;
-                byte panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioZone[(int)newZone].AudioZoneScenario[0].EvacuationMessages.Panel;
+                byte message = _SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioZone[newZone].AudioZoneScenario[0].EvacuationMessages.Message;
+                byte panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioZone[newZone].AudioZoneScenario[0].EvacuationMessages.Panel;
 
                 risp = channel.AudioChannelRequestIAS(panel, 9, 71, message, newPanel, 4, IndexZone);
 

@@ -247,7 +247,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                ((ProgressBar)pb).Maximum = Quanti;
+                pb.Maximum = Quanti;
 
                 uint i = 0;
                 int x = 0;
@@ -334,7 +334,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                ((ProgressBar)pb).Maximum = Quanti;
+                pb.Maximum = Quanti;
 
                 uint i = 0;
                 int x = 0;
@@ -398,7 +398,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                ((ProgressBar)pb).Maximum = Quanti;
+                pb.Maximum = Quanti;
 
                 uint i = 0;
                 int x = 0;
@@ -472,7 +472,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                ((ProgressBar)pb).Maximum = Quanti;
+                pb.Maximum = Quanti;
 
                 uint i = 0;
                 int x = 0;
@@ -529,7 +529,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                ((ProgressBar)pb).Maximum = Quanti;
+                pb.Maximum = Quanti;
 
                 uint i = 0;
                 int x = 0;
@@ -613,7 +613,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                ((ProgressBar)pb).Maximum = Quanti;
+                pb.Maximum = Quanti;
 
                 uint i = 0;
                 int x = 0;

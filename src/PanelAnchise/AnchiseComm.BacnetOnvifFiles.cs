@@ -42,14 +42,14 @@ namespace PanelAnchise
                         // little-endian order the CaricaFileBacnet readers expect.
                         WriteBuffer[Offset] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].index % 256); Offset++;
                         WriteBuffer[Offset] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].index / 256); Offset++;
-                        WriteBuffer[Offset] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Type); Offset++;
-                        WriteBuffer[Offset] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Counter); Offset++;
-                        WriteBuffer[Offset] = (byte)(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Panel); Offset++;
+                        WriteBuffer[Offset] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Type; Offset++;
+                        WriteBuffer[Offset] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Counter; Offset++;
+                        WriteBuffer[Offset] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Panel; Offset++;
                         // One extra byte is allocated so ScriviStringa can append the terminator
                         // after the label characters.
                         byte[] dati_tmp = new byte[_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Label.Length + 1];
                         ScriviStringa(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Bacnet_bi[i].Label, ref dati_tmp, 0, (dati_tmp.Length));
-                        foreach (byte _bt in dati_tmp) { WriteBuffer[Offset] = (byte)_bt; Offset++; }
+                        foreach (byte _bt in dati_tmp) { WriteBuffer[Offset] = _bt; Offset++; }
 
                     }
                     writer.Write(WriteBuffer, 0, (WriteBuffer.Length));

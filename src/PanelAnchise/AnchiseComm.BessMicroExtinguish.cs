@@ -71,7 +71,7 @@ namespace PanelAnchise
                     // The copy offset steps by 558 per FromPanel, as in panel memory. The copy
                     // always fills the whole buffer, so MemLetta reports a complete
                     // read.
-                    Array.Copy(LongBuffer, (long)shitf + (long)FromPanel * 558, parametri, 0, parametri.Length);
+                    Array.Copy(LongBuffer, shitf + (long)FromPanel * 558, parametri, 0, parametri.Length);
                     MemLetta = parametri.Length;
                 }
                 for (int k = FromPanel; k < TotPanel; k++)
@@ -284,7 +284,7 @@ namespace PanelAnchise
                         uint shitf = MappaRam.ExtinguishPrg - MappaRam.LoopModulePrg;
                         // In the cached image, the block offset steps by the same 1052-byte
                         // stride per k.
-                        Array.Copy(LongBuffer, (long)shitf + (long)k * 1052, parametri, 0, parametri.Length);
+                        Array.Copy(LongBuffer, shitf + (long)k * 1052, parametri, 0, parametri.Length);
                         MemLetta = parametri.Length;
                     }
                     // Decoding only happens if the whole block arrived. A short read returns false

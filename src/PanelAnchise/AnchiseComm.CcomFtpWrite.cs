@@ -172,23 +172,23 @@ namespace PanelAnchise
                         txt_mailactions[    6 + i*28] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.ToZone % 256);
                         txt_mailactions[    7 + i*28] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.ToZone / 256);
 
-                        txt_mailactions[    8 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.FromEvent;
-                        txt_mailactions[    9 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.ToEvent;
-                        txt_mailactions[   10 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.FromPoint;
-                        txt_mailactions[   11 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.ToPoint;
-                        txt_mailactions[   12 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Block;
-                        txt_mailactions[   13 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Cluster;
-                        txt_mailactions[   14 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Panel;
-                        txt_mailactions[   15 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Camera.camera;
-                        txt_mailactions[   16 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Camera.preset1;
-                        txt_mailactions[   17 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Camera.preset2;
-                        txt_mailactions[   18 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Attach;
-                        txt_mailactions[   19 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyIdx;
+                        txt_mailactions[    8 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.FromEvent;
+                        txt_mailactions[    9 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.ToEvent;
+                        txt_mailactions[   10 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.FromPoint;
+                        txt_mailactions[   11 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.ToPoint;
+                        txt_mailactions[   12 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Block;
+                        txt_mailactions[   13 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Cluster;
+                        txt_mailactions[   14 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Panel;
+                        txt_mailactions[   15 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Camera.camera;
+                        txt_mailactions[   16 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Camera.preset1;
+                        txt_mailactions[   17 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Camera.preset2;
+                        txt_mailactions[   18 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].Attach;
+                        txt_mailactions[   19 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyIdx;
                         txt_mailactions[   20 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.CodiceEvento[0];
                         txt_mailactions[   21 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.CodiceEvento[1];
                         txt_mailactions[   22 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.CodiceEvento[2];
                         txt_mailactions[   23 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.CodiceEvento[3];
-                        txt_mailactions[   24 + i*28] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Flags;
+                        txt_mailactions[   24 + i*28] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.LanActionPrg[i].BodyAction.Flags;
                     }
                     _writer.Write(txt_mailactions, 0, txt_mailactions.Length);
                     _writer.Close();

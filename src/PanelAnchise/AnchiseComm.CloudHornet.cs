@@ -49,7 +49,7 @@ namespace PanelAnchise
                 else
                 {
                     //Panel sul Canview = e' il puntatore all'indirizzo di openloop
-                    _myCanale.Panel = (byte)0;
+                    _myCanale.Panel = 0;
                 }
                 //--------------------------------------------------------------------
 
@@ -89,7 +89,7 @@ namespace PanelAnchise
 
                     // Array.Copy throws if LongBuffer is shorter than the offset plus 268 or 273
                     // bytes. The catch below then shows the message and returns false.
-                    Array.Copy((System.Array)LongBuffer, (long)AddressDiff, (System.Array)_MyBuf, (long)0, (long)_MyBuf.Length);
+                    Array.Copy(LongBuffer, AddressDiff, _MyBuf, 0, _MyBuf.Length);
                     PacketRead = _MyBuf.Length;
                 }
 
@@ -129,7 +129,7 @@ namespace PanelAnchise
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.FaultSocketTimeout = (ushort)(_MyBuf[pByteRis + 0] + _MyBuf[pByteRis + 1] * 256);
                         pByteRis += 2;
 
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.KeepAliveTimeout = (byte)(_MyBuf[pByteRis]);
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.KeepAliveTimeout = _MyBuf[pByteRis];
                         pByteRis++;
 
                         // The flags are cleared first so that a bit that is off in the panel byte
@@ -138,11 +138,11 @@ namespace PanelAnchise
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.IFMLanEnabled = 0;
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.IFMDialEnabled = 0;
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.GetTime = 0;
-                        if (AnchiseFunction.IsBitSet((byte)(_MyBuf[pByteRis + 0]), 0))
+                        if (AnchiseFunction.IsBitSet(_MyBuf[pByteRis + 0], 0))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.IFMLanEnabled = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.IFMLanEnabled, 0, true);
-                        if (AnchiseFunction.IsBitSet((byte)(_MyBuf[pByteRis + 0]), 1))
+                        if (AnchiseFunction.IsBitSet(_MyBuf[pByteRis + 0], 1))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.IFMDialEnabled = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.IFMDialEnabled, 0, true);
-                        if (AnchiseFunction.IsBitSet((byte)(_MyBuf[pByteRis + 0]), 2))
+                        if (AnchiseFunction.IsBitSet(_MyBuf[pByteRis + 0], 2))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.GetTime = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.Flags.GetTime, 0, true);
 
 
@@ -156,13 +156,13 @@ namespace PanelAnchise
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.GetTime = 0;
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.SIM = 0;
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.BackupPorts = 0;
-                        if (AnchiseFunction.IsBitSet((byte)(_MyBuf[pByteRis + 0]), 0))
+                        if (AnchiseFunction.IsBitSet(_MyBuf[pByteRis + 0], 0))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.Ethernet = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.Ethernet, 0, true);
-                        if (AnchiseFunction.IsBitSet((byte)(_MyBuf[pByteRis + 0]), 1))
+                        if (AnchiseFunction.IsBitSet(_MyBuf[pByteRis + 0], 1))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.SIM = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.SIM, 0, true);
-                        if (AnchiseFunction.IsBitSet((byte)(_MyBuf[pByteRis + 0]), 2))
+                        if (AnchiseFunction.IsBitSet(_MyBuf[pByteRis + 0], 2))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.GetTime = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.GetTime, 0, true);
-                        if (AnchiseFunction.IsBitSet((byte)(_MyBuf[pByteRis + 0]), 3))
+                        if (AnchiseFunction.IsBitSet(_MyBuf[pByteRis + 0], 3))
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.BackupPorts = AnchiseFunction.SetBit(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.Flags.BackupPorts, 0, true);
 
                         pByteRis++;
@@ -188,9 +188,9 @@ namespace PanelAnchise
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.FailureDelay = (ushort)(_MyBuf[pByteRis + 0] + _MyBuf[pByteRis + 1] * 256);
                         pByteRis += 2;
 
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.KeepAliveTimeout = (byte)(_MyBuf[pByteRis]);
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeArea = (byte)(_MyBuf[pByteRis + 1]);
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeRegion = (byte)(_MyBuf[pByteRis + 2]);
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.KeepAliveTimeout = _MyBuf[pByteRis];
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeArea = _MyBuf[pByteRis + 1];
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeRegion = _MyBuf[pByteRis + 2];
 
                     }
 
@@ -250,7 +250,7 @@ namespace PanelAnchise
                 else
                 {
                     //Panel sul Canview = e' il puntatore all'indirizzo di openloop
-                    _myCanale.Panel = (byte)0;
+                    _myCanale.Panel = 0;
                 }
                 //--------------------------------------------------------------------
 
@@ -286,7 +286,7 @@ namespace PanelAnchise
                     _MyBuf[pByteRis + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.FaultSocketTimeout / 256);
                     pByteRis += 2;
 
-                    _MyBuf[pByteRis] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.KeepAliveTimeout);
+                    _MyBuf[pByteRis] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrg.KeepAliveTimeout;
                     pByteRis++;
 
                     // Each stored flag keeps its state in bit 0, and is packed here into bit 0, 1
@@ -338,9 +338,9 @@ namespace PanelAnchise
                     _MyBuf[pByteRis + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.FailureDelay / 256);
                     pByteRis += 2;
 
-                    _MyBuf[pByteRis] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.KeepAliveTimeout);
-                    _MyBuf[pByteRis + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeArea);
-                    _MyBuf[pByteRis + 2] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeRegion);
+                    _MyBuf[pByteRis] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.KeepAliveTimeout;
+                    _MyBuf[pByteRis + 1] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeArea;
+                    _MyBuf[pByteRis + 2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].CloudParametersPrgCOMPACT.TimeRegion;
                 }
 
                 // The address rule is the same as in LeggiCloud, so a value read and written back
@@ -452,7 +452,7 @@ namespace PanelAnchise
                 else
                 {
                     uint AddressDiff = MappaRam.HornetModulePrg - MappaRam.LoopModulePrg;
-                    Array.Copy((System.Array)LongBuffer, (long)AddressDiff, (System.Array)_MyBuf, (long)0, (long)_MyBuf.Length);
+                    Array.Copy(LongBuffer, AddressDiff, _MyBuf, 0, _MyBuf.Length);
                     PacketRead = _MyBuf.Length;
 
                 }
@@ -465,7 +465,7 @@ namespace PanelAnchise
                         // The serial number is big-endian, most significant byte first, unlike the
                         // little-endian fields elsewhere in this file. Bytes 00 01 02 03 give
                         // 0x00010203 = 66051.
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.BoardCfg.SerialNumber = (uint)(((Convert.ToUInt32(_MyBuf[pByteRis]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 2]) * 256) + _MyBuf[pByteRis + 3];
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.BoardCfg.SerialNumber = ((Convert.ToUInt32(_MyBuf[pByteRis]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 2]) * 256 + _MyBuf[pByteRis + 3];
                         // Bytes 4 and 5 are skipped. Byte 6 holds Enrolled and byte 7 holds
                         // PresenceFilter, but PresenceFilter is stored only for models other than
                         // PRAESIDIA and PRAESIDIA-ULTRA.
@@ -479,20 +479,20 @@ namespace PanelAnchise
 
                         // The bit rate is big-endian like the serial number. Bytes 00 00 7D 00
                         // give 32000.
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.BitRate = (uint)(((Convert.ToUInt32(_MyBuf[pByteRis]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 2]) * 256) + _MyBuf[pByteRis + 3];
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.BitRate = ((Convert.ToUInt32(_MyBuf[pByteRis]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 2]) * 256 + _MyBuf[pByteRis + 3];
                         // The address read here is also used as _myCanale.Panel by later calls
                         // with DaHornetGateway set.
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address = (byte)(_MyBuf[pByteRis + 4]);
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address = _MyBuf[pByteRis + 4];
                         for (int i = 0; i <= 5; i++)
                         {
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.PanelConfig[i] = (byte)(_MyBuf[pByteRis + 5 + i]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.PanelConfig[i] = _MyBuf[pByteRis + 5 + i];
                         }
 
                         // pByteRis stays at 8 through the loop, so PanelConfig occupies bytes
                         // 13–18. After adding 6, CanChannel at pByteRis+5 is byte 19, the last
                         // byte of the 20-byte buffer.
                         pByteRis += 6;
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.CanChannel = (byte)(_MyBuf[pByteRis + 5]);
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.CanChannel = _MyBuf[pByteRis + 5];
                     }
                     else
                     {
@@ -504,14 +504,14 @@ namespace PanelAnchise
 
                         pByteRis ++;
 
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.BitRate = (uint)(((Convert.ToUInt32(_MyBuf[pByteRis]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 2]) * 256) + _MyBuf[pByteRis + 3];
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address = (byte)(_MyBuf[pByteRis + 4]);
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.BitRate = ((Convert.ToUInt32(_MyBuf[pByteRis]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 2]) * 256 + _MyBuf[pByteRis + 3];
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address = _MyBuf[pByteRis + 4];
                         for (int i = 0; i <= 5; i++)
                         {
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.PanelConfig[i] = (byte)(_MyBuf[pByteRis + 5 + i]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.PanelConfig[i] = _MyBuf[pByteRis + 5 + i];
                         }
                         pByteRis += 6;
-                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.CanChannel = (byte)(_MyBuf[pByteRis + 5]);
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.CanChannel = _MyBuf[pByteRis + 5];
 
                     }
 
@@ -620,11 +620,11 @@ namespace PanelAnchise
                     // The fault counters are little-endian: byte 0 is the least significant. Bytes
                     // 01 02 00 00 give 0x0201 = 513. This is the reverse of the big-endian
                     // decoding in LeggiHornet, so do not share code between them.
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.HornetLinkFaultCounter[0] = (uint)(((Convert.ToUInt32(_MyBuf[pByteRis + 3]) * 256 + _MyBuf[pByteRis + 2]) * 256 + _MyBuf[pByteRis + 1]) * 256) + _MyBuf[pByteRis + 0];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.HornetLinkFaultCounter[0] = ((Convert.ToUInt32(_MyBuf[pByteRis + 3]) * 256 + _MyBuf[pByteRis + 2]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 0];
                     pByteRis += 4;
 
 
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.HornetLinkFaultCounter[1] = (uint)(((Convert.ToUInt32(_MyBuf[pByteRis + 3]) * 256 + _MyBuf[pByteRis + 2]) * 256 + _MyBuf[pByteRis + 1]) * 256) + _MyBuf[pByteRis + 0];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.HornetLinkFaultCounter[1] = ((Convert.ToUInt32(_MyBuf[pByteRis + 3]) * 256 + _MyBuf[pByteRis + 2]) * 256 + _MyBuf[pByteRis + 1]) * 256 + _MyBuf[pByteRis + 0];
                     pByteRis += 4;
 
                     // Each pair of counters is side 0 then side 1, both little-endian.

@@ -19,8 +19,8 @@ namespace PanelAnchise
                 // relative to the byte after it.
                 LeggiStringa(ref myCommnLine.Label, buffer, stopAd);
                 stopAd = stopAd + 20; // 20
-                myCommnLine.Type = (byte)buffer[stopAd];
-                myCommnLine.Mode = (byte)buffer[stopAd + 1];
+                myCommnLine.Type = buffer[stopAd];
+                myCommnLine.Mode = buffer[stopAd + 1];
                 // 16-bit fields in the common line are little-endian, low byte first. Bytes 0x34
                 // 0x12 give 0x1234 = 4660.
                 myCommnLine.Zona = System.Convert.ToUInt16(buffer[stopAd + 2] + (System.Convert.ToUInt16(buffer[stopAd + 3]) * 256));
@@ -47,7 +47,7 @@ namespace PanelAnchise
                 if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[stopAd + 12], 6)) temp = AnchiseFunction.SetBit(temp, 6, true);
                 if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[stopAd + 12], 7)) temp = AnchiseFunction.SetBit(temp, 7, true);
                 myCommnLine.Output.OutputSignals.ByBit.SigForAll = temp;
-                myCommnLine.OutputType = (byte)buffer[stopAd + 13];
+                myCommnLine.OutputType = buffer[stopAd + 13];
                 temp = 0;
                 // As with the output signals, every flag keeps its original bit position.
                 // Unlatching set gives 0x20 and UndisabledByZone gives 0x80, not 1.
@@ -131,12 +131,12 @@ namespace PanelAnchise
                 // Only bits 0-6 of this byte are decoded. Bit 7 is not stored anywhere.
                 if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[stopAd + 17], 6)) temp = AnchiseFunction.SetBit(temp, 6, true);
                 myCommnLine.Flags.NonFireFault = temp;
-                myCommnLine.EWSensitivity = (byte)buffer[stopAd + 18];
-                myCommnLine.EW2Sensitivity = (byte)buffer[stopAd + 19];
+                myCommnLine.EWSensitivity = buffer[stopAd + 18];
+                myCommnLine.EW2Sensitivity = buffer[stopAd + 19];
                 myCommnLine.Endurance = System.Convert.ToUInt16(buffer[stopAd + 20] + (System.Convert.ToUInt16(buffer[stopAd + 21]) * 256));
                 myCommnLine.Delay = System.Convert.ToUInt16(buffer[stopAd + 22] + (System.Convert.ToUInt16(buffer[stopAd + 23]) * 256));
-                myCommnLine.FilterTime = (byte)buffer[stopAd + 24];
-                myCommnLine.Verification_OFF_Time = (byte)buffer[stopAd + 25];
+                myCommnLine.FilterTime = buffer[stopAd + 24];
+                myCommnLine.Verification_OFF_Time = buffer[stopAd + 25];
                 myCommnLine.Verification_Check_time = System.Convert.ToUInt16(buffer[stopAd + 26] + (System.Convert.ToUInt16(buffer[stopAd + 27]) * 256));
                 // The audio zone word exists only in the 50-byte layout. In the old layout the
                 // field is left with whatever value it already had.
@@ -173,7 +173,7 @@ namespace PanelAnchise
                     // The serial number is big-endian, unlike the little-endian words inside the
                     // common line. Bytes 00 01 02 03 give 0x00010203 = 66051.
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].SerialNumber = System.Convert.ToUInt32((((System.Convert.ToUInt32(buffer[_start]) * 256) + buffer[_start + 1]) * 256 + buffer[_start + 2]) * 256) + buffer[_start + 3];
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].Father = (byte)buffer[_start + 4];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].Father = buffer[_start + 4];
                     // Offset 5 of the device header is skipped. The 6-byte header is 4 serial
                     // bytes, the Father byte and one unused byte.
                     _start = _start + 6;
@@ -187,7 +187,7 @@ namespace PanelAnchise
                     // ByByte keeps the raw byte, and the by-bit fields below split it while
                     // keeping positions. Smoke is mask 0x07, heat 0x18 and mode 0xE0, so mode bits
                     // 101 read as 0xA0.
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].MainSensitivity.ByByte = (byte)buffer[_start];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].MainSensitivity.ByByte = buffer[_start];
                     byte temp = 0;
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start], 0)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start], 1)) temp = AnchiseFunction.SetBit(temp, 1, true);
@@ -204,7 +204,7 @@ namespace PanelAnchise
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].MainSensitivity.MainSensitivityByBit.Mode = temp;
                     temp = 0;
 
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].SecondSensitivity.ByByte = (byte)buffer[_start + 1];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].SecondSensitivity.ByByte = buffer[_start + 1];
                     temp = 0;
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 1], 0)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 1], 1)) temp = AnchiseFunction.SetBit(temp, 1, true);
@@ -221,7 +221,7 @@ namespace PanelAnchise
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].SecondSensitivity.SecondSensitivityByBit.Mode = temp;
                     temp = 0;
 
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].TimerIdx = (byte)buffer[_start + 2];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].TimerIdx = buffer[_start + 2];
                     temp = 0;
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 3], 0)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].Options.FollowGuarded = temp;
@@ -248,9 +248,9 @@ namespace PanelAnchise
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 3], 7)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].Options.Split = temp;
 
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].Group = (byte)buffer[_start + 4];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].Group = buffer[_start + 4];
 
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].ExtendedDataIndex = (byte)buffer[_start + 5];
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].ExtendedDataIndex = buffer[_start + 5];
                     // Steps over the 6 trailing bytes: two sensitivities, TimerIdx, options, Group
                     // and ExtendedDataIndex.
                     _start = _start + 6;
@@ -286,7 +286,7 @@ namespace PanelAnchise
                 {
                     // The serial is big-endian: bytes 00 01 02 03 give 66051.
                     Device[i].SerialNumber = System.Convert.ToUInt32((((System.Convert.ToUInt32(buffer[_start]) * 256) + buffer[_start + 1]) * 256 + buffer[_start + 2]) * 256) + buffer[_start + 3];
-                    Device[i].Father = (byte)buffer[_start + 4];
+                    Device[i].Father = buffer[_start + 4];
                     // Skips the 6-byte header of 4 serial bytes, Father and one byte that is not
                     // read.
                     _start = _start + 6;
@@ -298,7 +298,7 @@ namespace PanelAnchise
                     // + 48 + 6 = 60 or 6 + 50 + 6 = 62 bytes.
                     if (!NewCommonLine) _start = _start + 48; else _start = _start + 50; // +50 -->(NewCommonLine)
                     // Raw byte plus in-place bit slices: smoke is 0x07, heat 0x18 and mode 0xE0.
-                    Device[i].MainSensitivity.ByByte = (byte)buffer[_start];
+                    Device[i].MainSensitivity.ByByte = buffer[_start];
                     byte temp = 0;
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start], 0)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start], 1)) temp = AnchiseFunction.SetBit(temp, 1, true);
@@ -315,7 +315,7 @@ namespace PanelAnchise
                     Device[i].MainSensitivity.MainSensitivityByBit.Mode = temp;
                     temp = 0;
 
-                    Device[i].SecondSensitivity.ByByte = (byte)buffer[_start + 1];
+                    Device[i].SecondSensitivity.ByByte = buffer[_start + 1];
                     temp = 0;
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 1], 0)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 1], 1)) temp = AnchiseFunction.SetBit(temp, 1, true);
@@ -332,7 +332,7 @@ namespace PanelAnchise
                     Device[i].SecondSensitivity.SecondSensitivityByBit.Mode = temp;
                     temp = 0;
 
-                    Device[i].TimerIdx = (byte)buffer[_start + 2];
+                    Device[i].TimerIdx = buffer[_start + 2];
                     temp = 0;
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 3], 0)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     Device[i].Options.FollowGuarded = temp;
@@ -359,9 +359,9 @@ namespace PanelAnchise
                     if (PanelAnchise.AnchiseFunction.IsBitSet(buffer[_start + 3], 7)) temp = AnchiseFunction.SetBit(temp, 0, true);
                     Device[i].Options.Split = temp;
 
-                    Device[i].Group = (byte)buffer[_start + 4];
+                    Device[i].Group = buffer[_start + 4];
 
-                    Device[i].ExtendedDataIndex = (byte)buffer[_start + 5];
+                    Device[i].ExtendedDataIndex = buffer[_start + 5];
                     _start = _start + 6;
                 }
                 // As in leggiCOMMONLINE, the cursor always jumps a full 241-record block (241 × 60

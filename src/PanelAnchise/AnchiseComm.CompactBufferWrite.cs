@@ -327,7 +327,7 @@ namespace PanelAnchise
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Festivita[idxHoliday].DayOfWeek.Sabato, 6))
                     buff[CallSvilCont + 3] = AnchiseFunction.SetBit(buff[CallSvilCont + 3], (int)MappaRam.DayOfWeek.Sabato, true);
 
-                buff[CallSvilCont + 4] = (byte)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Festivita[idxHoliday].Endurance;
+                buff[CallSvilCont + 4] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Festivita[idxHoliday].Endurance;
 
                 CallSvilCont += 5;
             }
@@ -487,11 +487,11 @@ namespace PanelAnchise
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Gruppi[mnt].Flags.LampBattTest, 0)) k = AnchiseFunction.SetBit(k, (int)MappaRam.GR_LAMP_BATT_TEST, true);
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Gruppi[mnt].Flags.LampRestMode, 0)) k = AnchiseFunction.SetBit(k, (int)MappaRam.GR_LAMP_REST_MODE, true);
                 buff[CallSvilCont + 6] = k;
-                buff[CallSvilCont + 7] = (byte)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Gruppi[mnt].Dimming;
+                buff[CallSvilCont + 7] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Gruppi[mnt].Dimming;
                 CallSvilCont = CallSvilCont + 8;
                 if (_IsNewCommonLine)
                 {
-                    buff[CallSvilCont] = (byte)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Gruppi[mnt].EvacScenario;
+                    buff[CallSvilCont] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Gruppi[mnt].EvacScenario;
                     k = 0;
                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Gruppi[mnt].LogicMode, 0))
                         k = AnchiseFunction.SetBit(k, (int)MappaRam.GR_LM_SILENCE_PRIORITY, true);

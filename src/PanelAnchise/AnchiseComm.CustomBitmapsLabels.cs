@@ -224,8 +224,8 @@ namespace PanelAnchise
                         b[count2 + 11] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].BmsRegister / 256);
                         b[count2 + 12] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].Mask % 256);
                         b[count2 + 13] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].Mask / 256);
-                        b[count2 + 14] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].IdBmpSet);
-                        b[count2 + 15] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].IdBmpUnset);
+                        b[count2 + 14] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].IdBmpSet;
+                        b[count2 + 15] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].IdBmpUnset;
                         // Only bit 0 of Enabled is carried into bit 0 of byte 16.
                         if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Bitmap[j].Flags.Enabled, 0))
                             b[count2 + 16] = AnchiseFunction.SetBit(b[count2 + 16], 0, true);
@@ -252,8 +252,8 @@ namespace PanelAnchise
                         b[count2 + 11] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].BmsRegister / 256);
                         b[count2 + 12] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].Mask % 256);
                         b[count2 + 13] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].Mask / 256);
-                        b[count2 + 14] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].IdBmpSet);
-                        b[count2 + 15] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].IdBmpUnset);
+                        b[count2 + 14] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].IdBmpSet;
+                        b[count2 + 15] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].IdBmpUnset;
                         if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Bitmap[j].Flags.Enabled, 0))
                             b[count2 + 16] = AnchiseFunction.SetBit(b[count2 + 16], 0, true);
                         count2 += ((18));

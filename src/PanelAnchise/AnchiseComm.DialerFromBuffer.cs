@@ -28,31 +28,31 @@ namespace PanelAnchise
                     DialPrg.NumTel[num].SupervisionTime = Convert.ToUInt16(FromPanel[rxPos] + (FromPanel[rxPos + 1] << 8));
                     for (int a = 0; a < 6; a++)
                     {
-                        DialPrg.NumTel[num].CodCliente[a] = FromPanel[(byte)(2) + rxPos + a];
+                        DialPrg.NumTel[num].CodCliente[a] = FromPanel[2 + rxPos + a];
                     }
-                    DialPrg.NumTel[num].Tipo = FromPanel[(byte)(8) + rxPos];
+                    DialPrg.NumTel[num].Tipo = FromPanel[8 + rxPos];
                     for (int a = 0; a < 20; a++)
                     {
-                        DialPrg.NumTel[num].Numero[a] = FromPanel[(byte)(9) + rxPos + a];
+                        DialPrg.NumTel[num].Numero[a] = FromPanel[9 + rxPos + a];
                     }
-                    DialPrg.NumTel[num].ActionOnRecognized = FromPanel[(byte)(29) + rxPos];
+                    DialPrg.NumTel[num].ActionOnRecognized = FromPanel[29 + rxPos];
                     // These are reset before the bits are tested, so a cleared bit in the buffer
                     // always gives 0.
                     DialPrg.NumTel[num].Opzioni.backupSMS = 0;
                     DialPrg.NumTel[num].Opzioni.channel = 0;
-                    if (AnchiseFunction.IsBitSet(FromPanel[(byte)(30) + rxPos], 0)) DialPrg.NumTel[num].Opzioni.channel = 1;
-                    if (AnchiseFunction.IsBitSet(FromPanel[(byte)(30) + rxPos], 1)) DialPrg.NumTel[num].Opzioni.backupSMS = 1;
-                    DialPrg.NumTel[num].SIA_Mode = FromPanel[(byte)(31) + rxPos];
+                    if (AnchiseFunction.IsBitSet(FromPanel[30 + rxPos], 0)) DialPrg.NumTel[num].Opzioni.channel = 1;
+                    if (AnchiseFunction.IsBitSet(FromPanel[30 + rxPos], 1)) DialPrg.NumTel[num].Opzioni.backupSMS = 1;
+                    DialPrg.NumTel[num].SIA_Mode = FromPanel[31 + rxPos];
                     // The IP is read little endian: the byte at offset 32 is the lowest and the
                     // byte at offset 35 the highest. For example, bytes 1, 0, 168, 192 give
                     // 0xC0A80001.
                     DialPrg.NumTel[num].IP = Convert.ToUInt32(
-                        Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(FromPanel[(byte)(32) + rxPos + 3] * 256) + FromPanel[(byte)(32) + rxPos + 2]) * 256) + FromPanel[(byte)(32) + rxPos + 1]) * 256) + FromPanel[(byte)(32) + rxPos]);
-                    DialPrg.NumTel[num].Port = Convert.ToUInt16(FromPanel[(byte)(36) + rxPos] + (FromPanel[(byte)(36) + rxPos + 1] << 8));
-                    for (int a = 0; a < 32; a++) DialPrg.NumTel[num].Key[a] = FromPanel[(byte)(38) + rxPos + a];
-                    DialPrg.NumTel[num].Encryption = FromPanel[(byte)(70) + rxPos];
-                    DialPrg.NumTel[num].SIAFlags = FromPanel[(byte)(71) + rxPos];
-                    rxPos += (byte)(72);
+                        Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(FromPanel[32 + rxPos + 3] * 256) + FromPanel[32 + rxPos + 2]) * 256) + FromPanel[32 + rxPos + 1]) * 256) + FromPanel[32 + rxPos]);
+                    DialPrg.NumTel[num].Port = Convert.ToUInt16(FromPanel[36 + rxPos] + (FromPanel[36 + rxPos + 1] << 8));
+                    for (int a = 0; a < 32; a++) DialPrg.NumTel[num].Key[a] = FromPanel[38 + rxPos + a];
+                    DialPrg.NumTel[num].Encryption = FromPanel[70 + rxPos];
+                    DialPrg.NumTel[num].SIAFlags = FromPanel[71 + rxPos];
+                    rxPos += 72;
                 }
                 //---------------------------
                 //    Azioni di intervento
@@ -95,7 +95,7 @@ namespace PanelAnchise
                     // Each action record takes 28 bytes, but only offsets 0 to 24 are read; bytes
                     // 25 to 27 are skipped. 32 records take 896 bytes, which ends at 3204, where
                     // the SMS block starts.
-                    rxPos += (byte)(28);
+                    rxPos += 28;
                     a1++;
                 }
                 //---------------------------    Comandi SMS
@@ -104,7 +104,7 @@ namespace PanelAnchise
                 {
                     for (int b = 0; b < 20; b++)
                         DialPrg.SmsCmdx[a].Text[b] = FromPanel[rxPos + b];
-                    DialPrg.SmsCmdx[a].Action = FromPanel[rxPos + (byte)(20)];
+                    DialPrg.SmsCmdx[a].Action = FromPanel[rxPos + 20];
                     // Each SMS command is 20 text bytes plus one action byte. 10 of them run from
                     // 3204 to 3414.
                     rxPos += 21;
@@ -310,7 +310,7 @@ namespace PanelAnchise
                 //---------------------------
                 //     Azioni di intervento
                 //---------------------------
-                rxPos += (byte)(2);
+                rxPos += 2;
                 int idxAction = 0;
                 while (idxAction < 100)
                 {
@@ -474,7 +474,7 @@ namespace PanelAnchise
                     for (int a = 0; a < 4; a++) DialPrg.Action[a1].MessaggiVocali[a] = FromPanel[rxPos + 19 + a];
                     DialPrg.Action[a1].IdxSms = FromPanel[rxPos + 23];
                     DialPrg.Action[a1].BodyAction.Flags = FromPanel[rxPos + 24];
-                    rxPos += (byte)(28);
+                    rxPos += 28;
                     a1++;
                 }
                 //---------------------------    Comandi SMS
@@ -484,7 +484,7 @@ namespace PanelAnchise
                 {
                     for (int b = 0; b < 20; b++)
                         DialPrg.SmsCmdx[a].Text[b] = FromPanel[rxPos + b];
-                    DialPrg.SmsCmdx[a].Action = FromPanel[rxPos + (byte)(20)];
+                    DialPrg.SmsCmdx[a].Action = FromPanel[rxPos + 20];
                     rxPos += 21;
                 }
 

@@ -824,7 +824,7 @@ namespace PanelAnchise
                 {
                     for (int zoneIndex = 0; zoneIndex < 240; zoneIndex++)
                     {
-                        ToRam[TmpSegno] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].GrupMatrix[groupIndex].Row[zoneIndex]);
+                        ToRam[TmpSegno] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].GrupMatrix[groupIndex].Row[zoneIndex];
 
                         TmpSegno++;
                     }

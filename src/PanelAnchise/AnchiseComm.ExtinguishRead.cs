@@ -29,7 +29,7 @@ namespace PanelAnchise
                 // SoloUno is computed but not read in this method. A HowManyPanel of 0 is treated
                 // as a request for one record.
                 bool SoloUno = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)1 : (byte)HowManyPanel;
+                HowManyPanel = HowManyPanel == 0 ? (byte)1 : HowManyPanel;
 
                 byte[] y = new byte[1052];
                 // Buffer size follows the model. "PRAESIDIA" and "PRAESIDIA-ULTRA" use 1052-byte
@@ -80,7 +80,7 @@ namespace PanelAnchise
                     // from the panel. Any other length means it is copied out of the image.
                     if (LongBuffer.Length == 1)
                     {
-                        dimRicevuti = LeggiPacketStruct(ref y, offsetRam, (uint)Convert.ToUInt16(y.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                        dimRicevuti = LeggiPacketStruct(ref y, offsetRam, Convert.ToUInt16(y.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                     }
                     else
                     {
@@ -114,25 +114,25 @@ namespace PanelAnchise
                             // pair spans 4 bytes, and its fourth byte is skipped. For example,
                             // bytes 0x34 0x12 give 0x1234.
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupByExt = (UInt16)(y[offBuffer + 0] + (y[offBuffer + 1] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByExt = (byte)(y[offBuffer + 2]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByExt = y[offBuffer + 2];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupByPreExt = (UInt16)(y[offBuffer + 4] + (y[offBuffer + 5] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByPreExt = (byte)(y[offBuffer + 6]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByPreExt = y[offBuffer + 6];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupByAutoExt = (UInt16)(y[offBuffer + 8] + (y[offBuffer + 9] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByAutoExt = (byte)(y[offBuffer + 10]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByAutoExt = y[offBuffer + 10];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupByManualExt = (UInt16)(y[offBuffer + 12] + (y[offBuffer + 13] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByManualExt = (byte)(y[offBuffer + 14]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByManualExt = y[offBuffer + 14];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupByManualStop = (UInt16)(y[offBuffer + 16] + (y[offBuffer + 17] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByManualStop = (byte)(y[offBuffer + 18]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByManualStop = y[offBuffer + 18];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupByExternalStop = (UInt16)(y[offBuffer + 20] + (y[offBuffer + 21] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByExternalStop = (byte)(y[offBuffer + 22]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByExternalStop = y[offBuffer + 22];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupByFault = (UInt16)(y[offBuffer + 24] + (y[offBuffer + 25] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByFault = (byte)(y[offBuffer + 26]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.LevelByFault = y[offBuffer + 26];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.GroupToExt = (UInt16)(y[offBuffer + 28] + (y[offBuffer + 29] * 256));
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelOnly.ActionOnExt = (UInt16)(y[offBuffer + 30] + (y[offBuffer + 31] * 256));
@@ -147,16 +147,16 @@ namespace PanelAnchise
                             for (int ind = 0; ind < 10; ind++)
                             {
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.ZoneToExt[ind].Zona = (ushort)(y[offBuffer + 0] + (y[offBuffer + 1] * 256));
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.ZoneToExt[ind].Number = (byte)(y[offBuffer + 2]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.ZoneToExt[ind].Number = y[offBuffer + 2];
                                 offBuffer += 4;
                             }
 
                             // Twenty packed 3-byte point entries with no padding, 60 bytes in all.
                             for (int ind = 0; ind < 20; ind++)
                             {
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[ind].Block = (byte)(y[offBuffer + 0]);
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[ind].Point = (byte)(y[offBuffer + 1]);
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[ind].Function = (byte)(y[offBuffer + 2]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[ind].Block = y[offBuffer + 0];
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[ind].Point = y[offBuffer + 1];
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[ind].Function = y[offBuffer + 2];
                                 offBuffer += 3;
                             }
                             for (int ind = 0; ind < 4; ind++)
@@ -183,7 +183,7 @@ namespace PanelAnchise
                             for (int ind = 0; ind < 4; ind++)
                             {
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.OutPattern[ind].NacPattern = (ushort)(y[offBuffer + 0] + (y[offBuffer + 1] * 256));
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.OutPattern[ind].Length = (byte)(y[offBuffer + 2]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.OutPattern[ind].Length = y[offBuffer + 2];
                                 offBuffer += 4;
                             }
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.AutoPreExtinguishTime = (UInt16)(y[offBuffer + 0] + (y[offBuffer + 1] * 256));
@@ -198,8 +198,8 @@ namespace PanelAnchise
                             // number in little-endian order.
                             for (int ind = 0; ind < 200; ind++)
                             {
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PointToZoneExt[ind].Block = (byte)(y[offBuffer + 0]);
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PointToZoneExt[ind].Point = (byte)(y[offBuffer + 1]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PointToZoneExt[ind].Block = y[offBuffer + 0];
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PointToZoneExt[ind].Point = y[offBuffer + 1];
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.PointToZoneExt[ind].Zona = (ushort)(y[offBuffer + 2] + (y[offBuffer + 3] * 256));
                                 offBuffer += 4;
                             }
@@ -239,25 +239,25 @@ namespace PanelAnchise
                             // Compact layout for the other models. It uses the same 38-byte
                             // panel-only block as the full layout, with no header, serial number
                             // or label in front of it.
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByExt = (byte)(y[offBuffer + 2]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByExt = y[offBuffer + 2];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.GroupByPreExt = (UInt16)(y[offBuffer + 4] + (y[offBuffer + 5] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByPreExt = (byte)(y[offBuffer + 6]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByPreExt = y[offBuffer + 6];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.GroupByAutoExt = (UInt16)(y[offBuffer + 8] + (y[offBuffer + 9] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByAutoExt = (byte)(y[offBuffer + 10]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByAutoExt = y[offBuffer + 10];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.GroupByManualExt = (UInt16)(y[offBuffer + 12] + (y[offBuffer + 13] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByManualExt = (byte)(y[offBuffer + 14]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByManualExt = y[offBuffer + 14];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.GroupByManualStop = (UInt16)(y[offBuffer + 16] + (y[offBuffer + 17] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByManualStop = (byte)(y[offBuffer + 18]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByManualStop = y[offBuffer + 18];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.GroupByExternalStop = (UInt16)(y[offBuffer + 20] + (y[offBuffer + 21] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByExternalStop = (byte)(y[offBuffer + 22]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByExternalStop = y[offBuffer + 22];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.GroupByFault = (UInt16)(y[offBuffer + 24] + (y[offBuffer + 25] * 256));
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByFault = (byte)(y[offBuffer + 26]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.LevelByFault = y[offBuffer + 26];
 
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.GroupToExt = (UInt16)(y[offBuffer + 28] + (y[offBuffer + 29] * 256));
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelOnly.ActionOnExt = (UInt16)(y[offBuffer + 30] + (y[offBuffer + 31] * 256));
@@ -273,7 +273,7 @@ namespace PanelAnchise
                                 // Same 10 × 4-byte zone entries as the full layout, again with the
                                 // fourth byte not decoded.
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.ZoneToExt[ind].Zona = (ushort)(y[offBuffer + 0] + (y[offBuffer + 1] * 256));
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.ZoneToExt[ind].Number = (byte)(y[offBuffer + 2]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.ZoneToExt[ind].Number = y[offBuffer + 2];
                                 offBuffer += 4;
                             }
 
@@ -281,9 +281,9 @@ namespace PanelAnchise
                             for (int ind = 0; ind < 20; ind++)
                             {
                                 // Same 20 packed 3-byte point entries.
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[ind].Block = (byte)(y[offBuffer + 0]);
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[ind].Point = (byte)(y[offBuffer + 1]);
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[ind].Function = (byte)(y[offBuffer + 2]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[ind].Block = y[offBuffer + 0];
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[ind].Point = y[offBuffer + 1];
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[ind].Function = y[offBuffer + 2];
                                 offBuffer += 3;
                             }
 

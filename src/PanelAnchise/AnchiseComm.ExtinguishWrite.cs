@@ -161,7 +161,7 @@ namespace PanelAnchise
                         {
                             _TempStr[sottiondex] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[point_num].Block;
                             _TempStr[sottiondex + 1] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[point_num].Point;
-                            _TempStr[sottiondex + 2] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[point_num].Function;
+                            _TempStr[sottiondex + 2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].PanelModule.PointToExt[point_num].Function;
                             sottiondex += 3;
                         }
 
@@ -204,7 +204,7 @@ namespace PanelAnchise
                         {
                             _TempStr[sottiondex] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.OutPattern[nac_num].NacPattern % 256);
                             _TempStr[sottiondex + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.OutPattern[nac_num].NacPattern / 256);
-                            _TempStr[sottiondex + 2] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.OutPattern[nac_num].Length;
+                            _TempStr[sottiondex + 2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Extinguish[i].ModuleOnly.OutPattern[nac_num].Length;
                             sottiondex += 4;
                         }
 
@@ -327,7 +327,7 @@ namespace PanelAnchise
                         {
                             _TempStr[sottiondex] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[point_num].Block;
                             _TempStr[sottiondex + 1] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[point_num].Point;
-                            _TempStr[sottiondex + 2] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[point_num].Function;
+                            _TempStr[sottiondex + 2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].ExtinguishCompact.PanelModule.PointToExt[point_num].Function;
                             sottiondex += 3;
                         }
 

@@ -64,7 +64,7 @@ namespace PanelAnchise
                 // is read from the panel. The IAS variant also passes an extra pair of arguments,
                 // 0 and 4.
                 if (LongBuffer.Length == 1)
-                    RD_BLen = LeggiPacketStructIAS(ref Buffer, StartAddress, Convert.ToUInt32(Buffer.Length), 0, (byte)4,
+                    RD_BLen = LeggiPacketStructIAS(ref Buffer, StartAddress, Convert.ToUInt32(Buffer.Length), 0, 4,
                     _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 else
                 {
@@ -77,7 +77,7 @@ namespace PanelAnchise
                 }
 
                 #region "Conversione Buffer LOCALE in Struttura VARIABILE DEL XGLOBAL"
-                for (int i = (int)FromPanel; i < ToPanel; i++)
+                for (int i = FromPanel; i < ToPanel; i++)
                 {
                     // The whole block must have arrived before any entry is copied. A short read
                     // leaves the model untouched and returns false.
@@ -145,14 +145,14 @@ namespace PanelAnchise
                 int SD = 0;
 
                 //Conversione Struttura Variabile dell XGLOBAL in Buffer LOCALE
-                for (int i = (int)FromPanel; i < ToPanel; i++)
+                for (int i = FromPanel; i < ToPanel; i++)
                 {
                     Buffer[i] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].BmsPrgIAS[i];
                 }
 
                 StartAddress = MappaRam.BMSPrg;
                 // The write succeeds only if the send reports more than zero bytes.
-                IS_OK &= (ScriviPacketStructIAS(Buffer, StartAddress, Buffer.Length, 0, (byte)4,
+                IS_OK &= (ScriviPacketStructIAS(Buffer, StartAddress, Buffer.Length, 0, 4,
                                    _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP) > 0);
 
                 return IS_OK;
@@ -221,8 +221,8 @@ namespace PanelAnchise
 
                 // BufTxt walks the buffer one record at a time: 20 bytes for the label plus 5
                 // bytes of fields.
-                int BufTxt = (int)FromPanel * 25;
-                for (int i = (int)FromPanel; i < ToPanel; i++)
+                int BufTxt = FromPanel * 25;
+                for (int i = FromPanel; i < ToPanel; i++)
                 {
                     if (RD_BLen >= Buffer.Length)
                     {
@@ -315,7 +315,7 @@ namespace PanelAnchise
                 int BufTxt = 0;
                 // The buffer is fresh and all zero, so the weekday byte only gains bits here. A
                 // day not set in the model leaves its bit clear.
-                for (int i = (int)FromPanel; i < ToPanel; i++)
+                for (int i = FromPanel; i < ToPanel; i++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Festivita[i].Label, ref Buffer, BufTxt);
                     BufTxt += 20;
@@ -495,7 +495,7 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
 
                 //Conversione Struttura Variabile dell XGLOBAL in Buffer LOCALE
-                for (int i = (int)FromPanel; i < ToPanel; i++)
+                for (int i = FromPanel; i < ToPanel; i++)
                 {
                     // Packing starts at buffer offset 0 for each pass, so every pass sends the
                     // full set of five filters.
@@ -592,7 +592,7 @@ namespace PanelAnchise
                 // This overload takes 0 and FromPanel in place of packet length, so the request is
                 // addressed to the repeater. No cached image is used for repeaters.
                 RD_BLen = LeggiPacketStruct(ref Buffer, StartAddress, 830,
-                    (byte)0, FromPanel, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    0, FromPanel, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 
                 #region "Conversione Buffer LOCALE in Struttura VARIABILE DEL XGLOBAL"
 
@@ -711,7 +711,7 @@ namespace PanelAnchise
                 // The trailing 0 and FromPanel route the write to the repeater, matching the read
                 // overload.
                 SD = ScriviPacketStruct(Buffer, StartAddress, Buffer.Length,
-                    (byte)0, FromPanel);
+                    0, FromPanel);
                 if (SD > 0)
                 {
                 }

@@ -86,7 +86,7 @@ namespace PanelAnchise
                     // addresses. This holds only if the image starts exactly at LoopModulePrg and
                     // covers the whole equation table.
                     uint difference = MappaRam.EquationPrgIAS - MappaRam.LoopModulePrg;
-                    System.Array.Copy(LongBuffer, (long)(difference), ByteLetti, 0, ByteLetti.Length);
+                    System.Array.Copy(LongBuffer, difference, ByteLetti, 0, ByteLetti.Length);
                     byte_letti = ByteLetti.Length;
                 }
                 // The parse offset p starts at 0 and not at FromPanel*432. Record i is therefore
@@ -187,7 +187,7 @@ namespace PanelAnchise
                     MaxNumPanel = (byte)(FromPanel + HowManyPanel);
                 }
 
-                ((ProgressBar)pb).Maximum = MaxNumPanel;
+                pb.Maximum = MaxNumPanel;
                 uint temp = 0;
                 int byte_letti = 0, p = 0; // byte_scritti
                 temp = MappaRam.EquationPrgIAS;
@@ -221,7 +221,7 @@ namespace PanelAnchise
                     ByteLetti[p + 7] = (byte)((_SP_RAM.LanCluster[Cluster].Nodo[Panel].EquationIAS[i].ValidationTime) / (256));
                     ByteLetti[p + 8] = (byte)((_SP_RAM.LanCluster[Cluster].Nodo[Panel].EquationIAS[i].SustainTime) % (256));
                     ByteLetti[p + 9] = (byte)((_SP_RAM.LanCluster[Cluster].Nodo[Panel].EquationIAS[i].SustainTime) / (256));
-                    ByteLetti[p + 10] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].EquationIAS[i].StatusToGroup;
+                    ByteLetti[p + 10] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].EquationIAS[i].StatusToGroup;
 
                     p += 12;
 
@@ -258,7 +258,7 @@ namespace PanelAnchise
             ushort numero_byte = 48;// Struttura COMMON_O_GROUP_LINES
             // The write address is AddresStart plus quale*48. The sum is widened to long before
             // the conversion so it can be checked against the uint range.
-            int rit_val = channel.WriteFrameNew(Convert.ToUInt32((long)AddresStart + quale * 48), numero_byte, temp, 0, 0, 0);// ok scrive 48
+            int rit_val = channel.WriteFrameNew(Convert.ToUInt32(AddresStart + quale * 48), numero_byte, temp, 0, 0, 0);// ok scrive 48
 
             return (rit_val);
         }
@@ -304,12 +304,12 @@ namespace PanelAnchise
                 temp = MappaRam.InimEvacPrg;
                 if (LongBuffer.Length == 1)
                 {
-                    byte_letti = LeggiPacketStruct(ref ByteLetti, temp, Convert.ToUInt32(ByteLetti.Length), (byte)0, FromPanel, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    byte_letti = LeggiPacketStruct(ref ByteLetti, temp, Convert.ToUInt32(ByteLetti.Length), 0, FromPanel, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 }
                 else
                 {
                     uint difference = MappaRam.InimEvacPrg - MappaRam.LoopModulePrg;
-                    System.Array.Copy(LongBuffer, (long)(difference), ByteLetti, 0, ByteLetti.Length);
+                    System.Array.Copy(LongBuffer, difference, ByteLetti, 0, ByteLetti.Length);
                     byte_letti = ByteLetti.Length;
                 }
                 Passed &= (byte_letti >= ByteLetti.Length);
@@ -346,20 +346,20 @@ namespace PanelAnchise
                             // Byte 2 packs four 2-bit message selectors, from low to high:
                             // standby, alert, pre-active and active. Each one is unpacked into
                             // bits 0 and 1 of its own field.
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 0)) bByte = AnchiseFunction.SetBit(bByte, 0, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 1)) bByte = AnchiseFunction.SetBit(bByte, 1, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby = bByte;
                             bByte = 0;
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 2)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 3)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 2)) bByte = AnchiseFunction.SetBit(bByte, 0, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 3)) bByte = AnchiseFunction.SetBit(bByte, 1, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert = bByte;
                             bByte = 0;
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 4)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 5)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 4)) bByte = AnchiseFunction.SetBit(bByte, 0, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 5)) bByte = AnchiseFunction.SetBit(bByte, 1, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive = bByte;
                             bByte = 0;
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 6)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 7)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 6)) bByte = AnchiseFunction.SetBit(bByte, 0, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 2], 7)) bByte = AnchiseFunction.SetBit(bByte, 1, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive = bByte;
                             if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble = 1;
                             else _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble = 0;
@@ -367,10 +367,10 @@ namespace PanelAnchise
                             bByte = 0;
                             // Delay keeps bits 4 to 7 in their original positions rather than
                             // shifting them down. Bits 1 to 3 of byte 3 are dropped.
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 4)) bByte = (byte)AnchiseFunction.SetBit(bByte, 4, true);
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 5)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 6)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
-                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 7)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 4)) bByte = AnchiseFunction.SetBit(bByte, 4, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 5)) bByte = AnchiseFunction.SetBit(bByte, 5, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 6)) bByte = AnchiseFunction.SetBit(bByte, 6, true);
+                            if (AnchiseFunction.IsBitSet(ByteLetti[p + 3], 7)) bByte = AnchiseFunction.SetBit(bByte, 7, true);
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay = bByte;
                             p += 4;
                         }
@@ -439,9 +439,9 @@ namespace PanelAnchise
 
                 // The flag byte starts at zero in the new buffer, so only the three flag bits are
                 // set and all the other bits go out as zero.
-                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 0, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.Evaluate));
-                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 1, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptRearm));
-                ByteLetti[p] = (byte)AnchiseFunction.SetBit(ByteLetti[p], 2, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptSilence));
+                ByteLetti[p] = AnchiseFunction.SetBit(ByteLetti[p], 0, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.Evaluate));
+                ByteLetti[p] = AnchiseFunction.SetBit(ByteLetti[p], 1, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptRearm));
+                ByteLetti[p] = AnchiseFunction.SetBit(ByteLetti[p], 2, Convert.ToBoolean(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.AcceptSilence));
                 p++;
                 p++;
                 for (int i = 0; i < 1000; i++)
@@ -449,21 +449,21 @@ namespace PanelAnchise
                     ByteLetti[p] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].EvacGroups % 256);
                     ByteLetti[1 + p] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].EvacGroups / 256);
                     byte bByte = 0;
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 1, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 2, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 3, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 4, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive, 1)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 0)) bByte = AnchiseFunction.SetBit(bByte, 0, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForStdby, 1)) bByte = AnchiseFunction.SetBit(bByte, 1, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 0)) bByte = AnchiseFunction.SetBit(bByte, 2, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForAlert, 1)) bByte = AnchiseFunction.SetBit(bByte, 3, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 0)) bByte = AnchiseFunction.SetBit(bByte, 4, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForPreActive, 1)) bByte = AnchiseFunction.SetBit(bByte, 5, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive, 0)) bByte = AnchiseFunction.SetBit(bByte, 6, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Message.MsgForActive, 1)) bByte = AnchiseFunction.SetBit(bByte, 7, true);
                     ByteLetti[p + 2] = bByte;
                     bByte = 0;
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble, 0)) bByte = (byte)AnchiseFunction.SetBit(bByte, 0, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 4)) bByte = (byte)AnchiseFunction.SetBit(bByte, 4, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 5)) bByte = (byte)AnchiseFunction.SetBit(bByte, 5, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 6)) bByte = (byte)AnchiseFunction.SetBit(bByte, 6, true);
-                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 7)) bByte = (byte)AnchiseFunction.SetBit(bByte, 7, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Silenceble, 0)) bByte = AnchiseFunction.SetBit(bByte, 0, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 4)) bByte = AnchiseFunction.SetBit(bByte, 4, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 5)) bByte = AnchiseFunction.SetBit(bByte, 5, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 6)) bByte = AnchiseFunction.SetBit(bByte, 6, true);
+                    if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.EvacZonePrg[i].Flag.Delay, 7)) bByte = AnchiseFunction.SetBit(bByte, 7, true);
                     // Byte 3 carries Silenceble in bit 0 and Delay in bits 4 to 7 at the same
                     // positions, so a value written here reads back unchanged.
                     ByteLetti[p + 3] = bByte;                    
@@ -471,7 +471,7 @@ namespace PanelAnchise
                 }
                 // The whole buffer is sent from the structure start, including every one of the
                 // 1000 zones.
-                byte_scritti = ScriviPacketStruct(ByteLetti, temp, ByteLetti.Length, (byte)0, FromPanel);
+                byte_scritti = ScriviPacketStruct(ByteLetti, temp, ByteLetti.Length, 0, FromPanel);
 
                 Passed &= (byte_scritti > 0);
 
@@ -492,7 +492,7 @@ namespace PanelAnchise
             total = counter;
             int rit_val = 0;
 
-            ((ProgressBar)pb).Maximum = Convert.ToInt32(total);
+            pb.Maximum = Convert.ToInt32(total);
             int MaxPacket = 800;
             // Both branches leave the packet size at 800.
             if (_myCanale.TipoComm == 2) MaxPacket = 800;
@@ -502,7 +502,7 @@ namespace PanelAnchise
             if (total <= MaxPacket)
             {
                 // direttaaaaaaaaa
-                rit_val = (int)channel.ReadFrameOnBardDialer(AddresStart, (ushort)total, ref temp, 0, 1, board);
+                rit_val = channel.ReadFrameOnBardDialer(AddresStart, (ushort)total, ref temp, 0, 1, board);
             }
             else
             {
@@ -512,7 +512,7 @@ namespace PanelAnchise
                 while (sommatoria < total)
                 {
                     int Esit = 0;
-                    Esit = (int)channel.ReadFrameOnBardDialer(AddresStart, (ushort)PacketDimension, ref buffer, 0, 1, board);
+                    Esit = channel.ReadFrameOnBardDialer(AddresStart, (ushort)PacketDimension, ref buffer, 0, 1, board);
                     rit_val += Esit;
                     // A zero result ends the loop. Data already copied stays in temp, and the
                     // return value is the byte total so far.
@@ -553,14 +553,14 @@ namespace PanelAnchise
                 ushort total = counter;
                 int rit_val = 0;
 
-                ((ProgressBar)pb).Maximum = total;
+                pb.Maximum = total;
                 int MaxPacket = 800;
                 if (_myCanale.TipoComm == 2) MaxPacket = 800;
                 channel.opt.addr = _myCanale.IPAddress;
                 if (total <= MaxPacket)
                 {
                     // direttaaaaaaaaa
-                    rit_val = (int)channel.WriteFrameOnBardDialer(AddresStart, total, temp, 0, 1, board);
+                    rit_val = channel.WriteFrameOnBardDialer(AddresStart, total, temp, 0, 1, board);
                 }
                 else
                 {
@@ -576,7 +576,7 @@ namespace PanelAnchise
                             buffer = new byte[MaxPacket];
                             System.Buffer.BlockCopy(temp, k, buffer, 0, PacketDimension);
                             int Esit = 0;
-                            Esit = (int)channel.WriteFrameOnBardDialer(AddresStart, (ushort)PacketDimension, buffer, 0, 1, board);
+                            Esit = channel.WriteFrameOnBardDialer(AddresStart, (ushort)PacketDimension, buffer, 0, 1, board);
                             rit_val += Esit;
                             if (Esit == 0)
                             {
@@ -596,7 +596,7 @@ namespace PanelAnchise
                             buffer = new byte[MaxPacket];
                             System.Buffer.BlockCopy(temp, k, buffer, 0, PacketDimension);
                             int Esit = 0;
-                            Esit = (int)channel.WriteFrameOnBardDialer(AddresStart, (ushort)PacketDimension, buffer, 0, 1, board);
+                            Esit = channel.WriteFrameOnBardDialer(AddresStart, (ushort)PacketDimension, buffer, 0, 1, board);
                             rit_val += Esit;
                             if (Esit == 0)
                             {
@@ -629,7 +629,7 @@ namespace PanelAnchise
             int rit_val = 0;
             try
             {
-                ((ProgressBar)pb).Maximum = (int)total;
+                pb.Maximum = (int)total;
             }
             catch (Exception)
             {
@@ -659,8 +659,8 @@ namespace PanelAnchise
             {
                 // Bulk image sizes use ReadLongBuffer and every other size uses ReadFrameNew. In
                 // both cases the length is cast to ushort.
-                if (counter == 600000 || counter == 700000) rit_val = (int)channel.ReadLongBuffer(AddresStart, (ushort)total, ref temp, 0, 0, 0);
-                else rit_val = (int)channel.ReadFrameNew(AddresStart, (ushort)total, ref temp, 0, 0, 0);
+                if (counter == 600000 || counter == 700000) rit_val = channel.ReadLongBuffer(AddresStart, (ushort)total, ref temp, 0, 0, 0);
+                else rit_val = channel.ReadFrameNew(AddresStart, (ushort)total, ref temp, 0, 0, 0);
             }
             else
             {
@@ -669,8 +669,8 @@ namespace PanelAnchise
                 while (sommatoria < total)
                 {
                     int Esit = 0;
-                    if (counter == 600000 || counter == 700000) Esit = (int)channel.ReadLongBuffer(AddresStart, (ushort)PacketDimension, ref buffer, 0, 0, 0);
-                    else Esit = (int)channel.ReadFrameNew(AddresStart, (ushort)PacketDimension, ref buffer, 0, 0, 0);
+                    if (counter == 600000 || counter == 700000) Esit = channel.ReadLongBuffer(AddresStart, (ushort)PacketDimension, ref buffer, 0, 0, 0);
+                    else Esit = channel.ReadFrameNew(AddresStart, (ushort)PacketDimension, ref buffer, 0, 0, 0);
                     if (counter == 600000 || counter == 700000) rit_val += Esit;
                     else rit_val += Esit;
                     // A zero-length result stops the read early. The caller compares the returned
@@ -683,7 +683,7 @@ namespace PanelAnchise
                     // to the remaining count, so the buffer is never overrun.
                     if ((sommatoria + PacketDimension) < total)
                     {
-                        AddresStart += (uint)PacketDimension;
+                        AddresStart += PacketDimension;
                         System.Buffer.BlockCopy(buffer, 0, temp, (int)sommatoria, (int)PacketDimension);
                         // The step is converted to UInt16, which throws if LenPacket is above
                         // 65535.

@@ -269,13 +269,13 @@ namespace PanelAnchise
                                             // advanced model and read in depth. Other present
                                             // nodes keep just their presence flag and their
                                             // address.
-                                            if (TempRamGlob.LanCluster[k].Nodo[0].NodeCfg[(int)i].HasFPAM != (Int32)0)
+                                            if (TempRamGlob.LanCluster[k].Nodo[0].NodeCfg[i].HasFPAM != 0)
                                             {
                                                 AnchiseGeneral.inizailizzaNodo(ref NoLegge.LanCluster[k].Nodo[i + 1], _DatiGlobali, "PRAESIDIA-ULTRA");
                                                 NoLegge.LanCluster[k].Nodo[i + 1].MODELLO = "PRAESIDIA-ULTRA";
                                                 NoLegge.LanCluster[k].Nodo[i + 1].FPAM_present = true;
                                                 IAS = true;
-                                                NoLegge.LanCluster[k].Nodo[i + 1].FPMCPU_present = Convert.ToBoolean(TempRamGlob.LanCluster[k].Nodo[0].NodeCfg[(int)i].HasFPMCPU);
+                                                NoLegge.LanCluster[k].Nodo[i + 1].FPMCPU_present = Convert.ToBoolean(TempRamGlob.LanCluster[k].Nodo[0].NodeCfg[i].HasFPMCPU);
                                                 NoLegge.LanCluster[k].Nodo[i + 1].Hornet.Address = Convert.ToByte(i + 1);
 
                                                 // Detecting the model can overwrite MODELLO, which

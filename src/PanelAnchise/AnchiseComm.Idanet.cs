@@ -106,7 +106,7 @@ namespace PanelAnchise
                     // at AmpModulePrg + i11 * 56. Module 3, for example, starts 168 bytes past the
                     // base. The buffer size and this stride must change together.
                     dAddress = MappaRam.AmpModulePrg + System.Convert.ToUInt32(i11) * 56;
-                    ScritturaAvvenuta &= (ScriviPacketStructIAS(buffer, dAddress, System.Convert.ToUInt16(buffer.Length), (byte)0, (byte)4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP)) > 0;
+                    ScritturaAvvenuta &= (ScriviPacketStructIAS(buffer, dAddress, System.Convert.ToUInt16(buffer.Length), 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP)) > 0;
                     // A failed record write stops the loop at once and returns false, so modules
                     // after a failing one are not written at all.
                     if (ScritturaAvvenuta)
@@ -119,7 +119,7 @@ namespace PanelAnchise
                         // normal page. This keeps the bytes this tool does not manage as the panel
                         // already has them. The last argument is the slot number, and it must
                         // match the Volume and Equalizer index used below.
-                        esito = channel.ReadAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0ExtPageAddr, 4, (byte)0);
+                        esito = channel.ReadAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, 0, (uint)RegisterIAS.audioSettingsSlot0ExtPageAddr, 4, 0);
                         // If the slot read fails, that slot is left untouched and the method still
                         // goes on to the next slot.
                         if (esito > 0)
@@ -132,13 +132,13 @@ namespace PanelAnchise
                             // and 4, the reverse of their order in the 56-byte record.
                             buffer[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[0].Mid;
                             buffer[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[0].High;
-                            esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, (byte)0);
+                            esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, 0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, 0);
                             if (esito <= 0) AudioScritto = false;
                         }
                         //scrivo settaggio 1
                         buffer = new byte[19];
                         esito = 0;
-                        esito = channel.ReadAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0ExtPageAddr, 4, (byte)1);
+                        esito = channel.ReadAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, 0, (uint)RegisterIAS.audioSettingsSlot0ExtPageAddr, 4, 1);
                         if (esito > 0)
                         {
                             //volume
@@ -147,13 +147,13 @@ namespace PanelAnchise
                             buffer[4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[1].Low;
                             buffer[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[1].Mid;
                             buffer[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[1].High;
-                            esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, (byte)1);
+                            esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, 0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, 1);
                             if (esito <= 0) AudioScritto = false;
                         }
                         //scrivo settaggio 2
                         buffer = new byte[19];
                         esito = 0;
-                        esito = channel.ReadAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0ExtPageAddr, 4, (byte)2);
+                        esito = channel.ReadAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, 0, (uint)RegisterIAS.audioSettingsSlot0ExtPageAddr, 4, 2);
                         if (esito > 0)
                         {
                             //volume
@@ -162,7 +162,7 @@ namespace PanelAnchise
                             buffer[4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[2].Low;
                             buffer[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[2].Mid;
                             buffer[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i11].AmpBoardParams.Equalizer[2].High;
-                            esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, (uint)0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, (byte)2);
+                            esito = channel.WriteAudioSettingIAS((byte)i11,(int)WIRELESS.CUSTOM, ref buffer, 0, (uint)RegisterIAS.audioSettingsSlot0NormalPageAddr, 4, 2);
                             if (esito <= 0) AudioScritto = false;
                         }
                     }
@@ -355,7 +355,7 @@ namespace PanelAnchise
                 }
                 // The whole buffer is sent, so its length decides how many flag words reach the
                 // panel.
-                if (write) StruInviati = ScriviPacketStructIAS(buffer, dAddress, System.Convert.ToUInt16(buffer.Length), (byte)0, (byte)4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                if (write) StruInviati = ScriviPacketStructIAS(buffer, dAddress, System.Convert.ToUInt16(buffer.Length), 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 ScritturaAvvenuta &= (StruInviati) > 0;
                 return (ScritturaAvvenuta);
             }
@@ -591,7 +591,7 @@ namespace PanelAnchise
                 }
                 UInt32 dAddress = 0;
                 dAddress = MappaRam.IdanetModulePrg;
-                ScritturaAvvenuta &= (ScriviPacketStructIAS(buffer, dAddress, System.Convert.ToUInt16(buffer.Length), (byte)0, (byte)4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP)) > 0;
+                ScritturaAvvenuta &= (ScriviPacketStructIAS(buffer, dAddress, System.Convert.ToUInt16(buffer.Length), 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP)) > 0;
                 if (!ScritturaAvvenuta)
                 {
                     return (false);

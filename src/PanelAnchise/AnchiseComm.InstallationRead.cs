@@ -116,7 +116,7 @@ namespace PanelAnchise
                     // The channel is explicitly opened only for serial links here.
                     if (_myCanale.TipoComm == (byte)(TipoCanale.CANALE_SERIALE))
                     {
-                        int err = channel.open((int)_myCanale.TipoComm, _myCanale.IPAddress, (int)_myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
+                        int err = channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
                     }
 
 
@@ -518,7 +518,7 @@ namespace PanelAnchise
                             SPRAM_temp.LanCluster[BarraNumCluster].CanaleNodo[1].TipoComm = Convert.ToByte(TipoCanale.CANALE_TCP);
 
 
-                            int err = channel.open((int)_myCanale.TipoComm, _myCanale.IPAddress, (int)_myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
+                            int err = channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
                             inizailizzaNodo(ref SPRAM_temp.LanCluster[BarraNumCluster].Nodo[0], _DatiGlobali, "PRAESIDIA");
 
 

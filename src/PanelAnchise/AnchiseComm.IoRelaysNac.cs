@@ -45,7 +45,7 @@ namespace PanelAnchise
                 // is used.
                 if (DaHornetGateway)
                 {
-                    _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
+                    _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
                 }
                 else
                 {
@@ -189,7 +189,7 @@ namespace PanelAnchise
 
                 if (DaHornetGateway)
                 {
-                    _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
+                    _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
                 }
                 else
                 {
@@ -319,7 +319,7 @@ namespace PanelAnchise
 
                 if (DaHornetGateway)
                 {
-                    _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
+                    _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
                 }
                 else
                 {
@@ -488,7 +488,7 @@ namespace PanelAnchise
 
                 if (DaHornetGateway)
                 {
-                    _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
+                    _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
                 }
                 else
                 {
@@ -636,7 +636,7 @@ namespace PanelAnchise
                 int EndOfFor = 0;
                 if (DaHornetGateway)
                 {
-                    _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
+                    _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
                 }
                 else
                 {

@@ -17,9 +17,9 @@ namespace PanelAnchise
                 // PRAESIDIA and PRAESIDIA-ULTRA panels use label 19, and every other model uses
                 // label 90.
                 if ((_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
-                    AssegnaLabel(0, (byte)19, Cluster, Panel, _SP_RAM, 0);
+                    AssegnaLabel(0, 19, Cluster, Panel, _SP_RAM, 0);
                 else
-                    AssegnaLabel(0, (byte)90, Cluster, Panel, _SP_RAM, 0);//testMainLamp 
+                    AssegnaLabel(0, 90, Cluster, Panel, _SP_RAM, 0);//testMainLamp 
 
                 bool st = true;
                 // A HowManyPanel of 0 is turned into 1, so the byte arithmetic that follows never
@@ -114,9 +114,9 @@ namespace PanelAnchise
             {
                 
                 if ((_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
-                    AssegnaLabel(1, (byte)19, Cluster, Panel, _SP_RAM, 0);//TestMainLamp
+                    AssegnaLabel(1, 19, Cluster, Panel, _SP_RAM, 0);//TestMainLamp
                 else
-                    AssegnaLabel(1, (byte)90, Cluster, Panel, _SP_RAM, 0);//testMainLamp 
+                    AssegnaLabel(1, 90, Cluster, Panel, _SP_RAM, 0);//testMainLamp 
 
 
                 bool st = true;
@@ -531,7 +531,7 @@ namespace PanelAnchise
             try
             {
                 // Label 87 is used for the mimic load on every panel model.
-                AssegnaLabel(0, (byte)87, Cluster, Panel, _SP_RAM,0);//LabelMimic
+                AssegnaLabel(0, 87, Cluster, Panel, _SP_RAM,0);//LabelMimic
                 bool st = true;
                 bool allPanel = (HowManyPanel != 0);
                 HowManyPanel = HowManyPanel == 0 ? (byte)1 : HowManyPanel;
@@ -558,11 +558,11 @@ namespace PanelAnchise
                 {
                     fpanel = (byte)(FromPanel + HowManyPanel);
                 }
-                ((ProgressBar)pb).Maximum = fpanel;
+                pb.Maximum = fpanel;
                 UInt32 indirizzo = 0;
                 int numLett = 0;
                 int nmax = 0;
-                indirizzo = (uint)MappaRam.MimicPrg;//Program
+                indirizzo = MappaRam.MimicPrg;//Program
                 // When LongBuffer has length 1, it counts as empty, and the mimic area is read
                 // from the panel. Otherwise, it is taken from LongBuffer, which has already been
                 // read.

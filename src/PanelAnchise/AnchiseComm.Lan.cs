@@ -372,7 +372,7 @@ namespace PanelAnchise
                     // relative to where the loop module data begins.
                     if ((long)LongBuffer.Length == 1)
                     {
-                        i = LeggiPacketStruct(ref buffer, Offset, (uint)9412, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                        i = LeggiPacketStruct(ref buffer, Offset, 9412, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                     }
                     else
                     {
@@ -467,7 +467,7 @@ namespace PanelAnchise
                     // Header bytes 4, 5 and 7 are never set and stay zero.
                     AnchiseFunction.AddressUiToByte(ref SerialNumberBuffer, _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.SerialNumber);
                     for (byte n = 0; n < SerialNumberBuffer.Length; n++)
-                        buffer[(int)n] = SerialNumberBuffer[(int)n];
+                        buffer[n] = SerialNumberBuffer[n];
                     buffer[OffsetBuffer + 6] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.BoardCfg_Flags.Enrolled;
                     byte[] bufferTemp = new byte[9404];
                     try

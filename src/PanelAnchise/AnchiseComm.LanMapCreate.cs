@@ -384,7 +384,7 @@ namespace PanelAnchise
                 {
                     // This scans 8 loop modules with 2 loops each and 241 devices per loop. Every
                     // device slot counts, whatever its own enrolled flag.
-                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[aaa].BoardCfg.BoardCfg_Flags.Enrolled == (byte)0x01)
+                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[aaa].BoardCfg.BoardCfg_Flags.Enrolled == 0x01)
                     {
                         for (int bbb = 0; bbb < 2; bbb++)
                         {
@@ -403,7 +403,7 @@ namespace PanelAnchise
                 //------------NAC
                 for (byte aaa = 0; aaa < 16; aaa++)
                 {
-                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].NacsModule[aaa].BoardCfg.BoardCfg_Flags.Enrolled == (byte)0x01)
+                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].NacsModule[aaa].BoardCfg.BoardCfg_Flags.Enrolled == 0x01)
                     {
                         for (byte bbb = 0; bbb < 4; bbb++)
                         {
@@ -417,7 +417,7 @@ namespace PanelAnchise
                 //------------IO
                 for (byte aaa = 0; aaa < 4; aaa++)
                 {
-                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].IOModule16[aaa].BoardCfg.BoardCfg_Flags.Enrolled == (byte)0x01)
+                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].IOModule16[aaa].BoardCfg.BoardCfg_Flags.Enrolled == 0x01)
                     {
                         for (byte bbb = 0; bbb < 16; bbb++)
                         {
@@ -431,7 +431,7 @@ namespace PanelAnchise
                 //------------RELE
                 for (byte aaa = 0; aaa < 16; aaa++)
                 {
-                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].RelayModule[aaa].BoardCfg.BoardCfg_Flags.Enrolled == (byte)0x01)
+                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].RelayModule[aaa].BoardCfg.BoardCfg_Flags.Enrolled == 0x01)
                     {
                         for (byte bbb = 0; bbb < 4; bbb++)
                         {
@@ -445,7 +445,7 @@ namespace PanelAnchise
                 //------------PSU
                 for (byte aaa = 0; aaa < 4; aaa++)
                 {
-                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].PSUModule[aaa].BoardCfg.BoardCfg_Flags.Enrolled == (byte)0x01)
+                    if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].PSUModule[aaa].BoardCfg.BoardCfg_Flags.Enrolled == 0x01)
                     {
                         for (byte bbb = 0; bbb < 3; bbb++)
                         {
@@ -469,7 +469,7 @@ namespace PanelAnchise
             {
                 // Two loops share one loop module. For example, loops 0 and 1 use module 0, and
                 // loops 2 and 3 use module 1.
-                int k = (int)(loop / 2);
+                int k = loop / 2;
                 AnchiseGeneral.T_LoopModulePrg tgg = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[k];
                 if (tgg.BoardCfg.BoardCfg_Flags.Enrolled != 1) return lz;
                 for (int i = 0; i < 241; i++)
@@ -480,7 +480,7 @@ namespace PanelAnchise
                     {
                         if (m == zone)
                         {
-                            if ((byte)_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[k].LoopPrg[loop % 2].Device[i].CommonLinePrg.Flags.Enrolled != 0)
+                            if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[k].LoopPrg[loop % 2].Device[i].CommonLinePrg.Flags.Enrolled != 0)
                             {
                                 lz.Add(i);
                             }
@@ -528,7 +528,7 @@ namespace PanelAnchise
                         }
                     }
                     //loop
-                    else if((Int32)obj.Type == (Int32)AnchiseGeneral.Def_ItemType.ITEM_LOOP)
+                    else if(obj.Type == (Int32)AnchiseGeneral.Def_ItemType.ITEM_LOOP)
                     {
                         if ((si.Point == 255) && (si.Zone == 65535) && (si.Block == obj.Loop))
                         {

@@ -22,7 +22,7 @@ namespace PanelAnchise
             {
                 string IPAddress;
                 IPAddress
-                 cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
+                 cip = new IPAddress(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
                 IPAddress = cip.ToString();
                 AnchiseFTP ftp = new AnchiseFTP(IPAddress, null, null);
                 logger.Debug("Start LeggiLanMap on ip - {0} | map_ftp_path - {1} | xml_ftp_path - {2}", IPAddress, ftp_file_path, xml_file_path);
@@ -561,9 +561,9 @@ namespace PanelAnchise
         {
             string IPAddress;
             IPAddress
-             cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
+             cip = new IPAddress(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
             if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip != 0 && _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip != _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip)
-                cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip);
+                cip = new IPAddress(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip);
             IPAddress = cip.ToString();
             AnchiseFTP ftp = new AnchiseFTP(IPAddress, null, null);
             try
@@ -618,11 +618,11 @@ namespace PanelAnchise
             int port;
             Janus.JanusFTP ftp;
 
-            IPAddress cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
+            IPAddress cip = new IPAddress(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
             if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip != 0)
             {
                 if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip != _RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip)
-                    cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip);
+                    cip = new IPAddress(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.Old_ip);
             }
             IPAddress = cip.ToString();
             if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.com_port != 5004)
@@ -707,7 +707,7 @@ namespace PanelAnchise
             {
                 string IPAddress;// l'indirizzo di rete della cpu
                 int port;
-                IPAddress cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
+                IPAddress cip = new IPAddress(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
                 IPAddress = cip.ToString();
                 if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.com_port != 5004)
                     port = Convert.ToInt32(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.com_port);
@@ -759,7 +759,7 @@ namespace PanelAnchise
                 string IPAddress;// l'indirizzo di rete della cpu
                 int port;
 
-                IPAddress cip = new IPAddress((long)_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
+                IPAddress cip = new IPAddress(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.ip);
                 IPAddress = cip.ToString();
                 if (_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.com_port != 5004)
                     port = Convert.ToInt32(_RamGlobale.LanCluster[Cluster].Nodo[Panel].Lan.LanConfig.com_port);

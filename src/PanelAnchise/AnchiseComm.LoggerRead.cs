@@ -252,7 +252,7 @@ namespace PanelAnchise
                 flag &= BytesRead >= Dati_Daleggere.Length;
                 if (flag)
                 {
-                    DecodificaLogger(ref LoggerElem, (int)HowManyPanel, Dati_Daleggere, 0, 0);
+                    DecodificaLogger(ref LoggerElem, HowManyPanel, Dati_Daleggere, 0, 0);
                 }
                 else
                 {
@@ -296,7 +296,7 @@ namespace PanelAnchise
                 flag &= BytesRead >= Dati_Daleggere.Length;
                 if (flag)
                 {
-                    DecodificaLoggerIAS(ref LoggerElem, (int)HowManyPanel, Dati_Daleggere, 0, 0);
+                    DecodificaLoggerIAS(ref LoggerElem, HowManyPanel, Dati_Daleggere, 0, 0);
                 }
                 else
                 {

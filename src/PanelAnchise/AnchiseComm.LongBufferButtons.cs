@@ -32,13 +32,13 @@ namespace PanelAnchise {
 				// Newer common-line firmware/models use a larger area: 700000 bytes instead of
 				// 600000. Only PRAESIDIA uses this size. Other models use the span MimicPrg -
 				// LoopModulePrg plus 14336 bytes.
-				bool flag_Es50 = AnchiseFunction.IsNewCommonLine(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Repeater[0].Panel.FirmaRom, _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO);
+				bool flag_Es50 = AnchiseFunction.IsNewCommonLine(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom, _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO);
 				uint bufferSize = 600000;
 				if (flag_Es50) {
 					bufferSize = 700000;
 				}
 				byte[] array = new byte[bufferSize];
-				if(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
+				if(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") {
 					array = new byte[bufferSize];
 				}
 				else {
@@ -51,7 +51,7 @@ namespace PanelAnchise {
 				// Otherwise the panel is addressed as 0 and FromPanel is reset, so any
 				// caller-supplied start is ignored.
 				if (DaHornetGateway) {
-					_myCanale.Panel = _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Hornet.Address;
+					_myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
 				} else {
 					_myCanale.Panel = 0;
 					FromPanel = 0;
@@ -61,7 +61,7 @@ namespace PanelAnchise {
 				} else {
 					// The sum is truncated to a byte and wraps past 255. For example, 200 + 100
 					// gives 44.
-					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
+					AxFrom = (byte)(FromPanel + HowManyPanel);
 				}
 				uint blockAddress = MappaRam.LoopModulePrg;
 				int byteCount = 0;
@@ -76,7 +76,7 @@ namespace PanelAnchise {
 				if (_myCanale.TipoComm == 4) {
 					MyCloud myCloud = new MyCloud();
 					int i = 0;
-					if(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
+					if(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") {
 						i = Convert.ToInt32(bufferSize);
 					} else {
 						i = (int)(MappaRam.MimicPrg - (MappaRam.LoopModulePrg)) + 14336;
@@ -127,7 +127,7 @@ namespace PanelAnchise {
 					byteCount = bytesSent;
 				} else {
 					Array.Copy(this.LongBufferCloud, array, array.Length);
-					if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
+					if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") {
 						byteCount = ScriviPacketStruct(array, blockAddress, Convert.ToInt32(bufferSize));
 					} else {
 						Array.Resize(ref array, 300000);
@@ -159,7 +159,7 @@ namespace PanelAnchise {
 				bool AxErrState = true;
 				bool AxSkipError = HowManyPanel != 0;
 				HowManyPanel = (HowManyPanel == 0 ? (byte)1 : HowManyPanel);
-				bool flag_Es50 = AnchiseFunction.IsNewCommonLine(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Repeater[0].Panel.FirmaRom, _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO);
+				bool flag_Es50 = AnchiseFunction.IsNewCommonLine(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Repeater[0].Panel.FirmaRom, _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO);
 				byte[] array = new byte[600000];
 				if (flag_Es50) {
 					array = new byte[700000];
@@ -167,7 +167,7 @@ namespace PanelAnchise {
 				System.Text.ASCIIEncoding ASCIIEncoding = new System.Text.ASCIIEncoding();
 				int AxFrom = 0;
 				if (DaHornetGateway) {
-					_myCanale.Panel = _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Hornet.Address;
+					_myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
 				} else {
 					_myCanale.Panel = 0;
 					FromPanel = 0;
@@ -175,7 +175,7 @@ namespace PanelAnchise {
 				if (HowManyPanel == 255) {
 					AxFrom = 676;
 				} else {
-					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
+					AxFrom = (byte)(FromPanel + HowManyPanel);
 				}
 				uint blockAddress = MappaRam.LoopModulePrg;
 				int byteCount = 0;
@@ -188,9 +188,9 @@ namespace PanelAnchise {
 				if (_myCanale.TipoComm == 4) {
 					MyCloud myCloud = new MyCloud();
 					int bufferSize = 0;
-					if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
+					if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") {
 						bufferSize = array.Length;
-					} else if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA-ULTRA") {
+					} else if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA") {
 						bufferSize = array.Length;
 					} else {
 						bufferSize = 300000;
@@ -248,9 +248,9 @@ namespace PanelAnchise {
 					}
 					byteCount = bytesRead;
 				} else {
-					if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA") {
+					if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") {
 						byteCount = LeggiPacketStruct(ref array, blockAddress, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
-					} else if (_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].MODELLO == "PRAESIDIA-ULTRA") {
+					} else if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA") {
 						byteCount = LeggiPacketStruct(ref array, blockAddress, Convert.ToUInt32(array.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					} else {
 						array = new byte[300000];
@@ -289,7 +289,7 @@ namespace PanelAnchise {
 				System.Text.ASCIIEncoding ASCIIEncoding = new System.Text.ASCIIEncoding();
 				int AxFrom = 0;
 				if (DaHornetGateway) {
-					_myCanale.Panel = _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Hornet.Address;
+					_myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
 				} else {
 					_myCanale.Panel = 0;
 					FromPanel = 0;
@@ -298,7 +298,7 @@ namespace PanelAnchise {
 					// 255 means every panel index from FromPanel up to 676.
 					AxFrom = 676;
 				} else {
-					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
+					AxFrom = (byte)(FromPanel + HowManyPanel);
 				}
 				uint recordAddress = 0;
 				int byteCount = 0;
@@ -306,9 +306,9 @@ namespace PanelAnchise {
 				if (CambiaClusterCanele) {
 					_myCanale.Cluster = Cluster;
 				}
-				for (int i = (int)FromPanel; i < AxFrom; i++) {
+				for (int i = FromPanel; i < AxFrom; i++) {
 					recordAddress = (uint)(MappaRam.PanelRt + (ulong)(long)i);
-					byteCount = LeggiPacketStruct(ref array, recordAddress, (uint)10, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+					byteCount = LeggiPacketStruct(ref array, recordAddress, 10, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					// A short read stops the scan at once and returns false. Panels decoded
 					// earlier keep their new values.
 					if (byteCount >= array.Length) {
@@ -324,12 +324,12 @@ namespace PanelAnchise {
 						if (!AnchiseFunction.IsBitSet(array[0], 0) && AnchiseFunction.IsBitSet(array[0], 1)) {
 							b = 2;
 						}
-						_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Panel.Info.Cabinet = b;
+						_SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Info.Cabinet = b;
 						// Bit 2 of byte 0 selects slot 1; when it is clear the slot is 0.
 						if (AnchiseFunction.IsBitSet(array[0], 2)) {
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Panel.Info.Slot = 1;
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Info.Slot = 1;
 						} else {
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Panel.Info.Slot = 0;
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Info.Slot = 0;
 						}
 					} else {
 						bool result = false;
@@ -358,7 +358,7 @@ namespace PanelAnchise {
 				System.Text.ASCIIEncoding ASCIIEncoding = new System.Text.ASCIIEncoding();
 				int AxFrom = 0;
 				if (DaHornetGateway) {
-					_myCanale.Panel = _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Hornet.Address;
+					_myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
 				} else {
 					_myCanale.Panel = 0;
 					FromPanel = 0;
@@ -368,7 +368,7 @@ namespace PanelAnchise {
 					// 340-byte block.
 					AxFrom = 10;
 				} else {
-					AxFrom = (byte)((int)FromPanel + (int)HowManyPanel);
+					AxFrom = (byte)(FromPanel + HowManyPanel);
 				}
 				uint blockAddress = 0;
 				int byteCount = 0;
@@ -383,25 +383,25 @@ namespace PanelAnchise {
 					//NORMAL REPEATER
 					byteCount = LeggiPacketStruct(ref array, blockAddress, (uint)array.Length, 0, Convert.ToByte(IndexRepeater), _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 					if (byteCount >= array.Length) {
-						for (int i = (int)FromPanel; i < AxFrom; i++) {
-							LeggiStringa(ref _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Label, array, recordOffset);
+						for (int i = FromPanel; i < AxFrom; i++) {
+							LeggiStringa(ref _SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Label, array, recordOffset);
 							recordOffset += 20;
 							// Little-endian: low byte first. Bytes 0x2C, 0x01 give 44 + 1 * 256 =
 							// 300.
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId = (ushort)((int)array[recordOffset] + (int)array[recordOffset + 1] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos = (ushort)((int)array[recordOffset + 2] + (int)array[recordOffset + 3] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos = (ushort)((int)array[recordOffset + 4] + (int)array[recordOffset + 5] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize = (ushort)((int)array[recordOffset + 6] + (int)array[recordOffset + 7] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize = (ushort)((int)array[recordOffset + 8] + (int)array[recordOffset + 9] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber = (ushort)((int)array[recordOffset + 10] + (int)array[recordOffset + 11] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].ActionId = (ushort)(array[recordOffset] + array[recordOffset + 1] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].xPos = (ushort)(array[recordOffset + 2] + array[recordOffset + 3] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].yPos = (ushort)(array[recordOffset + 4] + array[recordOffset + 5] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].xSize = (ushort)(array[recordOffset + 6] + array[recordOffset + 7] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].ySize = (ushort)(array[recordOffset + 8] + array[recordOffset + 9] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].BitMapNumber = (ushort)(array[recordOffset + 10] + array[recordOffset + 11] * 256);
 							// Bit 0 of the flags byte drives both Enabled and isPresente, so a
 							// disabled button is treated as absent.
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 0)) {
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Enabled = 1;
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].isPresente = true;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Enabled = 1;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].isPresente = true;
 							} else {
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Enabled = 0;
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].isPresente = false;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Enabled = 0;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].isPresente = false;
 							}
 							byte level = 0;
 							// Flag bits 1 to 4 are shifted down into level bits 0 to 3. For
@@ -411,7 +411,7 @@ namespace PanelAnchise {
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 2)) level = AnchiseFunction.SetBit(level, 1, true);
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 3)) level = AnchiseFunction.SetBit(level, 2, true);
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 4)) level = AnchiseFunction.SetBit(level, 3, true);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level = level;
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Level = level;
 							// This skips the flags byte and the spare byte, moving to the next
 							// 34-byte record.
 							recordOffset += 14;
@@ -427,28 +427,28 @@ namespace PanelAnchise {
 					// The IAS display is read with its own packet call, using fixed argument 4.
 					// The record layout is the same.
 					if (byteCount >= array.Length) {
-						for (int i = (int)FromPanel; i < AxFrom; i++) {
-							LeggiStringa(ref _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Label, array, recordOffset);
+						for (int i = FromPanel; i < AxFrom; i++) {
+							LeggiStringa(ref _SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Label, array, recordOffset);
 							recordOffset += 20;
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId = (ushort)((int)array[recordOffset] + (int)array[recordOffset + 1] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos = (ushort)((int)array[recordOffset + 2] + (int)array[recordOffset + 3] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos = (ushort)((int)array[recordOffset + 4] + (int)array[recordOffset + 5] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize = (ushort)((int)array[recordOffset + 6] + (int)array[recordOffset + 7] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize = (ushort)((int)array[recordOffset + 8] + (int)array[recordOffset + 9] * 256);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber = (ushort)((int)array[recordOffset + 10] + (int)array[recordOffset + 11] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].ActionId = (ushort)(array[recordOffset] + array[recordOffset + 1] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].xPos = (ushort)(array[recordOffset + 2] + array[recordOffset + 3] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].yPos = (ushort)(array[recordOffset + 4] + array[recordOffset + 5] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].xSize = (ushort)(array[recordOffset + 6] + array[recordOffset + 7] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].ySize = (ushort)(array[recordOffset + 8] + array[recordOffset + 9] * 256);
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].BitMapNumber = (ushort)(array[recordOffset + 10] + array[recordOffset + 11] * 256);
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 0)) {
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Enabled = 1;
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].isPresente = true;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Enabled = 1;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].isPresente = true;
 							} else {
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Enabled = 0;
-								_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].isPresente = false;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Enabled = 0;
+								_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].isPresente = false;
 							}
 							byte level = 0;
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 1)) level = AnchiseFunction.SetBit(level, 0, true);
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 2)) level = AnchiseFunction.SetBit(level, 1, true);
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 3)) level = AnchiseFunction.SetBit(level, 2, true);
 							if (AnchiseFunction.IsBitSet(array[recordOffset + 12], 4)) level = AnchiseFunction.SetBit(level, 3, true);
-							_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level = level;
+							_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Level = level;
 							recordOffset += 14;
 						}
 					} else {
@@ -479,7 +479,7 @@ namespace PanelAnchise {
 				System.Text.ASCIIEncoding ASCIIEncoding2 = new System.Text.ASCIIEncoding();
 				byte AxTo = 0;
 				if (DaHornetGateway) {
-					_myCanale.Panel = _SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Hornet.Address;
+					_myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
 				} else {
 					_myCanale.Panel = 0;
 					FromPanel = 0;
@@ -488,7 +488,7 @@ namespace PanelAnchise {
 					// 255 selects all 10 buttons.
 					AxTo = 10;
 				} else {
-					AxTo = (byte)((int)FromPanel + (int)HowManyPanel);
+					AxTo = (byte)(FromPanel + HowManyPanel);
 				}
 				if (CambiaClusterCanele) {
 					_myCanale.Cluster = Cluster;
@@ -497,32 +497,32 @@ namespace PanelAnchise {
 				int byteCount = 0;
 				int recordOffset = 0;
 				if (IndexRepeater != 100) {
-					for (int i = (int)FromPanel; i < (int)AxTo; i++) {
+					for (int i = FromPanel; i < AxTo; i++) {
 						// questo è il comando per scrivere i bottoni di un reppetitore tradizionale
-						ScriviStringa(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Label, ref array, recordOffset);
+						ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Label, ref array, recordOffset);
 						recordOffset += 20;
 						// Each value is split little-endian. 300 is written as 300 % 256 = 44,
 						// then 300 / 256 = 1.
-						array[recordOffset] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId % 256);
-						array[recordOffset + 1] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ActionId / 256);
-						array[recordOffset + 2] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos % 256);
-						array[recordOffset + 3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xPos / 256);
-						array[recordOffset + 4] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos % 256);
-						array[recordOffset + 5] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].yPos / 256);
-						array[recordOffset + 6] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize % 256);
-						array[recordOffset + 7] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].xSize / 256);
-						array[recordOffset + 8] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize % 256);
-						array[recordOffset + 9] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].ySize / 256);
-						array[recordOffset + 10] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber % 256);
-						array[recordOffset + 11] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].BitMapNumber / 256);
+						array[recordOffset] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].ActionId % 256);
+						array[recordOffset + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].ActionId / 256);
+						array[recordOffset + 2] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].xPos % 256);
+						array[recordOffset + 3] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].xPos / 256);
+						array[recordOffset + 4] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].yPos % 256);
+						array[recordOffset + 5] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].yPos / 256);
+						array[recordOffset + 6] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].xSize % 256);
+						array[recordOffset + 7] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].xSize / 256);
+						array[recordOffset + 8] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].ySize % 256);
+						array[recordOffset + 9] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].ySize / 256);
+						array[recordOffset + 10] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].BitMapNumber % 256);
+						array[recordOffset + 11] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].BitMapNumber / 256);
 						// The flags byte starts at zero in the fresh array, so only bits need
 						// setting. Enabled goes to bit 0, and level bits 0 to 3 go to bits 1 to 4,
 						// the inverse of the read mapping.
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Enabled, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 0, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 1, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 1)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 2, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 2)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 3, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].Display[(int)IndexRepeater].Button[i].Flags.Level, 3)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 4, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Enabled, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 0, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Level, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 1, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Level, 1)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 2, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Level, 2)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 3, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Display[IndexRepeater].Button[i].Flags.Level, 3)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 4, true);
 						// This skips the flags byte and leaves the spare byte as zero.
 						recordOffset += 14;
 					}
@@ -530,27 +530,27 @@ namespace PanelAnchise {
 					// The block is sent once, after every record has been encoded.
 					byteCount = ScriviPacketStruct(array, blockAddress, 340, 0, Convert.ToByte(IndexRepeater));
 				} else {
-					for (int i = (int)FromPanel; i < (int)AxTo; i++) {
+					for (int i = FromPanel; i < AxTo; i++) {
 						// questo è il comando per scrivere i bottoni del reppetitore IAS
-						ScriviStringa(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Label, ref array, recordOffset);
+						ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Label, ref array, recordOffset);
 						recordOffset += 20;
-						array[recordOffset] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId % 256);
-						array[recordOffset + 1] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ActionId / 256);
-						array[recordOffset + 2] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos % 256);
-						array[recordOffset + 3] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xPos / 256);
-						array[recordOffset + 4] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos % 256);
-						array[recordOffset + 5] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].yPos / 256);
-						array[recordOffset + 6] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize % 256);
-						array[recordOffset + 7] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].xSize / 256);
-						array[recordOffset + 8] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize % 256);
-						array[recordOffset + 9] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].ySize / 256);
-						array[recordOffset + 10] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber % 256);
-						array[recordOffset + 11] = (byte)(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].BitMapNumber / 256);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Enabled, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 0, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 1, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 1)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 2, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 2)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 3, true);
-						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[(int)Cluster].Nodo[(int)Panel].DisplayIAS.Button[i].Flags.Level, 3)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 4, true);
+						array[recordOffset] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].ActionId % 256);
+						array[recordOffset + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].ActionId / 256);
+						array[recordOffset + 2] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].xPos % 256);
+						array[recordOffset + 3] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].xPos / 256);
+						array[recordOffset + 4] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].yPos % 256);
+						array[recordOffset + 5] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].yPos / 256);
+						array[recordOffset + 6] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].xSize % 256);
+						array[recordOffset + 7] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].xSize / 256);
+						array[recordOffset + 8] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].ySize % 256);
+						array[recordOffset + 9] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].ySize / 256);
+						array[recordOffset + 10] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].BitMapNumber % 256);
+						array[recordOffset + 11] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].BitMapNumber / 256);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Enabled, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 0, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Level, 0)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 1, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Level, 1)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 2, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Level, 2)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 3, true);
+						if (AnchiseFunction.IsBitSet(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DisplayIAS.Button[i].Flags.Level, 3)) array[recordOffset + 12] = AnchiseFunction.SetBit(array[recordOffset + 12], 4, true);
 						recordOffset += 14;
 					}
 					blockAddress = MappaRam.CustomButtonPrg;

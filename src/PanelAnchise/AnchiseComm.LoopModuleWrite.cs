@@ -62,7 +62,7 @@ namespace PanelAnchise
                 // count, but the early return still stops after the first module.
                 if (HowManyPanel == 255)
                 {
-                    MAX_INDEX = (int)29124;
+                    MAX_INDEX = 29124;
                 }
                 else
                 {
@@ -276,7 +276,7 @@ namespace PanelAnchise
                         // Each module has a slot in panel memory as large as the image, so the
                         // address is base + FromPanel × image length. Both image sizes are used
                         // here, so the slot size follows the firmware flag.
-                        wSourceAddress = (uint)((uint)MappaRam.LoopModulePrg + (FromPanel * scrittura.Length));
+                        wSourceAddress = (uint)(MappaRam.LoopModulePrg + (FromPanel * scrittura.Length));
 
                         // Arbitraggio selects the transfer routine. Any value other than 0 or 1
                         // sends nothing and leaves result true.

@@ -103,7 +103,7 @@ namespace PanelAnchise
                 {
                     // The IP is stored little-endian, with byte +3 most significant. Bytes
                     // 192,168,1,10 at offsets 0..3 give 0x0A01A8C0.
-                    _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP = (UInt32)myRead[_BufferIndexRead + 3] << 24 | (UInt32)myRead[_BufferIndexRead + 2] << 16 | (UInt32)myRead[_BufferIndexRead + 1] << 8 | (UInt32)myRead[_BufferIndexRead + 0];
+                    _Ram_Globale.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP = (UInt32)myRead[_BufferIndexRead + 3] << 24 | (UInt32)myRead[_BufferIndexRead + 2] << 16 | (UInt32)myRead[_BufferIndexRead + 1] << 8 | myRead[_BufferIndexRead + 0];
                 }
                 catch (Exception) { }
                 // 16-bit values throughout are low byte first. Bytes 0x1F,0x90 give 0x1F +

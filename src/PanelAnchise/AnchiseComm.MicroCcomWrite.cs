@@ -38,7 +38,7 @@ namespace PanelAnchise
                 var encoding = new System.Text.ASCIIEncoding();
                 // The zero test for Riscontro is taken before HowManyPanel is forced to a minimum
                 // of 1. After this line a count of 0 behaves like 1.
-                HowManyPanel = (HowManyPanel) == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = (HowManyPanel) == 0 ? (byte)(1) : HowManyPanel;
 
 
 
@@ -88,9 +88,9 @@ namespace PanelAnchise
                 // value above 255, and that exception ends up in the catch block below.
                 Comando[r] = Convert.ToByte((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP % (256)));
 
-                Comando[r + 1] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP >> (int)8) % (256)));
-                Comando[r + 2] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP >> (int)16) % (256)));
-                Comando[r + 3] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP >> (int)24) % (256)));
+                Comando[r + 1] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP >> 8) % (256)));
+                Comando[r + 2] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP >> 16) % (256)));
+                Comando[r + 3] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Address.IP >> 24) % (256)));
                 Comando[r + 4] = (byte)((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Port % (256)));
                 Comando[r + 5] = (byte)((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Port / 256));
                 Comando[r + 6] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EvacPrg.Type);
@@ -147,21 +147,21 @@ namespace PanelAnchise
                 r = r + 2;
 
                 Comando[r] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.ip % (256));
-                Comando[r + 1] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.ip >> (int)8) % (256)));
-                Comando[r + 2] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.ip >> (int)16) % (256)));
-                Comando[r + 3] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.ip >> (int)24) % (256)));
+                Comando[r + 1] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.ip >> 8) % (256)));
+                Comando[r + 2] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.ip >> 16) % (256)));
+                Comando[r + 3] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.ip >> 24) % (256)));
                 Comando[r + 4] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.netmask % (256));
-                Comando[r + 5] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.netmask >> (int)8) % (256)));
-                Comando[r + 6] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.netmask >> (int)16) % (256)));
-                Comando[r + 7] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.netmask >> (int)24) % (256)));
+                Comando[r + 5] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.netmask >> 8) % (256)));
+                Comando[r + 6] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.netmask >> 16) % (256)));
+                Comando[r + 7] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.netmask >> 24) % (256)));
                 Comando[r + 8] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.gateway % (256));
-                Comando[r + 9] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.gateway >> (int)8) % (256)));
-                Comando[r + 10] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.gateway >> (int)16) % (256)));
-                Comando[r + 11] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.gateway >> (int)24) % (256)));
+                Comando[r + 9] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.gateway >> 8) % (256)));
+                Comando[r + 10] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.gateway >> 16) % (256)));
+                Comando[r + 11] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.gateway >> 24) % (256)));
                 Comando[r + 12] = Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.dns % (256));
-                Comando[r + 13] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.dns >> (int)8) % (256)));
-                Comando[r + 14] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.dns >> (int)16) % (256)));
-                Comando[r + 15] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.dns >> (int)24) % (256)));
+                Comando[r + 13] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.dns >> 8) % (256)));
+                Comando[r + 14] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.dns >> 16) % (256)));
+                Comando[r + 15] = Convert.ToByte(((_SP_RAM.LanCluster[Cluster].Nodo[Panel].CCCom.ComServices.EthernetPrg.dns >> 24) % (256)));
                 // The port pairs are filled high byte first in the code, but the offsets still put
                 // the low byte at the lower address. For example, port 8080 (0x1F90) stores 0x90
                 // at r+16 and 0x1F at r+17. The last index is r+19 = 43, the final byte of the

@@ -55,7 +55,7 @@ namespace PanelAnchise
                 // A count of 255 uses a fixed end bound instead of FromPanel + count.
                 if (HowManyPanel == 255)
                 {
-                    EndLoop = (int)EstinzioneCompact_Packet.Length;
+                    EndLoop = EstinzioneCompact_Packet.Length;
                 }
                 else
                 {

@@ -73,9 +73,9 @@ namespace PanelAnchise
                         B[j] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicInputPrg[z].OffActionId % 256); j++;
                         B[j] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicInputPrg[z].OffActionId / 256); j++;
 
-                        B[j] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicInputPrg[z].Function); j++;
+                        B[j] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicInputPrg[z].Function; j++;
                         // Six bytes per input: On id (2), Off id (2), Function, L2Required.
-                        B[j] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicInputPrg[z].Option.L2Required); j++;
+                        B[j] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicInputPrg[z].Option.L2Required; j++;
                     }
 
                     //uscite
@@ -90,7 +90,7 @@ namespace PanelAnchise
 
                         // BmsPanel is truncated to one byte. Each output is 6 bytes including the
                         // option byte below.
-                        B[j] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicOutput[z].BmsPanel); j++;
+                        B[j] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].MimicPrg[i].MimicOutput[z].BmsPanel; j++;
 
                         b = 0;
                         // Only bit 0 of each option is tested and packed into bits 0..2 of one
@@ -293,7 +293,7 @@ namespace PanelAnchise
                 plc_add = MappaRam.ExpansionPrg;
                 if (LongBuffer.Length == 1)
                 {
-                    k = LeggiPacketStruct(ref lB, plc_add, Convert.ToUInt32(lB.Length), (byte)0, FromPanel, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    k = LeggiPacketStruct(ref lB, plc_add, Convert.ToUInt32(lB.Length), 0, FromPanel, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 }
                 else
                 {

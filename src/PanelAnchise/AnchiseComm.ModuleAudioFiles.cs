@@ -187,7 +187,7 @@ namespace PanelAnchise
                 // With 0xff the loop bound is 60, so every entry from FromPanel on is filled.
                 // Otherwise the bound is truncated to a byte; for example 250 + 10
                 // gives 4, and the loop then does nothing.
-                if (HowManyPanel == (byte)0xff)
+                if (HowManyPanel == 0xff)
                 {
                     i = 60;
                 }
@@ -218,7 +218,7 @@ namespace PanelAnchise
                     Buffer[myLocalAddress + 7] = Convert.ToByte((_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioFile[s].Length & 0xFF000000u) >> 24);
 
                     // The type sits in byte 8. Bytes 9-11 are left as they are in the buffer.
-                    Buffer[myLocalAddress + 8] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioFile[s].Type;
+                    Buffer[myLocalAddress + 8] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioFile[s].Type;
 
   
 
@@ -282,7 +282,7 @@ namespace PanelAnchise
 
                 int k = 0;
 
-                if (HowManyPanel == (byte)0xff)
+                if (HowManyPanel == 0xff)
                 {
                     k = 240;
                 }
@@ -380,7 +380,7 @@ namespace PanelAnchise
                     {
                         // Each auxiliary input takes 128 bytes: a 125-byte zone mask, one flag
                         // byte, the level and the priority.
-                        Array.Copy(Buffer, (int)p, _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.EvacBoardParams.AuxInput[i].ZoneMask, 0, (int)125);
+                        Array.Copy(Buffer, p, _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.EvacBoardParams.AuxInput[i].ZoneMask, 0, 125);
 
                         p = p + 125;
 
@@ -456,10 +456,10 @@ namespace PanelAnchise
                     }
 
                     // 60 Flash message priorities follow, then 40 SD message priorities.
-                    Array.Copy(Buffer, (int)p, _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.FlashMexPriority, (int)0, (int)60);
+                    Array.Copy(Buffer, p, _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.FlashMexPriority, 0, 60);
                     p = p + 60;
 
-                    Array.Copy(Buffer, (int)p, _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.SDMexPriority, (int)0, (int)40);
+                    Array.Copy(Buffer, p, _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.SDMexPriority, 0, 40);
                     p = p + 40;
 
                     // Each of the 8 composed messages takes 21 bytes: a 20-byte label and a
@@ -485,7 +485,7 @@ namespace PanelAnchise
                             if (flagResult)
                             {
                                 Buffer = new byte[19];
-                                flagResult = (channel.ReadAudioSettingIAS(i, 153, ref Buffer, 0u, 72, 0x4, (byte)0) > 0);
+                                flagResult = (channel.ReadAudioSettingIAS(i, 153, ref Buffer, 0u, 72, 0x4, 0) > 0);
                             }
                             // In this reply the order is High, Mid, Low at bytes 2-4, the reverse
                             // of the block layout, where Low comes first.

@@ -46,7 +46,7 @@ namespace PanelAnchise
                 }
 
                 // 0xFF in HowManyPanel means every panel, so the upper bound becomes a fixed 24.
-                if (HowManyPanel == (byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 24;
                 }
@@ -134,7 +134,7 @@ namespace PanelAnchise
                     _myCanale.Panel = 0;
                 }
 
-                if (HowManyPanel == (byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 24;
                 }
@@ -340,7 +340,7 @@ namespace PanelAnchise
                     _myCanale.Panel = 0;
                 }
 
-                if (HowManyPanel == (Byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 20;
                 }
@@ -480,7 +480,7 @@ namespace PanelAnchise
 
 
 
-                if (HowManyPanel == (Byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 16;
                 }
@@ -583,7 +583,7 @@ namespace PanelAnchise
 
 
 
-                if (HowManyPanel == (Byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 736;
                 }
@@ -706,7 +706,7 @@ namespace PanelAnchise
                 int ToPanel = 0;
 
 
-                if (HowManyPanel == (Byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 736;
                 }
@@ -719,7 +719,7 @@ namespace PanelAnchise
 
 
                 // This assignment replaces the one above, so 0xFF means panels up to 49.
-                if (HowManyPanel == (Byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 49;
                 }
@@ -846,7 +846,7 @@ namespace PanelAnchise
                 int ToPanel = 0;
 
 
-                if (HowManyPanel == (Byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 16;
                 }
@@ -859,7 +859,7 @@ namespace PanelAnchise
 
 
                 // This assignment replaces the one above, so 0xFF means panels up to 49.
-                if (HowManyPanel == (Byte)0xFF)
+                if (HowManyPanel == 0xFF)
                 {
                     ToPanel = 49;
                 }

@@ -85,7 +85,7 @@ namespace PanelAnchise
                         // 800, 800, then 400.
                         datasend = (i - total);
                         System.Buffer.BlockCopy(buffer, 0, temp, (int)total, (int)datasend);
-                        total += (uint)datasend;
+                        total += datasend;
                         // On the last pass the address moves by the byte count, not by half of it
                         // as on the full chunks.
                         AddresStart += (ushort)datasend;
@@ -141,7 +141,7 @@ namespace PanelAnchise
                     {
                         datasend = (i - total);
                         System.Buffer.BlockCopy(buffer, 0, temp, (int)total, (int)datasend);
-                        total += (uint)datasend;
+                        total += datasend;
                         AddresStart += (ushort)datasend;
                     }
                     System.Windows.Forms.Application.DoEvents();
@@ -237,7 +237,7 @@ namespace PanelAnchise
                             Buffer.BlockCopy(temp, total, buffer, 0, datasend);
                             int APPOR = 0;
                             {
-                                APPOR = channel.WriteFrameIAS(AddresStart, System.Convert.ToUInt16(datasend), buffer, 0, loc, (byte)Device);
+                                APPOR = channel.WriteFrameIAS(AddresStart, System.Convert.ToUInt16(datasend), buffer, 0, loc, Device);
                                 a += APPOR;
                                 if (APPOR == 0)
                                 {
@@ -265,7 +265,7 @@ namespace PanelAnchise
                             int APPOR = 0;
                             // The final partial frame goes through WriteFrameNewModuleIAS, while
                             // every full frame before it uses WriteFrameIAS.
-                            APPOR = channel.WriteFrameNewModuleIAS(AddresStart, System.Convert.ToUInt16(datasend), buffer, 0, loc, (byte)Device);
+                            APPOR = channel.WriteFrameNewModuleIAS(AddresStart, System.Convert.ToUInt16(datasend), buffer, 0, loc, Device);
                             a += APPOR;
                             if (APPOR == 0)
                             {
@@ -828,7 +828,7 @@ namespace PanelAnchise
                     {
                         datasend = (i - total);
                         System.Buffer.BlockCopy(buffer, 0, temp, (int)total, (int)datasend);
-                        total += (uint)datasend;
+                        total += datasend;
                         AddresStart += (ushort)datasend;
                     }
 

@@ -65,8 +65,8 @@ namespace PanelAnchise
                         buffer[_position + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].BoardParams.RiserPrg[j].OpenThreshold / 256);
                         buffer[_position + 2] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].BoardParams.RiserPrg[j].OffHookThreshold % 256);
                         buffer[_position + 3] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].BoardParams.RiserPrg[j].OffHookThreshold / 256);
-                        buffer[_position + 4] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].BoardParams.RiserPrg[j].LoopWired);
-                        buffer[_position + 5] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].BoardParams.RiserPrg[j].unused);
+                        buffer[_position + 4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].BoardParams.RiserPrg[j].LoopWired;
+                        buffer[_position + 5] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].BoardParams.RiserPrg[j].unused;
                         _position = _position + 6;
                     }
                     // Four labels × (20 characters + 1 enrolled byte) sit at offsets 32..115,
@@ -75,7 +75,7 @@ namespace PanelAnchise
                     {
                         ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].RiserPanelPrg[j].Label, ref buffer, _position);
                         _position = _position + 20;
-                        buffer[_position] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].RiserPanelPrg[j].Flags.Enrolled);
+                        buffer[_position] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMFFTModulePrg[i].RiserPanelPrg[j].Flags.Enrolled;
                         _position++;
                     }
                     // Metto questi dati in memoria
@@ -110,7 +110,7 @@ namespace PanelAnchise
             try
             {
                 // Assegno le RAM ai Label
-                AssegnaLabelULTRAVOX(0, 0, Cluster, Panel, _SP_RAM, 0, (int)510);
+                AssegnaLabelULTRAVOX(0, 0, Cluster, Panel, _SP_RAM, 0, 510);
 
                 bool _tuttoOK = true;
                 bool _panelSingolo = HowManyPanel != 0;
@@ -351,7 +351,7 @@ namespace PanelAnchise
             try
             {
                 // Assegno le RAM ai Label
-                AssegnaLabelULTRAVOX(1, 0, Cluster, Panel, _SP_RAM, 0, (int)510);
+                AssegnaLabelULTRAVOX(1, 0, Cluster, Panel, _SP_RAM, 0, 510);
 
                 bool _tuttoOK = true;
                 bool _panelSingolo = HowManyPanel != 0;

@@ -421,7 +421,7 @@ namespace PanelAnchise
                 {
                     // The panel stride is 4072 bytes, even when the block is 4027 or 7616 long.
                     // For example, pn 2 reads from DialModulePrg + 8144.
-                    uiAddr = (uint)((uint)this.MappaRam.DialModulePrg + pn * 4072);
+                    uiAddr = (uint)(MappaRam.DialModulePrg + pn * 4072);
                     // A LongBuffer of length 1 means nothing is cached, so the data is read from
                     // the panel. Otherwise the block is sliced from LongBuffer, whose offset 0
                     // corresponds to LoopModulePrg.
@@ -431,7 +431,7 @@ namespace PanelAnchise
                     }
                     else
                     {
-                        UInt32 diff = MappaRam.DialModulePrg - (UInt32)MappaRam.LoopModulePrg;
+                        UInt32 diff = MappaRam.DialModulePrg - MappaRam.LoopModulePrg;
                         // The slice must fit inside LongBuffer. If it does not, Array.Copy throws
                         // and the catch reports failure.
                         Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
@@ -556,7 +556,7 @@ namespace PanelAnchise
 
                 for (int pn = FromPanel; pn < byLimitMax; pn++)
                 {
-                    uiAddr = (uint)((uint)this.MappaRam.ContactLabels + pn * 4072);
+                    uiAddr = (uint)(MappaRam.ContactLabels + pn * 4072);
                     if (LongBuffer.Length == 1)
                     {
                         iRet = LeggiPacketStruct(ref bufDati, uiAddr, Convert.ToUInt32(bufDati.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
@@ -566,7 +566,7 @@ namespace PanelAnchise
                     {
                         // The cached path offsets from ContactLabels, the same place as the live
                         // read.
-                        UInt32 diff = MappaRam.ContactLabels - (UInt32)MappaRam.LoopModulePrg;
+                        UInt32 diff = MappaRam.ContactLabels - MappaRam.LoopModulePrg;
                         Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }
@@ -646,7 +646,7 @@ namespace PanelAnchise
                     }
                     else
                     {
-                        UInt32 diff = MappaRam.GuiStylePrg - (UInt32)MappaRam.LoopModulePrg;
+                        UInt32 diff = MappaRam.GuiStylePrg - MappaRam.LoopModulePrg;
                         Array.Copy(LongBuffer, diff, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }
@@ -717,7 +717,7 @@ namespace PanelAnchise
 
                 for (int pn = FromPanel; pn < byLimitMax; pn++)
                 {
-                    uiAddr = (uint)((uint)this.MappaRam.DialActionLabels + pn * 4072);
+                    uiAddr = (uint)(MappaRam.DialActionLabels + pn * 4072);
                     if (LongBuffer.Length == 1)
                     {
                         iRet = LeggiPacketStruct(ref bufDati, uiAddr, Convert.ToUInt32(bufDati.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
@@ -727,7 +727,7 @@ namespace PanelAnchise
                     {
                         // As with the contact labels, the cached path slices at the DialActionLabels
                         // offset.
-                        UInt32 diff = MappaRam.DialActionLabels - (UInt32)MappaRam.LoopModulePrg;
+                        UInt32 diff = MappaRam.DialActionLabels - MappaRam.LoopModulePrg;
                         Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }

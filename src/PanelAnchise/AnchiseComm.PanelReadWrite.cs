@@ -193,52 +193,52 @@ namespace PanelAnchise
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.CustomerCodes[3] = TempBuf[FromToBytePerPanel + 3];
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.CustomerCodes[4] = TempBuf[FromToBytePerPanel + 4];
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 0)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.BuzzerMute = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 0)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.BuzzerMute = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 1)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.ModBusTcpDisabled = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 1)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.ModBusTcpDisabled = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 2)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.stopPrealarmOnSilence = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 2)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.stopPrealarmOnSilence = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 3)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.DimLCDOnMainFault = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 3)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.DimLCDOnMainFault = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 4)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.TwoAlarmSkipPrealarm = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 4)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.TwoAlarmSkipPrealarm = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 5)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.BackupPanel = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 5)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.BackupPanel = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 6)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.IsPanel = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 6)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.IsPanel = myvalue;
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-MICRO") _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.IsPanel = 1;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 7)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.LockSilence = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 5], 7)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.Flag.LockSilence = myvalue;
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.ClearSilenceTime = (ushort)(TempBuf[FromToBytePerPanel + 6] + TempBuf[FromToBytePerPanel + 7] * 256);
 
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 0)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.MuteGasAlarm = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 0)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.MuteGasAlarm = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 1)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 1, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.MuteGasPrealarm = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 1)) myvalue = AnchiseFunction.SetBit(myvalue, 1, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.MuteGasPrealarm = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 2)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 2, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.MuteGasAlert = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 2)) myvalue = AnchiseFunction.SetBit(myvalue, 2, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.MuteGasAlert = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 3)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 3, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.PopGasAlarm = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 3)) myvalue = AnchiseFunction.SetBit(myvalue, 3, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.PopGasAlarm = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 4)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 4, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.PopGasPrelarm = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 4)) myvalue = AnchiseFunction.SetBit(myvalue, 4, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.PopGasPrelarm = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 5)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 5, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.PopGasAlert = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 5)) myvalue = AnchiseFunction.SetBit(myvalue, 5, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.PopGasAlert = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 6)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.RestoreSounderOnGas = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 8], 6)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.GasFlag.RestoreSounderOnGas = myvalue;
 
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.AfterExtinguishLockTime = TempBuf[FromToBytePerPanel + 9];
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.Mode = TempBuf[FromToBytePerPanel + 10];
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 0)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true));
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 1)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 1, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.MinimLevelToBypass = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 0)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true);
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 1)) myvalue = AnchiseFunction.SetBit(myvalue, 1, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.MinimLevelToBypass = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 2)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true));
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 3)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 1, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.MinimLevelToActivate = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 2)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true);
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 3)) myvalue = AnchiseFunction.SetBit(myvalue, 1, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.MinimLevelToActivate = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 4)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true));
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 5)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 1, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.MinLevelToManage = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 4)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true);
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 5)) myvalue = AnchiseFunction.SetBit(myvalue, 1, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.MinLevelToManage = myvalue;
                         myvalue = 0;
-                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 7)) myvalue = ((byte)AnchiseFunction.SetBit(myvalue, 0, true)); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.RearmEventManaged = myvalue;
+                        if (AnchiseFunction.IsBitSet(TempBuf[FromToBytePerPanel + 11], 7)) myvalue = AnchiseFunction.SetBit(myvalue, 0, true); _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.RearmEventManaged = myvalue;
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.EvacuateMode.InputGroups = (ushort)(TempBuf[FromToBytePerPanel + 12] + TempBuf[FromToBytePerPanel + 13] * 256);
 
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].Panel.RepeaterAddress = (ushort)(TempBuf[FromToBytePerPanel + 14] + TempBuf[FromToBytePerPanel + 15] * 256);
@@ -387,11 +387,11 @@ namespace PanelAnchise
                 TempBuf[0] = Convert.ToByte("0");
                 if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA"  && _SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
                 {
-                    myAdress = (uint)(MappaRam.PanelPrg + 34);
+                    myAdress = MappaRam.PanelPrg + 34;
                 }
                 else if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA")
                 {
-                    myAdress = (uint)(MappaRam.PanelPrg + 49);
+                    myAdress = MappaRam.PanelPrg + 49;
                 }
                     
                 sendResult &= ScriviPacketStruct(TempBuf, myAdress, TempBuf.Length) > 0;

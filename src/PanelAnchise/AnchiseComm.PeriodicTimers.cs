@@ -57,7 +57,7 @@ namespace PanelAnchise
                 else
                 {
                     uint st = MappaRam.PeriodicActionPrg - MappaRam.LoopModulePrg;
-                    Array.Copy(this.LongBuffer, (long)st, PlusPacket, 0L, (long)PlusPacket.Length);
+                    Array.Copy(this.LongBuffer, st, PlusPacket, 0L, PlusPacket.Length);
                     Readed = PlusPacket.Length;
                 }
 

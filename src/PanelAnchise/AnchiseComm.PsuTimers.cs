@@ -129,13 +129,13 @@ namespace PanelAnchise
                             // The serial number is big-endian: the first byte is the most
                             // significant. All the other multi-byte fields in this record are
                             // little-endian.
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].BoardCfg.SerialNumber = (UInt32)(Convert.ToUInt32(buffer[index]) * 256 * 256 * 256 + Convert.ToUInt32(buffer[index + 1]) * 256 * 256 + Convert.ToUInt32(buffer[index + 2]) * 256 + Convert.ToUInt32(buffer[index + 3]));
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].BoardCfg.SerialNumber = Convert.ToUInt32(buffer[index]) * 256 * 256 * 256 + Convert.ToUInt32(buffer[index + 1]) * 256 * 256 + Convert.ToUInt32(buffer[index + 2]) * 256 + Convert.ToUInt32(buffer[index + 3]);
                             // This only ever sets Enrolled to 1. A cleared bit leaves whatever
                             // value the structure already held.
                             if (AnchiseFunction.IsBitSet(buffer[index + 6], 0))
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled = (byte)(1);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled = 1;
                             index += 8;
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel = (byte)buffer[index];
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel = buffer[index];
                             index += 2;
                             for (int g = 0; g < 3; g++)
                             {
@@ -161,7 +161,7 @@ namespace PanelAnchise
                                 // Each pattern slot takes 4 bytes: a 16-bit pattern, a 1-byte
                                 // length and 1 byte that is not read.
                                 _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].Pattern[q].NacPattern = (ushort)(buffer[index] + (buffer[index + 1] * 256));
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].Pattern[q].Length = (byte)(buffer[index + 2]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].Pattern[q].Length = buffer[index + 2];
                                 index += 4;
                             }
                             // The new common-line layout has 2 extra bytes before the mains-fault
@@ -171,11 +171,11 @@ namespace PanelAnchise
                             else
                                 index += 2;
                             // The mains-fault delay is a 32-bit little-endian value.
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay = (int)(buffer[index + 3] << 24 | buffer[index + 2] << 16 | buffer[index + 1] << 8 | buffer[index]);
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay = buffer[index + 3] << 24 | buffer[index + 2] << 16 | buffer[index + 1] << 8 | buffer[index];
                             if (bNewPsuModule)
                             {
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanActivationTemperature = (byte)(buffer[index + 4]);
-                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanRestoreTemperature = (byte)(buffer[index + 5]);
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanActivationTemperature = buffer[index + 4];
+                                _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanRestoreTemperature = buffer[index + 5];
                             }
                         }
                         else
@@ -183,9 +183,9 @@ namespace PanelAnchise
                             // Other models use the short 8-byte record: delay (4), CAN channel
                             // (1), investigate mode (1) and a 16-bit little-endian investigate
                             // time (2).
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay = (int)(buffer[index + 3] << 24 | buffer[index + 2] << 16 | buffer[index + 1] << 8 | buffer[index]);
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel = (byte)(buffer[index + 4]);
-                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].InvestigateMode = (byte)buffer[index + 5];
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay = buffer[index + 3] << 24 | buffer[index + 2] << 16 | buffer[index + 1] << 8 | buffer[index];
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel = buffer[index + 4];
+                            _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].InvestigateMode = buffer[index + 5];
                             _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].SystemInvestigateTime = (ushort)(buffer[index + 6] + buffer[index + 7] * 256);
                         }
                     }
@@ -270,7 +270,7 @@ namespace PanelAnchise
                             buffer[j] = _Addr[j];
                         buffer[index + 6] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].BoardCfg.BoardCfg_Flags.Enrolled;
                         index += 8;
-                        buffer[index] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel;
+                        buffer[index] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel;
                         index += 2;
                         for (int g = 0; g < 3; g++)
                         {
@@ -292,7 +292,7 @@ namespace PanelAnchise
                         {
                             buffer[index] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].Pattern[q].NacPattern % 256);
                             buffer[index + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].Pattern[q].NacPattern / 256);
-                            buffer[index + 2] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].Pattern[q].Length;
+                            buffer[index + 2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].Pattern[q].Length;
                             index += 4;
                         }
                         // These are the same 2 extra bytes of the new common-line layout, so the
@@ -308,8 +308,8 @@ namespace PanelAnchise
                         buffer[index] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay);
                         if (bNewPsuModule)
                         {
-                            buffer[index + 4] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanActivationTemperature);
-                            buffer[index + 5] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanRestoreTemperature);
+                            buffer[index + 4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanActivationTemperature;
+                            buffer[index + 5] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].FanRestoreTemperature;
                         }
                     }
                     else
@@ -318,13 +318,13 @@ namespace PanelAnchise
                         buffer[index + 2] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay >> 16);
                         buffer[index + 1] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay >> 8);
                         buffer[index] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].MainsFaultDelay);
-                        buffer[index + 4] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel);
-                        buffer[index + 5] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].InvestigateMode);
+                        buffer[index + 4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].CanChannel;
+                        buffer[index + 5] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].InvestigateMode;
                         buffer[index + 6] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].SystemInvestigateTime % 256);
                         buffer[index + 7] = (byte)(_SP_RAM.LanCluster[Cluster].Nodo[Panel].PSUModule[i].SystemInvestigateTime / 256);
                     }
                     UInt32 uiStartIndirizzo = 0;
-                    uiStartIndirizzo = (UInt32)(MappaRam.PSUModulePrg + Convert.ToUInt32(i * buffer.Length));
+                    uiStartIndirizzo = MappaRam.PSUModulePrg + Convert.ToUInt32(i * buffer.Length);
 
                     // Arbitraggio selects the transfer path: 0 uses the plain packet write, 1 uses
                     // the IAS variant.
@@ -405,7 +405,7 @@ namespace PanelAnchise
                 // are requested.
                 if (LongBuffer.Length == 1)
                 {
-                    iLettiTotali = LeggiPacketStruct(ref buffer, uiStartIndirizzo, (uint)1216, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    iLettiTotali = LeggiPacketStruct(ref buffer, uiStartIndirizzo, 1216, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 }
                 else
                 {

@@ -53,7 +53,7 @@ namespace PanelAnchise
             // Hornet address. Otherwise it addresses panel 0.
             if (DaHornetGateway)
             {
-                _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;     // Prende il valore dell'indirizzo Hornet del Nodo in questione
+                _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;     // Prende il valore dell'indirizzo Hornet del Nodo in questione
             }
             else
             {
@@ -266,8 +266,8 @@ namespace PanelAnchise
                     }
 
                     // Command and command mode are truncated to one byte each.
-                    dummyRam[Puntatore] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.TermCmd.TerminalCommands;
-                    dummyRam[Puntatore + 1] = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.CmdMode.TerminalCommandsMode;
+                    dummyRam[Puntatore] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.TermCmd.TerminalCommands;
+                    dummyRam[Puntatore + 1] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].TerminalPrg[k].NewIOPrg.CmdMode.TerminalCommandsMode;
                     tmpbyte = 0;
 
                     // The signal mask spans two bytes. Byte 2 holds alarm through supervision in
@@ -373,7 +373,7 @@ namespace PanelAnchise
                 Byte[] dummyRam = new byte[60];
                 if (DaHornetGateway)
                 {
-                    _myCanale.Panel = (byte)_SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address; // Prende il valore dell'indirizzo Hornet del Nodo in questione
+                    _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address; // Prende il valore dell'indirizzo Hornet del Nodo in questione
                 }
                 else
                 {

@@ -33,7 +33,7 @@ namespace PanelAnchise
                 bool TuttiPannelli = HowManyPanel != 0;
                 // A HowManyPanel of 0 is treated as one element. The value 255 is kept as the
                 // marker for the full table.
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 byte[] Buffer = new byte[17000];
                 if (DaHornetGateway == true)
                 {
@@ -136,7 +136,7 @@ namespace PanelAnchise
                 AssegnaLabel(1, 48, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 byte[] Buffer = new byte[17000];
                 if (DaHornetGateway == true)
                 {
@@ -212,7 +212,7 @@ namespace PanelAnchise
                 AssegnaLabel(0, 46, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 // The buffer is 2600 bytes, which holds 100 records of 26 bytes. HowManyPanel 255
                 // maps to exactly 100.
                 byte[] Buffer = new byte[2600];
@@ -286,7 +286,7 @@ namespace PanelAnchise
                 AssegnaLabel(1, 46, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 byte[] Buffer = new byte[2600];
                 if (DaHornetGateway == true)
                 {
@@ -341,7 +341,7 @@ namespace PanelAnchise
                 AssegnaLabel(0, 46, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 // The layout is two timeout bytes, one flags byte, a 30-byte mask and one trailing
                 // byte that is not decoded.
                 byte[] Buffer = new byte[34];
@@ -412,7 +412,7 @@ namespace PanelAnchise
                 AssegnaLabel(1, 46, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 byte[] Buffer = new byte[34];
                 if (DaHornetGateway == true)
                 {
@@ -464,7 +464,7 @@ namespace PanelAnchise
                 AssegnaLabel(0, 46, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 byte[] Buffer = new byte[2600];
                 if (DaHornetGateway == true)
                 {
@@ -534,7 +534,7 @@ namespace PanelAnchise
                 AssegnaLabel(1, 46, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 byte[] Buffer = new byte[2600];
                 if (DaHornetGateway == true)
                 {
@@ -589,7 +589,7 @@ namespace PanelAnchise
                 AssegnaLabel(0, 47, Cluster, Panel, _SP_RAM, 0);
                 bool Esito = true;
                 bool TuttiPannelli = HowManyPanel != 0;
-                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : (byte)(HowManyPanel);
+                HowManyPanel = HowManyPanel == 0 ? (byte)(1) : HowManyPanel;
                 // Each action record is 32 bytes: 8 element bytes, a 20-byte label and 4 tail
                 // bytes. 100 records fill the 3200-byte buffer exactly.
                 byte[] Buffer = new byte[3200];

@@ -461,9 +461,9 @@ namespace PanelAnchise
             if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")
             {
                 if (_myCanale.Panel == 0)
-                    gateway = (byte)0xfe;
+                    gateway = 0xfe;
                 else
-                    gateway = (byte)0x96;
+                    gateway = 0x96;
 
             }
 

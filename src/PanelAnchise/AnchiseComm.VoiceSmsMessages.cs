@@ -93,7 +93,7 @@ namespace PanelAnchise
                 // in the 704-byte buffer. An explicit count runs
                 // FromPanel..FromPanel+HowManyPanel-1, and past 44 records the index z + 15 goes
                 // beyond the buffer. That throws, and the catch block reports it.
-                for (int i = (int)FromPanel; i < EndPanel; i++)
+                for (int i = FromPanel; i < EndPanel; i++)
                 {
                     if (flag == true)
                     {
@@ -205,10 +205,10 @@ namespace PanelAnchise
 
                 // The header table is a fixed 1000 bytes at this address. The message bodies
                 // follow it directly, packed in index order.
-                IndirizzoCanStatus = (uint)0x000f0000;
+                IndirizzoCanStatus = 0x000f0000;
                 retVal = LeggiPacketStructMessaggiVocali(ref _data, IndirizzoCanStatus, 1000, 12);
 
-                for (int i = (int)FromPanel; i < EndPanel; i++)
+                for (int i = FromPanel; i < EndPanel; i++)
                 {
                     // The check needs the full 1000 bytes. A short read aborts the whole
                     // operation, and headers already decoded stay stored.
@@ -323,7 +323,7 @@ namespace PanelAnchise
                 // block is written at the table base. With FromPanel above 0, records therefore
                 // land at the wrong slots and the rest is zero-filled. More than 100 records
                 // overflows the buffer.
-                for (int i = (int)FromPanel; i < endPanel; i++)
+                for (int i = FromPanel; i < endPanel; i++)
                 {
                     byte[] temp = new byte[4];
                     // The bytes from AddressUiToByte are written in the order 3..0. This yields
@@ -346,7 +346,7 @@ namespace PanelAnchise
 
                 uint Address = 0;
 
-                Address = (uint)0x000f0000;
+                Address = 0x000f0000;
                 // The header write failing does not stop the loop. The body writes still run, and
                 // the failure shows up only in the final result.
                 flag = flag & (ScriviPacketStructMessaggiVocali(_data, Address, 1000, 12) > 0);
@@ -443,7 +443,7 @@ namespace PanelAnchise
                 IndirizzoCanStatus = 0x80010000;
                 retVal = LeggiPacketStructMessaggiVocali(ref _data, IndirizzoCanStatus, 1000, 1);
 
-                for (int i = (int)FromPanel; i < EndPanel; i++)
+                for (int i = FromPanel; i < EndPanel; i++)
                 {
                     if (retVal >= _data.Length)
                     {
@@ -540,7 +540,7 @@ namespace PanelAnchise
 
                 Int32 z = 0;
 
-                for (int i = (int)FromPanel; i < endPanel; i++)
+                for (int i = FromPanel; i < endPanel; i++)
                 {
                     byte[] temp = new byte[4];
                     AnchiseFunction.AddressUiToByte(ref temp, _SP_RAM.LanCluster[Cluster].Nodo[Panel].DialerCompact.Message_Head[i].addr_inizio);
@@ -645,12 +645,12 @@ namespace PanelAnchise
                 Int32 z = 0;
 
 
-                IndirizzoCanStatus = (uint)0x1b000;
+                IndirizzoCanStatus = 0x1b000;
                 // 100 SMS slots of 140 bytes each make 14000 bytes, read in one transfer. Slot i
                 // is read at offset (i - FromPanel) * 140.
                 retVal = LeggiPacketStructMessaggiVocali(ref _data, IndirizzoCanStatus, 14000, 12);
 
-                for (int i = (int)FromPanel; i < EndPanel; i++)
+                for (int i = FromPanel; i < EndPanel; i++)
                 {
                     if (retVal >= _data.Length)
                     {
@@ -727,7 +727,7 @@ namespace PanelAnchise
                 // beyond 32 past FromPanel run over the buffer.
                 retVal = LeggiPacketStructMessaggiVocali(ref _data, IndirizzoCanStatus, 4480, 1);
 
-                for (int i = (int)FromPanel; i < EndPanel; i++)
+                for (int i = FromPanel; i < EndPanel; i++)
                 {
                     if (retVal >= _data.Length)
                     {
@@ -790,7 +790,7 @@ namespace PanelAnchise
 
                 Int32 z = 0;
 
-                for (int i = (int)FromPanel; i < endPanel; i++)
+                for (int i = FromPanel; i < endPanel; i++)
                 {
                     // Slot i goes to offset (i - FromPanel) * 140, while the block is always
                     // written at the table base.
@@ -801,7 +801,7 @@ namespace PanelAnchise
 
                 uint Address = 0;
 
-                Address = (uint)0x1b000;
+                Address = 0x1b000;
                 // The full 14000-byte block is always written. Slots outside the requested range
                 // are sent as zeros and overwrite what the panel holds there.
                 flag = flag & (ScriviPacketStructMessaggiVocali(_data, Address, 14000, 12) > 0);
@@ -856,7 +856,7 @@ namespace PanelAnchise
 
                 Int32 z = 0;
 
-                for (int i = (int)FromPanel; i < endPanel; i++)
+                for (int i = FromPanel; i < endPanel; i++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].DialerCompact.Sms[i].body, ref _data, z, 140);
 

@@ -307,7 +307,7 @@ namespace PanelAnchise
                     }
                 }
 
-                len = (uint)(MappaRam.EventLogger + l);
+                len = MappaRam.EventLogger + l;
                 // The read counts as complete only when the returned index reaches the full 10
                 // bytes.
                 Index = LeggiPacketStruct(ref buffer, len, 10, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
@@ -375,7 +375,7 @@ namespace PanelAnchise
                 // read.
                 l = 360074;
 
-                len = (uint)(MappaRam.EventLogger + l);
+                len = MappaRam.EventLogger + l;
                 // After the read, buffer[0..1] is the newest position and buffer[2..3] the oldest,
                 // both little-endian.
                 Index = LeggiPacketStructIAS(ref buffer, len, 10, 0x00, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
@@ -454,7 +454,7 @@ namespace PanelAnchise
                         l = l + 24;
                     }
                 }
-                len = (uint)(MappaRam.EventLogger + l);
+                len = MappaRam.EventLogger + l;
                 Index = LeggiPacketStruct(ref buffer, len, 10, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
 
                 if (Index >= buffer.Length)
@@ -514,7 +514,7 @@ namespace PanelAnchise
                 {
                     MaxP = (byte)(FromPanel + HowManyPanel);
                 }
-                ((ProgressBar)pb).Maximum = MaxP;
+                pb.Maximum = MaxP;
                 uint len = 0;
                 int Index = 0;
                 int Call = 0;
@@ -581,7 +581,7 @@ namespace PanelAnchise
                     return false;
                 }
 
-                if (((ProgressBar)pb).Value < ((ProgressBar)pb).Maximum) ((ProgressBar)pb).Value++;
+                if (((ProgressBar)pb).Value < pb.Maximum) ((ProgressBar)pb).Value++;
                 return RetVal;
             }
             catch (Exception ex)
