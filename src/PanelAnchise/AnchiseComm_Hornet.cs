@@ -55,7 +55,7 @@ namespace PanelAnchise
                 {
                     // Records are 20 bytes apart, so panel 3 starts at HornetModulePrg + 60.
                     APP_START = (uint)(MappaRam.HornetModulePrg + APP_IAST * 20);
-                    err = LeggiPacketStruct(ref buffer, APP_START, (uint)20, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    err = LeggiPacketStruct(ref buffer, APP_START, 20, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                     if (err < buffer.Length)
                     {
                         return false;
