@@ -403,7 +403,7 @@ namespace PanelAnchise
             {
                 if (newgruppo != 0xFFFF)
                 {
-                    listaGruppi.Add((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[newgruppo].GroupId);
+                    listaGruppi.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[newgruppo].GroupId);
                     newgruppo = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[newgruppo].NextGroup;
                 }
                 else

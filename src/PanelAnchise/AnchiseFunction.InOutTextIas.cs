@@ -19,7 +19,7 @@ namespace PanelAnchise
             string[] Array = new string[5];
             // Defaults to the 1-based position (indice 0 shows "1"); only the loop device block
             // overrides it.
-            Array[1] = Convert.ToString((int)(p.indice + 1));
+            Array[1] = Convert.ToString(p.indice + 1);
             if (p.tipo == 1)
             {
                 // Loop devices set slot 0 with "=" rather than "+=", so they start a fresh text;
@@ -28,20 +28,20 @@ namespace PanelAnchise
                 Array[0] = "(" + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 100, true);
                 // Two loops per module: the loop number is loopModulo*2 + loopOnModulo + 1, padded
                 // to two digits; module 1, loop 1 gives 1*2+2 = 4, shown as "04".
-                Array[0] += ((int)(p.loopModulo * 2 + (p.loopOnModulo + 1))).ToString("00");
+                Array[0] += (p.loopModulo * 2 + (p.loopOnModulo + 1)).ToString("00");
                 // The device address is the raw 0-based indice padded to three digits, so device 0
                 // shows "000".
                 Array[0] += StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 101, true) + p.indice.ToString("000") + ")";
-                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(int)p.loopModulo].LoopPrg[(int)p.loopOnModulo].Device[(int)p.indice].CommonLinePrg.Label;
+                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].CommonLinePrg.Label;
                 // Unlike every other kind, loop devices show the 0-based index in slot 1, matching
                 // the padded address above.
                 Array[1] = p.indice.ToString();
 
                 // Zone numbers above 1000 are not looked up, so slot 2 stays null; a number at or
                 // below 1000 must still be a valid index into Zone or this throws.
-                if (((ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].CommonLinePrg.Zona > 1000) == false)
+                if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].CommonLinePrg.Zona > 1000) == false)
                 {
-                    ushort indice = (ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].CommonLinePrg.Zona;
+                    ushort indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[p.loopModulo].LoopPrg[p.loopOnModulo].Device[p.indice].CommonLinePrg.Zona;
                     Array[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[indice].Label;
                 }
 
@@ -64,13 +64,13 @@ namespace PanelAnchise
                 else
                 { Array[0] += StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 100, true); }
 
-                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString((int)(p.indice + 1));
-                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[(int)p.loopModulo].NacPrg[(int)p.indice].CommonLinePrg.Label;
+                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString(p.indice + 1);
+                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Label;
 
                 // Same rule as for loop devices: zones above 1000 leave slot 2 null.
-                if (((ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona > 1000) == false)
+                if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona > 1000) == false)
                 {
-                    ushort indice = (ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona;
+                    ushort indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona;
                     Array[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[indice].Label;
                 }
             }
@@ -85,12 +85,12 @@ namespace PanelAnchise
                 else
                 { Array[0] += StringheFunct.CercaStringa(253, _DatiGlobali.StringheGlobali, 101, true); }
 
-                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString((int)(p.indice + 1));
-                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[(int)p.loopModulo].RelePrg[(int)p.indice].Label;
+                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString(p.indice + 1);
+                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[p.loopModulo].RelePrg[p.indice].Label;
 
-                if (((ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[p.loopModulo].RelePrg[p.indice].Zona > 1000) == false)
+                if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[p.loopModulo].RelePrg[p.indice].Zona > 1000) == false)
                 {
-                    ushort indice = (ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[p.loopModulo].RelePrg[p.indice].Zona;
+                    ushort indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[p.loopModulo].RelePrg[p.indice].Zona;
                     Array[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[indice].Label;
                 }
             }
@@ -99,12 +99,12 @@ namespace PanelAnchise
             {
                 // I/O modules have no model check and are always numbered from loopModulo + 1.
                 Array[0] += StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 127, true) + " " + Convert.ToString(p.loopModulo + 1);
-                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString((int)(p.indice + 1));
-                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[(int)p.loopModulo].LinePrg[(int)p.indice].Label;
+                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString(p.indice + 1);
+                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[p.loopModulo].LinePrg[p.indice].Label;
 
-                if (((ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[p.loopModulo].LinePrg[p.indice].Zona > 1000) == false)
+                if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[p.loopModulo].LinePrg[p.indice].Zona > 1000) == false)
                 {
-                    ushort indice = (ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[p.loopModulo].LinePrg[p.indice].Zona;
+                    ushort indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[p.loopModulo].LinePrg[p.indice].Zona;
                     Array[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[indice].Label;
                 }
             }
@@ -114,12 +114,12 @@ namespace PanelAnchise
                 // The power supply lines are read from NacPrg inside PSUModule, so they share the
                 // sounder line structure.
                 Array[0] += StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 125, true) + " " + Convert.ToString(p.loopModulo + 1);
-                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString((int)(p.indice + 1));
-                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[(int)p.loopModulo].NacPrg[(int)p.indice].CommonLinePrg.Label;
+                Array[0] += " " + StringheFunct.CercaStringa(203, _DatiGlobali.StringheGlobali, 107, true) + " " + Convert.ToString(p.indice + 1);
+                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Label;
 
-                if (((ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona > 1000) == false)
+                if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona > 1000) == false)
                 {
-                    ushort indice = (ushort)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona;
+                    ushort indice = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[p.loopModulo].NacPrg[p.indice].CommonLinePrg.Zona;
                     Array[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[indice].Label;
                 }
             }
@@ -232,7 +232,7 @@ namespace PanelAnchise
             // 1-based.
             if (p.tipo == 7) {
                 Array[0] = StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 116, true) + " " + Convert.ToString(p.indice + 1);
-                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[(int)p.indice].Label;
+                Array[0] += " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[p.indice].Label;
             }
 
             if (p.tipo == 100)
@@ -258,8 +258,8 @@ namespace PanelAnchise
             if (p.tipo == 150) {
                 // The audio zone number sits in parentheses with the label after the closing one;
                 // indice must be a valid AudioZone index or this throws.
-                Array[0] += " (" + StringheFunct.CercaStringa(512, _DatiGlobali.StringheGlobali, 124, true) + " " + Convert.ToString((int)(p.indice + 1));
-                Array[0] += ") " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioZone[(int)p.indice].Label;
+                Array[0] += " (" + StringheFunct.CercaStringa(512, _DatiGlobali.StringheGlobali, 124, true) + " " + Convert.ToString(p.indice + 1);
+                Array[0] += ") " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioZone[p.indice].Label;
             }
 
             if (p.tipo == 151) {

@@ -47,9 +47,9 @@ namespace PanelAnchise
             StringBuilder sb = new StringBuilder(s.Length);
             foreach(char c in s)
             {
-                if ((int)c > 127)
+                if (c > 127)
                     continue;
-                if ((int)c < 32)
+                if (c < 32)
                     continue;
                 if (c == ',')
                     continue;
@@ -797,11 +797,11 @@ namespace PanelAnchise
             UInt32 t = 1;
             t <<= quale;
             if (On)
-                return ((UInt32)(valore | t));
+                return valore | t;
             else
             {
-                t = (UInt32)~t;
-                return ((UInt32)(valore & t));
+                t = ~t;
+                return valore & t;
             }
         }
         // su 64 bit
@@ -812,11 +812,11 @@ namespace PanelAnchise
             UInt64 t = 1;
             t <<= quale;
             if (On)
-                return ((UInt64)(valore | t));
+                return valore | t;
             else
             {
-                t = (UInt64)~t;
-                return ((UInt64)(valore & t));
+                t = ~t;
+                return valore & t;
             }
         }
 

@@ -405,7 +405,7 @@ namespace PanelAnchise
             if (indexLine >= 0 && indexLine < 4)
             {
                 ret = true;
-                indexTerminale = (Byte)indexLine;
+                indexTerminale = indexLine;
             }
             else if (indexLine >= 4 && indexLine < 12)
             {

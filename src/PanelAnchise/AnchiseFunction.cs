@@ -143,7 +143,7 @@ namespace PanelAnchise {
 								// Only the space character splits tokens, so the address must be
 								// separated from the name by spaces. With a tab in between, the
 								// first token holds more than the address.
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -167,7 +167,7 @@ namespace PanelAnchise {
 							if (line.Contains(" RealTimeGasListPrg")) {
 								RealTimeGasListPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -181,7 +181,7 @@ namespace PanelAnchise {
 							if (line.Contains(" Bes3Prg")) {
 								Bes3Prg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -195,7 +195,7 @@ namespace PanelAnchise {
 							if (line.Contains(" OntruimingAlarmPrg")) {
 								OntruimingAlarmPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -209,7 +209,7 @@ namespace PanelAnchise {
 							if (line.Contains(" ExpansionPrg")) {
 								ExpansionPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -225,7 +225,7 @@ namespace PanelAnchise {
 							if (line.Contains(" TerminalsPrg")) {
 								TerminalsPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -239,7 +239,7 @@ namespace PanelAnchise {
 							if (line.Contains(" RelePrg")) {
 								RelePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -253,7 +253,7 @@ namespace PanelAnchise {
 							if (line.Contains(" TerminalsCfg")) {
 								TerminalsCfg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -268,7 +268,7 @@ namespace PanelAnchise {
 							if (line.Contains(" DNSServer")) {
 								DNSServer = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -282,7 +282,7 @@ namespace PanelAnchise {
 							if (line.Contains(" UnlockCode")) {
 								UnlockCode = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -300,7 +300,7 @@ namespace PanelAnchise {
 							if (line.Contains(" PeriodicActionPrgIAS")) {
 								PeriodicActionPrgIAS = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -314,7 +314,7 @@ namespace PanelAnchise {
 							if (line.Contains(" AudioTimerPrg")) {
 								AudioTimerPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -328,7 +328,7 @@ namespace PanelAnchise {
 							if (line.Contains(" AudioSectorPrg")) {
 								AudioSectorPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -345,7 +345,7 @@ namespace PanelAnchise {
 							if (line.Contains(" SystemSectorsNum")) {
 								SystemSectorsNum = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -362,7 +362,7 @@ namespace PanelAnchise {
 							if (line.Contains(" ActionListIAS")) {
 								ActionListIAS = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -379,7 +379,7 @@ namespace PanelAnchise {
 							if (line.Contains(" EquationPrgIAS")) {
 								EquationPrgIAS = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -393,7 +393,7 @@ namespace PanelAnchise {
 							if (line.Contains(" NodeCfg")) {
 								NodeCfg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -407,7 +407,7 @@ namespace PanelAnchise {
 							if (line.Contains(" ManEmergPrg")) {
 								ManEmergPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -421,7 +421,7 @@ namespace PanelAnchise {
 							if (line.Contains(" AudioZonePrg")) {
 								AudioZonePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -435,7 +435,7 @@ namespace PanelAnchise {
 							if (line.Contains(" PagersConfig")) {
 								PagersConfig = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -449,7 +449,7 @@ namespace PanelAnchise {
 							if (line.Contains(" LineAPagerPrg")) {
 								LineAPagerPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -463,7 +463,7 @@ namespace PanelAnchise {
 							if (line.Contains(" LineBPagerPrg")) {
 								LineBPagerPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -477,7 +477,7 @@ namespace PanelAnchise {
 							if (line.Contains(" LineAPagerLabels")) {
 								LineAPagerLabels = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -491,7 +491,7 @@ namespace PanelAnchise {
 							if (line.Contains(" LineBPagerLabels")) {
 								LineBPagerLabels = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -506,7 +506,7 @@ namespace PanelAnchise {
 							if (line.Contains(" TalmenexEvacPrg")) {
 								InimEvacPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -520,7 +520,7 @@ namespace PanelAnchise {
 							if (line.Contains(" IdanetModulePrg")) {
 								IdanetModulePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -536,7 +536,7 @@ namespace PanelAnchise {
 							if (line.Contains(" AmpModulePrg")) {
 								AmpModulePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -550,7 +550,7 @@ namespace PanelAnchise {
 							if (line.Contains(" EvacModulePrg")) {
 								EvacModulePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -564,7 +564,7 @@ namespace PanelAnchise {
 							if (line.Contains(" FFTModulePrg")) {
 								FFTModulePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -578,7 +578,7 @@ namespace PanelAnchise {
 							if (line.Contains(" SystemZonesNum")) {
 								SystemZonesNum = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -594,7 +594,7 @@ namespace PanelAnchise {
 							if (line.Contains(" SDMexDescriptorTable")) {
 								SDMexDescriptorTable = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -608,7 +608,7 @@ namespace PanelAnchise {
 							if (line.Contains(" FlashMexDescriptorTable")) {
 								FlashMexDescriptorTable = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -624,7 +624,7 @@ namespace PanelAnchise {
 							if (line.Contains(" GuiStylePrg")) {
 								GuiStylePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -638,7 +638,7 @@ namespace PanelAnchise {
 							if (line.Contains(" DialActionLabels")) {
 								DialActionLabels = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -652,7 +652,7 @@ namespace PanelAnchise {
 							if (line.Contains(" ContactLabels")) {
 								ContactLabels = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -669,7 +669,7 @@ namespace PanelAnchise {
 							if (line.Contains(" CloudParametersPrg")) {
 								CloudParametersPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -683,7 +683,7 @@ namespace PanelAnchise {
 							if (line.Contains(" CloudPrg")) {
 								CloudPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -699,7 +699,7 @@ namespace PanelAnchise {
 							if (line.Contains(" HornetLinkFaultCounter")) {
 								HornetLinkFaultCounter = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -715,7 +715,7 @@ namespace PanelAnchise {
 							if (line.Contains(" CCOMModulePrg")) {
 								CCOMModulePrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -729,7 +729,7 @@ namespace PanelAnchise {
 							if (line.Contains(" CCOMLocalPrg")) {
 								CCOMLocalPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -745,7 +745,7 @@ namespace PanelAnchise {
 							if (line.Contains(" MimicPrg")) {
 								MimicPrg = true;
 								line = line.Trim();
-								string[] data_vet = line.Split(new char[] { ' ' }) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -761,7 +761,7 @@ namespace PanelAnchise {
 							LoopModulePrg = true;
 							// Trimming first means leading whitespace cannot yield an empty first
 							// token, so token 0 is the address whenever the line has one.
-							string[] data_vet = line.Trim().Split(new char[] { ' ' }) as string[];
+							string[] data_vet = line.Trim().Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -773,7 +773,7 @@ namespace PanelAnchise {
 						if (line.Contains(" Codes")) {
 							Codes = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -785,7 +785,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ZonePrg")) {
 							ZonePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -797,7 +797,7 @@ namespace PanelAnchise {
 						if (line.Contains(" TimerPrg")) {
 							TimerPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -809,7 +809,7 @@ namespace PanelAnchise {
 						if (line.Contains(" FestivePrg")) {
 							FestivePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -821,7 +821,7 @@ namespace PanelAnchise {
 						if (line.Contains(" NacModulePrg")) {
 							NacModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -833,7 +833,7 @@ namespace PanelAnchise {
 						if (line.Contains(" PSUModulePrg")) {
 							PSUModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -845,7 +845,7 @@ namespace PanelAnchise {
 						if (line.Contains(" GroupsPrg")) {
 							GroupsPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -857,7 +857,7 @@ namespace PanelAnchise {
 						if (line.Contains(" GroupsMatrix")) {
 							GroupsMatrix = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -869,7 +869,7 @@ namespace PanelAnchise {
 						if (line.Contains(" EquationPrg") && !line.Contains(" EquationPrgIAS")) {
 							EquationPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -881,7 +881,7 @@ namespace PanelAnchise {
 						if (line.Contains(" TriggerPrg")) {
 							TriggerPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -893,7 +893,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ActionList") && !line.Contains(" ActionListIAS")) {
 							ActionList = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -905,7 +905,7 @@ namespace PanelAnchise {
 						if (line.Contains(" PanelPrg")) {
 							PanelPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -917,7 +917,7 @@ namespace PanelAnchise {
 						if (line.Contains(" PanelRt")) {
 							PanelRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -929,7 +929,7 @@ namespace PanelAnchise {
 						if (line.Contains(" CustomButtonPrg")) {
 							CustomButtonPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -941,7 +941,7 @@ namespace PanelAnchise {
 						if (line.Contains(" HornetModulePrg")) {
 							HornetModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -953,7 +953,7 @@ namespace PanelAnchise {
 						if (line.Contains(" NetWorkPrg")) {
 							NetWorkPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -965,7 +965,7 @@ namespace PanelAnchise {
 						if (line.Contains(" BMSPrg")) {
 							BMSPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -977,7 +977,7 @@ namespace PanelAnchise {
 						if (line.Contains(" LedModulePrg")) {
 							LedModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -989,7 +989,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ReleModulePrg")) {
 							ReleModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1001,7 +1001,7 @@ namespace PanelAnchise {
 						if (line.Contains(" RepeaterPrg")) {
 							RepeaterPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1013,7 +1013,7 @@ namespace PanelAnchise {
 						if (line.Contains(" CustomBmpPrg")) {
 							CustomBmpPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1025,7 +1025,7 @@ namespace PanelAnchise {
 						if (line.Contains(" CustomLabelPrg")) {
 							CustomLabelPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1037,7 +1037,7 @@ namespace PanelAnchise {
 						if (line.Contains(" GroupsList")) {
 							GroupsList = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1049,7 +1049,7 @@ namespace PanelAnchise {
 						if (line.Contains(" IOModulePrg")) {
 							IOModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1061,7 +1061,7 @@ namespace PanelAnchise {
 						if (line.Contains(" DialModulePrg")) {
 							DialModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1073,7 +1073,7 @@ namespace PanelAnchise {
 						if (line.Contains(" FilterAcceptEvent")) {
 							FilterAcceptEvent = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1085,7 +1085,7 @@ namespace PanelAnchise {
 						if (line.Contains(" LanModulePrg")) {
 							LanModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1097,7 +1097,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ExtinguishModulePrg")) {
 							ExtinguishModulePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1109,7 +1109,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ExtinguishPrg")) {
 							ExtinguishPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1121,7 +1121,7 @@ namespace PanelAnchise {
 						if (line.Contains(" SnapShotInfo")) {
 							SnapShotInfo = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1135,7 +1135,7 @@ namespace PanelAnchise {
 						if (line.Contains(" FaultDatePrg")) {
 							FaultDatePrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1147,7 +1147,7 @@ namespace PanelAnchise {
 						if (line.Contains(" PeriodicActionPrg") && !line.Contains(" PeriodicActionPrgIAS")) {
 							PeriodicActionPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1160,7 +1160,7 @@ namespace PanelAnchise {
 						if (line.Contains(" DaylightSavingItem")) {
 							DaylightSavingItem = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1172,7 +1172,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ComUart")) {
 							ComUart = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1184,7 +1184,7 @@ namespace PanelAnchise {
 						if (line.Contains(" UpdateCanModule")) {
 							UpdateCanModule = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1196,7 +1196,7 @@ namespace PanelAnchise {
 						if (line.Contains(" CustomButtonRt")) {
 							CustomButtonRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1208,7 +1208,7 @@ namespace PanelAnchise {
 						if (line.Contains(" LoopModuleRt")) {
 							LoopModuleRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1220,7 +1220,7 @@ namespace PanelAnchise {
 						if (line.Contains(" NacModuleRt")) {
 							NacModuleRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1232,7 +1232,7 @@ namespace PanelAnchise {
 						if (line.Contains(" PsuModuleRt")) {
 							PsuModuleRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1244,7 +1244,7 @@ namespace PanelAnchise {
 						if (line.Contains(" HornetModuleRt")) {
 							HornetModuleRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1256,7 +1256,7 @@ namespace PanelAnchise {
 						if (line.Contains(" LedModuleRt")) {
 							LedModuleRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1268,7 +1268,7 @@ namespace PanelAnchise {
 						if (line.Contains(" TimerRt")) {
 							TimerRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1280,7 +1280,7 @@ namespace PanelAnchise {
 						if (line.Contains(" GroupsRt")) {
 							GroupsRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1292,7 +1292,7 @@ namespace PanelAnchise {
 						if (line.Contains(" EquationRt")) {
 							EquationRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1304,7 +1304,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ZoneRt")) {
 							ZoneRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1319,7 +1319,7 @@ namespace PanelAnchise {
 							CanStatus = true;
 							line = line.Trim();
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1331,7 +1331,7 @@ namespace PanelAnchise {
 						if (line.Contains(" TcpCom")) {
 							TcpCom = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1343,7 +1343,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ModbusTcpCom")) {
 							ModbusTcpCom = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1355,7 +1355,7 @@ namespace PanelAnchise {
 						if (line.Contains(" UsbCom")) {
 							UsbCom = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1367,7 +1367,7 @@ namespace PanelAnchise {
 						if (line.Contains(" BMS_Image")) {
 							BMS_Image = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1379,7 +1379,7 @@ namespace PanelAnchise {
 						if (line.Contains(" working_modbus_map")) {
 							working_modbus_map = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1394,7 +1394,7 @@ namespace PanelAnchise {
 						if (line.Contains(" MODBUS") && !line.Contains(" MODBUS_TCPIP")) {
 							MODBUS = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1406,7 +1406,7 @@ namespace PanelAnchise {
 						if (line.Contains(" working_modbusTCPIP_map")) {
 							working_modbusTCPIP_map = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1418,7 +1418,7 @@ namespace PanelAnchise {
 						if (line.Contains(" MODBUS_TCPIP")) {
 							MODBUS_TCPIP = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1430,7 +1430,7 @@ namespace PanelAnchise {
 						if (line.Contains(" RepeaterRt")) {
 							RepeaterRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1442,7 +1442,7 @@ namespace PanelAnchise {
 						if (line.Contains(" ReleModuleRt")) {
 							ReleModuleRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1454,7 +1454,7 @@ namespace PanelAnchise {
 						if (line.Contains(" IOModuleRt")) {
 							IOModuleRt = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1471,7 +1471,7 @@ namespace PanelAnchise {
 							if (!line.Contains("_EventLogger")) {
 								EventLogger_flag = true;
 								line = line.Trim();
-								string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+								string[] data_vet = line.Split(new char[] { ' ' });
 								if (data_vet != null) {
 									if (data_vet.Length != 0) {
 										if (data_vet[0] != "") {
@@ -1484,7 +1484,7 @@ namespace PanelAnchise {
 						if (line.Contains(" MemDescriptor")) {
 							MemDescriptor = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1498,7 +1498,7 @@ namespace PanelAnchise {
 						if (line.Contains("MemMirror")) {
 							MemMirror = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1510,7 +1510,7 @@ namespace PanelAnchise {
 						if (line.Contains(" MimicPrg")) {
 							MimicPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1522,7 +1522,7 @@ namespace PanelAnchise {
 						if (line.Contains(" CloudParametersPrg")) {
 							CloudParametersPrg = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1539,7 +1539,7 @@ namespace PanelAnchise {
 						if (line.Contains(" GuiRawData ")) {
 							GuiRawData = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
@@ -1552,7 +1552,7 @@ namespace PanelAnchise {
 						if (line.Contains(" StrOraData")) {
 							StrOraData = true;
 							line = line.Trim();
-							string[] data_vet = (line.Split(new char[] { ' ' })) as string[];
+							string[] data_vet = line.Split(new char[] { ' ' });
 							if (data_vet != null) {
 								if (data_vet.Length != 0) {
 									if (data_vet[0] != "") {
