@@ -78,7 +78,7 @@ namespace PanelAnchise
         /// <summary>
         /// Loop limit, cast explicitly to byte. Other limits are compared against this value.
         /// </summary>
-        public const byte MAX_NUM_LOOP = (byte)16;
+        public const byte MAX_NUM_LOOP = 16;
         /// <summary>
         /// 0xF1 is 241 in decimal.
         /// </summary>

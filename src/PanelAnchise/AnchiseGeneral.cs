@@ -21,7 +21,7 @@ namespace PanelAnchise
             {
                 // The label is the looked-up text plus a space and the 1-based slot number, e.g.
                 // slot 0 ends in " 1" and slot 14 ends in " 15".
-                DialPrg.NumTel[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 122, true) + " " + (((int)((i + 1))).ToString());
+                DialPrg.NumTel[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 122, true) + " " + ((i + 1).ToString());
                 DialPrg.NumTel[i].Numero = new byte[100];
                 DialPrg.NumTel[i].CodCliente = new byte[6];
                 for (int j = 0; j < 100; j++)
@@ -104,18 +104,18 @@ namespace PanelAnchise
             // Only bits 2, 3 and 5 are set, so Flags ends as 0x2C (44). The cast to byte drops
             // anything shifted past bit 7, so the lines for bits 8 to 11 can never add a bit,
             // whatever value is put in them.
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 0); /* reserved */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 1); /* Gsm_AreCommandsAllowed (extern or intern number.. this is programmer in the related number) */
-            DialPrg.Options.Flags |= (byte)(1 * (0x1) << 2); /* Gsm_AreCommandsInSMSAllowed */
-            DialPrg.Options.Flags |= (byte)(1 * (0x1) << 3); /* Gsm_ResetConfigurationOnlyByRPC */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 4); /* Gsm_EnableCreditCheck */
-            DialPrg.Options.Flags |= (byte)(1 * (0x1) << 5); /* Gsm_StereoAlarmCalls */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 6); /*  Gsm_DebugLogEnabled */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 7); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 8); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 9); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 10); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 11); /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 0; /* reserved */
+            DialPrg.Options.Flags |= 1 * (0) << 1; /* Gsm_AreCommandsAllowed (extern or intern number.. this is programmer in the related number) */
+            DialPrg.Options.Flags |= 1 * (0x1) << 2; /* Gsm_AreCommandsInSMSAllowed */
+            DialPrg.Options.Flags |= 1 * (0x1) << 3; /* Gsm_ResetConfigurationOnlyByRPC */
+            DialPrg.Options.Flags |= 1 * (0) << 4; /* Gsm_EnableCreditCheck */
+            DialPrg.Options.Flags |= 1 * (0x1) << 5; /* Gsm_StereoAlarmCalls */
+            DialPrg.Options.Flags |= 1 * (0) << 6; /*  Gsm_DebugLogEnabled */
+            DialPrg.Options.Flags |= 1 * (0) << 7; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 8; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 9; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 10; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 11; /* not used  */
             DialPrg.CreditCheck.NumMessRichiesta = new byte[50];
             DialPrg.CreditCheck.NumRisposta = new byte[20];
             DialPrg.CreditCheck.MessRisposta = new byte[30];
@@ -128,10 +128,10 @@ namespace PanelAnchise
             {
                 DialPrg.Message_Head[i] = new AnchiseGeneral.T_Message_Head();
                 DialPrg.Message_Body[i] = new AnchiseGeneral.T_Message_Body();
-                DialPrg.Message_Head[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 123, true) + " " + (((int)((i + 1))).ToString());
+                DialPrg.Message_Head[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 123, true) + " " + ((i + 1).ToString());
                 DialPrg.Sms[i] = new AnchiseGeneral.T_Sms_Test();
                 DialPrg.Sms[i].body = "";
-                DialPrg.Sms[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 124, true) + " " + (((int)((i + 1))).ToString());
+                DialPrg.Sms[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 124, true) + " " + ((i + 1).ToString());
             }
             DialPrg.CanaleDailer = new AnchiseSerialTcpSetting();
             // inizializzaCanale runs first. TipoComm and hornetGateway are set after it so these
@@ -152,7 +152,7 @@ namespace PanelAnchise
             for (int i = 0; i < 15; i++)
             {
                 // The label is the looked-up text plus a space and the 1-based slot number.
-                DialPrg.NumTel[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 122, true) + " " + (((int)((i + 1))).ToString());
+                DialPrg.NumTel[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 122, true) + " " + ((i + 1).ToString());
                 DialPrg.NumTel[i].Numero = new byte[20];
                 DialPrg.NumTel[i].CodCliente = new byte[6];
                 for (int j = 0; j < 20; j++)
@@ -227,18 +227,18 @@ namespace PanelAnchise
             DialPrg.Options.Flags = 0;
             // Only bits 2, 3 and 5 are set, so Flags ends as 0x2C (44). The cast to byte drops
             // anything shifted past bit 7, so bits 8 to 11 can never be stored this way.
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 0); /* reserved */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 1); /* Gsm_AreCommandsAllowed (extern or intern number.. this is programmer in the related number) */
-            DialPrg.Options.Flags |= (byte)(1 * (0x1) << 2); /* Gsm_AreCommandsInSMSAllowed */
-            DialPrg.Options.Flags |= (byte)(1 * (0x1) << 3); /* Gsm_ResetConfigurationOnlyByRPC */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 4); /* Gsm_EnableCreditCheck */
-            DialPrg.Options.Flags |= (byte)(1 * (0x1) << 5); /* Gsm_StereoAlarmCalls */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 6); /*  Gsm_DebugLogEnabled */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 7); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 8); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 9); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 10); /* not used  */
-            DialPrg.Options.Flags |= (byte)(1 * (0) << 11); /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 0; /* reserved */
+            DialPrg.Options.Flags |= 1 * (0) << 1; /* Gsm_AreCommandsAllowed (extern or intern number.. this is programmer in the related number) */
+            DialPrg.Options.Flags |= 1 * (0x1) << 2; /* Gsm_AreCommandsInSMSAllowed */
+            DialPrg.Options.Flags |= 1 * (0x1) << 3; /* Gsm_ResetConfigurationOnlyByRPC */
+            DialPrg.Options.Flags |= 1 * (0) << 4; /* Gsm_EnableCreditCheck */
+            DialPrg.Options.Flags |= 1 * (0x1) << 5; /* Gsm_StereoAlarmCalls */
+            DialPrg.Options.Flags |= 1 * (0) << 6; /*  Gsm_DebugLogEnabled */
+            DialPrg.Options.Flags |= 1 * (0) << 7; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 8; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 9; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 10; /* not used  */
+            DialPrg.Options.Flags |= 1 * (0) << 11; /* not used  */
             DialPrg.CreditCheck.NumMessRichiesta = new byte[50];
             DialPrg.CreditCheck.NumRisposta = new byte[20];
             DialPrg.CreditCheck.MessRisposta = new byte[30];
@@ -249,10 +249,10 @@ namespace PanelAnchise
             {
                 DialPrg.Message_Head[i] = new AnchiseGeneral.T_Message_Head();
                 DialPrg.Message_Body[i] = new AnchiseGeneral.T_Message_Body();
-                DialPrg.Message_Head[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 123, true) + " " + (((int)((i + 1))).ToString());
+                DialPrg.Message_Head[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 123, true) + " " + ((i + 1).ToString());
                 DialPrg.Sms[i] = new AnchiseGeneral.T_Sms_Test();
                 DialPrg.Sms[i].body = "";
-                DialPrg.Sms[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 124, true) + " " + (((int)((i + 1))).ToString());
+                DialPrg.Sms[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 124, true) + " " + ((i + 1).ToString());
             }
             DialPrg.CanaleDailer = new AnchiseSerialTcpSetting();
             // inizializzaCanale runs first. TipoComm and hornetGateway are set after it so these
@@ -293,7 +293,7 @@ namespace PanelAnchise
             LanPrg.EvacPrg.EvacZonePrg = new T_EvacZonePrg[AnchiseGeneral.MAX_EVAC_ZONE];
             for (int i = 0; i < 32; i++)
             {
-                LanPrg.AddressBook.Recipient[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 125, true) + " " + (((int)((i + 1))).ToString());
+                LanPrg.AddressBook.Recipient[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 125, true) + " " + ((i + 1).ToString());
                 LanPrg.AddressBook.Recipient[i].Address = new byte[100];
                 LanPrg.AddressBook.Recipient[i].CodCliente = new byte[6];
                 LanPrg.AddressBook.Recipient[i].Key = new byte[32];
@@ -301,7 +301,7 @@ namespace PanelAnchise
             LanPrg.LanActionPrg = new T_LanActionPrg[100];
             for (int i = 0; i < 100; i++)
             {
-                LanPrg.LanActionPrg[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 126, true) + " " + (((int)((i + 1))).ToString());
+                LanPrg.LanActionPrg[i].Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 126, true) + " " + ((i + 1).ToString());
                 // CodiceEvento is allocated here so that the second loop over LanActionPrg can
                 // write its four bytes. Unlike the dialer actions, BodyAction is not recreated, so
                 // the array stays in place.
