@@ -87,8 +87,8 @@ namespace PanelAnchise
 
                         // Action ids must fit in 0..65535. Negative or larger stored values throw
                         // on conversion.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TimersIAS[idtimer].StartActionId = (System.UInt16)Convert.ToUInt16(myRow["STARTACTIONID"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TimersIAS[idtimer].StopActionId = (System.UInt16)Convert.ToUInt16(myRow["STOPACTIONID"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TimersIAS[idtimer].StartActionId = Convert.ToUInt16(myRow["STARTACTIONID"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TimersIAS[idtimer].StopActionId = Convert.ToUInt16(myRow["STOPACTIONID"]);
                         
                     }
                 }
@@ -148,16 +148,16 @@ namespace PanelAnchise
                         Int32 idbutton = Convert.ToInt32(myRow["ID_CUSTOMBUTTON_IAS"]);
 
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].Label = Convert.ToString(myRow["LABEL"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].ActionId = (System.UInt16)Convert.ToUInt16(myRow["ACTIONID"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].ActionId = Convert.ToUInt16(myRow["ACTIONID"]);
                         
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].xPos = (System.UInt16)Convert.ToUInt16(myRow["XPOS"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].yPos = (System.UInt16)Convert.ToUInt16(myRow["YPOS"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].xSize = (System.UInt16)Convert.ToUInt16(myRow["XSIZE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].ySize = (System.UInt16)Convert.ToUInt16(myRow["YSIZE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].xPos = Convert.ToUInt16(myRow["XPOS"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].yPos = Convert.ToUInt16(myRow["YPOS"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].xSize = Convert.ToUInt16(myRow["XSIZE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].ySize = Convert.ToUInt16(myRow["YSIZE"]);
                         
                         // The bitmap number is only copied here. Nothing checks that a matching
                         // bitmap or image slot exists.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].BitMapNumber = (System.UInt16)Convert.ToUInt16(myRow["BITMAPNUMBER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].BitMapNumber = Convert.ToUInt16(myRow["BITMAPNUMBER"]);
 
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].Flags.Enabled = Convert.ToByte(myRow["ENABLED"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Button[idbutton].Flags.Level = Convert.ToByte(myRow["LEVEL"]);
@@ -221,15 +221,15 @@ namespace PanelAnchise
                         // same bounds and last-row-wins rules as the buttons.
                         Int32 idbmp = Convert.ToInt32(myRow["ID_CUSTOMBITMAP_IAS"]);
 
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].xPos = (System.UInt16)Convert.ToUInt16(myRow["XPOS"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].yPos = (System.UInt16)Convert.ToUInt16(myRow["YPOS"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].xSize = (System.UInt16)Convert.ToUInt16(myRow["XSIZE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].ySize = (System.UInt16)Convert.ToUInt16(myRow["YSIZE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].xPos = Convert.ToUInt16(myRow["XPOS"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].yPos = Convert.ToUInt16(myRow["YPOS"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].xSize = Convert.ToUInt16(myRow["XSIZE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].ySize = Convert.ToUInt16(myRow["YSIZE"]);
                         // The panel, register and mask values are each limited to 16 bits. A
                         // larger stored value throws an OverflowException.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].BmsPanel = (System.UInt16)Convert.ToUInt16(myRow["BMSPANEL"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].BmsRegister = (System.UInt16)Convert.ToUInt16(myRow["BMSREGISTER"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].Mask = (System.UInt16)Convert.ToUInt16(myRow["MASK"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].BmsPanel = Convert.ToUInt16(myRow["BMSPANEL"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].BmsRegister = Convert.ToUInt16(myRow["BMSREGISTER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].Mask = Convert.ToUInt16(myRow["MASK"]);
                         // The set and unset image ids are single bytes, so only ids 0..255 can be
                         // referenced.
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Bitmap[idbmp].IdBmpSet = Convert.ToByte(myRow["IDBITMAPSET"]);
@@ -294,11 +294,11 @@ namespace PanelAnchise
 
                     
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].Label = Convert.ToString(myRow["LABEL"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].xPos = (System.UInt16)Convert.ToUInt16(myRow["XPOS"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].yPos = (System.UInt16)Convert.ToUInt16(myRow["YPOS"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].xPos = Convert.ToUInt16(myRow["XPOS"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].yPos = Convert.ToUInt16(myRow["YPOS"]);
                         // The colour is read as a full unsigned 32-bit value. A negative number in
                         // the column throws instead of wrapping.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].Color = (System.UInt32)Convert.ToUInt32(myRow["COLOR"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].Color = Convert.ToUInt32(myRow["COLOR"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].Stile.Font = Convert.ToByte(myRow["FONT"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].Stile.Enabled = Convert.ToByte(myRow["ENABLED"]);
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DisplayIAS.Label[idlabel].isPresente = Convert.ToBoolean(myRow["ISPRESENTE"]);
@@ -431,7 +431,7 @@ namespace PanelAnchise
                         // number above Int32.MaxValue, such as 3232235777, throws on conversion.
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].NetWorkIASPrg.MyIP = Convert.ToInt32(myRow["MYIP"]);
                         // The port must fit in 0..65535.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].NetWorkIASPrg.MyPort = (System.UInt16)Convert.ToUInt16(myRow["MYPORT"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].NetWorkIASPrg.MyPort = Convert.ToUInt16(myRow["MYPORT"]);
                         // The cluster number is copied from the row and is not compared with the
                         // ID_CLUSTER argument used for indexing.
                         RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].NetWorkIASPrg.MyCluster = Convert.ToByte(myRow["MYCLUSTER"]);

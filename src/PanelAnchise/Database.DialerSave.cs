@@ -556,13 +556,13 @@ namespace PanelAnchise
                     CommChannels |= 1 << 0;
 
                 if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.GPRS, 0))
-                    CommChannels = (byte) AnchiseFunction.SetBit(CommChannels, 1, true);
+                    CommChannels = AnchiseFunction.SetBit(CommChannels, 1, true);
 
                 if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.GSM, 0))
-                    CommChannels = (byte)AnchiseFunction.SetBit(CommChannels, 2, true);
+                    CommChannels = AnchiseFunction.SetBit(CommChannels, 2, true);
 
                 if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].DialerCompact.CommChannels.PSTN, 0))
-                    CommChannels = (byte)AnchiseFunction.SetBit(CommChannels, 3, true);
+                    CommChannels = AnchiseFunction.SetBit(CommChannels, 3, true);
 
 
                 SQLString = SQLString + CommChannels.ToString() + ",";

@@ -266,7 +266,7 @@ namespace PanelAnchise
                     {
                         // Convert.ToByte on the text throws for values outside 0..255 or
                         // non-numeric text, which aborts the load part way through.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].ExpansionPrgs[i].Type = (byte)Convert.ToByte(ds.Tables[0].Rows[i]["TYPE"].ToString());
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].ExpansionPrgs[i].Type = Convert.ToByte(ds.Tables[0].Rows[i]["TYPE"].ToString());
                     }
                 }
                 comando = null; ds = null;
@@ -310,8 +310,8 @@ namespace PanelAnchise
                     {
                         // The index comes from ID_TERMINALICFG read as a byte, so it must be
                         // 0..255 and inside TerminalCfg.type, or the load stops with an error.
-                        int index = (byte)Convert.ToByte(ds.Tables[0].Rows[i]["ID_TERMINALICFG"].ToString());
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TerminalCfg.type[index] = (byte)Convert.ToByte(ds.Tables[0].Rows[i]["TYPE"].ToString());
+                        int index = Convert.ToByte(ds.Tables[0].Rows[i]["ID_TERMINALICFG"].ToString());
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].TerminalCfg.type[index] = Convert.ToByte(ds.Tables[0].Rows[i]["TYPE"].ToString());
                     }
                 }
 

@@ -367,19 +367,19 @@ namespace PanelAnchise
                                     // only when bit 0 of its Enrolled flag is set.
                                     for (byte k = 1; k <= 14; k++)
                                     {
-                                        if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[Lan].Nodo[Nodo].Repeater[k].Flag.Enrolled, (byte)0) == true)
+                                        if (AnchiseFunction.IsBitSet(RamGlobale.LanCluster[Lan].Nodo[Nodo].Repeater[k].Flag.Enrolled, 0) == true)
                                         {
-                                            LoadCustomButton(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
-                                            LoadCustomBitmap(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
-                                            LoadCustomLabel(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
-                                            LoadIMGPANEL(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
-                                            LoadAction(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
-                                            LoadCode(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
-                                            LoadFIRMAROM(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
+                                            LoadCustomButton(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
+                                            LoadCustomBitmap(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
+                                            LoadCustomLabel(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
+                                            LoadIMGPANEL(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
+                                            LoadAction(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
+                                            LoadCode(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
+                                            LoadFIRMAROM(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
                                             for (int i = 0; i < 5; i++)
-                                                LoadFilterAcceptEventRepeater(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, i, dbCon, (byte)k);
+                                                LoadFilterAcceptEventRepeater(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, i, dbCon, k);
 
-                                            LoadPanelPrgRepeater(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, (byte)k);
+                                            LoadPanelPrgRepeater(ref RamGlobale, ID_SOLUZIONE, Lan, Nodo, dbCon, k);
 
                                         }
                                     }

@@ -128,7 +128,7 @@ namespace PanelAnchise
                 }
 
                 sql += ")";
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 // Parameters are added in list order. This is what ties each value to its "?" in
                 // the statement text.
                 foreach (string parametro in parametri) myCommand.Parameters.AddWithValue("?", parametro);
@@ -159,7 +159,7 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "UPDATE [ApplicationSetting] SET LINGUA=?";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.Parameters.AddWithValue("?", lingua ?? "");
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
@@ -185,7 +185,7 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "UPDATE [ApplicationSetting] SET LSTL=" + ID.ToString();
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -210,7 +210,7 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [COMMONLINE] ALTER COLUMN [VERIFICATIONCHECKTIME] INTEGER";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -237,13 +237,13 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [DEVICE] ADD [EXTENDEDDATAINDEX] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "UPDATE [DEVICE] SET [EXTENDEDDATAINDEX] = 0";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -285,7 +285,7 @@ namespace PanelAnchise
                 sql += " [KEY] Text(50),";
                 sql += " [SIAFLAGS] BYTE DEFAULT 0)";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)myConn);
+                myCommand = new OleDbCommand(sql, myConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 ritono = true;
@@ -311,7 +311,7 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [DIALERSMS] ALTER COLUMN [TESTO] Text(255)";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -335,13 +335,13 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [DIALER] ADD [RITARDOGUASTOGSM] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "UPDATE [DIALER] SET [RITARDOGUASTOGSM] = 0";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
@@ -367,13 +367,13 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [EXTINGUISHMODULE] ADD [MISSCONFTEST] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "UPDATE [EXTINGUISHMODULE] SET [MISSCONFTEST] = 1";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -397,13 +397,13 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [SOLUZIONI] ADD [MANUALNETWORK] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "UPDATE [SOLUZIONI] SET [MANUALNETWORK] = 0";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -428,25 +428,25 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [IFAMEVAC] ALTER COLUMN [ADDRESSLIST1] FLOAT";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "ALTER TABLE [IFAMEVAC] ALTER COLUMN [ADDRESSLIST2] FLOAT";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "ALTER TABLE [IFAMEVAC] ALTER COLUMN [ADDRESSLIST3] FLOAT";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "ALTER TABLE [IFAMEVAC] ALTER COLUMN [ADDRESSLIST4] FLOAT";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 sql = "";
@@ -468,13 +468,13 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [SOLUZIONI] ADD [NOME_FILE] Text(255)";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "UPDATE [SOLUZIONI] SET [NOME_FILE] = '' WHERE [NOME_FILE] <> ''";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -499,13 +499,13 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [PANELPRG] ADD [MODELLO] STRING, [MODEL] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
 
                 sql = "";
                 sql = sql + "UPDATE [PANELPRG] SET [MODELLO] = 'PRAESIDIA', [MODEL] = 0";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -530,14 +530,14 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [COMMONLINE] ADD [ALERTTOSUPERVISE] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
                 myCommand = null;
                 sql = "";
                 sql = sql + "UPDATE [COMMONLINE] SET [ALERTTOSUPERVISE]=0";
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 return (true);
             }
@@ -561,35 +561,35 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [COMMONLINE] ADD [OUTPUTLATCHED] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
                 sql = "";
                 sql = sql + "ALTER TABLE [COMMONLINE] ADD [LOWVOLUME] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
                 sql = "";
                 sql = sql + "ALTER TABLE [COMMONLINE] ADD [LOWLIGHT] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
                 sql = "";
                 sql = sql + "ALTER TABLE [COMMONLINE] ADD [INDICATEDSILENCED] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
                 sql = "";
                 sql = sql + "ALTER TABLE [COMMONLINE] ADD [NOTSYNCHRONIZED] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return (true);
@@ -614,21 +614,21 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [GROUP] ADD [LAMPDIMMER] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
                 sql = "";
                 sql = sql + "ALTER TABLE [GROUP] ADD [DIMMING] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
 
                 sql = "";
                 sql = sql + "ALTER TABLE [GROUP] ADD [PROTECTED] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return true;
@@ -652,7 +652,7 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "ALTER TABLE [PANELPRG] ADD [MODBUSTCPDISABLED] BYTE";
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
                 return (true);
@@ -678,7 +678,7 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "UPDATE [USERS] SET RQP=? WHERE IDUSER=" + ID.ToString();
 
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myCommand.Parameters.AddWithValue("?", AnchiseFunction.EncryptString(ID.ToString("000") + RQP) ?? "");
                 myCommand.ExecuteNonQuery();
                 myCommand = null;
@@ -705,7 +705,7 @@ namespace PanelAnchise
             {
                 string sql = "";
                 sql += "SELECT * FROM [ApplicationSetting] ";
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myDataAdapter = new OleDbDataAdapter(myCommand);
                 myDataAdapter.Fill(myDataSet);
                 if (myDataSet.Tables[0].Rows.Count == 0)
@@ -744,7 +744,7 @@ namespace PanelAnchise
             {
                 string sql = "";
                 sql += "SELECT * FROM [ApplicationSetting] ";
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myDataAdapter = new OleDbDataAdapter(myCommand);
                 myDataAdapter.Fill(myDataSet);
                 if (myDataSet.Tables[0].Rows.Count == 0)
@@ -785,7 +785,7 @@ namespace PanelAnchise
                 sql = "";
                 sql = sql + "SELECT * FROM REPORT_INT ";
                 sql = sql + " WHERE ID_SOLUZIONE=" + ID_SOLUZIONE.ToString() + " ";
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myDataAdapter = new OleDbDataAdapter(myCommand);
                 myDataAdapter.Fill(myDataSet);
                 if (myDataSet.Tables[0].Rows.Count == 0) trovato = false;
@@ -798,14 +798,14 @@ namespace PanelAnchise
                     sql = "";
                     sql = sql + "DELETE * FROM REPORT_INT ";
                     sql = sql + " WHERE ID_SOLUZIONE=" + ID_SOLUZIONE.ToString() + " ";
-                    myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                    myCommand = new OleDbCommand(sql, miaConn);
                     myCommand.ExecuteNonQuery();
                 }
 
                 // The command is created before the text so parameters can be added while the
                 // statement is built. Their order must match the five "?" marks.
                 myCommand = new OleDbCommand();
-                myCommand.Connection = (OleDbConnection)miaConn;
+                myCommand.Connection = miaConn;
 
                 sql = "";
                 sql += "INSERT INTO [REPORT_INT] ([ID_SOLUZIONE], [RIGA1], [RIGA2], [RIGA3], [RIGA4], [RIGA5], [FILE]) values (";
@@ -859,7 +859,7 @@ namespace PanelAnchise
                 string sql = "";
                 sql = sql + "SELECT * FROM REPORT_INT ";
                 sql = sql + " WHERE ID_SOLUZIONE=" + ID_SOLUZIONE.ToString();
-                myCommand = new OleDbCommand(sql, (OleDbConnection)miaConn);
+                myCommand = new OleDbCommand(sql, miaConn);
                 myDataAdapter = new OleDbDataAdapter(myCommand);
                 myDataAdapter.Fill(myDataSet);
                 if (myDataSet.Tables[0].Rows.Count > 0)

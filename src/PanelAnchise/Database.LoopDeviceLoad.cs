@@ -42,31 +42,31 @@ namespace PanelAnchise
                         // ID_DEVICE is used directly as an array index. A value outside the Device
                         // array throws IndexOutOfRangeException, which the catch shows as a
                         // message and turns into a false return.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SerialNumber = Convert.ToUInt32(tbrow["SERILANUMBER"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Father = Convert.ToByte(tbrow["FATHER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SerialNumber = Convert.ToUInt32(tbrow["SERILANUMBER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Father = Convert.ToByte(tbrow["FATHER"]);
                         // Each Convert.ToByte throws OverflowException for a value below 0 or
                         // above 255 and InvalidCastException for a DBNull column, so every one of
                         // these columns must hold a small non-null number.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].MainSensitivity.MainSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].MainSensitivity.MainSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].MainSensitivity.MainSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY2"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY2"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE2"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].TimerIdx = Convert.ToByte(tbrow["TIMERIDX"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Group = Convert.ToByte(tbrow["GROUP"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.FollowGuarded = Convert.ToByte(tbrow["FOLLOWGUARDED"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.FollowTimer = Convert.ToByte(tbrow["FOLLOWTIMER"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.RepeatitionOutput = Convert.ToByte(tbrow["REPEATITIONOUTPUT"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.NoIncRemoteNum = Convert.ToByte(tbrow["NOINCREMOTENUM"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.LedAutoDrived = Convert.ToByte(tbrow["LEDAUTODRIVED"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.RemoteBlink = Convert.ToByte(tbrow["REMOTEBLINCK"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.LedBlink = Convert.ToByte(tbrow["LEDBLINCK"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].MainSensitivity.MainSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].MainSensitivity.MainSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].MainSensitivity.MainSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY2"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY2"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE2"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].TimerIdx = Convert.ToByte(tbrow["TIMERIDX"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Group = Convert.ToByte(tbrow["GROUP"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.FollowGuarded = Convert.ToByte(tbrow["FOLLOWGUARDED"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.FollowTimer = Convert.ToByte(tbrow["FOLLOWTIMER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.RepeatitionOutput = Convert.ToByte(tbrow["REPEATITIONOUTPUT"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.NoIncRemoteNum = Convert.ToByte(tbrow["NOINCREMOTENUM"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.LedAutoDrived = Convert.ToByte(tbrow["LEDAUTODRIVED"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.RemoteBlink = Convert.ToByte(tbrow["REMOTEBLINCK"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.LedBlink = Convert.ToByte(tbrow["LEDBLINCK"]);
                         // Convert.ToBoolean accepts a boolean column or a number, where 0 gives
                         // false and anything else gives true. A null in DISEGNATO throws.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Disegnato = Convert.ToBoolean(tbrow["DISEGNATO"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].X = Convert.ToByte(tbrow["X"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Y = Convert.ToByte(tbrow["Y"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Disegnato = Convert.ToBoolean(tbrow["DISEGNATO"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].X = Convert.ToByte(tbrow["X"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Y = Convert.ToByte(tbrow["Y"]);
                     }
 
 
@@ -117,29 +117,29 @@ namespace PanelAnchise
                     {
 
                         int ID_DEVICE = Convert.ToInt32(tbrow["ID_DEVICE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SerialNumber = Convert.ToUInt32(tbrow["SERILANUMBER"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Father = Convert.ToByte(tbrow["FATHER"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].MainSensitivity.MainSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].MainSensitivity.MainSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].MainSensitivity.MainSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY2"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY2"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE2"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].TimerIdx = Convert.ToByte(tbrow["TIMERIDX"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Group = Convert.ToByte(tbrow["GROUP"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.FollowGuarded = Convert.ToByte(tbrow["FOLLOWGUARDED"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.FollowTimer = Convert.ToByte(tbrow["FOLLOWTIMER"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.RepeatitionOutput = Convert.ToByte(tbrow["REPEATITIONOUTPUT"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.NoIncRemoteNum = Convert.ToByte(tbrow["NOINCREMOTENUM"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.LedAutoDrived = Convert.ToByte(tbrow["LEDAUTODRIVED"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.RemoteBlink = Convert.ToByte(tbrow["REMOTEBLINCK"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Options.LedBlink = Convert.ToByte(tbrow["LEDBLINCK"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Disegnato = Convert.ToBoolean(tbrow["DISEGNATO"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].X = Convert.ToByte(tbrow["X"]);
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].Y = Convert.ToByte(tbrow["Y"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SerialNumber = Convert.ToUInt32(tbrow["SERILANUMBER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Father = Convert.ToByte(tbrow["FATHER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].MainSensitivity.MainSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].MainSensitivity.MainSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].MainSensitivity.MainSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity = Convert.ToByte(tbrow["SMOKESENSITIVITY2"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity = Convert.ToByte(tbrow["HEATSENSITIVITY2"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].SecondSensitivity.SecondSensitivityByBit.Mode = Convert.ToByte(tbrow["MODE2"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].TimerIdx = Convert.ToByte(tbrow["TIMERIDX"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Group = Convert.ToByte(tbrow["GROUP"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.FollowGuarded = Convert.ToByte(tbrow["FOLLOWGUARDED"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.FollowTimer = Convert.ToByte(tbrow["FOLLOWTIMER"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.RepeatitionOutput = Convert.ToByte(tbrow["REPEATITIONOUTPUT"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.NoIncRemoteNum = Convert.ToByte(tbrow["NOINCREMOTENUM"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.LedAutoDrived = Convert.ToByte(tbrow["LEDAUTODRIVED"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.RemoteBlink = Convert.ToByte(tbrow["REMOTEBLINCK"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Options.LedBlink = Convert.ToByte(tbrow["LEDBLINCK"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Disegnato = Convert.ToBoolean(tbrow["DISEGNATO"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].X = Convert.ToByte(tbrow["X"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].Y = Convert.ToByte(tbrow["Y"]);
                         // Only this loader reads EXTENDEDDATAINDEX. A device loaded by the method
                         // above keeps its previous ExtendedDataIndex.
-                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[(int)ID_DEVICE].ExtendedDataIndex = Convert.ToByte(tbrow["EXTENDEDDATAINDEX"]);
+                        RamGlobale.LanCluster[ID_CLUSTER].Nodo[ID_NODO].LoopModulePrg[ID_LOOPMODULE].LoopPrg[ID_LOOP].Device[ID_DEVICE].ExtendedDataIndex = Convert.ToByte(tbrow["EXTENDEDDATAINDEX"]);
 
                     }
 
