@@ -192,7 +192,7 @@ namespace PanelAnchise
                 {
                     // Only rows waiting (1) or failed (3) get the refresh icon. Rows at 2 keep
                     // theirs, matching the skip in PingDeviceList.
-                    if (ip_list[row.Index].status == (int)1 || ip_list[row.Index].status == (int)3)
+                    if (ip_list[row.Index].status == 1 || ip_list[row.Index].status == 3)
                     {
                         DataGridViewImageCell cellstatus = (DataGridViewImageCell)row.Cells["status"];
                         cellstatus.Value = imgListState.Images[4];
@@ -222,7 +222,7 @@ namespace PanelAnchise
             {
                 try
                 {
-                    if (ip_list[row.Index].status != (int)2)
+                    if (ip_list[row.Index].status != 2)
                     {
                         Thread carica = new Thread(() => ThreadPing(row));
                         carica.Start();
