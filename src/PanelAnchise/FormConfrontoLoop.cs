@@ -107,7 +107,7 @@ namespace PanelAnchise
             Figli.Clear();
             for (int i = 0; i < 241; i++)
             {
-                if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Logical != (byte)255)
+                if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Logical != 255)
                 {
                     if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Father == Padre)
                     {
@@ -121,7 +121,7 @@ namespace PanelAnchise
             Figli.Clear();
             for (int i = 0; i < 241; i++)
             {
-                if (_TempAGGIORNA[i].Logical != (byte)255)
+                if (_TempAGGIORNA[i].Logical != 255)
                 {
                     if (_TempAGGIORNA[i].Father == Padre)
                     {
@@ -139,7 +139,7 @@ namespace PanelAnchise
         {
             try
             {
-                if (_TempAGGIORNA[nodo].Logical != (byte)255)
+                if (_TempAGGIORNA[nodo].Logical != 255)
                 {
                     if (!_TempAGGIORNA[nodo].disegnato)
                     {
@@ -184,7 +184,7 @@ namespace PanelAnchise
             {
                 if (Padre != 255)
                 {
-                    if (_Ram_Globale.TempLoop[centrale].Tpoint[Padre].Logical != (byte)255)
+                    if (_Ram_Globale.TempLoop[centrale].Tpoint[Padre].Logical != 255)
                     {
                         return true;
                     }
@@ -203,7 +203,7 @@ namespace PanelAnchise
             {
                 if (Padre != 255)
                 {
-                    if (_TempAGGIORNA[Padre].Logical != (byte)255)
+                    if (_TempAGGIORNA[Padre].Logical != 255)
                     {
                         return true;
                     }
@@ -245,7 +245,7 @@ namespace PanelAnchise
             }
             for (int i = 0; i < 241; i++)
             {
-                if (_TempAGGIORNA[i].Logical != (byte)255)
+                if (_TempAGGIORNA[i].Logical != 255)
                 {
                     // A device whose Father is not a present entry is treated as a root.
                     if (!trovaPadreAggiornaAppoggio(_TempAGGIORNA[i].Father, LoopNum, _NumCentrale)) _TempAGGIORNA[i].Father = 255;
@@ -283,7 +283,7 @@ namespace PanelAnchise
                 }
                 else
                 {
-                    if (_TempAGGIORNA[indice].Logical != (byte)255)
+                    if (_TempAGGIORNA[indice].Logical != 255)
                     {
                         if (!_TempAGGIORNA[indice].disegnato)
                         {
@@ -313,14 +313,14 @@ namespace PanelAnchise
             // Resets every entry so indexes not filled from the grid stay marked empty with 255.
             for (int i = 0; i < 241; i++)     //Tolgo dalla struttura EEPROM i Vecchi dati
             {
-                _TempAGGIORNA[i].Type = (byte)255;
+                _TempAGGIORNA[i].Type = 255;
                 _TempAGGIORNA[i].Address = new byte[4];
                 _TempAGGIORNA[i].Address[0] = 255;
                 _TempAGGIORNA[i].Address[1] = 255;
                 _TempAGGIORNA[i].Address[2] = 255;
                 _TempAGGIORNA[i].Address[3] = 255;
-                _TempAGGIORNA[i].Father = (byte)255;
-                _TempAGGIORNA[i].Logical = (byte)255;
+                _TempAGGIORNA[i].Father = 255;
+                _TempAGGIORNA[i].Logical = 255;
                 _TempAGGIORNA[i].Posizione = "";
                 _TempAGGIORNA[i].disegnato = false;
                 _TempAGGIORNA[i].byByte = 0;
@@ -355,7 +355,7 @@ namespace PanelAnchise
                 {
                     // Cells with logical number 0 count as empty, so a device with number 0 is
                     // never copied.
-                    if (Ord[k, j] != ((byte)0))
+                    if (Ord[k, j] != 0)
                     {
                         int n = Ord[k, j];
                         //Prendo i dati dalla VECCHIA Mappa Griglia Loop
@@ -434,19 +434,19 @@ namespace PanelAnchise
         {
             for (int i = 0; i < 241; i++)
             {
-                _appoggioTemp[i].Type = (byte)255;
+                _appoggioTemp[i].Type = 255;
                 _appoggioTemp[i].Address = new byte[4];
                 _appoggioTemp[i].Address[0] = 255;
                 _appoggioTemp[i].Address[1] = 255;
                 _appoggioTemp[i].Address[2] = 255;
                 _appoggioTemp[i].Address[3] = 255;
-                _appoggioTemp[i].Father = (byte)255;
-                _appoggioTemp[i].Logical = (byte)255;
+                _appoggioTemp[i].Father = 255;
+                _appoggioTemp[i].Logical = 255;
             }
 
             for (int i = 0; i < 241; i++)
             {
-                if (_Ram_Globale.TempLoop[nCent].Tpoint[i].Logical != (byte)255)
+                if (_Ram_Globale.TempLoop[nCent].Tpoint[i].Logical != 255)
                 {
                     _appoggioTemp[i].Type = _Ram_Globale.TempLoop[nCent].Tpoint[i].Type;
                     _appoggioTemp[i].Address[0] = _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[0];
@@ -466,7 +466,7 @@ namespace PanelAnchise
         {
             for (int i = 0; i < 241; i++)
             {
-                if (_appoggioTemp[i].Logical != (byte)255)
+                if (_appoggioTemp[i].Logical != 255)
                 {
                     _Ram_Globale.TempLoop[nCent].Tpoint[i].Type = _appoggioTemp[i].Type;
                     _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[0] = _appoggioTemp[i].Address[0];
@@ -888,7 +888,7 @@ namespace PanelAnchise
             byte[,] grigliaFinale = new byte[241, 241];
             byte[,] grigliaFinale_bis = new byte[241, 241];
             List<int> Figlixd = new List<int>();
-            trovaFigliAggiorna((int)PADRE, nLoop, nCent, Figlixd);
+            trovaFigliAggiorna(PADRE, nLoop, nCent, Figlixd);
             byte validazioneIndice = 0;
             // Groups after the first skip permutation 0, which is the order the base grid already
             // has, so that order is not repeated once per base grid.
@@ -1146,7 +1146,7 @@ namespace PanelAnchise
                         indexPadre++;
                         // The device just placed becomes the parent to search for, and the scan
                         // restarts from index 0 so its first child by index is placed next.
-                        MadreProvvisoria = (byte)(index);
+                        MadreProvvisoria = index;
                         index = 0;
                         continue;
                     }
@@ -1198,7 +1198,7 @@ namespace PanelAnchise
                         }
                         Map[indx, indexPadre] = index;
                         indexPadre++;
-                        MadreProvvisoria = (byte)(index);
+                        MadreProvvisoria = index;
                         index = 0;
                         continue;
                     }
@@ -1223,7 +1223,7 @@ namespace PanelAnchise
             Figli.Clear();
             for (int i = 0; i < 241; i++)
             {
-                if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Logical != (byte)255)
+                if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Logical != 255)
                 {
                     if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Father == Padre)
                     {
@@ -1257,7 +1257,7 @@ namespace PanelAnchise
             Figli.Clear();
             for (int i = 0; i < 241; i++)
             {
-                if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Logical != (byte)255)
+                if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Logical != 255)
                 {
                     if (_Ram_Globale.TempLoop[centrale].Tpoint[i].Father == Padre)
                     {
@@ -1484,12 +1484,12 @@ namespace PanelAnchise
                 myDataSet.Tables[0].Columns.Add(map);
                 for (int i = 0; i < 240; i++)  //costruzione STRUTTURA Logico,Padre,Indirizo Seriale,Tipo
                 {
-                    if (_Ram_Globale.TempLoop[nCent].Tpoint[i].Logical != (byte)255)
+                    if (_Ram_Globale.TempLoop[nCent].Tpoint[i].Logical != 255)
                     {
                         // A read-back entry is shown as a full device only when its Type and all
                         // four address bytes are non-zero; any zero byte gives an empty
                         // placeholder row.
-                        if (_Ram_Globale.TempLoop[nCent].Tpoint[i].Logical != (byte)255 & _Ram_Globale.TempLoop[nCent].Tpoint[i].Type != (byte)0 & _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[0] != 0
+                        if (_Ram_Globale.TempLoop[nCent].Tpoint[i].Logical != 255 & _Ram_Globale.TempLoop[nCent].Tpoint[i].Type != 0 & _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[0] != 0
                             & _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[1] != 0 & _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[2] != 0 & _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[3] != 0)
                         {
                             object[] temp = new object[6];
@@ -1497,7 +1497,7 @@ namespace PanelAnchise
                             temp[1] = _Ram_Globale.TempLoop[nCent].Tpoint[i].Father.ToString("000");
                             // The four address bytes are read big-endian, e.g. {0x01, 0x02, 0x03,
                             // 0x04} gives 0x01020304 = 16909060, shown as hex.
-                            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[i].Address[0]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[1]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[2]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[3]));
+                            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[i].Address[0]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[1]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[2]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[3]));
                             temp[2] = AnchiseFunction.ConvertAny2Any(Convert.ToString(ind), 10, 16);
                             temp[3] = _Ram_Globale.TempLoop[nCent].Tpoint[i].Type;
                             temp[4] = i.ToString();
@@ -2024,15 +2024,15 @@ namespace PanelAnchise
         {
             // Enrolled is cleared to 0 before the device is reset, so the slot stops counting as
             // enrolled (bit 4).
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = (byte)(0);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = (byte)0;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 0;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = 0;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = 0;
             AnchiseGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam],4);
         }
         private void inserisciRamNew(byte addressRam, byte addressTemp)
         {
             // 16 sets only bit 4, the enrolled flag tested by IsBitSet(…, 4).
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = (byte)(16);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 16;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = Convert.ToByte(dgLoop2.Rows[addressTemp].Cells[3].Value.ToString()); //type
             uint val = Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoop2.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10)); //String address
             // byByte is looked up in TempLoop[0] by serial, not in TempLoop[nCent]; with no match
@@ -2081,9 +2081,9 @@ namespace PanelAnchise
         private void inserisciRam(byte addressRam, byte addressTemp)
         {
             AnchiseGeneral.inizializzaDeviceLoop(ref  _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam],4);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = (byte)(16);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 16;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Type;
-            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[0]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[1]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[2]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[3]));
+            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[0]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[1]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[2]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[3]));
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = ind;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Label = StringheFunct.CercaStringa(324, _DatiGlobali.StringheGlobali, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type + 100);
             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.MoreInfo, 0) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type == 1))
@@ -2095,7 +2095,7 @@ namespace PanelAnchise
 
         private void aggiornaRamNew(byte addressRam, byte addressTemp)
         {
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = (byte)(16);  //Enrolled
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 16;  //Enrolled
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = Convert.ToByte(dgLoop2.Rows[addressTemp].Cells[3].Value.ToString());   //TIPO
             uint val = Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoop2.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = val; //String address
@@ -2126,15 +2126,15 @@ namespace PanelAnchise
         }
         private void aggiornaRam(byte addressRam, byte addressTemp)
         {
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = (byte)(16);  //Enrolled
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 16;  //Enrolled
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Type;   //TIPO
-            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[0]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[1]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[2]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[3]));
+            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[0]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[1]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[2]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[3]));
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = ind;
         }
 
         private void aggiornaFisicoNew(byte addressRam, byte addressTemp)
         {
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = (byte)(16);  //Enrolled
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 16;  //Enrolled
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = Convert.ToByte(dgLoop2.Rows[addressTemp].Cells[3].Value.ToString());   //TIPO
             uint val = Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoop2.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = val;
@@ -2157,9 +2157,9 @@ namespace PanelAnchise
         }
         private void aggiornaFisico(byte addressRam, byte addressTemp)
         {
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = (byte)(16);  //Enrolled
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 16;  //Enrolled
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Type;   //TIPO
-            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[0]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[1]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[2]) * ((uint)256) + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[3]));
+            uint ind = Convert.ToUInt32((((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[0]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[1]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[2]) * 256 + _Ram_Globale.TempLoop[nCent].Tpoint[addressTemp].Address[3]));
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = ind;
             AnchiseGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam],4);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Label = StringheFunct.CercaStringa(324, _DatiGlobali.StringheGlobali, _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type + 100);
@@ -2444,9 +2444,9 @@ namespace PanelAnchise
                 _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[1] = 255;
                 _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[2] = 255;
                 _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[3] = 255;
-                _Ram_Globale.TempLoop[nCent].Tpoint[i].Father = (byte)255;
-                _Ram_Globale.TempLoop[nCent].Tpoint[i].Logical = (byte)255;
-                _Ram_Globale.TempLoop[nCent].Tpoint[i].Type = (byte)255;
+                _Ram_Globale.TempLoop[nCent].Tpoint[i].Father = 255;
+                _Ram_Globale.TempLoop[nCent].Tpoint[i].Logical = 255;
+                _Ram_Globale.TempLoop[nCent].Tpoint[i].Type = 255;
             }
             rowprov = 255;
             foreach (DataGridViewRow row in dgLoop2.Rows)
@@ -2497,14 +2497,14 @@ namespace PanelAnchise
                 _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[1] = 255;
                 _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[2] = 255;
                 _Ram_Globale.TempLoop[nCent].Tpoint[i].Address[3] = 255;
-                _Ram_Globale.TempLoop[nCent].Tpoint[i].Father = (byte)255;
-                _Ram_Globale.TempLoop[nCent].Tpoint[i].Logical = (byte)255;
-                _Ram_Globale.TempLoop[nCent].Tpoint[i].Type = (byte)255;
+                _Ram_Globale.TempLoop[nCent].Tpoint[i].Father = 255;
+                _Ram_Globale.TempLoop[nCent].Tpoint[i].Logical = 255;
+                _Ram_Globale.TempLoop[nCent].Tpoint[i].Type = 255;
                 // Serials and byByte are saved before the reset because the packed entries land at
                 // new indexes.
                 indserial[i] = _Ram_Globale.TempLoop[nCent].Tpoint[i].SerialNumeber;
                 bybyte[i] = _Ram_Globale.TempLoop[nCent].Tpoint[i].byByte;
-                _Ram_Globale.TempLoop[nCent].Tpoint[i].byByte = (byte)(255);
+                _Ram_Globale.TempLoop[nCent].Tpoint[i].byByte = 255;
             }
             byte rowprov = 255;
             foreach (DataGridViewRow row in dgLoop2.Rows)
@@ -3192,7 +3192,7 @@ namespace PanelAnchise
             // 
             // toolStripPosizione
             // 
-            this.toolStripPosizione.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.toolStripPosizione.BackColor = System.Drawing.Color.FromArgb(((byte)(224)), ((byte)(224)), ((byte)(224)));
             this.toolStripPosizione.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.toolStripPosizione.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.toolStripPosizione.Name = "toolStripPosizione";
@@ -3208,7 +3208,7 @@ namespace PanelAnchise
             // 
             // btAggiornaAll
             // 
-            this.btAggiornaAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btAggiornaAll.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btAggiornaAll.Location = new System.Drawing.Point(1024, 433);
             this.btAggiornaAll.Name = "btAggiornaAll";
             this.btAggiornaAll.Size = new System.Drawing.Size(191, 25);
@@ -3220,7 +3220,7 @@ namespace PanelAnchise
             // 
             // btOk
             // 
-            this.btOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btOk.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btOk.Location = new System.Drawing.Point(1025, 370);
             this.btOk.Name = "btOk";
             this.btOk.Size = new System.Drawing.Size(191, 25);
@@ -3231,7 +3231,7 @@ namespace PanelAnchise
             // 
             // btExit
             // 
-            this.btExit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btExit.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btExit.Location = new System.Drawing.Point(1024, 402);
             this.btExit.Name = "btExit";
             this.btExit.Size = new System.Drawing.Size(191, 25);
@@ -3276,7 +3276,7 @@ namespace PanelAnchise
             // 
             // btnViewMap
             // 
-            this.btnViewMap.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnViewMap.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnViewMap.Location = new System.Drawing.Point(1025, 339);
             this.btnViewMap.Name = "btnViewMap";
             this.btnViewMap.Size = new System.Drawing.Size(191, 25);
@@ -3287,7 +3287,7 @@ namespace PanelAnchise
             // 
             // btnSetLogic
             // 
-            this.btnSetLogic.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnSetLogic.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnSetLogic.Location = new System.Drawing.Point(1025, 308);
             this.btnSetLogic.Name = "btnSetLogic";
             this.btnSetLogic.Size = new System.Drawing.Size(191, 25);
@@ -3298,7 +3298,7 @@ namespace PanelAnchise
             // 
             // btnAcceptSwap
             // 
-            this.btnAcceptSwap.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnAcceptSwap.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right);
             this.btnAcceptSwap.Location = new System.Drawing.Point(1025, 277);
             this.btnAcceptSwap.Name = "btnAcceptSwap";
             this.btnAcceptSwap.Size = new System.Drawing.Size(191, 25);
@@ -3414,7 +3414,7 @@ namespace PanelAnchise
             this.Controls.Add(this.btOk);
             this.Controls.Add(this.dgLoop2);
             this.Controls.Add(this.btAggiornaAll);
-            this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.SizableToolWindow;
             this.Name = "FormConfrontoLoop";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
