@@ -83,10 +83,10 @@ namespace PanelAnchise
                 cmbActionSilence.Visible = false;
                 // The block combo must be filled before CaricaCommonLine, which reads
                 // cmbBlock.SelectedValue to pick its lines.
-                riempiComboBlock_0(ref cmbBlock, (byte)CLUSTER, PANEL);
+                riempiComboBlock_0(ref cmbBlock, CLUSTER, PANEL);
                 riempiComboHow(ref cmbHow, "0");
                 riempiComboHow(ref cmbFor, "For");
-                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), (byte)CLUSTER, PANEL);
+                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), CLUSTER, PANEL);
                 lblFor.Visible = true;
                 cmbFor.Visible = true;
                 nudFor.Visible = true;
@@ -104,7 +104,7 @@ namespace PanelAnchise
                 pnlOnFF(false);
                 lblActionSilence.Visible = true;
                 cmbActionSilence.Visible = true;
-                riempiActionSilence(ref cmbActionSilence, "1", (byte)CLUSTER, PANEL);
+                riempiActionSilence(ref cmbActionSilence, "1", CLUSTER, PANEL);
             }//Silenzia buzzer
             else if (cmbWhat.SelectedValue.ToString() == "2")
             {
@@ -126,12 +126,12 @@ namespace PanelAnchise
                 nudFor.Visible = false;
                 cmbActionSilence.Visible = false;
                 lblActionSilence.Visible = false;
-                riempiComboBlock_0(ref cmbBlock, (byte)CLUSTER, PANEL);
+                riempiComboBlock_0(ref cmbBlock, CLUSTER, PANEL);
                 // The block is forced to POINT and locked before the lines are loaded, so the line
                 // list always matches points for this action.
                 cmbBlock.SelectedValue = "POINT";
                 cmbBlock.Enabled = false;
-                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), (byte)CLUSTER, PANEL);
+                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), CLUSTER, PANEL);
                 riempiComboHow(ref cmbHow, "4");
                 cmbPuntoStart.Visible = true;
             }//Alimenta uscita
@@ -140,7 +140,7 @@ namespace PanelAnchise
                 pnlOnFF(true);
                 cmbActionSilence.Visible = false;
                 lblActionSilence.Visible = false;
-                riempiComboBlock_5(ref cmbBlock, (byte)CLUSTER, PANEL);
+                riempiComboBlock_5(ref cmbBlock, CLUSTER, PANEL);
                 cmbHow.Enabled = true;
                 cmbPuntoStart.Visible = true;
                 riempiComboHow(ref cmbHow, "5");
@@ -171,8 +171,8 @@ namespace PanelAnchise
                 nudFor.Visible = false;
                 cmbActionSilence.Visible = false;
                 lblActionSilence.Visible = false;
-                riempiComboBlock_9(ref cmbBlock, (byte)CLUSTER, PANEL);
-                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), (byte)CLUSTER, PANEL);
+                riempiComboBlock_9(ref cmbBlock, CLUSTER, PANEL);
+                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), CLUSTER, PANEL);
                 cmbHow.Visible = false;
                 lblHow.Visible = false;
                 cmbPuntoStart.Visible = true;
@@ -182,14 +182,14 @@ namespace PanelAnchise
                 pnlOnFF(false);
                 lblActionSilence.Visible = true;
                 cmbActionSilence.Visible = true;
-                riempiActionSilence(ref cmbActionSilence, "10", (byte)CLUSTER, PANEL);
+                riempiActionSilence(ref cmbActionSilence, "10", CLUSTER, PANEL);
             }//Silenzia buzzer di pannello
             else if (cmbWhat.SelectedValue.ToString() == "11")
             {
                 pnlOnFF(false);
                 lblActionSilence.Visible = true;
                 cmbActionSilence.Visible = true;
-                riempiActionSilence(ref cmbActionSilence, "11", (byte)CLUSTER, PANEL);
+                riempiActionSilence(ref cmbActionSilence, "11", CLUSTER, PANEL);
             }//Tacita buzzer di pannello
             else if (cmbWhat.SelectedValue.ToString() == "12")
             {
@@ -199,11 +199,11 @@ namespace PanelAnchise
                 nudFor.Visible = false;
                 cmbActionSilence.Visible = false;
                 lblActionSilence.Visible = false;
-                riempiComboBlock_0(ref cmbBlock, (byte)CLUSTER, PANEL);
+                riempiComboBlock_0(ref cmbBlock, CLUSTER, PANEL);
                 // Same forced POINT block as for action 4, but with no How choice.
                 cmbBlock.SelectedValue = "POINT";
                 cmbBlock.Enabled = false;
-                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), (byte)CLUSTER, PANEL);
+                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), CLUSTER, PANEL);
                 cmbHow.Visible = false;
                 lblHow.Visible = false;
                 cmbPuntoStart.Visible = true;
@@ -216,12 +216,12 @@ namespace PanelAnchise
                 nudFor.Visible = false;
                 cmbActionSilence.Visible = false;
                 lblActionSilence.Visible = false;
-                riempiComboBlock_0(ref cmbBlock, (byte)CLUSTER, PANEL);
+                riempiComboBlock_0(ref cmbBlock, CLUSTER, PANEL);
                 // Action 13 is forced to ZONE, and the start point is hidden because only the zone
                 // line is used.
                 cmbBlock.SelectedValue = "ZONE";
                 cmbBlock.Enabled = false;
-                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), (byte)CLUSTER, PANEL);
+                CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), CLUSTER, PANEL);
                 cmbHow.Visible = true;
                 cmbPuntoStart.Visible = false;
                 lblPuntoStart.Visible = false;
@@ -232,7 +232,7 @@ namespace PanelAnchise
                 pnlOnFF(true);
                 lblActionSilence.Visible = true;
                 cmbActionSilence.Visible = true;
-                riempiActionSilence(ref cmbActionSilence, "14", (byte)CLUSTER, PANEL);
+                riempiActionSilence(ref cmbActionSilence, "14", CLUSTER, PANEL);
                 cmbHow.Visible = true;
                 cmbPuntoStart.Visible = false;
                 cmbBlock.Visible = false;
@@ -274,7 +274,7 @@ namespace PanelAnchise
                 pnlOnFF(true);
                 lblActionSilence.Visible = true;
                 cmbActionSilence.Visible = true;
-                riempiActionSilence(ref cmbActionSilence, "15", (byte)CLUSTER, PANEL);
+                riempiActionSilence(ref cmbActionSilence, "15", CLUSTER, PANEL);
                 cmbHow.Visible = true;
                 cmbPuntoStart.Visible = false;
                 cmbBlock.Visible = false;
@@ -319,7 +319,7 @@ namespace PanelAnchise
                 pnlOnFF(true);
                 cmbActionSilence.Visible = false;
                 lblActionSilence.Visible = false;
-                riempiComboBlock_17(ref cmbBlock, (byte)CLUSTER, PANEL);
+                riempiComboBlock_17(ref cmbBlock, CLUSTER, PANEL);
                 riempiComboHow(ref cmbHow, "17-HOW");
                 // The zone mask panel is shown only for actions 17 and 19, which carry an audio
                 // zone selection.
@@ -384,7 +384,7 @@ namespace PanelAnchise
                 pnlOnFF(true);
                 cmbActionSilence.Visible = true;
                 lblActionSilence.Visible = true;
-                riempiActionSilence(ref cmbActionSilence, "20", (byte)CLUSTER, PANEL);
+                riempiActionSilence(ref cmbActionSilence, "20", CLUSTER, PANEL);
                 cmbHow.Visible = false;
                 cmbPuntoStart.Visible = false;
                 cmbBlock.Visible = false;

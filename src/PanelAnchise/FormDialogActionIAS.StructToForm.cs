@@ -217,7 +217,7 @@ namespace PanelAnchise
 							// The dialer number comes from the combo's current value; if it is not
 							// a byte, no protocol or event code is loaded.
 							if(byte.TryParse(cmbActionSilence.SelectedValue.ToString(), out selezioneComboDialer)) {
-								if((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 1) {
+								if(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 1) {
 
 									cmbFor.SelectedValue = "CONTACTID";
 
@@ -237,7 +237,7 @@ namespace PanelAnchise
 									byte x4 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.For % 256);
 									string codice = Convert.ToString(x1.ToString() + x2.ToString() + x3.ToString() + x4.ToString());
 									cmbEventCode.SelectedValue = codice.ToString();
-								} else if((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 0) {
+								} else if(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 0) {
 									cmbActionSilence.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.Where.Block;
 									cmbHow.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.How;
 									cmbFor.SelectedValue = "SIA-IP";
@@ -250,7 +250,7 @@ namespace PanelAnchise
 									byte x2 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.Where.Idx % 256);
 									string codice = Convert.ToChar(x1).ToString() + Convert.ToChar(x2).ToString();
 									cmbEventCode.SelectedValue = codice.ToString();
-								} else if((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 2) {
+								} else if(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 2) {
 									byte x1 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.Where.Idx / 256);
 									byte x2 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.Where.Idx % 256);
 									byte x3 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.For / 256);
@@ -260,7 +260,7 @@ namespace PanelAnchise
 									// shown; the other bytes are computed but not displayed.
 									cmbFor.SelectedValue = x1;
 
-								} else if((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 3) {
+								} else if(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.NumTel[selezioneComboDialer].Tipo == 3) {
 									byte x1 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.Where.Idx / 256);
 									byte x2 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.Where.Idx % 256);
 									byte x3 = Convert.ToByte(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.For / 256);
