@@ -309,7 +309,7 @@ namespace PanelAnchise
                 byte _ClusterSel = Convert.ToByte(_A[0]);
                 _ClusterSel = _Ram_Globale.LanCluster[_A[0]].NetworkPrg[_A[0]].MyCluster;
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[oldRow].Cluster = _ClusterSel;
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[oldRow].Panel = _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Convert.ToByte(_A[1])].Hornet.Address;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[oldRow].Panel = _Ram_Globale.LanCluster[_A[0]].Nodo[Convert.ToByte(_A[1])].Hornet.Address;
                 // Zone 65535 stores the location by block and point rather than by zone.
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SnapshotInfo[oldRow].Zone = 65535;
                 // Block packs module and loop into one byte as Modulo*2 + Loop, e.g. Modulo 3,
