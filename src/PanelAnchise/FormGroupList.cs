@@ -310,7 +310,7 @@ namespace PanelAnchise
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[i].GroupId != 0)
                     {
-                        values.Add((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[i].GroupId);
+                        values.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[i].GroupId);
                     }
                 }
             }
@@ -320,7 +320,7 @@ namespace PanelAnchise
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupListIAS[i].GroupId != 0)
                     {
-                        values.Add((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupListIAS[i].GroupId);
+                        values.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupListIAS[i].GroupId);
                     }
                 }
             }
