@@ -374,7 +374,7 @@ namespace PanelAnchise
             // 
             // txtDownloadsurl
             // 
-            this.txtDownloadsurl.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDownloadsurl.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtDownloadsurl.Location = new System.Drawing.Point(137, 83);
             this.txtDownloadsurl.Name = "txtDownloadsurl";
             this.txtDownloadsurl.Size = new System.Drawing.Size(387, 22);
@@ -387,7 +387,7 @@ namespace PanelAnchise
             // 
             this.lblDownloadsurl.AutoSize = true;
             this.lblDownloadsurl.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.lblDownloadsurl.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDownloadsurl.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDownloadsurl.ForeColor = System.Drawing.Color.Black;
             this.lblDownloadsurl.Location = new System.Drawing.Point(9, 83);
             this.lblDownloadsurl.Name = "lblDownloadsurl";
@@ -399,7 +399,7 @@ namespace PanelAnchise
             // label3
             // 
             this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label3.ForeColor = System.Drawing.Color.Black;
             this.label3.Location = new System.Drawing.Point(9, 44);
             this.label3.Name = "label3";
@@ -410,7 +410,7 @@ namespace PanelAnchise
             // 
             // versionfilename
             // 
-            this.versionfilename.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.versionfilename.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.versionfilename.Location = new System.Drawing.Point(137, 41);
             this.versionfilename.Name = "versionfilename";
             this.versionfilename.ReadOnly = true;
@@ -422,7 +422,7 @@ namespace PanelAnchise
             // btnCheckForUpdate
             // 
             this.btnCheckForUpdate.BackColor = System.Drawing.Color.Cornsilk;
-            this.btnCheckForUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCheckForUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCheckForUpdate.Location = new System.Drawing.Point(147, 159);
             this.btnCheckForUpdate.Name = "btnCheckForUpdate";
             this.btnCheckForUpdate.Size = new System.Drawing.Size(387, 36);
@@ -435,7 +435,7 @@ namespace PanelAnchise
             // lblVersion
             // 
             this.lblVersion.AutoSize = true;
-            this.lblVersion.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblVersion.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblVersion.ForeColor = System.Drawing.Color.Black;
             this.lblVersion.Location = new System.Drawing.Point(9, 120);
             this.lblVersion.Name = "lblVersion";
@@ -445,7 +445,7 @@ namespace PanelAnchise
             // 
             // txtVersion
             // 
-            this.txtVersion.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtVersion.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtVersion.Location = new System.Drawing.Point(147, 130);
             this.txtVersion.Name = "txtVersion";
             this.txtVersion.ReadOnly = true;
@@ -466,7 +466,7 @@ namespace PanelAnchise
             // btnUpdate
             // 
             this.btnUpdate.BackColor = System.Drawing.Color.Gold;
-            this.btnUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnUpdate.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnUpdate.Location = new System.Drawing.Point(137, 191);
             this.btnUpdate.Name = "btnUpdate";
             this.btnUpdate.Size = new System.Drawing.Size(387, 36);
@@ -480,7 +480,7 @@ namespace PanelAnchise
             // 
             this.txtUpdateResult.AutoSize = true;
             this.txtUpdateResult.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.txtUpdateResult.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtUpdateResult.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.txtUpdateResult.ForeColor = System.Drawing.Color.Gold;
             this.txtUpdateResult.Location = new System.Drawing.Point(132, 236);
             this.txtUpdateResult.Name = "txtUpdateResult";
