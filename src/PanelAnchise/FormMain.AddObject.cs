@@ -45,14 +45,14 @@ namespace PanelAnchise
                         // device type, so type 5 reads index 105.
                         if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Type == 3)
                         {
-                            _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Label = StringheFunct.CercaStringa(249, _DatiGlobali.StringheGlobali, 100 + (int)Convert.ToByte(type), true);
+                            _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Label = StringheFunct.CercaStringa(249, _DatiGlobali.StringheGlobali, 100 + Convert.ToByte(type), true);
                             // On protocol type 3, only device types 32 and 33 keep the father
                             // passed in. Every other type gets 255.
-                            if ((int)_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Type != 32 && (int)_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Type != 33)
+                            if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Type != 32 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Type != 33)
                                 _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].Father = byte.MaxValue;
                         }
                         else
-                            _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Label = StringheFunct.CercaStringa(110, _DatiGlobali.StringheGlobali, 100 + (int)Convert.ToByte(type), true);
+                            _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].CommonLinePrg.Label = StringheFunct.CercaStringa(110, _DatiGlobali.StringheGlobali, 100 + Convert.ToByte(type), true);
                         // 255 is the value used here for "no extended data yet". The device is
                         // also marked as not drawn, so the loop view draws it again.
                         _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[A[3]].LoopPrg[A[4]].Device[index].ExtendedDataIndex = byte.MaxValue;
@@ -71,7 +71,7 @@ namespace PanelAnchise
                         // Column 0 of the grid holds the device address, so the row is searched by
                         // value rather than taken from the address. If no row matches, rigaIndex
                         // stays -1 and indexing Rows with it throws.
-                        foreach (DataGridViewRow dataGridViewRow in (IEnumerable)ucLoop.dgDevice.Rows)
+                        foreach (DataGridViewRow dataGridViewRow in ucLoop.dgDevice.Rows)
                         {
                             if (Convert.ToInt32(dataGridViewRow.Cells[0].Value) == index)
                             {
@@ -123,15 +123,15 @@ namespace PanelAnchise
                             // father selects the variant. 1 clears the model and enrols the first
                             // loop, NAC and relay modules. 2 marks the node as a repeater, with
                             // IsPanel 0. 3 sets the micro model string.
-                            if (father == (byte)1)
+                            if (father == 1)
                             {
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].MODELLO = "";
-                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].NacsModule[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].RelayModule[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].NacsModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].RelayModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Model = 3;
                             }
-                            else if (father == (byte)3)
+                            else if (father == 3)
                             {
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].MODELLO = "PRAESIDIA-MICRO";
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Model = 3;
@@ -142,7 +142,7 @@ namespace PanelAnchise
                             // cabinet. The LED module and its printer get the same value.
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Slot = byte.MaxValue;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Cabinet = byte.MaxValue;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Flag.IsPanel = (byte)1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Flag.IsPanel = 1;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LedModule[0].BoardCfg.SLot = byte.MaxValue;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LedModule[0].BoardCfg.Position = byte.MaxValue;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LedModule[0].HasPrinter = byte.MaxValue;
@@ -152,10 +152,10 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Hornet.Address = Convert.ToByte(lun1Pos);
                             // Repeaters are set up like panels first, and then these fields are
                             // overwritten.
-                            if (father == (byte)2)
+                            if (father == 2)
                             {
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].MODELLO = "";
-                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Flag.IsPanel = (byte)0;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Flag.IsPanel = 0;
                                 _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].MODELLO = "REPEATER-HORNET";
                             }
                             // A[1] is changed here and is not restored, so after this call the
@@ -171,8 +171,8 @@ namespace PanelAnchise
                             {
                                 A[1] = 1;
                                 AggiungiModuloCan(3);
-                                _Ram_Globale.LanCluster[A[0]].Nodo[1].Hornet.Address = (byte)1;
-                                _Ram_Globale.LanCluster[A[0]].NetworkPrg[1].HornetGateway = (byte)1;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[1].Hornet.Address = 1;
+                                _Ram_Globale.LanCluster[A[0]].NetworkPrg[1].HornetGateway = 1;
                                 break;
                             }
                             break;
@@ -203,13 +203,13 @@ namespace PanelAnchise
                         if (!_Ram_Globale.LanCluster[clusterIndex].Nodo[1].IsPresente)
                         {
                             AnchiseGeneral.inizailizzaNodo(ref _Ram_Globale.LanCluster[clusterIndex].Nodo[1], _DatiGlobali, "PRAESIDIA");
-                            if (father == (byte)1)
+                            if (father == 1)
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[1].MODELLO = "";
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Pin_Panel = _Ram_Globale.CurrentUser.Pin_Panel;
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].IsPresente = true;
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Panel.Info.Slot = byte.MaxValue;
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Panel.Info.Cabinet = byte.MaxValue;
-                            _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Panel.Flag.IsPanel = (byte)0;
+                            _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Panel.Flag.IsPanel = 0;
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].LedModule[0].BoardCfg.SLot = byte.MaxValue;
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].LedModule[0].BoardCfg.Position = byte.MaxValue;
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].LedModule[0].HasPrinter = byte.MaxValue;
@@ -217,9 +217,9 @@ namespace PanelAnchise
                             // The channel is set to communication type 2 with the ip and port
                             // given by the caller.
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Repeater[0].Flag.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[clusterIndex].Nodo[1].Repeater[0].Flag.Enrolled, (byte)0, true);
-                            _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[1].HornetGateway = (byte)1;
+                            _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[1].HornetGateway = 1;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].IPAddress = ip;
-                            _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].TipoComm = (byte)2;
+                            _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].TipoComm = 2;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].SerialeLocale.NumPorta = port;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].hornetGateway = false;
                             break;
@@ -254,11 +254,11 @@ namespace PanelAnchise
                             {
                                 AnchiseGeneral.inizializzaCanale(ref _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex]);
                                 AnchiseGeneral.inizailizzaNodo(ref _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex], _DatiGlobali, "PRAESIDIA");
-                                if (father == (byte)1)
+                                if (father == 1)
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].MODELLO = "";
-                                else if (father == (byte)3)
+                                else if (father == 3)
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].MODELLO = "PRAESIDIA-MICRO";
-                                else if (father == (byte)4)
+                                else if (father == 4)
                                 {
                                     // With father 4 the node is set up for voice evacuation: the
                                     // ultra model, UltraType 1, panel at cabinet 0 slot 0, FPAM at
@@ -268,23 +268,23 @@ namespace PanelAnchise
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].MODELLO = "PRAESIDIA-ULTRA";
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Panel.Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 102, true) + Convert.ToString(nodoIndex);
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Hornet.Address = (byte)nodoIndex;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].UltraType = (byte)1;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Panel.Info.Cabinet = (byte)0;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Panel.Info.Slot = (byte)0;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PanelFPAMIAS.Info.Slot = (byte)1;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PanelFPAMIAS.Info.Cabinet = (byte)0;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].UltraType = 1;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Panel.Info.Cabinet = 0;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Panel.Info.Slot = 0;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PanelFPAMIAS.Info.Slot = 1;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PanelFPAMIAS.Info.Cabinet = 0;
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].FPMCPU_present = true;
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].FPAM_present = true;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].IFAMEVACModulePrg.BoardCfg.Position = (byte)0;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PSUModule[0].BoardCfg.Position = (byte)0;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PSUModule[0].Arbitraggio = (byte)1;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].IFAMEVACModulePrg.BoardCfg.Position = 0;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PSUModule[0].BoardCfg.Position = 0;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].PSUModule[0].Arbitraggio = 1;
                                     // Module entry 1 of the IAS CAN status is given position 15
                                     // and type 2 and is marked present.
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].CanStatusIAS.Modules[1].Position = (byte)15;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].CanStatusIAS.Modules[1].Tipo = (byte)2;
-                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].CanStatusIAS.Modules[1].ModuleFlag.Presence = (byte)1;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].CanStatusIAS.Modules[1].Position = 15;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].CanStatusIAS.Modules[1].Tipo = 2;
+                                    _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].CanStatusIAS.Modules[1].ModuleFlag.Presence = 1;
                                 }
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].Pin_Panel = _Ram_Globale.CurrentUser.Pin_Panel;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].IsPresente = true;
@@ -296,7 +296,7 @@ namespace PanelAnchise
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].LedModule[0].BoardCfg.Position = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].LedModule[0].HasPrinter = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].IPAddress = ip;
-                                _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].TipoComm = (byte)2;
+                                _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].TipoComm = 2;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].SerialeLocale.NumPorta = port;
                                 _Ram_Globale.LanCluster[clusterIndex].IsRepeater = false;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].hornetGateway = false;
@@ -331,29 +331,29 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IsPresente = true;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Slot = byte.MaxValue;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Cabinet = byte.MaxValue;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Flag.IsPanel = (byte)1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Flag.IsPanel = 1;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LedModule[0].BoardCfg.SLot = byte.MaxValue;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LedModule[0].BoardCfg.Position = byte.MaxValue;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].LedModule[0].HasPrinter = byte.MaxValue;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 102, true) + Convert.ToString(lun1Pos);
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Hornet.Address = Convert.ToByte(lun1Pos);
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].UltraType = (byte)1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].UltraType = 1;
                             // Unlike "nodo", the cabinet and slot are set back from 255 to 0 here,
                             // after the defaults above.
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Cabinet = (byte)0;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Slot = (byte)0;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PanelFPAMIAS.Info.Slot = (byte)1;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PanelFPAMIAS.Info.Cabinet = (byte)0;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Cabinet = 0;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].Panel.Info.Slot = 0;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PanelFPAMIAS.Info.Slot = 1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PanelFPAMIAS.Info.Cabinet = 0;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].FPMCPU_present = true;
                             _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].FPAM_present = true;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.Position = (byte)0;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PSUModule[0].BoardCfg.Position = (byte)0;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PSUModule[0].Arbitraggio = (byte)1;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].CanStatusIAS.Modules[1].Position = (byte)15;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].CanStatusIAS.Modules[1].Tipo = (byte)2;
-                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].CanStatusIAS.Modules[1].ModuleFlag.Presence = (byte)1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.Position = 0;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PSUModule[0].BoardCfg.Position = 0;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].PSUModule[0].Arbitraggio = 1;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].CanStatusIAS.Modules[1].Position = 15;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].CanStatusIAS.Modules[1].Tipo = 2;
+                            _Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].CanStatusIAS.Modules[1].ModuleFlag.Presence = 1;
                             // A[1] is left pointing at the new node, or at node 1 when the gateway
                             // branch runs.
                             A[1] = lun1Pos;
@@ -364,8 +364,8 @@ namespace PanelAnchise
                             {
                                 A[1] = 1;
                                 AggiungiModuloCan(3);
-                                _Ram_Globale.LanCluster[A[0]].Nodo[1].Hornet.Address = (byte)1;
-                                _Ram_Globale.LanCluster[A[0]].NetworkPrg[1].HornetGateway = (byte)1;
+                                _Ram_Globale.LanCluster[A[0]].Nodo[1].Hornet.Address = 1;
+                                _Ram_Globale.LanCluster[A[0]].NetworkPrg[1].HornetGateway = 1;
                                 break;
                             }
                             break;
@@ -397,35 +397,35 @@ namespace PanelAnchise
                             {
                                 AnchiseGeneral.inizializzaCanale(ref _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[lun1Pos]);
                                 AnchiseGeneral.inizailizzaNodo(ref _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos], _DatiGlobali, "PRAESIDIA");
-                                if (father == (byte)1)
+                                if (father == 1)
                                     _Ram_Globale.LanCluster[clusterIndex].Nodo[1].MODELLO = "";
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].MODELLO = "PRAESIDIA-ULTRA";
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Pin_Panel = _Ram_Globale.CurrentUser.Pin_Panel;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].IsPresente = true;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Info.Slot = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Info.Cabinet = byte.MaxValue;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Flag.IsPanel = (byte)1;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Flag.IsPanel = 1;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].LedModule[0].BoardCfg.SLot = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].LedModule[0].BoardCfg.Position = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].LedModule[0].HasPrinter = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Label = StringheFunct.CercaStringa(244, _DatiGlobali.StringheGlobali, 102, true) + Convert.ToString(lun1Pos);
                                 // The Hornet address here is the cluster index, not the node slot.
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Hornet.Address = Convert.ToByte(clusterIndex);
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].UltraType = (byte)1;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Info.Cabinet = (byte)0;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Info.Slot = (byte)0;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PanelFPAMIAS.Info.Slot = (byte)1;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PanelFPAMIAS.Info.Cabinet = (byte)0;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].UltraType = 1;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Info.Cabinet = 0;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].Panel.Info.Slot = 0;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PanelFPAMIAS.Info.Slot = 1;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PanelFPAMIAS.Info.Cabinet = 0;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].FPMCPU_present = true;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].FPAM_present = true;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.Position = (byte)0;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = (byte)1;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PSUModule[0].BoardCfg.Position = (byte)0;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PSUModule[0].Arbitraggio = (byte)1;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].CanStatusIAS.Modules[1].Position = (byte)15;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].CanStatusIAS.Modules[1].Tipo = (byte)2;
-                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].CanStatusIAS.Modules[1].ModuleFlag.Presence = (byte)1;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].IFAMEVACModulePrg.BoardCfg.Position = 0;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PSUModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PSUModule[0].BoardCfg.Position = 0;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].PSUModule[0].Arbitraggio = 1;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].CanStatusIAS.Modules[1].Position = 15;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].CanStatusIAS.Modules[1].Tipo = 2;
+                                _Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].CanStatusIAS.Modules[1].ModuleFlag.Presence = 1;
                                 break;
                             }
                             ++lun1Pos;

@@ -557,7 +557,7 @@ namespace PanelAnchise
                                         // it is saved as BMP, so the exported file uses that pixel
                                         // format.
                                         Bitmap image1 = new Bitmap(image.Width, image.Height, PixelFormat.Format16bppRgb565);
-                                        using (Graphics g = Graphics.FromImage((System.Drawing.Image)image1))
+                                        using (Graphics g = Graphics.FromImage(image1))
                                         {
                                             g.DrawImage(image, 0, 0);
                                         }
@@ -609,10 +609,10 @@ namespace PanelAnchise
                                     // shifted by 17. For example x 1000 becomes 607.6, rounded to
                                     // 608.
                                     double m;
-                                    m = (double)xp;
+                                    m = xp;
                                     m = (m * 60.76) / 100;
                                     xp = Convert.ToUInt16(m);
-                                    m = (double)yp;
+                                    m = yp;
                                     m = (m * 56.92) / 100;
                                     yp = Convert.ToUInt16(m);
 
@@ -620,13 +620,13 @@ namespace PanelAnchise
                                 else
                                 {
                                     double m;
-                                    m = (double)xp;
+                                    m = xp;
                                     // x 500 becomes 822.9, rounded to 823. Convert.ToUInt16 throws
                                     // for results above 65535, which happens for x above about
                                     // 39800.
                                     m = (m * 164.58) / 100;
                                     xp = Convert.ToUInt16(m);
-                                    m = (double)yp;
+                                    m = yp;
                                     m = (m * 175.67) / 100;
                                     yp = Convert.ToUInt16(m);
                                 }

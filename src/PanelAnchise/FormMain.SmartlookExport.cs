@@ -83,7 +83,7 @@ namespace PanelAnchise
                         // stringa keeps its initial value for the node's other rows.
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[i].FPMCPU_present)
                         {
-                            valori[0] = _Ram_Globale.LanCluster[Cluster].Nodo[i].BmsPrg[(int)_Ram_Globale.LanCluster[Cluster].Nodo[i].Hornet.Address];
+                            valori[0] = _Ram_Globale.LanCluster[Cluster].Nodo[i].BmsPrg[_Ram_Globale.LanCluster[Cluster].Nodo[i].Hornet.Address];
                             valori[1] = _Ram_Globale.LanCluster[Cluster].Nodo[i].Panel.Label;
                             // 49310 is the code of the panel row itself; the node's own boards
                             // follow from 49320.
@@ -117,7 +117,7 @@ namespace PanelAnchise
                         }
                         else if (_Ram_Globale.LanCluster[Cluster].Nodo[i].FPAM_present)
                         {
-                            valori[0] = _Ram_Globale.LanCluster[Cluster].Nodo[i].BmsPrgIAS[(int)_Ram_Globale.LanCluster[Cluster].Nodo[i].Hornet.Address];
+                            valori[0] = _Ram_Globale.LanCluster[Cluster].Nodo[i].BmsPrgIAS[_Ram_Globale.LanCluster[Cluster].Nodo[i].Hornet.Address];
                             valori[1] = _Ram_Globale.LanCluster[Cluster].Nodo[i].Panel.Label;
                             valori[2] = "49310";
                             stringa = valori[0].ToString();

@@ -47,7 +47,7 @@ namespace PanelAnchise {
                                 // Loads device test data for the current cluster and node, A[0]
                                 // and A[1], limited by the Seconds and TIPOTEST chosen in the
                                 // dialog.
-                                ds = Database.LoadDevice_TEST(ref _Ram_Globale, _Ram_Globale.Soluzione.ID_SOLUZIONE, A[0], A[1], 0, 0, (uint)frmSolution.Seconds, frmSolution.TIPOTEST, myAcccessConn);
+                                ds = Database.LoadDevice_TEST(ref _Ram_Globale, _Ram_Globale.Soluzione.ID_SOLUZIONE, A[0], A[1], 0, 0, frmSolution.Seconds, frmSolution.TIPOTEST, myAcccessConn);
                                 if (ds != null) {
                                     report.RiempiGridfromDB(ref report.dgLampade, 0, ds, (byte)frmSolution.TIPOTEST);
                                 }
@@ -75,7 +75,7 @@ namespace PanelAnchise {
                                     // Convert.ToByte throws OverflowException if the cluster index
                                     // in A[0] is outside 0 to 255.
                                     byte cavo = Convert.ToByte(A[0]);
-                                    ds = Database.LoadWALKTEST(ref _Ram_Globale, cavo, A[1], myAcccessConn, (uint)frmSolution.TIPOTEST, "", (uint)frmSolution.Seconds);
+                                    ds = Database.LoadWALKTEST(ref _Ram_Globale, cavo, A[1], myAcccessConn, (uint)frmSolution.TIPOTEST, "", frmSolution.Seconds);
                                     if (ds != null) {
                                         report.RiempiGridWalkTestDB(ds);
                                     }
@@ -127,7 +127,7 @@ namespace PanelAnchise {
                             OleDbConnection myAcccessConn = new OleDbConnection();
 
                             if (Database.ApriChiudiConnessione(ref myAcccessConn, "", "", AnchiseGeneral.PathDataDB(), true)) {
-                                ds = Database.LoadDevice_TEST(ref _Ram_Globale, _Ram_Globale.Soluzione.ID_SOLUZIONE, A[0], A[1], 0, 0, (uint)frmSolution.Seconds, frmSolution.TIPOTEST, myAcccessConn);
+                                ds = Database.LoadDevice_TEST(ref _Ram_Globale, _Ram_Globale.Soluzione.ID_SOLUZIONE, A[0], A[1], 0, 0, frmSolution.Seconds, frmSolution.TIPOTEST, myAcccessConn);
                                 if (ds != null) {
                                     // Test types up to 6 fill the lamp grid and higher types fill
                                     // the point grid, so both share one query but go to different

@@ -281,7 +281,7 @@ namespace PanelAnchise
 					// writes.
 					byte gatewayNode = 0;
 					byte nodeIndex = 0;
-					while ((int)nodeIndex < 49)
+					while (nodeIndex < 49)
 					{
 						if (_Ram_Globale.LanCluster[A[0]].Nodo[nodeIndex].IsPresente && _Ram_Globale.LanCluster[A[0]].NetworkPrg[nodeIndex].HornetGateway == 1)
 						{
@@ -709,7 +709,7 @@ namespace PanelAnchise
 							ucFiltroEventi ucFiltroEventi = (ucFiltroEventi)panelMainDock.Controls.Find(panelMainDock.Tag.ToString(), true)[0];
 							// Only filter types 0 and 2 are written; any other type leaves scritto
 							// false.
-							if ((int)ucFiltroEventi.tipoFiltro == 0 || (int)ucFiltroEventi.tipoFiltro == 2)
+							if (ucFiltroEventi.tipoFiltro == 0 || ucFiltroEventi.tipoFiltro == 2)
 							{
 								AggiornaStrutturaContenuto("ucFiltroEventi");
 								// A non-zero IndexRepeater sends the write to that repeater with
@@ -1182,7 +1182,7 @@ namespace PanelAnchise
 						case "ucReport":
 						{
 							ucReport ucReport = (ucReport)panelMainDock.Controls.Find("ucReport", true)[0];
-							if (((System.Windows.Forms.TabControl)ucReport.mtbReport).SelectedTab.Tag.ToString() == "_EmergencyLight")
+							if (ucReport.mtbReport.SelectedTab.Tag.ToString() == "_EmergencyLight")
 							{
 								if (ucReport.cmbModulo.SelectedValue != null)
 								{
@@ -1196,9 +1196,9 @@ namespace PanelAnchise
 									// value 255 means all modules 0 to 7, with half 0.
 									if (emergencyItem != byte.MaxValue)
 									{
-										emergencyFirstModule = Convert.ToByte((int)Convert.ToByte(emergencyItem) / 2);
-										emergencyEndModule = Convert.ToByte((int)emergencyFirstModule + 1);
-										emergencyHalf = Convert.ToByte((int)Convert.ToByte(emergencyItem) % 2);
+										emergencyFirstModule = Convert.ToByte(Convert.ToByte(emergencyItem) / 2);
+										emergencyEndModule = Convert.ToByte(emergencyFirstModule + 1);
+										emergencyHalf = Convert.ToByte(Convert.ToByte(emergencyItem) % 2);
 									}
 									else
 									{
@@ -1211,7 +1211,7 @@ namespace PanelAnchise
 										// Only enrolled modules are written. There is a 1-second
 										// pause after each one. scritto holds only the result of the
 										// last write; if no module is enrolled, it stays false.
-										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)emergencyModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[emergencyModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
 											scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(emergencyModule), Convert.ToByte(emergencyHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
@@ -1221,7 +1221,7 @@ namespace PanelAnchise
 								}
 								break;
 							}
-							if (((System.Windows.Forms.TabControl)ucReport.mtbReport).SelectedTab.Tag.ToString() == "_Diagnostica" && ucReport.cmbModuloD.SelectedValue != null)
+							if (ucReport.mtbReport.SelectedTab.Tag.ToString() == "_Diagnostica" && ucReport.cmbModuloD.SelectedValue != null)
 							{
 								ucReport.AggiornaDataServizio(Convert.ToInt32(ucReport.cmbModuloD.SelectedValue.ToString()), ucReport.dgPoint);
 								byte diagnosticItem = Convert.ToByte(ucReport.cmbModuloD.SelectedValue.ToString());
@@ -1230,9 +1230,9 @@ namespace PanelAnchise
 								byte diagnosticHalf = 0;
 								if (diagnosticItem != byte.MaxValue)
 								{
-									diagnosticFirstModule = Convert.ToByte((int)Convert.ToByte(diagnosticItem) / 2);
-									diagnosticEndModule = Convert.ToByte((int)diagnosticFirstModule + 1);
-									diagnosticHalf = Convert.ToByte((int)Convert.ToByte(diagnosticItem) % 2);
+									diagnosticFirstModule = Convert.ToByte(Convert.ToByte(diagnosticItem) / 2);
+									diagnosticEndModule = Convert.ToByte(diagnosticFirstModule + 1);
+									diagnosticHalf = Convert.ToByte(Convert.ToByte(diagnosticItem) % 2);
 								}
 								else
 								{
@@ -1240,9 +1240,9 @@ namespace PanelAnchise
 									diagnosticEndModule = Convert.ToByte(8);
 								}
 								byte diagnosticModule = diagnosticFirstModule;
-								while ((int)diagnosticModule < (int)diagnosticEndModule)
+								while (diagnosticModule < diagnosticEndModule)
 								{
-									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)diagnosticModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+									if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[diagnosticModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 									{
 										scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(diagnosticModule), Convert.ToByte(diagnosticHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 										Thread.Sleep(1000);
@@ -1263,9 +1263,9 @@ namespace PanelAnchise
 								byte reportDiagHalf = 0;
 								if (reportDiagItem != byte.MaxValue)
 								{
-									reportDiagFirstModule = Convert.ToByte((int)Convert.ToByte(reportDiagItem) / 2);
-									reportDiagEndModule = Convert.ToByte((int)reportDiagFirstModule + 1);
-									reportDiagHalf = Convert.ToByte((int)Convert.ToByte(reportDiagItem) % 2);
+									reportDiagFirstModule = Convert.ToByte(Convert.ToByte(reportDiagItem) / 2);
+									reportDiagEndModule = Convert.ToByte(reportDiagFirstModule + 1);
+									reportDiagHalf = Convert.ToByte(Convert.ToByte(reportDiagItem) % 2);
 								}
 								else
 								{
@@ -1283,9 +1283,9 @@ namespace PanelAnchise
 								try
 								{
 									byte reportDiagModule = reportDiagFirstModule;
-									while ((int)reportDiagModule < (int)reportDiagEndModule)
+									while (reportDiagModule < reportDiagEndModule)
 									{
-										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)reportDiagModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[reportDiagModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
 											scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportDiagModule), Convert.ToByte(reportDiagHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
@@ -1315,9 +1315,9 @@ namespace PanelAnchise
 								byte reportLampHalf = 0;
 								if (reportLampItem != byte.MaxValue)
 								{
-									reportLampFirstModule = Convert.ToByte((int)Convert.ToByte(reportLampItem) / 2);
-									reportLampEndModule = Convert.ToByte((int)reportLampFirstModule + 1);
-									reportLampHalf = Convert.ToByte((int)Convert.ToByte(reportLampItem) % 2);
+									reportLampFirstModule = Convert.ToByte(Convert.ToByte(reportLampItem) / 2);
+									reportLampEndModule = Convert.ToByte(reportLampFirstModule + 1);
+									reportLampHalf = Convert.ToByte(Convert.ToByte(reportLampItem) % 2);
 								}
 								else
 								{
@@ -1333,9 +1333,9 @@ namespace PanelAnchise
 								try
 								{
 									byte reportLampModule = reportLampFirstModule;
-									while ((int)reportLampModule < (int)reportLampEndModule)
+									while (reportLampModule < reportLampEndModule)
 									{
-										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[(int)reportLampModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+										if (_Ram_Globale.LanCluster[A[0]].Nodo[A[1]].LoopModulePrg[reportLampModule].BoardCfg.BoardCfg_Flags.Enrolled == 1)
 										{
 											scritto = _Comm.Write(29, ref _Ram_Globale, ref pbbReW, Convert.ToByte(reportLampModule), Convert.ToByte(reportLampHalf), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 											Thread.Sleep(1000);
