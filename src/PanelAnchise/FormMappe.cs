@@ -109,7 +109,7 @@ namespace PanelAnchise
                     {
                         // -1 marks an empty grid cell. Any other value is a device number and is
                         // used directly as an index into Device[].
-                        if (CentraliGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x] != -1)
+                        if (CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x] != -1)
                         {
                             //Partiamo filtrando se sono entrambi non enrolled
                             //Se almeno uno dei due è "enrolled" poi lo aggiungiamo 
@@ -118,12 +118,12 @@ namespace PanelAnchise
                             //il controllo è fatto anche dopo 
                             if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[x].CommonLinePrg.Flags.Enrolled == 16) ||
                                 (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled == 16) ||
-                                (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[CentraliGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x]].CommonLinePrg.Flags.Enrolled == 16))
+                                (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x]].CommonLinePrg.Flags.Enrolled == 16))
                             {
                                 // Fills Figli for this device so the connector flag can be decided
                                 // before creaNodo runs. creaNodo calls trovaFigli again and
                                 // overwrites the list.
-                                trovaFigli(CentraliGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x], LoopNum, nCent);
+                                trovaFigli(CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x], LoopNum, nCent);
                                 bool disegnaConnettore = false;
                                 if (Figli.Count > 0)
                                 {
@@ -133,7 +133,7 @@ namespace PanelAnchise
                                 // xRadice 160 and yRadice 50 offset the whole map. At column 0 the
                                 // number label sits at 160 - 135 = 25 px, so the 160 leaves room
                                 // for that label to the left of the first icon.
-                                creaNodo(CentraliGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x], DimIcoLoop, i, x, true, 160, 50, imgLST_Apollo, disegnaConnettore, ref pannello, LoopNum, nCent);  //indico il nodo radice. Il livello inserito non è piu attendibile.
+                                creaNodo(CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x], DimIcoLoop, i, x, true, 160, 50, imgLST_Apollo, disegnaConnettore, ref pannello, LoopNum, nCent);  //indico il nodo radice. Il livello inserito non è piu attendibile.
                                 GC.Collect();
                             }
                         }
@@ -160,22 +160,22 @@ namespace PanelAnchise
                 {
                     for (int x = 0; 241 > x; x++)
                     {
-                        if (AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x] != -1)
+                        if (AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x] != -1)
                         {
                             // A cell is drawn when its row or column device has Logical other than
                             // 255, or when the device in the cell itself has Logical other than
                             // 255. Only a cell where all three are 255 is skipped.
                             if (!((_Ram_Globale.TempLoop[nCent].Tpoint[x].Logical == 255) && (_Ram_Globale.TempLoop[nCent].Tpoint[i].Logical == 255)) || 
-                                ((_Ram_Globale.TempLoop[nCent].Tpoint[AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x]].Logical != 255)))
+                                ((_Ram_Globale.TempLoop[nCent].Tpoint[AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x]].Logical != 255)))
                             {
-                                trovaFigliAggiorna(AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x], LoopNum, nCent);
+                                trovaFigliAggiorna(AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x], LoopNum, nCent);
                                 bool disegnaConnettore = false;
                                 if (Figli.Count > 0)
                                 {
                                     disegnaConnettore = true;
                                 }
                                 else { disegnaConnettore = false; }
-                                creaNodoAggiorna(AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x], DimIcoLoop, i, x, true, 160, 50, imgLST_Apollo, disegnaConnettore, ref pannello, LoopNum, nCent);  //indico il nodo radice. Il livello inserito non è piu attendibile.
+                                creaNodoAggiorna(AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x], DimIcoLoop, i, x, true, 160, 50, imgLST_Apollo, disegnaConnettore, ref pannello, LoopNum, nCent);  //indico il nodo radice. Il livello inserito non è piu attendibile.
                                 GC.Collect();
                             }
                         }
@@ -201,22 +201,22 @@ namespace PanelAnchise
                 {
                     for (int x = 0; 241 > x; x++)
                     {
-                        if (AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x] != -1)
+                        if (AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x] != -1)
                         {
                             // Same rule as in creaLoopZoneAggiorna: the cell is skipped only when
                             // its row, its column and its own device all have Logical 255 in
                             // _TempAGGIORNA.
                             if (!((_TempAGGIORNA[x].Logical == 255) && (_TempAGGIORNA[i].Logical == 255)) ||
-                                ((_TempAGGIORNA[AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x]].Logical != 255)))
+                                ((_TempAGGIORNA[AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x]].Logical != 255)))
                             {
-                                trovaFigliAggiorna(AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x], LoopNum, nCent);
+                                trovaFigliAggiorna(AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x], LoopNum, nCent);
                                 bool disegnaConnettore = false;
                                 if (Figli.Count > 0)
                                 {
                                     disegnaConnettore = true;
                                 }
                                 else { disegnaConnettore = false; }
-                                creaNodoAggiornaApoggio(AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)LoopNum].Griglia[i, x], DimIcoLoop, i, x, true, 160, 50, imgLST_Apollo, disegnaConnettore, ref pannello, LoopNum, nCent);  //indico il nodo radice. Il livello inserito non è piu attendibile.
+                                creaNodoAggiornaApoggio(AggiornaGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, x], DimIcoLoop, i, x, true, 160, 50, imgLST_Apollo, disegnaConnettore, ref pannello, LoopNum, nCent);  //indico il nodo radice. Il livello inserito non è piu attendibile.
                                 GC.Collect();
                             }
                         }
@@ -256,7 +256,7 @@ namespace PanelAnchise
             {
                 for (int x = 0; x < 241; x++)
                 {
-                    if (CentraliGrigliaLoops[nCent].GrigliaLoops[(int)nLoop].Griglia[i, x] == nodo)
+                    if (CentraliGrigliaLoops[nCent].GrigliaLoops[nLoop].Griglia[i, x] == nodo)
                     {
                         cordinate[0] = i;
                         cordinate[1] = x;
@@ -277,7 +277,7 @@ namespace PanelAnchise
             {
                 for (int x = 0; x < 241; x++)
                 {
-                    if (AggiornaGrigliaLoops[nCent].GrigliaLoops[(int)nLoop].Griglia[i, x] == nodo)
+                    if (AggiornaGrigliaLoops[nCent].GrigliaLoops[nLoop].Griglia[i, x] == nodo)
                     {
                         cordinate[0] = i;
                         cordinate[1] = x;
@@ -698,7 +698,7 @@ namespace PanelAnchise
                 labLink.Text = labLink.Text + nodo.ToString("000");
                 labLink.Text = labLink.Text + Environment.NewLine;
                 // Packs the four address bytes big-endian into one 32-bit value.
-                UInt32 sABC = (UInt32)((((_TempAGGIORNA[nodo].Address[0] * 256u) + _TempAGGIORNA[nodo].Address[1]) * 256u) + _TempAGGIORNA[nodo].Address[2]) * 256u + _TempAGGIORNA[nodo].Address[3];
+                UInt32 sABC = ((((_TempAGGIORNA[nodo].Address[0] * 256u) + _TempAGGIORNA[nodo].Address[1]) * 256u) + _TempAGGIORNA[nodo].Address[2]) * 256u + _TempAGGIORNA[nodo].Address[3];
                 labLink.Text = labLink.Text + AnchiseFunction.ConvertAny2Any(Convert.ToString(sABC), 10, 16);
                 toolTip2.SetToolTip(labLink, labLink.Text);
 
@@ -1029,7 +1029,7 @@ namespace PanelAnchise
                 labLink.Text = labLink.Text + Environment.NewLine;
                 // Same big-endian packing as in creaNodoAggiornaApoggio, reading the four bytes
                 // from TempLoop.
-                UInt32 sABC = (UInt32)((((_Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[0] * 256u) + _Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[1]) * 256u) + _Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[2]) * 256u + _Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[3];
+                UInt32 sABC = ((((_Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[0] * 256u) + _Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[1]) * 256u) + _Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[2]) * 256u + _Ram_Globale.TempLoop[nCent].Tpoint[nodo].Address[3];
                 labLink.Text = labLink.Text + AnchiseFunction.ConvertAny2Any(Convert.ToString(sABC), 10, 16);
                 toolTip2.SetToolTip(labLink, labLink.Text);
 
