@@ -333,19 +333,19 @@ namespace PanelAnchise
                         vuMeterLED1.Volume = (Convert.ToInt32(colorSlider.Value) * 15) / 100;
                         // Slider to dB: 0 gives -40 dB, 30 gives -26.2 dB, 100 gives +6 dB. This
                         // fits the chart's -50..+10 dB Y range.
-                        section[2].Gain = (double)Convert.ToInt32(colorSlider.Value) * 0.46 - 40.0;
+                        section[2].Gain = Convert.ToInt32(colorSlider.Value) * 0.46 - 40.0;
                         // The section caches its coefficients, so changing Gain has no effect on
                         // Update_Magnitude until it is invalidated.
                         section[2].Invalidate_Section();
                         break;
                     case ("2"):
                         vuMeterLED2.Volume = (Convert.ToInt32(colorSlider.Value) * 15) / 100;
-                        section[1].Gain = (double)Convert.ToInt32(colorSlider.Value) * 0.46 - 40.0;
+                        section[1].Gain = Convert.ToInt32(colorSlider.Value) * 0.46 - 40.0;
                         section[1].Invalidate_Section();
                         break;
                     case ("3"):
                         vuMeterLED3.Volume = (Convert.ToInt32(colorSlider.Value) * 15) / 100;
-                        section[0].Gain = (double)Convert.ToInt32(colorSlider.Value) * 0.46 - 40.0;
+                        section[0].Gain = Convert.ToInt32(colorSlider.Value) * 0.46 - 40.0;
                         section[0].Invalidate_Section();
                         break;
                     case ("4"):
@@ -448,15 +448,15 @@ namespace PanelAnchise
             section[2] = new T_Biquad_Section(31250.0, 0.0, T_Biquad_Type.PeakEQ, 500.0, 2000.0, 1000.0, 1.0);
             section[0].F_Center = 400.0;
             section[0].Q = 0.71;
-            section[0].Gain = (double)Convert.ToInt32(trc3.Value) * 0.46 - 40.0;
+            section[0].Gain = Convert.ToInt32(trc3.Value) * 0.46 - 40.0;
             section[0].Invalidate_Section();
             section[1].F_Center = 2000.0;
             section[1].Q = 0.71;
-            section[1].Gain = (double)Convert.ToInt32(trc2.Value) * 0.46 - 40.0;
+            section[1].Gain = Convert.ToInt32(trc2.Value) * 0.46 - 40.0;
             section[1].Invalidate_Section();
             section[2].F_Center = 8000.0;
             section[2].Q = 0.71;
-            section[2].Gain = (double)Convert.ToInt32(trc1.Value) * 0.46 - 40.0;
+            section[2].Gain = Convert.ToInt32(trc1.Value) * 0.46 - 40.0;
             section[2].Invalidate_Section();
         }
 
@@ -482,15 +482,15 @@ namespace PanelAnchise
             section[2] = new T_Biquad_Section(31250.0, 0.0, T_Biquad_Type.PeakEQ, 500.0, 2000.0, 1000.0, 1.0);
             section[0].F_Center = 400.0;
             section[0].Q = 0.71;
-            section[0].Gain = (double)Convert.ToInt32(trc3.Value) * 0.46 - 40.0;
+            section[0].Gain = Convert.ToInt32(trc3.Value) * 0.46 - 40.0;
             section[0].Invalidate_Section();
             section[1].F_Center = 2000.0;
             section[1].Q = 0.71;
-            section[1].Gain = (double)Convert.ToInt32(trc2.Value) * 0.46 - 40.0;
+            section[1].Gain = Convert.ToInt32(trc2.Value) * 0.46 - 40.0;
             section[1].Invalidate_Section();
             section[2].F_Center = 8000.0;
             section[2].Q = 0.71;
-            section[2].Gain = (double)Convert.ToInt32(trc1.Value) * 0.46 - 40.0;
+            section[2].Gain = Convert.ToInt32(trc1.Value) * 0.46 - 40.0;
             section[2].Invalidate_Section();
         }
 
@@ -850,7 +850,7 @@ namespace PanelAnchise
             // lblChannel2TempVal
             // 
             this.lblChannel2TempVal.AutoSize = true;
-            this.lblChannel2TempVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblChannel2TempVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblChannel2TempVal.ForeColor = System.Drawing.Color.Crimson;
             this.lblChannel2TempVal.Location = new System.Drawing.Point(624, 122);
             this.lblChannel2TempVal.Name = "lblChannel2TempVal";
@@ -866,7 +866,7 @@ namespace PanelAnchise
             this.agBooster.BaseArcSweep = 180;
             this.agBooster.BaseArcWidth = 5;
             this.agBooster.Center = new System.Drawing.Point(120, 120);
-            this.agBooster.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.agBooster.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.agBooster.Location = new System.Drawing.Point(342, 404);
             this.agBooster.MaxValue = 15000F;
             this.agBooster.MinValue = 0F;
@@ -909,7 +909,7 @@ namespace PanelAnchise
             this.agPowerSupplay.BaseArcSweep = 180;
             this.agPowerSupplay.BaseArcWidth = 5;
             this.agPowerSupplay.Center = new System.Drawing.Point(120, 120);
-            this.agPowerSupplay.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.agPowerSupplay.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.agPowerSupplay.Location = new System.Drawing.Point(17, 404);
             this.agPowerSupplay.MaxValue = 30000F;
             this.agPowerSupplay.MinValue = 0F;
@@ -952,7 +952,7 @@ namespace PanelAnchise
             this.agLineRes.BaseArcSweep = 180;
             this.agLineRes.BaseArcWidth = 5;
             this.agLineRes.Center = new System.Drawing.Point(120, 120);
-            this.agLineRes.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.agLineRes.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.agLineRes.Location = new System.Drawing.Point(17, 191);
             this.agLineRes.MaxValue = 3000F;
             this.agLineRes.MinValue = 0F;
@@ -990,7 +990,7 @@ namespace PanelAnchise
             // lblLineResVal
             // 
             this.lblLineResVal.AutoSize = true;
-            this.lblLineResVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLineResVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLineResVal.ForeColor = System.Drawing.Color.Crimson;
             this.lblLineResVal.Location = new System.Drawing.Point(170, 336);
             this.lblLineResVal.Name = "lblLineResVal";
@@ -1001,7 +1001,7 @@ namespace PanelAnchise
             // lblLineRes
             // 
             this.lblLineRes.AutoSize = true;
-            this.lblLineRes.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLineRes.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLineRes.ForeColor = System.Drawing.Color.Crimson;
             this.lblLineRes.Location = new System.Drawing.Point(16, 336);
             this.lblLineRes.Name = "lblLineRes";
@@ -1012,7 +1012,7 @@ namespace PanelAnchise
             // lblPowerSupplayVal
             // 
             this.lblPowerSupplayVal.AutoSize = true;
-            this.lblPowerSupplayVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPowerSupplayVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPowerSupplayVal.ForeColor = System.Drawing.Color.Crimson;
             this.lblPowerSupplayVal.Location = new System.Drawing.Point(136, 570);
             this.lblPowerSupplayVal.Name = "lblPowerSupplayVal";
@@ -1024,7 +1024,7 @@ namespace PanelAnchise
             // lblPowerSupplay
             // 
             this.lblPowerSupplay.AutoSize = true;
-            this.lblPowerSupplay.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPowerSupplay.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPowerSupplay.ForeColor = System.Drawing.Color.Crimson;
             this.lblPowerSupplay.Location = new System.Drawing.Point(14, 570);
             this.lblPowerSupplay.Name = "lblPowerSupplay";
@@ -1035,7 +1035,7 @@ namespace PanelAnchise
             // lblBoosterVal
             // 
             this.lblBoosterVal.AutoSize = true;
-            this.lblBoosterVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBoosterVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBoosterVal.ForeColor = System.Drawing.Color.Crimson;
             this.lblBoosterVal.Location = new System.Drawing.Point(460, 570);
             this.lblBoosterVal.Name = "lblBoosterVal";
@@ -1047,7 +1047,7 @@ namespace PanelAnchise
             // lblChannel1TempVal
             // 
             this.lblChannel1TempVal.AutoSize = true;
-            this.lblChannel1TempVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblChannel1TempVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblChannel1TempVal.ForeColor = System.Drawing.Color.Crimson;
             this.lblChannel1TempVal.Location = new System.Drawing.Point(364, 122);
             this.lblChannel1TempVal.Name = "lblChannel1TempVal";
@@ -1058,7 +1058,7 @@ namespace PanelAnchise
             // lblBoosterTempVal
             // 
             this.lblBoosterTempVal.AutoSize = true;
-            this.lblBoosterTempVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBoosterTempVal.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBoosterTempVal.ForeColor = System.Drawing.Color.Crimson;
             this.lblBoosterTempVal.Location = new System.Drawing.Point(105, 122);
             this.lblBoosterTempVal.Name = "lblBoosterTempVal";
@@ -1069,7 +1069,7 @@ namespace PanelAnchise
             // lblBooster
             // 
             this.lblBooster.AutoSize = true;
-            this.lblBooster.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBooster.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBooster.ForeColor = System.Drawing.Color.Crimson;
             this.lblBooster.Location = new System.Drawing.Point(347, 570);
             this.lblBooster.Name = "lblBooster";
@@ -1081,7 +1081,7 @@ namespace PanelAnchise
             // lblChannel2
             // 
             this.lblChannel2.AutoSize = true;
-            this.lblChannel2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblChannel2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblChannel2.ForeColor = System.Drawing.Color.Crimson;
             this.lblChannel2.Location = new System.Drawing.Point(511, 122);
             this.lblChannel2.Name = "lblChannel2";
@@ -1092,7 +1092,7 @@ namespace PanelAnchise
             // lblChannel1
             // 
             this.lblChannel1.AutoSize = true;
-            this.lblChannel1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblChannel1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblChannel1.ForeColor = System.Drawing.Color.Crimson;
             this.lblChannel1.Location = new System.Drawing.Point(260, 122);
             this.lblChannel1.Name = "lblChannel1";
@@ -1103,7 +1103,7 @@ namespace PanelAnchise
             // lblBoosterTemp
             // 
             this.lblBoosterTemp.AutoSize = true;
-            this.lblBoosterTemp.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBoosterTemp.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBoosterTemp.ForeColor = System.Drawing.Color.Crimson;
             this.lblBoosterTemp.Location = new System.Drawing.Point(4, 120);
             this.lblBoosterTemp.Name = "lblBoosterTemp";
@@ -1119,9 +1119,9 @@ namespace PanelAnchise
             this.agChannel2.BaseArcSweep = 90;
             this.agChannel2.BaseArcWidth = 2;
             this.agChannel2.Center = new System.Drawing.Point(100, 100);
-            this.agChannel2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.agChannel2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             aGaugeLabel.Color = System.Drawing.Color.DimGray;
-            aGaugeLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            aGaugeLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             aGaugeLabel.Name = "GaugeLabel1";
             aGaugeLabel.Position = new System.Drawing.Point(10, 10);
             aGaugeLabel.Text = "°C";
@@ -1176,9 +1176,9 @@ namespace PanelAnchise
             this.agChannel1.BaseArcSweep = 90;
             this.agChannel1.BaseArcWidth = 2;
             this.agChannel1.Center = new System.Drawing.Point(100, 100);
-            this.agChannel1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.agChannel1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             aGaugeLabel2.Color = System.Drawing.Color.DimGray;
-            aGaugeLabel2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            aGaugeLabel2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             aGaugeLabel2.Name = "GaugeLabel1";
             aGaugeLabel2.Position = new System.Drawing.Point(10, 10);
             aGaugeLabel2.Text = "°C";
@@ -1233,9 +1233,9 @@ namespace PanelAnchise
             this.agBoosterTemp.BaseArcSweep = 90;
             this.agBoosterTemp.BaseArcWidth = 2;
             this.agBoosterTemp.Center = new System.Drawing.Point(100, 100);
-            this.agBoosterTemp.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.agBoosterTemp.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             aGaugeLabel3.Color = System.Drawing.Color.DimGray;
-            aGaugeLabel3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            aGaugeLabel3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             aGaugeLabel3.Name = "GaugeLabel1";
             aGaugeLabel3.Position = new System.Drawing.Point(10, 10);
             aGaugeLabel3.Text = "°C";
@@ -1288,7 +1288,7 @@ namespace PanelAnchise
             this.btnRealTIME.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnRealTIME.FlatAppearance.BorderSize = 0;
             this.btnRealTIME.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRealTIME.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRealTIME.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnRealTIME.ForeColor = System.Drawing.Color.White;
             this.btnRealTIME.Location = new System.Drawing.Point(3, 3);
             this.btnRealTIME.Name = "btnRealTIME";
@@ -1325,7 +1325,7 @@ namespace PanelAnchise
             this.btnAnnunci.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAnnunci.FlatAppearance.BorderSize = 0;
             this.btnAnnunci.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAnnunci.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAnnunci.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAnnunci.ForeColor = System.Drawing.Color.White;
             this.btnAnnunci.Location = new System.Drawing.Point(252, 3);
             this.btnAnnunci.Name = "btnAnnunci";
@@ -1344,7 +1344,7 @@ namespace PanelAnchise
             this.btnStandard.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnStandard.FlatAppearance.BorderSize = 0;
             this.btnStandard.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStandard.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnStandard.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnStandard.ForeColor = System.Drawing.Color.White;
             this.btnStandard.Location = new System.Drawing.Point(138, 3);
             this.btnStandard.Name = "btnStandard";
@@ -1363,7 +1363,7 @@ namespace PanelAnchise
             this.btnEmergency.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEmergency.FlatAppearance.BorderSize = 0;
             this.btnEmergency.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnEmergency.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnEmergency.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnEmergency.ForeColor = System.Drawing.Color.White;
             this.btnEmergency.Location = new System.Drawing.Point(366, 3);
             this.btnEmergency.Name = "btnEmergency";
@@ -1430,7 +1430,7 @@ namespace PanelAnchise
         System.Drawing.Color.Lime};
             series.ChartArea = "ChartArea1";
             series.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Area;
-            series.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            series.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             series.IsVisibleInLegend = false;
             series.LabelForeColor = System.Drawing.Color.DimGray;
             series.Name = "Series1";
@@ -1442,7 +1442,7 @@ namespace PanelAnchise
             // 
             // lblLow
             // 
-            this.lblLow.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLow.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLow.ForeColor = System.Drawing.Color.DimGray;
             this.lblLow.Location = new System.Drawing.Point(19, 77);
             this.lblLow.Name = "lblLow";
@@ -1453,7 +1453,7 @@ namespace PanelAnchise
             // 
             // lblTone
             // 
-            this.lblTone.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTone.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTone.ForeColor = System.Drawing.Color.Crimson;
             this.lblTone.Location = new System.Drawing.Point(10, 45);
             this.lblTone.Name = "lblTone";
@@ -1464,7 +1464,7 @@ namespace PanelAnchise
             // 
             // lblHigh
             // 
-            this.lblHigh.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblHigh.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblHigh.ForeColor = System.Drawing.Color.DimGray;
             this.lblHigh.Location = new System.Drawing.Point(148, 76);
             this.lblHigh.Name = "lblHigh";
@@ -1475,7 +1475,7 @@ namespace PanelAnchise
             // 
             // lblMid
             // 
-            this.lblMid.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblMid.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblMid.ForeColor = System.Drawing.Color.DimGray;
             this.lblMid.Location = new System.Drawing.Point(83, 78);
             this.lblMid.Name = "lblMid";
@@ -1486,7 +1486,7 @@ namespace PanelAnchise
             // 
             // lblToneHigVal
             // 
-            this.lblToneHigVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblToneHigVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblToneHigVal.ForeColor = System.Drawing.Color.DimGray;
             this.lblToneHigVal.Location = new System.Drawing.Point(148, 284);
             this.lblToneHigVal.Name = "lblToneHigVal";
@@ -1498,7 +1498,7 @@ namespace PanelAnchise
             // 
             // lblToneMidVal
             // 
-            this.lblToneMidVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblToneMidVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblToneMidVal.ForeColor = System.Drawing.Color.DimGray;
             this.lblToneMidVal.Location = new System.Drawing.Point(83, 285);
             this.lblToneMidVal.Name = "lblToneMidVal";
@@ -1510,7 +1510,7 @@ namespace PanelAnchise
             // 
             // lblToneLowVal
             // 
-            this.lblToneLowVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblToneLowVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblToneLowVal.ForeColor = System.Drawing.Color.DimGray;
             this.lblToneLowVal.Location = new System.Drawing.Point(19, 284);
             this.lblToneLowVal.Name = "lblToneLowVal";
@@ -1522,7 +1522,7 @@ namespace PanelAnchise
             // 
             // lblVolumeVal
             // 
-            this.lblVolumeVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblVolumeVal.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblVolumeVal.ForeColor = System.Drawing.Color.DimGray;
             this.lblVolumeVal.Location = new System.Drawing.Point(251, 285);
             this.lblVolumeVal.Name = "lblVolumeVal";
@@ -1534,7 +1534,7 @@ namespace PanelAnchise
             // 
             // lblVolume
             // 
-            this.lblVolume.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblVolume.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblVolume.ForeColor = System.Drawing.Color.Crimson;
             this.lblVolume.Location = new System.Drawing.Point(251, 45);
             this.lblVolume.Name = "lblVolume";
@@ -1574,13 +1574,13 @@ namespace PanelAnchise
             // trc4
             // 
             this.trc4.BackColor = System.Drawing.Color.Transparent;
-            this.trc4.BarPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(94)))), ((int)(((byte)(110)))));
-            this.trc4.BarPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(60)))), ((int)(((byte)(74)))));
+            this.trc4.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
+            this.trc4.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
             this.trc4.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc4.ElapsedInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
-            this.trc4.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(130)))), ((int)(((byte)(208)))));
-            this.trc4.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(140)))), ((int)(((byte)(180)))));
-            this.trc4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.trc4.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc4.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
+            this.trc4.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc4.ForeColor = System.Drawing.Color.DimGray;
             this.trc4.LargeChange = new decimal(new int[] {
             5,
@@ -1624,7 +1624,7 @@ namespace PanelAnchise
             this.trc4.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc4.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc4.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc4.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
+            this.trc4.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
             this.trc4.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc4.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc4.TickAdd = 0F;
@@ -1640,13 +1640,13 @@ namespace PanelAnchise
             // trc1
             // 
             this.trc1.BackColor = System.Drawing.Color.Transparent;
-            this.trc1.BarPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(94)))), ((int)(((byte)(110)))));
-            this.trc1.BarPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(60)))), ((int)(((byte)(74)))));
+            this.trc1.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
+            this.trc1.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
             this.trc1.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc1.ElapsedInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
-            this.trc1.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(130)))), ((int)(((byte)(208)))));
-            this.trc1.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(140)))), ((int)(((byte)(180)))));
-            this.trc1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.trc1.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc1.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
+            this.trc1.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc1.ForeColor = System.Drawing.Color.DimGray;
             this.trc1.LargeChange = new decimal(new int[] {
             5,
@@ -1690,7 +1690,7 @@ namespace PanelAnchise
             this.trc1.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc1.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc1.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc1.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
+            this.trc1.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
             this.trc1.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc1.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc1.TickAdd = 0F;
@@ -1706,13 +1706,13 @@ namespace PanelAnchise
             // trc2
             // 
             this.trc2.BackColor = System.Drawing.Color.Transparent;
-            this.trc2.BarPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(94)))), ((int)(((byte)(110)))));
-            this.trc2.BarPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(60)))), ((int)(((byte)(74)))));
+            this.trc2.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
+            this.trc2.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
             this.trc2.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc2.ElapsedInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
-            this.trc2.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(130)))), ((int)(((byte)(208)))));
-            this.trc2.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(140)))), ((int)(((byte)(180)))));
-            this.trc2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.trc2.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc2.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
+            this.trc2.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc2.ForeColor = System.Drawing.Color.DimGray;
             this.trc2.LargeChange = new decimal(new int[] {
             5,
@@ -1756,7 +1756,7 @@ namespace PanelAnchise
             this.trc2.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc2.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc2.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc2.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
+            this.trc2.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
             this.trc2.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc2.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc2.TickAdd = 0F;
@@ -1772,13 +1772,13 @@ namespace PanelAnchise
             // trc3
             // 
             this.trc3.BackColor = System.Drawing.Color.Transparent;
-            this.trc3.BarPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(94)))), ((int)(((byte)(110)))));
-            this.trc3.BarPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(60)))), ((int)(((byte)(74)))));
+            this.trc3.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
+            this.trc3.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
             this.trc3.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc3.ElapsedInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
-            this.trc3.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(130)))), ((int)(((byte)(208)))));
-            this.trc3.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(140)))), ((int)(((byte)(180)))));
-            this.trc3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.trc3.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc3.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
+            this.trc3.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc3.ForeColor = System.Drawing.Color.DimGray;
             this.trc3.LargeChange = new decimal(new int[] {
             5,
@@ -1822,7 +1822,7 @@ namespace PanelAnchise
             this.trc3.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc3.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc3.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc3.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
+            this.trc3.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
             this.trc3.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc3.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc3.TickAdd = 0F;
