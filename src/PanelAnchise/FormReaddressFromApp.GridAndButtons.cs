@@ -604,7 +604,7 @@ namespace PanelAnchise
 
             // Initialisation runs after the MoreInfo flags are set and before the serial and label
             // are written. The serial and label must come after it, or they would be overwritten.
-            AnchiseGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam], (byte)4);
+            AnchiseGeneral.inizializzaDeviceLoop(ref _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam], 4);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = fisico;
             // The default label is looked up by device type, at offset 100 plus the type. Special
             // labels then replace it for type 1 with MoreInfo bit 0 set and for type 12 with

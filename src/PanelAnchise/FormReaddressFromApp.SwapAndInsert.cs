@@ -402,8 +402,8 @@ namespace PanelAnchise
         private void inserisciRamNew(byte addressRam, byte addressTemp)     //new
         {
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 0x10;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = System.Convert.ToByte(dgLoopFromProcedure.Rows[(int)addressTemp].Cells[3].Value.ToString());
-            var serialNumber = System.Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoopFromProcedure.Rows[(int)addressTemp].Cells[2].Value.ToString(), 16, 10));
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = System.Convert.ToByte(dgLoopFromProcedure.Rows[addressTemp].Cells[3].Value.ToString());
+            var serialNumber = System.Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoopFromProcedure.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
             // Looks for the temp-loop point with the same serial to fill the multi-module and
             // MoreInfo flags. Only the first match is used. If there is no match, those flags stay
             // as they were before this call.
@@ -497,8 +497,8 @@ namespace PanelAnchise
         private void aggiornaRamNew(byte addressRam, byte addressTemp)     //new
         {
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Flags.Enrolled = 0x10;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = System.Convert.ToByte(dgLoopFromProcedure.Rows[(int)addressTemp].Cells[3].Value.ToString());
-            var serialNumber = System.Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoopFromProcedure.Rows[(int)addressTemp].Cells[2].Value.ToString(), 16, 10));
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].CommonLinePrg.Type = System.Convert.ToByte(dgLoopFromProcedure.Rows[addressTemp].Cells[3].Value.ToString());
+            var serialNumber = System.Convert.ToUInt32(AnchiseFunction.ConvertAny2Any(dgLoopFromProcedure.Rows[addressTemp].Cells[2].Value.ToString(), 16, 10));
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[addressRam].SerialNumber = serialNumber;
             foreach (var variable in _Ram_Globale.TempLoop[0].Tpoint)
             {

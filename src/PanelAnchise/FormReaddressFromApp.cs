@@ -418,21 +418,21 @@ namespace PanelAnchise
 				List<int> queuedPoints = new List<int>();
 				for (int num = 0; num < 240; num++)
 				{
-					if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Type != 0)
+					if (_Ram_Globale.TempLoop[nCent].Tpoint[num].Type != 0)
 					{
 						// Any address byte equal to 0 or 255 makes the device count as
 						// unaddressed, and it gets no logical number here.
-						if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Type != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[0] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[0] != 255 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[1] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[1] != 255 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[2] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[2] != 255 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[3] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[3] != 255)
+						if (_Ram_Globale.TempLoop[nCent].Tpoint[num].Type != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[0] != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[0] != 255 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[1] != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[1] != 255 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[2] != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[2] != 255 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[3] != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[3] != 255)
 						{
 							// Packs the four address bytes big-endian into one serial, e.g. bytes
 							// 1,2,3,4 give 16909060, shown as hex "1020304" after conversion.
-							uint pointSerial = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[0]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[1]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[2]) * 256u) + _Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Address[3];
+							uint pointSerial = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[num].Address[0]) * 256u + _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[1]) * 256u + _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[2]) * 256u) + _Ram_Globale.TempLoop[nCent].Tpoint[num].Address[3];
 							bool flag = false;
 							for (int loopRow = 0; loopRow < dgLoop.RowCount; loopRow++)
 							{
 								if (dgLoop.Rows[loopRow].Cells[1].Value.ToString() == AnchiseFunction.ConvertAny2Any(Convert.ToString(pointSerial), 10, 16))
 								{
-									_Ram_Globale.TempLoop[(int)nCent].Tpoint[num].Logical = Convert.ToByte(dgLoop.Rows[loopRow].Cells[0].Value.ToString());
+									_Ram_Globale.TempLoop[nCent].Tpoint[num].Logical = Convert.ToByte(dgLoop.Rows[loopRow].Cells[0].Value.ToString());
 									flag = true;
 									break;
 								}
@@ -456,7 +456,7 @@ namespace PanelAnchise
 					{
 						if (dgLoop.Rows[emptyRow].Cells[1].Value.ToString() == "")
 						{
-							_Ram_Globale.TempLoop[(int)nCent].Tpoint[current].Logical = Convert.ToByte(dgLoop.Rows[emptyRow].Cells[0].Value.ToString());
+							_Ram_Globale.TempLoop[nCent].Tpoint[current].Logical = Convert.ToByte(dgLoop.Rows[emptyRow].Cells[0].Value.ToString());
 							nextFreeRow = emptyRow + 1;
 							break;
 						}
@@ -469,19 +469,19 @@ namespace PanelAnchise
 					{
 						// Every device whose Logical equals this row's address is listed, so two
 						// devices on one address make two rows.
-						if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Logical == Convert.ToByte(dgLoop.Rows[loopRow].Cells[0].Value.ToString()))
+						if (_Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Logical == Convert.ToByte(dgLoop.Rows[loopRow].Cells[0].Value.ToString()))
 						{
 							addressUsed = true;
 							// Unlike the earlier filter, 255 bytes are allowed here, but a device
 							// with any zero byte is hidden while its address still counts as used.
-							if (_Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Type != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[0] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[1] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[2] != 0 && _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[3] != 0)
+							if (_Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Type != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[0] != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[1] != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[2] != 0 && _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[3] != 0)
 							{
 								object[] cells = new object[6];
-								cells[0] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Logical.ToString("000");
-								cells[1] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Father.ToString("000");
-								uint pointSerial = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[0]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[1]) * 256u + _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[2]) * 256u) + _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Address[3];
+								cells[0] = _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Logical.ToString("000");
+								cells[1] = _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Father.ToString("000");
+								uint pointSerial = Convert.ToUInt32(((Convert.ToUInt32(_Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[0]) * 256u + _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[1]) * 256u + _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[2]) * 256u) + _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Address[3];
 								cells[2] = AnchiseFunction.ConvertAny2Any(Convert.ToString(pointSerial), 10, 16);
-								cells[3] = _Ram_Globale.TempLoop[(int)nCent].Tpoint[pointIndex].Type;
+								cells[3] = _Ram_Globale.TempLoop[nCent].Tpoint[pointIndex].Type;
 								cells[4] = pointIndex.ToString();
 								cells[5] = "";
 								dataSet.Tables[0].Rows.Add(cells);
