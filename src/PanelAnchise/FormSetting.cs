@@ -563,9 +563,9 @@ namespace PanelAnchise
 
                     // The serial framing is fixed here whatever the parity, stop-bit, data-bit and
                     // baud pickers show.
-                    _Canale.SerialeLocale.Parity = (Parity)Parity.Even;
+                    _Canale.SerialeLocale.Parity = Parity.Even;
                     _Canale.SerialeLocale.DataBits = 8;
-                    _Canale.SerialeLocale.StopBit = (StopBits)StopBits.One;
+                    _Canale.SerialeLocale.StopBit = StopBits.One;
                     _Canale.SerialeLocale.BaudRate = 115000;
                     _Canale.hornetGateway = false;
 
@@ -621,9 +621,9 @@ namespace PanelAnchise
                     _CanaleIAS.SerialeLocale.NumPorta = cmbSerialeIAS.Items[cmbSerialeIAS.SelectedIndex].ToString();
                 else _CanaleIAS.SerialeLocale.NumPorta = cmbSerialeIAS.Text;
 
-                _CanaleIAS.SerialeLocale.Parity = (Parity)Parity.Even;
+                _CanaleIAS.SerialeLocale.Parity = Parity.Even;
                 _CanaleIAS.SerialeLocale.DataBits = 8;
-                _CanaleIAS.SerialeLocale.StopBit = (StopBits)StopBits.One;
+                _CanaleIAS.SerialeLocale.StopBit = StopBits.One;
                 _CanaleIAS.SerialeLocale.BaudRate = 115000;
                 _CanaleIAS.hornetGateway = false;
 
@@ -682,9 +682,9 @@ namespace PanelAnchise
                     _MyCanale.SerialeLocale.NumPorta = cmbSeriale.Items[cmbSeriale.SelectedIndex].ToString();
                 else _MyCanale.SerialeLocale.NumPorta = cmbSeriale.Text;
 
-                _MyCanale.SerialeLocale.Parity = (Parity)Parity.Even;
+                _MyCanale.SerialeLocale.Parity = Parity.Even;
                 _MyCanale.SerialeLocale.DataBits = 8;
-                _MyCanale.SerialeLocale.StopBit = (StopBits)StopBits.One;
+                _MyCanale.SerialeLocale.StopBit = StopBits.One;
                 _MyCanale.SerialeLocale.BaudRate = 115000;
                 _MyCanale.hornetGateway = false;
 
