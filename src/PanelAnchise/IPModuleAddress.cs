@@ -496,7 +496,7 @@ namespace PanelAnchise
             // 
             // lblAddress
             // 
-            this.lblAddress.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAddress.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAddress.ForeColor = System.Drawing.Color.DimGray;
             this.lblAddress.Location = new System.Drawing.Point(133, 52);
             this.lblAddress.Name = "lblAddress";
@@ -507,7 +507,7 @@ namespace PanelAnchise
             // 
             // lblCodCli
             // 
-            this.lblCodCli.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCodCli.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCodCli.ForeColor = System.Drawing.Color.DimGray;
             this.lblCodCli.Location = new System.Drawing.Point(390, 52);
             this.lblCodCli.Name = "lblCodCli";
@@ -529,7 +529,7 @@ namespace PanelAnchise
             // 
             // lblPort
             // 
-            this.lblPort.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPort.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPort.ForeColor = System.Drawing.Color.DimGray;
             this.lblPort.Location = new System.Drawing.Point(319, 52);
             this.lblPort.Name = "lblPort";
@@ -549,7 +549,7 @@ namespace PanelAnchise
             // 
             // lblType
             // 
-            this.lblType.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblType.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblType.ForeColor = System.Drawing.Color.DimGray;
             this.lblType.Location = new System.Drawing.Point(390, 3);
             this.lblType.Name = "lblType";
@@ -560,7 +560,7 @@ namespace PanelAnchise
             // 
             // lblEncryption
             // 
-            this.lblEncryption.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEncryption.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEncryption.ForeColor = System.Drawing.Color.DimGray;
             this.lblEncryption.Location = new System.Drawing.Point(133, 102);
             this.lblEncryption.Name = "lblEncryption";
@@ -571,7 +571,7 @@ namespace PanelAnchise
             // 
             // lblKey
             // 
-            this.lblKey.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblKey.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblKey.ForeColor = System.Drawing.Color.DimGray;
             this.lblKey.Location = new System.Drawing.Point(368, 102);
             this.lblKey.Name = "lblKey";
@@ -658,7 +658,7 @@ namespace PanelAnchise
             // 
             // lblLabel
             // 
-            this.lblLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLabel.ForeColor = System.Drawing.Color.DimGray;
             this.lblLabel.Location = new System.Drawing.Point(133, 4);
             this.lblLabel.Name = "lblLabel";
@@ -679,7 +679,7 @@ namespace PanelAnchise
             // 
             // txtKeyHex
             // 
-            this.txtKeyHex.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtKeyHex.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.txtKeyHex.ForeColor = System.Drawing.Color.Crimson;
             this.txtKeyHex.Location = new System.Drawing.Point(246, 125);
             this.txtKeyHex.MaxLength = 96;
@@ -691,7 +691,7 @@ namespace PanelAnchise
             // 
             // lblBckDial
             // 
-            this.lblBckDial.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBckDial.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBckDial.ForeColor = System.Drawing.Color.DimGray;
             this.lblBckDial.Location = new System.Drawing.Point(133, 158);
             this.lblBckDial.Name = "lblBckDial";
@@ -721,7 +721,7 @@ namespace PanelAnchise
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.panel1);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "IPModuleAddress";
             this.Size = new System.Drawing.Size(561, 185);
