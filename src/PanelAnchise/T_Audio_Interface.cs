@@ -59,7 +59,7 @@ namespace PanelAnchise
 			_AudioSource.DataAvailable += new
 					EventHandler<WaveInEventArgs>(AudioSource_DataAvailable);
 
-			_AudioSource.BufferMilliseconds = (int)(1000 * framesize/ SAMPLE_RATE);
+			_AudioSource.BufferMilliseconds = 1000 * framesize / SAMPLE_RATE;
 			// Fixed 50000-element buffers limit the frame size to 25000 samples, since each sample
 			// takes two bytes.
 			_WorkBuffer = new double[50000]	;
