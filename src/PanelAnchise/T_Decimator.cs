@@ -31,7 +31,7 @@ namespace PanelAnchise
         public int FrameSize_Out
         {
             // Example: 1000 samples with M = 3 gives 334.
-            get { return (int)Math.Ceiling((double)_FrameSize / (double)_M); }
+            get { return (int)Math.Ceiling(_FrameSize / (double)_M); }
             set { }
         }
 
@@ -72,7 +72,7 @@ namespace PanelAnchise
                     if (first_sos)
                     {
                         // The first section's gain is also multiplied by _M.
-                        BQ.G = G_T * (double)_M;
+                        BQ.G = G_T * _M;
                         first_sos = false;
                     }
                     else
@@ -139,7 +139,7 @@ namespace PanelAnchise
                 Array.Copy(_Filter_Buffer, _In_Buffer, _FrameSize);
             }
 
-            Int32 OutFrameSize = (int)Math.Ceiling((double)_FrameSize / (double)_M);
+            Int32 OutFrameSize = (int)Math.Ceiling(_FrameSize / (double)_M);
             bool out_ok = false;
 
             for (int i = 0; i < OutFrameSize; i++)
