@@ -44,7 +44,7 @@ namespace PanelAnchise
 					_FFT_FrameSize = (int)(Math.Pow(2,2 * exp))		;
 				}
 				// Real-input spectrum keeps bins 0 to N/2; 1024 gives 513.
-				_FFT_Size	   = (int)((_FFT_FrameSize / 2) +1)	;
+				_FFT_Size	   = (_FFT_FrameSize / 2) + 1;
 				
 				_FFT_Buffer = new double[_FFT_FrameSize];
 			}
@@ -84,7 +84,7 @@ namespace PanelAnchise
 		{
 			get
 			{ 
-				return(Transform.FFTfreq((double)(T_Audio_Interface.SAMPLE_RATE),_FFT_Size,true));
+				return(Transform.FFTfreq(T_Audio_Interface.SAMPLE_RATE, _FFT_Size,true));
 			}
 		}
 		//----- void : Reset
