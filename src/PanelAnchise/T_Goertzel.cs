@@ -107,8 +107,8 @@ namespace PanelAnchise
 			_Processed = 0		;
 			// Target rounded to the nearest bin; e.g. Size 441 at 1000 Hz gives k = 10, exactly
 			// 1000 Hz.
-			int k 		= (int)(Math.Floor(0.5+(double)(_Size * _F0)/(double)(T_Audio_Interface.SAMPLE_RATE)));
-			Double omega = (2.0*Math.PI * k) / (double)_Size;
+			int k 		= (int)(Math.Floor(0.5+(double)(_Size * _F0)/ T_Audio_Interface.SAMPLE_RATE));
+			Double omega = (2.0*Math.PI * k) / _Size;
 			_CCoeff = 2*Math.Cos(omega);
 		}
 		//
