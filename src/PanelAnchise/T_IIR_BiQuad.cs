@@ -350,7 +350,7 @@ namespace PanelAnchise
                 mean = mean + data_in[i + in_offs];
             }
 
-            mean = mean / (double)_FrameSize;
+            mean = mean / _FrameSize;
             Mean = mean;
 
             return true;
