@@ -145,7 +145,7 @@ namespace PanelAnchise
             {
                 // The mean divides by _LongSize, not _Pos. Example: 5000-sample frames reach
                 // 720000 after exactly 144 frames.
-                double L_Mean = _Accum / (double)(_LongSize);
+                double L_Mean = _Accum / _LongSize;
                 _LA_eq = 10.0 * Math.Log10(L_Mean);
                 _Terminated = true;
             }
