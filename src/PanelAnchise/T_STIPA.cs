@@ -97,7 +97,7 @@ namespace PanelAnchise
 
 			_Octave_Freqs	 = new List<double>();
 			// Seven octave centres, 125 Hz doubling up to 8000 Hz.
-			for (int i=0; i < 7; ++i) _Octave_Freqs.Add(125.0 * Math.Pow(2, (double)(i)));
+			for (int i=0; i < 7; ++i) _Octave_Freqs.Add(125.0 * Math.Pow(2, i));
 
 			_Modulation_A_Freqs	 = new List<double>();
 			_Modulation_A_Freqs.Add(1.6)	;
@@ -185,10 +185,10 @@ namespace PanelAnchise
 				{
 					// The reference rate is the decimated rate, 44100/150 = 294 Hz, so these
 					// tables match the samples in the STIPA buffers.
-					Sin_A[j] = Math.Sin(2 * Math.PI* j * _Modulation_A_Freqs[i] / ((double)(_Sample_Freq) / (double)(_M1*_M2)));
-					Cos_A[j] = Math.Cos(2 * Math.PI* j * _Modulation_A_Freqs[i] / ((double)(_Sample_Freq) / (double)(_M1*_M2)));
-					Sin_B[j] = Math.Sin(2 * Math.PI* j * _Modulation_B_Freqs[i] / ((double)(_Sample_Freq) / (double)(_M1*_M2)));
-					Cos_B[j] = Math.Cos(2 * Math.PI* j * _Modulation_B_Freqs[i] / ((double)(_Sample_Freq) / (double)(_M1*_M2)));
+					Sin_A[j] = Math.Sin(2 * Math.PI* j * _Modulation_A_Freqs[i] / (_Sample_Freq / (double)(_M1*_M2)));
+					Cos_A[j] = Math.Cos(2 * Math.PI* j * _Modulation_A_Freqs[i] / (_Sample_Freq / (double)(_M1*_M2)));
+					Sin_B[j] = Math.Sin(2 * Math.PI* j * _Modulation_B_Freqs[i] / (_Sample_Freq / (double)(_M1*_M2)));
+					Cos_B[j] = Math.Cos(2 * Math.PI* j * _Modulation_B_Freqs[i] / (_Sample_Freq / (double)(_M1*_M2)));
 				}
 				_Sin_A.Add(Sin_A);
 				_Cos_A.Add(Cos_A);
@@ -254,7 +254,7 @@ namespace PanelAnchise
 				T_Decimator _Dec2 = new T_Decimator(_M2);
 				// The second decimator runs on the output of the first, so its input frame is 1/15
 				// of the raw frame.
-				_Dec2.FrameSize_In = (int)(_FrameSize/ _M1);
+				_Dec2.FrameSize_In = _FrameSize / _M1;
 				_Dec2.Load_Sections("decimate_10.bin");
 				_Decimators_10.Add(_Dec2);
 			}
