@@ -304,7 +304,7 @@ namespace PanelAnchise
             // 
             this.txtDescrizione.BackColor = Color.White;
             this.txtDescrizione.BorderStyle = BorderStyle.FixedSingle;
-            this.txtDescrizione.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.txtDescrizione.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.txtDescrizione.ForeColor = Color.DimGray;
             this.txtDescrizione.Location = new Point(179, 13);
             this.txtDescrizione.Margin = new Padding(3, 4, 3, 4);
@@ -314,7 +314,7 @@ namespace PanelAnchise
             // 
             // lblDescrizione
             // 
-            this.lblDescrizione.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblDescrizione.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblDescrizione.ForeColor = Color.DimGray;
             this.lblDescrizione.Location = new Point(12, 12);
             this.lblDescrizione.Name = "lblDescrizione";
@@ -325,7 +325,7 @@ namespace PanelAnchise
             // 
             // lblHornetGateway
             // 
-            this.lblHornetGateway.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblHornetGateway.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblHornetGateway.ForeColor = Color.DimGray;
             this.lblHornetGateway.Location = new Point(12, 44);
             this.lblHornetGateway.Name = "lblHornetGateway";
@@ -337,7 +337,7 @@ namespace PanelAnchise
             // cmbHornetGateway
             // 
             this.cmbHornetGateway.BackColor = Color.White;
-            this.cmbHornetGateway.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.cmbHornetGateway.Font = new Font("Segoe UI", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbHornetGateway.ForeColor = Color.DimGray;
             this.cmbHornetGateway.FormattingEnabled = true;
             this.cmbHornetGateway.Location = new Point(179, 45);
@@ -395,7 +395,7 @@ namespace PanelAnchise
             this.AutoScroll = true;
             this.BackColor = Color.WhiteSmoke;
             this.Controls.Add(this.LoginPanel);
-            this.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Name = "ucInfoCluster";
             this.Size = new Size(401, 152);
             this.Load += new System.EventHandler(this.ucPanel_Load);
