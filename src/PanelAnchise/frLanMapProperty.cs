@@ -2048,7 +2048,7 @@ namespace PanelAnchise
             this.markerGroupBox.Controls.Add(this.lblPosY);
             this.markerGroupBox.Controls.Add(this.numH);
             this.markerGroupBox.Controls.Add(this.lblDimW);
-            this.markerGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.markerGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.markerGroupBox.Location = new System.Drawing.Point(52, 14);
             this.markerGroupBox.Name = "markerGroupBox";
             this.markerGroupBox.Size = new System.Drawing.Size(372, 121);
@@ -2354,7 +2354,7 @@ namespace PanelAnchise
             this.stateIconGroupBox.Controls.Add(this.state_5);
             this.stateIconGroupBox.Controls.Add(this.state_2);
             this.stateIconGroupBox.Controls.Add(this.state_6);
-            this.stateIconGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.stateIconGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.stateIconGroupBox.Location = new System.Drawing.Point(3, 141);
             this.stateIconGroupBox.Name = "stateIconGroupBox";
             this.stateIconGroupBox.Size = new System.Drawing.Size(470, 117);
@@ -2536,7 +2536,7 @@ namespace PanelAnchise
             this.setToGroupBox.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.setToGroupBox.Controls.Add(this.panelPointList);
             this.setToGroupBox.Controls.Add(this.setToBtn);
-            this.setToGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.setToGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.setToGroupBox.Location = new System.Drawing.Point(479, 3);
             this.setToGroupBox.Name = "setToGroupBox";
             this.setToGroupBox.Size = new System.Drawing.Size(372, 137);
@@ -2578,7 +2578,7 @@ namespace PanelAnchise
             this.linkSetToGroupBox.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.linkSetToGroupBox.Controls.Add(this.linkSetToOther);
             this.linkSetToGroupBox.Controls.Add(this.linkSetToCurrent);
-            this.linkSetToGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.linkSetToGroupBox.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.linkSetToGroupBox.Location = new System.Drawing.Point(52, 264);
             this.linkSetToGroupBox.Name = "linkSetToGroupBox";
             this.linkSetToGroupBox.Size = new System.Drawing.Size(372, 137);
@@ -2881,7 +2881,7 @@ namespace PanelAnchise
             // 
             // btnCancel
             // 
-            this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnCancel.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.btnCancel.BackColor = System.Drawing.Color.DimGray;
             this.btnCancel.FlatAppearance.BorderSize = 0;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2897,7 +2897,7 @@ namespace PanelAnchise
             // 
             // btnOk
             // 
-            this.btnOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.btnOk.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.btnOk.BackColor = System.Drawing.Color.Crimson;
             this.btnOk.FlatAppearance.BorderSize = 0;
             this.btnOk.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
@@ -2918,7 +2918,7 @@ namespace PanelAnchise
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.ClientSize = new System.Drawing.Size(526, 518);
             this.Controls.Add(this.pnlMain);
-            this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.DimGray;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
