@@ -303,7 +303,7 @@ namespace PanelAnchise
             // 
             // lblNomeProfilo
             // 
-            this.lblNomeProfilo.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblNomeProfilo.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblNomeProfilo.ForeColor = Color.DimGray;
             this.lblNomeProfilo.Location = new Point(3, 262);
             this.lblNomeProfilo.Name = "lblNomeProfilo";
@@ -323,7 +323,7 @@ namespace PanelAnchise
             // 
             // lblToken
             // 
-            this.lblToken.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblToken.Font = new Font("Arial", 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblToken.ForeColor = Color.DimGray;
             this.lblToken.Location = new Point(3, 237);
             this.lblToken.Name = "lblToken";
@@ -396,7 +396,7 @@ namespace PanelAnchise
             this.btnElimina.BackgroundImage = global::PanelAnchise.Properties.Resources.button_onvif_add_dark;
             this.btnElimina.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnElimina.FlatStyle = FlatStyle.Flat;
-            this.btnElimina.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.btnElimina.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.btnElimina.ForeColor = Color.White;
             this.btnElimina.ImageAlign = ContentAlignment.BottomLeft;
             this.btnElimina.Location = new Point(39, 3);
@@ -413,7 +413,7 @@ namespace PanelAnchise
             this.btnCompact.BackgroundImage = global::PanelAnchise.Properties.Resources.button_onvif_del_dark;
             this.btnCompact.BackgroundImageLayout = ImageLayout.Stretch;
             this.btnCompact.FlatStyle = FlatStyle.Flat;
-            this.btnCompact.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.btnCompact.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.btnCompact.ForeColor = Color.White;
             this.btnCompact.Location = new Point(73, 3);
             this.btnCompact.Name = "btnCompact";
@@ -479,7 +479,7 @@ namespace PanelAnchise
             this.BackColor = Color.WhiteSmoke;
             this.ClientSize = new Size(414, 369);
             this.Controls.Add(this.pnlMain);
-            this.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new Font("Segoe UI", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.ForeColor = Color.White;
             this.FormBorderStyle = FormBorderStyle.None;
             this.KeyPreview = true;
