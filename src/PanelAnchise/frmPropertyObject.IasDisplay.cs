@@ -18,7 +18,7 @@ namespace PanelAnchise
 			{
 				btnPanel_Click(btnZone, EventArgs.Empty);
 
-				cmbRegistro.SelectedValue = (int)100;
+				cmbRegistro.SelectedValue = 100;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				if ((DisplayIAS ? _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask) > 31)
 				{
@@ -32,7 +32,7 @@ namespace PanelAnchise
 			}
 			else if ((j >= 3000) && (j <= 5997))
 			{
-				cmbRegistro.SelectedValue = (int)3000;
+				cmbRegistro.SelectedValue = 3000;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DisplayIAS.Bitmap[_index].Mask > 0)
 				{
@@ -44,7 +44,7 @@ namespace PanelAnchise
 			{
 				btnPanel_Click(btnGruppi, EventArgs.Empty);
 
-				cmbRegistro.SelectedValue = (int)600;
+				cmbRegistro.SelectedValue = 600;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				if (!DisplayIAS)
 				{
@@ -142,7 +142,7 @@ namespace PanelAnchise
 			else if ((j >= 900) && (j <= 931))
 			{
 				btnPanel_Click(btnModuli, EventArgs.Empty);
-				cmbRegistro.SelectedValue = (int)900;
+				cmbRegistro.SelectedValue = 900;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				cmbCommonLine.SelectedValue = j;
 				cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
@@ -157,7 +157,7 @@ namespace PanelAnchise
 			else if ((j >= 932) && (j <= 963))
 			{
 				btnPanel_Click(btnModuli, EventArgs.Empty);
-				cmbRegistro.SelectedValue = (int)932;
+				cmbRegistro.SelectedValue = 932;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				cmbCommonLine.SelectedValue = j;
 				cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
@@ -172,7 +172,7 @@ namespace PanelAnchise
 			else if ((j >= 964) && (j <= 969))
 			{
 				btnPanel_Click(btnModuli, EventArgs.Empty);
-				cmbRegistro.SelectedValue = (int)964;
+				cmbRegistro.SelectedValue = 964;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				cmbCommonLine.SelectedValue = j;
 				cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);
@@ -220,7 +220,7 @@ namespace PanelAnchise
 			else if ((j >= 1001) && (j <= 2920))
 			{
 				btnPanel_Click(btnPunti, EventArgs.Empty);
-				cmbRegistro.SelectedValue = (int)1001;
+				cmbRegistro.SelectedValue = 1001;
 				cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
 				cmbCommonLine.SelectedValue = ((j - 1001) / 120);
 				cmbCommonLine_SelectionChangeCommitted(cmbCommonLine, EventArgs.Empty);

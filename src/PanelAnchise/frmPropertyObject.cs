@@ -761,7 +761,7 @@ namespace PanelAnchise
                 // instead of leaving the rest of the copy undone.
                 try
                 {
-                    cmbLevel.SelectedIndex = (int)MapObj.Flags.Level;
+                    cmbLevel.SelectedIndex = MapObj.Flags.Level;
                 }
                 catch (Exception)
                 {
