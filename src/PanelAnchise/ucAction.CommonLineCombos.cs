@@ -682,8 +682,8 @@ namespace PanelAnchise
                 CaricaCommonLine(ref cmbCommonLine, cmbBlock.SelectedValue.ToString(), Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 // BESS packs 20 points per block into indexCommonLine, so 45 gives block 2, point
                 // 5. The block selects the common line, offset from BLOCK_BESS.
-                int block = (int)(indexCommonLine / 20);
-                int point = (int)(indexCommonLine % 20);
+                int block = indexCommonLine / 20;
+                int point = indexCommonLine % 20;
                 CommonLine.SelectedValue = Convert.ToString(AnchiseFunction.BLOCK_BESS + block);
                 RiempiComboExtPointIdx(ref Point);
                 Point.Enabled = true;

@@ -136,11 +136,11 @@ namespace PanelAnchise
             // The number shown to the user is 1-based; the Tag keeps the 0-based index.
             int s1 = indexAction + 1;
             s[0] = s1.ToString("000");
-            if (_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[(int)IndexRepeater].Action[indexAction].Label != null)
+            if (_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[IndexRepeater].Action[indexAction].Label != null)
             {
-                if (_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[(int)IndexRepeater].Action[indexAction].Label != "")
+                if (_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[IndexRepeater].Action[indexAction].Label != "")
                 {
-                    s[1] = _Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[(int)IndexRepeater].Action[indexAction].Label;
+                    s[1] = _Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[IndexRepeater].Action[indexAction].Label;
                 }
                 else
                     s[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 110, true) + " " + s1.ToString("000");
@@ -153,8 +153,8 @@ namespace PanelAnchise
             listAction.Items.Add(itmX);
 
             // 0xFFFF means the action has no next action, so nothing is queued.
-            if (_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[(int)IndexRepeater].Action[indexAction].NextAction != 0xFFFF)
-                nextAction.Add((int)_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[(int)IndexRepeater].Action[indexAction].NextAction);
+            if (_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[IndexRepeater].Action[indexAction].NextAction != 0xFFFF)
+                nextAction.Add(_Ram_Globale.LanCluster[(_A[0])].Nodo[(_A[1])].ActionList.ActionOfAction[IndexRepeater].Action[indexAction].NextAction);
         }
 
         /// <summary>
