@@ -89,16 +89,16 @@ namespace PanelAnchise
             switch (tipo) 
             {
                 case "GROUP":
-                    RiempiComboGruppo(ref cb, (byte)Cluster, (byte)Panel);
+                    RiempiComboGruppo(ref cb, Cluster, Panel);
                 break;
                 case "ZONE":
-                    RiempiComboZona(ref cb, (byte)Cluster, (byte)Panel);
+                    RiempiComboZona(ref cb, Cluster, Panel);
                 break;
                 case "TIMER":
-                    RiempiComboTimer(ref cb, (byte)Cluster, (byte)Panel);
+                    RiempiComboTimer(ref cb, Cluster, Panel);
                 break;
                 case "EQUATION":
-                    RiempiComboEquation(ref cb, (byte)Cluster, (byte)Panel);
+                    RiempiComboEquation(ref cb, Cluster, Panel);
                 break;
                 case "POINT":
                 {
@@ -610,7 +610,7 @@ namespace PanelAnchise
                 loop = Convert.ToByte(Convert.ToByte(commonlineIvalue)/2);
                 PuntoSt = Convert.ToByte(Convert.ToByte(commonlineIvalue) % 2);
                 
-                RiempiComboPoint(ref Point, loop, (byte)PuntoSt, Convert.ToByte(Cluster), Convert.ToByte(Panel));
+                RiempiComboPoint(ref Point, loop, PuntoSt, Convert.ToByte(Cluster), Convert.ToByte(Panel));
                 Point.Enabled = true;
             }
             else if (Block.SelectedValue.ToString() == "NAC")
