@@ -374,7 +374,7 @@ namespace PanelAnchise
             {
                 // Bit 4 of the Enrolled flags marks a line as enrolled. Lines without it are
                 // skipped.
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
                 {
                     // In this list only lines of Type 1 are taken.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].IOModule16[Block].LinePrg[c].Type == 1)
@@ -389,7 +389,7 @@ namespace PanelAnchise
                         MyLinee.Panel = Panel;
                         int Panel_Converted = Convert.ToByte(cmbPanel.SelectedValue.ToString());
                         MyLinee.Panel = Convert.ToByte(Panel_Converted);
-                        MyLinee.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[c].Label;
+                        MyLinee.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[c].Label;
 
                         bool Found = false;
                         foreach (var Temp in MyBacnet_lspApp)
@@ -424,7 +424,7 @@ namespace PanelAnchise
             MyBacnet_lspApp.Clear();
             // Here Enrolled is compared with 1 as a whole value, not tested as bit 4 like the
             // other items.
-            if (_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Extinguish[Block].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+            if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Extinguish[Block].BoardCfg.BoardCfg_Flags.Enrolled == 1)
             {
                 AnchiseGeneral.T_Bacnet_lsp MyLinee = new AnchiseGeneral.T_Bacnet_lsp();
                 // Extinguishing boards use object type 138. The counter is the board index itself.
@@ -433,7 +433,7 @@ namespace PanelAnchise
                 MyLinee.Panel = Panel;
                 int Panel_Converted = Convert.ToByte(cmbPanel.SelectedValue.ToString());
                 MyLinee.Panel = Convert.ToByte(Panel_Converted);
-                MyLinee.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Extinguish[Block].Label;
+                MyLinee.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Extinguish[Block].Label;
                 bool Found = false;
                 foreach (var Temp in MyBacnet_lspApp)
                 {
@@ -470,11 +470,11 @@ namespace PanelAnchise
             // least that many entries.
             for (int c = 0; c < 241; c++)
             {
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     byte TipoPunto = 0;
                     //GESTIONE TIPOPUNTO
-                    TipoPunto = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
+                    TipoPunto = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
 
                     // Classes 1, 2, 4 and 6 are listed as inputs. Devices whose line type is 11
                     // are listed as well, whatever their class.
@@ -492,7 +492,7 @@ namespace PanelAnchise
                         // Input lists take their panel from cmbPanelBI, not cmbPanel.
                         int Panel_Converted = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                         MyPunti.Panel = Convert.ToByte(Panel_Converted);
-                        MyPunti.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Label;
+                        MyPunti.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Label;
 
                         bool Found = false;
                         foreach (var Temp in MyBacnet_biApp)
@@ -528,7 +528,7 @@ namespace PanelAnchise
             // Sounder circuits are scanned from Nac up to index 3, four per module.
             for (int c = Nac; c < 4; c++)
             {
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     AnchiseGeneral.T_Bacnet_bi MyNac = new AnchiseGeneral.T_Bacnet_bi();
                     // Sounder circuits use object type 133.
@@ -541,7 +541,7 @@ namespace PanelAnchise
 
                     int Panel_Converted = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                     MyNac.Panel = Convert.ToByte(Panel_Converted);
-                    MyNac.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Label;
+                    MyNac.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Label;
 
                     bool Found = false;
                     foreach (var Temp in MyBacnet_biApp)
@@ -576,7 +576,7 @@ namespace PanelAnchise
             // Power supplies have three channels per module, scanned from Nac up to 2.
             for (int c = Nac; c < 3; c++)
             {
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     AnchiseGeneral.T_Bacnet_bi MyPsu = new AnchiseGeneral.T_Bacnet_bi();
                     
@@ -588,7 +588,7 @@ namespace PanelAnchise
 
                     int Panel_Converted = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                     MyPsu.Panel = Convert.ToByte(Panel_Converted);
-                    MyPsu.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Label;
+                    MyPsu.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Label;
 
                     bool Found = false;
                     foreach (var Temp in MyBacnet_biApp)
@@ -623,7 +623,7 @@ namespace PanelAnchise
             // Relays are scanned from Nac up to 3, four per module.
             for (int c = Nac; c < 4; c++)
             {
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
                 {
                     AnchiseGeneral.T_Bacnet_bi MyRele = new AnchiseGeneral.T_Bacnet_bi();
                     
@@ -635,7 +635,7 @@ namespace PanelAnchise
 
                     int Panel_Converted = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                     MyRele.Panel = Convert.ToByte(Panel_Converted);
-                    MyRele.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Label;
+                    MyRele.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[Block].RelePrg[c].Label;
 
                     bool Found = false;
                     foreach (var Temp in MyBacnet_biApp)
@@ -670,7 +670,7 @@ namespace PanelAnchise
             // Unlike the lsp overload, this one lists every enrolled line whatever its Type.
             for (int c = Nac; c < 16; c++)
             {
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[Convert.ToInt16(c)].Flags.Enrolled, 4))
                 {
                     AnchiseGeneral.T_Bacnet_bi MyInOut = new AnchiseGeneral.T_Bacnet_bi();
                     // The object type is 136 here too, and the counter is Block × 16 + c. For
@@ -680,7 +680,7 @@ namespace PanelAnchise
                     MyInOut.Panel = Panel;
                     int Panel_Converted = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                     MyInOut.Panel = Convert.ToByte(Panel_Converted);
-                    MyInOut.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[Block].LinePrg[c].Label;
+                    MyInOut.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[c].Label;
 
                     bool Found = false;
                     foreach (var Temp in MyBacnet_biApp)
@@ -713,7 +713,7 @@ namespace PanelAnchise
         {
             MyBacnet_biApp.Clear();
             // Enrolled is compared with 1 as a value, not as bit 4.
-            if (_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Extinguish[(int)Block].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+            if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Extinguish[Block].BoardCfg.BoardCfg_Flags.Enrolled == 1)
             {
                 AnchiseGeneral.T_Bacnet_bi MyLed = new AnchiseGeneral.T_Bacnet_bi();
                 // The board is listed with object type 138 and its index as the counter.
@@ -722,7 +722,7 @@ namespace PanelAnchise
                 MyLed.Panel = Panel;
                 int Panel_Converted = Convert.ToByte(cmbPanelBI.SelectedValue.ToString());
                 MyLed.Panel = Convert.ToByte(Panel_Converted);
-                MyLed.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].Extinguish[(int)Block].Label;
+                MyLed.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Extinguish[Block].Label;
                 bool Found = false;
                 foreach (var Temp in MyBacnet_biApp)
                 {
@@ -757,16 +757,16 @@ namespace PanelAnchise
             MyBacnet_boApp.Clear();
             for (int c = 0; c < 241; c++)
             {
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
-                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Flags.Enrolled, 4))
                     {
                         byte TipoPunto = 0;
                         //GESTIONE TIPOPUNTO
-                        TipoPunto = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
+                        TipoPunto = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c], _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Type);
                         // Classes 1, 3, 4 and 5 are listed as outputs, as are devices of line type
                         // 13. Classes 1 and 4 appear in both the input and the output lists.
-                        if (TipoPunto == 1 || TipoPunto == 5 || TipoPunto == 3 || TipoPunto==4 || _Ram_Globale.LanCluster[_A[0]].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Type == 13)
+                        if (TipoPunto == 1 || TipoPunto == 5 || TipoPunto == 3 || TipoPunto==4 || _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Type == 13)
                         {
                             // Devices of line type 11 are never outputs, even if their class
                             // matched above. Those devices go to the input list.
@@ -782,7 +782,7 @@ namespace PanelAnchise
                                 // Output lists take their panel from cmbPanelBO.
                                 int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                                 MyPunti.Panel = Convert.ToByte(Panel_Converted);
-                                MyPunti.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Label;
+                                MyPunti.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[c].CommonLinePrg.Label;
 
                                 bool Found = false;
                                 foreach (var Temp in MyBacnet_boApp)
@@ -823,7 +823,7 @@ namespace PanelAnchise
             {
                 for (int c = Nac; c < 4; c++)
                 {
-                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                     {
                         // Only circuits of line type 1 become output objects.
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Type == 1)
@@ -836,7 +836,7 @@ namespace PanelAnchise
 
                             int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             MyNac.Panel = Convert.ToByte(Panel_Converted);
-                            MyNac.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Label;
+                            MyNac.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[Block].NacPrg[c].CommonLinePrg.Label;
 
                             bool Found = false;
                             foreach (var Temp in MyBacnet_boApp)
@@ -880,7 +880,7 @@ namespace PanelAnchise
             // c and type 135.
             for (int c = Nac; c < 3; c++)
             {
-                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
+                if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Flags.Enrolled, 4))
                 {
                     AnchiseGeneral.T_Bacnet_bo MyPsu = new AnchiseGeneral.T_Bacnet_bo();
                     MyPsu.Type =135;
@@ -889,7 +889,7 @@ namespace PanelAnchise
 
                     int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                     MyPsu.Panel = Convert.ToByte(Panel_Converted);
-                    MyPsu.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Label;
+                    MyPsu.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[Block].NacPrg[c].CommonLinePrg.Label;
 
                     bool Found = false;
                     foreach (var Temp in MyBacnet_boApp)
@@ -927,7 +927,7 @@ namespace PanelAnchise
             {
                 for (int c = Nac; c < 4; c++)
                 {
-                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
+                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[Block].RelePrg[c].Flags.Enrolled, 4))
                     {
                         AnchiseGeneral.T_Bacnet_bo MyRele = new AnchiseGeneral.T_Bacnet_bo();
                         MyRele.Type = 134;
@@ -937,7 +937,7 @@ namespace PanelAnchise
 
                         int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                         MyRele.Panel = Convert.ToByte(Panel_Converted);
-                        MyRele.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[Block].RelePrg[c].Label;
+                        MyRele.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[Block].RelePrg[c].Label;
 
                         bool Found = false;
                         foreach (var Temp in MyBacnet_boApp)
@@ -969,7 +969,7 @@ namespace PanelAnchise
 
                 int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                 MyRele.Panel = Convert.ToByte(Panel_Converted);
-                MyRele.Label = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelePrg.CommonLinePrg.Label;
+                MyRele.Label = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelePrg.CommonLinePrg.Label;
 
                 // The list was just cleared, so this duplicate check can never find a match.
                 bool Found = false;

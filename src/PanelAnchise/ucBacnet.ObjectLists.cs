@@ -550,7 +550,7 @@ namespace PanelAnchise
             for (int i = 0; i < MyBacnet_biApp.Count; i++)
                 if (dgObjectBI.Rows[i].Cells[2].Selected)
                 {
-                    AnchiseGeneral.T_Bacnet_bi elem = (AnchiseGeneral.T_Bacnet_bi)MyBacnet_biApp[i];
+                    AnchiseGeneral.T_Bacnet_bi elem = MyBacnet_biApp[i];
                     bool notOk = false;
                     foreach (AnchiseGeneral.T_Bacnet_bi tmp in MyBacnet_bi)
                         if (tmp.Panel == elem.Panel && tmp.Counter == elem.Counter && tmp.Type == elem.Type)
@@ -581,7 +581,7 @@ namespace PanelAnchise
             for (int i = 0; i < MyBacnet_lspApp.Count; i++)
                 if (dgObject.Rows[i].Cells[2].Selected)
                 {
-                    AnchiseGeneral.T_Bacnet_lsp elem = (AnchiseGeneral.T_Bacnet_lsp)MyBacnet_lspApp[i];
+                    AnchiseGeneral.T_Bacnet_lsp elem = MyBacnet_lspApp[i];
                     bool notOk = false;
                     foreach (AnchiseGeneral.T_Bacnet_lsp tmp in MyBacnet_lsp)
                         if (tmp.Panel == elem.Panel && tmp.Counter == elem.Counter && tmp.Type == elem.Type)
@@ -612,7 +612,7 @@ namespace PanelAnchise
             for (int i = 0; i < MyBacnet_lszApp.Count; i++)
                 if (dgObjectLSZ.Rows[i].Selected)
                 {
-                    AnchiseGeneral.T_Bacnet_lsz elem = (AnchiseGeneral.T_Bacnet_lsz)MyBacnet_lszApp[i];
+                    AnchiseGeneral.T_Bacnet_lsz elem = MyBacnet_lszApp[i];
                     bool notOk = false;
                     foreach (AnchiseGeneral.T_Bacnet_lsz tmp in MyBacnet_lsz)
                         if (tmp.Panel == elem.Panel && tmp.Zona == elem.Zona)
