@@ -2478,7 +2478,7 @@ namespace PanelAnchise {
             // 
             this.lblZona.AutoSize = true;
             this.lblZona.BackColor = System.Drawing.Color.Transparent;
-            this.lblZona.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblZona.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblZona.ForeColor = System.Drawing.Color.DimGray;
             this.lblZona.Location = new System.Drawing.Point(200, 247);
             this.lblZona.Name = "lblZona";
@@ -2514,7 +2514,7 @@ namespace PanelAnchise {
             // 
             this.lblBlock.AutoSize = true;
             this.lblBlock.BackColor = System.Drawing.Color.Transparent;
-            this.lblBlock.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBlock.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBlock.ForeColor = System.Drawing.Color.DimGray;
             this.lblBlock.Location = new System.Drawing.Point(200, 334);
             this.lblBlock.Name = "lblBlock";
@@ -2537,7 +2537,7 @@ namespace PanelAnchise {
             // 
             this.lblPuntoStop.AutoSize = true;
             this.lblPuntoStop.BackColor = System.Drawing.Color.Transparent;
-            this.lblPuntoStop.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPuntoStop.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPuntoStop.ForeColor = System.Drawing.Color.DimGray;
             this.lblPuntoStop.Location = new System.Drawing.Point(200, 421);
             this.lblPuntoStop.Name = "lblPuntoStop";
@@ -2549,7 +2549,7 @@ namespace PanelAnchise {
             // 
             this.lblPuntoStart.AutoSize = true;
             this.lblPuntoStart.BackColor = System.Drawing.Color.Transparent;
-            this.lblPuntoStart.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPuntoStart.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPuntoStart.ForeColor = System.Drawing.Color.DimGray;
             this.lblPuntoStart.Location = new System.Drawing.Point(200, 392);
             this.lblPuntoStart.Name = "lblPuntoStart";
@@ -2585,7 +2585,7 @@ namespace PanelAnchise {
             // 
             this.lblLoop.AutoSize = true;
             this.lblLoop.BackColor = System.Drawing.Color.Transparent;
-            this.lblLoop.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLoop.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLoop.ForeColor = System.Drawing.Color.DimGray;
             this.lblLoop.Location = new System.Drawing.Point(200, 363);
             this.lblLoop.Name = "lblLoop";
@@ -2608,7 +2608,7 @@ namespace PanelAnchise {
             // 
             this.lblZoneStop.AutoSize = true;
             this.lblZoneStop.BackColor = System.Drawing.Color.Transparent;
-            this.lblZoneStop.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblZoneStop.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblZoneStop.ForeColor = System.Drawing.Color.DimGray;
             this.lblZoneStop.Location = new System.Drawing.Point(200, 305);
             this.lblZoneStop.Name = "lblZoneStop";
@@ -2620,7 +2620,7 @@ namespace PanelAnchise {
             // 
             this.lblZoneStart.AutoSize = true;
             this.lblZoneStart.BackColor = System.Drawing.Color.Transparent;
-            this.lblZoneStart.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblZoneStart.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblZoneStart.ForeColor = System.Drawing.Color.DimGray;
             this.lblZoneStart.Location = new System.Drawing.Point(200, 276);
             this.lblZoneStart.Name = "lblZoneStart";
@@ -2656,7 +2656,7 @@ namespace PanelAnchise {
             // 
             this.lblPanel.AutoSize = true;
             this.lblPanel.BackColor = System.Drawing.Color.Transparent;
-            this.lblPanel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPanel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPanel.ForeColor = System.Drawing.Color.DimGray;
             this.lblPanel.Location = new System.Drawing.Point(200, 218);
             this.lblPanel.Name = "lblPanel";
@@ -2668,7 +2668,7 @@ namespace PanelAnchise {
             // 
             this.lblCluster.AutoSize = true;
             this.lblCluster.BackColor = System.Drawing.Color.Transparent;
-            this.lblCluster.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCluster.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCluster.ForeColor = System.Drawing.Color.DimGray;
             this.lblCluster.Location = new System.Drawing.Point(200, 189);
             this.lblCluster.Name = "lblCluster";
@@ -2730,7 +2730,7 @@ namespace PanelAnchise {
             // 
             this.lblCodiceEventoInviato.AutoSize = true;
             this.lblCodiceEventoInviato.BackColor = System.Drawing.Color.Transparent;
-            this.lblCodiceEventoInviato.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCodiceEventoInviato.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCodiceEventoInviato.ForeColor = System.Drawing.Color.DimGray;
             this.lblCodiceEventoInviato.Location = new System.Drawing.Point(200, 451);
             this.lblCodiceEventoInviato.Name = "lblCodiceEventoInviato";
@@ -2763,7 +2763,7 @@ namespace PanelAnchise {
             // 
             this.lblFlagWich.AutoSize = true;
             this.lblFlagWich.BackColor = System.Drawing.Color.Transparent;
-            this.lblFlagWich.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFlagWich.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFlagWich.ForeColor = System.Drawing.Color.DimGray;
             this.lblFlagWich.Location = new System.Drawing.Point(200, 160);
             this.lblFlagWich.Name = "lblFlagWich";
@@ -2789,7 +2789,7 @@ namespace PanelAnchise {
             // 
             this.lblPriority.AutoSize = true;
             this.lblPriority.BackColor = System.Drawing.Color.Transparent;
-            this.lblPriority.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPriority.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPriority.ForeColor = System.Drawing.Color.DimGray;
             this.lblPriority.Location = new System.Drawing.Point(56, 503);
             this.lblPriority.Name = "lblPriority";
@@ -2814,7 +2814,7 @@ namespace PanelAnchise {
             // 
             this.lblEventFast.AutoSize = true;
             this.lblEventFast.BackColor = System.Drawing.Color.Transparent;
-            this.lblEventFast.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEventFast.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEventFast.ForeColor = System.Drawing.Color.DimGray;
             this.lblEventFast.Location = new System.Drawing.Point(200, 130);
             this.lblEventFast.Name = "lblEventFast";
@@ -2868,7 +2868,7 @@ namespace PanelAnchise {
             this.btnGroupOut.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnGroupOut.Enabled = false;
             this.btnGroupOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnGroupOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGroupOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnGroupOut.ForeColor = System.Drawing.Color.DimGray;
             this.btnGroupOut.Location = new System.Drawing.Point(32, 125);
             this.btnGroupOut.Name = "btnGroupOut";
@@ -2904,7 +2904,7 @@ namespace PanelAnchise {
             // 
             this.lblBeepCoding.AutoSize = true;
             this.lblBeepCoding.BackColor = System.Drawing.Color.Transparent;
-            this.lblBeepCoding.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBeepCoding.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBeepCoding.ForeColor = System.Drawing.Color.DimGray;
             this.lblBeepCoding.Location = new System.Drawing.Point(200, 527);
             this.lblBeepCoding.Name = "lblBeepCoding";
@@ -2930,7 +2930,7 @@ namespace PanelAnchise {
             // 
             this.lblPriorityEspa.AutoSize = true;
             this.lblPriorityEspa.BackColor = System.Drawing.Color.Transparent;
-            this.lblPriorityEspa.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPriorityEspa.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPriorityEspa.ForeColor = System.Drawing.Color.DimGray;
             this.lblPriorityEspa.Location = new System.Drawing.Point(200, 555);
             this.lblPriorityEspa.Name = "lblPriorityEspa";
@@ -2983,7 +2983,7 @@ namespace PanelAnchise {
             this.Controls.Add(this.cmbCluster);
             this.Controls.Add(this.lblStopEv);
             this.Controls.Add(this.lblStartEv);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "ucBodyAction";
             this.Size = new System.Drawing.Size(336, 574);
