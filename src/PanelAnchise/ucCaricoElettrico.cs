@@ -372,7 +372,7 @@ namespace PanelAnchise
             {
                 foreach (object[] row in list)
                 {
-                    object[] dr = (object[])row;
+                    object[] dr = row;
                     ds.Tables[0].Rows.Add(dr);
                 }
             }
