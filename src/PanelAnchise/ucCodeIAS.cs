@@ -549,7 +549,7 @@ namespace PanelAnchise
             // so j stays within the five digit slots.
             for (int j = 0; j < len; j++)
             {
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[oldRow].Digit[j] = System.Convert.ToByte((string)txtDigit.Text.Substring(j, 1));
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[oldRow].Digit[j] = System.Convert.ToByte(txtDigit.Text.Substring(j, 1));
             }
 
             // Unused digit slots are filled with 254, which StructToCode skips when it rebuilds
