@@ -382,8 +382,8 @@ namespace PanelAnchise
                                 ugltmmm.indice_OUT = iU.indice;
                                 ugltmmm.Modulo_OUT = iU.loopModulo;
                                 ugltmmm.Loop_OUT = iU.loopOnModulo;
-                                ugltmmm.protocollo_OUT = (int)iU.protocollo;
-                                ugltmmm.commontype_OUT = (int)iU.tipoDevice;
+                                ugltmmm.protocollo_OUT = iU.protocollo;
+                                ugltmmm.commontype_OUT = iU.tipoDevice;
 
 
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupOUT.Remove(ugltmmm);
@@ -428,8 +428,8 @@ namespace PanelAnchise
                                 ugltmm1.indice_OUT = iUcx.indice;
                                 ugltmm1.Modulo_OUT = iUcx.loopModulo;
                                 ugltmm1.Loop_OUT = iUcx.loopOnModulo;
-                                ugltmm1.protocollo_OUT = (int)iUcx.protocollo;
-                                ugltmm1.commontype_OUT = (int)iUcx.tipoDevice;
+                                ugltmm1.protocollo_OUT = iUcx.protocollo;
+                                ugltmm1.commontype_OUT = iUcx.tipoDevice;
 
 
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupOUT.Remove(ugltmm1);
@@ -502,8 +502,8 @@ namespace PanelAnchise
                                 gltmmm.indice_IN = iU.indice;
                                 gltmmm.Modulo_IN = iU.loopModulo;
                                 gltmmm.Loop_IN = iU.loopOnModulo;
-                                gltmmm.protocollo_IN = (int)iU.protocollo;
-                                gltmmm.commontype_IN = (int)iU.tipoDevice;
+                                gltmmm.protocollo_IN = iU.protocollo;
+                                gltmmm.commontype_IN = iU.tipoDevice;
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupIN.Remove(gltmmm);
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")
                                 {
@@ -538,8 +538,8 @@ namespace PanelAnchise
                                 gltmm1.indice_IN = iUcx.indice;
                                 gltmm1.Modulo_IN = iUcx.loopModulo;
                                 gltmm1.Loop_IN = iUcx.loopOnModulo;
-                                gltmm1.protocollo_IN = (int)iUcx.protocollo;
-                                gltmm1.commontype_IN = (int)iUcx.tipoDevice;
+                                gltmm1.protocollo_IN = iUcx.protocollo;
+                                gltmm1.commontype_IN = iUcx.tipoDevice;
 
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupIN.Remove(gltmm1);
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA" || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")
@@ -585,8 +585,8 @@ namespace PanelAnchise
                                 gltmmm.indice_IN = iU.indice;
                                 gltmmm.Modulo_IN = iU.loopModulo;
                                 gltmmm.Loop_IN = iU.loopOnModulo;
-                                gltmmm.protocollo_IN = (int)iU.protocollo;
-                                gltmmm.commontype_IN = (int)iU.tipoDevice;
+                                gltmmm.protocollo_IN = iU.protocollo;
+                                gltmmm.commontype_IN = iU.tipoDevice;
 
                                 // The break means at most one entry is added, so the count is only
                                 // ever 0 or 1.
@@ -619,8 +619,8 @@ namespace PanelAnchise
                                 gltmm1.indice_IN = iUcx.indice;
                                 gltmm1.Modulo_IN = iUcx.loopModulo;
                                 gltmm1.Loop_IN = iUcx.loopOnModulo;
-                                gltmm1.protocollo_IN = (int)iUcx.protocollo;
-                                gltmm1.commontype_IN = (int)iUcx.tipoDevice;
+                                gltmm1.protocollo_IN = iUcx.protocollo;
+                                gltmm1.commontype_IN = iUcx.tipoDevice;
 
                                 // For NAC points, the entry is removed from group 0 before the
                                 // search.

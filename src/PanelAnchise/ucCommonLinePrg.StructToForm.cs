@@ -401,7 +401,7 @@ namespace PanelAnchise
                     _tValue = AnchiseFunction.SetBit(_tValue, 0, true);
                 if (AnchiseFunction.IsBitSet(_MyCommnL.Flags.OutDisableMode, 3))
                     _tValue = AnchiseFunction.SetBit(_tValue, 1, true);
-                cmbOutDisableMode.SelectedIndex = (int)_tValue;
+                cmbOutDisableMode.SelectedIndex = _tValue;
 
                 // inStructToForm is true only around this assignment, so the NonFireFault change
                 // handler can tell a load from a user edit.

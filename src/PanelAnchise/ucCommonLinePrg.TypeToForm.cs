@@ -17,11 +17,11 @@ namespace PanelAnchise
             // The committed-selection handler is called by hand because setting SelectedValue from
             // code does not raise SelectionChangeCommitted. Tag is "Vuoto" during the call so the
             // handler can tell this load from a user choice.
-            this.cmbType.Tag = (object) "Vuoto";
-            this.cmbType_SelectionChangeCommitted((object) this.cmbType, EventArgs.Empty);
+            this.cmbType.Tag = "Vuoto";
+            this.cmbType_SelectionChangeCommitted(cmbType, EventArgs.Empty);
             // Tag goes back to "Pieno" so later changes made by the user are handled as real
             // edits.
-            this.cmbType.Tag = (object) "Pieno";
+            this.cmbType.Tag = "Pieno";
         }
 
         /// <summary>
@@ -62,11 +62,11 @@ namespace PanelAnchise
                 // Convert.ToUInt16 throws OverflowException outside 0..65535. Setting Value throws
                 // ArgumentOutOfRangeException if the result is outside the control's
                 // Minimum..Maximum.
-                uc_soglie.nud1.Value = Convert.ToDecimal((double) Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[0]) / 1000.0);
-                uc_soglie.nud2.Value = Convert.ToDecimal((double) Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[1]) / 1000.0);
-                uc_soglie.nud3.Value = Convert.ToDecimal((double) Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[2]) / 1000.0);
-                uc_soglie.nud4.Value = Convert.ToDecimal((double) Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[3]) / 1000.0);
-                uc_soglie.nud5.Value = Convert.ToDecimal((double) Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[4]) / 1000.0);
+                uc_soglie.nud1.Value = Convert.ToDecimal(Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[0]) / 1000.0);
+                uc_soglie.nud2.Value = Convert.ToDecimal(Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[1]) / 1000.0);
+                uc_soglie.nud3.Value = Convert.ToDecimal(Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[2]) / 1000.0);
+                uc_soglie.nud4.Value = Convert.ToDecimal(Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[3]) / 1000.0);
+                uc_soglie.nud5.Value = Convert.ToDecimal(Convert.ToUInt16(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].Threshold[4]) / 1000.0);
             }
             else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[_A[3]].NacPrg[_A[5]].CommonLinePrg.Type == 6)
             {
@@ -80,11 +80,11 @@ namespace PanelAnchise
             else
             {
                 uc_soglie.lblScala.Text += " Ohm";
-                this.uc_soglie.nud5.Value = (decimal)_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[0];
-                this.uc_soglie.nud4.Value = (decimal)_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[1];
-                this.uc_soglie.nud3.Value = (decimal)_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[2];
-                this.uc_soglie.nud2.Value = (decimal)_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[3];
-                this.uc_soglie.nud1.Value = (decimal)_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[4];
+                this.uc_soglie.nud5.Value = _Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[0];
+                this.uc_soglie.nud4.Value = _Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[1];
+                this.uc_soglie.nud3.Value = _Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[2];
+                this.uc_soglie.nud2.Value = _Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[3];
+                this.uc_soglie.nud1.Value = _Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].Threshold[4];
             }
         }
 
@@ -128,11 +128,11 @@ namespace PanelAnchise
                 this.lblThreshold3.Visible = false;
                 this.lblThreshold4.Visible = false;
                 this.nudThreshold1.Value = 400M;
-                this.uc_soglie.Soglia5 = (ushort)1196;
-                this.uc_soglie.Soglia2 = (ushort)0;
-                this.uc_soglie.Soglia3 = (ushort)0;
-                this.uc_soglie.Soglia4 = (ushort)0;
-                this.uc_soglie.Soglia1 = (ushort)400;
+                this.uc_soglie.Soglia5 = 1196;
+                this.uc_soglie.Soglia2 = 0;
+                this.uc_soglie.Soglia3 = 0;
+                this.uc_soglie.Soglia4 = 0;
+                this.uc_soglie.Soglia1 = 400;
                 this.uc_soglie.SetVisibilita(true, false, false, false, true);
                 this.uc_soglie.col1 = Color.Yellow;
                 this.uc_soglie.col2 = Color.White;
@@ -142,11 +142,11 @@ namespace PanelAnchise
                 this.uc_soglie.col6 = Color.Yellow;
                 // The spinners are filled from Soglia1..5 after those are assigned, so the graphic
                 // and the numbers agree.
-                this.uc_soglie.nud1.Value = (decimal)this.uc_soglie.Soglia1;
-                this.uc_soglie.nud2.Value = (decimal)this.uc_soglie.Soglia2;
-                this.uc_soglie.nud3.Value = (decimal)this.uc_soglie.Soglia3;
-                this.uc_soglie.nud4.Value = (decimal)this.uc_soglie.Soglia4;
-                this.uc_soglie.nud5.Value = (decimal)this.uc_soglie.Soglia5;
+                this.uc_soglie.nud1.Value = uc_soglie.Soglia1;
+                this.uc_soglie.nud2.Value = uc_soglie.Soglia2;
+                this.uc_soglie.nud3.Value = uc_soglie.Soglia3;
+                this.uc_soglie.nud4.Value = uc_soglie.Soglia4;
+                this.uc_soglie.nud5.Value = uc_soglie.Soglia5;
                 // The separate threshold spinners are hidden, and the threshold control stays the
                 // only visible editor.
                 nudThreshold1.Visible = false;
@@ -174,9 +174,9 @@ namespace PanelAnchise
                         uc_soglie.label5 = StringheFunct.CercaStringa(238, _DatiGlobali.StringheGlobali, 102, true);
                         uc_soglie.label6 = StringheFunct.CercaStringa(238, _DatiGlobali.StringheGlobali, 105, true);
                         if (_Main.panelMainDock.Tag.ToString() == "ucPsu1000")
-                            nudThreshold1.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[4];
+                            nudThreshold1.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[4];
                         else
-                            nudThreshold1.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[4];
+                            nudThreshold1.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[4];
                         nudThreshold2.Value = 0M;
                         nudThreshold3.Value = 0M;
                         nudThreshold4.Value = 0M;
@@ -188,14 +188,14 @@ namespace PanelAnchise
                         lblThreshold4.Visible = false;
                         if (_Main.panelMainDock.Tag.ToString() == "ucPsu1000")
                         {
-                            nudThreshold5.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[0];
+                            nudThreshold5.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[0];
                             // Soglia1 takes Threshold[4] and Soglia5 takes Threshold[0]. The
                             // middle three are forced to 0 and hidden.
                             uc_soglie.Soglia1 = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[4];
                         }
                         else
                         {
-                            nudThreshold5.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[0];
+                            nudThreshold5.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[0];
                             uc_soglie.Soglia1 = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[_A[3]].NacPrg[_A[5]].Threshold[4];
                         }
                         uc_soglie.Soglia2 = 0;
@@ -241,8 +241,8 @@ namespace PanelAnchise
             nudEWSensitivity.Maximum = new decimal(255);
             nudEW2Sensitivity.Maximum = new decimal(255);
             // Convert.ToByte throws OverflowException if the stored value is above 255 or below 0.
-            this.nudEWSensitivity.Value = (decimal)Convert.ToByte(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].CommonLinePrg.EWSensitivity);
-            this.nudEW2Sensitivity.Value = (decimal)Convert.ToByte(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].CommonLinePrg.EW2Sensitivity);
+            this.nudEWSensitivity.Value = Convert.ToByte(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].CommonLinePrg.EWSensitivity);
+            this.nudEW2Sensitivity.Value = Convert.ToByte(_Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].NacsModule[this._A[3]].NacPrg[this._A[5]].CommonLinePrg.EW2Sensitivity);
             nudEW2Sensitivity.Visible = false;
             lblEW2Sensitivity.Visible = false;
             lblUmEw2.Visible = false;
@@ -292,10 +292,10 @@ namespace PanelAnchise
             this.cmbModeSens2.Enabled = false;
             // The type byte indexes the Argus table directly, so a type past the table's end
             // throws IndexOutOfRangeException.
-            if (this._Ram_Globale.Argus[(int)type].Input == 0) { this.is_output_device = true; this.is_input_device = false; }
-            if (this._Ram_Globale.Argus[(int)type].Ouput == 0) { this.is_output_device = false; this.is_input_device = true; }
-            if (this._Ram_Globale.Argus[(int)type].Input == 1) { is_input_device = true; } else is_input_device = false;
-            if (this._Ram_Globale.Argus[(int)type].Ouput == 1) { is_output_device = true; } else is_output_device = false;
+            if (this._Ram_Globale.Argus[type].Input == 0) { this.is_output_device = true; this.is_input_device = false; }
+            if (this._Ram_Globale.Argus[type].Ouput == 0) { this.is_output_device = false; this.is_input_device = true; }
+            if (this._Ram_Globale.Argus[type].Input == 1) { is_input_device = true; } else is_input_device = false;
+            if (this._Ram_Globale.Argus[type].Ouput == 1) { is_output_device = true; } else is_output_device = false;
         }
 
         /// <summary>
@@ -306,10 +306,10 @@ namespace PanelAnchise
         {
             this.cmbModeSens.Enabled = false;
             this.cmbModeSens2.Enabled = false;
-            if (this._Ram_Globale.Apollo[(int)type].Input == 0) { is_input_device = false; this.is_output_device = true; }
-            if (this._Ram_Globale.Apollo[(int)type].Ouput == 0) { this.is_output_device = false; this.is_input_device = true; }
-            if (this._Ram_Globale.Apollo[(int)type].Input == 1) { is_input_device = true; } else is_input_device = false;
-            if (this._Ram_Globale.Apollo[(int)type].Ouput == 1) { is_output_device = true; } else is_output_device = false;
+            if (this._Ram_Globale.Apollo[type].Input == 0) { is_input_device = false; this.is_output_device = true; }
+            if (this._Ram_Globale.Apollo[type].Ouput == 0) { this.is_output_device = false; this.is_input_device = true; }
+            if (this._Ram_Globale.Apollo[type].Input == 1) { is_input_device = true; } else is_input_device = false;
+            if (this._Ram_Globale.Apollo[type].Ouput == 1) { is_output_device = true; } else is_output_device = false;
         }
 
         /// <summary>
