@@ -105,7 +105,7 @@ namespace PanelAnchise
                                                                 // bits and a flash-enable flag in bit 7. For
                                                                 // example, 0x85 gives tone 5 with flash on, and 0x05
                                                                 // gives tone 5 with flash off.
-                                                                byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                                byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                                 // Every sounder in this group adds exactly one flash
                                                                 // entry and one tone entry, so the two lists stay
                                                                 // the same length and index-aligned. The flash entry
@@ -134,7 +134,7 @@ namespace PanelAnchise
                                                         case 8:
                                                             {
                                                                 c[15] = c[15] + 1;
-                                                                byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                                byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity, 7))
                                                                 {
                                                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.LowLight == 4)
@@ -154,7 +154,7 @@ namespace PanelAnchise
                                                         case 7:
                                                             {
                                                                 c[17] = c[17] + 1;
-                                                                byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                                byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity, 7))
                                                                 {
                                                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.LowLight == 4)
@@ -174,7 +174,7 @@ namespace PanelAnchise
                                                         case 12:
                                                             {
                                                                 c[18] = c[18] + 1;
-                                                                byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                                byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity, 7))
                                                                 {
                                                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.LowLight == 4)
@@ -223,7 +223,7 @@ namespace PanelAnchise
                                                     case 9:
                                                         {
                                                             c[16] = c[16] + 1;
-                                                            byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                            byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity, 7))
                                                             {
                                                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.LowLight == 4)
@@ -243,7 +243,7 @@ namespace PanelAnchise
                                                     case 8:
                                                         {
                                                             c[15] = c[15] + 1;
-                                                            byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                            byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity, 7))
                                                             {
                                                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.LowLight == 4)
@@ -263,7 +263,7 @@ namespace PanelAnchise
                                                     case 7:
                                                         {
                                                             c[17] = c[17] + 1;
-                                                            byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                            byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity, 7))
                                                             {
                                                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.LowLight == 4)
@@ -283,7 +283,7 @@ namespace PanelAnchise
                                                     case 12:
                                                         {
                                                             c[18] = c[18] + 1;
-                                                            byte T = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
+                                                            byte T = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity;
                                                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.EWSensitivity, 7))
                                                             {
                                                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Modulo].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.LowLight == 4)
