@@ -807,7 +807,7 @@ namespace PanelAnchise
             // 
             // lblAddress
             // 
-            this.lblAddress.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAddress.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAddress.ForeColor = System.Drawing.Color.DimGray;
             this.lblAddress.Location = new System.Drawing.Point(24, 1);
             this.lblAddress.Name = "lblAddress";
@@ -840,7 +840,7 @@ namespace PanelAnchise
             // 
             // lblPort
             // 
-            this.lblPort.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPort.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPort.ForeColor = System.Drawing.Color.DimGray;
             this.lblPort.Location = new System.Drawing.Point(24, 1);
             this.lblPort.Name = "lblPort";
@@ -851,7 +851,7 @@ namespace PanelAnchise
             // 
             // lblType
             // 
-            this.lblType.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblType.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblType.ForeColor = System.Drawing.Color.DimGray;
             this.lblType.Location = new System.Drawing.Point(24, 37);
             this.lblType.Name = "lblType";
@@ -1431,7 +1431,7 @@ namespace PanelAnchise
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.pnlMain);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "ucContact4G";
             this.Size = new System.Drawing.Size(343, 705);
