@@ -126,7 +126,7 @@ namespace PanelAnchise
                 {
                     if (list.Count <= i)
                         break;
-                    object[] element = (object[])list[i];
+                    object[] element = list[i];
 
                     TimeSpan delta = (TimeSpan)element[0];
                     // The delta is stored in seconds as Int16. Example: a one-hour delta gives
