@@ -64,7 +64,7 @@ namespace PanelAnchise
                 col[i].HeaderText = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.NumTel[i].Label;
                 col[i].Width = 20;
                 col[i].Name = i.ToString();
-                dgAzioni.Columns.Add((DataGridViewColumn)col[i]);
+                dgAzioni.Columns.Add(col[i]);
             }//--------------------------------------------------------------------------------------------------
 
             System.Windows.Forms.DataGridViewComboBoxColumn cmbMsg1 = new System.Windows.Forms.DataGridViewComboBoxColumn();
@@ -191,7 +191,7 @@ namespace PanelAnchise
                 // A row is added only when at least one of bits 0 to 14 is set in MaskNumeri.
                 // Actions with no number to call are left out of the grid.
                 for (int j = 0; j < 15; j++)
-                    if (((ulong)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Action[i].MaskNumeri & ((ulong)1 << j)) != 0)
+                    if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Action[i].MaskNumeri & ((ulong)1 << j)) != 0)
                     {
                         a = true;
                         break;
@@ -221,7 +221,7 @@ namespace PanelAnchise
 
                 for (int j = 0; j < 15; j++)
                 {
-                    if (((ulong)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Action[i].MaskNumeri & ((ulong)1 << j)) != 0)
+                    if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Action[i].MaskNumeri & ((ulong)1 << j)) != 0)
                     {
                         dgAzioni.Rows[lRowIndex].Cells[j + 1].Value = true;
                     }
