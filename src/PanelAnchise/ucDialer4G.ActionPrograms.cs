@@ -33,7 +33,7 @@ namespace PanelAnchise
 				{
 					tmp = norm_id;
 					dgAzioni.Rows.Add(new object[] { false });
-					dgAzioni.Rows[dgAzioni.RowCount - 1].Cells[0].Value = StringheFunct.CercaStringa(228, _DatiGlobali.StringheGlobali, 102, true) + " " + ((int)(norm_id + 1)).ToString();
+					dgAzioni.Rows[dgAzioni.RowCount - 1].Cells[0].Value = StringheFunct.CercaStringa(228, _DatiGlobali.StringheGlobali, 102, true) + " " + (norm_id + 1).ToString();
 					dgAzioni.Rows[dgAzioni.RowCount - 1].Cells["IndiceAction"].Value = norm_id;
 					dgAzioni.Columns[0].ReadOnly = true;
 					break;
@@ -595,7 +595,7 @@ namespace PanelAnchise
 				if (occupated)
 				{
 					dgAzioni.Rows.Add(new object[] { false });
-					dgAzioni.Rows[dgAzioni.Rows.Count - 1].Cells[0].Value = StringheFunct.CercaStringa(228, _DatiGlobali.StringheGlobali, 102, true) + " " + ((int)(i + 1)).ToString();
+					dgAzioni.Rows[dgAzioni.Rows.Count - 1].Cells[0].Value = StringheFunct.CercaStringa(228, _DatiGlobali.StringheGlobali, 102, true) + " " + (i + 1).ToString();
 					dgAzioni.Rows[dgAzioni.Rows.Count - 1].Cells["IndiceAction"].Value = i;
 				}
 			}

@@ -68,8 +68,8 @@ namespace PanelAnchise
                     // plus the body length, so it sits one past the last body byte.
                     if (OldAddressFinish + 1 != _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Head[j].addr_inizio)
                     {
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Head[j].addr_inizio = (uint)OldAddressFinish + 1;
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Head[j].addr_fine = (uint)OldAddressFinish + 1 + Convert.ToUInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[j].body.Length);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Head[j].addr_inizio = OldAddressFinish + 1;
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Head[j].addr_fine = OldAddressFinish + 1 + Convert.ToUInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Dialer.Message_Body[j].body.Length);
                     }
                     // The running end follows every used slot, including those that were already
                     // adjacent, so the next slot is packed against it.
