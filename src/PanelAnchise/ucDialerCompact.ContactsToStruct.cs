@@ -50,20 +50,20 @@ namespace PanelAnchise
                                     // branch.
                                     if (Convert.ToByte(uc.cmbType.SelectedValue.ToString()) == 3) {//SIA 
                                         Dial.NumTel[i].SIAFlags = 0;
-                                        if (((CheckBox)(uc.ckbSiaPanelLabel)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 2);
-                                        if (((CheckBox)(uc.ckbSiaZoneLabel)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 4);
-                                        if (((CheckBox)(uc.ckbSiaPointlabel)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 8);
+                                        if (uc.ckbSiaPanelLabel.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 2);
+                                        if (uc.ckbSiaZoneLabel.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 4);
+                                        if (uc.ckbSiaPointlabel.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 8);
                                     }
                                 } else if (Convert.ToByte(uc.cmbType.SelectedValue.ToString()) == 0) {//SIA
                                     Dial.NumTel[i].SIAFlags = 0;
-                                    if (((CheckBox)(uc.ckbSiaEventLabel)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 1);
-                                    if (((CheckBox)(uc.ckbSiaPanelLabel)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 2);
-                                    if (((CheckBox)(uc.ckbSiaZoneLabel)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 4);
-                                    if (((CheckBox)(uc.ckbSiaPointlabel)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 8);
-                                    if (((CheckBox)(uc.ckbSiaPointSet)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 16);
-                                    if (((CheckBox)(uc.ckbSiaBlockSet)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 32);
-                                    if (((CheckBox)(uc.ckbSIA_ZoneSet)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 64);
-                                    if (((CheckBox)(uc.ckbSIA_IP2RX_compatible)).Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 128);
+                                    if (uc.ckbSiaEventLabel.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 1);
+                                    if (uc.ckbSiaPanelLabel.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 2);
+                                    if (uc.ckbSiaZoneLabel.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 4);
+                                    if (uc.ckbSiaPointlabel.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 8);
+                                    if (uc.ckbSiaPointSet.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 16);
+                                    if (uc.ckbSiaBlockSet.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 32);
+                                    if (uc.ckbSIA_ZoneSet.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 64);
+                                    if (uc.ckbSIA_IP2RX_compatible.Checked) Dial.NumTel[i].SIAFlags = Convert.ToByte(Dial.NumTel[i].SIAFlags | 128);
                                     if (((TextBox)(uc.Controls[0].Controls[j])).Text != "") {
                                         byte[] addr= System.Net.IPAddress.Parse(((TextBox)(uc.Controls[0].Controls[j])).Text).GetAddressBytes();
                                         Dial.NumTel[i].IP = Convert.ToUInt32(((Convert.ToUInt32(addr[3]*256) + addr[2])*256 + addr[1]) * 256 + addr[0]);

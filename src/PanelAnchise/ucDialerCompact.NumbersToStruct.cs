@@ -77,16 +77,16 @@ namespace PanelAnchise
                     if (Convert.ToByte(uc_contact.cmbType.SelectedValue.ToString()) == 3)
                     {
                         Dial.NumTel[index].SIAFlags = 0;
-                        if (((CheckBox)uc_contact.ckbSiaPanelLabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x02);
-                        if (((CheckBox)uc_contact.ckbSiaZoneLabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x04);
-                        if (((CheckBox)uc_contact.ckbSiaPointlabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x08);
+                        if (uc_contact.ckbSiaPanelLabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x02);
+                        if (uc_contact.ckbSiaZoneLabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x04);
+                        if (uc_contact.ckbSiaPointlabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x08);
                     }
                     if (Convert.ToByte(uc_contact.cmbType.SelectedValue.ToString()) == 2)
                     {
                         Dial.NumTel[index].SIAFlags = 0;
-                        if (((CheckBox)uc_contact.ckbSiaPanelLabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x02);
-                        if (((CheckBox)uc_contact.ckbSiaZoneLabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x04);
-                        if (((CheckBox)uc_contact.ckbSiaPointlabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x08);
+                        if (uc_contact.ckbSiaPanelLabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x02);
+                        if (uc_contact.ckbSiaZoneLabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x04);
+                        if (uc_contact.ckbSiaPointlabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x08);
                     }
                 }
                 else
@@ -94,14 +94,14 @@ namespace PanelAnchise
                     // Each check box sets one bit: event 0x01, panel 0x02, zone 0x04, point label
                     // 0x08, point set 0x10, block set 0x20, zone set 0x40 and IP2RX 0x80.
                     Dial.NumTel[index].SIAFlags = 0;
-                    if (((CheckBox)uc_contact.ckbSiaEventLabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x01);
-                    if (((CheckBox)uc_contact.ckbSiaPanelLabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x02);
-                    if (((CheckBox)uc_contact.ckbSiaZoneLabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x04);
-                    if (((CheckBox)uc_contact.ckbSiaPointlabel).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x08);
-                    if (((CheckBox)uc_contact.ckbSiaPointSet).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x10);
-                    if (((CheckBox)uc_contact.ckbSiaBlockSet).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x20);
-                    if (((CheckBox)uc_contact.ckbSIA_ZoneSet).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x40);
-                    if (((CheckBox)uc_contact.ckbSIA_IP2RX_compatible).Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x80);
+                    if (uc_contact.ckbSiaEventLabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x01);
+                    if (uc_contact.ckbSiaPanelLabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x02);
+                    if (uc_contact.ckbSiaZoneLabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x04);
+                    if (uc_contact.ckbSiaPointlabel.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x08);
+                    if (uc_contact.ckbSiaPointSet.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x10);
+                    if (uc_contact.ckbSiaBlockSet.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x20);
+                    if (uc_contact.ckbSIA_ZoneSet.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x40);
+                    if (uc_contact.ckbSIA_IP2RX_compatible.Checked) Dial.NumTel[index].SIAFlags = Convert.ToByte(Dial.NumTel[index].SIAFlags | 0x80);
 
                     if (uc_contact.txtAddress.Text != "")
                     {
@@ -134,7 +134,7 @@ namespace PanelAnchise
                         Dial.NumTel[index].Opzioni.backupSMS = 0;
                         // The value stored here is just the enable bit 0x01; the SIA flag bits
                         // are not carried into backupSMS.
-                        if (((CheckBox)uc_contact.ckbBackupSMS).Checked) Dial.NumTel[index].Opzioni.backupSMS = 0x01;
+                        if (uc_contact.ckbBackupSMS.Checked) Dial.NumTel[index].Opzioni.backupSMS = 0x01;
                         if (uc_contact.cmbChannel.SelectedValue != null)
                         {
                             Dial.NumTel[index].Opzioni.channel = Convert.ToByte(uc_contact.cmbChannel.SelectedValue.ToString());
@@ -167,7 +167,7 @@ namespace PanelAnchise
                     Dial.NumTel[index].SIA_Mode = AnchiseFunction.SetBit(Dial.NumTel[index].SIA_Mode, 1, AnchiseFunction.IsBitSet(temp, 1));
                     Dial.NumTel[index].SIA_Mode = AnchiseFunction.SetBit(Dial.NumTel[index].SIA_Mode, 2, AnchiseFunction.IsBitSet(temp, 2));
                     Dial.NumTel[index].SIA_Mode = AnchiseFunction.SetBit(Dial.NumTel[index].SIA_Mode, 3, AnchiseFunction.IsBitSet(temp, 3));
-                    Dial.NumTel[index].SIA_Mode = AnchiseFunction.SetBit(Dial.NumTel[index].SIA_Mode, 7, ((CheckBox)uc_contact.ckbSIA_SendMac).Checked);
+                    Dial.NumTel[index].SIA_Mode = AnchiseFunction.SetBit(Dial.NumTel[index].SIA_Mode, 7, uc_contact.ckbSIA_SendMac.Checked);
                 }
                 // The hex check box is found by name across all child controls; if no control with
                 // that name exists, indexing [0] throws.

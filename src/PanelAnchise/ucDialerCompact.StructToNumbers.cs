@@ -210,10 +210,10 @@ namespace PanelAnchise
 
             // The Tag of the sender picks the channel (0 IP, 1 GPRS, 2 GSM, 3 PSTN), and bit 0 of
             // that channel takes its own checkbox state.
-            if (check.Tag.ToString() == "0") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.IP = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.IP, 0, (bool)ckbIP.Checked);
-            else if (check.Tag.ToString() == "1") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GPRS = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GPRS, 0, (bool)ckbGprs.Checked);
-            else if (check.Tag.ToString() == "2") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GSM = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GSM, 0, (bool)ckbGSM.Checked);
-            else if (check.Tag.ToString() == "3") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.PSTN = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.PSTN, 0, (bool)ckbPSTN.Checked);
+            if (check.Tag.ToString() == "0") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.IP = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.IP, 0, ckbIP.Checked);
+            else if (check.Tag.ToString() == "1") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GPRS = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GPRS, 0, ckbGprs.Checked);
+            else if (check.Tag.ToString() == "2") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GSM = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.GSM, 0, ckbGSM.Checked);
+            else if (check.Tag.ToString() == "3") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.PSTN = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.CommChannels.PSTN, 0, ckbPSTN.Checked);
 
             ucContact uc;
 
