@@ -89,14 +89,14 @@ namespace PanelAnchise
 			// Type codes below 240 are device families whose low bits carry the sub-state chosen
 			// in cmbValore; codes 240 and up are taken as they stand, with no state bits merged
 			// in.
-			if (itemType < (byte)240)
+			if (itemType < 240)
 			{
 				// For a 16IO module, state indexes 0 and 1 go in as they are, and from index 2
 				// upward each is shifted up by one, so index 2 is stored as 3.
 				if (button.Tag.ToString() == "16IO")
 				{
-					if ((int)cmbValore.SelectedIndex > 1)
-						itemType |= (byte)((uint)(byte)cmbValore.SelectedIndex + 1U);
+					if (cmbValore.SelectedIndex > 1)
+						itemType |= (byte)((byte)cmbValore.SelectedIndex + 1U);
 					else
 						itemType |= (byte)cmbValore.SelectedIndex;
 				}
@@ -206,16 +206,16 @@ namespace PanelAnchise
 							if (blockNumber >= AnchiseFunction.BLOCK_NAC_MODULE_BASE)
 							{
 								if (blockNumber == AnchiseFunction.BLOCK_L_TERM)
-									itemValue = (ushort)((uint)Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
+									itemValue = (ushort)(Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
 								else if (blockNumber == AnchiseFunction.BLOCK_T_TERM)
-									itemValue = (ushort)((uint)Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
+									itemValue = (ushort)(Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
 								else
-									itemValue = (ushort)((uint)Convert.ToByte(this.txtNum.Text) + (uint)blockNumber * 256U);
+									itemValue = (ushort)(Convert.ToByte(this.txtNum.Text) + (uint)blockNumber * 256U);
 							}
 							else if (button.Tag.ToString() == "LOOP")
 								itemValue = (ushort)blockNumber;
 							else if (blockNumber < AnchiseFunction.BLOCK_NAC_MODULE_BASE)
-								itemValue = (ushort)((uint)Convert.ToByte(this.txtNum.Text) + (uint)blockNumber * 256U);
+								itemValue = (ushort)(Convert.ToByte(this.txtNum.Text) + (uint)blockNumber * 256U);
 						}
 						else
 						{
@@ -244,27 +244,27 @@ namespace PanelAnchise
 			}
 			Tag_RAM_Globale ramGlobale = this._Ram_Globale;
 			int[] numArray = this._A;
-			int clusterIndex = (int)numArray[0];
+			int clusterIndex = numArray[0];
 			numArray = this._A;
-			int nodeIndex = (int)numArray[1];
+			int nodeIndex = numArray[1];
 			uint equationIndex = (uint)CurrentEquation;
 			// The item is placed in the first free slot of the equation. A result of 100 or more
 			// means the equation's 100 slots are full.
 			byte freeSlot = this.findnextfreeelement((ushort)equationIndex);
-			if (freeSlot >= (byte)100)
+			if (freeSlot >= 100)
 				return;
 			// Layout of each equation record: 20 bytes of label, then 100 items of 4 bytes
 			// starting at offset 20. Byte 0 holds the type, and bytes 2 and 3 hold the value, low
 			// byte first.
-			recordStart = equationIndex * (uint)SingleEquation_SIZE;
+			recordStart = equationIndex * SingleEquation_SIZE;
 			// The item is written both into the raw EquationPrg buffer and into the RAM structure,
 			// and the two must stay in step.
-			this.EquationPrg[(long)((ulong)(recordStart + 20U) + (ulong)freeSlot * 4UL)] = itemType;
-			ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[(int)freeSlot].itype =(byte)itemType;
-			this.EquationPrg[(long)((ulong)(recordStart + 20U) + (ulong)freeSlot * 4UL) + 2L] = (byte)((uint)itemValue % 256U);
-			this.EquationPrg[(long)((ulong)(recordStart + 20U) + (ulong)freeSlot * 4UL) + 3L] = (byte)((uint)itemValue / 256U);
-			ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[(int)freeSlot].ivalue = itemValue;
-			string str = to_infixAddItem(ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[(int)freeSlot]);
+			this.EquationPrg[(long)(recordStart + 20U + freeSlot * 4UL)] = itemType;
+			ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[freeSlot].itype = itemType;
+			this.EquationPrg[(long)(recordStart + 20U + freeSlot * 4UL) + 2L] = (byte)(itemValue % 256U);
+			this.EquationPrg[(long)(recordStart + 20U + freeSlot * 4UL) + 3L] = (byte)(itemValue / 256U);
+			ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[freeSlot].ivalue = itemValue;
+			string str = to_infixAddItem(ramGlobale.LanCluster[clusterIndex].Nodo[nodeIndex].Equation[CurrentEquation].EquationItem[freeSlot]);
 			ucEquation.AppendText(ref this.txtEquation, str, Color.Black);
 		}
 
@@ -281,11 +281,11 @@ namespace PanelAnchise
 			while (flag)
 			{
 				// An id of 65535 on entry returns 0.
-				if (currentGroup != (int)ushort.MaxValue)
+				if (currentGroup != ushort.MaxValue)
 				{
-					int groupId = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].GroupId;
+					int groupId = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].GroupId;
 					++linkCount;
-					currentGroup = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].NextGroup;
+					currentGroup = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[currentGroup].NextGroup;
 				}
 				else
 					flag = false;
@@ -305,29 +305,29 @@ namespace PanelAnchise
 		{
 			try
 			{
-				uint index = (uint)equation * (uint)SingleEquation_SIZE;
+				uint index = equation * (uint)SingleEquation_SIZE;
 				txtDescrizione.ResetText();
 				string equationText = "";
 				for (int charIndex = 0; charIndex < 20; ++charIndex)
 				{
 					// The label ends at its first zero byte or after 20 bytes.
-					if ((int)EquationPrg[(long)index + (long)charIndex] == 0)
+					if (EquationPrg[index + charIndex] == 0)
 					{
 						break;
 					}
-					txtDescrizione.Text += Convert.ToChar(EquationPrg[(long)index + (long)charIndex]).ToString();
+					txtDescrizione.Text += Convert.ToChar(EquationPrg[index + charIndex]).ToString();
 				}
                 // The label read byte by byte just above is read again here as UTF-8 over the same
                 // 20 bytes, cut at the first NUL, and this result replaces it.
                 Encoding encoding = (Encoding)Encoding.GetEncoding("utf-8").Clone();
-                encoding.EncoderFallback = (EncoderFallback)new EncoderReplacementFallback("");
+                encoding.EncoderFallback = new EncoderReplacementFallback("");
                 string utf8Label = encoding.GetString(EquationPrg, (int)index, 20);
                 if (utf8Label.Contains<char>(char.MinValue))
                     utf8Label = utf8Label.Substring(0, utf8Label.IndexOf(char.MinValue));
                 txtDescrizione.Text = utf8Label;
 				// Equations 0 and 1 are read-only: editing and the operand and operator panels are
 				// turned off for them.
-				if ((int)equation > 1)
+				if (equation > 1)
 				{
 					txtDescrizione.Enabled = true;
 					pnlOperatori.Enabled = true;
@@ -356,52 +356,52 @@ namespace PanelAnchise
 					btnDel.Enabled = false;
 				}
                 // Any status byte above 3 has no combo entry, so the selection is cleared.
-                if ((int)EquationPrg[(long)index + 424L] > 3)
+                if (EquationPrg[index + 424L] > 3)
 						cmbStatusGroup.SelectedIndex = -1;
 					else
-						cmbStatusGroup.SelectedIndex = (int)EquationPrg[(long)index + 424L];
+						cmbStatusGroup.SelectedIndex = EquationPrg[index + 424L];
 
 				this.txtEquation.Text = "";
-				ListViewItem item = this.lswEquation.Items[(int)equation];
+				ListViewItem item = this.lswEquation.Items[equation];
 				item.ImageIndex = 1;
 				t_equation_item[] tex1 = new t_equation_item[100];
 				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
-					tex1[itemIndex].itype = (byte) 255;
-                    tex1[itemIndex].ivalue = (ushort)65535;
+					tex1[itemIndex].itype = 255;
+                    tex1[itemIndex].ivalue = 65535;
                 }
 				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
-					tex1[itemIndex].itype = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[itemIndex].itype;
-					tex1[itemIndex].ivalue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[itemIndex].ivalue;
+					tex1[itemIndex].itype = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[equation].EquationItem[itemIndex].itype;
+					tex1[itemIndex].ivalue = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[equation].EquationItem[itemIndex].ivalue;
 				}
-				if (this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[0].itype != (ushort)255 && this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[(int)equation].EquationItem[0].ivalue != (ushort)65535)
+				if (this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[equation].EquationItem[0].itype != 255 && this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].Equation[equation].EquationItem[0].ivalue != 65535)
 					item.ImageIndex = 2;
 				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
 					// A slot with 255 in both the type byte and the high value byte marks the end
 					// of the equation.
-					if (this.EquationPrg[(long)index + 20L + (long)itemIndex * 4L] == (byte) 255 && this.EquationPrg[(long)index + 20L + (long)itemIndex * 4L + 3L] == (byte)255)
+					if (this.EquationPrg[index + 20L + itemIndex * 4L] == 255 && this.EquationPrg[index + 20L + itemIndex * 4L + 3L] == 255)
 						break;
 					item.ImageIndex = 2;
-					equationText += this.ConvertToText((uint)index + 20U + (uint)itemIndex * 4U);
+					equationText += this.ConvertToText(index + 20U + (uint)itemIndex * 4U);
 				}
 				// This overrides the status group taken from the raw buffer above, using the value
 				// in the RAM structure.
-				if ((int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].StatusToGroup > 3)
+				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].StatusToGroup > 3)
 					this.cmbStatusGroup.SelectedIndex = -1;
 				else
-					this.cmbStatusGroup.SelectedIndex =(int) this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].StatusToGroup;
+					this.cmbStatusGroup.SelectedIndex = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].StatusToGroup;
 				// Users who pass this level check see the input group label. All others see only a
 				// button, coloured to show how many groups are linked.
 				if (AnchiseFunction.ControllaLivelloUser(_Ram_Globale, 0, _Ram_Globale.CurrentUser.IDUser))
 				{
-					txtInputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].InputGroups);
-                    int num = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].InputGroups);
+					txtInputGroups.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].InputGroups);
+                    int num = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].InputGroups);
                     // A value outside 0 to 9999 is taken as no group, since 65535 ends the list.
                     if (num >= 0 && num < 10000)
                     {
-                        int groupIndex = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
+                        int groupIndex = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
                         txtInputGroups.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[groupIndex].Label + " (" + Convert.ToString(groupIndex + 1) + ")";
                     }
                     else
@@ -413,7 +413,7 @@ namespace PanelAnchise
 					btnViewInG.Visible = false;
 					btnViewInG.Visible = true;
 					btnViewInG.BringToFront();
-					int num = CaricaNumGruppi(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].InputGroups);
+					int num = CaricaNumGruppi(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].InputGroups);
 					if (num == 0)
 					{
 						btnViewInG.ImageIndex = 0;
@@ -431,12 +431,12 @@ namespace PanelAnchise
 					}
 					btnViewInG.Refresh();
 				}
-				cmbActionID_ON.SelectedValue = (object)Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].OnActionId);
-				cmbActionID_OFF.SelectedValue = (object)Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].OffActionId);
-				txtValidationTime.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].ValidationTime);
-				txtSustainTime.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[(int)equation].SustainTime);
+				cmbActionID_ON.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].OnActionId);
+				cmbActionID_OFF.SelectedValue = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].OffActionId);
+				txtValidationTime.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].ValidationTime);
+				txtSustainTime.Text = Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].SustainTime);
 				item.ImageIndex = 0;
-				this.lblN.Text = Convert.ToString(equation + (byte)1);
+				this.lblN.Text = Convert.ToString(equation + 1);
 			}
 			catch (Exception ex)
 			{
@@ -465,7 +465,7 @@ namespace PanelAnchise
 		{
 			if (this.oldRow == -1)
 				return;
-			int inputGroups = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups;
+			int inputGroups = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups;
 			_Main.pubCommnLine.cabinet = 0;
 			_Main.pubCommnLine.loopModulo = 0;
 			_Main.pubCommnLine.loopOnModulo = 0;
@@ -482,7 +482,7 @@ namespace PanelAnchise
 			int num = (int)formGroupList.ShowDialog();
 			this.txtInputGroups.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups.ToString();
 			// When the input groups have changed, the status group is set to index 3.
-			if (inputGroups != (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups)
+			if (inputGroups != _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups)
 			{
 				this.cmbStatusGroup.SelectedIndex = 3;
 			}
@@ -492,7 +492,7 @@ namespace PanelAnchise
 				int inputGroupId = Convert.ToInt32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups);
 				if (inputGroupId >= 0 && inputGroupId < 10000)
 				{
-					int index = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[(int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups].GroupId;
+					int index = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].InputGroups].GroupId;
 					txtInputGroups.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Label + " (" + Convert.ToString(index + 1) + ")";
 				}
 				btnViewInG.SendToBack();
@@ -535,7 +535,7 @@ namespace PanelAnchise
 					return;
 				Button button = (Button)sender;
 				string str = button.Tag.ToString();
-				int currentActionId = str == "_on" ? (int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[this.oldRow].OnActionId : (int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[this.oldRow].OffActionId;
+				int currentActionId = str == "_on" ? _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].OnActionId : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[oldRow].OffActionId;
 				this._Main.pubCommnLine.cabinet = 0;
 				this._Main.pubCommnLine.loopModulo = 0;
 				this._Main.pubCommnLine.loopOnModulo = 0;
@@ -555,7 +555,7 @@ namespace PanelAnchise
 				{
 				}
 				int indexAction = str == "_on" ? actionIdOn : actionIdOff;
-				FormDialogAction formDialogAction = new FormDialogAction(ref this._Ram_Globale, this._A, _DatiGlobali, (byte)0, indexAction, _Main.ModalitaIAS);
+				FormDialogAction formDialogAction = new FormDialogAction(ref this._Ram_Globale, this._A, _DatiGlobali, 0, indexAction, _Main.ModalitaIAS);
 				int dialogResult = (int)formDialogAction.ShowDialog();
 				this.RiempiAzione(ref this.cmbActionID_ON);
 				this.RiempiAzione(ref this.cmbActionID_OFF);
@@ -613,9 +613,9 @@ namespace PanelAnchise
 				for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 				{
 					equationItemArray[itemIndex].itype = byte.MaxValue;
-					equationItemArray[itemIndex].ivalue = (ushort)65535;
+					equationItemArray[itemIndex].ivalue = 65535;
 					sourceItems[itemIndex].itype = byte.MaxValue;
-					sourceItems[itemIndex].ivalue = (ushort)65535;
+					sourceItems[itemIndex].ivalue = 65535;
 				}
 				if (source >= 0)
 				{
@@ -625,8 +625,8 @@ namespace PanelAnchise
 						// byte plus the high byte times 256. They are converted to postfix form
 						// before being stored.
 						sourceItems[itemIndex].itype =
-							(byte)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)itemIndex * 4L];
-						sourceItems[itemIndex].ivalue = (ushort)((int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)itemIndex * 4L + 2L] + (int)this.EquationPrg[(long)(source * (int)SingleEquation_SIZE) + 20L + (long)itemIndex * 4L + 3L] * 256);
+                            this.EquationPrg[source * SingleEquation_SIZE + 20L + itemIndex * 4L];
+						sourceItems[itemIndex].ivalue = (ushort)(this.EquationPrg[source * SingleEquation_SIZE + 20L + itemIndex * 4L + 2L] + this.EquationPrg[source * SingleEquation_SIZE + 20L + itemIndex * 4L + 3L] * 256);
 					}
 				}
 				this.to_postfixSmart(ref sourceItems, ref equationItemArray);
@@ -637,38 +637,38 @@ namespace PanelAnchise
 				}
 				// Copies the label, items, actions, status and times to the same equation index on
 				// every panel that is present, out of the 48 in the cluster.
-				for (byte panelIndex = 0; panelIndex < (byte)48; ++panelIndex)
+				for (byte panelIndex = 0; panelIndex < 48; ++panelIndex)
 				{
-					if (this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].IsPresente)
+					if (this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].IsPresente)
 					{
-						int num = (int)((uint)oldRow * (uint)this.SingleEquation_SIZE);
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label = this.txtDescrizione.Text;
+						int num = (int)((uint)oldRow * SingleEquation_SIZE);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label = this.txtDescrizione.Text;
 						Encoding encoding = (Encoding)Encoding.GetEncoding("utf-8").Clone();
-						encoding.EncoderFallback = (EncoderFallback)new EncoderReplacementFallback("");
-						int length = this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length;
+						encoding.EncoderFallback = new EncoderReplacementFallback("");
+						int length = this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label.Length;
 						// The label is padded with spaces to 20 characters.
-						if (this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length < 20)
+						if (this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label.Length < 20)
 						{
 							for (int padIndex = 0; padIndex < 20 - length; ++padIndex)
-								this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label += " ";
+								this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label += " ";
 						}
-						byte[] numArray = new byte[this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length + 40];
-						encoding.GetBytes(this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label, 0, this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length, numArray, 0);
+						byte[] numArray = new byte[this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label.Length + 40];
+						encoding.GetBytes(this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label, 0, this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label.Length, numArray, 0);
 						// The bytes go into the local EquationPrg buffer, not into the buffer of
 						// each node, and the last byte is left out.
-						for (byte byteIndex = 0; byteIndex < this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].Label.Length - 1 && byteIndex < 19; ++byteIndex)
-							this.EquationPrg[num + (int)byteIndex] = numArray[(int)byteIndex];
+						for (byte byteIndex = 0; byteIndex < this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].Label.Length - 1 && byteIndex < 19; ++byteIndex)
+							this.EquationPrg[num + byteIndex] = numArray[byteIndex];
 						for (int itemIndex = 0; itemIndex < 100; ++itemIndex)
 						{
-							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].EquationItem[itemIndex].itype = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].itype;
-							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].EquationItem[itemIndex].ivalue = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].ivalue;
+							this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].EquationItem[itemIndex].itype = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].itype;
+							this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].EquationItem[itemIndex].ivalue = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[source].EquationItem[itemIndex].ivalue;
 						}
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].OffActionId = Convert.ToUInt16(this.cmbActionID_OFF.SelectedValue);
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].OnActionId = Convert.ToUInt16(this.cmbActionID_ON.SelectedValue);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].OffActionId = Convert.ToUInt16(this.cmbActionID_OFF.SelectedValue);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].OnActionId = Convert.ToUInt16(this.cmbActionID_ON.SelectedValue);
 						if (this.cmbStatusGroup.SelectedIndex >= 0)
-							this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].StatusToGroup = Convert.ToByte(this.cmbStatusGroup.SelectedIndex);
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].ValidationTime = validationTime;
-						this._Ram_Globale.LanCluster[_A[0]].Nodo[(int)panelIndex].Equation[oldRow].SustainTime = sustainTime;
+							this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].StatusToGroup = Convert.ToByte(this.cmbStatusGroup.SelectedIndex);
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].ValidationTime = validationTime;
+						this._Ram_Globale.LanCluster[_A[0]].Nodo[panelIndex].Equation[oldRow].SustainTime = sustainTime;
 					}
 				}
 			}

@@ -463,7 +463,7 @@ namespace PanelAnchise
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].ValidationTime = Convert.ToUInt16(txtValidationTime.Text);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].SustainTime = Convert.ToUInt16(txtSustainTime.Text);
                 // The list view row index matches the equation number.
-                ListViewItem item = (ListViewItem)lswEquation.Items[equation];
+                ListViewItem item = lswEquation.Items[equation];
 
                 //+++ Modifica per equazioni con status = disabled ma non vincolante
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[equation].EquationItem[0].ivalue != 0xFFFF
