@@ -578,8 +578,8 @@ public partial class ucEquationIAS : System.Windows.Forms.UserControl
                 // The value arrives as a string from the String column. Convert.ToByte parses it
                 // and throws on anything outside 0..255.
                 Get_Point_Cl = Convert.ToByte(cmbCommonLine.SelectedValue);
-                    byte nModuloGen = (byte)0;
-                    byte nPosz = (byte)0;
+                    byte nModuloGen = 0;
+                    byte nPosz = 0;
                     nModuloGen = Convert.ToByte(Convert.ToByte(Get_Point_Cl) / 2);
                     nPosz = Convert.ToByte(Convert.ToByte(Get_Point_Cl) % 2);
                     RiempiComboPoint(ref cmbNum, nModuloGen, nPosz);

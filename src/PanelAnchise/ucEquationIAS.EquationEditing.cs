@@ -337,7 +337,7 @@ namespace PanelAnchise
             byte next = findnextfreeelement((ushort)CurEqu);
             // A next index of 100 or more means the equation has no free slot.
             if (next >= 100) return;
-            CurEqu = (uint)(CurEqu * SingleEquation_SIZE);
+            CurEqu = CurEqu * SingleEquation_SIZE;
             // Each equation record is SingleEquation_SIZE bytes. The first 20 hold the name, then
             // the items take 4 bytes each: prefix, an unused byte, then the value low and high.
             // For example, item 3 sits at offset 20+12 = 32.
