@@ -23,17 +23,17 @@ namespace PanelAnchise
 			object[] array = new object[2];
 			if (Cluster != byte.MaxValue && Panel != byte.MaxValue)
 			{
-				for (int i = (int)DaNac; i < 4; i++)
+				for (int i = DaNac; i < 4; i++)
 				{
 					array = new object[2];
 					array[0] = i;
-					array[1] = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].NacsModule[(int)Block].NacPrg[i].CommonLinePrg.Label;
+					array[1] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[Block].NacPrg[i].CommonLinePrg.Label;
 					dataSet.Tables[0].Rows.Add(array);
 				}
 			}
 			else
 			{
-				for (int i = (int)DaNac; i < 4; i++)
+				for (int i = DaNac; i < 4; i++)
 				{
 					array = new object[2];
 					array[0] = i;
@@ -59,17 +59,17 @@ namespace PanelAnchise
 			object[] array = new object[2];
 			if (Cluster != byte.MaxValue && Panel != byte.MaxValue)
 			{
-				for (int i = (int)DaNac; i < 3; i++)
+				for (int i = DaNac; i < 3; i++)
 				{
 					array = new object[2];
 					array[0] = i;
-					array[1] = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].PSUModule[(int)Block].NacPrg[i].CommonLinePrg.Label;
+					array[1] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].PSUModule[Block].NacPrg[i].CommonLinePrg.Label;
 					dataSet.Tables[0].Rows.Add(array);
 				}
 			}
 			else
 			{
-				for (int i = (int)DaNac; i < 3; i++)
+				for (int i = DaNac; i < 3; i++)
 				{
 					array = new object[2];
 					array[0] = i;
@@ -95,17 +95,17 @@ namespace PanelAnchise
 			object[] array = new object[2];
 			if (Cluster != byte.MaxValue && Panel != byte.MaxValue)
 			{
-				for (int i = (int)DaNac; i < 4; i++)
+				for (int i = DaNac; i < 4; i++)
 				{
 					array = new object[2];
 					array[0] = i;
-					array[1] = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].RelayModule[(int)Block].RelePrg[i].Label;
+					array[1] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[Block].RelePrg[i].Label;
 					dataSet.Tables[0].Rows.Add(array);
 				}
 			}
 			else
 			{
-				for (int i = (int)DaNac; i < 4; i++)
+				for (int i = DaNac; i < 4; i++)
 				{
 					array = new object[2];
 					array[0] = i;
@@ -131,17 +131,17 @@ namespace PanelAnchise
 			object[] array = new object[2];
 			if (Cluster != byte.MaxValue && Panel != byte.MaxValue)
 			{
-				for (int i = (int)DaNac; i < 16; i++)
+				for (int i = DaNac; i < 16; i++)
 				{
 					array = new object[2];
 					array[0] = i;
-					array[1] = _Ram_Globale.LanCluster[(int)Cluster].Nodo[(int)Panel].IOModule16[(int)Block].LinePrg[i].Label;
+					array[1] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[i].Label;
 					dataSet.Tables[0].Rows.Add(array);
 				}
 			}
 			else
 			{
-				for (int i = (int)DaNac; i < 16; i++)
+				for (int i = DaNac; i < 16; i++)
 				{
 					array = new object[2];
 					array[0] = i;
@@ -168,9 +168,9 @@ namespace PanelAnchise
 			{
 				if (num != 65535)
 				{
-					int groupId = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
+					int groupId = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].GroupId;
 					groupCount++;
-					num = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].NextGroup;
+					num = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GrupList[num].NextGroup;
 				}
 				else
 				{
@@ -232,47 +232,47 @@ namespace PanelAnchise
 			int num = 0;
 			if (tipo == "POINT")
 			{
-				num = (int)commonlineIvalue;
+				num = commonlineIvalue;
 				// For a POINT the common line value packs two loops per loop module: the value
 				// divided by 2 picks the module and the remainder picks the loop. For example, 5
 				// gives module 2, loop 1, shown as "L2".
 				byte b = Convert.ToByte(Convert.ToByte(commonlineIvalue) / 2);
 				byte loopIndex = Convert.ToByte(Convert.ToByte(commonlineIvalue) % 2);
-				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 160, true) + " L" + Convert.ToString(loopIndex + 1) + " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(int)b].LoopPrg[(int)loopIndex].Label;
-				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(int)b].LoopPrg[(int)loopIndex].Device[(int)Point].CommonLinePrg.Label;
+				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 160, true) + " L" + Convert.ToString(loopIndex + 1) + " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[b].LoopPrg[loopIndex].Label;
+				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[b].LoopPrg[loopIndex].Device[Point].CommonLinePrg.Label;
 			}
 			else if (tipo == "NAC")
 			{
 				// The module index is the common line value minus the base of its block type.
 				// Convert.ToByte throws if the value is below that base.
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
 				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 161, true);
-				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[num].NacPrg[(int)Point].CommonLinePrg.Label;
+				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].NacsModule[num].NacPrg[Point].CommonLinePrg.Label;
 			}
 			else if (tipo == "PSU")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
 				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 162, true);
-				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[num].NacPrg[(int)Point].CommonLinePrg.Label;
+				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PSUModule[num].NacPrg[Point].CommonLinePrg.Label;
 			}
 			else if (tipo == "RELE")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
 				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 163, true);
-				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[num].RelePrg[(int)Point].Label;
+				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].RelayModule[num].RelePrg[Point].Label;
 			}
 			else if (tipo == "LED")
 			{
 				// For LED only the index is worked out and no description is set, so
 				// DescCommonline keeps what the caller passed in. DescPoint is then just the point
 				// number in brackets.
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_LED_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_LED_MODULE_BASE);
 			}
 			else if (tipo == "16IO")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
 				DescCommonline = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 164, true);
-				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[num].LinePrg[(int)Point].Label;
+				DescPoint = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[num].LinePrg[Point].Label;
 			}
 			// Every type gets the point number as a prefix. For example, point 3 shows as "(3)
 			// label".
@@ -284,27 +284,27 @@ namespace PanelAnchise
 			int num = 0;
 			if (tipo == "POINT")
 			{
-				num = (int)commonlineIvalue;
+				num = commonlineIvalue;
 			}
 			else if (tipo == "NAC")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_NAC_MODULE_BASE);
 			}
 			else if (tipo == "PSU")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_PSU_MODULE_BASE);
 			}
 			else if (tipo == "RELE")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_RELE_MODULE_BASE);
 			}
 			else if (tipo == "LED")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_LED_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_LED_MODULE_BASE);
 			}
 			else if (tipo == "16IO")
 			{
-				num = (int)Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
+				num = Convert.ToByte(commonlineIvalue - AnchiseFunction.BLOCK_16_IO_MODULE_BASE);
 			}
 			return num;
 		}
@@ -442,9 +442,9 @@ namespace PanelAnchise
 		}
 		public void StructToIn(int index)
 		{
-			nudAlarm.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtIn[index].Alarm;
-			nudOpenI.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtIn[index].Open;
-			nudShortI.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtIn[index].Short;
+			nudAlarm.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtIn[index].Alarm;
+			nudOpenI.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtIn[index].Open;
+			nudShortI.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtIn[index].Short;
 			if (index == 0)
 			{
 			}
@@ -453,8 +453,8 @@ namespace PanelAnchise
 				ckbUseConfirm.Checked = Convert.ToBoolean((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.Flag.UseConfirm);
 				ckbPressostateInputNC.Checked = Convert.ToBoolean((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.Flag.PressostateInputNC);
 				ckbPressostateAsFlowswitch.Checked = Convert.ToBoolean((int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.Flag.PressostateAsFlowswitch);
-				nudAfterCheckWaitTime.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.AfterCheckWaitTime;
-				nudAfterExtWaitTime.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.AfterExtWaitTime;
+				nudAfterCheckWaitTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.AfterCheckWaitTime;
+				nudAfterExtWaitTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.AfterExtWaitTime;
 			}
 			else if (index == 2)
 			{
@@ -479,7 +479,7 @@ namespace PanelAnchise
 		}
 		public void StructToOut(int index)
 		{
-			nudDelay.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Delay;
+			nudDelay.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Delay;
 			ckbEndurance.Checked = false;
 			// An Endurance of 65535 means the limit is turned off, so the check box stays clear.
 			// Any other value ticks it and shows the numeric box.
@@ -487,15 +487,15 @@ namespace PanelAnchise
 			{
 				ckbEndurance.Checked = true;
 			}
-			nudEndurance.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Endurance;
+			nudEndurance.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Endurance;
 			nudEndurance.Visible = ckbEndurance.Checked;
-			nudOpenO.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Threshold.Open;
-			nudShortO.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Threshold.Short;
+			nudOpenO.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Threshold.Open;
+			nudShortO.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Threshold.Short;
 			ckbNoSupervision.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Parameters.NoSupervision, 0);
 			ckbInverted.Checked = AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.PrgExtOut[index].Parameters.Inverted, 1);
 			if (index == 0)
 			{
-				nudValveTime.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.ValveTime;
+				nudValveTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.ValveTime;
 				ckbValveTime.Checked = false;
 				// ValveTime follows the same 65535 rule as Endurance. It exists only for output 0,
 				// which is why it is loaded only when index is 0.
@@ -503,7 +503,7 @@ namespace PanelAnchise
 				{
 					ckbValveTime.Checked = true;
 				}
-				nudValveTime.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.ValveTime;
+				nudValveTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.ValveTime;
 				nudValveTime.Visible = ckbValveTime.Checked;
 			}
 		}

@@ -275,15 +275,15 @@ namespace PanelAnchise
             // The conversion to decimal does not clamp. A stored time outside the NumericUpDown's
             // Minimum and Maximum throws ArgumentOutOfRangeException, because only the next value
             // is guarded.
-            nudAutoPreExtinguishTime.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.AutoPreExtinguishTime;
-            nudManualPreExtinguishTime.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.ManualPreExtinguishTime;
+            nudAutoPreExtinguishTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.AutoPreExtinguishTime;
+            nudManualPreExtinguishTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.ManualPreExtinguishTime;
             
             // An out-of-range MissingConfirmationTests would throw on assignment. In that case the
             // control falls back to 1 and the message is logged, so the page still loads.
             try
             {
                 //Carica il valore di MissingConfirmationTests 
-                nudMissingConfirmationTests.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.MissingConfirmationTests;
+                nudMissingConfirmationTests.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].ModuleOnly.MissingConfirmationTests;
             }
             catch(Exception e)
             {

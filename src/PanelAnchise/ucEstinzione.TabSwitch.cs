@@ -102,7 +102,7 @@ namespace PanelAnchise
                 Button btn = ((Button)sender);
                 // The button Tag picks the combo: 1 extinction, 2 pre-extinction, 3 automatic
                 // extinction, 4 manual extinction. Any other Tag leaves SelIndex at -1.
-                DatasetIndex = Convert.ToInt32(((Button)btn).Tag);
+                DatasetIndex = Convert.ToInt32(btn.Tag);
 
                 switch (DatasetIndex)
                 {
@@ -196,7 +196,7 @@ namespace PanelAnchise
         private void ucEstinzione_Resize(object sender, EventArgs e)
         {
             // The grid keeps 80% of the tab area's height, for example 500 pixels gives 400.
-            dgZoneToExt.Height = (int)((double)pnlDockTab.Height * 0.8);
+            dgZoneToExt.Height = (int)(pnlDockTab.Height * 0.8);
         }
         #endregion
 
