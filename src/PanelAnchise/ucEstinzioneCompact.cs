@@ -47,7 +47,7 @@ namespace PanelAnchise
                         dgZoneToExt.Rows.Add(1);
                         // Zona is an index into the node's Zone array. The grid shows that zone's
                         // label, and the raw index is kept in the ID cell.
-                        dgZoneToExt.Rows[dgZoneToExt.RowCount - 1].Cells["Zona"].Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[(int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Zona].Label;
+                        dgZoneToExt.Rows[dgZoneToExt.RowCount - 1].Cells["Zona"].Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Zone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Zona].Label;
                         dgZoneToExt.Rows[dgZoneToExt.RowCount - 1].Cells["ID"].Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Zona;
                         dgZoneToExt.Rows[dgZoneToExt.RowCount - 1].Cells["Numero"].Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZoneToExt[i].Number;
                     }
