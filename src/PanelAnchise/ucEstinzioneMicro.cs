@@ -17,7 +17,7 @@ namespace PanelAnchise
             // remaining controls keep their old values, and StructToGruppi at the end is skipped.
             try
             {
-                ((CheckBox)this.ckbUseConfirm).Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.Flag.UseConfirm);
+                ckbUseConfirm.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.Flag.UseConfirm);
                 this.nudAfterCheckWaitTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.AfterCheckWaitTime;
                 this.nudAfterExtWaitTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.AfterExtWaitTime;
                 // NumericUpDown throws when Value is outside Minimum..Maximum, so the maximum is
@@ -29,11 +29,11 @@ namespace PanelAnchise
                 // screen, so opening the panel changes the stored data.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.ValveTime == 0)
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.ValveTime = 5;
-                ((CheckBox)this.ckbValveTime).Checked=false;
+                ckbValveTime.Checked=false;
                 if(!(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.ValveTime == 65535))
-                    ((CheckBox)this.ckbValveTime).Checked = true;
+                    ckbValveTime.Checked = true;
                 this.nudValveTime.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.ModuleOnly.ValveTime;
-                nudValveTime.Visible = ((CheckBox)this.ckbValveTime).Checked;
+                nudValveTime.Visible = ckbValveTime.Checked;
                 this.cmbNumero.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExtinguishCompact.PanelModule.ZonaToExtMicro.Number.ToString();
                 this.dgPointToExt.Columns["DescCommon"].HeaderText = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 135, true);
                 this.dgPointToExt.Columns["DescIndice"].HeaderText = StringheFunct.CercaStringa(142, _DatiGlobali.StringheGlobali, 169, true);
