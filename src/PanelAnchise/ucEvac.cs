@@ -207,7 +207,7 @@ namespace PanelAnchise
                             // afterwards.
                             byte[] bytes = IPAddress.Parse(txtIp.Text).GetAddressBytes();
                             _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].Lan.RemoteEvacPrg.IP =
-                                (uint)(((((uint)(bytes[3] * 256) + bytes[2]) * 256u + bytes[1]) * 256u) + bytes[0]);
+                                ((((uint)(bytes[3] * 256) + bytes[2]) * 256u + bytes[1]) * 256u) + bytes[0];
                         }
                         catch (Exception) { }
 
@@ -271,7 +271,7 @@ namespace PanelAnchise
                         {
                             byte[] bytes = IPAddress.Parse(txtIp.Text).GetAddressBytes();
                             _RamGlobale.LanCluster[_A[0]].Nodo[_A[1]].CCCom.ComServices.EvacPrg.Address.IP =
-                                (uint)(((((uint)(bytes[3] * 256) + bytes[2]) * 256u + bytes[1]) * 256u) + bytes[0]);
+                                ((((uint)(bytes[3] * 256) + bytes[2]) * 256u + bytes[1]) * 256u) + bytes[0];
                         }
                         catch (Exception) { }
 
