@@ -230,22 +230,22 @@ namespace PanelAnchise
         /// lost.
         /// </summary>
         void ckbImpulsiva_CheckedChanged(object sender, EventArgs e) {
-            if (!((CheckBox)ckbImpulsiva).Checked) {
+            if (!ckbImpulsiva.Checked) {
                 this.txtDeactivation_time.Text  = "65535";
             } else this.txtDeactivation_time.Text = "30";
-            this.txtDeactivation_time.Visible = ((CheckBox)ckbImpulsiva).Checked;
+            this.txtDeactivation_time.Visible = ckbImpulsiva.Checked;
         }
         /// <summary>
         /// While the box is checked, the delay is forced to 65535 and its field is hidden.
         /// Unchecking the box keeps 65535 in the field until the user edits it.
         /// </summary>
         void ckbAutoAlarmDelay_CheckedChanged(object sender, EventArgs e) {
-            if (((CheckBox)ckbAutoAlarmDelay).Checked) {
+            if (ckbAutoAlarmDelay.Checked) {
                 txtAutoAlarmDelay.Text = "65535";
             } 
             
-            txtAutoAlarmDelay.Visible = !((CheckBox)ckbAutoAlarmDelay).Checked;
-            btnAutoAlarmDelay.Visible = !((CheckBox)ckbAutoAlarmDelay).Checked;
+            txtAutoAlarmDelay.Visible = !ckbAutoAlarmDelay.Checked;
+            btnAutoAlarmDelay.Visible = !ckbAutoAlarmDelay.Checked;
         }
         private void btnAutoAlarmDelay_Click(object sender, EventArgs e) {
             FormDialogMessage frm = new FormDialogMessage(StringheFunct.CercaStringa(217, _DatiGlobali.StringheGlobali, 105, true), 0);
@@ -261,13 +261,13 @@ namespace PanelAnchise
             // The prompt appears only when the box becomes checked and inStructTuForm is zero or
             // more. Answering No leaves the box checked, and GroupToStruct later stores that state
             // anyway.
-            if (((CheckBox)ckbClusterGroup).Checked & inStructTuForm>=0) {
+            if (ckbClusterGroup.Checked & inStructTuForm>=0) {
                 if (MessageBox.Show(StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 129, true) + " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[oldRow].Label + " " + StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 130, true), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     rendiGruppodiClusteRete(oldRow);
             }
         }
         void ckbHornetGroup_CheckedChanged(object sender, EventArgs e) {
-            if (((CheckBox)ckbHornetGroup).Checked & inStructTuForm >= 0){
+            if (ckbHornetGroup.Checked & inStructTuForm >= 0){
                 if (MessageBox.Show(StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 131, true) + " " + _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[oldRow].Label + " " + StringheFunct.CercaStringa(125, _DatiGlobali.StringheGlobali, 132, true), "", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     rendiGruppodiRete(oldRow);
             }
@@ -486,7 +486,7 @@ namespace PanelAnchise
             tcbDimming.Value = Convert.ToInt32(nudDimming.Value);    
         }
         void ckbDimming_CheckedChanged(object sender, EventArgs e){
-            if (!((CheckBox)ckbLampDimmer).Checked) {
+            if (!ckbLampDimmer.Checked) {
                 nudDimming.Value = 0;
             }
         }
@@ -736,20 +736,20 @@ namespace PanelAnchise
 
             if (txtAutoAlarmDelay.Text != "") _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].AutoAlarmDelay = System.Convert.ToUInt16(txtAutoAlarmDelay.Text);
 
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.HornetGroup = System.Convert.ToByte(((CheckBox)ckbHornetGroup).Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.ClusterGroup = System.Convert.ToByte(((CheckBox)ckbClusterGroup).Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampFuncTest = Convert.ToByte(((RadioButton)ckbLampFuncTest).Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampBattTest = Convert.ToByte(((RadioButton)ckbLampBattTest).Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampRestMode = Convert.ToByte(((RadioButton)ckbLampRestMode).Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.force_deactivation = System.Convert.ToByte(((CheckBox)ckbCorrelationB).Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampDimmer = System.Convert.ToByte(((CheckBox)ckbLampDimmer).Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.Protected = System.Convert.ToByte(((CheckBox)ckbProtected).Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.HornetGroup = System.Convert.ToByte(ckbHornetGroup.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.ClusterGroup = System.Convert.ToByte(ckbClusterGroup.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampFuncTest = Convert.ToByte(ckbLampFuncTest.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampBattTest = Convert.ToByte(ckbLampBattTest.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampRestMode = Convert.ToByte(ckbLampRestMode.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.force_deactivation = System.Convert.ToByte(ckbCorrelationB.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.LampDimmer = System.Convert.ToByte(ckbLampDimmer.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Flags.Protected = System.Convert.ToByte(ckbProtected.Checked);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Dimming = System.Convert.ToByte(nudDimming.Value);
             byte lll = 0;
             if (cmbScenario.SelectedValue != null) lll = System.Convert.ToByte(cmbScenario.SelectedValue);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].EvacScenario = lll;
             if (cmbLogicMode.SelectedValue != null) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].LogicMode = System.Convert.ToByte(cmbLogicMode.SelectedValue.ToString());
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].DoorHolder = System.Convert.ToByte(((CheckBox)ckbDoorHolder).Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].DoorHolder = System.Convert.ToByte(ckbDoorHolder.Checked);
 
             // se non ci sono sirene escludo il dimmeraggio
             if (contaLampade(index) == 0) {
@@ -760,7 +760,7 @@ namespace PanelAnchise
                 try {
                     // The list text shows the number without padding, for example "(7)", while
                     // RiempiListGroup shows "(007)".
-                    listGroup.Items[AnchiseFunction.ListIndexof(listGroup, index)].Text = (string)(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Label + " (" + System.Convert.ToString(index + 1) + ")");
+                    listGroup.Items[AnchiseFunction.ListIndexof(listGroup, index)].Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[index].Label + " (" + System.Convert.ToString(index + 1) + ")";
                 }
                 catch (Exception) { }
             }
