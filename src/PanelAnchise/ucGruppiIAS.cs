@@ -503,7 +503,7 @@ namespace PanelAnchise
             {
                 foreach (AnchiseGeneral.T_GroupList_IN elem in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupListIAS[myGruppo].GroupIN)
                 {
-                    int myItemCount = (int)myList.Items.Count;
+                    int myItemCount = myList.Items.Count;
 
                     #region definisco stringa
 
@@ -654,7 +654,7 @@ namespace PanelAnchise
 
                     #region definisco stringa
 
-                    int myItemCount = (int)myList.Items.Count;
+                    int myItemCount = myList.Items.Count;
 
                     txt = AnchiseFunction.CreaStringOutIAS(_Ram_Globale, _DatiGlobali, _A, elem);
 
@@ -976,7 +976,7 @@ namespace PanelAnchise
 			if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[Modulo].LoopPrg[Loop].Device[Punto].CommonLinePrg.Flags.Enrolled, 4))
 			{
 				byte tipo_classe = 0;
-				tipo_classe = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[(int)Modulo].LoopPrg[(int)Loop].Device[(int)Punto], _Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[(int)Modulo].LoopPrg[(int)Loop].Type);
+				tipo_classe = AnchiseGeneral.DeterminaClasse(_Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[Modulo].LoopPrg[Loop].Device[Punto], _Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[Modulo].LoopPrg[Loop].Type);
 				if (tipo_classe == 1 || tipo_classe == 2 || tipo_classe == 4 || tipo_classe == 6 || 11 == _Ram_Globale.LanCluster[Cluter].Nodo[Panel].LoopModulePrg[Modulo].LoopPrg[Loop].Device[Punto].CommonLinePrg.Type)
 				{
 					etichetta_valore = 0;
@@ -1043,7 +1043,7 @@ namespace PanelAnchise
 					foreach (AnchiseGeneral.T_GroupList_OUT g in ul.GroupOUT)
 					{
 						i++;
-						if (g.commontype_OUT == _Ram_Globale.LanCluster[coordinate[0]].Nodo[coordinate[1]].LoopModulePrg[(int)coordinate[2]].LoopPrg[(int)coordinate[3]].Device[(int)coordinate[4]].CommonLinePrg.Type)
+						if (g.commontype_OUT == _Ram_Globale.LanCluster[coordinate[0]].Nodo[coordinate[1]].LoopModulePrg[coordinate[2]].LoopPrg[coordinate[3]].Device[coordinate[4]].CommonLinePrg.Type)
 							if (g.Loop_OUT == coordinate[3])
 								if (g.Modulo_OUT == coordinate[2])
 									if (g.indice_OUT == coordinate[4])
@@ -1621,7 +1621,7 @@ namespace PanelAnchise
                 {
                     return;
                 }
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GruppiIAS[index].Label = (string)txtDescrizione.Text;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].GruppiIAS[index].Label = txtDescrizione.Text;
 				// An empty time field leaves the stored time unchanged instead of writing 0.
 				// Non-numeric or out-of-range text makes Convert.ToUInt16 throw, because values
 				// must fit 0 to 65535.
@@ -1839,7 +1839,7 @@ namespace PanelAnchise
                 // Real-time mode can be switched off while a poll is pending. This check stops a
                 // late poll from repainting colours that setOFFRealTime has just cleared.
                 if(isInRealTimeMode)
-                if (_Comm.LeggiRegisterObjectIAS(ref bufferTem, 600u, (UInt16)480, 0, 0, 240, 0, 0, remoteAddress, 4) > 0)
+                if (_Comm.LeggiRegisterObjectIAS(ref bufferTem, 600u, 480, 0, 0, 240, 0, 0, remoteAddress, 4) > 0)
                 {
                         timetogo = true;
                         SetRealTime(bufferTem);
@@ -2153,7 +2153,7 @@ namespace PanelAnchise
             this.dgGruppi.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.Transparent;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.White;
@@ -2163,7 +2163,7 @@ namespace PanelAnchise
             this.dgGruppi.ColumnHeadersVisible = false;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2177,7 +2177,7 @@ namespace PanelAnchise
             this.dgGruppi.ReadOnly = true;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle3.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2201,7 +2201,7 @@ namespace PanelAnchise
             // 
             this.txtDescrizione.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtDescrizione.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtDescrizione.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDescrizione.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtDescrizione.ForeColor = System.Drawing.Color.DimGray;
             this.txtDescrizione.Location = new System.Drawing.Point(31, 54);
             this.txtDescrizione.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2213,7 +2213,7 @@ namespace PanelAnchise
             // lblDescrizione
             // 
             this.lblDescrizione.BackColor = System.Drawing.Color.Transparent;
-            this.lblDescrizione.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDescrizione.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDescrizione.ForeColor = System.Drawing.Color.DimGray;
             this.lblDescrizione.Location = new System.Drawing.Point(28, 26);
             this.lblDescrizione.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -2236,7 +2236,7 @@ namespace PanelAnchise
             // 
             // lblProtected
             // 
-            this.lblProtected.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblProtected.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblProtected.ForeColor = System.Drawing.Color.DimGray;
             this.lblProtected.Location = new System.Drawing.Point(54, 30);
             this.lblProtected.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -2249,7 +2249,7 @@ namespace PanelAnchise
             // lblDeactivation_time
             // 
             this.lblDeactivation_time.BackColor = System.Drawing.Color.Transparent;
-            this.lblDeactivation_time.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDeactivation_time.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDeactivation_time.ForeColor = System.Drawing.Color.DimGray;
             this.lblDeactivation_time.Location = new System.Drawing.Point(15, 56);
             this.lblDeactivation_time.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -2263,7 +2263,7 @@ namespace PanelAnchise
             // 
             this.txtActivation_time.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtActivation_time.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtActivation_time.Font = new System.Drawing.Font("Arial Narrow", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtActivation_time.Font = new System.Drawing.Font("Arial Narrow", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtActivation_time.ForeColor = System.Drawing.Color.DimGray;
             this.txtActivation_time.Location = new System.Drawing.Point(222, 27);
             this.txtActivation_time.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -2298,7 +2298,7 @@ namespace PanelAnchise
             this.listPuntiIn.BackColor = System.Drawing.Color.WhiteSmoke;
             this.listPuntiIn.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.listPuntiIn.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listPuntiIn.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listPuntiIn.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.listPuntiIn.ForeColor = System.Drawing.Color.DimGray;
             this.listPuntiIn.HideSelection = false;
             this.listPuntiIn.LargeImageList = this.imgLST_Inim_H;
@@ -2356,7 +2356,7 @@ namespace PanelAnchise
             // 
             this.lblInput.BackColor = System.Drawing.Color.Transparent;
             this.lblInput.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblInput.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblInput.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblInput.ForeColor = System.Drawing.Color.DimGray;
             this.lblInput.Location = new System.Drawing.Point(0, 0);
             this.lblInput.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -2371,7 +2371,7 @@ namespace PanelAnchise
             this.listPuntOut.BackColor = System.Drawing.Color.WhiteSmoke;
             this.listPuntOut.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.listPuntOut.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listPuntOut.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listPuntOut.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.listPuntOut.ForeColor = System.Drawing.Color.DimGray;
             this.listPuntOut.HideSelection = false;
             this.listPuntOut.LargeImageList = this.imgLST_Inim_H;
@@ -2398,7 +2398,7 @@ namespace PanelAnchise
             // 
             this.lblOut.BackColor = System.Drawing.Color.Transparent;
             this.lblOut.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblOut.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblOut.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblOut.ForeColor = System.Drawing.Color.DimGray;
             this.lblOut.Location = new System.Drawing.Point(0, 0);
             this.lblOut.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -2440,7 +2440,7 @@ namespace PanelAnchise
             this.btnOpenMultiprogram.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOpenMultiprogram.FlatAppearance.BorderSize = 0;
             this.btnOpenMultiprogram.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnOpenMultiprogram.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnOpenMultiprogram.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnOpenMultiprogram.ForeColor = System.Drawing.Color.White;
             this.btnOpenMultiprogram.Location = new System.Drawing.Point(8, 8);
             this.btnOpenMultiprogram.Name = "btnOpenMultiprogram";
@@ -2518,7 +2518,7 @@ namespace PanelAnchise
             this.btnHide.BackgroundImage = global::PanelAnchise.Properties.Resources.button_hide;
             this.btnHide.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnHide.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnHide.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnHide.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnHide.ForeColor = System.Drawing.Color.White;
             this.btnHide.Location = new System.Drawing.Point(206, 8);
             this.btnHide.Name = "btnHide";
@@ -2580,7 +2580,7 @@ namespace PanelAnchise
             this.btnDelete.BackgroundImage = global::PanelAnchise.Properties.Resources.button_clear;
             this.btnDelete.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnDelete.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDelete.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDelete.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDelete.ForeColor = System.Drawing.Color.Transparent;
             this.btnDelete.Location = new System.Drawing.Point(358, 8);
             this.btnDelete.Name = "btnDelete";
@@ -2604,7 +2604,7 @@ namespace PanelAnchise
             // 
             // lblLegend
             // 
-            this.lblLegend.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLegend.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLegend.ForeColor = System.Drawing.Color.DimGray;
             this.lblLegend.Location = new System.Drawing.Point(13, 7);
             this.lblLegend.Name = "lblLegend";
@@ -2658,7 +2658,7 @@ namespace PanelAnchise
             // 
             // lblBit1
             // 
-            this.lblBit1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit1.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit1.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit1.Location = new System.Drawing.Point(93, 7);
             this.lblBit1.Name = "lblBit1";
@@ -2678,7 +2678,7 @@ namespace PanelAnchise
             // 
             // lblBit2
             // 
-            this.lblBit2.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit2.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit2.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit2.Location = new System.Drawing.Point(93, 6);
             this.lblBit2.Name = "lblBit2";
@@ -2716,7 +2716,7 @@ namespace PanelAnchise
             // 
             // lblBit3
             // 
-            this.lblBit3.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit3.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit3.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit3.Location = new System.Drawing.Point(93, 7);
             this.lblBit3.Name = "lblBit3";
@@ -2743,7 +2743,7 @@ namespace PanelAnchise
             // 
             // lblBit4
             // 
-            this.lblBit4.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit4.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit4.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit4.Location = new System.Drawing.Point(93, 7);
             this.lblBit4.Name = "lblBit4";
@@ -2772,7 +2772,7 @@ namespace PanelAnchise
             // 
             // lblBit5
             // 
-            this.lblBit5.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit5.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit5.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit5.Location = new System.Drawing.Point(93, 7);
             this.lblBit5.Name = "lblBit5";
@@ -2799,7 +2799,7 @@ namespace PanelAnchise
             // 
             // lblBit6
             // 
-            this.lblBit6.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit6.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit6.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit6.Location = new System.Drawing.Point(93, 7);
             this.lblBit6.Name = "lblBit6";
@@ -2826,7 +2826,7 @@ namespace PanelAnchise
             // 
             // lblBit7
             // 
-            this.lblBit7.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit7.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit7.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit7.Location = new System.Drawing.Point(93, 7);
             this.lblBit7.Name = "lblBit7";
@@ -2846,7 +2846,7 @@ namespace PanelAnchise
             // 
             // lblBit8
             // 
-            this.lblBit8.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBit8.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBit8.ForeColor = System.Drawing.Color.DimGray;
             this.lblBit8.Location = new System.Drawing.Point(93, 6);
             this.lblBit8.Name = "lblBit8";
@@ -2864,7 +2864,7 @@ namespace PanelAnchise
             // 
             // lblConnectionStatus
             // 
-            this.lblConnectionStatus.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblConnectionStatus.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblConnectionStatus.ForeColor = System.Drawing.Color.DimGray;
             this.lblConnectionStatus.Location = new System.Drawing.Point(12, 406);
             this.lblConnectionStatus.Name = "lblConnectionStatus";
@@ -2896,7 +2896,7 @@ namespace PanelAnchise
             this.pnlGroupSettings.Controls.Add(this.pnlProtected);
             this.pnlGroupSettings.Controls.Add(this.pnlConfirm);
             this.pnlGroupSettings.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlGroupSettings.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.pnlGroupSettings.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.pnlGroupSettings.ForeColor = System.Drawing.Color.DimGray;
             this.pnlGroupSettings.Location = new System.Drawing.Point(10, 10);
             this.pnlGroupSettings.Name = "pnlGroupSettings";
@@ -2924,7 +2924,7 @@ namespace PanelAnchise
             this.btnGroupOut.BackgroundImage = global::PanelAnchise.Properties.Resources.button_view;
             this.btnGroupOut.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnGroupOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnGroupOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnGroupOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnGroupOut.ForeColor = System.Drawing.Color.White;
             this.btnGroupOut.Location = new System.Drawing.Point(236, 28);
             this.btnGroupOut.Name = "btnGroupOut";
@@ -2940,7 +2940,7 @@ namespace PanelAnchise
             this.btnEditName.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditName.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnEditName.ForeColor = System.Drawing.Color.White;
             this.btnEditName.Location = new System.Drawing.Point(236, 55);
             this.btnEditName.Name = "btnEditName";
@@ -2993,7 +2993,7 @@ namespace PanelAnchise
             // 
             this.txtDeactivation_time.BackColor = System.Drawing.Color.WhiteSmoke;
             this.txtDeactivation_time.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtDeactivation_time.Font = new System.Drawing.Font("Arial Narrow", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDeactivation_time.Font = new System.Drawing.Font("Arial Narrow", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtDeactivation_time.ForeColor = System.Drawing.Color.DimGray;
             this.txtDeactivation_time.Location = new System.Drawing.Point(222, 57);
             this.txtDeactivation_time.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -3004,7 +3004,7 @@ namespace PanelAnchise
             // lblActivation_time
             // 
             this.lblActivation_time.BackColor = System.Drawing.Color.Transparent;
-            this.lblActivation_time.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblActivation_time.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblActivation_time.ForeColor = System.Drawing.Color.DimGray;
             this.lblActivation_time.Location = new System.Drawing.Point(13, 27);
             this.lblActivation_time.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -3058,7 +3058,7 @@ namespace PanelAnchise
             // 
             this.btnApplyAll.BackColor = System.Drawing.Color.Crimson;
             this.btnApplyAll.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnApplyAll.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnApplyAll.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnApplyAll.ForeColor = System.Drawing.Color.White;
             this.btnApplyAll.Location = new System.Drawing.Point(26, 3);
             this.btnApplyAll.Name = "btnApplyAll";
@@ -3072,7 +3072,7 @@ namespace PanelAnchise
             // 
             this.btnCancel.BackColor = System.Drawing.Color.Gray;
             this.btnCancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCancel.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnCancel.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnCancel.ForeColor = System.Drawing.Color.White;
             this.btnCancel.Location = new System.Drawing.Point(149, 3);
             this.btnCancel.Name = "btnCancel";
@@ -3107,7 +3107,7 @@ namespace PanelAnchise
             // 
             // lblDclick
             // 
-            this.lblDclick.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDclick.Font = new System.Drawing.Font("Arial", 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDclick.ForeColor = System.Drawing.Color.DimGray;
             this.lblDclick.Location = new System.Drawing.Point(96, 555);
             this.lblDclick.Name = "lblDclick";
@@ -3118,7 +3118,7 @@ namespace PanelAnchise
             // 
             // lblSelectZone
             // 
-            this.lblSelectZone.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSelectZone.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSelectZone.ForeColor = System.Drawing.Color.DimGray;
             this.lblSelectZone.Location = new System.Drawing.Point(3, 74);
             this.lblSelectZone.Name = "lblSelectZone";
@@ -3185,7 +3185,7 @@ namespace PanelAnchise
             this.listGroup.BackgroundImageTiled = true;
             this.listGroup.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.listGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listGroup.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listGroup.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.listGroup.ForeColor = System.Drawing.Color.DimGray;
             this.listGroup.HideSelection = false;
             this.listGroup.LargeImageList = this.listImageList;
@@ -3207,7 +3207,7 @@ namespace PanelAnchise
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.Controls.Add(this.pnlMain);
-            this.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.Name = "ucGruppiIAS";
             this.Size = new System.Drawing.Size(900, 700);
