@@ -107,11 +107,11 @@ namespace PanelAnchise
             //MODULO
             txtSn.Text = AnchiseFunction.ConvertAny2Any(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.SerialNumber.ToString(), 0xA, 0x10);
             ckbEnrolled.Checked = Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled);
-            nudCanChannel.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.CanChannel;
+            nudCanChannel.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.CanChannel;
             cmbAddress.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.Address.ToString();
             lblBitRateVal.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BitRate.ToString();
     
-            nudPresenceFilter.Value = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.PresenceFilter;
+            nudPresenceFilter.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.PresenceFilter;
         }
 
         #endregion
@@ -173,22 +173,22 @@ namespace PanelAnchise
                 // example, 250000 is shown as 230400.
                 switch (varAppoggio)
                 {
-                    case (uint)57692:
+                    case 57692:
                         {
                             this.lblBitRateVal.Text = "57600";
                             break;
                         }
-                    case (uint)115384:
+                    case 115384:
                         {
                             this.lblBitRateVal.Text = "115200";
                             break;
                         }
-                    case (uint)250000:
+                    case 250000:
                         {
                             this.lblBitRateVal.Text = "230400";
                             break;
                         }
-                    case (uint)500000:
+                    case 500000:
                         {
                             this.lblBitRateVal.Text = "460800";
                             break;
@@ -296,7 +296,7 @@ namespace PanelAnchise
                     if (c <= 7)
                     {
                         cabinet = 0;
-                        position = (Byte)c;
+                        position = c;
                         o = new object[2];
                         o[0] = cabinet.ToString() + "#" + position.ToString();
                         o[1] = "_Position " + position.ToString() + " _Cabinet " + cabinet.ToString();
