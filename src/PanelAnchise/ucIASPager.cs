@@ -757,7 +757,7 @@ namespace PanelAnchise
             this.listAction.BackgroundImageTiled = true;
             this.listAction.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.listAction.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.listAction.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.listAction.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.listAction.ForeColor = System.Drawing.Color.Black;
             this.listAction.LargeImageList = this.imageList1;
             this.listAction.Location = new System.Drawing.Point(469, 54);
