@@ -1204,7 +1204,7 @@ namespace PanelAnchise
             // 
             // nudCreditCheckPeriod
             // 
-            this.nudCreditCheckPeriod.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.nudCreditCheckPeriod.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.nudCreditCheckPeriod.ForeColor = System.Drawing.Color.DimGray;
             this.nudCreditCheckPeriod.Location = new System.Drawing.Point(202, 290);
             this.nudCreditCheckPeriod.Maximum = new decimal(new int[] {
@@ -1220,7 +1220,7 @@ namespace PanelAnchise
             // cmbNumSms
             // 
             this.cmbNumSms.BackColor = System.Drawing.Color.White;
-            this.cmbNumSms.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbNumSms.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cmbNumSms.FontSize = MetroFramework.MetroComboBoxSize.Small;
             this.cmbNumSms.ForeColor = System.Drawing.Color.DimGray;
             this.cmbNumSms.FormattingEnabled = true;
@@ -1564,7 +1564,7 @@ namespace PanelAnchise
             this.btnOptionTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnOptionTab.FlatAppearance.BorderSize = 0;
             this.btnOptionTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnOptionTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnOptionTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnOptionTab.ForeColor = System.Drawing.Color.White;
             this.btnOptionTab.Location = new System.Drawing.Point(8, 8);
             this.btnOptionTab.Name = "btnOptionTab";
@@ -1584,7 +1584,7 @@ namespace PanelAnchise
             this.btnAddressTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnAddressTab.FlatAppearance.BorderSize = 0;
             this.btnAddressTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAddressTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAddressTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAddressTab.ForeColor = System.Drawing.Color.White;
             this.btnAddressTab.Location = new System.Drawing.Point(123, 8);
             this.btnAddressTab.Name = "btnAddressTab";
@@ -1604,7 +1604,7 @@ namespace PanelAnchise
             this.btnVocalTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnVocalTab.FlatAppearance.BorderSize = 0;
             this.btnVocalTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnVocalTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnVocalTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnVocalTab.ForeColor = System.Drawing.Color.White;
             this.btnVocalTab.Location = new System.Drawing.Point(240, 8);
             this.btnVocalTab.Name = "btnVocalTab";
@@ -1624,7 +1624,7 @@ namespace PanelAnchise
             this.btnActionTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnActionTab.FlatAppearance.BorderSize = 0;
             this.btnActionTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnActionTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnActionTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnActionTab.ForeColor = System.Drawing.Color.White;
             this.btnActionTab.Location = new System.Drawing.Point(413, 8);
             this.btnActionTab.Name = "btnActionTab";
@@ -1644,7 +1644,7 @@ namespace PanelAnchise
             this.btnMsgTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnMsgTab.FlatAppearance.BorderSize = 0;
             this.btnMsgTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnMsgTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnMsgTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnMsgTab.ForeColor = System.Drawing.Color.White;
             this.btnMsgTab.Location = new System.Drawing.Point(519, 8);
             this.btnMsgTab.Name = "btnMsgTab";
@@ -1664,7 +1664,7 @@ namespace PanelAnchise
             this.btnSmsTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnSmsTab.FlatAppearance.BorderSize = 0;
             this.btnSmsTab.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSmsTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSmsTab.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnSmsTab.ForeColor = System.Drawing.Color.White;
             this.btnSmsTab.Location = new System.Drawing.Point(652, 8);
             this.btnSmsTab.Name = "btnSmsTab";
@@ -1902,7 +1902,7 @@ namespace PanelAnchise
             // 
             this.txtDescrizione.BackColor = System.Drawing.Color.White;
             this.txtDescrizione.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtDescrizione.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDescrizione.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtDescrizione.ForeColor = System.Drawing.Color.DimGray;
             this.txtDescrizione.Location = new System.Drawing.Point(75, 40);
             this.txtDescrizione.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -1917,7 +1917,7 @@ namespace PanelAnchise
             this.btnEditName.BackgroundImage = global::PanelAnchise.Properties.Resources.general_icons_edit;
             this.btnEditName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditName.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnEditName.ForeColor = System.Drawing.Color.White;
             this.btnEditName.Location = new System.Drawing.Point(281, 41);
             this.btnEditName.Name = "btnEditName";
@@ -1932,7 +1932,7 @@ namespace PanelAnchise
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.DimGray;
             this.Controls.Add(this.pnlMain);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "ucIAS_generic";
             this.Size = new System.Drawing.Size(1287, 650);
