@@ -51,28 +51,28 @@ namespace PanelAnchise
                     switch (j)
                     {
                         case 0: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 131, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 131, true);
                             break;
                         case 1: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 132, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 132, true);
                             break;
                         case 2: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 133, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 133, true);
                             break;
                         case 3: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 134, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 134, true);
                             break;
                         case 4: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 135, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 135, true);
                             break;
                         case 5: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 136, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 136, true);
                             break;
                         case 6: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 137, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 137, true);
                             break;
                         case 7: 
-                            R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 138, true);
+                            R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 138, true);
                             break;
                     }
                     R[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.AudioSourcePanelPrg[j].Label;
@@ -80,14 +80,14 @@ namespace PanelAnchise
                     R[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.AudioSourcePanelPrg[j].Priority.ToString();
                     // Priority classes, highest first: 220 and up, 190-219, 170-189, 164-168, and
                     // 163 or below. In this loop only, 169 gets its own label.
-                    if ((Convert.ToInt32(R[4]) >= 220)) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
-                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
-                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
-                    else if (Convert.ToByte(R[4]) >= 169 && Convert.ToByte(R[4]) <= 169) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 135, true);
-                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
+                    if ((Convert.ToInt32(R[4]) >= 220)) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
+                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
+                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
+                    else if (Convert.ToByte(R[4]) >= 169 && Convert.ToByte(R[4]) <= 169) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 135, true);
+                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
                     // Sits outside the else-if chain, but it cannot overlap any branch above
                     // because they all start at 164 or higher.
-                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
+                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
                     // The row number runs on across all four groups (1..116), so it is not a slot
                     // number within a group.
                     R[0] = (i + 1).ToString();
@@ -99,16 +99,16 @@ namespace PanelAnchise
                 for (int j = 0; j < 40; j++)
                 {
                     object[] R = new object[6];
-                    R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 188, true) + " " + (j + 1).ToString();
+                    R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 188, true) + " " + (j + 1).ToString();
                     R[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[j].Label;
                     // SD slot j is stored as index j + 10, leaving a gap after the 8 sources.
                     R[3] = j + 10;
                     R[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.SDMexPriority[j].ToString();
-                    if (Convert.ToInt32(R[4]) >= 220) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
-                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
-                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
-                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
-                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
+                    if (Convert.ToInt32(R[4]) >= 220) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
+                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
+                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
+                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
+                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
                     R[0] = (i + 1).ToString();
                     ds.Tables[0].Rows.Add(R);
                     i++;
@@ -118,16 +118,16 @@ namespace PanelAnchise
                 for (int j = 0; j < 8; j++)
                 {
                     object[] R = new object[6];
-                    R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 105, true) + " " + (j + 1).ToString();
+                    R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 105, true) + " " + (j + 1).ToString();
                     R[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.ComposedMexPanelPrg[j].Label;
                     // Composed message j is stored as index j + 70.
                     R[3] = j + 70;
                     R[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.ComposedMexPanelPrg[j].Priority.ToString();
-                    if (Convert.ToInt32(R[4]) >= 220) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
-                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
-                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
-                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
-                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
+                    if (Convert.ToInt32(R[4]) >= 220) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
+                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
+                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
+                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
+                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
                     R[0] = (i + 1).ToString();
                     ds.Tables[0].Rows.Add(R);
                     i++;
@@ -137,17 +137,17 @@ namespace PanelAnchise
                 for (int j = 0; j < 60; j++)
                 {
                     object[] R = new object[6];
-                    R[1] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 187, true) + " " + (j + 1).ToString();
+                    R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 187, true) + " " + (j + 1).ToString();
                     R[2] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[j].Label;
                     // Flash message j is stored as index j + 80. Its priority comes from
                     // FlashMexPriority, while the label comes from AudioFile.
                     R[3] = j + 80;
                     R[4] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.FlashMexPriority[j].ToString();
-                    if (Convert.ToInt32(R[4]) >= 220) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
-                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
-                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
-                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
-                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
+                    if (Convert.ToInt32(R[4]) >= 220) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 153, true);
+                    else if (Convert.ToInt32(R[4]) >= 190 && Convert.ToInt32(R[4]) < 220) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 154, true);
+                    else if (Convert.ToByte(R[4]) >= 170 && Convert.ToByte(R[4]) < 190) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 155, true);
+                    else if (Convert.ToByte(R[4]) >= 164 && Convert.ToByte(R[4]) < 169) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 156, true);
+                    if (Convert.ToInt32(R[4]) <= 163) R[5] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 157, true);
                     R[0] = (i + 1).ToString();
                     ds.Tables[0].Rows.Add(R);
                     i++;
@@ -197,11 +197,11 @@ namespace PanelAnchise
                 //##########################################################
                 //LANGUAGE UPDATE
                 //##########################################################
-                dg.Columns[0].HeaderText = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 144, true);
-                dg.Columns[1].HeaderText = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 152, true);
-                dg.Columns[2].HeaderText = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 145, true);
-                dg.Columns[4].HeaderText = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 127, true);
-                dg.Columns[5].HeaderText = StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 147, true);
+                dg.Columns[0].HeaderText = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 144, true);
+                dg.Columns[1].HeaderText = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 152, true);
+                dg.Columns[2].HeaderText = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 145, true);
+                dg.Columns[4].HeaderText = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 127, true);
+                dg.Columns[5].HeaderText = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 147, true);
             }
             catch (Exception ex)
             {
@@ -334,7 +334,7 @@ namespace PanelAnchise
                     A.Add(indice);
                 }
 
-				FormDialogQuestion m = new FormDialogQuestion(StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 182, true), StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 165, true), StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 166, true));
+				FormDialogQuestion m = new FormDialogQuestion(StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 182, true), StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 165, true), StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 166, true));
                 m.ShowDialog();
                 
                 if (System.Windows.Forms.DialogResult.Yes == m.DialogResult)
@@ -364,7 +364,7 @@ namespace PanelAnchise
                     indice = Convert.ToInt32(r.Cells[0].Value) - 1;
                     A.Add(indice);
                 }
-				FormDialogQuestion m = new FormDialogQuestion(StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 182, true), StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 165, true), StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 166, true));
+				FormDialogQuestion m = new FormDialogQuestion(StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 182, true), StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 165, true), StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 166, true));
 				m.ShowDialog();                
                 if (System.Windows.Forms.DialogResult.Yes == m.DialogResult)
                 {
@@ -598,7 +598,7 @@ namespace PanelAnchise
             }
             else
             {
-                FormDialogMessage f = new FormDialogMessage(StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 183, true), 0);
+                FormDialogMessage f = new FormDialogMessage(StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 183, true), 0);
                 f.ShowDialog();
             }
         }
@@ -611,7 +611,7 @@ namespace PanelAnchise
             }
             else
             {
-                FormDialogMessage f = new FormDialogMessage(StringheFunct.CercaStringa((int)_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 183, true), 0);
+                FormDialogMessage f = new FormDialogMessage(StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 183, true), 0);
                 f.ShowDialog();
             }
         }

@@ -199,22 +199,22 @@ namespace PanelAnchise
             for (int c = 0; c < 8; c++)
             {
                 source[c] = c;
-                priority[c] = (byte)this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.AudioSourcePanelPrg[c].Priority;
+                priority[c] = _Ram_Globale.LanCluster[_A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[_A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.AudioSourcePanelPrg[c].Priority;
             }
             for (int c = 0; c < 40; c++)
             {
                 source[c + 10] = c + 10;
-                priority[c + 10] = (byte)this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.SDMexPriority[c];
+                priority[c + 10] = this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.SDMexPriority[c];
             }
             for (int c = 0; c < 8; c++)
             {
                 source[c + 70] = c + 70;
-                priority[c + 70] = (byte)this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.ComposedMexPanelPrg[c].Priority;
+                priority[c + 70] = _Ram_Globale.LanCluster[_A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[_A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.ComposedMexPanelPrg[c].Priority;
             }
             for (int c = 0; c < 60; c++)
             {
                 source[c + 80] = c + 80;
-                priority[c + 80] = (byte)this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.FlashMexPriority[c];
+                priority[c + 80] = this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.FlashMexPriority[c];
             }
 
 
@@ -469,7 +469,7 @@ namespace PanelAnchise
         private void nudLevelTriggered_ValueChanged(object Sender)
         {
             // The two controls mirror each other, so a change on either one updates the other.
-            nudLevelTriggered2.Value = (Decimal)nudLevelTriggered.Value;
+            nudLevelTriggered2.Value = nudLevelTriggered.Value;
         }
 
         private void nudLevelTriggered2_ValueChanged(object sender, EventArgs e)

@@ -32,16 +32,16 @@ namespace PanelAnchise
 
             // The stored address is widened to Int64 for the IPAddress constructor, which reads it
             // with the first octet in the low byte.
-            System.Net.IPAddress ip = new System.Net.IPAddress((Int64)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.ip); //ip dalla struttura
+            System.Net.IPAddress ip = new System.Net.IPAddress(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.ip); //ip dalla struttura
             txtIp.Text = ip.ToString();
             // Old_ip keeps the address as loaded so a later change of ip can be compared against
             // the value the board had when the page was filled.
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.Old_ip = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.ip; 
 
-            ip = new System.Net.IPAddress((Int64)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.netmask); //mask dalla struttura
+            ip = new System.Net.IPAddress(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.netmask); //mask dalla struttura
             txtNetMask.Text = ip.ToString();
 
-            ip = new System.Net.IPAddress((Int64)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.gateway); //gateway dalla struttura
+            ip = new System.Net.IPAddress(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.gateway); //gateway dalla struttura
             txtGateway.Text = ip.ToString();
 
 
