@@ -188,7 +188,7 @@ namespace PanelAnchise
                     if (i <= 7)
                     {
                         Cabinet = 0;
-                        Position = (byte)i;
+                        Position = i;
                         myArray = new Object[2];
                         myArray[0] = Cabinet.ToString() + "#" + Position.ToString();
                         myArray[1] = "_Position " + Position.ToString() + " _Cabinet " + Cabinet.ToString();
