@@ -368,7 +368,7 @@ namespace PanelAnchise
                     System.Drawing.Imaging.EncoderParameters encoderParams = new System.Drawing.Imaging.EncoderParameters(1);
 
                     // 8bpp (low quality) - just 2 values for the ColorDepth, 8 and 16  
-                    encoderParams.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.ColorDepth, (byte)8);
+                    encoderParams.Param[0] = new System.Drawing.Imaging.EncoderParameter(System.Drawing.Imaging.Encoder.ColorDepth, 8);
 
                     System.Drawing.Imaging.ImageCodecInfo bmpEncoder = GetEncoderInfo("image/bmp");
                     System.Drawing.Imaging.PixelFormat format = System.Drawing.Imaging.PixelFormat.Format16bppRgb555;
