@@ -230,7 +230,7 @@ namespace PanelAnchise
                             {
                                 if (System.Convert.ToBoolean(dgAzioni.Rows[tmpRow].Cells[i + 1].Value.ToString()))
                                 {
-                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].MaskIP |= (UInt32)(1u << i);
+                                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Lan.LanActionPrg[LastRow].MaskIP |= 1u << i;
                                 }
                             }
                         }
