@@ -984,7 +984,7 @@ namespace PanelAnchise
                 // therefore computed from the header height and y from the column's left edge.
                 e.Graphics.TranslateTransform(0, s.Width);
                 e.Graphics.RotateTransform(-90);
-                e.Graphics.DrawString(e.Value.ToString(), this.Font, Brushes.White, (float)(r.Y - (dgAzioniCentrale.ColumnHeadersHeight - s.Width)), (float)r.X);
+                e.Graphics.DrawString(e.Value.ToString(), this.Font, Brushes.White, r.Y - (dgAzioniCentrale.ColumnHeadersHeight - s.Width), r.X);
                 // The transforms are undone in reverse order, so later painting on the same
                 // Graphics is not rotated.
                 e.Graphics.RotateTransform(90);
@@ -1012,7 +1012,7 @@ namespace PanelAnchise
                 }
                 e.Graphics.TranslateTransform(0, s.Width);
                 e.Graphics.RotateTransform(-90);
-                e.Graphics.DrawString(e.Value.ToString(), this.Font, Brushes.White, (float)(r.Y - (dgAzioni.ColumnHeadersHeight - s.Width)), (float)r.X);
+                e.Graphics.DrawString(e.Value.ToString(), this.Font, Brushes.White, r.Y - (dgAzioni.ColumnHeadersHeight - s.Width), r.X);
                 e.Graphics.RotateTransform(90);
                 e.Graphics.TranslateTransform(0, -s.Width);
                 e.Handled = true;

@@ -681,7 +681,7 @@ Mostra le impostazioni precedentemente lette da una centrale
 
                     for (byte x = 0; x < 32; x++)
                     {
-                        if (IsBitSet32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.Action[idx].MaskNumeri, (byte)x))
+                        if (IsBitSet32(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.Action[idx].MaskNumeri, x))
                         {
                             dgAzioniCentrale.Rows[j].Cells[x + 1].Value = true;
                         }

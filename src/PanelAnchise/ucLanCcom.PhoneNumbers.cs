@@ -277,7 +277,7 @@ namespace PanelAnchise
                 }
                 // Convert.ToUInt16 throws if the stored value is out of range, and the catch at
                 // the end of the method then skips the rest.
-                uc_contact.txtSupervisionTime.Value = (decimal)Convert.ToUInt16(DialPrg.NumTel[index].SupervisionTime);
+                uc_contact.txtSupervisionTime.Value = Convert.ToUInt16(DialPrg.NumTel[index].SupervisionTime);
 
                 if (DialPrg.NumTel[index].SupervisionTime == 65535)
                 {
