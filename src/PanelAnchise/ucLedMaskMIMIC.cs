@@ -696,19 +696,19 @@ namespace PanelAnchise
                 for (byte i = 0; i < 16; i += 1)
                 {
                     Label l = (Label)this.Controls.Find("lbl" + Convert.ToString(i + 1), true)[0];
-                    l.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
+                    l.Visible = AnchiseFunction.IsBitSet16(val, i);
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1), true)[0];
-                    c.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
+                    c.Visible = AnchiseFunction.IsBitSet16(val, i);
                     // Changing the register or line always clears the bits already ticked. Callers
                     // that restore a saved mask must call MaskToForm after this.
                     c.Checked = false;
                     if (LenMask == 3)
                     {
                         c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_1", true)[0];
-                        c.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
+                        c.Visible = AnchiseFunction.IsBitSet16(val, i);
                         c.Checked = false;
                         c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_2", true)[0];
-                        c.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
+                        c.Visible = AnchiseFunction.IsBitSet16(val, i);
                         c.Checked = false;
                     }
                 }
@@ -729,7 +729,7 @@ namespace PanelAnchise
                 for (byte i = 0; i < 16; i += 1)
                 {
                     Label l = (Label)this.Controls.Find("lbl" + Convert.ToString(i + 1), true)[0];
-                    l.Visible = AnchiseFunction.IsBitSet16(val, (byte)i);
+                    l.Visible = AnchiseFunction.IsBitSet16(val, i);
                     switch (Convert.ToInt32(cmbRegistro.SelectedValue))
                     {
                         case 600:
@@ -1552,7 +1552,7 @@ namespace PanelAnchise
                     else if (mask == 2)
                         c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_2", true)[0];
 
-                    c.Checked = AnchiseFunction.IsBitSet16(val, (byte)i);
+                    c.Checked = AnchiseFunction.IsBitSet16(val, i);
                 }
             }
             catch (Exception ex)
@@ -1570,7 +1570,7 @@ namespace PanelAnchise
                 for (byte i = 0; i < 16; i += 1)
                 {
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1), true)[0];
-                    val = AnchiseFunction.SetBit16(val, (byte)i, c.Checked);
+                    val = AnchiseFunction.SetBit16(val, i, c.Checked);
                 }
             }
             catch (Exception ex)
@@ -1584,7 +1584,7 @@ namespace PanelAnchise
                 for (byte i = 0; i < 16; i += 1)
                 {
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_1", true)[0];
-                    val = AnchiseFunction.SetBit16(val, (byte)i, c.Checked);
+                    val = AnchiseFunction.SetBit16(val, i, c.Checked);
                 }
             }
             catch (Exception ex)
@@ -1598,7 +1598,7 @@ namespace PanelAnchise
                 for (byte i = 0; i < 16; i += 1)
                 {
                     MetroCheckBox c = (MetroCheckBox)this.Controls.Find("ckb" + Convert.ToString(i + 1) + "_2", true)[0];
-                    val = AnchiseFunction.SetBit16(val, (byte)i, c.Checked);
+                    val = AnchiseFunction.SetBit16(val, i, c.Checked);
                 }
             }
             catch (Exception ex)
@@ -2156,7 +2156,7 @@ namespace PanelAnchise
             // ckbIgnoreForBuzzer
             // 
             this.ckbIgnoreForBuzzer.AutoSize = true;
-            this.ckbIgnoreForBuzzer.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbIgnoreForBuzzer.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbIgnoreForBuzzer.ForeColor = System.Drawing.Color.DimGray;
             this.ckbIgnoreForBuzzer.Location = new System.Drawing.Point(89, 3);
             this.ckbIgnoreForBuzzer.Name = "ckbIgnoreForBuzzer";
@@ -2168,7 +2168,7 @@ namespace PanelAnchise
             // ckbIgnoreForBlink
             // 
             this.ckbIgnoreForBlink.AutoSize = true;
-            this.ckbIgnoreForBlink.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbIgnoreForBlink.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbIgnoreForBlink.ForeColor = System.Drawing.Color.DimGray;
             this.ckbIgnoreForBlink.Location = new System.Drawing.Point(89, 3);
             this.ckbIgnoreForBlink.Name = "ckbIgnoreForBlink";
@@ -2180,7 +2180,7 @@ namespace PanelAnchise
             // ckbBlinkIfFirst
             // 
             this.ckbBlinkIfFirst.AutoSize = true;
-            this.ckbBlinkIfFirst.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbBlinkIfFirst.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbBlinkIfFirst.ForeColor = System.Drawing.Color.DimGray;
             this.ckbBlinkIfFirst.Location = new System.Drawing.Point(89, 3);
             this.ckbBlinkIfFirst.Name = "ckbBlinkIfFirst";
@@ -3178,7 +3178,7 @@ namespace PanelAnchise
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.Controls.Add(this.flowLayoutPanel3);
             this.Controls.Add(this.panel2);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.MaximumSize = new System.Drawing.Size(344, 600);
             this.Name = "ucLedMaskMIMIC";
             this.Size = new System.Drawing.Size(344, 600);
