@@ -159,7 +159,7 @@ namespace PanelAnchise
                     if (isDemoMode)
                     {
                         child.father.Clear();
-                        child.father.Insert(0, (byte)255);
+                        child.father.Insert(0, 255);
                         for (byte i = 0; i < 241; i++)
                         {
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[i].CommonLinePrg.Flags.Enrolled != 0)

@@ -163,7 +163,7 @@ namespace PanelAnchise
 
             Bitmap cropped = bmpImage.Clone(cropArea, System.Drawing.Imaging.PixelFormat.Undefined);
 
-            return (Image)(cropped);
+            return cropped;
         }
 
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)

@@ -242,7 +242,7 @@ namespace PanelAnchise
                                     // the write (29) then sends the updated layout including the
                                     // new deploy times.
                                     _Comm.Read(27, ref _Ram_Globale, ref _Main.pbbReW, myModulo, myLoop, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), gateway_prg, ref _Main.lblReW);
-                                    this.ListModification((Byte)myModulo, (Byte)myLoop);
+                                    this.ListModification(myModulo, myLoop);
                                     _Comm.Write(29, ref _Ram_Globale, ref _Main.pbbReW, myModulo, myLoop, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), gateway_prg, ref _Main.lblReW);
                                     _Main.pbbReW.Visible = false;
                                     _Main.lblReW.Visible = false;
@@ -284,7 +284,7 @@ namespace PanelAnchise
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].Device[c].SerialNumber != _appoggioLoop[c].SerialNumber)
                     {                        
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[(byte)Module].DeviceInfoBackup[(byte)loop].Lamp[c].DeployDateTime = AnchiseFunction.DateTimeToSeconds(1, DateTime.Now);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].DeviceInfoBackup[loop].Lamp[c].DeployDateTime = AnchiseFunction.DateTimeToSeconds(1, DateTime.Now);
                     }
 
                 }

@@ -39,8 +39,8 @@ namespace PanelAnchise {
                 // currentNode and startLoop. If _A[3] or _A[4] is 255, adding 1 gives 256,
                 // Convert.ToByte overflows, and the catch returns the DataSet before the table
                 // exists.
-                labelsNodes = Convert.ToByte(currentNode + (byte)1);
-                labelsLoops = Convert.ToByte(startLoop + (byte)1);
+                labelsNodes = Convert.ToByte(currentNode + 1);
+                labelsLoops = Convert.ToByte(startLoop + 1);
                 // Every later access goes through Tables[0], so this must stay the first and only
                 // table added.
                 ds.Tables.Add("dt");
@@ -470,15 +470,15 @@ namespace PanelAnchise {
                                 // Father 255 marks a device attached directly to the main line.
                                 if (father == 255)
                                 {
-                                    childCounts[(int)b] = 255;
+                                    childCounts[b] = 255;
                                     // trovaFigli and trovaFigli0XFF fill the shared Figli and
                                     // Figli0XFF lists. Their counts must be read right after these
                                     // calls, because the next call overwrites them.
-                                    trovaFigli((int)b, startLoop);
+                                    trovaFigli(b, startLoop);
                                     trovaFigli0XFF(b, startLoop);
                                     // A count of 0 is stored as 1, so "more than 1" below always
                                     // means a real split with at least two children.
-                                    branchCounts[(int)b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
+                                    branchCounts[b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
                                     continue;
                                 }
                                 // Father is used as an index, so it must be in 0..240 unless it is
@@ -487,18 +487,18 @@ namespace PanelAnchise {
                                 if (childCounts[father] != 255 && childCounts[father] 
                                 	!= 0)
                                 {
-                                    trovaFigli((int)b, startLoop);
+                                    trovaFigli(b, startLoop);
                                     // Child of a device already classified with a count. Its own
                                     // child count is kept in childCounts, not branchCounts. This relies on the
                                     // father having a lower address than the child, since the pass
                                     // runs in address order.
-                                    childCounts[(int)b] = Figli.Count == 0 ? 1 : Figli.Count;
+                                    childCounts[b] = Figli.Count == 0 ? 1 : Figli.Count;
                                     continue;
                                 }
                                 // Child whose father is unclassified or a root: it is counted in
                                 // branchCounts like a main-line device.
                                 trovaFigli0XFF(b, startLoop);
-                                branchCounts[(int)b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
+                                branchCounts[b] = Figli0XFF.Count == 0 ? 1 : Figli0XFF.Count;
                             }
                         }
                         // Second pass: lay out the main line. Only devices marked 255 in the first
@@ -507,7 +507,7 @@ namespace PanelAnchise {
                         {
                             if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[j1].LoopPrg[j2].Device[i].CommonLinePrg.Flags.Enrolled, 4))
                             {
-                                if (childCounts[(int)i] == byte.MaxValue)
+                                if (childCounts[i] == byte.MaxValue)
                                 {
                                     int father2 = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[startLoop].Device[i].Father;
                                     trovaFigli0XFF(i, startLoop);
@@ -587,7 +587,7 @@ namespace PanelAnchise {
                                         }
                                         // Address as three digits, for example address 5 becomes
                                         // "005".
-                                        objArray[3 + deviceBase] = ((byte)i).ToString("000");
+                                        objArray[3 + deviceBase] = i.ToString("000");
                                         // This overwrites the caption chosen in the switch, so
                                         // main-line devices always show "Line O" in field 1. Icons
                                         // and other fields from the switch stay.
@@ -613,7 +613,7 @@ namespace PanelAnchise {
                                         // A main-line device that splits into more than one branch
                                         // gets a letter. The rows for those branches show the same
                                         // letter.
-                                        if (branchCounts[(int)i] > 1)
+                                        if (branchCounts[i] > 1)
                                         {
                                             // Skip letters already taken. c is a char, so after
                                             // 'Z' it moves on to '[' and beyond, with no wrap.
@@ -624,8 +624,8 @@ namespace PanelAnchise {
                                             char c2 = c;
                                             // Stored by address so branch rows can find the letter
                                             // of their parent device.
-                                            dictionary[(int)i] = c2;
-                                            objArray[3 + deviceBase] = ((byte)i).ToString("000");
+                                            dictionary[i] = c2;
+                                            objArray[3 + deviceBase] = i.ToString("000");
                                             // This field was just set to a non-null string, so the
                                             // marker is always written, for example "(A)".
                                             if ((string)objArray[3 + deviceBase] != null)
@@ -636,7 +636,7 @@ namespace PanelAnchise {
                                         }
                                         else
                                         {
-                                            objArray[3 + deviceBase] = ((byte)i).ToString("000");
+                                            objArray[3 + deviceBase] = i.ToString("000");
                                         }
                                         // mainCount advances only for root devices whose own father is
                                         // 255.
