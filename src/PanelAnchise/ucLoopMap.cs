@@ -280,7 +280,7 @@ namespace PanelAnchise
             {
                 if (Padre != 255)
                 {
-                    if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)Loop].Device[Padre].CommonLinePrg.Flags.Enrolled != 0)
+                    if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[Padre].CommonLinePrg.Flags.Enrolled != 0)
                     {
                         result = true;
                         return result;
@@ -307,27 +307,27 @@ namespace PanelAnchise
         {
             List<int> index = new List<int>();
             int numNodi = 0;
-            this.CentraliGrigliaLoops[(int)_NumCentrale].GrigliaLoops = new ucLoopMap.GrigliaLoop[16];
-            this.CentraliGrigliaLoops[(int)_NumCentrale].GrigliaLoops[(int)LoopNum].Griglia = new int[241, 241];
+            this.CentraliGrigliaLoops[_NumCentrale].GrigliaLoops = new ucLoopMap.GrigliaLoop[16];
+            this.CentraliGrigliaLoops[_NumCentrale].GrigliaLoops[LoopNum].Griglia = new int[241, 241];
             for (int i = 0; i < 241; i++)
             {
                 for (int j = 0; j < 241; j++)
                 {
-                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].Disegnato = false;
-                    this.CentraliGrigliaLoops[(int)_NumCentrale].GrigliaLoops[(int)LoopNum].Griglia[j, i] = -1;
+                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].Disegnato = false;
+                    this.CentraliGrigliaLoops[_NumCentrale].GrigliaLoops[LoopNum].Griglia[j, i] = -1;
                 }
             }
             for (int i = 0; i < 241; i++)
             {
-                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[i].CommonLinePrg.Flags.Enrolled != 0)
+                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[i].CommonLinePrg.Flags.Enrolled != 0)
                 {
                     // A device whose Father is missing or not enrolled is reset to 255, so it
                     // becomes a root and is not left off the map.
-                    if (!this.trovaPadre(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[i].Father, LoopNum, _NumCentrale))
+                    if (!this.trovaPadre(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[i].Father, LoopNum, _NumCentrale))
                     {
-                        this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[i].Father = 255;
+                        this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[i].Father = 255;
                     }
-                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[i].Father == 255)
+                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[i].Father == 255)
                     {
                         index.Add(i);
                     }
@@ -336,7 +336,7 @@ namespace PanelAnchise
             }
             int indiceDevice = 0;
             int giri = 0;
-            this.IndColonna[(int)_NumCentrale, (int)LoopNum] = 0;
+            this.IndColonna[_NumCentrale, LoopNum] = 0;
             // numNodi counts the enrolled devices not yet placed. Each placement in
             // insertRicorsivoDecr lowers it by one.
             while (numNodi != 0)
@@ -356,7 +356,7 @@ namespace PanelAnchise
                         {
                             this.insertRicorsivoDecr((byte)index[j], LoopNum, _NumCentrale, 0, 0, ref numNodi);
                             index[j] = -1;
-                            this.IndColonna[(int)_NumCentrale, (int)LoopNum]++;
+                            this.IndColonna[_NumCentrale, LoopNum]++;
                         }
                     }
                     index.Clear();
@@ -365,12 +365,12 @@ namespace PanelAnchise
                 {
                     // After the roots, the sweep picks up any unplaced device whose parent is
                     // already placed, and starts a new column for it.
-                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[indiceDevice].CommonLinePrg.Flags.Enrolled != 0)
+                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[indiceDevice].CommonLinePrg.Flags.Enrolled != 0)
                     {
-                        if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[indiceDevice].Disegnato && this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[indiceDevice].Father].Disegnato)
+                        if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[indiceDevice].Disegnato && this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[indiceDevice].Father].Disegnato)
                         {
                             this.insertRicorsivoDecr((byte)indiceDevice, LoopNum, _NumCentrale, 0, 0, ref numNodi);
-                            this.IndColonna[(int)_NumCentrale, (int)LoopNum]++;
+                            this.IndColonna[_NumCentrale, LoopNum]++;
                         }
                     }
                 }
@@ -392,30 +392,30 @@ namespace PanelAnchise
         {
             try
             {
-                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].CommonLinePrg.Flags.Enrolled != 0)
+                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Flags.Enrolled != 0)
                 {
-                    if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].Disegnato)
+                    if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].Disegnato)
                     {
                         int[] coordinate = new int[2];
-                        this.trovaInGriglia2((int)this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].Father, ref coordinate, LoopNum, nCent);
+                        this.trovaInGriglia2(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].Father, ref coordinate, LoopNum, nCent);
                         // A parent not found in the grid puts the device at row 0. Otherwise it
                         // goes one row below its parent, in the current column.
                         if (coordinate[0] == -1 && coordinate[1] == -1)
                         {
-                            this.insertGriglia(nodo, 0, this.IndColonna[(int)nCent, (int)LoopNum], LoopNum, nCent);
-                            this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].Disegnato = true;
+                            this.insertGriglia(nodo, 0, this.IndColonna[nCent, LoopNum], LoopNum, nCent);
+                            this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].Disegnato = true;
                             numnodi--;
                         }
                         else
                         {
-                            this.insertGriglia(nodo, coordinate[0] + 1, this.IndColonna[(int)nCent, (int)LoopNum], LoopNum, nCent);
-                            this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].Disegnato = true;
+                            this.insertGriglia(nodo, coordinate[0] + 1, this.IndColonna[nCent, LoopNum], LoopNum, nCent);
+                            this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].Disegnato = true;
                             numnodi--;
                         }
                         this.trovaFigli(nodo, LoopNum, nCent);
                         if (this.Figli.Count > 0)
                         {
-                            if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[this.Figli[0]].Disegnato)
+                            if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[this.Figli[0]].Disegnato)
                             {
                                 return this.insertRicorsivoDecr((byte)this.Figli[0], LoopNum, nCent, 0, 0, ref numnodi);
                             }
@@ -444,9 +444,9 @@ namespace PanelAnchise
             int rigaCorrente = riga;
             while (!inserito)
             {
-                if (this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)nLoop].Griglia[rigaCorrente, colonna] == -1)
+                if (this.CentraliGrigliaLoops[nCent].GrigliaLoops[nLoop].Griglia[rigaCorrente, colonna] == -1)
                 {
-                    this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)nLoop].Griglia[rigaCorrente, colonna] = nodo;
+                    this.CentraliGrigliaLoops[nCent].GrigliaLoops[nLoop].Griglia[rigaCorrente, colonna] = nodo;
                     inserito = true;
                 }
                 else
@@ -470,7 +470,7 @@ namespace PanelAnchise
                 // 255.
                 for (byte indice = 0; indice < 241; indice += 1)
                 {
-                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)indice].CommonLinePrg.Flags.Enrolled != 0)
+                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[indice].CommonLinePrg.Flags.Enrolled != 0)
                     {
                         numEnrolled += 1;
                         nodo = indice;
@@ -487,9 +487,9 @@ namespace PanelAnchise
                     // to decide whether to draw the connector.
                     for (int i = 0; i < 241; i++)
                     {
-                        if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[i].CommonLinePrg.Flags.Enrolled != 0)
+                        if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[i].CommonLinePrg.Flags.Enrolled != 0)
                         {
-                            if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[i].Father == fatherIndex)
+                            if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[i].Father == fatherIndex)
                             {
                                 this.trovaFigli(i, LoopNum, nCent);
                                 if (this.Figli.Count == 0)
@@ -500,10 +500,10 @@ namespace PanelAnchise
                             }
                         }
                     }
-                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].Father = 255;
-                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].Disegnato = true;
-                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].X = 50;
-                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[(int)nodo].Y = 50;
+                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].Father = 255;
+                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].Disegnato = true;
+                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].X = 50;
+                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].Y = 50;
                     bool disegnaConnettore;
                     if (this.Figli.Count > 0)
                     {
@@ -520,9 +520,9 @@ namespace PanelAnchise
                 // Father to match where it lands.
                 for (int j = 0; j < 241; j++)
                 {
-                    if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].Disegnato)
+                    if (!this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].Disegnato)
                     {
-                        if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].CommonLinePrg.Flags.Enrolled != 0)
+                        if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].CommonLinePrg.Flags.Enrolled != 0)
                         {
                             int[] coordinate = new int[2];
                             // With a parent selected, a new device goes to the right of the
@@ -535,24 +535,24 @@ namespace PanelAnchise
                                 if (this.Figli.Count > 0)
                                 {
                                     this.trovaInGriglia2(this.Figli[this.Figli.Count - 1], ref coordinate, LoopNum, nCent);
-                                    if (coordinate[1] >= this.IndColonna[(int)nCent, (int)LoopNum])
+                                    if (coordinate[1] >= this.IndColonna[nCent, LoopNum])
                                     {
-                                        this.IndColonna[(int)nCent, (int)LoopNum] = coordinate[1] + 1;
+                                        this.IndColonna[nCent, LoopNum] = coordinate[1] + 1;
                                     }
                                     if (coordinate[0] != -1)
                                     {
-                                        this.insertGriglia(j, coordinate[0], this.IndColonna[(int)nCent, (int)LoopNum], LoopNum, nCent);
+                                        this.insertGriglia(j, coordinate[0], this.IndColonna[nCent, LoopNum], LoopNum, nCent);
                                     }
                                     else
                                     {
-                                        this.insertGriglia(j, 0, this.IndColonna[(int)nCent, (int)LoopNum], LoopNum, nCent);
+                                        this.insertGriglia(j, 0, this.IndColonna[nCent, LoopNum], LoopNum, nCent);
                                     }
                                 }
                                 else
                                 {
                                     this.insertGriglia(j, coordinate[0] + 1, coordinate[1], LoopNum, nCent);
                                 }
-                                this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].Father = (byte)this.SelectFather;
+                                this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].Father = (byte)this.SelectFather;
                             }
                             else
                             {
@@ -562,25 +562,25 @@ namespace PanelAnchise
                                 int ultimaRiga = 0;
                                 for (int k = 0; k < 241; k++)
                                 {
-                                    if (this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[k, 0] == -1)
+                                    if (this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[k, 0] == -1)
                                     {
                                         ultimaRiga = k - 1;
                                         break;
                                     }
                                 }
                                 if (ultimaRiga == -1) ultimaRiga = 0;
-                                this.trovaInGriglia2(this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[ultimaRiga, 0], ref coordinate, LoopNum, nCent);
+                                this.trovaInGriglia2(this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[ultimaRiga, 0], ref coordinate, LoopNum, nCent);
                                 byte padreByte = 0;
                                 // A grid value that does not fit a byte, such as -1 for an empty
                                 // cell, makes the device a root (Father 255).
-                                if (byte.TryParse(this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[ultimaRiga, 0].ToString(), out padreByte))
+                                if (byte.TryParse(this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[ultimaRiga, 0].ToString(), out padreByte))
                                 {
-                                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].Father = (byte)this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[ultimaRiga, 0];
+                                    this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].Father = (byte)this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[ultimaRiga, 0];
                                 }
-                                else this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].Father = 255;
+                                else this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].Father = 255;
                                 this.insertGriglia(j, coordinate[0] + 1, 0, LoopNum, nCent);
                             }
-                            this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].Disegnato = true;
+                            this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].Disegnato = true;
                         }
                     }
                 }
@@ -591,12 +591,12 @@ namespace PanelAnchise
                 {
                     for (int j = 0; j < 241; j++)
                     {
-                        if (this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[k, j] != -1)
+                        if (this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[k, j] != -1)
                         {
-                            int nodo2 = this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[k, j];
-                            if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo2].CommonLinePrg.Flags.Enrolled != 0)
+                            int nodo2 = this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[k, j];
+                            if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo2].CommonLinePrg.Flags.Enrolled != 0)
                             {
-                                this.trovaFigli(this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[k, j], LoopNum, nCent);
+                                this.trovaFigli(this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[k, j], LoopNum, nCent);
                                 bool disegnaConnettore2;
                                 if (this.Figli.Count > 0)
                                 {
@@ -651,11 +651,11 @@ namespace PanelAnchise
             {
                 for (int j = 0; j < 241; j++)
                 {
-                    if (this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[i, j] != -1)
+                    if (this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, j] != -1)
                     {
-                        if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[j].CommonLinePrg.Flags.Enrolled != 0 || this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[i].CommonLinePrg.Flags.Enrolled != 0 || this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[i, j]].CommonLinePrg.Flags.Enrolled != 0)
+                        if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[j].CommonLinePrg.Flags.Enrolled != 0 || this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[i].CommonLinePrg.Flags.Enrolled != 0 || this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, j]].CommonLinePrg.Flags.Enrolled != 0)
                         {
-                            this.trovaFigli(this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[i, j], LoopNum, nCent);
+                            this.trovaFigli(this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, j], LoopNum, nCent);
                             bool disegnaConnettore;
                             if (this.Figli.Count > 0)
                             {
@@ -665,7 +665,7 @@ namespace PanelAnchise
                             {
                                 disegnaConnettore = false;
                             }
-                            this.creaNodo(this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)LoopNum].Griglia[i, j], size, i, j, true, 160, 50, disegnaConnettore, ref pannello, LoopNum, nCent);
+                            this.creaNodo(this.CentraliGrigliaLoops[nCent].GrigliaLoops[LoopNum].Griglia[i, j], size, i, j, true, 160, 50, disegnaConnettore, ref pannello, LoopNum, nCent);
                             GC.Collect();
                         }
                     }
@@ -682,9 +682,9 @@ namespace PanelAnchise
             this.Figli.Clear();
             for (int i = 0; i < 241; i++)
             {
-                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)Loop].Device[i].CommonLinePrg.Flags.Enrolled != 0)
+                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[i].CommonLinePrg.Flags.Enrolled != 0)
                 {
-                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)Loop].Device[i].Father == Padre)
+                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[Loop].Device[i].Father == Padre)
                     {
                         this.Figli.Add(i);
                     }
@@ -704,7 +704,7 @@ namespace PanelAnchise
             {
                 for (int j = 0; j < 241; j++)
                 {
-                    if (this.CentraliGrigliaLoops[(int)nCent].GrigliaLoops[(int)nLoop].Griglia[i, j] == nodo)
+                    if (this.CentraliGrigliaLoops[nCent].GrigliaLoops[nLoop].Griglia[i, j] == nodo)
                     {
                         cordinate[0] = i;
                         cordinate[1] = j;
@@ -769,19 +769,19 @@ namespace PanelAnchise
                 lblInfoToolTip.Text += nodo.ToString("000");
                 lblInfoToolTip.Text += Environment.NewLine;
                 // The serial number is shown in base 16.
-                lblInfoToolTip.Text += AnchiseFunction.ConvertAny2Any(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].SerialNumber.ToString(), 10, 16);
+                lblInfoToolTip.Text += AnchiseFunction.ConvertAny2Any(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].SerialNumber.ToString(), 10, 16);
                 lblInfoToolTip.Text += Environment.NewLine;
                 // Labels longer than 10 characters are split over two lines at character 10.
-                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Label.Length > 10)
+                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Label.Length > 10)
                 {
-                    lblInfoToolTip.Text += this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Label.Substring(0, 10);
+                    lblInfoToolTip.Text += this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Label.Substring(0, 10);
                     lblInfoToolTip.Text += Environment.NewLine;
-                    lblInfoToolTip.Text += this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Label.Substring(10, this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Label.Length - 10);
+                    lblInfoToolTip.Text += this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Label.Substring(10, this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Label.Length - 10);
                 }
                 else
-                    lblInfoToolTip.Text += this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Label;
+                    lblInfoToolTip.Text += this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Label;
                 lblInfoToolTip.AutoSize = true;
-                handAdItem.SetToolTip(btDevice, lblInfoToolTip.Text + Environment.NewLine + this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Label);
+                handAdItem.SetToolTip(btDevice, lblInfoToolTip.Text + Environment.NewLine + this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Label);
 
                 devToCr.SetToolTip(lblInfoToolTip, lblInfoToolTip.Text);
                 // Each grid step is two cells. For example, with gapObj 28, row 2 is at 2 * 56 +
@@ -789,12 +789,12 @@ namespace PanelAnchise
                 btDevice.Top = startX * (gapObj * 2) + yRadice;
                 btDevice.Left = startY * (gapObj * 2) + xRadice;
                 
-                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Type == 4)
+                if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Type == 4)
                 {
                     // Device types are 1-based and the image list is 0-based, so type 1 uses image
                     // 0.
-                    btDevice.ImageIndex = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Type - 1;
-                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Flags.IsMultiModule == 1)
+                    btDevice.ImageIndex = this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Type - 1;
+                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Flags.IsMultiModule == 1)
                         btDevice.ImageIndex = 14;
                     // These checks index the loop with _A[4] rather than LoopNum, so they assume
                     // LoopNum is the loop in _A.
@@ -845,9 +845,9 @@ namespace PanelAnchise
                     btDevice.ImageList = imgLST_Inim_H;
                     // Only the first three device types have a remote icon at the same index in
                     // imgLST_Inim_H_Remote.
-                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Type < 4)
+                    if (this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Type < 4)
                     {
-                        if (AnchiseFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo].CommonLinePrg.Flags.MoreInfo, 4))
+                        if (AnchiseFunction.IsBitSet(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo].CommonLinePrg.Flags.MoreInfo, 4))
                         {
                             btDevice.ImageList = imgLST_Inim_H_Remote;
                         }
@@ -860,7 +860,7 @@ namespace PanelAnchise
                     try
                     {
                         btDevice.ImageList = imageListNoInim;
-                        btDevice.ImageIndex = AnchiseGeneral.DeterminaClasse(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Device[nodo], this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[(int)LoopNum].Type) - 1;
+                        btDevice.ImageIndex = AnchiseGeneral.DeterminaClasse(this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Device[nodo], this._Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[LoopNum].Type) - 1;
                     }
                     catch (Exception)
                     {
@@ -1443,7 +1443,7 @@ namespace PanelAnchise
             this.btPadre.FlatAppearance.MouseDownBackColor = Color.White;
             this.btPadre.FlatAppearance.MouseOverBackColor = Color.White;
             this.btPadre.FlatStyle = FlatStyle.Flat;
-            this.btPadre.Font = new Font("Microsoft Sans Serif", 6F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.btPadre.Font = new Font("Microsoft Sans Serif", 6F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.btPadre.Location = new Point(89, 198);
             this.btPadre.Name = "btPadre";
             this.btPadre.Size = new Size(25, 25);
@@ -1560,7 +1560,7 @@ namespace PanelAnchise
             this.AutoScroll = true;
             this.BackColor = Color.Transparent;
             this.Controls.Add(this.pnlMain);
-            this.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new Font("Segoe UI", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.Margin = new Padding(3, 4, 3, 4);
             this.Name = "ucLoopMap";
             this.Size = new Size(300, 529);
