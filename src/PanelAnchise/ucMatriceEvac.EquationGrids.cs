@@ -105,11 +105,11 @@ namespace PanelAnchise
                     //ciclo panelli filtro
                     for (int i = 0; i < MaxGruppi; i++)
                     {
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].MyGrupList[i].GroupIN.Count > 0 || _Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].MyGrupList[i].GroupOUT.Count > 0 || Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].Gruppi[i].Flags.HornetGroup))
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].MyGrupList[i].GroupIN.Count > 0 || _Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].MyGrupList[i].GroupOUT.Count > 0 || Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].Gruppi[i].Flags.HornetGroup))
                         {
                             nrGruppi.Add(i);
 
-                            if (Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].Gruppi[i].Flags.HornetGroup))
+                            if (Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].Gruppi[i].Flags.HornetGroup))
                                 nrGruppi_Hornet.Add(i);
                         }
                     }
@@ -140,7 +140,7 @@ namespace PanelAnchise
                         if (ctr <= MaxGruppi)
                         {
                             if (LabelGruppi)
-                                dt.Tables[0].Columns.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].Gruppi[nrGruppi[i]].Label + " (G" + (i + 1).ToString() + ")", System.Type.GetType("System.String"));
+                                dt.Tables[0].Columns.Add(_Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].Gruppi[nrGruppi[i]].Label + " (G" + (i + 1).ToString() + ")", System.Type.GetType("System.String"));
                             else
                                 dt.Tables[0].Columns.Add("G" + i.ToString(), System.Type.GetType("System.String"));
                         }
@@ -498,11 +498,11 @@ namespace PanelAnchise
                 {
                     for (int i = 0; i < MaxGruppi; i++)
                     {
-                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].MyGrupList[i].GroupIN.Count > 0 || _Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].MyGrupList[i].GroupOUT.Count > 0 || Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].Gruppi[i].Flags.HornetGroup))
+                        if (_Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].MyGrupList[i].GroupIN.Count > 0 || _Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].MyGrupList[i].GroupOUT.Count > 0 || Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].Gruppi[i].Flags.HornetGroup))
                         {
                             nrGruppi.Add(i);
 
-                            if (Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[(int)_PanelFilter].Gruppi[i].Flags.HornetGroup))
+                            if (Convert.ToBoolean(_Ram_Globale.LanCluster[_A[0]].Nodo[_PanelFilter].Gruppi[i].Flags.HornetGroup))
                                 nrGruppi_Hornet.Add(i);
                         }
                     }

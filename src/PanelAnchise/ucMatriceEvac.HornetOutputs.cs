@@ -113,7 +113,7 @@ namespace PanelAnchise
                                                         // different panels can be told apart.
                                                         ig.protocollo = indice;
                                                         //loop
-                                                        ig.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Type; //tipo device di programmazione
+                                                        ig.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Type; //tipo device di programmazione
 
                                                         // A gruppo of -1 means the point is not tied to any
                                                         // group.
@@ -143,7 +143,7 @@ namespace PanelAnchise
                                                                 ig2.indice = j;
                                                                 ig2.tipo = (Byte)AnchiseGeneral.A_tipo.dispositivi;
                                                                 ig2.protocollo = indice;
-                                                                ig2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Type; //tipo device di programmazione
+                                                                ig2.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].LoopModulePrg[moduloLoop].LoopPrg[i].Device[j].CommonLinePrg.Type; //tipo device di programmazione
                                                                 ig2.gruppo = -1;
 
                                                                 // Zone (cabinet) and node (protocollo) are not part
@@ -208,7 +208,7 @@ namespace PanelAnchise
 
                                             ing.protocollo = indice;
                                             //loop
-                                            ing.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].NacsModule[moduloNac].NacPrg[j].CommonLinePrg.Type; //tipo device di programmazione
+                                            ing.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].NacsModule[moduloNac].NacPrg[j].CommonLinePrg.Type; //tipo device di programmazione
 
                                             ing.gruppo = -1;
 
@@ -225,7 +225,7 @@ namespace PanelAnchise
                                                     ing2.indice = j;
                                                     ing2.tipo = (Byte)AnchiseGeneral.A_tipo.nac;
                                                     ing2.protocollo = indice;
-                                                    ing2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].NacsModule[moduloNac].NacPrg[j].CommonLinePrg.Type; //tipo device di programmazione
+                                                    ing2.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].NacsModule[moduloNac].NacPrg[j].CommonLinePrg.Type; //tipo device di programmazione
                                                     ing2.gruppo = -1;
 
                                                     if (aa.A_tipo_OUT == ing2.tipo && aa.indice_OUT == ing2.indice &&
@@ -273,7 +273,7 @@ namespace PanelAnchise
                                             ing.tipo = (Byte)AnchiseGeneral.A_tipo.staticIo16;
                                             ing.protocollo = indice;
                                             //io16
-                                            ing.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].IOModule16[io16].LinePrg[j].Type; //tipo device di programmazione
+                                            ing.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].IOModule16[io16].LinePrg[j].Type; //tipo device di programmazione
                                             ing.gruppo = -1;
 
                                             UsciteNOGruppo.Add(ing);
@@ -289,7 +289,7 @@ namespace PanelAnchise
                                                     ing2.indice = j;
                                                     ing2.tipo = (Byte)AnchiseGeneral.A_tipo.staticIo16;
                                                     ing2.protocollo = indice;
-                                                    ing2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].IOModule16[io16].LinePrg[j].Type; //tipo device di programmazione
+                                                    ing2.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].IOModule16[io16].LinePrg[j].Type; //tipo device di programmazione
                                                     ing2.gruppo = -1;
 
                                                     if (aa.A_tipo_OUT == ing2.tipo && aa.indice_OUT == ing2.indice &&
@@ -334,7 +334,7 @@ namespace PanelAnchise
                                         ing.protocollo = indice;
                                         // tipoDevice takes the relay's programmed type, so a group
                                         // record only matches while it holds that same type.
-                                        ing.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].RelayModule[rele].RelePrg[j].Type; //tipo device di programmazione
+                                        ing.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].RelayModule[rele].RelePrg[j].Type; //tipo device di programmazione
                                         ing.gruppo = -1;
 
                                         UsciteNOGruppo.Add(ing);
@@ -350,7 +350,7 @@ namespace PanelAnchise
                                                 ing2.indice = j;
                                                 ing2.tipo = (Byte)AnchiseGeneral.A_tipo.staticRele;
                                                 ing2.protocollo = indice;
-                                                ing2.tipoDevice = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[indice].RelayModule[rele].RelePrg[j].Type; //tipo device di programmazione
+                                                ing2.tipoDevice = _Ram_Globale.LanCluster[_A[0]].Nodo[indice].RelayModule[rele].RelePrg[j].Type; //tipo device di programmazione
                                                 ing2.gruppo = -1;
 
                                                 if (aa.A_tipo_OUT == ing2.tipo && aa.indice_OUT == ing2.indice &&

@@ -41,7 +41,7 @@ namespace PanelAnchise
             // The panel filter goes back to 255, the "all panels" value, so the panel combo only
             // takes effect in views 10 and 11, which show it again.
             _PanelFilter = 255;
-            cmbPanel.SelectedValue = (int)255;
+            cmbPanel.SelectedValue = 255;
             if (cmbType.SelectedValue.ToString() == "1")
             {
                 // The grid is hidden while it is rebuilt, so it is not repainted for every column
@@ -797,7 +797,7 @@ namespace PanelAnchise
                 {
                     string nomeEquazione = dgMatrix.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                     int indiceEqu = -1;
-                    int _myNcu = (int)255;
+                    int _myNcu = 255;
                     // _A[1] selects the node the editor works on. It is switched to the row's
                     // panel and always restored after the dialog.
                     int _BK = _A[1];
@@ -805,7 +805,7 @@ namespace PanelAnchise
                     // current node is used.
                     if (dgMatrix.Rows[e.RowIndex].Cells[1].Value.ToString() != "")
                         _myNcu = Convert.ToByte(dgMatrix.Rows[e.RowIndex].Cells[1].Value.ToString());
-                    if (_myNcu != (int)255)
+                    if (_myNcu != 255)
                     {
                         for (int i = 0; i < 256; i++)
                         {
