@@ -77,7 +77,7 @@ namespace PanelAnchise
             int n = 0;
             // The starting input comes from the command line index unless that index is -1 or
             // 0xff. Otherwise it comes from _A[8], and a negative _A[8] falls back to input 0.
-            if (_Main.pubCommnLine.indice != -1 && _Main.pubCommnLine.indice != (int)0xff)
+            if (_Main.pubCommnLine.indice != -1 && _Main.pubCommnLine.indice != 0xff)
             {
                 n = _Main.pubCommnLine.indice;
             }
@@ -452,11 +452,11 @@ namespace PanelAnchise
                     // bit 2.
                     flags = 0;
                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[source].MimicOutput[i].Option.BlinkIfFirst, 0))
-                        flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 0, true);
                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[source].MimicOutput[i].Option.IgnoreForBlink, 0))
-                        flags = AnchiseFunction.SetBit(flags, 1, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 1, true);
                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[source].MimicOutput[i].Option.IgnoreForBuzzer, 0))
-                        flags = AnchiseFunction.SetBit(flags, 2, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 2, true);
 
                     array[j + 5] = flags;
                     j += 6;
@@ -465,11 +465,11 @@ namespace PanelAnchise
                 //Buzzer
                 flags = 0;
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[source].Buzzer.BeepInAlarm, 0))
-                    flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 0, true);
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[source].Buzzer.BeepInFault, 0))
-                    flags = AnchiseFunction.SetBit(flags, 1, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 1, true);
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[source].Buzzer.BeepNewLedOn, 0))
-                    flags = AnchiseFunction.SetBit(flags, 2, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 2, true);
 
                 array[j] = flags;
                 j += 2;
@@ -498,18 +498,18 @@ namespace PanelAnchise
                     // bit 0.
                     flags = 0;
                     if (AnchiseFunction.IsBitSet(array[j + 5], 0))
-                        flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 0, true);
 
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].MimicOutput[i].Option.BlinkIfFirst = flags;
 
                     flags = 0;
                     if (AnchiseFunction.IsBitSet(array[j + 5], 1))
-                        flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 0, true);
 
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].MimicOutput[i].Option.IgnoreForBlink = flags;
                     flags = 0;
                     if (AnchiseFunction.IsBitSet(array[j + 5], 2))
-                        flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                        flags = AnchiseFunction.SetBit(flags, 0, true);
 
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].MimicOutput[i].Option.IgnoreForBuzzer = flags;
                     j += 6;
@@ -520,17 +520,17 @@ namespace PanelAnchise
                 // in bit 0.
                 flags = 0;
                 if (AnchiseFunction.IsBitSet(array[j], 0))
-                    flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 0, true);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].Buzzer.BeepInAlarm = flags;
 
                 flags = 0;
                 if (AnchiseFunction.IsBitSet(array[j], 1))
-                    flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 0, true);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].Buzzer.BeepInFault = flags;
 
                 flags = 0;
                 if (AnchiseFunction.IsBitSet(array[j], 2))
-                    flags = AnchiseFunction.SetBit(flags, 0, (bool)(true));
+                    flags = AnchiseFunction.SetBit(flags, 0, true);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[dest].Buzzer.BeepNewLedOn = flags;
 
                 j += 2;
