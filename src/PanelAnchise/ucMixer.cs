@@ -2251,8 +2251,8 @@ namespace PanelAnchise
             // 
             // pnlMain
             // 
-            this.pnlMain.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlMain.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlMain.BackColor = System.Drawing.Color.WhiteSmoke;
             this.pnlMain.Controls.Add(this.pnlZoneAudio);
             this.pnlMain.Controls.Add(this.pnlContainer);
@@ -2285,7 +2285,7 @@ namespace PanelAnchise
             this.dgZone.BackgroundColor = System.Drawing.Color.White;
             this.dgZone.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dgZone.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
             this.dgZone.ColumnHeadersHeight = 100;
@@ -2296,7 +2296,7 @@ namespace PanelAnchise
             this.dgZone.MultiSelect = false;
             this.dgZone.Name = "dgZone";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgZone.RowHeadersDefaultCellStyle = dataGridViewCellStyle2;
             this.dgZone.RowHeadersVisible = false;
@@ -2308,7 +2308,7 @@ namespace PanelAnchise
             // 
             // lblSelectAllZone
             // 
-            this.lblSelectAllZone.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSelectAllZone.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSelectAllZone.ForeColor = System.Drawing.Color.DimGray;
             this.lblSelectAllZone.Location = new System.Drawing.Point(67, 28);
             this.lblSelectAllZone.Name = "lblSelectAllZone";
@@ -2380,8 +2380,8 @@ namespace PanelAnchise
             // 
             // pnlMixer
             // 
-            this.pnlMixer.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlMixer.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlMixer.AutoScroll = true;
             this.pnlMixer.Controls.Add(this.btnAudioZone);
             this.pnlMixer.Controls.Add(this.lblComMsg);
@@ -2443,7 +2443,7 @@ namespace PanelAnchise
             // 
             this.lblComMsg.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblComMsg.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblComMsg.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblComMsg.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblComMsg.ForeColor = System.Drawing.Color.Crimson;
             this.lblComMsg.Location = new System.Drawing.Point(356, 296);
             this.lblComMsg.Name = "lblComMsg";
@@ -2476,7 +2476,7 @@ namespace PanelAnchise
             this.dgAudioFile.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle3.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2485,7 +2485,7 @@ namespace PanelAnchise
             this.dgAudioFile.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle4.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle4.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle4.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle4.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2499,7 +2499,7 @@ namespace PanelAnchise
             this.dgAudioFile.Name = "dgAudioFile";
             dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle5.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle5.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle5.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle5.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2523,7 +2523,7 @@ namespace PanelAnchise
             this.dgSDcard.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle6.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle6.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle6.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle6.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle6.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2532,7 +2532,7 @@ namespace PanelAnchise
             this.dgSDcard.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle7.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle7.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle7.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle7.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle7.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2546,7 +2546,7 @@ namespace PanelAnchise
             this.dgSDcard.Name = "dgSDcard";
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle8.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle8.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle8.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle8.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle8.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2570,7 +2570,7 @@ namespace PanelAnchise
             this.dgCompMsg.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle9.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle9.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle9.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle9.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle9.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle9.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2579,7 +2579,7 @@ namespace PanelAnchise
             this.dgCompMsg.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle10.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle10.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle10.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle10.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle10.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle10.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2593,7 +2593,7 @@ namespace PanelAnchise
             this.dgCompMsg.Name = "dgCompMsg";
             dataGridViewCellStyle11.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle11.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle11.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle11.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle11.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle11.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle11.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2617,7 +2617,7 @@ namespace PanelAnchise
             this.dgIasServer.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle12.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle12.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle12.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle12.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle12.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle12.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle12.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2626,7 +2626,7 @@ namespace PanelAnchise
             this.dgIasServer.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle13.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle13.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle13.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle13.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle13.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle13.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2640,7 +2640,7 @@ namespace PanelAnchise
             this.dgIasServer.Name = "dgIasServer";
             dataGridViewCellStyle14.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle14.BackColor = System.Drawing.Color.White;
-            dataGridViewCellStyle14.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle14.Font = new System.Drawing.Font("Segoe UI", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle14.ForeColor = System.Drawing.Color.DimGray;
             dataGridViewCellStyle14.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle14.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2658,7 +2658,7 @@ namespace PanelAnchise
             // 
             this.lblIasServer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblIasServer.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIasServer.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIasServer.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIasServer.ForeColor = System.Drawing.Color.Crimson;
             this.lblIasServer.Location = new System.Drawing.Point(291, 296);
             this.lblIasServer.Name = "lblIasServer";
@@ -3137,7 +3137,7 @@ namespace PanelAnchise
             // 
             this.lblAudioFile.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblAudioFile.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblAudioFile.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAudioFile.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAudioFile.ForeColor = System.Drawing.Color.Crimson;
             this.lblAudioFile.Location = new System.Drawing.Point(226, 296);
             this.lblAudioFile.Name = "lblAudioFile";
@@ -3152,7 +3152,7 @@ namespace PanelAnchise
             // 
             this.lblSDcard.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblSDcard.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblSDcard.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSDcard.Font = new System.Drawing.Font("Arial Black", 6F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSDcard.ForeColor = System.Drawing.Color.Crimson;
             this.lblSDcard.Location = new System.Drawing.Point(161, 296);
             this.lblSDcard.Name = "lblSDcard";
@@ -3212,7 +3212,7 @@ namespace PanelAnchise
             // lblEC8
             // 
             this.lblEC8.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC8.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC8.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC8.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC8.Location = new System.Drawing.Point(8, 143);
             this.lblEC8.Margin = new System.Windows.Forms.Padding(0);
@@ -3226,7 +3226,7 @@ namespace PanelAnchise
             // lblEC7
             // 
             this.lblEC7.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC7.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC7.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC7.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC7.Location = new System.Drawing.Point(8, 129);
             this.lblEC7.Margin = new System.Windows.Forms.Padding(0);
@@ -3240,7 +3240,7 @@ namespace PanelAnchise
             // lblEC6
             // 
             this.lblEC6.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC6.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC6.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC6.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC6.Location = new System.Drawing.Point(8, 115);
             this.lblEC6.Margin = new System.Windows.Forms.Padding(0);
@@ -3254,7 +3254,7 @@ namespace PanelAnchise
             // lblEC5
             // 
             this.lblEC5.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC5.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC5.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC5.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC5.Location = new System.Drawing.Point(8, 101);
             this.lblEC5.Margin = new System.Windows.Forms.Padding(0);
@@ -3268,7 +3268,7 @@ namespace PanelAnchise
             // lblEC4
             // 
             this.lblEC4.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC4.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC4.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC4.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC4.Location = new System.Drawing.Point(8, 87);
             this.lblEC4.Margin = new System.Windows.Forms.Padding(0);
@@ -3282,7 +3282,7 @@ namespace PanelAnchise
             // lblEC3
             // 
             this.lblEC3.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC3.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC3.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC3.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC3.Location = new System.Drawing.Point(8, 73);
             this.lblEC3.Margin = new System.Windows.Forms.Padding(0);
@@ -3296,7 +3296,7 @@ namespace PanelAnchise
             // lblEC2
             // 
             this.lblEC2.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC2.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC2.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC2.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC2.Location = new System.Drawing.Point(8, 59);
             this.lblEC2.Margin = new System.Windows.Forms.Padding(0);
@@ -3310,7 +3310,7 @@ namespace PanelAnchise
             // lblEC1
             // 
             this.lblEC1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblEC1.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblEC1.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblEC1.ForeColor = System.Drawing.Color.DimGray;
             this.lblEC1.Location = new System.Drawing.Point(8, 45);
             this.lblEC1.Margin = new System.Windows.Forms.Padding(0);
@@ -3325,7 +3325,7 @@ namespace PanelAnchise
             // lblIC8
             // 
             this.lblIC8.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC8.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC8.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC8.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC8.Location = new System.Drawing.Point(8, 272);
             this.lblIC8.Margin = new System.Windows.Forms.Padding(0);
@@ -3339,7 +3339,7 @@ namespace PanelAnchise
             // lblIC7
             // 
             this.lblIC7.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC7.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC7.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC7.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC7.Location = new System.Drawing.Point(8, 258);
             this.lblIC7.Margin = new System.Windows.Forms.Padding(0);
@@ -3353,7 +3353,7 @@ namespace PanelAnchise
             // lblIC6
             // 
             this.lblIC6.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC6.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC6.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC6.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC6.Location = new System.Drawing.Point(8, 244);
             this.lblIC6.Margin = new System.Windows.Forms.Padding(0);
@@ -3367,7 +3367,7 @@ namespace PanelAnchise
             // lblIC5
             // 
             this.lblIC5.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC5.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC5.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC5.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC5.Location = new System.Drawing.Point(8, 230);
             this.lblIC5.Margin = new System.Windows.Forms.Padding(0);
@@ -3381,7 +3381,7 @@ namespace PanelAnchise
             // lblIC4
             // 
             this.lblIC4.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC4.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC4.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC4.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC4.Location = new System.Drawing.Point(8, 216);
             this.lblIC4.Margin = new System.Windows.Forms.Padding(0);
@@ -3395,7 +3395,7 @@ namespace PanelAnchise
             // lblIC3
             // 
             this.lblIC3.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC3.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC3.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC3.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC3.Location = new System.Drawing.Point(8, 202);
             this.lblIC3.Margin = new System.Windows.Forms.Padding(0);
@@ -3409,7 +3409,7 @@ namespace PanelAnchise
             // lblIC2
             // 
             this.lblIC2.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC2.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC2.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC2.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC2.Location = new System.Drawing.Point(8, 188);
             this.lblIC2.Margin = new System.Windows.Forms.Padding(0);
@@ -3423,7 +3423,7 @@ namespace PanelAnchise
             // lblIC1
             // 
             this.lblIC1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblIC1.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIC1.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIC1.ForeColor = System.Drawing.Color.DimGray;
             this.lblIC1.Location = new System.Drawing.Point(8, 174);
             this.lblIC1.Margin = new System.Windows.Forms.Padding(0);
@@ -3444,8 +3444,8 @@ namespace PanelAnchise
             // 
             // pnlAmp
             // 
-            this.pnlAmp.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+            this.pnlAmp.Anchor = ((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right);
             this.pnlAmp.AutoScroll = true;
             this.pnlAmp.Location = new System.Drawing.Point(834, 5);
             this.pnlAmp.Margin = new System.Windows.Forms.Padding(0);
@@ -3518,7 +3518,7 @@ namespace PanelAnchise
             // lblPanel
             // 
             this.lblPanel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblPanel.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPanel.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPanel.ForeColor = System.Drawing.Color.DimGray;
             this.lblPanel.Location = new System.Drawing.Point(380, 2);
             this.lblPanel.Margin = new System.Windows.Forms.Padding(0);
@@ -3532,7 +3532,7 @@ namespace PanelAnchise
             // lblCause
             // 
             this.lblCause.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblCause.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCause.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCause.ForeColor = System.Drawing.Color.DimGray;
             this.lblCause.Location = new System.Drawing.Point(3, 21);
             this.lblCause.Margin = new System.Windows.Forms.Padding(0);
@@ -3546,7 +3546,7 @@ namespace PanelAnchise
             // lblPriorty
             // 
             this.lblPriorty.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblPriorty.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPriorty.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPriorty.ForeColor = System.Drawing.Color.DimGray;
             this.lblPriorty.Location = new System.Drawing.Point(297, 2);
             this.lblPriorty.Margin = new System.Windows.Forms.Padding(0);
@@ -3560,7 +3560,7 @@ namespace PanelAnchise
             // lblChannel
             // 
             this.lblChannel.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblChannel.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblChannel.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblChannel.ForeColor = System.Drawing.Color.DimGray;
             this.lblChannel.Location = new System.Drawing.Point(137, 2);
             this.lblChannel.Margin = new System.Windows.Forms.Padding(0);
@@ -3575,7 +3575,7 @@ namespace PanelAnchise
             // 
             this.lblTrackInfo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblTrackInfo.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.lblTrackInfo.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTrackInfo.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTrackInfo.ForeColor = System.Drawing.Color.Crimson;
             this.lblTrackInfo.Location = new System.Drawing.Point(3, 0);
             this.lblTrackInfo.Name = "lblTrackInfo";
