@@ -207,20 +207,20 @@ namespace PanelAnchise
             // used directly as an index into AudioZone.
             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Zone <= 1000) lblZona.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioZone[_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Zone].Label; 
             /* EMER */
-            nudEmerHigh.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[0].High;
-            nudEmerMid.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[0].Mid;
-            nudEmerLow.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[0].Low;
-            trcEmerVol.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Volume[0];
+            nudEmerHigh.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[0].High;
+            nudEmerMid.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[0].Mid;
+            nudEmerLow.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[0].Low;
+            trcEmerVol.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Volume[0];
             /* VOICE */
-            nudVoiceHigh.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[2].High;
-            nudVoiceMid.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[2].Mid;
-            nudVoiceLow.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[2].Low;
-            trcVoiceVol.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Volume[2];
+            nudVoiceHigh.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[2].High;
+            nudVoiceMid.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[2].Mid;
+            nudVoiceLow.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[2].Low;
+            trcVoiceVol.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Volume[2];
             /* MUSIC */
-            nudMusicHigh.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[1].High;
-            nudMusicMid.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[1].Mid;
-            nudMusicLow.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[1].Low;
-            trcMusicVol.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Volume[1];
+            nudMusicHigh.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[1].High;
+            nudMusicMid.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[1].Mid;
+            nudMusicLow.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Equalizer[1].Low;
+            trcMusicVol.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_Amp].AmpBoardParams.Volume[1];
 
             // Play and Stop are enabled only when isActiveLocalAudio is 1. Any other value
             // disables both.
@@ -1219,12 +1219,12 @@ namespace PanelAnchise
             // trcMusicVol
             // 
             this.trcMusicVol.BackColor = System.Drawing.Color.Transparent;
-            this.trcMusicVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(94)))), ((int)(((byte)(110)))));
-            this.trcMusicVol.BarPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(60)))), ((int)(((byte)(74)))));
+            this.trcMusicVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
+            this.trcMusicVol.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
             this.trcMusicVol.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trcMusicVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
-            this.trcMusicVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(130)))), ((int)(((byte)(208)))));
-            this.trcMusicVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(140)))), ((int)(((byte)(180)))));
+            this.trcMusicVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trcMusicVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
+            this.trcMusicVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
             this.trcMusicVol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.trcMusicVol.ForeColor = System.Drawing.Color.DimGray;
             this.trcMusicVol.LargeChange = new decimal(new int[] {
@@ -1269,7 +1269,7 @@ namespace PanelAnchise
             this.trcMusicVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcMusicVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcMusicVol.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trcMusicVol.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
+            this.trcMusicVol.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
             this.trcMusicVol.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trcMusicVol.ThumbSize = new System.Drawing.Size(16, 16);
             this.trcMusicVol.TickAdd = 0F;
@@ -1285,12 +1285,12 @@ namespace PanelAnchise
             // trcVoiceVol
             // 
             this.trcVoiceVol.BackColor = System.Drawing.Color.Transparent;
-            this.trcVoiceVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(94)))), ((int)(((byte)(110)))));
-            this.trcVoiceVol.BarPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(60)))), ((int)(((byte)(74)))));
+            this.trcVoiceVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
+            this.trcVoiceVol.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
             this.trcVoiceVol.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trcVoiceVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
-            this.trcVoiceVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(130)))), ((int)(((byte)(208)))));
-            this.trcVoiceVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(140)))), ((int)(((byte)(180)))));
+            this.trcVoiceVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trcVoiceVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
+            this.trcVoiceVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
             this.trcVoiceVol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.trcVoiceVol.ForeColor = System.Drawing.Color.DimGray;
             this.trcVoiceVol.LargeChange = new decimal(new int[] {
@@ -1335,7 +1335,7 @@ namespace PanelAnchise
             this.trcVoiceVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcVoiceVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcVoiceVol.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trcVoiceVol.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
+            this.trcVoiceVol.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
             this.trcVoiceVol.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trcVoiceVol.ThumbSize = new System.Drawing.Size(16, 16);
             this.trcVoiceVol.TickAdd = 0F;
@@ -1351,12 +1351,12 @@ namespace PanelAnchise
             // trcEmerVol
             // 
             this.trcEmerVol.BackColor = System.Drawing.Color.Transparent;
-            this.trcEmerVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(94)))), ((int)(((byte)(110)))));
-            this.trcEmerVol.BarPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(55)))), ((int)(((byte)(60)))), ((int)(((byte)(74)))));
+            this.trcEmerVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
+            this.trcEmerVol.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
             this.trcEmerVol.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trcEmerVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
-            this.trcEmerVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((int)(((byte)(99)))), ((int)(((byte)(130)))), ((int)(((byte)(208)))));
-            this.trcEmerVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((int)(((byte)(95)))), ((int)(((byte)(140)))), ((int)(((byte)(180)))));
+            this.trcEmerVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trcEmerVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
+            this.trcEmerVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
             this.trcEmerVol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.trcEmerVol.ForeColor = System.Drawing.Color.DimGray;
             this.trcEmerVol.LargeChange = new decimal(new int[] {
@@ -1401,7 +1401,7 @@ namespace PanelAnchise
             this.trcEmerVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcEmerVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcEmerVol.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trcEmerVol.ThumbPenColor = System.Drawing.Color.FromArgb(((int)(((byte)(21)))), ((int)(((byte)(56)))), ((int)(((byte)(152)))));
+            this.trcEmerVol.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
             this.trcEmerVol.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trcEmerVol.ThumbSize = new System.Drawing.Size(16, 16);
             this.trcEmerVol.TickAdd = 0F;
