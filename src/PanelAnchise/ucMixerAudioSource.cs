@@ -64,9 +64,9 @@ namespace PanelAnchise
             trcVol.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].Volume;
             // The stored levels are bytes. The knobs are set in the designer to 0..100, so a
             // stored value outside that range is not clamped here.
-            nudLow.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].LowLevel;
-            nudMid.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].MidLevel;
-            nudHigh.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].HighLevel;
+            nudLow.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].LowLevel;
+            nudMid.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].MidLevel;
+            nudHigh.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].HighLevel;
             lblVol.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].Volume.ToString();
             lblLow.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].LowLevel.ToString();
             lblMid.Text = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.InputPrg[_AudioSource].MidLevel.ToString();
