@@ -227,7 +227,7 @@ namespace PanelAnchise
                 {
                     CheckBox cb = (CheckBox)c;
                     if (cb.Checked)
-                        if((string)cb.Tag.ToString() == type)
+                        if(cb.Tag.ToString() == type)
                             return true;
                 }
                 catch (Exception e)
