@@ -545,7 +545,7 @@ namespace PanelAnchise
                 // Position is used directly as the item index, so it must be 0 to 7 for the eight
                 // items present at this point; RiempiComboCabinetPosition later rebinds this
                 // combo.
-                cmbPosition.SelectedIndex = (int)modulo.BoardCfg.Position;
+                cmbPosition.SelectedIndex = modulo.BoardCfg.Position;
 
                 ckbEnrolled1.Checked = Convert.ToBoolean(loops[0].LoopFlags.Enrolled);
                 ckbEnrolled2.Checked = Convert.ToBoolean(loops[1].LoopFlags.Enrolled);
@@ -558,13 +558,13 @@ namespace PanelAnchise
                 ckbReCheckLoop1.Checked = Convert.ToBoolean(loops[0].LoopFlags.ReCheckLoop);
                 ckbReCheckLoop2.Checked = Convert.ToBoolean(loops[1].LoopFlags.ReCheckLoop);
 
-                cmbWires1.SelectedIndex = (int)loops[0].LoopFlags.Wires;
-                cmbWires2.SelectedIndex = (int)loops[1].LoopFlags.Wires;
+                cmbWires1.SelectedIndex = loops[0].LoopFlags.Wires;
+                cmbWires2.SelectedIndex = loops[1].LoopFlags.Wires;
 
-                nudMaxNumLedOn1.Value = (decimal)loops[0].MaxNumLedOn;
-                nudMaxNumLedOn2.Value = (decimal)loops[1].MaxNumLedOn;
-                nudMaxNumRemoteOn1.Value = (decimal)loops[0].MaxNumRemoteOn;
-                nudMaxNumRemoteOn2.Value = (decimal)loops[1].MaxNumRemoteOn;
+                nudMaxNumLedOn1.Value = loops[0].MaxNumLedOn;
+                nudMaxNumLedOn2.Value = loops[1].MaxNumLedOn;
+                nudMaxNumRemoteOn1.Value = loops[0].MaxNumRemoteOn;
+                nudMaxNumRemoteOn2.Value = loops[1].MaxNumRemoteOn;
 
                 // A stored type 0 is shown as type 4; that 4 is written back on the next
                 // FormToStruct.
