@@ -395,7 +395,7 @@ namespace PanelAnchise
             this.Controls.Add(this.lblTwoPrealarmForceAlarm);
             this.Controls.Add(this.lblRecognizeTime);
             this.Controls.Add(this.lblPreAlarmTime);
-            this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "ucMultiZone";
             this.Size = new System.Drawing.Size(324, 473);
