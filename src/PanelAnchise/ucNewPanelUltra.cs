@@ -453,7 +453,7 @@ namespace PanelAnchise
             // lblSubTitle
             // 
             this.lblSubTitle.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblSubTitle.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSubTitle.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSubTitle.ForeColor = System.Drawing.Color.DimGray;
             this.lblSubTitle.Location = new System.Drawing.Point(0, 40);
             this.lblSubTitle.Name = "lblSubTitle";
@@ -465,7 +465,7 @@ namespace PanelAnchise
             // lblTitle
             // 
             this.lblTitle.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lblTitle.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTitle.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTitle.ForeColor = System.Drawing.Color.DimGray;
             this.lblTitle.Location = new System.Drawing.Point(0, 0);
             this.lblTitle.Name = "lblTitle";
@@ -488,7 +488,7 @@ namespace PanelAnchise
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.Controls.Add(this.mainPanel);
-            this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.DeepSkyBlue;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.Name = "ucNewPanelUltra";
