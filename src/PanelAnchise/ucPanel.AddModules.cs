@@ -29,7 +29,7 @@ namespace PanelAnchise
 
         private void cambiaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Button bus_selected = (Button)getButtonFromStripMenu(sender as ToolStripMenuItem);
+            Button bus_selected = getButtonFromStripMenu(sender as ToolStripMenuItem);
 
             // Adding a card is allowed only in the editable mode.
             if (!isDemoMode)
@@ -54,7 +54,7 @@ namespace PanelAnchise
             if (_Main._select == 0)
             {
 
-                Button bus_selected = (Button)getButtonFromStripMenu(sender as ToolStripMenuItem);
+                Button bus_selected = getButtonFromStripMenu(sender as ToolStripMenuItem);
 
                 openModule(bus_selected.Tag.ToString(), bus_selected.AccessibleName);
 
@@ -64,7 +64,7 @@ namespace PanelAnchise
         private void eliminaToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
-            Button bus_selected = (Button)getButtonFromStripMenu(sender as ToolStripMenuItem);
+            Button bus_selected = getButtonFromStripMenu(sender as ToolStripMenuItem);
 
             // The button is highlighted before deleteCard and reset to the empty-slot look
             // afterwards, together with its index, so it reads as a free slot.
@@ -175,7 +175,7 @@ namespace PanelAnchise
         private void btnOpenRepeaterMenu_Click(object sender, EventArgs e)
         {
 
-            Button repeater_selected = (Button)getButtonFromStripMenu(sender as ToolStripMenuItem);
+            Button repeater_selected = getButtonFromStripMenu(sender as ToolStripMenuItem);
 
 
             openRepeaterModule(repeater_selected);

@@ -146,13 +146,13 @@ namespace PanelAnchise
                                         btnMod.AccessibleName = "LED";
                                         // The Tag holds the LedModule index n, so a later handler
                                         // can find the module from the button.
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                     else
                                     {
                                         btnMod.Image = imgCase.Images[4];
                                         btnMod.AccessibleName = "LED";
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                 }
                                 else
@@ -162,14 +162,14 @@ namespace PanelAnchise
                                     {
                                         btnMod.Image = imgCase.Images[3];
                                         btnMod.AccessibleName = "LED";
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                     else
                                     {
 
                                         btnMod.Image = imgCase.Images[4];
                                         btnMod.AccessibleName = "LED";
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                 }
                             }
@@ -182,13 +182,13 @@ namespace PanelAnchise
                                     {
                                         btnMod.Image = imgCase.Images[2];
                                         btnMod.AccessibleName = "LED";
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                     else
                                     {
                                         btnMod.Image = imgCase.Images[4];
                                         btnMod.AccessibleName = "LED";
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                 }
                                 else
@@ -198,13 +198,13 @@ namespace PanelAnchise
                                     {
                                         btnMod.Image = imgCase.Images[3];
                                         btnMod.AccessibleName = "LED";
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                     else
                                     {
                                         btnMod.Image = imgCase.Images[4];
                                         btnMod.AccessibleName = "LED";
-                                        btnMod.Tag = (int)n;
+                                        btnMod.Tag = n;
                                     }
                                 }
                             }
@@ -371,7 +371,7 @@ namespace PanelAnchise
                                     // Only bit 0 of the Hornet enrolled flag is tested here. The
                                     // configured pass below compares the whole flag with 1, so
                                     // other bits set there stop the board from being drawn.
-                                    if (AnchiseFunction.IsBitSet((byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled, 0) == true &&
+                                    if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.BoardCfg_Flags.Enrolled, 0) == true &&
                                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.SLot == Cabinet)
                                         pcb.Visible = false;
 
