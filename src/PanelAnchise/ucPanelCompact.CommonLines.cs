@@ -182,7 +182,7 @@ namespace PanelAnchise
                     // example, bytes 01 02 03 04 give 0x01020304 = 16909060. Every other 16-bit
                     // field in this record is little-endian.
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].SerialNumber =
-                        (UInt32)((Convert.ToUInt32(_buffer_tmp[myAddress_idx + 0]) * 256 + _buffer_tmp[myAddress_idx + 1]) * 256
+                        ((Convert.ToUInt32(_buffer_tmp[myAddress_idx + 0]) * 256 + _buffer_tmp[myAddress_idx + 1]) * 256
                                  + _buffer_tmp[myAddress_idx + 2]) * 256 + _buffer_tmp[myAddress_idx + 3];
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[i].Father = _buffer_tmp[myAddress_idx + 4];
 
