@@ -28,8 +28,8 @@ namespace PanelAnchise
                 // counted from the byte after it.
                 LeggiStringa(ref (myCommnLine.Label), buffer, Pos);
                 Pos = Pos + 20;
-                myCommnLine.Type = (Byte)(buffer[Pos]);
-                myCommnLine.Mode = (Byte)(buffer[Pos + 1]);
+                myCommnLine.Type = buffer[Pos];
+                myCommnLine.Mode = buffer[Pos + 1];
                 // Multi-byte fields in this block are little-endian: low byte first. Bytes 0x34,
                 // 0x12 give 0x1234.
                 myCommnLine.Zona = (UInt16)(buffer[Pos+2] + buffer[Pos+3] * 0x100);
@@ -43,139 +43,139 @@ namespace PanelAnchise
                 // value is a multiple of 4 (0, 4, 8, 12). Anything that reads these fields must
                 // use the same masked positions.
                 byte TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
-                myCommnLine.Output.OutputSignals.ByBit.SigForStdby = (byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
+                myCommnLine.Output.OutputSignals.ByBit.SigForStdby = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
-                myCommnLine.Output.OutputSignals.ByBit.SigForEW = (byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
+                myCommnLine.Output.OutputSignals.ByBit.SigForEW = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
-                myCommnLine.Output.OutputSignals.ByBit.SigForPreal = (byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 5)) TMPr = AnchiseFunction.SetBit(TMPr, 5, true);
+                myCommnLine.Output.OutputSignals.ByBit.SigForPreal = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
-                myCommnLine.Output.OutputSignals.ByBit.SigForAll = (byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 6)) TMPr = AnchiseFunction.SetBit(TMPr, 6, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 12], 7)) TMPr = AnchiseFunction.SetBit(TMPr, 7, true);
+                myCommnLine.Output.OutputSignals.ByBit.SigForAll = TMPr;
                 #endregion
                 // Offset 13 lies between the output-signal byte (12) and the flag bytes (14–17),
                 // so the flag offsets depend on it staying one byte wide.
-                myCommnLine.OutputType = (Byte)(buffer[Pos + 13]);
+                myCommnLine.OutputType = buffer[Pos + 13];
 
                 #region Flags
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
-                myCommnLine.Flags.PreactiveMode = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
+                myCommnLine.Flags.PreactiveMode = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
-                myCommnLine.Flags.OutDisableMode = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
+                myCommnLine.Flags.OutDisableMode = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
-                myCommnLine.Flags.Enrolled = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
+                myCommnLine.Flags.Enrolled = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
-                myCommnLine.Flags.Unlatching = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 5)) TMPr = AnchiseFunction.SetBit(TMPr, 5, true);
+                myCommnLine.Flags.Unlatching = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
-                myCommnLine.Flags.EvaluateAlert = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 6)) TMPr = AnchiseFunction.SetBit(TMPr, 6, true);
+                myCommnLine.Flags.EvaluateAlert = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
-                myCommnLine.Flags.UndisabledByZone = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 14], 7)) TMPr = AnchiseFunction.SetBit(TMPr, 7, true);
+                myCommnLine.Flags.UndisabledByZone = TMPr;
 
                 TMPr = 0;
                 // MoreInfo takes bits 0–5 of the byte in place, giving a range of 0–63. Bits 6 and
                 // 7 are read as separate flags below.
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
-                myCommnLine.Flags.MoreInfo = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 5)) TMPr = AnchiseFunction.SetBit(TMPr, 5, true);
+                myCommnLine.Flags.MoreInfo = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
-                myCommnLine.Flags.Tacitabile = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 6)) TMPr = AnchiseFunction.SetBit(TMPr, 6, true);
+                myCommnLine.Flags.Tacitabile = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
-                myCommnLine.Flags.LogOutActivation = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 15], 7)) TMPr = AnchiseFunction.SetBit(TMPr, 7, true);
+                myCommnLine.Flags.LogOutActivation = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
-                myCommnLine.Flags.IsMultiModule = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
+                myCommnLine.Flags.IsMultiModule = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
-                myCommnLine.Flags.PostResetFiltered = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
+                myCommnLine.Flags.PostResetFiltered = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
-                myCommnLine.Flags.Filtered = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
+                myCommnLine.Flags.Filtered = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
-                myCommnLine.Flags.UseVerify = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
+                myCommnLine.Flags.UseVerify = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
-                myCommnLine.Flags.NoSupervision = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
+                myCommnLine.Flags.NoSupervision = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
-                myCommnLine.Flags.OutIgnoreReset = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 5)) TMPr = AnchiseFunction.SetBit(TMPr, 5, true);
+                myCommnLine.Flags.OutIgnoreReset = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
-                myCommnLine.Flags.Inverted = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 6)) TMPr = AnchiseFunction.SetBit(TMPr, 6, true);
+                myCommnLine.Flags.Inverted = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
-                myCommnLine.Flags.OutNoSupervision = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 16], 7)) TMPr = AnchiseFunction.SetBit(TMPr, 7, true);
+                myCommnLine.Flags.OutNoSupervision = TMPr;
                 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
-                myCommnLine.Flags.OutputLatched = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
+                myCommnLine.Flags.OutputLatched = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
-                myCommnLine.Flags.LowVolume = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
+                myCommnLine.Flags.LowVolume = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
-                myCommnLine.Flags.LowLight = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
+                myCommnLine.Flags.LowLight = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
-                myCommnLine.Flags.IndicateSilenced = (Byte)TMPr;
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
+                myCommnLine.Flags.IndicateSilenced = TMPr;
 
                 TMPr = 0;
-                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
+                if (AnchiseFunction.IsBitSet(buffer[Pos + 17], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
                 // Bits 5–7 of the byte at Pos + 17 are not read.
-                myCommnLine.Flags.NotSynchronized = (Byte)TMPr;
+                myCommnLine.Flags.NotSynchronized = TMPr;
 
                 #endregion
-                myCommnLine.EWSensitivity = (Byte)(buffer[Pos + 18]);
-                myCommnLine.EW2Sensitivity = (Byte)(buffer[Pos + 19]);
+                myCommnLine.EWSensitivity = buffer[Pos + 18];
+                myCommnLine.EW2Sensitivity = buffer[Pos + 19];
 
                 myCommnLine.Endurance = (UInt16)(buffer[Pos + 20] + buffer[Pos + 21] * 0x100);
                 myCommnLine.Delay = (UInt16)(buffer[Pos + 22] + buffer[Pos + 23] * 0x100);
                 // The timing fields are raw counts, stored without any scaling. Endurance, Delay
                 // and Verification_Check_time are 16-bit little-endian; FilterTime and
                 // Verification_OFF_Time are single bytes.
-                myCommnLine.FilterTime = (Byte)(buffer[Pos + 24]);
-                myCommnLine.Verification_OFF_Time = (Byte)(buffer[Pos + 25]);
+                myCommnLine.FilterTime = buffer[Pos + 24];
+                myCommnLine.Verification_OFF_Time = buffer[Pos + 25];
                 myCommnLine.Verification_Check_time = (UInt16)(buffer[Pos + 26] + buffer[Pos + 27] * 0x100);
                 
                 return retVal;
@@ -216,7 +216,7 @@ namespace PanelAnchise
                     // 0x00000102 = 258. The other multi-byte fields in this record are
                     // little-endian, so this order must not be copied to them.
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].SerialNumber = Convert.ToUInt32(((Convert.ToUInt32(buffer[Pos]) * 0x100 + buffer[Pos + 1]) * 0x100 + buffer[Pos + 2]) * 0x100) + buffer[Pos + 3];
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Father = (byte)(buffer[Pos + 4]);
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Father = buffer[Pos + 4];
                     // Each device record opens with 6 header bytes: 4 for the serial number, 1 for
                     // the parent, and 1 that is skipped here.
                     Pos = Pos + 6;
@@ -233,80 +233,80 @@ namespace PanelAnchise
                     // keeps its bits in place, so HeatSensitivity is 0, 8, 16 or 24, and Mode is a
                     // multiple of 32.
                     byte TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].MainSensitivity.MainSensitivityByBit.SmokeSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].MainSensitivity.MainSensitivityByBit.HeatSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 5)) TMPr = AnchiseFunction.SetBit(TMPr, 5, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 6)) TMPr = AnchiseFunction.SetBit(TMPr, 6, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos], 7)) TMPr = AnchiseFunction.SetBit(TMPr, 7, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].MainSensitivity.MainSensitivityByBit.Mode = TMPr;
 
                     TMPr = 0;
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].SecondSensitivity.SecondSensitivityByBit.SmokeSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].SecondSensitivity.SecondSensitivityByBit.HeatSensitivity = TMPr;
 
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 7)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 7, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 5)) TMPr = AnchiseFunction.SetBit(TMPr, 5, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 6)) TMPr = AnchiseFunction.SetBit(TMPr, 6, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 1], 7)) TMPr = AnchiseFunction.SetBit(TMPr, 7, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].SecondSensitivity.SecondSensitivityByBit.Mode = TMPr;
 
                     #endregion
                     
                     // A 1-byte index into the timer table. It is not range-checked here.
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].TimerIdx = (byte)(buffer[Pos + 2]);
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].TimerIdx = buffer[Pos + 2];
 
                     #region Opzioni
                     // Options are single bits kept in place, so FollowTimer is 0 or 2 and LedBlink
                     // is 0 or 64. Bit 7 is not read.
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 0)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 0, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 0)) TMPr = AnchiseFunction.SetBit(TMPr, 0, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.FollowGuarded = TMPr;
                     
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 1)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 1, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 1)) TMPr = AnchiseFunction.SetBit(TMPr, 1, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.FollowTimer = TMPr;
                     
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 2)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 2, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 2)) TMPr = AnchiseFunction.SetBit(TMPr, 2, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.RepeatitionOutput = TMPr;
                     
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 3)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 3, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 3)) TMPr = AnchiseFunction.SetBit(TMPr, 3, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.NoIncRemoteNum = TMPr;
                     
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 4)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 4, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 4)) TMPr = AnchiseFunction.SetBit(TMPr, 4, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.LedAutoDrived = TMPr;
                     
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 5)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 5, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 5)) TMPr = AnchiseFunction.SetBit(TMPr, 5, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.RemoteBlink = TMPr;
                     
                     TMPr = 0;
-                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 6)) TMPr = AnchiseFunction.SetBit((byte)(TMPr), 6, true);
+                    if (AnchiseFunction.IsBitSet(buffer[Pos + 3], 6)) TMPr = AnchiseFunction.SetBit(TMPr, 6, true);
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Options.LedBlink = TMPr;
                     #endregion
 
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Group = (byte)(buffer[Pos + 4]); ;
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].Group = buffer[Pos + 4]; ;
                     
-                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].ExtendedDataIndex = (byte)(buffer[Pos + 5]); ;
+                    _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[modulo].LoopPrg[loop].Device[j].ExtendedDataIndex = buffer[Pos + 5]; ;
                     // A device record is 6 + 48 + 6 = 60 bytes, which matches the 60-byte scratch
                     // array above. Pos is local, and the caller's position moves only by the fixed
                     // amount below.

@@ -73,30 +73,30 @@ namespace PanelAnchise
                         Comm.MappaRam = new AnchiseComm.RamMap();
                         if (version == 1)
                         {
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.PrgMapVersion = 1;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.StructVersion = 1;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.CmdVersion = 1;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.PrgMapVersion = 1;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.StructVersion = 1;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.CmdVersion = 1;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
                         }
                         else if(version == 3)
                         {
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.PrgMapVersion = 3;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.StructVersion = 3;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.CmdVersion = 3;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.RtMapVersion = 3;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.PrgMapVersion = 3;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.StructVersion = 3;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.CmdVersion = 3;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.RtMapVersion = 3;
                         }
                         else if (version == 4)
                         {
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.PrgMapVersion = 4;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.StructVersion = 5;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.CmdVersion = 4;
-                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.RtMapVersion = 4;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.PrgMapVersion = 4;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.StructVersion = 5;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.CmdVersion = 4;
+                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.RtMapVersion = 4;
                         }
 
-                        Comm.CaricaAddress(_Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.PrgMapVersion,
-                                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.StructVersion,
-                                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.CmdVersion,
-                                            _Ram_Globale.LanCluster[(int)cluster].Nodo[(int)panel].Repeater[0].Panel.FirmaRom.RtMapVersion,
+                        Comm.CaricaAddress(_Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.PrgMapVersion,
+                                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.StructVersion,
+                                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.CmdVersion,
+                                            _Ram_Globale.LanCluster[cluster].Nodo[panel].Repeater[0].Panel.FirmaRom.RtMapVersion,
                                             cluster,
                                             panel,
                                             ref _Ram_Globale,
@@ -1390,8 +1390,8 @@ namespace PanelAnchise
                             {
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicInputPrg[i].OnActionId = (ushort)(data[indirizzo] + data[indirizzo + 1] * 256);
                                 _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicInputPrg[i].OffActionId = (ushort)(data[indirizzo + 2] + data[indirizzo + 3] * 256);
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicInputPrg[i].Function = (byte)(data[indirizzo + 4]);
-                                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicInputPrg[i].Option.L2Required = (byte)(data[indirizzo + 5]);
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicInputPrg[i].Function = data[indirizzo + 4];
+                                _Ram_Globale.LanCluster[cluster].Nodo[panel].MimicPrg[imic].MimicInputPrg[i].Option.L2Required = data[indirizzo + 5];
                                 indirizzo += 6;
                             }
 

@@ -581,7 +581,7 @@ namespace PanelAnchise
                 for (int k = 0; k < 32; k++)
                 {
                     // MaskNumeri is a 32-bit little-endian value.
-                    DialPrg.Action[k].MaskNumeri = Convert.ToUInt32(((uint)FromPanel[offset]) + ((uint)FromPanel[offset + 1] << 8) + ((uint)FromPanel[offset + 2] << 16) + ((uint)FromPanel[offset + 3] << 24));
+                    DialPrg.Action[k].MaskNumeri = Convert.ToUInt32(FromPanel[offset] + ((uint)FromPanel[offset + 1] << 8) + ((uint)FromPanel[offset + 2] << 16) + ((uint)FromPanel[offset + 3] << 24));
                     DialPrg.Action[k].BodyAction.FromZone = Convert.ToUInt16((FromPanel[offset + 4]) + (FromPanel[offset + 5] << 8));
                     DialPrg.Action[k].BodyAction.ToZone = Convert.ToUInt16((FromPanel[offset + 6]) + (FromPanel[offset + 7] << 8));
                     DialPrg.Action[k].BodyAction.FromEvent = FromPanel[offset + 8];
