@@ -520,7 +520,7 @@ namespace PanelAnchise
 			// 
 			this.txtLabel.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtLabel.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtLabel.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtLabel.ForeColor = System.Drawing.Color.DimGray;
 			this.txtLabel.Location = new System.Drawing.Point(152, 25);
 			this.txtLabel.Name = "txtLabel";
@@ -557,7 +557,7 @@ namespace PanelAnchise
 			this.dgCluster.BorderStyle = System.Windows.Forms.BorderStyle.None;
 			dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle1.BackColor = System.Drawing.Color.DimGray;
-			dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
 			dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.Transparent;
 			dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.White;
@@ -566,7 +566,7 @@ namespace PanelAnchise
 			this.dgCluster.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle2.BackColor = System.Drawing.Color.DimGray;
-			dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			dataGridViewCellStyle2.ForeColor = System.Drawing.Color.White;
 			dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -581,7 +581,7 @@ namespace PanelAnchise
 			this.dgCluster.Name = "dgCluster";
 			dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 			dataGridViewCellStyle3.BackColor = System.Drawing.Color.DimGray;
-			dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			dataGridViewCellStyle3.ForeColor = System.Drawing.Color.White;
 			dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
 			dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -627,7 +627,7 @@ namespace PanelAnchise
 			// 
 			this.txtMyGateway.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtMyGateway.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtMyGateway.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtMyGateway.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtMyGateway.ForeColor = System.Drawing.Color.DimGray;
 			this.txtMyGateway.Location = new System.Drawing.Point(152, 149);
 			this.txtMyGateway.Name = "txtMyGateway";
@@ -649,7 +649,7 @@ namespace PanelAnchise
 			// 
 			this.txtPort.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtPort.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtPort.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtPort.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtPort.ForeColor = System.Drawing.Color.DimGray;
 			this.txtPort.Location = new System.Drawing.Point(152, 87);
 			this.txtPort.Name = "txtPort";
@@ -660,7 +660,7 @@ namespace PanelAnchise
 			// 
 			this.txtIP.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtIP.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtIP.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtIP.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtIP.ForeColor = System.Drawing.Color.DimGray;
 			this.txtIP.Location = new System.Drawing.Point(152, 56);
 			this.txtIP.Name = "txtIP";
@@ -693,7 +693,7 @@ namespace PanelAnchise
 			// 
 			this.txtMyNetMask.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtMyNetMask.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtMyNetMask.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtMyNetMask.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtMyNetMask.ForeColor = System.Drawing.Color.DimGray;
 			this.txtMyNetMask.Location = new System.Drawing.Point(152, 118);
 			this.txtMyNetMask.Name = "txtMyNetMask";
@@ -731,7 +731,7 @@ namespace PanelAnchise
 			// 
 			this.txtMyCluster.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtMyCluster.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtMyCluster.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtMyCluster.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtMyCluster.ForeColor = System.Drawing.Color.DimGray;
 			this.txtMyCluster.Location = new System.Drawing.Point(152, 180);
 			this.txtMyCluster.Name = "txtMyCluster";
@@ -775,7 +775,7 @@ namespace PanelAnchise
 			// 
 			// lblFPMCPU
 			// 
-			this.lblFPMCPU.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblFPMCPU.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblFPMCPU.ForeColor = System.Drawing.Color.Crimson;
 			this.lblFPMCPU.Location = new System.Drawing.Point(0, 0);
 			this.lblFPMCPU.Name = "lblFPMCPU";
@@ -848,7 +848,7 @@ namespace PanelAnchise
 			// 
 			// lblFPAMIAS
 			// 
-			this.lblFPAMIAS.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.lblFPAMIAS.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
 			this.lblFPAMIAS.ForeColor = System.Drawing.Color.Crimson;
 			this.lblFPAMIAS.Location = new System.Drawing.Point(2, 0);
 			this.lblFPAMIAS.Name = "lblFPAMIAS";
@@ -872,7 +872,7 @@ namespace PanelAnchise
 			// 
 			this.txtMyClusterU.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtMyClusterU.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtMyClusterU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtMyClusterU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtMyClusterU.ForeColor = System.Drawing.Color.DimGray;
 			this.txtMyClusterU.Location = new System.Drawing.Point(159, 177);
 			this.txtMyClusterU.Name = "txtMyClusterU";
@@ -883,7 +883,7 @@ namespace PanelAnchise
 			// 
 			this.txtLabelU.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtLabelU.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtLabelU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtLabelU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtLabelU.ForeColor = System.Drawing.Color.DimGray;
 			this.txtLabelU.Location = new System.Drawing.Point(159, 22);
 			this.txtLabelU.Name = "txtLabelU";
@@ -905,7 +905,7 @@ namespace PanelAnchise
 			// 
 			this.txtMyNetMaskU.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtMyNetMaskU.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtMyNetMaskU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtMyNetMaskU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtMyNetMaskU.ForeColor = System.Drawing.Color.DimGray;
 			this.txtMyNetMaskU.Location = new System.Drawing.Point(159, 115);
 			this.txtMyNetMaskU.Name = "txtMyNetMaskU";
@@ -938,7 +938,7 @@ namespace PanelAnchise
 			// 
 			this.txtMyGatewayU.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtMyGatewayU.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtMyGatewayU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtMyGatewayU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtMyGatewayU.ForeColor = System.Drawing.Color.DimGray;
 			this.txtMyGatewayU.Location = new System.Drawing.Point(159, 146);
 			this.txtMyGatewayU.Name = "txtMyGatewayU";
@@ -971,7 +971,7 @@ namespace PanelAnchise
 			// 
 			this.txtIPU.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtIPU.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtIPU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtIPU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtIPU.ForeColor = System.Drawing.Color.DimGray;
 			this.txtIPU.Location = new System.Drawing.Point(159, 53);
 			this.txtIPU.Name = "txtIPU";
@@ -982,7 +982,7 @@ namespace PanelAnchise
 			// 
 			this.txtPortU.BackColor = System.Drawing.Color.WhiteSmoke;
 			this.txtPortU.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.txtPortU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtPortU.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.txtPortU.ForeColor = System.Drawing.Color.DimGray;
 			this.txtPortU.Location = new System.Drawing.Point(159, 84);
 			this.txtPortU.Name = "txtPortU";
@@ -997,7 +997,7 @@ namespace PanelAnchise
 			this.BackColor = System.Drawing.Color.White;
 			this.Controls.Add(this.dgCluster);
 			this.Controls.Add(this.pnlLeft);
-			this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			this.Name = "ucPanelNetworkPrg";
 			this.Size = new System.Drawing.Size(652, 682);
 			this.Load += new System.EventHandler(this.ucClusterPrg_Load);
