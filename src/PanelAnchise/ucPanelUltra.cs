@@ -496,8 +496,8 @@ namespace PanelAnchise
                                         // Copies the bus-reported position and cabinet back into
                                         // the Hornet configuration. This changes shared state, and
                                         // the Hornet loop below then paints that position.
-                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.Position = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CanStatusIAS.Modules[j].Position;
-                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.SLot = (byte)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CanStatusIAS.Modules[j].Cabinet;
+                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.Position = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CanStatusIAS.Modules[j].Position;
+                                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Hornet.BoardCfg.SLot = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CanStatusIAS.Modules[j].Cabinet;
                                         IsFull[Cabinet] = true;
                                     }
                                     break;
