@@ -2365,7 +2365,7 @@ namespace PanelAnchise
                                             byteCounterPrec = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].ByteCounter;
                                         else
                                             ripetStallo++;
-                                        this.pbbReW.Value = (int)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].ByteCounter;
+                                        this.pbbReW.Value = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].ByteCounter;
                                         this.pbbReW.Refresh();
                                     }
                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Status == 2 || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Status == 3)
@@ -2509,7 +2509,7 @@ namespace PanelAnchise
             this.chart1.Name = "chart1";
             series1.ChartArea = "ChartArea1";
             series1.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            series1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            series1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             series1.LabelForeColor = System.Drawing.Color.DimGray;
             series1.Name = "Series1";
             this.chart1.Series.Add(series1);
@@ -2531,7 +2531,7 @@ namespace PanelAnchise
             // lblAnalog
             // 
             this.lblAnalog.AutoSize = true;
-            this.lblAnalog.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblAnalog.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblAnalog.ForeColor = System.Drawing.Color.DimGray;
             this.lblAnalog.Location = new System.Drawing.Point(836, 347);
             this.lblAnalog.Name = "lblAnalog";
@@ -2542,7 +2542,7 @@ namespace PanelAnchise
             // lblValue
             // 
             this.lblValue.AutoSize = true;
-            this.lblValue.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblValue.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblValue.ForeColor = System.Drawing.Color.DimGray;
             this.lblValue.Location = new System.Drawing.Point(998, 347);
             this.lblValue.Name = "lblValue";
@@ -2564,7 +2564,7 @@ namespace PanelAnchise
             // 
             this.cmbModulo.BackColor = System.Drawing.Color.White;
             this.cmbModulo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbModulo.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbModulo.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cmbModulo.ForeColor = System.Drawing.Color.Black;
             this.cmbModulo.FormattingEnabled = true;
             this.cmbModulo.Items.AddRange(new object[] {
@@ -2586,7 +2586,7 @@ namespace PanelAnchise
             // 
             this.cmbPoint.BackColor = System.Drawing.Color.White;
             this.cmbPoint.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbPoint.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbPoint.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cmbPoint.ForeColor = System.Drawing.Color.Black;
             this.cmbPoint.FormattingEnabled = true;
             this.cmbPoint.Items.AddRange(new object[] {
@@ -2626,7 +2626,7 @@ namespace PanelAnchise
             this.chart2.Name = "chart2";
             series2.ChartArea = "ChartArea1";
             series2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            series2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            series2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             series2.LabelForeColor = System.Drawing.Color.White;
             series2.Name = "Series1";
             this.chart2.Series.Add(series2);
@@ -2651,7 +2651,7 @@ namespace PanelAnchise
             // 
             this.ckbAllarme.AutoSize = true;
             this.ckbAllarme.Enabled = false;
-            this.ckbAllarme.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbAllarme.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbAllarme.ForeColor = System.Drawing.Color.DimGray;
             this.ckbAllarme.Location = new System.Drawing.Point(816, 1);
             this.ckbAllarme.Name = "ckbAllarme";
@@ -2665,7 +2665,7 @@ namespace PanelAnchise
             // 
             this.ckbEw.AutoSize = true;
             this.ckbEw.Enabled = false;
-            this.ckbEw.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbEw.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbEw.ForeColor = System.Drawing.Color.DimGray;
             this.ckbEw.Location = new System.Drawing.Point(816, 22);
             this.ckbEw.Name = "ckbEw";
@@ -2679,7 +2679,7 @@ namespace PanelAnchise
             // 
             this.ckbFault.AutoSize = true;
             this.ckbFault.Enabled = false;
-            this.ckbFault.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbFault.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbFault.ForeColor = System.Drawing.Color.DimGray;
             this.ckbFault.Location = new System.Drawing.Point(816, 41);
             this.ckbFault.Name = "ckbFault";
@@ -2693,7 +2693,7 @@ namespace PanelAnchise
             // 
             this.ckbDisable.AutoSize = true;
             this.ckbDisable.Enabled = false;
-            this.ckbDisable.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbDisable.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbDisable.ForeColor = System.Drawing.Color.DimGray;
             this.ckbDisable.Location = new System.Drawing.Point(922, 4);
             this.ckbDisable.Name = "ckbDisable";
@@ -2707,7 +2707,7 @@ namespace PanelAnchise
             // 
             this.ckbOut.AutoSize = true;
             this.ckbOut.Enabled = false;
-            this.ckbOut.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbOut.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbOut.ForeColor = System.Drawing.Color.DimGray;
             this.ckbOut.Location = new System.Drawing.Point(922, 22);
             this.ckbOut.Name = "ckbOut";
@@ -2721,7 +2721,7 @@ namespace PanelAnchise
             // 
             this.ckbLed.AutoSize = true;
             this.ckbLed.Enabled = false;
-            this.ckbLed.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbLed.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbLed.ForeColor = System.Drawing.Color.DimGray;
             this.ckbLed.Location = new System.Drawing.Point(922, 43);
             this.ckbLed.Name = "ckbLed";
@@ -2760,7 +2760,7 @@ namespace PanelAnchise
             this.dgValori.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.Transparent;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.White;
@@ -2769,7 +2769,7 @@ namespace PanelAnchise
             this.dgValori.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2783,7 +2783,7 @@ namespace PanelAnchise
             this.dgValori.Name = "dgValori";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle3.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -2848,7 +2848,7 @@ namespace PanelAnchise
             // lblFlow
             // 
             this.lblFlow.AutoSize = true;
-            this.lblFlow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFlow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblFlow.ForeColor = System.Drawing.Color.SteelBlue;
             this.lblFlow.Location = new System.Drawing.Point(151, 137);
             this.lblFlow.Name = "lblFlow";
@@ -2859,7 +2859,7 @@ namespace PanelAnchise
             // lblBlueRatio
             // 
             this.lblBlueRatio.AutoSize = true;
-            this.lblBlueRatio.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBlueRatio.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblBlueRatio.ForeColor = System.Drawing.Color.LimeGreen;
             this.lblBlueRatio.Location = new System.Drawing.Point(151, 107);
             this.lblBlueRatio.Name = "lblBlueRatio";
@@ -2870,7 +2870,7 @@ namespace PanelAnchise
             // lblTemperature
             // 
             this.lblTemperature.AutoSize = true;
-            this.lblTemperature.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblTemperature.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblTemperature.ForeColor = System.Drawing.Color.Orange;
             this.lblTemperature.Location = new System.Drawing.Point(151, 74);
             this.lblTemperature.Name = "lblTemperature";
@@ -2881,7 +2881,7 @@ namespace PanelAnchise
             // lblContamination
             // 
             this.lblContamination.AutoSize = true;
-            this.lblContamination.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContamination.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContamination.ForeColor = System.Drawing.Color.DarkViolet;
             this.lblContamination.Location = new System.Drawing.Point(151, 44);
             this.lblContamination.Name = "lblContamination";
@@ -2892,7 +2892,7 @@ namespace PanelAnchise
             // lblSmoke
             // 
             this.lblSmoke.AutoSize = true;
-            this.lblSmoke.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSmoke.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblSmoke.ForeColor = System.Drawing.Color.LightSkyBlue;
             this.lblSmoke.Location = new System.Drawing.Point(151, 16);
             this.lblSmoke.Name = "lblSmoke";
@@ -2904,7 +2904,7 @@ namespace PanelAnchise
             // 
             this.ckbFlow.Checked = true;
             this.ckbFlow.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbFlow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbFlow.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbFlow.ForeColor = System.Drawing.Color.SteelBlue;
             this.ckbFlow.Location = new System.Drawing.Point(12, 135);
             this.ckbFlow.Name = "ckbFlow";
@@ -2917,7 +2917,7 @@ namespace PanelAnchise
             // 
             this.ckbBlueRatio.Checked = true;
             this.ckbBlueRatio.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbBlueRatio.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbBlueRatio.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbBlueRatio.ForeColor = System.Drawing.Color.LimeGreen;
             this.ckbBlueRatio.Location = new System.Drawing.Point(12, 105);
             this.ckbBlueRatio.Name = "ckbBlueRatio";
@@ -2930,7 +2930,7 @@ namespace PanelAnchise
             // 
             this.ckbTemperature.Checked = true;
             this.ckbTemperature.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbTemperature.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbTemperature.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbTemperature.ForeColor = System.Drawing.Color.Orange;
             this.ckbTemperature.Location = new System.Drawing.Point(12, 74);
             this.ckbTemperature.Name = "ckbTemperature";
@@ -2943,7 +2943,7 @@ namespace PanelAnchise
             // 
             this.ckbContamination.Checked = true;
             this.ckbContamination.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbContamination.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbContamination.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbContamination.ForeColor = System.Drawing.Color.DarkViolet;
             this.ckbContamination.Location = new System.Drawing.Point(12, 42);
             this.ckbContamination.Name = "ckbContamination";
@@ -2956,7 +2956,7 @@ namespace PanelAnchise
             // 
             this.ckbSmoke.Checked = true;
             this.ckbSmoke.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.ckbSmoke.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.ckbSmoke.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.ckbSmoke.ForeColor = System.Drawing.Color.LightSkyBlue;
             this.ckbSmoke.Location = new System.Drawing.Point(12, 13);
             this.ckbSmoke.Name = "ckbSmoke";
@@ -2971,7 +2971,7 @@ namespace PanelAnchise
             this.btnAllarmHistory.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnAllarmHistory.FlatAppearance.BorderSize = 0;
             this.btnAllarmHistory.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAllarmHistory.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAllarmHistory.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAllarmHistory.ForeColor = System.Drawing.Color.DimGray;
             this.btnAllarmHistory.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAllarmHistory.ImageIndex = 13;
@@ -3012,7 +3012,7 @@ namespace PanelAnchise
             this.btnRealtime.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnRealtime.FlatAppearance.BorderSize = 0;
             this.btnRealtime.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRealtime.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRealtime.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnRealtime.ForeColor = System.Drawing.Color.DimGray;
             this.btnRealtime.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnRealtime.ImageIndex = 0;
@@ -3034,7 +3034,7 @@ namespace PanelAnchise
             this.btnLed.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnLed.FlatAppearance.BorderSize = 0;
             this.btnLed.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnLed.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnLed.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnLed.ForeColor = System.Drawing.Color.DimGray;
             this.btnLed.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnLed.ImageIndex = 2;
@@ -3056,7 +3056,7 @@ namespace PanelAnchise
             this.btnReset.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnReset.FlatAppearance.BorderSize = 0;
             this.btnReset.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnReset.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnReset.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnReset.ForeColor = System.Drawing.Color.DimGray;
             this.btnReset.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnReset.ImageIndex = 12;
@@ -3078,7 +3078,7 @@ namespace PanelAnchise
             this.btnDisableZone.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnDisableZone.FlatAppearance.BorderSize = 0;
             this.btnDisableZone.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDisableZone.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDisableZone.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDisableZone.ForeColor = System.Drawing.Color.DimGray;
             this.btnDisableZone.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnDisableZone.ImageIndex = 4;
@@ -3100,7 +3100,7 @@ namespace PanelAnchise
             this.btnOut.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnOut.FlatAppearance.BorderSize = 0;
             this.btnOut.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnOut.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnOut.ForeColor = System.Drawing.Color.DimGray;
             this.btnOut.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnOut.ImageIndex = 1;
@@ -3122,7 +3122,7 @@ namespace PanelAnchise
             this.btnDisablePoint.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnDisablePoint.FlatAppearance.BorderSize = 0;
             this.btnDisablePoint.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDisablePoint.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnDisablePoint.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnDisablePoint.ForeColor = System.Drawing.Color.DimGray;
             this.btnDisablePoint.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnDisablePoint.ImageIndex = 3;
@@ -3141,8 +3141,8 @@ namespace PanelAnchise
             // lbl52
             // 
             this.lbl52.AutoSize = true;
-            this.lbl52.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbl52.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(128)))), ((int)(((byte)(0)))));
+            this.lbl52.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.lbl52.ForeColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(128)), ((byte)(0)));
             this.lbl52.Location = new System.Drawing.Point(829, 286);
             this.lbl52.Name = "lbl52";
             this.lbl52.Size = new System.Drawing.Size(27, 17);
@@ -3153,7 +3153,7 @@ namespace PanelAnchise
             // lbl72
             // 
             this.lbl72.AutoSize = true;
-            this.lbl72.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lbl72.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lbl72.ForeColor = System.Drawing.Color.Red;
             this.lbl72.Location = new System.Drawing.Point(829, 266);
             this.lbl72.Name = "lbl72";
@@ -3176,7 +3176,7 @@ namespace PanelAnchise
             // lblContaminazioneVal
             // 
             this.lblContaminazioneVal.AutoSize = true;
-            this.lblContaminazioneVal.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblContaminazioneVal.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblContaminazioneVal.ForeColor = System.Drawing.Color.Red;
             this.lblContaminazioneVal.Location = new System.Drawing.Point(971, 225);
             this.lblContaminazioneVal.Name = "lblContaminazioneVal";
@@ -3206,7 +3206,7 @@ namespace PanelAnchise
             this.chart3.Palette = System.Windows.Forms.DataVisualization.Charting.ChartColorPalette.Pastel;
             series3.ChartArea = "ChartArea1";
             series3.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
-            series3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            series3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             series3.LabelForeColor = System.Drawing.Color.DimGray;
             series3.Name = "Series1";
             series3.Points.Add(dataPoint1);
@@ -3262,7 +3262,7 @@ namespace PanelAnchise
             this.Controls.Add(this.chart1);
             this.Controls.Add(this.chart2);
             this.Controls.Add(this.pnlFA100);
-            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "ucRealTime";
             this.Size = new System.Drawing.Size(1044, 705);
