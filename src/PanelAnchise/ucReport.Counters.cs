@@ -403,7 +403,7 @@ namespace PanelAnchise
 
             cb.DataSource = ds.Tables[0];
             // The combo starts on the "all" entry.
-            cb.SelectedValue = (Int32)255;
+            cb.SelectedValue = 255;
         }
     }
 }

@@ -39,38 +39,38 @@ namespace PanelAnchise
                 {
                     #region emergency
                     case 1:
-                        ((TabControl)mtbReport).SelectedTab = (TabPage)mtbEmergencyLight;
-                        ((RadioButton)rdbRptE1).Checked = true;
+                        mtbReport.SelectedTab = mtbEmergencyLight;
+                        rdbRptE1.Checked = true;
                         break;
                     case 2:
-                        ((TabControl)mtbReport).SelectedTab = (TabPage)mtbEmergencyLight;
-                        ((RadioButton)rdbRptE2).Checked = true;
+                        mtbReport.SelectedTab = mtbEmergencyLight;
+                        rdbRptE2.Checked = true;
                         break;
                     case 3:
-                        ((TabControl)mtbReport).SelectedTab = (TabPage)mtbEmergencyLight;
-                        ((RadioButton)rdbRptE3).Checked = true;
+                        mtbReport.SelectedTab = mtbEmergencyLight;
+                        rdbRptE3.Checked = true;
                         break;
                     case 4:
-                        ((TabControl)mtbReport).SelectedTab = (TabPage)mtbEmergencyLight;
-                        ((RadioButton)rdbRptE4).Checked = true;
+                        mtbReport.SelectedTab = mtbEmergencyLight;
+                        rdbRptE4.Checked = true;
                         break;
                     case 5:
-                        ((TabControl)mtbReport).SelectedTab = (TabPage)mtbEmergencyLight;
-                        ((RadioButton)rdbRptE5).Checked = true;
+                        mtbReport.SelectedTab = mtbEmergencyLight;
+                        rdbRptE5.Checked = true;
                         break;
                     case 6:
-                        ((TabControl)mtbReport).SelectedTab = (TabPage)mtbEmergencyLight;
-                        ((RadioButton)rdbRptE6).Checked = true;
+                        mtbReport.SelectedTab = mtbEmergencyLight;
+                        rdbRptE6.Checked = true;
                         break;
                     #endregion
                     #region diagnostica
                     case 7:
-                        ((TabControl)mtbReport).SelectedTab = mtbDiagnostica;
-                        ((RadioButton)rdbRptD2).Checked = true;
+                        mtbReport.SelectedTab = mtbDiagnostica;
+                        rdbRptD2.Checked = true;
                         break;
                     case 8:
-                        ((TabControl)mtbReport).SelectedTab = mtbDiagnostica;
-                        ((RadioButton)rdbRptD3).Checked = true;
+                        mtbReport.SelectedTab = mtbDiagnostica;
+                        rdbRptD3.Checked = true;
                         break;
                         #endregion
                 }

@@ -116,7 +116,7 @@ namespace PanelAnchise
         private void cmbTipoReport_SelectionChangeCommitted(object sender, EventArgs e)
         {
             // The selected tab's Tag string decides which report family applies.
-            if (((TabControl)mtbReport).SelectedTab.Tag.ToString() == "_EmergencyLight")
+            if (mtbReport.SelectedTab.Tag.ToString() == "_EmergencyLight")
             {
                 cmbModulo.Enabled = true;
                 if (cmbModulo.SelectedValue != null)
@@ -141,7 +141,7 @@ namespace PanelAnchise
                     }
                 }
             }
-            else if (((TabControl)mtbReport).SelectedTab.Tag.ToString() == "_TestReport")
+            else if (mtbReport.SelectedTab.Tag.ToString() == "_TestReport")
             {
                 // Test reports are not per module. The date-range combos are shown and refilled
                 // instead.
@@ -215,7 +215,7 @@ namespace PanelAnchise
         /// </summary>
         public void AggiornaReport()
         {
-            if (((TabControl)mtbReport).SelectedTab.Tag.ToString() == "_EmergencyLight")
+            if (mtbReport.SelectedTab.Tag.ToString() == "_EmergencyLight")
             {
                 if (cmbModulo.SelectedValue != null)
                 {
@@ -234,7 +234,7 @@ namespace PanelAnchise
                     }
                 }
             }
-            else if (((TabControl)mtbReport).SelectedTab.Tag.ToString() == "_Diagnostica")
+            else if (mtbReport.SelectedTab.Tag.ToString() == "_Diagnostica")
             {
                 if (rdbRptD1.Checked)
                 {

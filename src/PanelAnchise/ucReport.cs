@@ -243,7 +243,7 @@ namespace PanelAnchise
             byte index = 0;
 
             // 255 is handled apart from the search and returned unchanged.
-            if (cluster != (byte)255)
+            if (cluster != 255)
             {
                 for (byte i = 0; i < 20; i++)
                 {
@@ -261,7 +261,7 @@ namespace PanelAnchise
             }
             else
             {
-                index = (byte)255;
+                index = 255;
             }
 
             return (index);
