@@ -172,31 +172,31 @@ namespace PanelAnchise
                     // Band height in pixels scales the limit to the 350 px bar. With value 500 and
                     // max 1100 it is 350 * 500 / 1100 = 159. The y coordinate 380 is the bar
                     // bottom (top 30 + height 350).
-                    int soglia1 = Convert.ToInt32((decimal)pnlBar.Height * nud1.Value / (decimal)max);
+                    int soglia1 = Convert.ToInt32(pnlBar.Height * nud1.Value / max);
                     Point p1 = new Point(pnlBar.Left + pnlBar.Width, 380 - soglia1);
                     Point p2 = new Point(pnlBar.Left + pnlBar.Width, 380);
                     listTempValues.Add(soglia1);
 
                     Pen pen2 = new Pen(col2, pnlBar.Width);
-                    int soglia2 = Convert.ToInt32((decimal)pnlBar.Height * nud2.Value / (decimal)max);
+                    int soglia2 = Convert.ToInt32(pnlBar.Height * nud2.Value / max);
                     Point p3 = new Point(pnlBar.Left + pnlBar.Width, 380 - soglia2);
                     Point p4 = new Point(pnlBar.Left + pnlBar.Width, 380);
                     listTempValues.Add(soglia2);
 
                     Pen pen3 = new Pen(col3, pnlBar.Width);
-                    int soglia3 = Convert.ToInt32((decimal)pnlBar.Height * nud3.Value / (decimal)max);
+                    int soglia3 = Convert.ToInt32(pnlBar.Height * nud3.Value / max);
                     Point p5 = new Point(pnlBar.Left + pnlBar.Width, 380 - soglia3);
                     Point p6 = new Point(pnlBar.Left + pnlBar.Width, 380);
                     listTempValues.Add(soglia3);
 
                     Pen pen4 = new Pen(col4, pnlBar.Width);
-                    int soglia4 = Convert.ToInt32((decimal)pnlBar.Height * nud4.Value / (decimal)max);
+                    int soglia4 = Convert.ToInt32(pnlBar.Height * nud4.Value / max);
                     Point p7 = new Point(pnlBar.Left + pnlBar.Width, 380 - soglia4);
                     Point p8 = new Point(pnlBar.Left + pnlBar.Width, 380);
                     listTempValues.Add(soglia4);
 
                     Pen pen5 = new Pen(col5, pnlBar.Width);
-                    int soglia5 = Convert.ToInt32((decimal)pnlBar.Height * nud5.Value / (decimal)max);
+                    int soglia5 = Convert.ToInt32(pnlBar.Height * nud5.Value / max);
                     Point p9 = new Point(pnlBar.Left + pnlBar.Width, 380 - soglia5);
                     Point p10 = new Point(pnlBar.Left + pnlBar.Width, 380);
                     listTempValues.Add(soglia5);
