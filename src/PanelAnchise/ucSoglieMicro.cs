@@ -187,31 +187,31 @@ namespace PanelAnchise {
                     // Band heights are pixels out of pnlBar.Height, drawn upward from baseVert:
                     // with height 175, max 550 and a value of 275, hv is 88 and the band runs from
                     // 190 up to 102.
-                    int hv = Convert.ToInt32((decimal)pnlBar.Height * nud1.Value / max);
+                    int hv = Convert.ToInt32(pnlBar.Height * nud1.Value / max);
                     Point destv = new Point(pnlBar.Left + pnlBar.Width, (baseVert - hv));
                     Point rifv = new Point(pnlBar.Left + pnlBar.Width, (baseVert));
                     listsoglie.Add(hv);
 
                     Pen p2 = new Pen(col2, pnlBar.Width);
-                    int hv2 = Convert.ToInt32((decimal)pnlBar.Height * nud2.Value / max);
+                    int hv2 = Convert.ToInt32(pnlBar.Height * nud2.Value / max);
                     Point des2 = new Point(pnlBar.Left + pnlBar.Width, (baseVert - hv2));
                     Point rif2 = new Point(pnlBar.Left + pnlBar.Width, (baseVert));
                     listsoglie.Add(hv2);
 
                     Pen p3 = new Pen(col3, pnlBar.Width);
-                    int hv3 = Convert.ToInt32((decimal)pnlBar.Height * nud3.Value / max);
+                    int hv3 = Convert.ToInt32(pnlBar.Height * nud3.Value / max);
                     Point des3 = new Point(pnlBar.Left + pnlBar.Width, (baseVert - hv3));
                     Point rif3 = new Point(pnlBar.Left + pnlBar.Width, (baseVert));
                     listsoglie.Add(hv3);
 
                     Pen p4 = new Pen(col4, pnlBar.Width);
-                    int hv4 = Convert.ToInt32((decimal)pnlBar.Height * nud4.Value / max);
+                    int hv4 = Convert.ToInt32(pnlBar.Height * nud4.Value / max);
                     Point des4 = new Point(pnlBar.Left + pnlBar.Width, (baseVert - hv4));
                     Point rif4 = new Point(pnlBar.Left + pnlBar.Width, (baseVert));
                     listsoglie.Add(hv4);
 
                     Pen p5 = new Pen(col5, pnlBar.Width);
-                    int hv5 = Convert.ToInt32((decimal)pnlBar.Height * nud5.Value / max);
+                    int hv5 = Convert.ToInt32(pnlBar.Height * nud5.Value / max);
                     Point des5 = new Point(pnlBar.Left + pnlBar.Width, (baseVert - hv5));
                     Point rif5 = new Point(pnlBar.Left + pnlBar.Width, (baseVert));
                     listsoglie.Add(hv5);
