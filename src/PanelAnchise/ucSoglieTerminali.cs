@@ -1421,7 +1421,7 @@ namespace PanelAnchise {
             this.pnlSfonfo.Controls.Add(this.lbl3);
             this.pnlSfonfo.Controls.Add(this.pnlBar);
             this.pnlSfonfo.Dock = DockStyle.Fill;
-            this.pnlSfonfo.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.pnlSfonfo.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.pnlSfonfo.Location = new Point(0, 0);
             this.pnlSfonfo.Margin = new Padding(0);
             this.pnlSfonfo.Name = "pnlSfonfo";
@@ -1433,7 +1433,7 @@ namespace PanelAnchise {
             // 
             // lblRealtime
             // 
-            this.lblRealtime.Font = new Font("Arial Narrow", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblRealtime.Font = new Font("Arial Narrow", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblRealtime.ForeColor = Color.Crimson;
             this.lblRealtime.Location = new Point(58, 381);
             this.lblRealtime.Margin = new Padding(0);
@@ -1482,7 +1482,7 @@ namespace PanelAnchise {
             // lblTwa3
             // 
             this.lblTwa3.BackColor = Color.Transparent;
-            this.lblTwa3.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblTwa3.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblTwa3.ForeColor = Color.Crimson;
             this.lblTwa3.Location = new Point(248, 5);
             this.lblTwa3.Name = "lblTwa3";
@@ -1495,7 +1495,7 @@ namespace PanelAnchise {
             // lblTwa4
             // 
             this.lblTwa4.BackColor = Color.Transparent;
-            this.lblTwa4.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblTwa4.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblTwa4.ForeColor = Color.Crimson;
             this.lblTwa4.Location = new Point(201, 5);
             this.lblTwa4.Name = "lblTwa4";
@@ -1508,7 +1508,7 @@ namespace PanelAnchise {
             // lblTwa5
             // 
             this.lblTwa5.BackColor = Color.Transparent;
-            this.lblTwa5.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblTwa5.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblTwa5.ForeColor = Color.Crimson;
             this.lblTwa5.Location = new Point(154, 5);
             this.lblTwa5.Name = "lblTwa5";
@@ -1559,7 +1559,7 @@ namespace PanelAnchise {
             // 
             this.label7.BackColor = Color.Transparent;
             this.label7.Dock = DockStyle.Fill;
-            this.label7.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.label7.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label7.ForeColor = Color.DimGray;
             this.label7.Location = new Point(0, 0);
             this.label7.Name = "label7";
@@ -1581,7 +1581,7 @@ namespace PanelAnchise {
             // 
             // lblDesc6
             // 
-            this.lblDesc6.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblDesc6.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblDesc6.ForeColor = Color.DimGray;
             this.lblDesc6.Location = new Point(55, -1);
             this.lblDesc6.Name = "lblDesc6";
@@ -1631,7 +1631,7 @@ namespace PanelAnchise {
             // label17
             // 
             this.label17.BackColor = Color.Transparent;
-            this.label17.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.label17.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label17.ForeColor = Color.Crimson;
             this.label17.Location = new Point(207, 3);
             this.label17.Name = "label17";
@@ -1653,7 +1653,7 @@ namespace PanelAnchise {
             // cmbRangeType5
             // 
             this.cmbRangeType5.BackColor = Color.White;
-            this.cmbRangeType5.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.cmbRangeType5.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbRangeType5.ForeColor = Color.DimGray;
             this.cmbRangeType5.FormattingEnabled = true;
             this.cmbRangeType5.Items.AddRange(new object[] { "0", "1", "2", "3" });
@@ -1702,7 +1702,7 @@ namespace PanelAnchise {
             // cmbTwaMode5
             // 
             this.cmbTwaMode5.BackColor = Color.White;
-            this.cmbTwaMode5.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.cmbTwaMode5.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbTwaMode5.ForeColor = Color.DimGray;
             this.cmbTwaMode5.FormattingEnabled = true;
             this.cmbTwaMode5.ItemHeight = 14;
@@ -1717,7 +1717,7 @@ namespace PanelAnchise {
             // lblDesc5
             // 
             this.lblDesc5.BackColor = Color.Transparent;
-            this.lblDesc5.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblDesc5.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblDesc5.ForeColor = Color.DimGray;
             this.lblDesc5.Location = new Point(55, 1);
             this.lblDesc5.Name = "lblDesc5";
@@ -1767,7 +1767,7 @@ namespace PanelAnchise {
             // label18
             // 
             this.label18.BackColor = Color.Transparent;
-            this.label18.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label18.ForeColor = Color.Crimson;
             this.label18.Location = new Point(207, 1);
             this.label18.Name = "label18";
@@ -1789,7 +1789,7 @@ namespace PanelAnchise {
             // cmbRangeType4
             // 
             this.cmbRangeType4.BackColor = Color.White;
-            this.cmbRangeType4.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.cmbRangeType4.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbRangeType4.ForeColor = Color.DimGray;
             this.cmbRangeType4.FormattingEnabled = true;
             this.cmbRangeType4.Items.AddRange(new object[] { "0", "1", "2", "3" });
@@ -1838,7 +1838,7 @@ namespace PanelAnchise {
             // cmbTwaMode4
             // 
             this.cmbTwaMode4.BackColor = Color.White;
-            this.cmbTwaMode4.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.cmbTwaMode4.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbTwaMode4.ForeColor = Color.DimGray;
             this.cmbTwaMode4.FormattingEnabled = true;
             this.cmbTwaMode4.Items.AddRange(new object[] { "0", "1", "2", "3" });
@@ -1850,7 +1850,7 @@ namespace PanelAnchise {
             // 
             // lblDesc4
             // 
-            this.lblDesc4.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblDesc4.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblDesc4.ForeColor = Color.DimGray;
             this.lblDesc4.Location = new Point(55, -2);
             this.lblDesc4.Name = "lblDesc4";
@@ -1900,7 +1900,7 @@ namespace PanelAnchise {
             // label19
             // 
             this.label19.BackColor = Color.Transparent;
-            this.label19.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.label19.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.label19.ForeColor = Color.Crimson;
             this.label19.Location = new Point(207, 2);
             this.label19.Name = "label19";
@@ -1922,7 +1922,7 @@ namespace PanelAnchise {
             // cmbRangeType3
             // 
             this.cmbRangeType3.BackColor = Color.White;
-            this.cmbRangeType3.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.cmbRangeType3.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbRangeType3.ForeColor = Color.DimGray;
             this.cmbRangeType3.FormattingEnabled = true;
             this.cmbRangeType3.Items.AddRange(new object[] { "0", "1", "2", "3" });
@@ -1971,7 +1971,7 @@ namespace PanelAnchise {
             // cmbTwaMode3
             // 
             this.cmbTwaMode3.BackColor = Color.White;
-            this.cmbTwaMode3.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.cmbTwaMode3.Font = new Font("Arial", 8.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbTwaMode3.ForeColor = Color.DimGray;
             this.cmbTwaMode3.FormattingEnabled = true;
             this.cmbTwaMode3.Items.AddRange(new object[] { "0", "1", "2", "3" });
@@ -1983,7 +1983,7 @@ namespace PanelAnchise {
             // 
             // lblDesc3
             // 
-            this.lblDesc3.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblDesc3.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblDesc3.ForeColor = Color.DimGray;
             this.lblDesc3.Location = new Point(55, 0);
             this.lblDesc3.Name = "lblDesc3";
@@ -2015,7 +2015,7 @@ namespace PanelAnchise {
             // 
             // lblDesc2
             // 
-            this.lblDesc2.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblDesc2.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblDesc2.ForeColor = Color.DimGray;
             this.lblDesc2.Location = new Point(55, 2);
             this.lblDesc2.Name = "lblDesc2";
@@ -2047,7 +2047,7 @@ namespace PanelAnchise {
             // lblDesc1
             // 
             this.lblDesc1.BackColor = Color.Transparent;
-            this.lblDesc1.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lblDesc1.Font = new Font("Arial", 9F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lblDesc1.ForeColor = Color.DimGray;
             this.lblDesc1.Location = new Point(55, 2);
             this.lblDesc1.Name = "lblDesc1";
@@ -2069,7 +2069,7 @@ namespace PanelAnchise {
             // 
             // lbl6
             // 
-            this.lbl6.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lbl6.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lbl6.ForeColor = Color.DimGray;
             this.lbl6.Location = new Point(129, 278);
             this.lbl6.Margin = new Padding(0);
@@ -2093,7 +2093,7 @@ namespace PanelAnchise {
             // lblVal2_4
             // 
             this.lblVal2_4.AutoSize = true;
-            this.lblVal2_4.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblVal2_4.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblVal2_4.ForeColor = Color.DimGray;
             this.lblVal2_4.Location = new Point(3, 197);
             this.lblVal2_4.Name = "lblVal2_4";
@@ -2104,7 +2104,7 @@ namespace PanelAnchise {
             // lblVal1_4
             // 
             this.lblVal1_4.AutoSize = true;
-            this.lblVal1_4.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblVal1_4.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblVal1_4.ForeColor = Color.DimGray;
             this.lblVal1_4.Location = new Point(2, 281);
             this.lblVal1_4.Name = "lblVal1_4";
@@ -2115,7 +2115,7 @@ namespace PanelAnchise {
             // lblVal3_4
             // 
             this.lblVal3_4.AutoSize = true;
-            this.lblVal3_4.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblVal3_4.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblVal3_4.ForeColor = Color.DimGray;
             this.lblVal3_4.Location = new Point(3, 112);
             this.lblVal3_4.Name = "lblVal3_4";
@@ -2126,7 +2126,7 @@ namespace PanelAnchise {
             // lblScala
             // 
             this.lblScala.AutoSize = true;
-            this.lblScala.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblScala.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblScala.ForeColor = Color.DimGray;
             this.lblScala.Location = new Point(26, 3);
             this.lblScala.Name = "lblScala";
@@ -2137,7 +2137,7 @@ namespace PanelAnchise {
             // lblMax
             // 
             this.lblMax.AutoSize = true;
-            this.lblMax.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblMax.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblMax.ForeColor = Color.DimGray;
             this.lblMax.Location = new Point(3, 26);
             this.lblMax.Name = "lblMax";
@@ -2148,7 +2148,7 @@ namespace PanelAnchise {
             // lblMin
             // 
             this.lblMin.AutoSize = true;
-            this.lblMin.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            this.lblMin.Font = new Font("Arial", 11.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblMin.ForeColor = Color.DimGray;
             this.lblMin.Location = new Point(4, 364);
             this.lblMin.Name = "lblMin";
@@ -2158,7 +2158,7 @@ namespace PanelAnchise {
             // 
             // lbl2
             // 
-            this.lbl2.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lbl2.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lbl2.ForeColor = Color.DimGray;
             this.lbl2.Location = new Point(129, 338);
             this.lbl2.Margin = new Padding(0);
@@ -2170,7 +2170,7 @@ namespace PanelAnchise {
             // 
             // lbl1
             // 
-            this.lbl1.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lbl1.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lbl1.ForeColor = Color.DimGray;
             this.lbl1.Location = new Point(129, 353);
             this.lbl1.Margin = new Padding(0);
@@ -2182,7 +2182,7 @@ namespace PanelAnchise {
             // 
             // lbl5
             // 
-            this.lbl5.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lbl5.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lbl5.ForeColor = Color.DimGray;
             this.lbl5.Location = new Point(129, 293);
             this.lbl5.Margin = new Padding(0);
@@ -2194,7 +2194,7 @@ namespace PanelAnchise {
             // 
             // lbl4
             // 
-            this.lbl4.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lbl4.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lbl4.ForeColor = Color.DimGray;
             this.lbl4.Location = new Point(129, 308);
             this.lbl4.Margin = new Padding(0);
@@ -2206,7 +2206,7 @@ namespace PanelAnchise {
             // 
             // lbl3
             // 
-            this.lbl3.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            this.lbl3.Font = new Font("Arial Narrow", 6.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.lbl3.ForeColor = Color.DimGray;
             this.lbl3.Location = new Point(129, 323);
             this.lbl3.Margin = new Padding(0);
