@@ -190,10 +190,10 @@ namespace PanelAnchise
                                         // - CleanAir from being zero when both start at zero.
                                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent == 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent = 4000;
                                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent == 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent = 20000;
-                                        decimal CleanAir = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent;
-                                        decimal FullScaleValue = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent;
-                                        decimal MaxValue = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MaxValue;
-                                        decimal MinValue = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MinValue;
+                                        decimal CleanAir = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent;
+                                        decimal FullScaleValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent;
+                                        decimal MaxValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MaxValue;
+                                        decimal MinValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MinValue;
                                         Soglia5a = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0];
                                         Soglia4a = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1];
                                         Soglia3a = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2];
@@ -293,10 +293,10 @@ namespace PanelAnchise
                                         {
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent == 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent = 4000;
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent == 0) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent = 20000;
-                                            decimal CleanAir = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent;
-                                            decimal FullScaleValue = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent;
-                                            decimal MaxValue = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MaxValue;
-                                            decimal MinValue = (decimal)_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MinValue;
+                                            decimal CleanAir = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.CleanAirCurrent;
+                                            decimal FullScaleValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.FullScaleCurrent;
+                                            decimal MaxValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MaxValue;
+                                            decimal MinValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].NewIOPrg.Current.MinValue;
                                             Soglia5a = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0];
                                             Soglia4a = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1];
                                             Soglia3a = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2];

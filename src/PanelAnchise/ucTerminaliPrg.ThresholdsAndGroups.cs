@@ -29,18 +29,18 @@ namespace PanelAnchise
                 case 0:
                     // Non-gas modes store the raw control values. Convert.ToUInt16 rounds to an
                     // integer and throws if a value is negative or above 65535.
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = (decimal)Convert.ToUInt16(uc_soglie.nud1.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = (decimal)Convert.ToUInt16(uc_soglie.nud2.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = (decimal)Convert.ToUInt16(uc_soglie.nud3.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = (decimal)Convert.ToUInt16(uc_soglie.nud4.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = (decimal)Convert.ToUInt16(uc_soglie.nud5.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = Convert.ToUInt16(uc_soglie.nud1.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = Convert.ToUInt16(uc_soglie.nud2.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = Convert.ToUInt16(uc_soglie.nud3.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = Convert.ToUInt16(uc_soglie.nud4.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = Convert.ToUInt16(uc_soglie.nud5.Value);
                     break;
                 case 4:
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = (decimal)Convert.ToUInt16(uc_soglie.nud1.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = (decimal)Convert.ToUInt16(uc_soglie.nud2.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = (decimal)Convert.ToUInt16(uc_soglie.nud3.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = (decimal)Convert.ToUInt16(uc_soglie.nud4.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = (decimal)Convert.ToUInt16(uc_soglie.nud5.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = Convert.ToUInt16(uc_soglie.nud1.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = Convert.ToUInt16(uc_soglie.nud2.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = Convert.ToUInt16(uc_soglie.nud3.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = Convert.ToUInt16(uc_soglie.nud4.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = Convert.ToUInt16(uc_soglie.nud5.Value);
                     break;
 
                 //// GAS
@@ -89,11 +89,11 @@ namespace PanelAnchise
                     {
                         // In mA mode the entered values are already currents and are stored as
                         // whole numbers in reverse order, nud1 into Threshold[4].
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = (decimal)Convert.ToUInt16(uc_soglie.nud1.Value);
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = (decimal)Convert.ToUInt16(uc_soglie.nud2.Value);
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = (decimal)Convert.ToUInt16(uc_soglie.nud3.Value);
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = (decimal)Convert.ToUInt16(uc_soglie.nud4.Value);
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = (decimal)Convert.ToUInt16(uc_soglie.nud5.Value);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = Convert.ToUInt16(uc_soglie.nud1.Value);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = Convert.ToUInt16(uc_soglie.nud2.Value);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = Convert.ToUInt16(uc_soglie.nud3.Value);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = Convert.ToUInt16(uc_soglie.nud4.Value);
+                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = Convert.ToUInt16(uc_soglie.nud5.Value);
                     }
                     // PPM --> Converto in mA
                     else
@@ -152,11 +152,11 @@ namespace PanelAnchise
                 case 7:
                 case 8:
                 case 9:
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = (decimal)Convert.ToUInt16(uc_soglie.nud1.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = (decimal)Convert.ToUInt16(uc_soglie.nud2.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = (decimal)Convert.ToUInt16(uc_soglie.nud3.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = (decimal)Convert.ToUInt16(uc_soglie.nud4.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = (decimal)Convert.ToUInt16(uc_soglie.nud5.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = Convert.ToUInt16(uc_soglie.nud1.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = Convert.ToUInt16(uc_soglie.nud2.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = Convert.ToUInt16(uc_soglie.nud3.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = Convert.ToUInt16(uc_soglie.nud4.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = Convert.ToUInt16(uc_soglie.nud5.Value);
                     break;
 
                 case 10:
@@ -166,11 +166,11 @@ namespace PanelAnchise
                 case 14:
                 case 15:
                 case 16:
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = (decimal)Convert.ToUInt16(uc_soglie.nud1.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = (decimal)Convert.ToUInt16(uc_soglie.nud2.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = (decimal)Convert.ToUInt16(uc_soglie.nud3.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = (decimal)Convert.ToUInt16(uc_soglie.nud4.Value);
-                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = (decimal)Convert.ToUInt16(uc_soglie.nud5.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[4] = Convert.ToUInt16(uc_soglie.nud1.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[3] = Convert.ToUInt16(uc_soglie.nud2.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[2] = Convert.ToUInt16(uc_soglie.nud3.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[1] = Convert.ToUInt16(uc_soglie.nud4.Value);
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].TerminalPrg[indiceCommonline].Threshold[0] = Convert.ToUInt16(uc_soglie.nud5.Value);
 
                     break;
             }
