@@ -641,10 +641,10 @@ namespace PanelAnchise
             else
             {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].ActionIdx = 0;
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Enabled = (byte)0;
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Now = (byte)0;
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Period = (byte)0;
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Delay = (byte)0;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Enabled = 0;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Flag.Now = 0;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Period = 0;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].PeriodicAction[oldRow].Delay = 0;
             }
         }
 
