@@ -491,7 +491,7 @@ namespace PanelAnchise
                             SourceRow[0] = value;
                             // The display text adds the 1-based terminal number to the stored
                             // label.
-                            SourceRow[1] = (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[(int)j].CommonLinePrg.Label + " " + (j + 1));
+                            SourceRow[1] = (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[j].CommonLinePrg.Label + " " + (j + 1));
                             Source.Tables[0].Rows.Add(SourceRow);
 
                         }
@@ -689,7 +689,7 @@ namespace PanelAnchise
                         {
                             SourceRow = new Object[2];
                             SourceRow[0] = value;
-                            SourceRow[1] = (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[(int)j].CommonLinePrg.Label + " " + (j + 1));
+                            SourceRow[1] = (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[j].CommonLinePrg.Label + " " + (j + 1));
                             Source.Tables[0].Rows.Add(SourceRow);
 
                         }
@@ -762,7 +762,7 @@ namespace PanelAnchise
                         {
                             SourceRow = new Object[2];
                             SourceRow[0] = value;
-                            SourceRow[1] = (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[(int)j].CommonLinePrg.Label + " " + (j + 1));
+                            SourceRow[1] = (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].TerminalPrg[j].CommonLinePrg.Label + " " + (j + 1));
                             Source.Tables[0].Rows.Add(SourceRow);
 
                         }
