@@ -602,7 +602,7 @@ namespace PanelAnchise
             this.lwUser.BackgroundImageTiled = true;
             this.lwUser.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.lwUser.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lwUser.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lwUser.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lwUser.ForeColor = System.Drawing.Color.White;
             this.lwUser.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
             this.lwUser.HideSelection = false;
@@ -664,7 +664,7 @@ namespace PanelAnchise
             // txtDigit
             // 
             this.txtDigit.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtDigit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtDigit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtDigit.Location = new System.Drawing.Point(535, 71);
             this.txtDigit.MaxLength = 5;
             this.txtDigit.Name = "txtDigit";
@@ -692,7 +692,7 @@ namespace PanelAnchise
             // lblDigit
             // 
             this.lblDigit.BackColor = System.Drawing.Color.Transparent;
-            this.lblDigit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblDigit.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblDigit.ForeColor = System.Drawing.Color.DimGray;
             this.lblDigit.Location = new System.Drawing.Point(417, 69);
             this.lblDigit.Name = "lblDigit";
@@ -705,7 +705,7 @@ namespace PanelAnchise
             // 
             this.cmbLevel.BackColor = System.Drawing.Color.White;
             this.cmbLevel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbLevel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbLevel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.cmbLevel.ForeColor = System.Drawing.Color.Black;
             this.cmbLevel.FormattingEnabled = true;
             this.cmbLevel.Items.AddRange(new object[] {
@@ -724,7 +724,7 @@ namespace PanelAnchise
             // lblLevel
             // 
             this.lblLevel.BackColor = System.Drawing.Color.Transparent;
-            this.lblLevel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLevel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLevel.ForeColor = System.Drawing.Color.DimGray;
             this.lblLevel.Location = new System.Drawing.Point(96, 67);
             this.lblLevel.Name = "lblLevel";
@@ -736,7 +736,7 @@ namespace PanelAnchise
             // txtPassword
             // 
             this.txtPassword.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtPassword.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPassword.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtPassword.Location = new System.Drawing.Point(535, 30);
             this.txtPassword.MaxLength = 20;
             this.txtPassword.Name = "txtPassword";
@@ -764,7 +764,7 @@ namespace PanelAnchise
             // lblUsername
             // 
             this.lblUsername.BackColor = System.Drawing.Color.Transparent;
-            this.lblUsername.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblUsername.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblUsername.ForeColor = System.Drawing.Color.DimGray;
             this.lblUsername.Location = new System.Drawing.Point(96, 28);
             this.lblUsername.Name = "lblUsername";
@@ -776,7 +776,7 @@ namespace PanelAnchise
             // lblPassword
             // 
             this.lblPassword.BackColor = System.Drawing.Color.Transparent;
-            this.lblPassword.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPassword.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPassword.ForeColor = System.Drawing.Color.DimGray;
             this.lblPassword.Location = new System.Drawing.Point(417, 28);
             this.lblPassword.Name = "lblPassword";
@@ -788,7 +788,7 @@ namespace PanelAnchise
             // txtUsername
             // 
             this.txtUsername.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.txtUsername.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtUsername.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.txtUsername.Location = new System.Drawing.Point(199, 30);
             this.txtUsername.Name = "txtUsername";
             this.txtUsername.Size = new System.Drawing.Size(212, 20);
@@ -822,7 +822,7 @@ namespace PanelAnchise
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.Controls.Add(this.pnlMain);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "ucUsers";
             this.Padding = new System.Windows.Forms.Padding(0, 20, 0, 0);
