@@ -3612,7 +3612,7 @@ namespace PanelAnchise
             this.dgZone.BorderStyle = System.Windows.Forms.BorderStyle.None;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.Transparent;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.White;
@@ -3621,7 +3621,7 @@ namespace PanelAnchise
             this.dgZone.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle2.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -3637,7 +3637,7 @@ namespace PanelAnchise
             this.dgZone.ReadOnly = true;
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.Color.DimGray;
-            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             dataGridViewCellStyle3.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -3720,7 +3720,7 @@ namespace PanelAnchise
             this.btnClearFilterZone.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClearFilterZone.FlatAppearance.BorderColor = System.Drawing.Color.DimGray;
             this.btnClearFilterZone.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnClearFilterZone.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClearFilterZone.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnClearFilterZone.ForeColor = System.Drawing.Color.White;
             this.btnClearFilterZone.Location = new System.Drawing.Point(229, 0);
             this.btnClearFilterZone.Name = "btnClearFilterZone";
@@ -3734,7 +3734,7 @@ namespace PanelAnchise
             // 
             this.cmbZona.BackColor = System.Drawing.Color.White;
             this.cmbZona.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbZona.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmbZona.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.cmbZona.ForeColor = System.Drawing.Color.DimGray;
             this.cmbZona.FormattingEnabled = true;
             this.cmbZona.ItemHeight = 20;
@@ -3777,7 +3777,7 @@ namespace PanelAnchise
             // lblLegend
             // 
             this.lblLegend.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.lblLegend.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLegend.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLegend.ForeColor = System.Drawing.Color.DimGray;
             this.lblLegend.Location = new System.Drawing.Point(35, 17);
             this.lblLegend.Name = "lblLegend";
@@ -3809,9 +3809,9 @@ namespace PanelAnchise
             // 
             // lblIn
             // 
-            this.lblIn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblIn.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblIn.AutoSize = true;
-            this.lblIn.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblIn.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblIn.ForeColor = System.Drawing.Color.DimGray;
             this.lblIn.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblIn.Location = new System.Drawing.Point(8, 18);
@@ -3822,9 +3822,9 @@ namespace PanelAnchise
             // 
             // lblOut
             // 
-            this.lblOut.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblOut.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
             this.lblOut.AutoSize = true;
-            this.lblOut.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblOut.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.lblOut.ForeColor = System.Drawing.Color.DimGray;
             this.lblOut.Location = new System.Drawing.Point(8, 18);
             this.lblOut.Name = "lblOut";
@@ -3891,7 +3891,7 @@ namespace PanelAnchise
             // 
             this.lblPointCount.AutoSize = true;
             this.lblPointCount.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.lblPointCount.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblPointCount.Font = new System.Drawing.Font("Segoe UI", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblPointCount.ForeColor = System.Drawing.Color.Crimson;
             this.lblPointCount.Location = new System.Drawing.Point(154, 45);
             this.lblPointCount.Margin = new System.Windows.Forms.Padding(0);
@@ -3904,7 +3904,7 @@ namespace PanelAnchise
             // lblCount
             // 
             this.lblCount.BackColor = System.Drawing.Color.Crimson;
-            this.lblCount.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCount.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblCount.ForeColor = System.Drawing.Color.WhiteSmoke;
             this.lblCount.Location = new System.Drawing.Point(5, 41);
             this.lblCount.Name = "lblCount";
@@ -3919,7 +3919,7 @@ namespace PanelAnchise
             this.btnClearGroup.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClearGroup.FlatAppearance.BorderSize = 0;
             this.btnClearGroup.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnClearGroup.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClearGroup.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnClearGroup.ForeColor = System.Drawing.Color.DimGray;
             this.btnClearGroup.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnClearGroup.ImageIndex = 2;
@@ -3950,7 +3950,7 @@ namespace PanelAnchise
             this.btnEditName.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnEditName.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnEditName.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnEditName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnEditName.ForeColor = System.Drawing.Color.White;
             this.btnEditName.Location = new System.Drawing.Point(171, 6);
             this.btnEditName.Name = "btnEditName";
@@ -3965,7 +3965,7 @@ namespace PanelAnchise
             this.btnAddToGroup.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnAddToGroup.FlatAppearance.BorderSize = 0;
             this.btnAddToGroup.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnAddToGroup.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAddToGroup.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnAddToGroup.ForeColor = System.Drawing.Color.DimGray;
             this.btnAddToGroup.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnAddToGroup.ImageIndex = 0;
@@ -3986,7 +3986,7 @@ namespace PanelAnchise
             this.btnRemoveFromGroup.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnRemoveFromGroup.FlatAppearance.BorderSize = 0;
             this.btnRemoveFromGroup.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRemoveFromGroup.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnRemoveFromGroup.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.btnRemoveFromGroup.ForeColor = System.Drawing.Color.DimGray;
             this.btnRemoveFromGroup.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnRemoveFromGroup.ImageIndex = 1;
@@ -4005,7 +4005,7 @@ namespace PanelAnchise
             // 
             this.lblLabel.BackColor = System.Drawing.Color.WhiteSmoke;
             this.lblLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.lblLabel.ForeColor = System.Drawing.Color.DimGray;
             this.lblLabel.Location = new System.Drawing.Point(5, 5);
             this.lblLabel.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -4057,7 +4057,7 @@ namespace PanelAnchise
             this.btnChangeModeView.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnChangeModeView.FlatAppearance.BorderSize = 0;
             this.btnChangeModeView.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnChangeModeView.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnChangeModeView.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.btnChangeModeView.ForeColor = System.Drawing.Color.White;
             this.btnChangeModeView.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
             this.btnChangeModeView.Location = new System.Drawing.Point(8, 8);
@@ -4284,7 +4284,7 @@ namespace PanelAnchise
             this.AutoScroll = true;
             this.BackColor = System.Drawing.Color.DimGray;
             this.Controls.Add(this.pnlMain);
-            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.ForeColor = System.Drawing.Color.White;
             this.Name = "ucWizardGruppi";
             this.Size = new System.Drawing.Size(800, 600);
