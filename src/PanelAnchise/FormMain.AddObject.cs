@@ -219,7 +219,7 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Repeater[0].Flag.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[clusterIndex].Nodo[1].Repeater[0].Flag.Enrolled, (byte)0, true);
                             _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[1].HornetGateway = 1;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].IPAddress = ip;
-                            _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].TipoComm = 2;
+                            _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].TipoComm = (int)AnchiseTipoComm.Tcp;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].SerialeLocale.NumPorta = port;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].hornetGateway = false;
                             break;
@@ -296,7 +296,7 @@ namespace PanelAnchise
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].LedModule[0].BoardCfg.Position = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].LedModule[0].HasPrinter = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].IPAddress = ip;
-                                _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].TipoComm = 2;
+                                _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].TipoComm = (int)AnchiseTipoComm.Tcp;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].SerialeLocale.NumPorta = port;
                                 _Ram_Globale.LanCluster[clusterIndex].IsRepeater = false;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].hornetGateway = false;

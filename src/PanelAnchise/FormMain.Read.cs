@@ -74,12 +74,12 @@ namespace PanelAnchise
                     // the address and port typed in the ucIFAMEVAC control. It writes straight
                     // into the node's IAS channel record, which stays changed until the restore in
                     // the ucIFAMEVAC case.
-                    if (panelMainDock.Tag.ToString() == "ucIFAMEVAC" && NumSezione == 60)
+                    if (panelMainDock.Tag.ToString() == "ucIFAMEVAC" && NumSezione == YS.CMD_PRG_AUDIO_FILES)
                     {
                         ucIFAMEVAC uc = (ucIFAMEVAC)panelMainDock.Controls.Find("ucIFAMEVAC", true)[0];
                         _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = uc.txtIp.Text;
                         _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = uc.txtCommPort.Text;
-                        _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = 2;
+                        _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = (int)AnchiseTipoComm.Tcp;
                     }
 
                     //Forzatura UsaIas
@@ -593,7 +593,7 @@ namespace PanelAnchise
                                 // summary. BACnet is tried only if Onvif succeeded. With type 4
                                 // the Onvif and BACnet panels are only loaded from the read data,
                                 // and only when the read succeeded.
-                                if (_Comm._myCanale.TipoComm != 4)
+                                if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud)
                                 {
                                     if (uc.LeggiOnvifCamera())
                                     {
@@ -614,7 +614,7 @@ namespace PanelAnchise
                             case "ucLanCcom":
                                 Letto = _Comm.Read(32, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), indexModuloGate, ref lblReW);
                                 ucLanCcom ucCcom = (ucLanCcom)panelMainDock.Controls.Find("ucLanCcom", true)[0];
-                                if (_Comm._myCanale.TipoComm != 4)
+                                if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud)
                                 {
                                     // The Onvif and BACnet reads run only when
                                     // CCOMLocalPrg.Presence is 3.

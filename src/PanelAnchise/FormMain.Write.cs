@@ -72,12 +72,12 @@ namespace PanelAnchise
 					// Sections 60 and 63 of ucIFAMEVAC go out over the IP and port typed in the
 					// view, forced to TipoComm 2. This change is made to the stored IAS channel
 					// itself, not to a copy, so the branch at 393 must put back the saved values.
-					if (panelMainDock.Tag.ToString() == "ucIFAMEVAC" && (NumSezione == 60 || NumSezione == 63))
+					if (panelMainDock.Tag.ToString() == "ucIFAMEVAC" && (NumSezione == YS.CMD_PRG_AUDIO_FILES || NumSezione == (int)Main_Anchise.ESPerazioni.SCRIVI_MESSAGES))
 					{
 						ucIFAMEVAC ucIFAMEVAC = (ucIFAMEVAC)panelMainDock.Controls.Find("ucIFAMEVAC", true)[0];
 						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = ucIFAMEVAC.txtIp.Text;
 						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = ucIFAMEVAC.txtCommPort.Text;
-						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = 2;
+						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = (int)AnchiseTipoComm.Tcp;
 					}
 					bool ultraWithFpam = false;
 					// For the cluster view, ultraWithFpam records whether any present node in any present
@@ -433,9 +433,9 @@ namespace PanelAnchise
 							// Section 63 writes section 60 for the single item A[9], as a
 							// half-open range [A[9], A[9]+1). Any other non-zero section is
 							// written with arguments 0 and 60. A section of 0 writes section 62.
-							if (NumSezione == 63)
+							if (NumSezione == (int)Main_Anchise.ESPerazioni.SCRIVI_MESSAGES)
 							{
-								scritto = _Comm.Write(60, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[9]), Convert.ToByte(A[9] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
+								scritto = _Comm.Write(YS.CMD_PRG_AUDIO_FILES, ref _Ram_Globale, ref pbbReW, Convert.ToByte(A[9]), Convert.ToByte(A[9] + 1), 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), gatewayNode, ref lblReW);
 							}
 							else if (NumSezione != 0)
 							{
@@ -1089,7 +1089,7 @@ namespace PanelAnchise
 							// form values into the data. A failed ONVIF write skips BACnet
 							// entirely. A failed BACnet write adds "falseBacnet" to the failure
 							// list.
-							if (_Comm._myCanale.TipoComm != 4)
+							if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud)
 							{
 								if (ucLan.ScriviOnvifCamera())
 								{
@@ -1132,7 +1132,7 @@ namespace PanelAnchise
 							// The ONVIF and BACnet writes for CCom run only when Presence is 3 and
 							// TipoComm is not 4. Unlike ucLan, when they are skipped the form is
 							// not copied into the data.
-							if (_Comm._myCanale.TipoComm != 4 && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].CCCom.CCOMLocalPrg.Presence == 3)
+							if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].CCCom.CCOMLocalPrg.Presence == (byte)GC.CCOM_PRESENCE_TYPE.CCT_ACLVE)
 							{
 								if (ucLanCcom.ScriviOnvifCamera())
 								{
