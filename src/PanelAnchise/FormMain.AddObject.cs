@@ -108,7 +108,7 @@ namespace PanelAnchise
                 int nodiContati = 0;
                 int lun1Pos = 1;
                 // Node slots run from 1 to 48 within cluster A[0]. Slot 0 is never used.
-                while (lun1Pos < 49)
+                while (lun1Pos < (int)eNodo.TABELLANODI)
                 {
                     if (!_Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IsPresente)
                     {
@@ -247,7 +247,7 @@ namespace PanelAnchise
                         // The scan starts at the current node index A[1], not at 1. Each slot
                         // visited gets its cluster program entry set up until the first free node
                         // is found, and only that node is added.
-                        for (int nodoIndex = A[1]; nodoIndex < 49; ++nodoIndex)
+                        for (int nodoIndex = A[1]; nodoIndex < (int)eNodo.TABELLANODI; ++nodoIndex)
                         {
                             AnchiseGeneral.inizializzaClusterPrg(ref _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[nodoIndex].ClusterPrg[clusterIndex], _DatiGlobali);
                             if (!_Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].IsPresente)
@@ -312,7 +312,7 @@ namespace PanelAnchise
             {
                 int nodiContati = 0;
                 int lun1Pos = 1;
-                while (lun1Pos < 49)
+                while (lun1Pos < (int)eNodo.TABELLANODI)
                 {
                     if (!_Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IsPresente)
                     {
@@ -390,7 +390,7 @@ namespace PanelAnchise
                         // The node scan starts at the current node index A[1]. Only the first free
                         // node in the first free cluster is added.
                         int lun1Pos = A[1];
-                        while (lun1Pos < 49)
+                        while (lun1Pos < (int)eNodo.TABELLANODI)
                         {
                             AnchiseGeneral.inizializzaClusterPrg(ref _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[lun1Pos].ClusterPrg[clusterIndex], _DatiGlobali);
                             if (!_Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].IsPresente)

@@ -196,7 +196,7 @@ namespace PanelAnchise
                     // whether or not node 1 is present. Nodo and NetworkPrg must have at least 49
                     // entries.
                     Byte indexModuloGate = 1;
-                    for (int i = 0; i < 49; i++)
+                    for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
                     {
 
                         if (_Ram_Globale.LanCluster[A[0]].Nodo[i].IsPresente)
