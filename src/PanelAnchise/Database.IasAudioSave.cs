@@ -317,7 +317,7 @@ namespace PanelAnchise
 
                 // Every pass builds a new command object, and the insert runs once per zone.
                 // Saving one node therefore means 1000 round trips to the database.
-                for (int mi = 0; mi < 1000; mi++)
+                for (int mi = 0; mi < MAX_NUM_AUDIO_ZONES; mi++)
                 {
                     strSql = "";
                     strSql += "INSERT INTO [AUDIO_ZONE] ([ID_SOLUZIONE], [ID_CLUSTER], [ID_NODO], [ID_AUDIO_ZONE], [LABEL], [AS1_E_PANEL], [AS1_E_MSG], [AS1_A_PANEL], [AS1_A_MSG], [AS1_S_PANEL], [AS1_S_MSG], [AS2_E_PANEL], [AS2_E_MSG], [AS2_A_PANEL], [AS2_A_MSG], [AS2_S_PANEL], [AS2_S_MSG]";

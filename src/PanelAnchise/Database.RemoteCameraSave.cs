@@ -347,7 +347,7 @@ namespace PanelAnchise
                 // Every one of the 1000 slots is written, empty or not, so SnapshotInfo must hold
                 // at least 1000 entries. A shorter array throws part way through, and the rows
                 // already inserted stay in the table after the delete.
-                for (int i = 0; i < 1000; i++)
+                for (int i = 0; i < MAX_SNAPSHOT_ENTRY; i++)
                 {
                     sQuery = "";
                     sQuery += "INSERT INTO [SNAPSHOTINFO] ([ID_SOLUZIONE], [ID_CLUSTER], [ID_NODO], [ID_SNAPSHOTINFO], [IP],";

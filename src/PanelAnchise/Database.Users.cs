@@ -94,7 +94,7 @@ namespace PanelAnchise
                     cmd = null;
                     // --- Fine Sezione DELETE ---
 
-                    for (int i = 0; i < 1000; i++)
+                    for (int i = 0; i < MAX_NUM_USER; i++)
                     {
                         if (RamGlobale.User[i].isPresent)
                         {

@@ -245,7 +245,7 @@ namespace PanelAnchise
                 cmd = new OleDbCommand();
                 cmd.Connection = miaConn;
 
-                for (int i = 0; i < 1000; i++)
+                for (int i = 0; i < MAX_NUM_ZONE; i++)
                 {
                     sql = "";
                     sql += "INSERT INTO [ZONA] ([ID_SOLUZIONE], [ID_CLUSTER], [ID_NODO], [ID_ZONA], [LABEL], [PREALARMTIME], [RECOGNIZETIME], [TWOPREALARMFORCEALARM], [CORRELATIONTYPEB], [BYPASSZONE], [CLEARAIR]) values (";
@@ -324,7 +324,7 @@ namespace PanelAnchise
                 cmd = new OleDbCommand();
                 cmd.Connection = miaConn;
 
-                for (int i = 0; i < 1000; i++)
+                for (int i = 0; i < MAX_NUM_GROUP; i++)
                 {
                     sql = "";
                     sql += "INSERT INTO [GROUP] ([ID_SOLUZIONE], [ID_CLUSTER], [ID_NODO], [ID_GRUPPO], [LABEL], [ACTIVATIONTIME], [DEACTIVATIONTIME], [AUTOALARMDELAY], [HORNETGROUP], [CLUSTERGROUP], [ENABLED], [FORCE_DEACTIVATION], [LAMPFUNCTEST], [LAMPBATTTEST], [LAMPRESTMODE], [LAMPDIMMER], [DIMMING], [PROTECTED], [EVACSCENARIO], [LOGICMODE], [DOORHOLDER]) values (";
