@@ -498,7 +498,7 @@ namespace PanelAnchise
 
                                 // Only groups with at least one input or output member are listed,
                                 // out of 1000 slots per panel.
-                                for (int iGroup = 0; iGroup < 1000; iGroup++)
+                                for (int iGroup = 0; iGroup < AnchiseGeneral.MAX_NUM_GROUP; iGroup++)
                                 {
                                     if (_Ram_Globale.LanCluster[iCluster].Nodo[iNodo].MyGrupList[iGroup].GroupIN.Count > 0 || _Ram_Globale.LanCluster[iCluster].Nodo[iNodo].MyGrupList[iGroup].GroupOUT.Count > 0)
                                     {
@@ -530,7 +530,7 @@ namespace PanelAnchise
                                 worksheet_Zones.Cells[rowCount_W6, 6] = iCluster + 1;
                                 rowCount_W6 += 1;
                                 // All 1000 zone slots are written per panel, labelled or not.
-                                for (int iZone = 0; iZone < 1000; iZone++)
+                                for (int iZone = 0; iZone < AnchiseGeneral.MAX_NUM_ZONE; iZone++)
                                 {
                                     worksheet_Zones.Cells[rowCount_W6, 1] = iZone + 1;
                                     worksheet_Zones.Cells[rowCount_W6, 2] = iNodo;

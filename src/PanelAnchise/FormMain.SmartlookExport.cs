@@ -356,7 +356,7 @@ namespace PanelAnchise
 
 
                             //zone audio
-                            for (int j = 0; j < 1000; j++)
+                            for (int j = 0; j < AnchiseGeneral.MAX_NUM_AUDIO_ZONES; j++)
                             {
                                 // There are 1000 audio zones at 130000 + j * 10, so 130000 to
                                 // 139990. Every zone gets a row whatever its label holds.
@@ -843,7 +843,7 @@ namespace PanelAnchise
                         else
                         {
                             //zone dei moduli loop
-                            for (int j = 0; j < 1000; j++)
+                            for (int j = 0; j < AnchiseGeneral.MAX_NUM_ZONE; j++)
                             {
 
                                 valori = new object[3];
