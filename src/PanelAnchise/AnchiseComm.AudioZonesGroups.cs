@@ -515,7 +515,7 @@ namespace PanelAnchise
                 bool Pagina = HowManyPanel == 0 ? false : true;
                 HowManyPanel = Convert.ToByte(HowManyPanel == 0 ? 1 : HowManyPanel);
                 // 50 sectors times 145 bytes is 7250, the same size ScriviAudioSector sends.
-                var Messaggio = new byte[50 * 145];
+                var Messaggio = new byte[50 * AnchiseGeneral.AUDIOSECTORSTRUCT_SIZE];
                 if (DaHornetGateway)
                     _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;
                 else
@@ -557,7 +557,7 @@ namespace PanelAnchise
 
                 // Starts at FromPanel, with y set to the start of that sector's record, so the
                 // sector index and the buffer offset line up.
-                y = FromPanel * 145;
+                y = FromPanel * AnchiseGeneral.AUDIOSECTORSTRUCT_SIZE;
                 for (int z = FromPanel, loopTo = Quanti - 1; z <= loopTo; z++)
                 {
                     Risposta &= x >= Messaggio.Length;
@@ -621,7 +621,7 @@ namespace PanelAnchise
 
                 i = MappaRam.AudioSectorPrg;
 
-                y = FromPanel * 145;
+                y = FromPanel * AnchiseGeneral.AUDIOSECTORSTRUCT_SIZE;
                 for (int z = FromPanel, loopTo = Quanti - 1; z <= loopTo; z++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioSector[z].Label, ref Messaggio, y);

@@ -55,7 +55,7 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
                 // Records sit back to back from Bes3Prg with a 558-byte stride, e.g. FromPanel 3
                 // starts at Bes3Prg + 1674.
-                FromByte = (MappaRam.Bes3Prg + ((uint)FromPanel * 558));
+                FromByte = (MappaRam.Bes3Prg + ((uint)FromPanel * AnchiseGeneral.BESSMODULESTRUCT_SIZE));
                 // A one-byte LongBuffer means there is no cached memory image, so the data is read
                 // live from the panel. Otherwise it is copied out of the image.
                 if (this.LongBuffer.Length == 1)
@@ -71,7 +71,7 @@ namespace PanelAnchise
                     // The copy offset steps by 558 per FromPanel, as in panel memory. The copy
                     // always fills the whole buffer, so MemLetta reports a complete
                     // read.
-                    Array.Copy(LongBuffer, shitf + (long)FromPanel * 558, parametri, 0, parametri.Length);
+                    Array.Copy(LongBuffer, shitf + (long)FromPanel * AnchiseGeneral.BESSMODULESTRUCT_SIZE, parametri, 0, parametri.Length);
                     MemLetta = parametri.Length;
                 }
                 for (int k = FromPanel; k < TotPanel; k++)
@@ -212,7 +212,7 @@ namespace PanelAnchise
                 // The address is computed from FromPanel once, because all the encoded records are
                 // sent contiguously from that point.
                 uint FromByte = 0;
-                FromByte = MappaRam.Bes3Prg + (Convert.ToUInt32(FromPanel) * 558);
+                FromByte = MappaRam.Bes3Prg + (Convert.ToUInt32(FromPanel) * AnchiseGeneral.BESSMODULESTRUCT_SIZE);
                 // The write counts as successful only if ScriviPacketStruct reports more than zero
                 // bytes written.
                 ris &= ScriviPacketStruct(parametri, FromByte, Convert.ToUInt16(myMemRead)) > 0;
@@ -269,7 +269,7 @@ namespace PanelAnchise
                 {
                     myMemRead = 0;
                     // In panel memory, block k sits at ExtinguishPrg + k * 1052.
-                    FromByte = (MappaRam.ExtinguishPrg + ((uint)k * 1052));
+                    FromByte = (MappaRam.ExtinguishPrg + ((uint)k * AnchiseGeneral.EXTINGUISHMODULESTRUCT_SIZE));
                     // A one-byte LongBuffer means no cached image, so the block is read live from
                     // the panel.
                     if (this.LongBuffer.Length == 1)
@@ -284,7 +284,7 @@ namespace PanelAnchise
                         uint shitf = MappaRam.ExtinguishPrg - MappaRam.LoopModulePrg;
                         // In the cached image, the block offset steps by the same 1052-byte
                         // stride per k.
-                        Array.Copy(LongBuffer, shitf + (long)k * 1052, parametri, 0, parametri.Length);
+                        Array.Copy(LongBuffer, shitf + (long)k * AnchiseGeneral.EXTINGUISHMODULESTRUCT_SIZE, parametri, 0, parametri.Length);
                         MemLetta = parametri.Length;
                     }
                     // Decoding only happens if the whole block arrived. A short read returns false

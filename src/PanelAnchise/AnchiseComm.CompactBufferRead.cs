@@ -165,13 +165,13 @@ namespace PanelAnchise {
                     // newer common line.
                     if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA")
                     {
-                        bufferIndex = 10 + (loopIndex + 1) * 14556;
+                        bufferIndex = 10 + (loopIndex + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE;
                     }
                     else
                     {
-                        bufferIndex = (loopIndex + 1) * 14556;
+                        bufferIndex = (loopIndex + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE;
                         if (newCommonLine)
-                            bufferIndex = (loopIndex + 1) * 15038;
+                            bufferIndex = (loopIndex + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW;
                     }
                 }
                 // Offset and bufferIndex are reset before each section. Every section then takes its
@@ -606,7 +606,7 @@ namespace PanelAnchise {
                     equationCount = 64;
                 // Each equation is 432 bytes: a 20-byte label, 100 four-byte items and 12 bytes of
                 // tail. That gives 27648 bytes for 64 equations and 110592 for 256.
-                Buffer = new byte[432 * equationCount];
+                Buffer = new byte[AnchiseGeneral.EQUATIONSTRUCT_SIZE * equationCount];
                 Array.Copy(LongBuffer, Offset, Buffer, 0, Buffer.Length);
             
                 for (int index3 = 0; index3 < equationCount; ++index3)

@@ -179,16 +179,16 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA")
                 {
                     if (!_IsNewCommonLine)
-                        CallSvilCont = 10 + ((nBoard + 1) * 14556); // DIM_STRUCT_LOOP_PRG_BASIC
+                        CallSvilCont = 10 + ((nBoard + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE); // DIM_STRUCT_LOOP_PRG_BASIC
                     else
-                        CallSvilCont = 10 + ((nBoard + 1) * 15038); // DIM_STRUCT_LOOP_PRG
+                        CallSvilCont = 10 + ((nBoard + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW); // DIM_STRUCT_LOOP_PRG
                 }
                 else
                 {
                     if (!_IsNewCommonLine)
-                        CallSvilCont = (nBoard + 1) * 14556; // DIM_STRUCT_LOOP_PRG_BASIC
+                        CallSvilCont = (nBoard + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE; // DIM_STRUCT_LOOP_PRG_BASIC
                     else
-                        CallSvilCont = (nBoard + 1) * 15038; // DIM_STRUCT_LOOP_PRG
+                        CallSvilCont = (nBoard + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW; // DIM_STRUCT_LOOP_PRG
                 }
                 #endregion
             }

@@ -687,7 +687,7 @@ namespace PanelAnchise
                     // Cnt restarts for every module, because offsets are relative to the record.
                     Cnt = 0;
                     // For example, module 2 starts 232 bytes past FFTModulePrg.
-                    Addr = MappaRam.FFTModulePrg + (uint)(Ub * 116);
+                    Addr = MappaRam.FFTModulePrg + (uint)(Ub * AnchiseGeneral.IFAMFFTSTRUCT_SIZE);
                     if (LongBuffer.Length == 1)
                     {
                         lettibyte = LeggiPacketStructIAS(ref Param, Addr, Convert.ToUInt32(Param.Length), 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
@@ -695,7 +695,7 @@ namespace PanelAnchise
                     else
                     {
                         // In the memory image, the same record is found relative to LoopModulePrg.
-                        uint Addr_Localzero = (MappaRam.FFTModulePrg - MappaRam.LoopModulePrg) + (uint)(Ub * 116);
+                        uint Addr_Localzero = (MappaRam.FFTModulePrg - MappaRam.LoopModulePrg) + (uint)(Ub * AnchiseGeneral.IFAMFFTSTRUCT_SIZE);
                         Array.Copy(LongBuffer, Addr_Localzero, Param, 0, Param.Length);
                         lettibyte = Param.Length;
                     }

@@ -48,7 +48,7 @@ namespace PanelAnchise
 
                 // The whole table is transferred in one block, whatever range is requested: 432 *
                 // 256 = 110592 bytes, or 432 * 64 = 27648 bytes.
-                byte[] FromRam = new byte[432 * lenEquation];
+                byte[] FromRam = new byte[AnchiseGeneral.EQUATIONSTRUCT_SIZE * lenEquation];
 
                 // Through a Hornet gateway, the channel targets the node's Hornet address. On a
                 // direct link, it targets panel 0.
@@ -77,7 +77,7 @@ namespace PanelAnchise
 
                 uint tmpAddr = 0;
                 int tmpLen = 0;
-                int TmpSegno = FromPanel * 432;
+                int TmpSegno = FromPanel * AnchiseGeneral.EQUATIONSTRUCT_SIZE;
                 tmpAddr = MappaRam.EquationPrg;
                 // A LongBuffer of length 1 means no bulk image is loaded, so the block is read
                 // live from the panel. Otherwise the block is sliced from LongBuffer, which starts
@@ -85,7 +85,7 @@ namespace PanelAnchise
                 // address.
                 if (LongBuffer.Length == 1)
                 {
-                    tmpLen = LeggiPacketStruct(ref FromRam, tmpAddr, Convert.ToUInt32(432 * lenEquation), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    tmpLen = LeggiPacketStruct(ref FromRam, tmpAddr, Convert.ToUInt32(AnchiseGeneral.EQUATIONSTRUCT_SIZE * lenEquation), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 }
                 else
                 {
@@ -177,7 +177,7 @@ namespace PanelAnchise
                 }
 
                 // The buffer is zero-filled; only the records of the range are sent.
-                byte[] ToRam = new byte[432 * lenEquation];
+                byte[] ToRam = new byte[AnchiseGeneral.EQUATIONSTRUCT_SIZE * lenEquation];
 
                 if (DaHornetGateway)
                 {
@@ -242,7 +242,7 @@ namespace PanelAnchise
 
                 // The records are packed from the start of ToRam and written at their own slots
                 // from EquationPrg. Success means a positive byte count was returned.
-                tmpLen = ScriviPacketStruct(ToRam, tmpAddr + (uint)(FromPanel * 432), 432 * (j - FromPanel));
+                tmpLen = ScriviPacketStruct(ToRam, tmpAddr + (uint)(FromPanel * AnchiseGeneral.EQUATIONSTRUCT_SIZE), AnchiseGeneral.EQUATIONSTRUCT_SIZE * (j - FromPanel));
                 tmpRet &= (tmpLen > 0);
 
                 return tmpRet;

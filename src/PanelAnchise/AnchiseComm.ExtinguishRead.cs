@@ -75,7 +75,7 @@ namespace PanelAnchise
                     offBuffer = 0;
                     // Panel addresses are always spaced 1052 bytes apart, whatever the buffer
                     // size. Record 2, for example, starts at ExtinguishModulePrg + 2104.
-                    offsetRam = (uint)(MappaRam.ExtinguishModulePrg + (i * 1052));
+                    offsetRam = (uint)(MappaRam.ExtinguishModulePrg + (i * AnchiseGeneral.EXTINGUISHMODULESTRUCT_SIZE));
                     // A one-byte LongBuffer means no memory image is loaded, so the record is read
                     // from the panel. Any other length means it is copied out of the image.
                     if (LongBuffer.Length == 1)

@@ -360,7 +360,7 @@ namespace PanelAnchise
                     // Records always sit 1052 bytes apart, whatever the buffer size, so compact
                     // records land at the same addresses as full ones. For example, i = 2 goes to
                     // ExtinguishModulePrg + 2104.
-                    index = MappaRam.ExtinguishModulePrg + (Convert.ToUInt32(i) * 1052);
+                    index = MappaRam.ExtinguishModulePrg + (Convert.ToUInt32(i) * AnchiseGeneral.EXTINGUISHMODULESTRUCT_SIZE);
                     // The &= keeps the loop going after a failed write, so later records are still
                     // sent and the method still returns false at the end.
                     ok &= ScriviPacketStruct(_TempStr, index, Convert.ToUInt16(_TempStr.Length)) > 0;

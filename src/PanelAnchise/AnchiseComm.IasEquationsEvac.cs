@@ -44,7 +44,7 @@ namespace PanelAnchise
                 // Each equation record is 432 bytes: a 20-byte label, 100 items of 4 bytes (400)
                 // and a 12-byte trailer. The whole table is read at once, so 256 repeaters give
                 // 110592 bytes and 64 give 27648 bytes.
-                byte[] ByteLetti = new byte[432 * NumRepeater];
+                byte[] ByteLetti = new byte[AnchiseGeneral.EQUATIONSTRUCT_SIZE * NumRepeater];
 
                 if (DaHornetGateway)
                 {
@@ -78,7 +78,7 @@ namespace PanelAnchise
                 // at LoopModulePrg.
                 if (LongBuffer.Length == 1)
                 {
-                    byte_letti = LeggiPacketStructIAS(ref ByteLetti, temp, Convert.ToUInt32(432 * NumRepeater), 0, AnchiseValori.Server.RamLocation.Tipo_Pannello.Serial, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                    byte_letti = LeggiPacketStructIAS(ref ByteLetti, temp, Convert.ToUInt32(AnchiseGeneral.EQUATIONSTRUCT_SIZE * NumRepeater), 0, AnchiseValori.Server.RamLocation.Tipo_Pannello.Serial, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 }
                 else
                 {
@@ -165,7 +165,7 @@ namespace PanelAnchise
                     }
                 }
 
-                byte[] ByteLetti = new byte[432 * NumRepeater];
+                byte[] ByteLetti = new byte[AnchiseGeneral.EQUATIONSTRUCT_SIZE * NumRepeater];
 
                 if (DaHornetGateway)
                 {
@@ -228,7 +228,7 @@ namespace PanelAnchise
                 }
                 // The full table size is always sent, whatever range was packed. Success means
                 // only that a positive byte count came back.
-                byte_letti = ScriviPacketStructIAS(ByteLetti, temp, 432 * NumRepeater, 0, AnchiseValori.Server.RamLocation.Tipo_Pannello.Serial, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
+                byte_letti = ScriviPacketStructIAS(ByteLetti, temp, AnchiseGeneral.EQUATIONSTRUCT_SIZE * NumRepeater, 0, AnchiseValori.Server.RamLocation.Tipo_Pannello.Serial, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                 Passed &= (byte_letti > 0);
 
                 return Passed;

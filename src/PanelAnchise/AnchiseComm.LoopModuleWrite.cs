@@ -260,16 +260,16 @@ namespace PanelAnchise
                                 // The next line starts at the stride plus the 10-byte header. With
                                 // the old layout the second line starts at 14566. After the second
                                 // pass the value is unused.
-                                wOffSet = 10 + ((at + 1) * 14556);
-                                if (nuovaEmissione) wOffSet = 10 + ((at + 1) * 15038);
+                                wOffSet = 10 + ((at + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE);
+                                if (nuovaEmissione) wOffSet = 10 + ((at + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW);
                             }
                             else
                             {
                                 // Without the header, lines start on exact multiples of the
                                 // stride. For example, the second line starts at 15038 with the
                                 // new layout.
-                                wOffSet = (at + 1) * 14556;
-                                if (nuovaEmissione) wOffSet = (at + 1) * 15038;
+                                wOffSet = (at + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE;
+                                if (nuovaEmissione) wOffSet = (at + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW;
                             }
                         }
 
@@ -468,7 +468,7 @@ namespace PanelAnchise
         private int ScriviUnInfoModuloLoop(ref Byte[] temp, int quale, byte panel)
         {
             UInt16 Lungh = 10;
-            int bRes = channel.WriteFrameNew((uint)(MappaRam.LoopModulePrg + (quale * 29124)), Lungh, temp, 0, 0, 0);
+            int bRes = channel.WriteFrameNew((uint)(MappaRam.LoopModulePrg + (quale * AnchiseGeneral.LOOPMODULESTRUCT_SIZE)), Lungh, temp, 0, 0, 0);
             if (bRes > 0) return Lungh; else return bRes;
         }
         #endregion

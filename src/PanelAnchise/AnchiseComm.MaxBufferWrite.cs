@@ -194,26 +194,26 @@ namespace PanelAnchise
                             // resistance thresholds. With the smaller layout, card 1 loop 0 gives
                             // 29124 + 10 + 14556 = 43690. Other models drop both the card term and
                             // the 10, so j becomes (l+1)*14556 or (l+1)*15038 for every card.
-                            j = 29124 * i;
-                            if (_PrtTipo2) j = 30088 * i;
+                            j = AnchiseGeneral.LOOPMODULESTRUCT_SIZE * i;
+                            if (_PrtTipo2) j = AnchiseGeneral.LOOPMODULESTRUCT_SIZE_NEW * i;
                             if (!_PrtTipo2)
                             {
-                                j += (10 + ((l + 1) * 14556));
+                                j += (10 + ((l + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE));
                             }
                             else
                             {
-                                j += (10 + ((l + 1) * 15038));
+                                j += (10 + ((l + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW));
                             }
                         }
                         else
                         {
-                            j = (l + 1) * 14556;
-                            if (_PrtTipo2) j = (l + 1) * 15038;
+                            j = (l + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE;
+                            if (_PrtTipo2) j = (l + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW;
                         }
                     }
 
                     //'Prosegue la solita danza da 29KB per schede loop...
-                    if (!_PrtTipo2) j = 29124 * (i + 1); else j = 30088 * (i + 1);
+                    if (!_PrtTipo2) j = AnchiseGeneral.LOOPMODULESTRUCT_SIZE * (i + 1); else j = AnchiseGeneral.LOOPMODULESTRUCT_SIZE_NEW * (i + 1);
 
                 }//'Chiude scheda loop
 
@@ -407,7 +407,7 @@ namespace PanelAnchise
                     }
 
                     //'Calcolo Indirizzo scheda NAC Successiva
-                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.NacModulePrg - MappaRam.LoopModulePrg) + (260 * (md + 1)); else idx = Convert.ToInt32(MappaRam.NacModulePrg - MappaRam.LoopModulePrg) + (268 * (md + 1));
+                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.NacModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.NACMODULESTRUCT_SIZE * (md + 1)); else idx = Convert.ToInt32(MappaRam.NacModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.NACMODULESTRUCT_SIZE_NEW * (md + 1));
                 }
                 //'Moduli PSU
                 //'SCRIVE NELLA RAM AD UNA POSIZIONE PREDEFINITA I PARAMETRI
@@ -477,12 +477,12 @@ namespace PanelAnchise
 
 
                     //'Calcolo Indirizzo scheda PSU Successiva
-                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.PSUModulePrg - MappaRam.LoopModulePrg) + (204 * (md + 1)); else
+                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.PSUModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.PSUMODULESTRUCT_SIZE * (md + 1)); else
                     {
-                        idx = Convert.ToInt32(MappaRam.PSUModulePrg - MappaRam.LoopModulePrg) + (212 * (md + 1));
+                        idx = Convert.ToInt32(MappaRam.PSUModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.PSUMODULESTRUCT_SIZE_NEW * (md + 1));
                         if (paSmartPsu)
                         {
-                            idx = Convert.ToInt32(MappaRam.PSUModulePrg - MappaRam.LoopModulePrg) + (216 * (md + 1));
+                            idx = Convert.ToInt32(MappaRam.PSUModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.PSU1000MODULESTRUCT_SIZE * (md + 1));
                         }
                     }
                 }
@@ -944,7 +944,7 @@ namespace PanelAnchise
                     }
 
 
-                    idx = Convert.ToInt32(MappaRam.LedModulePrg - MappaRam.LoopModulePrg) + (676 * (md + 1));
+                    idx = Convert.ToInt32(MappaRam.LedModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.LEDMODULESTRUCT_SIZE * (md + 1));
 
 
 
@@ -986,7 +986,7 @@ namespace PanelAnchise
                     }
 
                     //'Calcolo Indirizzo scheda RELE Successiva
-                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.ReleModulePrg - MappaRam.LoopModulePrg) + (220 * (md + 1)); else idx = Convert.ToInt32(MappaRam.ReleModulePrg - MappaRam.LoopModulePrg) + (228 * (md + 1));
+                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.ReleModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.RELEMODULESTRUCT_SIZE * (md + 1)); else idx = Convert.ToInt32(MappaRam.ReleModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.RELEMODULESTRUCT_SIZE_NEW * (md + 1));
                 }
 
 
@@ -1113,7 +1113,7 @@ namespace PanelAnchise
                     }
 
                     //'Calcolo Indirizzo scheda I/O Modules
-                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.IOModulePrg - MappaRam.LoopModulePrg) + (796 * (i + 1)); else idx = Convert.ToInt32(MappaRam.IOModulePrg - MappaRam.LoopModulePrg) + (828 * (i + 1));
+                    if (!_PrtTipo2) idx = Convert.ToInt32(MappaRam.IOModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.IO16MODULESTRUCT_SIZE * (i + 1)); else idx = Convert.ToInt32(MappaRam.IOModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.IO16MODULESTRUCT_SIZE_NEW * (i + 1));
                 }
                 // '*************** DIALER MODULE ***********
                 idx = Convert.ToInt32(MappaRam.DialModulePrg - MappaRam.LoopModulePrg);
@@ -1343,7 +1343,7 @@ namespace PanelAnchise
                     idx += 1;
                     // idx is reset from the section base on every pass, so a module always starts
                     // at base + 1052*md whatever the inner code advanced.
-                    idx = Convert.ToInt32(MappaRam.ExtinguishModulePrg - MappaRam.LoopModulePrg) + (1052 * (md + 1));
+                    idx = Convert.ToInt32(MappaRam.ExtinguishModulePrg - MappaRam.LoopModulePrg) + (AnchiseGeneral.EXTINGUISHMODULESTRUCT_SIZE * (md + 1));
                 }
 
                 //'***************************SNAPSHOT *******************************************************************************************************

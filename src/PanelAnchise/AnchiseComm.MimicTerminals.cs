@@ -24,7 +24,7 @@ namespace PanelAnchise
                 int i;
                 // Each panel record is 224 bytes: 5 inputs × 6 = 30, 32 outputs × 6 = 192, and 2
                 // buzzer bytes. 64 records make 14336 bytes.
-                byte[] B = new byte[224 * 64];
+                byte[] B = new byte[AnchiseGeneral.MIMICSTRUCT_SIZE * 64];
                 // Through a gateway, the link addresses the node's Hornet address. Otherwise it
                 // uses address 0.
                 if (DaHornetGateway)
@@ -59,7 +59,7 @@ namespace PanelAnchise
 
                 // Records are packed from offset 0 of B. The first record written is FromPanel's,
                 // and it goes to FromPanel's slot on the panel.
-                plc_add = MappaRam.MimicPrg + (uint)(FromPanel * 224);
+                plc_add = MappaRam.MimicPrg + (uint)(FromPanel * AnchiseGeneral.MIMICSTRUCT_SIZE);
                 //tutti i pannelli
                 for (i = FromPanel; i < EndPanel; i++)
                 {
@@ -113,7 +113,7 @@ namespace PanelAnchise
                 }
                 // Only the records filled above are sent, so other slots on the panel are kept.
                 // The caller must keep this size in step with the panel's memory map.
-                ovriscritto = ScriviPacketStruct(B, plc_add, (EndPanel - FromPanel) * 224);
+                ovriscritto = ScriviPacketStruct(B, plc_add, (EndPanel - FromPanel) * AnchiseGeneral.MIMICSTRUCT_SIZE);
 
                 _Err &= (ovriscritto > 0);
                 return (_Err);
@@ -340,7 +340,7 @@ namespace PanelAnchise
                 bool _Err = true;
                 bool _MultipleRead = (HowManyPanel != 0);
                 HowManyPanel = (HowManyPanel == 0) ? (byte)1 : HowManyPanel;
-                byte[] lB = new byte[71 * 120];
+                byte[] lB = new byte[71 * AnchiseGeneral.TERMSTRUCT_SIZE];
                 if (DaHornetGateway)
                 {
                     _myCanale.Panel = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Hornet.Address;

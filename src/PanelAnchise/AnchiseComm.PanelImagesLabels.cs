@@ -421,7 +421,7 @@ namespace PanelAnchise
                 {
                     // The panel stride is 4072 bytes, even when the block is 4027 or 7616 long.
                     // For example, pn 2 reads from DialModulePrg + 8144.
-                    uiAddr = (uint)(MappaRam.DialModulePrg + pn * 4072);
+                    uiAddr = (uint)(MappaRam.DialModulePrg + pn * AnchiseGeneral.DIALLERSTRUCT_SIZE);
                     // A LongBuffer of length 1 means nothing is cached, so the data is read from
                     // the panel. Otherwise the block is sliced from LongBuffer, whose offset 0
                     // corresponds to LoopModulePrg.
@@ -434,7 +434,7 @@ namespace PanelAnchise
                         UInt32 diff = MappaRam.DialModulePrg - MappaRam.LoopModulePrg;
                         // The slice must fit inside LongBuffer. If it does not, Array.Copy throws
                         // and the catch reports failure.
-                        Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
+                        Array.Copy(LongBuffer, diff + pn * AnchiseGeneral.DIALLERSTRUCT_SIZE, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }
                     //verifica ritorno corretto
@@ -556,7 +556,7 @@ namespace PanelAnchise
 
                 for (int pn = FromPanel; pn < byLimitMax; pn++)
                 {
-                    uiAddr = (uint)(MappaRam.ContactLabels + pn * 4072);
+                    uiAddr = (uint)(MappaRam.ContactLabels + pn * AnchiseGeneral.DIALLERSTRUCT_SIZE);
                     if (LongBuffer.Length == 1)
                     {
                         iRet = LeggiPacketStruct(ref bufDati, uiAddr, Convert.ToUInt32(bufDati.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
@@ -567,7 +567,7 @@ namespace PanelAnchise
                         // The cached path offsets from ContactLabels, the same place as the live
                         // read.
                         UInt32 diff = MappaRam.ContactLabels - MappaRam.LoopModulePrg;
-                        Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
+                        Array.Copy(LongBuffer, diff + pn * AnchiseGeneral.DIALLERSTRUCT_SIZE, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }
                     //verifica ritorno corretto
@@ -717,7 +717,7 @@ namespace PanelAnchise
 
                 for (int pn = FromPanel; pn < byLimitMax; pn++)
                 {
-                    uiAddr = (uint)(MappaRam.DialActionLabels + pn * 4072);
+                    uiAddr = (uint)(MappaRam.DialActionLabels + pn * AnchiseGeneral.DIALLERSTRUCT_SIZE);
                     if (LongBuffer.Length == 1)
                     {
                         iRet = LeggiPacketStruct(ref bufDati, uiAddr, Convert.ToUInt32(bufDati.Length), _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
@@ -728,7 +728,7 @@ namespace PanelAnchise
                         // As with the contact labels, the cached path slices at the DialActionLabels
                         // offset.
                         UInt32 diff = MappaRam.DialActionLabels - MappaRam.LoopModulePrg;
-                        Array.Copy(LongBuffer, diff + pn * 4072, bufDati, 0, bufDati.Length);
+                        Array.Copy(LongBuffer, diff + pn * AnchiseGeneral.DIALLERSTRUCT_SIZE, bufDati, 0, bufDati.Length);
                         iRet = bufDati.Length;
                     }
                     //verifica ritorno corretto

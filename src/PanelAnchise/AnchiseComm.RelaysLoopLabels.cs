@@ -264,13 +264,13 @@ namespace PanelAnchise
                                 // 15038 for the new layout. PRAESIDIA models add a 10-byte board
                                 // header. In the old layout, 10 + 2*14556 = 29122 fits inside
                                 // 29124.
-                                q = 10 + (c + 1) * 14556;
-                                if (_NuovoCommonLine) q = 10 + (c + 1) * 15038;
+                                q = 10 + (c + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE;
+                                if (_NuovoCommonLine) q = 10 + (c + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW;
                             }
                             else
                             {
-                                q = (c + 1) * 14556;
-                                if (_NuovoCommonLine) q = (c + 1) * 15038;
+                                q = (c + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE;
+                                if (_NuovoCommonLine) q = (c + 1) * AnchiseGeneral.LOOPMSTRUCT_SIZE_NEW;
                             }
                         }
                     }

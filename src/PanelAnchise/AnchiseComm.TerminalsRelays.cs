@@ -344,10 +344,10 @@ namespace PanelAnchise
             // terminal area of the panel memory map; the write counts as done only if the send
             // returns a positive length.
             uint i;
-            i = MappaRam.TerminalsPrg + (uint)(FromPanel * 120);
+            i = MappaRam.TerminalsPrg + (uint)(FromPanel * AnchiseGeneral.TERMSTRUCT_SIZE);
             // The & keeps ok false if it was already false; here it is the only check, so the
             // result depends only on this write.
-            ok = ok & (ScriviPacketStruct(dummyRam, i, Convert.ToInt32((FineFor - FromPanel) * 120)) > 0);
+            ok = ok & (ScriviPacketStruct(dummyRam, i, Convert.ToInt32((FineFor - FromPanel) * AnchiseGeneral.TERMSTRUCT_SIZE)) > 0);
 
             return ok;
         }
