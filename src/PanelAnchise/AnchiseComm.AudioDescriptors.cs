@@ -42,7 +42,7 @@ namespace PanelAnchise
 
                     // With channel type 4 the image bytes are embedded in the map itself, so each
                     // referenced file must exist locally or the whole load fails.
-                    if (_myCanale.TipoComm == 4)
+                    if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                     {
                         System.Drawing.Image returnImage = System.Drawing.Image.FromFile(o.ImgFileName);
                         o.FileData = AnchiseFunction.ImageToByte(returnImage);
@@ -126,7 +126,7 @@ namespace PanelAnchise
                         oObj.LinkMap = linkMap;
                         oObj.typePanel = typePanel;
 
-                        if (_myCanale.TipoComm == 4)
+                        if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                         {
                             // FileData holds one image only. When several image entries are
                             // non-empty, the last one read overwrites the earlier ones.
@@ -181,7 +181,7 @@ namespace PanelAnchise
                         lm.Rect.height = (ushort)height_;
                         lm.typePanel = typePanel;
 
-                        if (_myCanale.TipoComm == 4)
+                        if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                         {
                             // An empty image name means the element has no picture, so no file is
                             // read.
@@ -233,7 +233,7 @@ namespace PanelAnchise
                         t.Panel = pan;
                         t.typePanel = typePanel;
 
-                        if (_myCanale.TipoComm == 4)
+                        if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                         {
                             if (t.ImgFileName != "")
                             {

@@ -30,7 +30,7 @@ namespace PanelAnchise
                 bool Corretta = true;
                 // Channel type 4 is GSM, which cannot carry FTP, so the read is refused with a
                 // message.
-                if (this._myCanale.TipoComm == 4) //GSM selezionato
+                if (this._myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud) //GSM selezionato
                 {
                     System.Windows.MessageBox.Show(StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 102, true), "", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Hand);
                     return false;

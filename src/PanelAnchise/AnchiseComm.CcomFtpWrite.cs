@@ -16,7 +16,7 @@ namespace PanelAnchise
             try
             {
                 bool Return = true;
-                if (_myCanale.TipoComm == 4)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                 {
                     System.Windows.MessageBox.Show(StringheFunct.CercaStringa(322, _DatiGlobali.StringheGlobali, 102, true), "",
                                                   System.Windows.MessageBoxButton.OK,

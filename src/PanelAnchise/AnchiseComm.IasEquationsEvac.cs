@@ -495,7 +495,7 @@ namespace PanelAnchise
             pb.Maximum = Convert.ToInt32(total);
             int MaxPacket = 800;
             // Both branches leave the packet size at 800.
-            if (_myCanale.TipoComm == 2) MaxPacket = 800;
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp) MaxPacket = 800;
             channel.opt.addr = _myCanale.IPAddress;
             // Transfers of up to 800 bytes go as a single frame. Larger transfers are split into
             // 800-byte frames at consecutive addresses.
@@ -555,7 +555,7 @@ namespace PanelAnchise
 
                 pb.Maximum = total;
                 int MaxPacket = 800;
-                if (_myCanale.TipoComm == 2) MaxPacket = 800;
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp) MaxPacket = 800;
                 channel.opt.addr = _myCanale.IPAddress;
                 if (total <= MaxPacket)
                 {
@@ -636,11 +636,11 @@ namespace PanelAnchise
 
             }
             uint PacketDimension = (uint)LenPacket;
-            if (_myCanale.TipoComm == 2) PacketDimension = (uint)LenPacket;
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp) PacketDimension = (uint)LenPacket;
             channel.TimeOUTSeriale = timeOUTSeriale;
             channel.TimeOutIP = timeOUTIP;
             channel.opt.addr = _myCanale.IPAddress;
-            if (_myCanale.TipoComm == 1)//Seriale
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)//Seriale
             {
                 // The sizes 600000 and 700000 mark a bulk image read. On serial, the port is
                 // flushed and closed, with a short pause, before the long-buffer reads begin.

@@ -124,7 +124,7 @@ namespace PanelAnchise
                         // With communication type 1 the channel is closed and reopened, so each
                         // cluster starts on a fresh connection using the settings that were just
                         // assigned. The open result is not checked.
-                        if (_myCanale.TipoComm == 1)
+                        if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)
                         {
                             channel.close();
                             int apri = channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
@@ -326,7 +326,7 @@ namespace PanelAnchise
                                                     NoLegge.LanCluster[k].CanaleNodoIAS[i + 1].IPAddress = MyIp;
                                                     NoLegge.LanCluster[k].CanaleNodoIAS[i + 1].SerialeLocale.NumPorta = NoLegge.LanCluster[k].Nodo[i + 1].NetWorkIASPrg.MyPort.ToString();
                                                     if (MyIp != "0.0.0.0")
-                                                        NoLegge.LanCluster[k].CanaleNodoIAS[i + 1].TipoComm = 2;
+                                                        NoLegge.LanCluster[k].CanaleNodoIAS[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                 }
 
 

@@ -130,7 +130,7 @@ namespace PanelAnchise
                         bool MyTest = false;
                         byte MyNumCluster = 0;
                         // apertura canale di lavoro
-                        if (_myCanale.TipoComm == 1)
+                        if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)
                         {
                             channel.close();
                             channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
@@ -375,7 +375,7 @@ namespace PanelAnchise
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[i + 1].IPAddress = Lipaddress;
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].NetWorkIASPrg.MyPort.ToString();
                                                     if (Lipaddress != "0.0.0.0")
-                                                        MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[i + 1].TipoComm = 2;
+                                                        MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                 }
                                             }
 
@@ -424,7 +424,7 @@ namespace PanelAnchise
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyPort.ToString();
                                                         if (Lipaddress != "0.0.0.0")
-                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].TipoComm = 2;
+                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                     }
                                                 }
                                                 else
@@ -492,7 +492,7 @@ namespace PanelAnchise
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyPort.ToString();
                                                     if (Lipaddress != "0.0.0.0")
-                                                        MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].TipoComm = 2;
+                                                        MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                 }
 
                                                 // riporto nella posizione iniziale per evitare problemi alla lettura forzata
@@ -532,7 +532,7 @@ namespace PanelAnchise
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                         MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].NetworkPrg[i + 1].MyPort.ToString();
                                                         if (Lipaddress != "0.0.0.0")
-                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].TipoComm = 2;
+                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodo[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                     }
                                                     // riporto nella posizione iniziale per evitare problemi alla lettura forzata
                                                     if (MyTempoRam.LanCluster[NCLuster].Nodo[i + 1].MODELLO == "PRAESIDIA")
@@ -669,7 +669,7 @@ namespace PanelAnchise
                                                                 // use.
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
                                                                     SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
-                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
+                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway;
@@ -681,10 +681,10 @@ namespace PanelAnchise
                                                             {
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress = ipAddressIAS;
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyPort.ToString();
-                                                                MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = 2;
+                                                                MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
                                                                     SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
-                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
+                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway;
@@ -698,10 +698,10 @@ namespace PanelAnchise
                                                             AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress = ipAddressIAS;
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyPort.ToString();
-                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = 2;
+                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                             if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
                                                                 SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
-                                                            if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
+                                                            if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                             {
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway;
@@ -725,12 +725,12 @@ namespace PanelAnchise
 
                                                         if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
                                                             SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
-                                                        if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
+                                                        if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
                                                         {
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway = false;
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
                                                         }
-                                                        else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 1)
+                                                        else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)
                                                         {
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway = false;
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
@@ -765,12 +765,12 @@ namespace PanelAnchise
 
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] == null)
                                                                     SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] = new AnchiseSerialTcpSetting();
-                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
+                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = false;
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
                                                                 }
-                                                                else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 1)
+                                                                else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = false;
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
@@ -785,7 +785,7 @@ namespace PanelAnchise
                                                                 }
 
                                                             }
-                                                            else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 1 && ii == j)
+                                                            else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale && ii == j)
                                                             {
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].IPAddress = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress;
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
@@ -799,12 +799,12 @@ namespace PanelAnchise
 
                                                                 if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] == null)
                                                                     SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[j] = new AnchiseSerialTcpSetting();
-                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
+                                                                if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].IPAddress))
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = false;
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
                                                                 }
-                                                                else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == 1)
+                                                                else if (SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)
                                                                 {
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = false;
                                                                     MyTempoRam.LanCluster[NCLuster].CanaleNodo[j].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodo[ii].hornetGateway;
@@ -829,11 +829,11 @@ namespace PanelAnchise
                                                             AnchiseFunction.IntToIp(MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyIP, ref ipAddressIAS);
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress = ipAddressIAS;
                                                             MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].SerialeLocale.NumPorta = MyTempoRam.LanCluster[NCLuster].Nodo[ii].NetWorkIASPrg.MyPort.ToString();
-                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = 2;
+                                                            MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
 
                                                             if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] == null)
                                                                 SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii] = new AnchiseSerialTcpSetting();
-                                                            if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
+                                                            if (SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].IPAddress))
                                                             {
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = false;
                                                                 MyTempoRam.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway = SP_RAM.LanCluster[NCLuster].CanaleNodoIAS[ii].hornetGateway;
@@ -1194,11 +1194,11 @@ namespace PanelAnchise
                                         _myCanale.IPAddress = lipaddress;
                                         _myCanale.SerialeLocale.NumPorta = Convert.ToString(t.Port);
                                         _myCanale.hornetGateway = false;
-                                        _myCanale.TipoComm = 2;
+                                        _myCanale.TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                         MyRam.LanCluster[iFreeCluster].CanaleNodo[1].IPAddress = lipaddress;
                                         MyRam.LanCluster[iFreeCluster].CanaleNodo[1].SerialeLocale.NumPorta = Convert.ToString(t.Port);
                                         MyRam.LanCluster[iFreeCluster].CanaleNodo[1].hornetGateway = false;
-                                        MyRam.LanCluster[iFreeCluster].CanaleNodo[1].TipoComm = 2;
+                                        MyRam.LanCluster[iFreeCluster].CanaleNodo[1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                         // The channel is opened without closing it first, unlike
                                         // at the start of the cluster loop.
                                         channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
@@ -1545,7 +1545,7 @@ namespace PanelAnchise
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[i + 1].IPAddress = Lipaddress;
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].Nodo[i + 1].NetWorkIASPrg.MyPort.ToString();
                                                                     if (Lipaddress != "0.0.0.0")
-                                                                        MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[i + 1].TipoComm = 2;
+                                                                        MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                                 }
 
 
@@ -1603,7 +1603,7 @@ namespace PanelAnchise
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyPort.ToString();
                                                                         if (Lipaddress != "0.0.0.0")
-                                                                            MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].TipoComm = 2;
+                                                                            MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                                     }
                                                                 }
                                                                 else
@@ -1665,7 +1665,7 @@ namespace PanelAnchise
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyPort.ToString();
                                                                     if (Lipaddress != "0.0.0.0")
-                                                                        MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].TipoComm = 2;
+                                                                        MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                                 }
 
                                                                 // riporto nella posizione iniziale per evitare problemi alla lettura forzata
@@ -1704,7 +1704,7 @@ namespace PanelAnchise
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].IPAddress = Lipaddress;
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].SerialeLocale.NumPorta = MyTempoRam.LanCluster[iFreeCluster].NetworkPrg[i + 1].MyPort.ToString();
                                                                         if (Lipaddress != "0.0.0.0")
-                                                                            MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].TipoComm = 2;
+                                                                            MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[i + 1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                                                     }
 
                                                                     // riporto nella posizione iniziale per evitare problemi alla lettura forzata
@@ -1823,7 +1823,7 @@ namespace PanelAnchise
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].TipoComm = SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[ii].TipoComm;
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].FirmwareVer = SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[ii].FirmwareVer;
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].hornetGateway = SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[ii].hornetGateway;
-                                                                        if (SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[ii].IPAddress))
+                                                                        if (SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[ii].IPAddress))
                                                                             MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].hornetGateway = false;
                                                                     }
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].IPAddress = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].IPAddress;
@@ -1832,7 +1832,7 @@ namespace PanelAnchise
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].TipoComm = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].TipoComm;
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].FirmwareVer = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].FirmwareVer;
                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].hornetGateway = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].hornetGateway;
-                                                                    if (SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].IPAddress))
+                                                                    if (SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodo[ii].IPAddress))
                                                                         MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].hornetGateway = false;
                                                                     MyTempoRam.LanCluster[iFreeCluster].indexCanaleNodo = SP_RAM.LanCluster[iFreeCluster].indexCanaleNodo;
                                                                     MyTempoRam.LanCluster[iFreeCluster].indexCanaleNodoIAS = SP_RAM.LanCluster[iFreeCluster].indexCanaleNodoIAS;
@@ -1882,7 +1882,7 @@ namespace PanelAnchise
                                                                                 MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].TipoComm = SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[j].TipoComm;
                                                                                 MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].FirmwareVer = SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[j].FirmwareVer;
                                                                                 MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].hornetGateway = SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[j].hornetGateway;
-                                                                                if (SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[j].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[j].IPAddress))
+                                                                                if (SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[j].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodoIAS[j].IPAddress))
                                                                                     MyTempoRam.LanCluster[iFreeCluster].CanaleNodoIAS[ii].hornetGateway = false;
                                                                             }
                                                                             MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].IPAddress = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].IPAddress;
@@ -1891,7 +1891,7 @@ namespace PanelAnchise
                                                                             MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].TipoComm = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].TipoComm;
                                                                             MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].FirmwareVer = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].FirmwareVer;
                                                                             MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].hornetGateway = SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].hornetGateway;
-                                                                            if (SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].TipoComm == 2 && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].IPAddress))
+                                                                            if (SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp && !string.IsNullOrEmpty(SP_RAM.LanCluster[iFreeCluster].CanaleNodo[j].IPAddress))
                                                                                 MyTempoRam.LanCluster[iFreeCluster].CanaleNodo[ii].hornetGateway = false;
                                                                             MyTempoRam.LanCluster[iFreeCluster].indexCanaleNodo = SP_RAM.LanCluster[iFreeCluster].indexCanaleNodo;
                                                                             MyTempoRam.LanCluster[iFreeCluster].indexCanaleNodoIAS = SP_RAM.LanCluster[iFreeCluster].indexCanaleNodoIAS;

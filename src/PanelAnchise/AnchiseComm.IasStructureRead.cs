@@ -227,7 +227,7 @@ namespace PanelAnchise
                                 // probed first. The probe starts at indexCanaleNodo and stops at
                                 // the first one on which node i answers. Any channel that belongs
                                 // to another node is marked as a gateway.
-                                if((_myCanale.IPAddress == null || _myCanale.IPAddress == "0.0.0.0") && _myCanale.TipoComm == 2)
+                                if((_myCanale.IPAddress == null || _myCanale.IPAddress == "0.0.0.0") && _myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                                 { //AVOID discovery repeater first
                                     for (byte ip = (byte)(RamFinale.LanCluster[cluster].indexCanaleNodo); ip < 49; ip++)
                                     {
@@ -238,7 +238,7 @@ namespace PanelAnchise
                                             {
                                                 _myCanale.hornetGateway = true;
                                             }
-                                            if (_myCanale.IPAddress != null && _myCanale.IPAddress != "0.0.0.0" && _myCanale.TipoComm == 2)
+                                            if (_myCanale.IPAddress != null && _myCanale.IPAddress != "0.0.0.0" && _myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                                             {
                                                 int tmpTent = _myCanale.MaxTent;
                                                 if (channel.open(_myCanale.TipoComm, _myCanale.IPAddress, 1, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate) >= 0)
@@ -264,7 +264,7 @@ namespace PanelAnchise
                                 // If no normal channel answered, the IAS channels of all present
                                 // nodes are tried from index 0. On success only indexCanaleNodoIAS
                                 // is updated.
-                                if ((_myCanale.IPAddress == null || _myCanale.IPAddress == "0.0.0.0") && _myCanale.TipoComm == 2)
+                                if ((_myCanale.IPAddress == null || _myCanale.IPAddress == "0.0.0.0") && _myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                                 { //search FPMCPU is the was not found among repeater
                                     for(byte ip = 0; ip < 49; ip++)
                                     {
@@ -275,7 +275,7 @@ namespace PanelAnchise
                                             {
                                                 _myCanale.hornetGateway = true;
                                             }
-                                            if (_myCanale.IPAddress != null && _myCanale.IPAddress != "0.0.0.0" && _myCanale.TipoComm == 2)
+                                            if (_myCanale.IPAddress != null && _myCanale.IPAddress != "0.0.0.0" && _myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                                             {
                                                 int tmpTent = _myCanale.MaxTent;
                                                 if (channel.open(_myCanale.TipoComm, _myCanale.IPAddress, 1, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate) >= 0)
@@ -330,7 +330,7 @@ namespace PanelAnchise
                         //Anche se trova i canali di trasmissione, chiudo
                         channel.close();
 
-                        if (_myCanale.TipoComm == 1) //La verifica fatta sul canale e' sempre TCP/IP?
+                        if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale) //La verifica fatta sul canale e' sempre TCP/IP?
                             channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
 
 
@@ -801,7 +801,7 @@ namespace PanelAnchise
                                             AssegnaCanaleIAS(cluster, i, RamFinale);
                                         }
                                     }
-                                    if (_myCanale.TipoComm == 1) //La verifica fatta sul canale e' sempre TCP/IP?
+                                    if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale) //La verifica fatta sul canale e' sempre TCP/IP?
                                         channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
                                     retVal = LeggiFirmaRom(ref RamFinale, 0, 255, cluster, i, false, _myCanale.hornetGateway, 0, 0);
                                     if (RamFinale.LanCluster[cluster].Nodo[i].MODELLO == "PRAESIDIA-ULTRA")

@@ -404,7 +404,7 @@ namespace PanelAnchise
                 }
                 // Channel type 4 skips the map transfer, and so does any earlier FTP marker in
                 // ReadWriteByFTP.
-                if (_myCanale.TipoComm != 4)
+                if (_myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud)
                 {
                     if (_SP_RAM.ReadWriteByFTP.Count == 0)
                         LeggiLanMap(ref _SP_RAM, Cluster, Panel);
@@ -486,7 +486,7 @@ namespace PanelAnchise
                 MiaColonna &= (ScriviPacketStruct(buffer, OffSet, 9412) > 0);
 
 
-                if (_myCanale.TipoComm != 4)
+                if (_myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud)
                 {
                     if (_SP_RAM.ReadWriteByFTP.Count == 0)
                         ScriviLanMap(ref _SP_RAM, Cluster, Panel);

@@ -73,7 +73,7 @@ namespace PanelAnchise {
 				}
 				// Transport type 4 is the cloud path. Its transfer is split into 64000-byte
 				// blocks, and the panel address advances with every block sent.
-				if (_myCanale.TipoComm == 4) {
+				if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud) {
 					MyCloud myCloud = new MyCloud();
 					int i = 0;
 					if(_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") {
@@ -185,7 +185,7 @@ namespace PanelAnchise {
 				}
 				// On the cloud path each 64000-byte block is retried up to channel.opt.tries times
 				// before the whole read is abandoned.
-				if (_myCanale.TipoComm == 4) {
+				if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud) {
 					MyCloud myCloud = new MyCloud();
 					int bufferSize = 0;
 					if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") {

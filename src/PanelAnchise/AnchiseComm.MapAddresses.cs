@@ -97,7 +97,7 @@ namespace PanelAnchise
                 pb.Maximum = System.Convert.ToInt32(WByte);
                 // Both communication types use 800 bytes per frame.
                 int _MAX_PACKET = 800;
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     _MAX_PACKET = 800;
                 channel.opt.addr = _myCanale.IPAddress;
 
@@ -194,7 +194,7 @@ namespace PanelAnchise
                 int exit = 0;
                 pb.Maximum = System.Convert.ToInt32(WByte);
                 int _MAX_PACKET = 800;
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     _MAX_PACKET = 800;
                 channel.opt.addr = _myCanale.IPAddress;
 
@@ -861,7 +861,7 @@ namespace PanelAnchise
             WByte = counter;
             int exit = 0;
             int _MAX_PACKET = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 _MAX_PACKET = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (WByte <= _MAX_PACKET)
@@ -918,7 +918,7 @@ namespace PanelAnchise
             WByte = counter;
             int exit = 0;
             int _MAX_PACKET = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 _MAX_PACKET = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (WByte <= _MAX_PACKET)
@@ -972,7 +972,7 @@ namespace PanelAnchise
             WByte = counter;
             int exit = 0;
             int _MAX_PACKET = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 _MAX_PACKET = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (WByte <= _MAX_PACKET)
@@ -1025,7 +1025,7 @@ namespace PanelAnchise
             WByte = counter;
             int exit = 0;
             int _MAX_PACKET = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 _MAX_PACKET = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (WByte <= _MAX_PACKET)
@@ -1078,7 +1078,7 @@ namespace PanelAnchise
             WByte = counter;
             int exit = 0;
             int _MAX_PACKET = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 _MAX_PACKET = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (WByte <= _MAX_PACKET)

@@ -28,7 +28,7 @@ namespace PanelAnchise
             i = counter;
             int a = 0;
             int MAX_BYTES = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 MAX_BYTES = 800;
             channel.opt.addr = _myCanale.IPAddress;
             // Up to 800 bytes go in one request straight into temp, and numLow/numHigh are passed
@@ -112,7 +112,7 @@ namespace PanelAnchise
             i = counter;
             int a = 0;
             int MAX_BYTES = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 MAX_BYTES = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (i <= MAX_BYTES)
@@ -159,7 +159,7 @@ namespace PanelAnchise
             i = counter;
             int a = 0;
             int MAX_BYTES = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 MAX_BYTES = 800;
             channel.opt.addr = _myCanale.IPAddress;
             uint tbyte = 0;
@@ -210,7 +210,7 @@ namespace PanelAnchise
                 int a = 0;
                 pb.Maximum = i;
                 int MAX_BYTES = 800;
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     MAX_BYTES = 800;
 
                 channel.opt.addr = _myCanale.IPAddress;
@@ -315,7 +315,7 @@ namespace PanelAnchise
                 int a = 0;
                 pb.Maximum = i;
                 int MAX_BYTES = 800;
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     MAX_BYTES = 800;
 
                 channel.opt.addr = _myCanale.IPAddress;
@@ -415,7 +415,7 @@ namespace PanelAnchise
                 int a = 0;
                 pb.Maximum = i;
                 int MAX_BYTES = 800;
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     MAX_BYTES = 800;
                 channel.opt.addr = _myCanale.IPAddress;
                 if (i <= MAX_BYTES)
@@ -501,7 +501,7 @@ namespace PanelAnchise
             }
             catch (Exception) { }
             int MAX_BYTES = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 MAX_BYTES = 800;
 
             channel.opt.addr = _myCanale.IPAddress;
@@ -569,14 +569,14 @@ namespace PanelAnchise
             int a = 0;
             pb.Maximum = (int)i;
             int MAX_BYTES = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 MAX_BYTES = 800;
 
             IPEndPoint destinazione = new IPEndPoint(IPAddress.Parse("192.168.1.21"), System.Convert.ToInt32(6001));
             // A socket is always created so that the Close at the end has an object to close,
             // whatever the TipoComm value.
             Socket temps = new Socket(destinazione.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
             {
                 channel.opt.addr = _myCanale.IPAddress;
                 destinazione = new IPEndPoint(IPAddress.Parse(_myCanale.IPAddress), System.Convert.ToInt32(_myCanale.SerialeLocale.NumPorta));
@@ -592,7 +592,7 @@ namespace PanelAnchise
             }
             if (i <= MAX_BYTES)
             {
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 {
                     a = channel.ReadFrameNewModuleIAS_Connect(AddresStart, (ushort)i, ref temp, 0, loc, Device, temps);
                 }
@@ -607,7 +607,7 @@ namespace PanelAnchise
                 while (total < i)
                 {
                     int app = 0;
-                    if (_myCanale.TipoComm == 2)
+                    if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     {
                         app = channel.ReadFrameNewModuleIAS_Connect(AddresStart, (ushort)datasend, ref buffer, 0, loc, Device, temps);
                     }
@@ -654,7 +654,7 @@ namespace PanelAnchise
             int a = 0;
             pb.Maximum = (int)i;
             int MAX_BYTES = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 MAX_BYTES = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (i <= MAX_BYTES)
@@ -709,7 +709,7 @@ namespace PanelAnchise
                 int a = 0;
                 pb.Maximum = i;
                 int MAX_BYTES = 800;
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     MAX_BYTES = 800;
                 channel.opt.addr = _myCanale.IPAddress;
                 if (i <= MAX_BYTES)
@@ -799,7 +799,7 @@ namespace PanelAnchise
             {
             }
             int MAX_BYTES = 800;
-            if (_myCanale.TipoComm == 2)
+            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                 MAX_BYTES = 800;
             channel.opt.addr = _myCanale.IPAddress;
             if (i <= MAX_BYTES)
@@ -854,7 +854,7 @@ namespace PanelAnchise
                 pb.Maximum = i;
 
                 int MAX_BYTES = 800;
-                if (_myCanale.TipoComm == 2)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Tcp)
                     MAX_BYTES = 800;
 
                 channel.opt.addr = _myCanale.IPAddress;

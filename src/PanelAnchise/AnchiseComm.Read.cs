@@ -122,7 +122,7 @@ namespace PanelAnchise
                 {
                     // TipoComm 4 is the cloud link. There the PIN exchange is replaced by opening
                     // a direct cloud session, and the access result is forced to 4.
-                    if (_myCanale.TipoComm != 4) //Trasferimento da cloud non necessita di protezione
+                    if (_myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud) //Trasferimento da cloud non necessita di protezione
                     {
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
                         {
@@ -180,7 +180,7 @@ namespace PanelAnchise
                 }
                 else
                 {
-                    if (_myCanale.TipoComm != 4) //Trasferimento da cloud non necessita di protezione
+                    if (_myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud) //Trasferimento da cloud non necessita di protezione
                     {
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
                         {
@@ -1720,7 +1720,7 @@ namespace PanelAnchise
                     // Over the cloud link the LAN board data is fetched from the cloud first. A
                     // failure marks the ONVIF, BACnet and map areas as failed in ReadWriteByFTP,
                     // but does not stop the local LAN read.
-                    if (_myCanale.TipoComm == 4)
+                    if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                     {
                         if (!LeggiSchedaLAN_CLOUD(ref _SP_RAM, Cluster, Panel))
                         {
@@ -1786,7 +1786,7 @@ namespace PanelAnchise
                     {
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].Lan.BoardCfg.BoardCfg_Flags.Enrolled == 1)
                         {
-                            if (_myCanale.TipoComm == 4)
+                            if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                             {
                                 if (!LeggiSchedaLAN_CLOUD(ref _SP_RAM, Cluster, Panel))
                                 {

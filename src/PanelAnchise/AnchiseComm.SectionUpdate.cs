@@ -63,7 +63,7 @@ namespace PanelAnchise
                 {
                     // On a cloud channel the direct session must open first. Any nonzero result
                     // aborts the read.
-                    if (_myCanale.TipoComm == 4)
+                    if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                     {
                         MyCloud Cloud = new MyCloud();
                         ret = Cloud.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), channel.ClientID, channel.Token, channel.ID_Panel, ref channel.Handle);
@@ -77,7 +77,7 @@ namespace PanelAnchise
                 }
                 else
                 {
-                    if (_myCanale.TipoComm == 4)
+                    if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                     {
                         MyCloud Cloud = new MyCloud();
                         ret = Cloud.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), channel.ClientID, channel.Token, channel.ID_Panel, ref channel.Handle);
@@ -292,7 +292,7 @@ namespace PanelAnchise
             {
                 
                 //verifico se esistono canali non in Cloud
-                if (_myCanale.TipoComm == 4)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                 {
                     System.Windows.MessageBox.Show(StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 196, true) + stn + StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 197, true), "", MessageBoxButton.OK, MessageBoxImage.Hand);
                     return false;
@@ -305,7 +305,7 @@ namespace PanelAnchise
                         {
                             if (_SP_RAM.LanCluster[iddc].Nodo[IdNo].IsPresente)
                             {
-                                if (_SP_RAM.LanCluster[iddc].CanaleNodo[IdNo].TipoComm == 4)
+                                if (_SP_RAM.LanCluster[iddc].CanaleNodo[IdNo].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                                 {
                                     System.Windows.MessageBox.Show(StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 196, true) + stn + StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 197, true), "", MessageBoxButton.OK, MessageBoxImage.Hand);
                                     return false;
@@ -334,7 +334,7 @@ namespace PanelAnchise
                             if (_SP_RAM.LanCluster[iddc].Nodo[IdNo].IsPresente)
                             {
                                 np++;
-                                if (_SP_RAM.LanCluster[iddc].CanaleNodo[IdNo].TipoComm == 4)
+                                if (_SP_RAM.LanCluster[iddc].CanaleNodo[IdNo].TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud)
                                 {
                                     PanelCommCloud = true;
                                 }
@@ -346,20 +346,20 @@ namespace PanelAnchise
                 }
                 // A cloud channel with one LAN but several panels asks for confirmation. A single
                 // panel on one LAN passes without a prompt.
-                if (_myCanale.TipoComm == 4 && lan == 1 && np>1)
+                if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud && lan == 1 && np>1)
                 {
                     // tipoOp is inserted into the message as its number, 0 or 1.
                     if (MessageBoxResult.Yes == System.Windows.MessageBox.Show(StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 198, true)+ StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 199, true) + tipoOp.ToString() +StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 400, true), "", MessageBoxButton.YesNo, MessageBoxImage.Hand))
                     { ritorno = true; }
                     else ritorno = false;
                 }
-                else if (_myCanale.TipoComm == 4 && lan > 1)
+                else if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud && lan > 1)
                 {
                     if (System.Windows.MessageBoxResult.Yes == System.Windows.MessageBox.Show(StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 198, true)+ StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 401, true) + tipoOp.ToString() + StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 400, true), "", MessageBoxButton.YesNo, MessageBoxImage.Hand))
                     { ritorno = true; }
                     else ritorno = false;
                 }
-                else if (_myCanale.TipoComm != 4 && lan > 1 && PanelCommCloud)
+                else if (_myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud && lan > 1 && PanelCommCloud)
                 {
                     if (System.Windows.MessageBoxResult.Yes == System.Windows.MessageBox.Show(StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 198, true)+ StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 401, true) + tipoOp.ToString() +StringheFunct.CercaStringa(100, _DatiGlobali.StringheGlobali, 400, true) , "", MessageBoxButton.YesNo, MessageBoxImage.Hand))
                     { ritorno = true; }

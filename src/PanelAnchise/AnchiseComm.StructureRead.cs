@@ -59,7 +59,7 @@ namespace PanelAnchise
                     // channel closed.
                     channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
                     channel.close();
-                    if (_myCanale.TipoComm == 1)
+                    if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)
                         channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
 
                     // The channel cluster is forced to 0 for this node's reads, whatever the
@@ -321,7 +321,7 @@ namespace PanelAnchise
                         // the cluster gateway channel. From here on it is marked as
                         // gateway-reached, and that flag stays set in CanaleNodo.
                         AssegnaCanale(cluster, RamFinale.LanCluster[cluster].indexCanaleNodo, RamFinale);
-                        if (_myCanale.TipoComm == 1)
+                        if (_myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Seriale)
                             channel.open(_myCanale.TipoComm, _myCanale.IPAddress, _myCanale.MaxTent, Convert.ToByte(_myCanale.LenFrame), _myCanale.SerialeLocale.BaudRate);
 
                         RamFinale.LanCluster[cluster].CanaleNodo[i].hornetGateway = true;

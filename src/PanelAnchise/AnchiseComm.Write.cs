@@ -60,7 +60,7 @@ namespace PanelAnchise
             {
                 for (Protezione = 0; Protezione < _SP_RAM.LanCluster[Cluster].Nodo[Panel].Pin_Panel.Length; Protezione++) _DatiPassword[Protezione] = System.Convert.ToByte(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Pin_Panel.Substring(Protezione, 1));
                 Protezione = 0;
-                if (_myCanale.TipoComm != 4) //Trasferimento da cloud non necessita di protezione
+                if (_myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud) //Trasferimento da cloud non necessita di protezione
                 {
                     if (!ultra)
                     {
@@ -463,8 +463,8 @@ namespace PanelAnchise
                     byte[] pin = new byte[5];
                     for (int i = 0; i < pin.Length; i++) pin[i] = 0xfe;
                     for (int i = 0; i < _SP_RAM.LanCluster[indexCl].Nodo[indexNd].Pin_Panel.Length; i++) pin[i] = System.Convert.ToByte(_SP_RAM.LanCluster[indexCl].Nodo[indexNd].Pin_Panel.Substring(i, 1));
-                    bool programmazione = _myCanale.TipoComm != 4 && inOutProgrammazione(1, 0, pin, 253, 0) == 4;
-                    _scritto = programmazione || _myCanale.TipoComm == 4;
+                    bool programmazione = _myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud && inOutProgrammazione(1, 0, pin, 253, 0) == 4;
+                    _scritto = programmazione || _myCanale.TipoComm == (int)AnchiseGeneral.TipoComunicazione.Cloud;
                     string modello = _SP_RAM.LanCluster[indexCl].Nodo[indexNd].MODELLO;
                     if (modello == "PRAESIDIA-ULTRA") _SP_RAM.LanCluster[indexCl].Nodo[indexNd].MODELLO = "PRAESIDIA";
                     if (_scritto) LeggiFirmaRom(ref _SP_RAM, 0, 255, indexCl, indexNd, false, gw, Gateway, 0);
