@@ -119,7 +119,7 @@ namespace PanelAnchise
                         // Realigns y to the start of the next 44-byte record (20-byte label plus 4
                         // scenarios of 6 bytes). For example, after zone 2 y becomes 132, whatever
                         // LeggiStringa did with the label.
-                        y = (z + 1) * 44;
+                        y = (z + 1) * AnchiseGeneral.AUDIO_ZONESTRUCT_SIZE;
                     }
 
                 }
@@ -164,7 +164,7 @@ namespace PanelAnchise
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
-                int y = FromPanel * 44;
+                int y = FromPanel * AnchiseGeneral.AUDIO_ZONESTRUCT_SIZE;
                 for (int z = FromPanel, loopTo = Quanti - 1; z <= loopTo; z++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].AudioZone[z].Label, ref Messaggio, y);
@@ -187,7 +187,7 @@ namespace PanelAnchise
 
                     // Keeps each zone on its 44-byte boundary, the same layout LeggiZoneAudio
                     // reads.
-                    y = (z + 1) * 44;
+                    y = (z + 1) * AnchiseGeneral.AUDIO_ZONESTRUCT_SIZE;
                 }
 
                 uint i = 0;

@@ -58,7 +58,7 @@ namespace PanelAnchise
                 }
                 uint puntatore = 0;
                 int ritorno = 0;
-                int offsett = FromPanel * 18;
+                int offsett = FromPanel * AnchiseGeneral.CUSTOMBITMAP_STRUCT_SIZE;
 
                 // The channel cluster is changed only on request; otherwise the cluster already
                 // set on _myCanale is used.
@@ -201,7 +201,7 @@ namespace PanelAnchise
 
                 uint puntatore = 0;
                 int ritorno = 0;
-                int count2 = FromPanel * 18;
+                int count2 = FromPanel * AnchiseGeneral.CUSTOMBITMAP_STRUCT_SIZE;
                 if (IndexRepeater != 100)
                 {
                     // Each record is placed at its own slot in the buffer, and the whole 180-byte
@@ -320,7 +320,7 @@ namespace PanelAnchise
 
                 uint puntatore = 0;
                 int ritorno = 0;
-                int offsett = FromPanel * 64;
+                int offsett = FromPanel * AnchiseGeneral.CUSTOMLABEL_STRUCT_SIZE;
 
                 puntatore = MappaRam.CustomLabelPrg;
                 if (IndexRepeater != 100)
@@ -457,7 +457,7 @@ namespace PanelAnchise
 
                 uint puntatore = 0;
                 int ritorno = 0;
-                int count2 = FromPanel * 64;
+                int count2 = FromPanel * AnchiseGeneral.CUSTOMLABEL_STRUCT_SIZE;
 
                 if (IndexRepeater != 100)
                 {
@@ -582,7 +582,7 @@ namespace PanelAnchise
 
                 for (int k = FromPanel; k < count; k++)
                 {
-                    puntatore = System.Convert.ToUInt32(MappaRam.RepeaterPrg + (k * 21));
+                    puntatore = System.Convert.ToUInt32(MappaRam.RepeaterPrg + (k * AnchiseGeneral.REPEATERSTRUCT_SIZE));
                     // A fresh buffer for each repeater, so no bytes are left over from the
                     // previous record.
                     b = new byte[21];
@@ -600,7 +600,7 @@ namespace PanelAnchise
                         // LoopModulePrg. For example, RepeaterPrg 0x1200 and LoopModulePrg 0x1000
                         // put repeater k at 0x200 + k * 21.
                         uint offsetRepeater = (MappaRam.RepeaterPrg) - (MappaRam.LoopModulePrg);
-                        Array.Copy(LongBuffer, offsetRepeater + (k * 21), b, 0, b.Length);
+                        Array.Copy(LongBuffer, offsetRepeater + (k * AnchiseGeneral.REPEATERSTRUCT_SIZE), b, 0, b.Length);
                         // A copy from the buffer always counts as a full read.
                         ritorno = b.Length;
                     }

@@ -221,7 +221,7 @@ namespace PanelAnchise
 
                 // BufTxt walks the buffer one record at a time: 20 bytes for the label plus 5
                 // bytes of fields.
-                int BufTxt = FromPanel * 25;
+                int BufTxt = FromPanel * AnchiseGeneral.FESTIVITASTRUCT_SIZE;
                 for (int i = FromPanel; i < ToPanel; i++)
                 {
                     if (RD_BLen >= Buffer.Length)
@@ -335,10 +335,10 @@ namespace PanelAnchise
                     Buffer[BufTxt + 4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].Festivita[i].Endurance;
                     BufTxt += 5;
                 }
-                StartAddress = MappaRam.FestivePrg + (uint)(FromPanel * 25);
+                StartAddress = MappaRam.FestivePrg + (uint)(FromPanel * AnchiseGeneral.FESTIVITASTRUCT_SIZE);
                 // The holiday write uses the short ScriviPacketStruct overload, without packet
                 // length or timeouts.
-                SD = ScriviPacketStruct(Buffer, StartAddress, (ToPanel - FromPanel) * 25);
+                SD = ScriviPacketStruct(Buffer, StartAddress, (ToPanel - FromPanel) * AnchiseGeneral.FESTIVITASTRUCT_SIZE);
 
                 IS_OK &= (SD > 0);
 

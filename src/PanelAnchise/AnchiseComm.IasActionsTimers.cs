@@ -329,7 +329,7 @@ namespace PanelAnchise
                     Array.Copy(this.LongBuffer, Index, Temporaneo, 0, Temporaneo.Length);
                     BytesRx = Temporaneo.Length;
                 }
-                Offset = FromPanel * 38;
+                Offset = FromPanel * AnchiseGeneral.TIMERSTRUCT_SIZE;
 
                 // Each timer record is 38 bytes: a 20-byte label and 18 bytes of schedule. 32
                 // timers fill the 1216-byte block. Offset starts at FromPanel's record, so
@@ -465,7 +465,7 @@ namespace PanelAnchise
 
                 uint IndirizzoSorgente = 0U;
                 int BytesTx = 0;
-                int Offset = FromPanel * 38;
+                int Offset = FromPanel * AnchiseGeneral.TIMERSTRUCT_SIZE;
 
                 // Temporaneo is newly zeroed, so the SetBit calls below only add bits and flags
                 // that are off stay 0. Slots before FromPanel in the block are also left 0.

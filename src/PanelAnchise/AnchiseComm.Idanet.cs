@@ -105,7 +105,7 @@ namespace PanelAnchise
                     // Each module owns a 56-byte record in panel memory, so module i11 is written
                     // at AmpModulePrg + i11 * 56. Module 3, for example, starts 168 bytes past the
                     // base. The buffer size and this stride must change together.
-                    dAddress = MappaRam.AmpModulePrg + System.Convert.ToUInt32(i11) * 56;
+                    dAddress = MappaRam.AmpModulePrg + System.Convert.ToUInt32(i11) * AnchiseGeneral.IFAMAMPSTRUCT_SIZE;
                     ScritturaAvvenuta &= (ScriviPacketStructIAS(buffer, dAddress, System.Convert.ToUInt16(buffer.Length), 0, 4, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP)) > 0;
                     // A failed record write stops the loop at once and returns false, so modules
                     // after a failing one are not written at all.

@@ -310,7 +310,7 @@ namespace PanelAnchise
                     module = new Byte[56];
                     // Records are contiguous and 56 bytes apart, so record 2 starts at
                     // AmpModulePrg + 112.
-                    DataAdress = (UInt32)(MappaRam.AmpModulePrg + (xK * 56));
+                    DataAdress = (UInt32)(MappaRam.AmpModulePrg + (xK * AnchiseGeneral.IFAMAMPSTRUCT_SIZE));
 
                     // A one-byte LongBuffer means nothing has been cached, so the record is read
                     // from the panel. Otherwise it is sliced from LongBuffer, which is expected to
@@ -322,7 +322,7 @@ namespace PanelAnchise
                     else
                     {
                         uint Offset = MappaRam.AmpModulePrg - MappaRam.LoopModulePrg;
-                        System.Array.Copy(LongBuffer, Offset + (xK * 56), module, 0, module.Length);
+                        System.Array.Copy(LongBuffer, Offset + (xK * AnchiseGeneral.IFAMAMPSTRUCT_SIZE), module, 0, module.Length);
                         Ok_InGen = module.Length;
                     }
 

@@ -311,7 +311,7 @@ namespace PanelAnchise
                 for (i = FromPanel; i < TetoToPanel; i++)
                 {
                     //Calcolo offset di memoria
-                    myAdress = (uint)(MappaRam.PanelPrg + (i * 52));
+                    myAdress = (uint)(MappaRam.PanelPrg + (i * AnchiseGeneral.PANELSTRUCT_SIZE));
                     //Seleziono indirizzo
                     if (this.LongBuffer.Length == 1)
                     {
@@ -445,7 +445,7 @@ namespace PanelAnchise
                 for (i = FromPanel; i < TetoToPanel; i++)
                 {
                     //Calcolo offset di memoria
-                    myAdress = (uint)(MappaRam.PanelPrg + (i * 52));
+                    myAdress = (uint)(MappaRam.PanelPrg + (i * AnchiseGeneral.PANELSTRUCT_SIZE));
                     //Seleziono indirizzo
                     if (this.LongBuffer.Length == 1)
                     {

@@ -414,7 +414,7 @@ namespace PanelAnchise
                     iLettiTotali = buffer.Length;
                 }
 
-                index = FromPanel * 38;
+                index = FromPanel * AnchiseGeneral.TIMERSTRUCT_SIZE;
                 for (int i = FromPanel; i < lastPanel; i++)
                 {
                     // The block length is checked on each pass. A short read makes the first pass
@@ -546,7 +546,7 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
 
                 UInt32 uiStartIndirizzo = 0;
-                int index = 0, index1 = FromPanel * 38;
+                int index = 0, index1 = FromPanel * AnchiseGeneral.TIMERSTRUCT_SIZE;
                 for (int i = FromPanel; i < lastPanel; i++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Timers[i].Label, ref buffer, index1);

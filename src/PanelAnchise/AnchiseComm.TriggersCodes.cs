@@ -51,7 +51,7 @@ namespace PanelAnchise
                 // gives 260, which wraps to 4, so the loop runs no iterations and the method
                 // reports success.
                 if (HowManyPanel == 255) { HowManiElement = 500; } else { HowManiElement = (byte)(HowManyPanel + FromPanel); }
-                int KAdr = FromPanel * 34;
+                int KAdr = FromPanel * AnchiseGeneral.TRIGGER_STRUCT_SIZE;
                 int KLenBuf = 0;
                 UInt32 IMAddressPrg = 0;
                 IMAddressPrg = MappaRam.TriggerPrg;
@@ -190,7 +190,7 @@ namespace PanelAnchise
                     Buffer[KAdr + 13] = TmpByte;
                     KAdr += 14;
                 }
-                KLenBuf = ScriviPacketStruct(Buffer, IMAddressPrg + (uint)(FromPanel * 34), (HowManiElement - FromPanel) * 34);
+                KLenBuf = ScriviPacketStruct(Buffer, IMAddressPrg + (uint)(FromPanel * AnchiseGeneral.TRIGGER_STRUCT_SIZE), (HowManiElement - FromPanel) * AnchiseGeneral.TRIGGER_STRUCT_SIZE);
                 Esito &= (KLenBuf > 0);
                 return Esito;
             }

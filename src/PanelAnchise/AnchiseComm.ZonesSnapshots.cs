@@ -98,10 +98,10 @@ namespace PanelAnchise
             }
 
 
-            uint ad = MappaRam.ZonePrg + (uint)(FromPanel * 26);
+            uint ad = MappaRam.ZonePrg + (uint)(FromPanel * AnchiseGeneral.ZONESTRUCT_SIZE);
 
             // The result is true only if the packet write reports a positive byte count.
-            bRisposta &= (ScriviPacketStruct(inviobytes, ad, (FinePanel - FromPanel) * 26) > 0);
+            bRisposta &= (ScriviPacketStruct(inviobytes, ad, (FinePanel - FromPanel) * AnchiseGeneral.ZONESTRUCT_SIZE) > 0);
 
             return bRisposta;
         }
@@ -441,7 +441,7 @@ namespace PanelAnchise
                     FinePanel = (byte)(FromPanel + HowManyPanel);
 
                 uint ad = 0;
-                int k = 0, s = FromPanel * 26;
+                int k = 0, s = FromPanel * AnchiseGeneral.ZONESTRUCT_SIZE;
 
                 ad = MappaRam.ZonePrg;
 

@@ -54,7 +54,7 @@ namespace PanelAnchise
                 for (int APP_IAST = FromPanel; APP_IAST < HORNET_E_NEM; APP_IAST++)
                 {
                     // Records are 20 bytes apart, so panel 3 starts at HornetModulePrg + 60.
-                    APP_START = (uint)(MappaRam.HornetModulePrg + APP_IAST * 20);
+                    APP_START = (uint)(MappaRam.HornetModulePrg + APP_IAST * AnchiseGeneral.HORNETMODULESTRUCT_SIZE);
                     err = LeggiPacketStruct(ref buffer, APP_START, 20, _SP_RAM.LenPacket, _SP_RAM.TimeOUTSeriale, _SP_RAM.TimeOutIP);
                     if (err < buffer.Length)
                     {
