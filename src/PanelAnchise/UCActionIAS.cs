@@ -216,7 +216,7 @@ namespace PanelAnchise {
                 // SdAudioFile must hold at least 40 entries. The visible number starts at 1 but
                 // the value starts at 10, so SdAudioFile[0] appears as number 1 with value 10, and
                 // SdAudioFile[39] appears as number 40 with value 49.
-                for (int i = 0; i < 40; i++) {
+                for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++) {
                     riga = new object[2];
                     riga[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 188, true) + " " + (i + 1).ToString() + " " + _Ram_Globale.LanCluster[Cluster].Nodo[Panel].SdAudioFile[i].Label;
                     // The offset of 10 keeps clip values clear of the fixed entries 0-7. Changing
@@ -226,7 +226,7 @@ namespace PanelAnchise {
                 }
                 // ComposedMexPanelPrg must hold at least 8 entries. Entry i is stored as 70 + i,
                 // for example i = 7 gives 77.
-                for (int i = 0; i < 8; i++) {
+                for (int i = 0; i < AnchiseGeneral.COMPOSED_MEX_NUM; i++) {
                     riga = new object[2];
                     riga[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 105, true) + " " + (i + 1).ToString() + " " + _Ram_Globale.LanCluster[Cluster].Nodo[Panel].IFAMEVACModulePrg.ComposedMexPanelPrg[i].Label;
                     riga[0] = (i + 70);
@@ -234,7 +234,7 @@ namespace PanelAnchise {
                 }
                 // AudioFile must hold at least 60 entries. Entry i is stored as 80 + i, so the
                 // last one, i = 59, gives 139.
-                for (int i = 0; i < 60; i++) {
+                for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++) {
                     riga = new object[2];
                     riga[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 187, true) + " " + (i + 1).ToString() + " " + _Ram_Globale.LanCluster[Cluster].Nodo[Panel].AudioFile[i].Label;
                     riga[0] = (i + 80);

@@ -28,7 +28,7 @@ namespace PanelAnchise
             {
                 // The list starts at DaNac, so the combo index and the stored index differ when
                 // DaNac is not 0.
-                for (int i = DaNac; i < 16; i++)
+                for (int i = DaNac; i < AnchiseGeneral.MAX_NUM_16_IO_COMMON_LINE; i++)
                 {
                     dr = new object[2];
                     dr[0] = i;

@@ -509,7 +509,7 @@ namespace PanelAnchise
                 byte cluster = clusterSelezionato();
                 // Only enrolled boards among the 32 slots are listed, so the values can have gaps;
                 // the value is the zero-based board index and the label shows it plus one.
-                for (int id = 0; id < 32; id++)
+                for (int id = 0; id < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; id++)
                 {
                     if (_Ram_Globale.LanCluster[cluster].Nodo[pannello].IFAMAMPModulePrg[id].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
@@ -539,7 +539,7 @@ namespace PanelAnchise
                 byte pannello = pannelloSelezionato();
                 byte cluster = clusterSelezionato();
                 // All 32 timers are listed, with no enrolment check.
-                for (int timer = 0; timer < 32; timer++)
+                for (int timer = 0; timer < AnchiseGeneral.MAX_NUM_TIMER; timer++)
                 {
                     aggiungi(timer, _Ram_Globale.LanCluster[cluster].Nodo[pannello].TimersIAS[timer].Label + " " + (timer + 1).ToString());
                 }

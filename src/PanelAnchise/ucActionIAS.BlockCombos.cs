@@ -21,7 +21,7 @@ namespace PanelAnchise
             iDataSet.Tables[0].Columns.Add(iDataColumn);
             iDataSet.Tables[0].Columns.Add(iDataColumn1);
             Object[] obj = new Object[2];
-            for (int i = 0; i < 32 ; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_TIMER ; i++)
             {
                 obj = new Object[2];
                 obj[0] = i;  
@@ -45,7 +45,7 @@ namespace PanelAnchise
             iDataSet.Tables[0].Columns.Add(iDataColumn);
             iDataSet.Tables[0].Columns.Add(iDataColumn1);
             Object[] obj = new Object[2];
-            for (int i = 0; i < 64 ; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_EQUATION_AUDIO ; i++)
             {
                 obj = new Object[2];
                 obj[0] = i;  
@@ -107,7 +107,7 @@ namespace PanelAnchise
                     {
                         cmbPuntoStart.Enabled = true;
                         k = AnchiseFunction.BLOCK_LOOP_BASE;
-                        for (int j = 0; j < 8; j++)
+                        for (int j = 0; j < AnchiseGeneral.MAX_NUM_LOOP_MODULE; j++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
@@ -158,7 +158,7 @@ namespace PanelAnchise
                     k = AnchiseFunction.BLOCK_NAC_MODULE_BASE;
                     if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
                     {
-                        for (int j = 0; j < 16; j++)
+                        for (int j = 0; j < AnchiseGeneral.MAX_NUM_NAC_MODULE; j++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
@@ -215,7 +215,7 @@ namespace PanelAnchise
                 case "RELE":
                 {
                     k = AnchiseFunction.BLOCK_RELE_MODULE_BASE;    
-                    for (int j = 0; j < 16; j++)
+                    for (int j = 0; j < AnchiseGeneral.MAX_NUM_RELAY_MODULE; j++)
                     {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                         {
@@ -279,7 +279,7 @@ namespace PanelAnchise
                     k = AnchiseFunction.BLOCK_Extinguish_MODULE_BASE;    
                     if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA"))
                     {
-                        for (int j = 0; j < 24; j++)
+                        for (int j = 0; j < AnchiseGeneral.MAX_NUM_EXTING_MODULE; j++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Extinguish[j].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
@@ -514,7 +514,7 @@ namespace PanelAnchise
             Object[] obj = new Object[2];
             // Device indexes 0 to 240 are scanned; only devices with the FORCED_RELEASE bit set in
             // Enrolled are listed, labelled with their index.
-            for (int i = 0; i < 241; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_LOOP_DEVICE; i++)
             {
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[i].CommonLinePrg.Flags.Enrolled, (int)AnchiseFunction.ledBit.FORCED_RELEASE))
                 {

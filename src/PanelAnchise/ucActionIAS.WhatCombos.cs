@@ -194,7 +194,7 @@ namespace PanelAnchise
                         // Only present clusters are scanned. NetworkPrg is indexed with the gateway
                         // node chosen as in RiempiComboCluster. If nothing matches, the result stays 0, which is
                         // also a valid slot.
-                        for (byte j = 0; j < 20; j++)
+                        for (byte j = 0; j < AnchiseGeneral.MAX_NUM_CLUSTER; j++)
                         {
                             if (_Ram_Globale.LanCluster[j].IsPresente)
                             {
@@ -242,9 +242,9 @@ namespace PanelAnchise
 
             // ricavo le Primarie di ogni cluster 
             int[] primaria = new int[20];
-            for (int j = 0; j < 20; j++) primaria[j] = -1;
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_CLUSTER; j++) primaria[j] = -1;
 
-            for (int j = 0; j < 20; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_CLUSTER; j++)
             {
                 int numNodiInCluster = 0;
                 if (_Ram_Globale.LanCluster[j].IsPresente)
@@ -252,7 +252,7 @@ namespace PanelAnchise
 
                     // Nodes 0 to 48 are scanned. If several nodes are flagged as gateway, the
                     // highest-numbered one wins.
-                    for (int i = 0; i < 49; i++)
+                    for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                     {
                         if (_Ram_Globale.LanCluster[j].Nodo[i].IsPresente)
                         {
@@ -271,7 +271,7 @@ namespace PanelAnchise
 
             //----------
 
-            for (int j = 0; j < 20; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_CLUSTER; j++)
             {
                 if (_Ram_Globale.LanCluster[j].IsPresente)
                 {
@@ -317,7 +317,7 @@ namespace PanelAnchise
                 _Valori[1] = StringheFunct.CercaStringa(204, _DatiGlobali.StringheGlobali, 157, true);
                 datasetPanel.Tables[0].Rows.Add(_Valori);
             }
-            for (int j = 0; j < 49; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_PANELS; j++)
             {
                 if (_Ram_Globale.LanCluster[cluster].Nodo[j].IsPresente)
                 {
@@ -979,7 +979,7 @@ namespace PanelAnchise
 
             object[] _Valori = new object[2];
 
-            for (int j = 0; j < 1000; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_ZONE; j++)
             {
                 _Valori = new object[2];
                 _Valori[0] = j;
@@ -1009,7 +1009,7 @@ namespace PanelAnchise
 
             object[] _Valori = new object[2];
 
-            for (int j = 0; j < 240; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_GROUP_IAS; j++)
             {
                 _Valori = new object[2];
                 _Valori[0] = j;
