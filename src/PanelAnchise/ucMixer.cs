@@ -195,7 +195,7 @@ namespace PanelAnchise
                 tmp.Tables[0].Columns.Add(c2);
                 tmp.Tables[0].Columns.Add(c3);
 
-                for (int i = 0; i < 40; i++)
+                for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++)
                 {
                     object[] newRow = new object[4];
                     newRow[0] = (i + 1).ToString();
@@ -265,7 +265,7 @@ namespace PanelAnchise
                 tmp.Tables[0].Columns.Add(c2);
                 tmp.Tables[0].Columns.Add(c3);
 
-                for (int i = 0; i < 60; i++)
+                for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
                 {
                     object[] newRow = new object[4];
                     newRow[0] = (i + 1).ToString();
@@ -332,7 +332,7 @@ namespace PanelAnchise
                 tmp.Tables[0].Columns.Add(c2);
                 tmp.Tables[0].Columns.Add(c3);
 
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < AnchiseGeneral.COMPOSED_MEX_NUM; i++)
                 {
                     object[] newRow = new object[4];
                     newRow[0] = (i + 1).ToString();
@@ -467,7 +467,7 @@ namespace PanelAnchise
             int xAudioSource = 0;
 
             //Carica AUDIO SOURCES ON VFAMAMP
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
             {
                 if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                 {
@@ -609,7 +609,7 @@ namespace PanelAnchise
         {
             try
             {
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
@@ -996,7 +996,7 @@ namespace PanelAnchise
                     l.ForeColor = Color.DimGray;
                 }
 
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
@@ -1023,7 +1023,7 @@ namespace PanelAnchise
         /// </summary>
         public void AggiornaVolumiForm()
         {
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                 {
@@ -1048,7 +1048,7 @@ namespace PanelAnchise
         /// </summary>
         public void AggiornaVolumiStruct()
         {
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                 {
@@ -1075,7 +1075,7 @@ namespace PanelAnchise
         public bool CheckChangeVolumi()
         {
             bool ret = false;
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                 {
@@ -1111,7 +1111,7 @@ namespace PanelAnchise
         /// </summary>
         public void ResetChangeVolumi(bool ResetAll, bool ResetIFchange, bool UpdateBCK)
         {
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                 {
@@ -1215,7 +1215,7 @@ namespace PanelAnchise
             try
             {
                 ResetAudioSource();
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
@@ -1262,7 +1262,7 @@ namespace PanelAnchise
                                 {
                                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
-                                        for (int k = 0; k < 32; k++)
+                                        for (int k = 0; k < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; k++)
                                         {
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[k].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                                             {
@@ -1305,7 +1305,7 @@ namespace PanelAnchise
                                 {
                                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
-                                        for (int k = 0; k < 32; k++)
+                                        for (int k = 0; k < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; k++)
                                         {
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[k].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                                             {
@@ -1341,7 +1341,7 @@ namespace PanelAnchise
                                 {
                                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ExternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
-                                        for (int k = 0; k < 32; k++)
+                                        for (int k = 0; k < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; k++)
                                         {
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[k].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                                             {
@@ -1465,7 +1465,7 @@ namespace PanelAnchise
                                 {
                                     if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].InternalChannel[i].AudioZone[DivBy8], Convert.ToByte(j - (DivBy8 * 8))))
                                     {
-                                        for (int k = 0; k < 32; k++)
+                                        for (int k = 0; k < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; k++)
                                         {
                                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[k].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                                             {
