@@ -442,7 +442,7 @@ namespace PanelAnchise
             }
 
             // RELE
-            for (int i = 0; i < 16; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_RELAY_MODULE; i++)
             {
                 try
                 {
@@ -605,7 +605,7 @@ namespace PanelAnchise
             // That way a device filter works without a type filter.
             if (cbType4IOFilter.Checked || DeviceChecked("_4io") || CountDeviceChecked() == 0 && CountTypeChecked() == 0)
             {
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_NAC_MODULE; i++)
                 {
                     try
                     {
@@ -670,7 +670,7 @@ namespace PanelAnchise
 
             if (cbTypeReleFilter.Checked || CountDeviceChecked() == 0 && CountTypeChecked() == 0)
             {
-                for (int i = 0; i < 16; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_RELAY_MODULE; i++)
                 {
                     try
                     {
@@ -721,7 +721,7 @@ namespace PanelAnchise
 
             if ( (cbTypeExtFilter.Checked || CountDeviceChecked() == 0 && CountTypeChecked() == 0) && type == "_group" )
             {
-                for (int i = 0; i < 24; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_EXTING_MODULE; i++)
                 {
                     try
                     {
