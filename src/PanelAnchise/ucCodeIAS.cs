@@ -145,7 +145,7 @@ namespace PanelAnchise
         {
             try
             {
-                for (int i = 0; i < 100; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_CODE; i++)
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[i].Label = _Ram_Globale.LanCluster[ClusterOrigine].Nodo[PanelOrigine].CodiciIAS[i].Label;
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[i].Digit[0] = _Ram_Globale.LanCluster[ClusterOrigine].Nodo[PanelOrigine].CodiciIAS[i].Digit[0];
@@ -217,7 +217,7 @@ namespace PanelAnchise
             listViewCode.Items.Clear();
 
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_CODE; i++)
             {
                 // tutti i codici presenti
                 object[] item = new object[2];
@@ -395,9 +395,9 @@ namespace PanelAnchise
         {
             // The communication code is written into every panel slot, 20 clusters by 49 panels,
             // whether or not a panel is present.
-            for (int j = 0; j < 20; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_CLUSTER; j++)
             {
-                for (int k = 0; k < 49; k++)
+                for (int k = 0; k < AnchiseGeneral.MAX_NUM_PANELS; k++)
                 {
                     _Ram_Globale.LanCluster[j].Nodo[k].Pin_Panel = txtCodePanel.Text;
                 }
@@ -413,16 +413,16 @@ namespace PanelAnchise
                 if (oldRow >= 0)
                     CodeToStruct(oldRow); //salvo i dati da aggiornare
                 oldRow = -1;
-                for (int c = 0; c < 20; c++)
+                for (int c = 0; c < AnchiseGeneral.MAX_NUM_CLUSTER; c++)
                 {
-                    for (int p = 0; p < 49; p++)
+                    for (int p = 0; p < AnchiseGeneral.MAX_NUM_PANELS; p++)
                     {
                         // Only panels marked present receive the hundred codes of this panel.
                         if (_Ram_Globale.LanCluster[c].Nodo[p].IsPresente)
                         {
 
                             // nodo
-                            for (int t = 0; t < 100; t++)
+                            for (int t = 0; t < AnchiseGeneral.MAX_NUM_CODE; t++)
                             {
                                 _Ram_Globale.LanCluster[c].Nodo[p].CodiciIAS[t].Label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[t].Label;
                                 _Ram_Globale.LanCluster[c].Nodo[p].CodiciIAS[t].Digit[0] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[t].Digit[0];
@@ -434,12 +434,12 @@ namespace PanelAnchise
                             }
 
                             // Repeater
-                            for (int i = 1; i < 15; i++)  //i= indice repeater
+                            for (int i = 1; i < AnchiseGeneral.MAX_NUM_REPEATER; i++)  //i= indice repeater
                             {
                                 // repeater
                                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[c].Nodo[p].Repeater[i].Flag.Enrolled, 0))
                                 {
-                                    for (int r = 0; r < 100; r++)
+                                    for (int r = 0; r < AnchiseGeneral.MAX_NUM_CODE; r++)
                                     {
                                         _Ram_Globale.LanCluster[c].Nodo[p].CodiciIAS[r].Label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[r].Label;
                                         _Ram_Globale.LanCluster[c].Nodo[p].CodiciIAS[r].Digit[0] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[r].Digit[0];
