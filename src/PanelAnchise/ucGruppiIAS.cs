@@ -1562,7 +1562,7 @@ namespace PanelAnchise
                 ds.Tables[0].Columns.Add(dc);
                 ds.Tables[0].Columns.Add(dc_1);
 
-                for (int i = 0; i < 240; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_GROUP_IAS; i++)
                 {
                     object[] values = new object[2];
                     values[0] = (i + 1).ToString("000");
