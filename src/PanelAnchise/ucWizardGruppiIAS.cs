@@ -1623,7 +1623,7 @@ namespace PanelAnchise
                                     // Device addresses 0 to 240 are scanned. A device is listed
                                     // only if bit 4 of Enrolled is set and the loop module has
                                     // Arbitraggio equal to 1.
-                                    for (int z = 0; z < 241; z++)
+                                    for (int z = 0; z < AnchiseGeneral.MAX_NUM_LOOP_DEVICE; z++)
                                     {
                                         if (AnchiseFunction.IsBitSet(loopModuleLoop.Device[z].CommonLinePrg.Flags.Enrolled, 4) && loopModule.Arbitraggio == 1)
                                         {   // enrolled
@@ -1699,7 +1699,7 @@ namespace PanelAnchise
                                     //trovo il modulo
                                     AnchiseGeneral.T_16_IO_ModulePrg IO16Module = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IOModule16[modulemodulo];
 
-                                    for (int z = 0; z < 16; z++)
+                                    for (int z = 0; z < AnchiseGeneral.MAX_NUM_16_IO_COMMON_LINE; z++)
                                     {
                                         //se il box è barrato e il modulo non è arbitrato, skippo al modulo succ
                                         if (moduleFilter.CountDeviceChecked() != 0 && !moduleFilter.TypeChecked(IO16Module.LinePrg[z].Type.ToString()) && IO16Module.Arbitraggio != 0) continue;
@@ -1950,7 +1950,7 @@ namespace PanelAnchise
                         }
                     case "2":
                         {
-                            for (int i = 0; i < 64; i++)
+                            for (int i = 0; i < AnchiseGeneral.MAX_NUM_EQUATION_AUDIO; i++)
                             {
                                 //aggiungo le equazioni come ingressi
                                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[i].EquationItem[0].itype != 255 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[i].EquationItem[0].ivalue != 0xFFFF)
