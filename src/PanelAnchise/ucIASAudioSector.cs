@@ -217,7 +217,7 @@ namespace PanelAnchise
                     }
                 }
                 nmSc.ImageIndex = 1;
-                for (int i = 0; i < 125; i++)
+                for (int i = 0; i < AnchiseGeneral.AUDIO_ZONES_MASK_BYTES; i++)
                 {
                     if(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioSector[index].AudioZoneMask[i]!= 0)
                     {
@@ -252,7 +252,7 @@ namespace PanelAnchise
                 }
                 pnlZoneAudio.Visible = false;
                 nmSc.ImageIndex = 1;
-                for (int i = 0; i < 125; i++)
+                for (int i = 0; i < AnchiseGeneral.AUDIO_ZONES_MASK_BYTES; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioSector[oldRow].AudioZoneMask[i] != 0)
                     {
@@ -474,7 +474,7 @@ namespace PanelAnchise
                     }
                 }
                 nmSc.ImageIndex = 1;
-                for (int i = 0; i < 125; i++)
+                for (int i = 0; i < AnchiseGeneral.AUDIO_ZONES_MASK_BYTES; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioSector[oldRow].AudioZoneMask[i] != 0)
                     {
