@@ -73,7 +73,7 @@ namespace PanelAnchise
         /// </summary>
         public void ClonaAudioZone()
         {
-            for (int i = 0; i < 1000; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_AUDIO_ZONES; i++)
             {
                 AudioZone[i].Label = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioZone[i].Label;
                 AudioZone[i].AudioZoneScenario = new T_AudioZoneScenario[4];
@@ -103,7 +103,7 @@ namespace PanelAnchise
         public void ConfrontaAudioZone()
         {
             bool isDiff = true;
-            for (int i = 0; i < 1000; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_AUDIO_ZONES; i++)
             {
                 // A differing label alone is enough to set the modified flag.
                 if(AudioZone[i].Label!=_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioZone[i].Label)isDiff = false;
@@ -140,13 +140,13 @@ namespace PanelAnchise
         /// </summary>
         public void CopiaAllAudioZone()
         {
-            for (int idp = 0; idp < 49; idp++)
+            for (int idp = 0; idp < AnchiseGeneral.MAX_NUM_PANELS; idp++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[idp].IsPresente)
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[idp].SystemZonesNum = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SystemZonesNum;
                     
-                    for (int i = 0; i < 1000; i++)
+                    for (int i = 0; i < AnchiseGeneral.MAX_NUM_AUDIO_ZONES; i++)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[idp].AudioZone[i].Label = AudioZone[i].Label;
                         for (int j = 0; j < 4; j++)
@@ -198,7 +198,7 @@ namespace PanelAnchise
             }
             else
             {
-                for (int i = 0; i < 49; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                 {
                     if (_Ram_Globale.LanCluster[cluster].Nodo[i].IsPresente)
                     {
@@ -355,7 +355,7 @@ namespace PanelAnchise
             // With no rows there is nothing to mark, for example when the zone count is 0.
             if (dgZone.RowCount > 0)
             {
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
@@ -394,7 +394,7 @@ namespace PanelAnchise
 
             }
             int Amp = 0;
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                 {
