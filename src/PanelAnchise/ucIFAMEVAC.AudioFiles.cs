@@ -96,7 +96,7 @@ namespace PanelAnchise
                 }
                 
                 //Addiziona Descrizione Sd Card
-                for (int j = 0; j < 40; j++)
+                for (int j = 0; j < AnchiseGeneral.SD_MEX_NUM; j++)
                 {
                     object[] R = new object[6];
                     R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 188, true) + " " + (j + 1).ToString();
@@ -115,7 +115,7 @@ namespace PanelAnchise
                 }
 
                 //Addiziona Descrizione Sorgenti
-                for (int j = 0; j < 8; j++)
+                for (int j = 0; j < AnchiseGeneral.COMPOSED_MEX_NUM; j++)
                 {
                     object[] R = new object[6];
                     R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 105, true) + " " + (j + 1).ToString();
@@ -134,7 +134,7 @@ namespace PanelAnchise
                 }
 
                 //Addiziona Descrizione EvacMex Sd Card
-                for (int j = 0; j < 60; j++)
+                for (int j = 0; j < AnchiseGeneral.FLASH_MEX_NUM; j++)
                 {
                     object[] R = new object[6];
                     R[1] = StringheFunct.CercaStringa(_DatiGlobali.StringheCorrenti.ANCHISE_STR, _DatiGlobali.StringheGlobali, 187, true) + " " + (j + 1).ToString();
@@ -219,7 +219,7 @@ namespace PanelAnchise
             int st = 0;
             if (_currentSource == "_audiofiles")
             {               
-                for (int i = 0; i < 60; i++)
+                for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
                 {
                     // A flash slot is free only when both address and length are zero.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].StartAddress == 0 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].Length == 0)
@@ -232,7 +232,7 @@ namespace PanelAnchise
             else if (_currentSource == "_sdcard")
             {
                 st = 1;
-                for (int i = 0; i < 40; i++)
+                for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++)
                 {
                     // An SD slot is free when it has no audio body.
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[i].body == null)
@@ -299,7 +299,7 @@ namespace PanelAnchise
         public void ricompattaAudioFileTruct()//ricompatta la struttura e calcola lo start address di ogni file audio
         {
             uint stm = 0x200780;//indirizzo inizio scrittura
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
             {
                 // Length alone marks a slot as used here. The add handler's free-slot search also
                 // needs StartAddress == 0, so deleting must zero both.
@@ -412,7 +412,7 @@ namespace PanelAnchise
                     Directory.CreateDirectory(fold + "\\MUSIC");
                     Directory.CreateDirectory(fold + "\\VOICE");
 
-                    for (int i = 0; i < 40; i++)
+                    for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++)
                     {
                         tbox[iS] = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[i].Type;
                         // Skips the three padding bytes after the type.
@@ -511,7 +511,7 @@ namespace PanelAnchise
                             b.Read(leggiBoxEvac, 0, leggiBoxEvac.Length);
                             int n1 = 0;
 
-                            for (int j = 0; j < 40; j++)
+                            for (int j = 0; j < AnchiseGeneral.SD_MEX_NUM; j++)
                             {
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[j].Type = leggiBoxEvac[n1];
                                 // Skips the three padding bytes after the type byte.

@@ -201,17 +201,17 @@ namespace PanelAnchise
                 source[c] = c;
                 priority[c] = _Ram_Globale.LanCluster[_A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[_A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.AudioSourcePanelPrg[c].Priority;
             }
-            for (int c = 0; c < 40; c++)
+            for (int c = 0; c < AnchiseGeneral.SD_MEX_NUM; c++)
             {
                 source[c + 10] = c + 10;
                 priority[c + 10] = this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.SDMexPriority[c];
             }
-            for (int c = 0; c < 8; c++)
+            for (int c = 0; c < AnchiseGeneral.COMPOSED_MEX_NUM; c++)
             {
                 source[c + 70] = c + 70;
                 priority[c + 70] = _Ram_Globale.LanCluster[_A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[_A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.ComposedMexPanelPrg[c].Priority;
             }
-            for (int c = 0; c < 60; c++)
+            for (int c = 0; c < AnchiseGeneral.FLASH_MEX_NUM; c++)
             {
                 source[c + 80] = c + 80;
                 priority[c + 80] = this._Ram_Globale.LanCluster[this._A[(int)UDP_2010.Index.A_CLUSTER]].Nodo[this._A[(int)UDP_2010.Index.A_NODO]].IFAMEVACModulePrg.FlashMexPriority[c];
@@ -350,7 +350,7 @@ namespace PanelAnchise
                     // This runs before the records are serialized, so the image reflects the state
                     // after ricompattaAudioFileTruct.
                     ricompattaAudioFileTruct();
-                    for (int c = 0; c < 60; c++)
+                    for (int c = 0; c < AnchiseGeneral.FLASH_MEX_NUM; c++)
                     {
                         // Addresses and lengths are written least significant byte first. For
                         // example, StartAddress 0x00012345 becomes the bytes 45 23 01 00.
@@ -416,7 +416,7 @@ namespace PanelAnchise
                             reader.Read(img, 0, img.Length);
 
                             int indexImg = 0;
-                            for (int c = 0; c < 60; c++)
+                            for (int c = 0; c < AnchiseGeneral.FLASH_MEX_NUM; c++)
                             {
                                 // This rebuilds the little-endian value written by
                                 // btnSaveImage_Click. For example, bytes 45 23 01 00 give

@@ -399,7 +399,7 @@ namespace PanelAnchise
 
                 dg.Columns.Add("Pause", StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 151));
 
-                for (int i = 0; i < 60; i++)
+                for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
                 {
                     // A flash slot is listed only if it has a start address or a length. The
                     // number shown in the first column is the slot index plus one, so hidden slots
@@ -529,7 +529,7 @@ namespace PanelAnchise
 
                 // Unlike the flash table, all 40 SD slots are listed whether or not they have
                 // content.
-                for (int i = 0; i < 40; i++)
+                for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++)
                 {
                     Object[] datilet = new Object[9];
                     datilet[0] = (i + 1).ToString("00");

@@ -301,7 +301,7 @@ namespace PanelAnchise
         public bool ChekAudioFiles()
         {
             bool ok = true;
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
             {
                 // The check runs when either the start address is above 0 or the length is
                 // non-zero, so a file at address 0 with a length is still checked.

@@ -557,7 +557,7 @@ namespace PanelAnchise
 
             // Internal files 0 to 59 get values 80 to 139. A slot is listed only when it has a
             // non-zero start address or a non-zero length, so empty slots never appear.
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].StartAddress > 0 || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].Length != 0)
                 {
@@ -569,7 +569,7 @@ namespace PanelAnchise
             }
             // SD files 0 to 39 get values 10 to 49 and are listed without any emptiness check, so
             // all 40 rows always appear, even with an empty label.
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++)
             {
                 R = new object[2];
                 R[0] = i + 10;
@@ -601,7 +601,7 @@ namespace PanelAnchise
             dt.Tables[dt.Tables.Count - 1].Rows.Add(R);
 
 
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].StartAddress > 0 || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].Length != 0)
                 {
@@ -616,7 +616,7 @@ namespace PanelAnchise
                     }
                 }
             }
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[i].Type == (int)eType.Chime)
                 {
@@ -675,7 +675,7 @@ namespace PanelAnchise
             R[1] = StringheFunct.CercaStringa(503, _DatiGlobali.StringheGlobali, 128, true);
             dt.Tables[0].Rows.Add(R);
 
-            for (int i = 0; i < 60; i++)
+            for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].StartAddress > 0 || _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioFile[i].Length != 0)
                 {
@@ -688,7 +688,7 @@ namespace PanelAnchise
                     }
                 }
             }
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < AnchiseGeneral.SD_MEX_NUM; i++)
             {
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[i].Type == (int)eType.Chime)
                 {
