@@ -674,7 +674,7 @@ namespace PanelAnchise
 
                 // Only enrolled modules among the 32 slots are listed. The row value is the
                 // zero-based slot, and the label number is one-based, so slot 0 reads as 1.
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_IFAMAMP_MODULE; i++)
                 {
                     if (_Ram_Globale.LanCluster[Cluster].Nodo[Source].IFAMAMPModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                     {
@@ -761,7 +761,7 @@ namespace PanelAnchise
 
                 // All 32 timers are listed whether or not they are configured. The row value is
                 // zero-based and the label number is one-based.
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < AnchiseGeneral.MAX_NUM_TIMER; i++)
                 {
                     riga = new object[2];
                     riga[0] = i;

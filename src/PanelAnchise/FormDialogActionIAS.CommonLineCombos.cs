@@ -69,7 +69,7 @@ namespace PanelAnchise
 
                         // Only the eight loop module slots whose board is enrolled contribute
                         // rows, so gaps in enrollment leave gaps in the value sequence.
-                        for (int index1 = 0; index1 < 8; index1++)
+                        for (int index1 = 0; index1 < AnchiseGeneral.MAX_NUM_LOOP_MODULE; index1++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[index1].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
@@ -120,7 +120,7 @@ namespace PanelAnchise
                     if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA"))
                     {
 
-                        for (int index = 0; index < 16; index++)
+                        for (int index = 0; index < AnchiseGeneral.MAX_NUM_NAC_MODULE; index++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].NacsModule[index].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
@@ -174,7 +174,7 @@ namespace PanelAnchise
 
                 case "RELE":
                     minore = AnchiseFunction.BLOCK_RELE_MODULE_BASE;
-                    for (int index = 0; index < 16; index++)
+                    for (int index = 0; index < AnchiseGeneral.MAX_NUM_RELAY_MODULE; index++)
                     {
                         if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].RelayModule[index].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                         {
@@ -231,7 +231,7 @@ namespace PanelAnchise
                     // not the chosen Cluster/Panel.
                     if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA") || ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MODELLO == "PRAESIDIA-ULTRA")))
                     {
-                        for (int index = 0; index < 24; index++)
+                        for (int index = 0; index < AnchiseGeneral.MAX_NUM_EXTING_MODULE; index++)
                         {
                             if (_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Extinguish[index].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
@@ -493,7 +493,7 @@ namespace PanelAnchise
             myDataSet.Tables[0].Columns.Add(myDataColumn);
             myDataSet.Tables[0].Columns.Add(myDataColumn2);
             object[] row = new object[2];
-            for (int index = 0; index < 241; index++)
+            for (int index = 0; index < AnchiseGeneral.MAX_NUM_LOOP_DEVICE; index++)
             {
                 if (AnchiseFunction.IsBitSet(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].LoopModulePrg[Block].LoopPrg[loop].Device[index].CommonLinePrg.Flags.Enrolled, 4))
                 {
@@ -821,7 +821,7 @@ namespace PanelAnchise
             if ((Cluster != 255) && (Panel != 255))
             {
                 // I/O modules expose 16 lines, 0-15.
-                for (int index = DaNac; index < 16; index++)
+                for (int index = DaNac; index < AnchiseGeneral.MAX_NUM_16_IO_COMMON_LINE; index++)
                 {
                     row = new object[2];
                     row[0] = index;

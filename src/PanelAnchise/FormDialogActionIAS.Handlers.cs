@@ -460,7 +460,7 @@ namespace PanelAnchise
                     if (cmbCluster.SelectedValue.ToString() != "0")
                     {
                         // The limit of 20 assumes LanCluster has at least 20 entries.
-                        for (byte j = 0; j < 20; j++)
+                        for (byte j = 0; j < AnchiseGeneral.MAX_NUM_CLUSTER; j++)
                         {
                             if (_Ram_Globale.LanCluster[j].IsPresente)
                             {

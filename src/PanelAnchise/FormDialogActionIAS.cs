@@ -156,7 +156,7 @@ namespace PanelAnchise
 
 
             //create lista cluster presenti-------------------
-            for (byte cl = 0; cl < 20; cl++)
+            for (byte cl = 0; cl < AnchiseGeneral.MAX_NUM_CLUSTER; cl++)
             {
                 int _nPanels = 0;
                 // Only present clusters are scanned. Nodes 0..48 are checked, and the last node
@@ -164,7 +164,7 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[cl].IsPresente)
                 {
                     //scorro tutti nodi
-                    for (byte n = 0; n < 49; n++)
+                    for (byte n = 0; n < AnchiseGeneral.MAX_NUM_PANELS; n++)
                     {
                         if (_Ram_Globale.LanCluster[cl].Nodo[n].IsPresente)
                         {
@@ -188,7 +188,7 @@ namespace PanelAnchise
             }
             //-----------------------------------------------------
             //create lista cluster presenti
-            for (byte icl = 0; icl < 20; icl++)
+            for (byte icl = 0; icl < AnchiseGeneral.MAX_NUM_CLUSTER; icl++)
             {
                 {
                     if (_Ram_Globale.LanCluster[icl].IsPresente)
@@ -254,7 +254,7 @@ namespace PanelAnchise
                 bancaDati.Tables[0].Rows.Add(v);
             }
 
-            for (int inodo = 0; inodo < 49; inodo++)
+            for (int inodo = 0; inodo < AnchiseGeneral.MAX_NUM_PANELS; inodo++)
             {
                 if (_Ram_Globale.LanCluster[cluster].Nodo[inodo].IsPresente)
                 {
@@ -312,7 +312,7 @@ namespace PanelAnchise
                 bancaDati.Tables[0].Rows.Add(v);
             }
 
-            for (int inodo = 0; inodo < 49; inodo++)
+            for (int inodo = 0; inodo < AnchiseGeneral.MAX_NUM_PANELS; inodo++)
             {
                 if (_Ram_Globale.LanCluster[cluster].Nodo[inodo].IsPresente)
                 {
@@ -518,7 +518,7 @@ namespace PanelAnchise
             object[] v = new object[2];
             // The Zone array of the chosen panel must hold at least 1000 entries, or the loop
             // throws.
-            for (int i = 0; i < 1000; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_ZONE; i++)
             {
                 v = new object[]
                 {
@@ -543,7 +543,7 @@ namespace PanelAnchise
             bancaDati.Tables[0].Columns.Add(column);
             object[] v = new object[2];
             // 240 groups, value 0..239.
-            for (int i = 0; i < 240; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_GROUP_IAS; i++)
             {
                 v = new object[]
                 {
@@ -568,7 +568,7 @@ namespace PanelAnchise
             bancaDati.Tables[0].Columns.Add(column);
             object[] v = new object[2];
             // 32 timers, value 0..31, shown by label only. An empty label gives an empty line.
-            for (int i = 0; i < 32; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_TIMER; i++)
             {
                 v = new object[]
                 {
@@ -592,7 +592,7 @@ namespace PanelAnchise
             bancaDati.Tables[0].Columns.Add(column);
             object[] v = new object[2];
             // 64 equations, value 0..63, shown by label only.
-            for (int i = 0; i < 64; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_EQUATION_AUDIO; i++)
             {
                 v = new object[]
                 {
@@ -793,7 +793,7 @@ namespace PanelAnchise
 
             // SD audio file n (counted from 1) is stored as n+9, e.g. file 5 gives value 14. The
             // SdAudioFile array must hold 40 entries.
-            for (int audio = 0; audio < 40; audio++)
+            for (int audio = 0; audio < AnchiseGeneral.SD_MEX_NUM; audio++)
             {
                 v = new object[]
                 {
@@ -805,7 +805,7 @@ namespace PanelAnchise
 
             // This loop variable hides the form's msg field inside the loop only. Composed message
             // n is stored as n+69, e.g. message 1 gives 70.
-            for (int msg = 0; msg < 8; msg++)
+            for (int msg = 0; msg < AnchiseGeneral.COMPOSED_MEX_NUM; msg++)
             {
                 v = new object[]
                 {                
@@ -817,7 +817,7 @@ namespace PanelAnchise
 
             // IFAM audio file n is stored as n+79, e.g. file 60 gives 139. The AudioFile array
             // must hold 60 entries.
-            for (int audio = 0; audio < 60; audio++)
+            for (int audio = 0; audio < AnchiseGeneral.FLASH_MEX_NUM; audio++)
             {
                 v = new object[]
                 {
