@@ -117,7 +117,7 @@ namespace PanelAnchise
 			// Only the first 20 clusters are searched. The network address is compared with
 			// NetworkPrg at the same index as the cluster. If no cluster matches, index 0 is
 			// returned.
-			for (byte i = 0; i < 20; i++)
+			for (byte i = 0; i < AnchiseGeneral.MAX_NUM_CLUSTER; i++)
 				if (_Ram_Globale.LanCluster[i].IsPresente)
 					if (cluster == _Ram_Globale.LanCluster[i].NetworkPrg[i].MyCluster) 
 						return i;
@@ -135,7 +135,7 @@ namespace PanelAnchise
 			byte ind = 0;
 			if (cluster != 255)
 			{
-				for (byte i = 0; i < 20; i++)
+				for (byte i = 0; i < AnchiseGeneral.MAX_NUM_CLUSTER; i++)
 				{
 					if (_Ram_Globale.LanCluster[i].IsPresente)
 					{
@@ -457,7 +457,7 @@ namespace PanelAnchise
 				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoggerIAS.Flags.Rolled == 0)
 				{
 					// caricamento del logger lineare
-					for (int i = 0; i < 20000; i++)
+					for (int i = 0; i < AnchiseGeneral.MAX_NUM_LOGGER_EVENT; i++)
 					{
 						// EventId 255 marks an empty slot, and it is skipped without using up a
 						// progressive number.
@@ -516,7 +516,7 @@ namespace PanelAnchise
 					// matches, start stays -1: the first pass is skipped and the second pass reads
 					// all slots from 19999 down to 0.
 					int start = -1;
-					for (int i = 0; i < 20000; i++)
+					for (int i = 0; i < AnchiseGeneral.MAX_NUM_LOGGER_EVENT; i++)
 					{
 						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoggerIAS.Elements[i].IDbyPanel == lastEvent)
 						{
