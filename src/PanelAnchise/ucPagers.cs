@@ -596,7 +596,7 @@ namespace PanelAnchise
             // already added and lets the other sources load.
             try
             {
-                for (int i = 0; i < 60; i++)
+                for (int i = 0; i < AnchiseGeneral.FLASH_MEX_NUM; i++)
                 {
                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[Panel].AudioFile[i].StartAddress > 0 ||
                         _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].AudioFile[i].Length != 0)
