@@ -218,7 +218,7 @@ namespace PanelAnchise
             {
                 // Only slots whose What equals 255 are offered. The row value is the slot index, 0
                 // to 99, in the current panel's ActionIAS table.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[i].ActionElement.What == 255)
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[i].ActionElement.What == StructAction.Azione.NOTUSED)
                 {
                     riga = new object[2];
                     riga[0] = i;

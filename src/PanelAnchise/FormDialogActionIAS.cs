@@ -116,7 +116,7 @@ namespace PanelAnchise
             {
                 // A What value of 255 marks a slot as unused. It is the same value the What combo
                 // offers as "non operativo".
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[i].ActionElement.What == 255)
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[i].ActionElement.What == StructAction.Azione.NOTUSED)
                 {
                     return i;
                 }
