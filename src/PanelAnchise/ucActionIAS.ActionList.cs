@@ -289,7 +289,7 @@ namespace PanelAnchise
 
                 int ImgIndex = 1;
                 // What 255 marks a slot with no element assigned, which gets image 3 instead of 1.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[i].ActionElement.What == 255) ImgIndex = 3;
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[i].ActionElement.What == StructAction.Azione.NOTUSED) ImgIndex = 3;
 
 
                 ListViewItem itemx = new ListViewItem(array[1].ToString(), ImgIndex);

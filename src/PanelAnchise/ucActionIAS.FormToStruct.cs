@@ -38,7 +38,7 @@ namespace PanelAnchise
                 // The icon comes from What as it stands before the switch runs. The switch below
                 // can force What to 14 (for cases 14 and 15), and that change shows in the icon
                 // only on the next call.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow ].ActionElement.What == 255) item.ImageIndex = 3; else item.ImageIndex = 1;
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[oldRow ].ActionElement.What == StructAction.Azione.NOTUSED) item.ImageIndex = 3; else item.ImageIndex = 1;
                 listAction.Refresh();
                 // The row text is the label plus a 1-based number. For example, oldRow 4 with
                 // label "Door" gives "Door (5)".

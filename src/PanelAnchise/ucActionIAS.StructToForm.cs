@@ -34,7 +34,7 @@ namespace PanelAnchise
                 }
                 // What == 255 marks an empty action (ClearAction writes 255), and that row gets
                 // image 4. A defined action gets image 2.
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.What == 255)
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[index].ActionElement.What == StructAction.Azione.NOTUSED)
                 {
                     lvw.ImageIndex = 4;
                 }
@@ -438,7 +438,7 @@ namespace PanelAnchise
             // The default label numbers from 1. Example: OldRow 0 gives "Action 1".
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[OldRow].Label = "Action " + Convert.ToString(OldRow + 1);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[OldRow].ActionElement.Where = new T_Where();
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[OldRow].ActionElement.What = 255;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[OldRow].ActionElement.What = StructAction.Azione.NOTUSED;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[OldRow].NextAction = 65535;
             // Unlinks every action that chained to this one, so no NextAction points to an empty
             // action. This assumes the panel holds at least 100 actions.
