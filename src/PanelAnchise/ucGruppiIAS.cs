@@ -620,7 +620,7 @@ namespace PanelAnchise
             // are listed.
             for (int nAction = 0; nAction < 100; nAction++)
 			{
-				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.What != 255)
+				if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.What != StructAction.Azione.NOTUSED)
 					if (AnchiseFunction.BLOCK_GROUP == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Block)
 						if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Idx == myGruppo)
 						{
@@ -751,7 +751,7 @@ namespace PanelAnchise
             int universita = 0;
             for (int nAction = 0; nAction < 100; nAction++)
             {
-                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.What != 255)
+                if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.What != StructAction.Azione.NOTUSED)
                     if (AnchiseFunction.BLOCK_GROUP == _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Block)
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].ActionIAS[nAction].ActionElement.Where.Idx == indexGruppo)
                         {
