@@ -192,13 +192,13 @@ namespace PanelAnchise
                 // LED and non-PRAESIDIA 16IO return without binding, so the combo is left with the
                 // null DataSource set at the top.
                 case "LED":
-                    //[{18/02/2021} {Feature} [TASK_ID: ?] {Inizio modifica}]
+                    //[{18/02/2021} {Feature} {Inizio modifica}]
                     {
 
                         return;
                     }
 
-                //[{18/02/2021} {Feature} [TASK_ID: ?] {Fine modifica}]
+                //[{18/02/2021} {Feature} {Fine modifica}]
 
                 case "16IO":
                     if ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") || ((_Ram_Globale.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA-ULTRA")))
@@ -259,9 +259,9 @@ namespace PanelAnchise
                     }
                     break;
 
-                //[{23/02/2021} {Feature} [TASK_ID:?] {Inflinea targhe sonore}]
-                // [{09/06/2021} {Feature} [TASK_ID:1156] {Corretto errore inffline targhe acustiche}]
-                // [{27/09/2021} {Enhancement} [] {Ripristinati stringhe perse}]
+                //[{23/02/2021} {Feature} {Inflinea targhe sonore}]
+                // [{09/06/2021} {Feature} {Corretto errore inffline targhe acustiche}]
+                // [{27/09/2021} {Enhancement} {Ripristinati stringhe perse}]
                 case "AUDIO SOURCE":
                     {
                         minore = AnchiseFunction.BLOCK_AUDIO_SOURCE;
@@ -309,7 +309,7 @@ namespace PanelAnchise
                         }
                         break;
 
-                        //[{23/02/2021} {Feature} [TASK_ID:?] {Inflinea targhe sonore}] 
+                        //[{23/02/2021} {Feature} {Inflinea targhe sonore}] 
                     }
                 // Any unknown type returns before binding and leaves the combo empty.
                 default:
@@ -633,7 +633,7 @@ namespace PanelAnchise
 
             }
 
-            //[{23/02/2021} {Enhancement} [TASK_ID:?] {Inflinea targhe sonore}]
+            //[{23/02/2021} {Enhancement} {Inflinea targhe sonore}]
             else if (Block.SelectedValue.ToString() == "AUDIO SOURCE")
             {
                 commonlineIvalue = AnchiseFunction.BLOCK_AUDIO_SOURCE;
@@ -825,7 +825,7 @@ namespace PanelAnchise
                 {
                     row = new object[2];
                     row[0] = index;
-                    // [{09/06/2021} {Enhancement} [TASK_ID:2512] {Inflinea targhe acustiche}]
+                    // [{09/06/2021} {Enhancement} {Inflinea targhe acustiche}]
                     row[1] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].IOModule16[Block].LinePrg[index].Label;
                     myDataSet.Tables[0].Rows.Add(row);
                 }
