@@ -28,62 +28,62 @@ namespace PanelAnchise
 			switch (button.Tag.ToString())
 			{
 				case "COUNTER":
-					itemType |= 247;
+					itemType |= EQU_TYPE_COUNTER;
 					break;
 				case "GROUP":
-					itemType |= 0;
+					itemType |= EQU_TYPE_GROUP;
 					break;
 				case "ZONE":
-					itemType |= 16;
+					itemType |= EQU_TYPE_ZONE;
 					break;
 				case "POINT":
-					itemType |= 32;
+					itemType |= EQU_TYPE_POINT;
 					break;
 				case "PANEL":
-					itemType |= 240;
+					itemType |= EQU_TYPE_PANEL_SIGNAL;
 					break;
 				case "TIMER":
-					itemType |= 241;
+					itemType |= EQU_TYPE_TIMER;
 					break;
 				case "NUMBER":
-					itemType |= 242;
+					itemType |= EQU_TYPE_NUMBER;
 					break;
 				case "EQUATION":
-					itemType |= 243;
+					itemType |= EQU_TYPE_EQUATION;
 					break;
 				case "FESTIVE":
 					itemType |= 244;
 					break;
 				case "NAC":
-					itemType |= 32;
+					itemType |= EQU_TYPE_POINT;
 					break;
 				case "PSU":
-					itemType |= 32;
+					itemType |= EQU_TYPE_POINT;
 					break;
 				case "RELE":
-					itemType |= 32;
+					itemType |= EQU_TYPE_POINT;
 					break;
 				case "LED":
-					itemType |= 32;
+					itemType |= EQU_TYPE_POINT;
 					break;
 				case "16IO":
-					itemType |= 32;
+					itemType |= EQU_TYPE_POINT;
 					break;
 				case "EXT":
-					itemType |= 244;
+					itemType |= EQU_TYPE_EXTINGUISH_SIGNAL;
 					break;
 				case "DIALER":
-					itemType |= 245;
+					itemType |= EQU_TYPE_DIALLER_SIGNAL;
 					break;
                 case "LINE":
                 case "TERMINALI":
-                    itemType |= 32;
+                    itemType |= EQU_TYPE_POINT;
                     break;
                 case "LOOP":
-                    itemType |= 248;
+                    itemType |= EQU_TYPE_LOOP_FAULT;
                     break;
                 case "I/O":
-					itemType |= 32;
+					itemType |= EQU_TYPE_POINT;
 					break;
 			}
 			// Type codes below 240 are device families whose low bits carry the sub-state chosen
@@ -107,13 +107,13 @@ namespace PanelAnchise
 			}
 			// For PANEL, DIALER and COUNTER, the combo index itself is the operand value, and no
 			// line or number is read.
-			if (itemType == 240)
+			if (itemType == EQU_TYPE_PANEL_SIGNAL)
 			{
 				itemValue = (byte)cmbValore.SelectedIndex;
 			}
-            else if (itemType == 245)
+            else if (itemType == EQU_TYPE_DIALLER_SIGNAL)
 				itemValue = (byte)cmbValore.SelectedIndex;
-			else if (itemType == 247)
+			else if (itemType == EQU_TYPE_COUNTER)
             {
                 itemValue = (byte)cmbValore.SelectedIndex;
             }

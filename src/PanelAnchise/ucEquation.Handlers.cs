@@ -594,7 +594,7 @@ namespace PanelAnchise
             // type 255 with any other value.
             while (postfix_buffer[i].itype != 255 || postfix_buffer[i].ivalue != 65535)
             {
-                if ((postfix_buffer[i].itype != 255))
+                if ((postfix_buffer[i].itype != EQU_TYPE_OPERATOR))
                 {
                     lo_stack[++s] = 1;
                 }
@@ -614,18 +614,18 @@ namespace PanelAnchise
                     int arg1 = lo_stack[s--];
                     switch (postfix_buffer[i].ivalue)
                     {
-                        case 2: bool arg11 = arg1 > 0 ? true : false; bool arg12 = arg2 > 0 ? true : false; f = (arg11 ^ arg12) ? 1 : 0; break;
-                        case 3: f = arg1 + arg2; break;
-                        case 4: f = arg1 > arg2 ? 1 : 0; break;
-                        case 5: f = arg1 < arg2 ? 1 : 0; break;
+                        case OP_XOR: bool arg11 = arg1 > 0 ? true : false; bool arg12 = arg2 > 0 ? true : false; f = (arg11 ^ arg12) ? 1 : 0; break;
+                        case OP_PLUS: f = arg1 + arg2; break;
+                        case OP_GT: f = arg1 > arg2 ? 1 : 0; break;
+                        case OP_LT: f = arg1 < arg2 ? 1 : 0; break;
                         // Codes 6 and 7 are the negations of 5 and 4, giving >= and <=. Code 8 is
                         // the negation of 9, giving !=.
-                        case 6: f = arg1 < arg2 ? 0 : 1; break;
-                        case 7: f = arg1 > arg2 ? 0 : 1; break;
-                        case 8: f = arg1 == arg2 ? 0 : 1; break;
-                        case 9: f = arg1 == arg2 ? 1 : 0; break;
-                        case 10: bool tmp11 = (arg1 == 0) ? false : true; bool tmp12 = (arg2 == 0) ? false : true; f = (tmp11) && (tmp12) ? 1 : 0; break;
-                        case 11: bool tmp21 = (arg1 == 0) ? false : true; bool tmp22 = (arg2 == 0) ? false : true; f = (tmp21) || (tmp22) ? 1 : 0; break;
+                        case OP_GTE: f = arg1 < arg2 ? 0 : 1; break;
+                        case OP_LTE: f = arg1 > arg2 ? 0 : 1; break;
+                        case OP_NEQ: f = arg1 == arg2 ? 0 : 1; break;
+                        case OP_EQU: f = arg1 == arg2 ? 1 : 0; break;
+                        case OP_AND: bool tmp11 = (arg1 == 0) ? false : true; bool tmp12 = (arg2 == 0) ? false : true; f = (tmp11) && (tmp12) ? 1 : 0; break;
+                        case OP_OR: bool tmp21 = (arg1 == 0) ? false : true; bool tmp22 = (arg2 == 0) ? false : true; f = (tmp21) || (tmp22) ? 1 : 0; break;
                         default:
                             return -1;
                     }
@@ -657,7 +657,7 @@ namespace PanelAnchise
 
             while (i < eq.Length && (eq[i].ivalue != 65535 || eq[i].itype != 255))
             {
-                if (eq[i].itype == 255)         //operatori
+                if (eq[i].itype == EQU_TYPE_OPERATOR)         //operatori
                     num_op++;
                 else                             //operando
                     num_num++;
@@ -679,11 +679,11 @@ namespace PanelAnchise
                 btn = (Button)sender;
                 // Tag 12 is a compound button. It adds operator 2 (XOR in parse_equation) and then
                 // the constant 1, so in postfix it yields "x XOR 1", a logical NOT.
-                if (Convert.ToByte(btn.Tag.ToString()) != 12)
+                if (Convert.ToByte(btn.Tag.ToString()) != OP_NOT)
                     add_operator(Convert.ToByte(btn.Tag.ToString()));
                 else
                 {
-                    add_operator(2);
+                    add_operator(OP_XOR);
                     AddNumber1();
                 }
             }
@@ -805,14 +805,14 @@ namespace PanelAnchise
             // Operators are stored as type 255 with the operator code in the value. Filler byte +1
             // is not written here, so it keeps whatever the slot held. Value high is set to 0 so
             // the slot no longer reads as free.
-            EquationPrg[(num_eq + 20) + j * 4] = 255;
+            EquationPrg[(num_eq + 20) + j * 4] = EQU_TYPE_OPERATOR;
             EquationPrg[(num_eq + 20) + j * 4 + 2] = op;
             EquationPrg[(num_eq + 20) + j * 4 + 3] = 0;
 
             // questa operazione deve metterla sulla struttura di
             // _Ram_Globale.EquationGlobali.EquationItem
 
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[num].EquationItem[j].itype = 255;
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[num].EquationItem[j].itype = EQU_TYPE_OPERATOR;
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[num].EquationItem[j].ivalue = op;
 
             string num_str = to_infixAddItem(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Equation[num].EquationItem[j]);

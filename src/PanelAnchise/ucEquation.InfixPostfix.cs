@@ -63,12 +63,12 @@ namespace PanelAnchise
         {
             string pIn = "";
 
-            if (postfix.itype != 255)
+            if (postfix.itype != EQU_TYPE_OPERATOR)
             {
                 // Any itype whose high nibble is 0 is a group. ivalue is zero-based and shown
                 // one-based, so ivalue 4 prints "GROUP 5". An unlisted low nibble prints the group
                 // with no state.
-                if ((postfix.itype & 0xF0) == 0x00)
+                if ((postfix.itype & 0xF0) == EQU_TYPE_GROUP)
                 {
                     pIn = "GROUP ";
                     pIn += Convert.ToString(postfix.ivalue + 1);
@@ -94,25 +94,25 @@ namespace PanelAnchise
                             break;
                     }
                 }
-                else if (postfix.itype == 0xF5)
+                else if (postfix.itype == EQU_TYPE_DIALLER_SIGNAL)
                 {
                     pIn = "DIALER ";
                     // The word and state are joined as "DIALER  ACTIVE" with two spaces. The
                     // parser trims between tokens, so the text still parses.
                     switch (postfix.ivalue)
                     {
-                        case 0x00:
+                        case DIAL_SIG_ACTIVE:
                             pIn += " ACTIVE";
                             break;
-                        case 0x01:
+                        case DIAL_SIG_FAULT:
                             pIn += " FAULT";
                             break;
-                        case 0x02:
+                        case DIAL_SIG_DISABLED:
                             pIn += " DISABLE";
                             break;
                     }
                 }
-                else if ((postfix.itype & 0xF0) == 0x10)
+                else if ((postfix.itype & 0xF0) == EQU_TYPE_ZONE)
                 {
                     pIn = "ZONE ";
                     pIn += Convert.ToString(postfix.ivalue + 1);
@@ -150,68 +150,68 @@ namespace PanelAnchise
                             break;
                     }
                 }
-                else if (postfix.itype == 0xF0)
+                else if (postfix.itype == EQU_TYPE_PANEL_SIGNAL)
                 {
                     pIn = "PANEL ";
                     switch (postfix.ivalue)
                     {
-                        case 0x00:
+                        case EQU_TYPE_PAN_SIG_SILENCE_ALARM:
                             pIn += " ALARM SILENCE";
                             break;
-                        case 0x01:
+                        case EQU_TYPE_PAN_SIG_SILENCE_FAULT:
                             pIn += " FAULT SILENCE";
                             break;
-                        case 0x02:
+                        case EQU_TYPE_PAN_SIG_SILENCE:
                             pIn += " SILENCE";
                             break;
-                        case 0x03:
+                        case EQU_TYPE_PAN_SIG_FESTIVE:
                             pIn += " FESTIVE";
                             break;
-                        case 0x04:
+                        case EQU_TYPE_PAN_SIG_DAY_NIGHT:
                             pIn += " DAY MODE";
                             break;
-                        case 0x05:
+                        case EQU_TYPE_PAN_SIG_ALARM:
                             pIn += " GENERAL ALARM";
                             break;
-                        case 0x06:
+                        case EQU_TYPE_PAN_SIG_FAULT:
                             pIn += " GENERAL FAULT";
                             break;
-                        case 0x07:
+                        case EQU_TYPE_PAN_SIG_NO_MAIN:
                             pIn += " MAINS FAULT";
                             break;
-                        case 0x08:
+                        case EQU_TYPE_PAN_SIG_SUPERVISORY:
                             pIn += " SUPERVISORY";
                             break;
                     }
                 }
-                else if (postfix.itype == 0xF7)
+                else if (postfix.itype == EQU_TYPE_COUNTER)
                 {
                     // pIn is still empty here, so appending is the same as assigning.
                     pIn += "COUNTER ";
                     pIn += Convert.ToString(postfix.ivalue + 1);
                 }
-                else if (postfix.itype == 0xF1)
+                else if (postfix.itype == EQU_TYPE_TIMER)
                 {
                     pIn += "TIMER ";
                     pIn += Convert.ToString(postfix.ivalue + 1);
                 }
-                else if (postfix.itype == 0xF2)
+                else if (postfix.itype == EQU_TYPE_NUMBER)
                 {
                     // Constants are printed as stored with no +1, and the parser stores them back
                     // the same way.
                     pIn += Convert.ToString(postfix.ivalue);
                 }
-                else if (postfix.itype == 0xF3)
+                else if (postfix.itype == EQU_TYPE_EQUATION)
                 {
                     pIn += "EQUATION ";
                     pIn += Convert.ToString(postfix.ivalue + 1);
                 }
-                else if (postfix.itype == 0xF8)
+                else if (postfix.itype == EQU_TYPE_LOOP_FAULT)
                 {
                     pIn += "FAULT LOOP ";
                     pIn += Convert.ToString(postfix.ivalue + 1);
                 }
-                else if (postfix.itype == 0xF4)
+                else if (postfix.itype == EQU_TYPE_EXTINGUISH_SIGNAL)
                 {
                     /* il numero del nodo */
                     byte ii = (byte)(postfix.ivalue / 256);
@@ -322,19 +322,19 @@ namespace PanelAnchise
                     // more print the name with no state.
                     switch (postfix.itype)
                     {
-                        case 0x20:
+                        case EQU_TYPE_POINT_ACTIVE:
                             pIn += " ACTIVE";
                             break;
-                        case 0x21:
+                        case EQU_TYPE_POINT_PRE_ACTIVE:
                             pIn += " PRE ACTIVE";
                             break;
-                        case 0x22:
+                        case EQU_TYPE_POINT_ALERT:
                             pIn += " ALERT";
                             break;
-                        case 0x23:
+                        case EQU_TYPE_POINT_DISABLE:
                             pIn += " DISABLE";
                             break;
-                        case 0x24:
+                        case EQU_TYPE_POINT_FAULT:
                             pIn += " FAULT";
                             break;
                     }
@@ -541,7 +541,7 @@ namespace PanelAnchise
                     int indice = IsOperatore(Stringa2);
                     if (indice >= 0)
                     {
-                        eq[ii].itype = 255;
+                        eq[ii].itype = EQU_TYPE_OPERATOR;
                         eq[ii].ivalue = Convert.ToUInt16(indice);
                     }
                     else
@@ -554,7 +554,7 @@ namespace PanelAnchise
                             // throws and the catch below reports the text as invalid.
                             if (Stringa2.Substring(0, 3) == "GRO")
                             {
-                                eq[ii].itype = 0;
+                                eq[ii].itype = EQU_TYPE_GROUP;
                                 // Numbers are typed one-based and stored zero-based. For example,
                                 // "GROUP 5 ACTIVE" gives itype 0 and ivalue 4. This needs a space
                                 // after the number, so a group with no state does not parse.
@@ -594,7 +594,7 @@ namespace PanelAnchise
                             }
                             else if (Stringa2.Substring(0, 3) == "COU")
                             {
-                                eq[ii].itype = 247;
+                                eq[ii].itype = EQU_TYPE_COUNTER;
                                 // The counter, timer and equation numbers may be the last token.
                                 // That case takes the whole remainder as the number.
                                 if (Stringa1.IndexOf(" ", 1) > 0)
@@ -610,7 +610,7 @@ namespace PanelAnchise
                             }
                             else if (Stringa2.Substring(0, 3) == "TIM")
                             {
-                                eq[ii].itype = 241;
+                                eq[ii].itype = EQU_TYPE_TIMER;
                                 if (Stringa1.IndexOf(" ", 1) > 0)
                                 {
                                     eq[ii].ivalue = (ushort)((Convert.ToUInt16(Stringa1.Substring(0, Stringa1.IndexOf(" ", 1)))) - 1);
@@ -624,7 +624,7 @@ namespace PanelAnchise
                             }
                             else if (Stringa2.Substring(0, 3) == "EQU")
                             {
-                                eq[ii].itype = 243;
+                                eq[ii].itype = EQU_TYPE_EQUATION;
                                 if (Stringa1.IndexOf(" ", 1) > 0)
                                 {
                                     eq[ii].ivalue = (ushort)((Convert.ToUInt16(Stringa1.Substring(0, Stringa1.IndexOf(" ", 1)))) - 1);
@@ -638,7 +638,7 @@ namespace PanelAnchise
                             }
                             else if (Stringa2.Substring(0, 3) == "FAU")
                             {
-                                eq[ii].itype = 248;
+                                eq[ii].itype = EQU_TYPE_LOOP_FAULT;
                                 // Everything up to and including "LOOP" is skipped, so "FAULT LOOP
                                 // 3" yields ivalue 2.
                                 Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf("LOOP") + 4).Trim();
@@ -662,10 +662,10 @@ namespace PanelAnchise
                             }
                             else if (Stringa2.Substring(0, 3) == "DIA")
                             {
-                                eq[ii].itype = 245;
+                                eq[ii].itype = EQU_TYPE_DIALLER_SIGNAL;
                                 if (Stringa1.Substring(0, 3) == "ACT")
                                 {
-                                    eq[ii].ivalue = 0;
+                                    eq[ii].ivalue = DIAL_SIG_ACTIVE;
                                     // The Remove lengths 6, 5 and 7 match "ACTIVE", "FAULT" and
                                     // "DISABLE" exactly, even though only three letters are
                                     // compared.
@@ -673,70 +673,70 @@ namespace PanelAnchise
                                 }
                                 else if (Stringa1.Substring(0, 3) == "FAU")
                                 {
-                                    eq[ii].ivalue = 1;
+                                    eq[ii].ivalue = DIAL_SIG_FAULT;
                                     Stringa1 = Stringa1.Remove(0, 5).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 3) == "DIS")
                                 {
-                                    eq[ii].ivalue = 2;
+                                    eq[ii].ivalue = DIAL_SIG_DISABLED;
                                     Stringa1 = Stringa1.Remove(0, 7).Trim();
                                 }
                             }
                             else if (Stringa2.Substring(0, 3) == "PAN")
                             {
-                                eq[ii].itype = 240;
+                                eq[ii].itype = EQU_TYPE_PANEL_SIGNAL;
                                 // The phrases are tested from the shortest compare length upward.
                                 // Each Substring longer than the remaining text throws, so a short
                                 // remainder ends the parse in the catch.
                                 if (Stringa1.Substring(0, 7) == "SILENCE")
                                 {
-                                    eq[ii].ivalue = 2;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_SILENCE;
                                     Stringa1 = Stringa1.Remove(0, 7).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 7) == "FESTIVE")
                                 {
-                                    eq[ii].ivalue = 3;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_FESTIVE;
                                     Stringa1 = Stringa1.Remove(0, 7).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 8) == "DAY MODE")
                                 {
-                                    eq[ii].ivalue = 4;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_DAY_NIGHT;
                                     Stringa1 = Stringa1.Remove(0, 8).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 11) == "SUPERVISORY")
                                 {
-                                    eq[ii].ivalue = 8;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_SUPERVISORY;
                                     Stringa1 = Stringa1.Remove(0, 11).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 11) == "MAINS FAULT")
                                 {
-                                    eq[ii].ivalue = 7;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_NO_MAIN;
                                     Stringa1 = Stringa1.Remove(0, 11).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 13) == "ALARM SILENCE")
                                 {
-                                    eq[ii].ivalue = 0;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_SILENCE_ALARM;
                                     Stringa1 = Stringa1.Remove(0, 13).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 13) == "FAULT SILENCE")
                                 {
-                                    eq[ii].ivalue = 1;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_SILENCE_FAULT;
                                     Stringa1 = Stringa1.Remove(0, 13).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 13) == "GENERAL ALARM")
                                 {
-                                    eq[ii].ivalue = 5;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_ALARM;
                                     Stringa1 = Stringa1.Remove(0, 13).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 13) == "GENERAL FAULT")
                                 {
-                                    eq[ii].ivalue = 6;
+                                    eq[ii].ivalue = EQU_TYPE_PAN_SIG_FAULT;
                                     Stringa1 = Stringa1.Remove(0, 13).Trim();
                                 }
                             }
                             else if (Stringa2.Substring(0, 3) == "ZON")
                             {
-                                eq[ii].itype = 16;
+                                eq[ii].itype = EQU_TYPE_ZONE;
                                 eq[ii].ivalue = (ushort)((Convert.ToUInt16(Stringa1.Substring(0, Stringa1.IndexOf(" ", 1)))) - 1);
                                 Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf(" ", 1)).Trim();
                                 if (Stringa1.Substring(0, 4) == "TEST")
@@ -795,7 +795,7 @@ namespace PanelAnchise
                             else if (Stringa2.Substring(0, 3) == "EXT")
                             {
                                 ushort NodeNumberByte = 0;
-                                eq[ii].itype = 244;
+                                eq[ii].itype = EQU_TYPE_EXTINGUISH_SIGNAL;
                                 Stringa1 = Stringa1.Remove(0, Stringa1.IndexOf("MODULE") + 6).Trim();
                                 NodeNumberByte = Convert.ToUInt16(Stringa1.Substring(0, Stringa1.IndexOf(" ")));
                                 // The node number goes one-based to zero-based into the high byte,
@@ -853,7 +853,7 @@ namespace PanelAnchise
                                      (Stringa2.Substring(0, 3) == "TER") ||
                                      (Stringa2.Substring(0, 2) == "IO") )
                             {
-                                eq[ii].itype = 32;
+                                eq[ii].itype = EQU_TYPE_POINT;
                                 byte NodeNumberByte = 0;
                                 byte LoopNodeNumberByte = 0;
 
@@ -943,12 +943,12 @@ namespace PanelAnchise
                                 // to_infixAddItem. ACTIVE keeps the 32 set above.
                                 if (Stringa1.Substring(0, 5) == "ALERT")
                                 {
-                                    eq[ii].itype = 34;
+                                    eq[ii].itype = EQU_TYPE_POINT_ALERT;
                                     Stringa1 = Stringa1.Remove(0, 5).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 5) == "FAULT")
                                 {
-                                    eq[ii].itype = 36;
+                                    eq[ii].itype = EQU_TYPE_POINT_FAULT;
                                     Stringa1 = Stringa1.Remove(0, 5).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 6) == "ACTIVE")
@@ -957,18 +957,18 @@ namespace PanelAnchise
                                 }
                                 else if (Stringa1.Substring(0, 7) == "DISABLE")
                                 {
-                                    eq[ii].itype = 35;
+                                    eq[ii].itype = EQU_TYPE_POINT_DISABLE;
                                     Stringa1 = Stringa1.Remove(0, 7).Trim();
                                 }
                                 else if (Stringa1.Substring(0, 10) == "PRE ACTIVE")
                                 {
-                                    eq[ii].itype = 33;
+                                    eq[ii].itype = EQU_TYPE_POINT_PRE_ACTIVE;
                                     Stringa1 = Stringa1.Remove(0, 10).Trim();
                                 }
                             }
                             else if (Char.IsDigit(Stringa2, 0))
                             {
-                                eq[ii].itype = 242;
+                                eq[ii].itype = EQU_TYPE_NUMBER;
                                 // A numeric constant is stored as a byte, so only 0–255 parse. A
                                 // larger value throws into the catch.
                                 eq[ii].ivalue = Convert.ToByte(Stringa2);
@@ -983,7 +983,7 @@ namespace PanelAnchise
                         }
                         else if (Stringa2 == "IO")
                         {
-                            eq[ii].itype = 32;
+                            eq[ii].itype = EQU_TYPE_POINT;
                             byte NodeNumberByte = 0;
                             byte LoopNodeNumberByte = 0;
                             if (Stringa2.Substring(0, 2) == "IO")
@@ -1001,12 +1001,12 @@ namespace PanelAnchise
 
                             if (Stringa1.Substring(0, 5) == "ALERT")
                             {
-                                eq[ii].itype = 34;
+                                eq[ii].itype = EQU_TYPE_POINT_ALERT;
                                 Stringa1 = Stringa1.Remove(0, 5).Trim();
                             }
                             else if (Stringa1.Substring(0, 5) == "FAULT")
                             {
-                                eq[ii].itype = 36;
+                                eq[ii].itype = EQU_TYPE_POINT_FAULT;
                                 Stringa1 = Stringa1.Remove(0, 5).Trim();
                             }
                             else if (Stringa1.Substring(0, 6) == "ACTIVE")
@@ -1015,18 +1015,18 @@ namespace PanelAnchise
                             }
                             else if (Stringa1.Substring(0, 7) == "DISABLE")
                             {
-                                eq[ii].itype = 35;
+                                eq[ii].itype = EQU_TYPE_POINT_DISABLE;
                                 Stringa1 = Stringa1.Remove(0, 7).Trim();
                             }
                             else if (Stringa1.Substring(0, 10) == "PRE ACTIVE")
                             {
-                                eq[ii].itype = 33;
+                                eq[ii].itype = EQU_TYPE_POINT_PRE_ACTIVE;
                                 Stringa1 = Stringa1.Remove(0, 10).Trim();
                             }
                         }
                         else if (Char.IsDigit(Stringa2, 0))
                         {
-                            eq[ii].itype = 242;
+                            eq[ii].itype = EQU_TYPE_NUMBER;
                             eq[ii].ivalue = Convert.ToByte(Stringa2);
                         }
                     }

@@ -21,7 +21,7 @@ namespace PanelAnchise
             // operator codes, falls through to the second switch on the full byte.
             switch (EquationPrg[idx] & 240)
             {
-                case 0:
+                case EQU_TYPE_GROUP:
                     s = "GROUP ";
                     // Value is low byte plus high byte times 256, shown 1-based. For example,
                     // bytes 0x05 and 0x01 give 5 + 256 + 1 = 262.
@@ -56,13 +56,13 @@ namespace PanelAnchise
                     }
                     // Only a type byte of 255 is drawn in red, and that value cannot reach this
                     // branch, so group items are always drawn in black.
-                    if (EquationPrg[idx] == 255)
+                    if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                         AppendText(ref txtEquation, s, Color.Red);
                     else
                         AppendText(ref txtEquation, s, Color.Black);
 
                     return s;
-                case 0x10:
+                case EQU_TYPE_ZONE:
                     s = "ZONE ";
                     s += (Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1));
                     switch (EquationPrg[idx])
@@ -107,14 +107,14 @@ namespace PanelAnchise
                             s += " WHOLE DISABLED";
                             break;
                     }
-                    if (EquationPrg[idx] == 255)
+                    if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                         AppendText(ref txtEquation, s, Color.Red);
                     else
                         AppendText(ref txtEquation, s, Color.Black);
 
                     return s;
 
-                case 0x20:
+                case EQU_TYPE_POINT:
 
                     // For type 0x20 items, byte 3 selects the loop or module block and byte 2 is
                     // the index inside it. The block ranges come from the AnchiseFunction base
@@ -196,27 +196,27 @@ namespace PanelAnchise
                     // LED and the other kinds all share the same 0x20 to 0x24 state names.
                     switch (EquationPrg[idx])
                     {
-                        case 0x20:
+                        case EQU_TYPE_POINT_ACTIVE:
                             s += " ACTIVE";
                             break;
 
-                        case 0x21:
+                        case EQU_TYPE_POINT_PRE_ACTIVE:
                             s += " PRE ACTIVE";
                             break;
 
-                        case 0x22:
+                        case EQU_TYPE_POINT_ALERT:
                             s += " ALERT";
                             break;
 
-                        case 0x23:
+                        case EQU_TYPE_POINT_DISABLE:
                             s += " DISABLE";
                             break;
 
-                        case 0x24:
+                        case EQU_TYPE_POINT_FAULT:
                             s += " FAULT";
                             break;
                     }
-                    if (EquationPrg[idx] == 255)
+                    if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                         AppendText(ref txtEquation, s, Color.Red);
                     else
                         AppendText(ref txtEquation, s, Color.Black);
@@ -228,87 +228,87 @@ namespace PanelAnchise
             // counter and equation numbers use the full 16-bit value.
             switch (EquationPrg[idx])
             {
-                case 0xf0:
+                case EQU_TYPE_PANEL_SIGNAL:
                     s = "PANEL ";
                     switch (EquationPrg[idx + 2])
                     {
-                        case 0:
+                        case EQU_TYPE_PAN_SIG_SILENCE_ALARM:
                             s += " ALARM SILENCE";
                             break;
 
-                        case 1:
+                        case EQU_TYPE_PAN_SIG_SILENCE_FAULT:
                             s += " FAULT SILENCE";
                             break;
 
-                        case 2:
+                        case EQU_TYPE_PAN_SIG_SILENCE:
                             s += " SILENCE";
                             break;
 
-                        case 3:
+                        case EQU_TYPE_PAN_SIG_FESTIVE:
                             s += " FESTIVE";
                             break;
 
-                        case 4:
+                        case EQU_TYPE_PAN_SIG_DAY_NIGHT:
                             s += " DAY MODE";
                             break;
 
-                        case 5:
+                        case EQU_TYPE_PAN_SIG_ALARM:
                             s += " GENERAL ALARM";
                             break;
 
-                        case 6:
+                        case EQU_TYPE_PAN_SIG_FAULT:
                             s += " GENERAL FAULT";
                             break;
 
-                        case 7:
+                        case EQU_TYPE_PAN_SIG_NO_MAIN:
                             s += " MAINS FAULT";
                             break;
 
-                        case 8:
+                        case EQU_TYPE_PAN_SIG_SUPERVISORY:
                             s += " SUPERVISORY";
                             break;
                     }
                     break;
 
-                case 0xf5:
+                case EQU_TYPE_DIALLER_SIGNAL:
                     s = "DIALER ";
                     switch (EquationPrg[idx + 2])
                     {
-                        case 0:
+                        case DIAL_SIG_ACTIVE:
                             s += " ACTIVE";
                             break;
 
-                        case 1:
+                        case DIAL_SIG_FAULT:
                             s += " FAULT";
                             break;
 
-                        case 2:
+                        case DIAL_SIG_DISABLED:
                             s += " DISABLE";
                             break;
                     }
                     break;
 
-                case 0xf1:
+                case EQU_TYPE_TIMER:
                     s += ("TIMER " + Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1));
                     break;
-                case 0xf7:
+                case EQU_TYPE_COUNTER:
                     s += ("COUNTER " + Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1));
                     break;
-                case 0xf2:
+                case EQU_TYPE_NUMBER:
                     // Type 0xF2 is a numeric constant for comparisons. It is shown as stored, not
                     // 1-based, and padded with spaces.
                     s += " " + Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256) + " ";
                     break;
 
-                case 0xf3:
+                case EQU_TYPE_EQUATION:
                     s += ("EQUATION " + Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1));
                     break;
 
-                case 0xf8:
+                case EQU_TYPE_LOOP_FAULT:
                     s += ("FAULT LOOP " + Convert.ToString(EquationPrg[idx + 2] + 1));
                     break;
 
-                case 0xf4:
+                case EQU_TYPE_EXTINGUISH_SIGNAL:
                     // For external modules, byte 3 is the module number (shown 1-based) and byte 2
                     // is the extinction state.
                     type = EquationPrg[idx + 3];
@@ -349,58 +349,58 @@ namespace PanelAnchise
 
                 // Type 0xFF marks an operator or bracket. Byte 2 is its code, where 0 is ")" and 1
                 // is "(". The same codes drive to_postfixSmart.
-                case 0xff:
+                case EQU_TYPE_OPERATOR:
                     switch (EquationPrg[idx + 2])
                     {
-                        case 0:
+                        case OP_RPAREN:
                             s += " ) ";
                             break;
 
-                        case 1:
+                        case OP_LPAREN:
                             s += " ( ";
                             break;
 
-                        case 2:
+                        case OP_XOR:
                             s += " XOR ";
                             break;
 
-                        case 3:
+                        case OP_PLUS:
                             s += " + ";
                             break;
-                        case 4:
+                        case OP_GT:
                             s += " > ";
                             break;
-                        case 5:
+                        case OP_LT:
                             s += " < ";
                             break;
-                        case 6:
+                        case OP_GTE:
                             s += " >= ";
                             break;
-                        case 7:
+                        case OP_LTE:
                             s += " <= ";
                             break;
-                        case 8:
+                        case OP_NEQ:
                             s += " != ";
                             break;
-                        case 9:
+                        case OP_EQU:
                             s += " = ";
                             break;
-                        case 10:
+                        case OP_AND:
                             s += " AND ";
                             break;
 
-                        case 11:
+                        case OP_OR:
                             s += " OR ";
                             break;
 
-                        case 12:
+                        case OP_NOT:
                             s += " NOT ";
                             break;
                     }
                     break;
             }
             // Operators and brackets are drawn in red so they stand apart from the operands.
-            if (EquationPrg[idx] == 255)
+            if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                 AppendText(ref txtEquation, s, Color.Red);
             else
                 AppendText(ref txtEquation, s, Color.Black);
@@ -521,9 +521,9 @@ namespace PanelAnchise
             {
                 // An itype other than 0xFF is an operand and is pushed as text. An itype of 0xFF
                 // is an operator whose code is ivalue.
-                if (postfix[idx].itype != 0xFF)
+                if (postfix[idx].itype != EQU_TYPE_OPERATOR)
                 {
-                    if ((postfix[idx].itype & 0xF0) == 0)
+                    if ((postfix[idx].itype & 0xF0) == EQU_TYPE_GROUP)
                     {
                         s = "GROUP ";
                         // s is built in parallel with the stack entry but only the stack decides
@@ -565,7 +565,7 @@ namespace PanelAnchise
                                 break;
                         }
                     }
-                    else if ((postfix[idx].itype & 0xF0) == 0x10)
+                    else if ((postfix[idx].itype & 0xF0) == EQU_TYPE_ZONE)
                     {
                         s = "ZONE ";
                         in_stack[++stack_ptr] = "ZONE ";
@@ -625,112 +625,112 @@ namespace PanelAnchise
                                 break;
                         }
                     }
-                    else if (postfix[idx].itype == 0xF5)
+                    else if (postfix[idx].itype == EQU_TYPE_DIALLER_SIGNAL)
                     {
                         s = "DIALER ";
                         in_stack[++stack_ptr] = "DIALER ";
 
                         switch (postfix[idx].ivalue)
                         {
-                            case 0:
+                            case DIAL_SIG_ACTIVE:
                                 s += " ACTIVE";
                                 in_stack[stack_ptr] += " ACTIVE";
                                 break;
 
-                            case 1:
+                            case DIAL_SIG_FAULT:
                                 s += " FAULT";
                                 in_stack[stack_ptr] += " FAULT";
                                 break;
 
-                            case 2:
+                            case DIAL_SIG_DISABLED:
                                 s += " DISABEL";
                                 in_stack[stack_ptr] += " DISABLE";
                                 break;
                         }
                     }
-                    else if (postfix[idx].itype == 0xF0)
+                    else if (postfix[idx].itype == EQU_TYPE_PANEL_SIGNAL)
                     {
                         s = "PANEL ";
                         in_stack[++stack_ptr] = "PANEL ";
 
                         switch (postfix[idx].ivalue)
                         {
-                            case 0:
+                            case EQU_TYPE_PAN_SIG_SILENCE_ALARM:
                                 s += " ALARM SILENCE";
                                 in_stack[stack_ptr] += " ALARM SILENCE";
                                 break;
 
-                            case 1:
+                            case EQU_TYPE_PAN_SIG_SILENCE_FAULT:
                                 s += " FAULT SILENCE";
                                 in_stack[stack_ptr] += " FAULT SILENCE";
                                 break;
 
-                            case 2:
+                            case EQU_TYPE_PAN_SIG_SILENCE:
                                 s += " SILENCE";
                                 in_stack[stack_ptr] += " SILENCE";
                                 break;
 
-                            case 3:
+                            case EQU_TYPE_PAN_SIG_FESTIVE:
                                 s += " FESTIVE";
                                 in_stack[stack_ptr] += " FESTIVE";
                                 break;
 
-                            case 4:
+                            case EQU_TYPE_PAN_SIG_DAY_NIGHT:
                                 s += " DAY MODE";
                                 in_stack[stack_ptr] += " DAY MODE";
                                 break;
 
-                            case 5:
+                            case EQU_TYPE_PAN_SIG_ALARM:
                                 s += " GENERAL ALARM";
                                 in_stack[stack_ptr] += " GENERAL ALARM";
                                 break;
 
-                            case 6:
+                            case EQU_TYPE_PAN_SIG_FAULT:
                                 s += " GENERAL FAULT";
                                 in_stack[stack_ptr] += " GENERAL FAULT";
                                 break;
 
-                            case 7:
+                            case EQU_TYPE_PAN_SIG_NO_MAIN:
                                 s += " MAINS FAULT";
                                 in_stack[stack_ptr] += " MAINS FAULT";
                                 break;
 
-                            case 8:
+                            case EQU_TYPE_PAN_SIG_SUPERVISORY:
                                 s += " SUPERVISORY";
                                 in_stack[stack_ptr] += " SUPERVISORY";
                                 break;
                         }
                     }
-                    else if (postfix[idx].itype == 0xF1)
+                    else if (postfix[idx].itype == EQU_TYPE_TIMER)
                     {
                         s += ("TIMER ");
                         in_stack[++stack_ptr] = "TIMER ";
                         in_stack[stack_ptr] += Convert.ToString(postfix[idx].ivalue + 1);
                     }
-                    else if (postfix[idx].itype == 0xF7)
+                    else if (postfix[idx].itype == EQU_TYPE_COUNTER)
                     {
                         s += ("COUNTER ");
                         in_stack[++stack_ptr] = "COUNTER ";
                         in_stack[stack_ptr] += Convert.ToString(postfix[idx].ivalue + 1);
                     }
-                    else if (postfix[idx].itype == 0xF2)
+                    else if (postfix[idx].itype == EQU_TYPE_NUMBER)
                     {
                         // Constants are pushed as stored, not 1-based, as in ConvertToText.
                         in_stack[++stack_ptr] = Convert.ToString(postfix[idx].ivalue);
                     }
-                    else if (postfix[idx].itype == 0xF3)
+                    else if (postfix[idx].itype == EQU_TYPE_EQUATION)
                     {
                         s += ("EQUATION ");
                         in_stack[++stack_ptr] = "EQUATION ";
                         in_stack[stack_ptr] += Convert.ToString(postfix[idx].ivalue + 1);
                     }
-                    else if (postfix[idx].itype == 0xF8)
+                    else if (postfix[idx].itype == EQU_TYPE_LOOP_FAULT)
                     {
                         s += ("FAULT LOOP ");
                         in_stack[++stack_ptr] = "FAULT LOOP ";
                         in_stack[stack_ptr] += Convert.ToString(postfix[idx].ivalue + 1);
                     }
-                    else if (postfix[idx].itype == 0xF4)
+                    else if (postfix[idx].itype == EQU_TYPE_EXTINGUISH_SIGNAL)
                     {
                         // External-module items pack the module in the high byte and the state in
                         // the low byte of ivalue.
@@ -835,26 +835,26 @@ namespace PanelAnchise
 
                         switch (postfix[idx].itype)
                         {
-                            case 0x20:
+                            case EQU_TYPE_POINT_ACTIVE:
                                 s += " ACTIVE";
                                 in_stack[stack_ptr] += " ACTIVE";
                                 break;
-                            case 0x21:
+                            case EQU_TYPE_POINT_PRE_ACTIVE:
                                 s += " PRE ACTIVE";
                                 in_stack[stack_ptr] += " PRE ACTIVE";
                                 break;
 
-                            case 0x22:
+                            case EQU_TYPE_POINT_ALERT:
                                 s += " ALERT";
                                 in_stack[stack_ptr] += " ALERT";
                                 break;
 
-                            case 0x23:
+                            case EQU_TYPE_POINT_DISABLE:
                                 s += " DISABLE";
                                 in_stack[stack_ptr] += " DISABLE";
                                 break;
 
-                            case 0x24:
+                            case EQU_TYPE_POINT_FAULT:
                                 s += " FAULT";
                                 in_stack[stack_ptr] += " FAULT";
                                 break;
@@ -932,7 +932,7 @@ namespace PanelAnchise
             no_op = 0;
             while (postfix[idx].itype != 0xFF || postfix[idx].ivalue != 0xFFFF)
             {
-                if (postfix[idx].itype != 0xFF)
+                if (postfix[idx].itype != EQU_TYPE_OPERATOR)
                 {
                     temp.Add(postfix[idx]);
                     // These writes into infix are overwritten by the rebuild from temp whenever
@@ -960,10 +960,10 @@ namespace PanelAnchise
                     ti = new t_equation_item();
                     t_equation_item tp;
                     tp = new t_equation_item();
-                    ti.itype = 255;
-                    ti.ivalue = 1;
-                    tp.itype = 255;
-                    tp.ivalue = 0;
+                    ti.itype = EQU_TYPE_OPERATOR;
+                    ti.ivalue = OP_LPAREN;
+                    tp.itype = EQU_TYPE_OPERATOR;
+                    tp.ivalue = OP_RPAREN;
                     // The operator is placed before the last item, which is the right operand, and
                     // the whole expression so far is wrapped in "(" ... ")". For example, A B AND
                     // gives ( A AND B ). Then C OR gives ( ( A AND B ) OR C ).
@@ -1037,7 +1037,7 @@ namespace PanelAnchise
                 // bounds.
                 while (infix[ptr].itype != 0xFF || infix[ptr].ivalue != 0xFFFF)
                 {
-                    if (infix[ptr].itype != 0xFF) // !( ')' or '(' )
+                    if (infix[ptr].itype != EQU_TYPE_OPERATOR) // !( ')' or '(' )
                     {
                         postfix[out_ptr].itype = infix[ptr].itype;
                         postfix[out_ptr].ivalue = infix[ptr].ivalue;
@@ -1047,7 +1047,7 @@ namespace PanelAnchise
                     {
                         // An operator is pushed without popping when the stack is empty, when it
                         // binds tighter than the top, or when the top is "(" (code 1).
-                        if (!(stack_ptr != 0 && oplist[infix[ptr].ivalue] <= oplist[opStack[stack_ptr]]) || opStack[stack_ptr] == 1)
+                        if (!(stack_ptr != 0 && oplist[infix[ptr].ivalue] <= oplist[opStack[stack_ptr]]) || opStack[stack_ptr] == OP_LPAREN)
                         {
                             opStack[++stack_ptr] = infix[ptr].ivalue;
                         }
@@ -1058,13 +1058,13 @@ namespace PanelAnchise
                             // unmatched "(". A ")" (code 0) on the stack raises marker and a "("
                             // lowers it, so a whole bracketed group already stacked is popped
                             // through as one unit.
-                            while (stack_ptr > 0 && (oplist[opStack[stack_ptr]] >= oplist[infix[ptr].ivalue] || marker != 0) && (marker != 0 || opStack[stack_ptr] != 1))
+                            while (stack_ptr > 0 && (oplist[opStack[stack_ptr]] >= oplist[infix[ptr].ivalue] || marker != 0) && (marker != 0 || opStack[stack_ptr] != OP_LPAREN))
                             {
-                                if (opStack[stack_ptr] == 0) marker++;
-                                else if (opStack[stack_ptr] == 1) marker--;
+                                if (opStack[stack_ptr] == OP_RPAREN) marker++;
+                                else if (opStack[stack_ptr] == OP_LPAREN) marker--;
                                 else
                                 {
-                                    postfix[out_ptr].itype = 255;
+                                    postfix[out_ptr].itype = EQU_TYPE_OPERATOR;
                                     postfix[out_ptr].ivalue = opStack[stack_ptr];
                                     out_ptr++;
                                 }
@@ -1081,9 +1081,9 @@ namespace PanelAnchise
                 // stacked.
                 while (stack_ptr > 0)
                 {
-                    if (opStack[stack_ptr] != 1 && opStack[stack_ptr] != 0)
+                    if (opStack[stack_ptr] != OP_LPAREN && opStack[stack_ptr] != OP_RPAREN)
                     {
-                        postfix[out_ptr].itype = 255;
+                        postfix[out_ptr].itype = EQU_TYPE_OPERATOR;
                         postfix[out_ptr].ivalue = opStack[stack_ptr];
                         out_ptr++;
                     }
