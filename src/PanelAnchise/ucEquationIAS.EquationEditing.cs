@@ -42,7 +42,7 @@ namespace PanelAnchise
                 // items into the catch below.
                 while (infix[i].itype != 255 || (infix[i].ivalue != 65535))
                 {
-                    if (infix[i].itype != 255)
+                    if (infix[i].itype != EQU_TYPE_OPERATOR)
                     {
                         postfix[j].itype = infix[i].itype;
                         postfix[j].ivalue = infix[i].ivalue;
@@ -53,7 +53,7 @@ namespace PanelAnchise
                         // The operator is pushed without popping when the stack is empty, when it
                         // outranks the top by oplist, or when the top is code 1. Bracket codes
                         // therefore rely on their oplist weights to get the intended grouping.
-                        if (nstack == 0 || oplist[infix[i].ivalue] > oplist[number[nstack]] || number[nstack] == 1) number[++nstack] = infix[i].ivalue; //if stack empty or has higher priority op is admitted
+                        if (nstack == 0 || oplist[infix[i].ivalue] > oplist[number[nstack]] || number[nstack] == OP_LPAREN) number[++nstack] = infix[i].ivalue; //if stack empty or has higher priority op is admitted
                         else
                         {
                             int bracket = 0;
@@ -61,16 +61,16 @@ namespace PanelAnchise
                             // Pops while the top ranks at least as high as the incoming operator,
                             // or while a bracket count is open. The pop stops at a code 1 on top
                             // unless a bracket is already being counted.
-                            while (nstack > 0 && (oplist[number[nstack]] >= oplist[infix[i].ivalue] || bracket != 0) && (bracket != 0 || number[nstack] != 1))//check priority
+                            while (nstack > 0 && (oplist[number[nstack]] >= oplist[infix[i].ivalue] || bracket != 0) && (bracket != 0 || number[nstack] != OP_LPAREN))//check priority
                             {
                                 // A popped code 0 raises the count and a popped code 1 lowers it,
                                 // so operators between them are still emitted and the brackets
                                 // themselves are dropped.
-                                if (number[nstack] == 0) bracket++;
-                                else if (number[nstack] == 1) bracket--;
+                                if (number[nstack] == OP_RPAREN) bracket++;
+                                else if (number[nstack] == OP_LPAREN) bracket--;
                                 else
                                 {
-                                    postfix[j].itype = 255;
+                                    postfix[j].itype = EQU_TYPE_OPERATOR;
                                     postfix[j].ivalue = number[nstack];
                                     j++;
                                 }
@@ -86,9 +86,9 @@ namespace PanelAnchise
                 // Drains whatever is left on the stack and drops any leftover bracket codes.
                 while (nstack > 0)
                 {
-                    if (number[nstack] != 1 && number[nstack] != 0)
+                    if (number[nstack] != OP_LPAREN && number[nstack] != OP_RPAREN)
                     {
-                        postfix[j].itype = 255;
+                        postfix[j].itype = EQU_TYPE_OPERATOR;
                         postfix[j].ivalue = number[nstack];
                         j++;
                     }
@@ -132,28 +132,28 @@ namespace PanelAnchise
             switch (selectedObj.Tag.ToString())
             {
                 case "GROUP":
-                    Pre |= 0x00;
+                    Pre |= EQU_TYPE_GROUP;
                     break;
                 case "ZONE":
-                    Pre |= 0x10;
+                    Pre |= EQU_TYPE_ZONE;
                     break;
                 case "POINT":
-                    Pre |= 0x20;
+                    Pre |= EQU_TYPE_POINT;
                     break;
 
                 case "PANEL":
-                    Pre |= 0xF0;
+                    Pre |= EQU_TYPE_PANEL_SIGNAL;
                     break;
                 case "TIMER":
-                    Pre |= 0xF1;
+                    Pre |= EQU_TYPE_TIMER;
                     break;
 
                 case "NUMBER":
-                    Pre |= 0xF2;
+                    Pre |= EQU_TYPE_NUMBER;
                     break;
 
                 case "EQUATION":
-                    Pre |= 0xF3;
+                    Pre |= EQU_TYPE_EQUATION;
                     break;
 
                 case "FESTIVE":
@@ -163,32 +163,32 @@ namespace PanelAnchise
                 // NAC, PSU, RELE, LED and 16IO share the POINT prefix 0x20. They are told apart
                 // only by the common line value folded into valore further down.
                 case "NAC":
-                    Pre |= 0x20;
+                    Pre |= EQU_TYPE_POINT;
                     break;
 
                 case "PSU":
-                    Pre |= 0x20;
+                    Pre |= EQU_TYPE_POINT;
                     break;
                 case "RELE":
-                    Pre |= 0x20;
+                    Pre |= EQU_TYPE_POINT;
                     break;
                 case "LED":
-                    Pre |= 0x20;
+                    Pre |= EQU_TYPE_POINT;
                     break;
                 case "16IO":
-                    Pre |= 0x20;
+                    Pre |= EQU_TYPE_POINT;
                     break;
 
                 // EXT uses the same prefix 0xF4 as FESTIVE.
                 case "EXT":
-                    Pre |= 0xF4;
+                    Pre |= EQU_TYPE_EXTINGUISH_SIGNAL;
                     break;
 
                 case "DIALER":
-                    Pre |= 0xF5;
+                    Pre |= EQU_TYPE_DIALLER_SIGNAL;
                     break;
                 case "PERIODT":
-                    Pre |= 0xF6;
+                    Pre |= EQU_TYPE_PERIODIC_TIMER;
                     break;
                 case "FFT":
                     // For FFT the prefix byte comes entirely from cmbValore.
@@ -224,8 +224,8 @@ namespace PanelAnchise
             // For 0xF0 and 0xF5 the value comes only from cmbValore. Any other prefix, including
             // one pushed to 0xF0 or 0xF5 by the OR above, goes through the number and common line
             // path.
-            if (Pre == 0xF0) valore = System.Convert.ToByte(cmbValore.SelectedValue.ToString());
-            else if (Pre == 0xF5) valore = System.Convert.ToByte(cmbValore.SelectedValue.ToString());
+            if (Pre == EQU_TYPE_PANEL_SIGNAL) valore = System.Convert.ToByte(cmbValore.SelectedValue.ToString());
+            else if (Pre == EQU_TYPE_DIALLER_SIGNAL) valore = System.Convert.ToByte(cmbValore.SelectedValue.ToString());
             else
             {
                 int CommonLine = -1;

@@ -531,43 +531,43 @@ namespace PanelAnchise
                     {
                         // Code 3 adds the two values. A sum of 1 + 1 gives 2, so later comparisons
                         // can see counts larger than 1.
-                        case 3:
+                        case OP_PLUS:
                             opResult = leftOperand + rightOperand;
                             break;
                         // Code 2 is an exclusive OR of the two truth values. With a constant 1 as
                         // the right operand it flips the left one (0 becomes 1, 1 becomes 0).
-                        case 2:
+                        case OP_XOR:
                             {
                                 bool flag = leftOperand > 0;
                                 bool flag2 = rightOperand > 0;
                                 opResult = ((flag ^ flag2) ? 1 : 0);
                                 break;
                             }
-                        case 4:
+                        case OP_GT:
                             opResult = ((leftOperand > rightOperand) ? 1 : 0);
                             break;
-                        case 5:
+                        case OP_LT:
                             opResult = ((leftOperand < rightOperand) ? 1 : 0);
                             break;
-                        case 6:
+                        case OP_GTE:
                             opResult = ((leftOperand >= rightOperand) ? 1 : 0);
                             break;
-                        case 7:
+                        case OP_LTE:
                             opResult = ((leftOperand <= rightOperand) ? 1 : 0);
                             break;
-                        case 8:
+                        case OP_NEQ:
                             opResult = ((leftOperand != rightOperand) ? 1 : 0);
                             break;
-                        case 9:
+                        case OP_EQU:
                             opResult = ((leftOperand == rightOperand) ? 1 : 0);
                             break;
-                        case 10:
+                        case OP_AND:
                             {
                                 bool flag = leftOperand != 0;
                                 opResult = ((flag & (rightOperand != 0)) ? 1 : 0);
                                 break;
                             }
-                        case 11:
+                        case OP_OR:
                             {
                                 bool flag = leftOperand != 0;
                                 opResult = ((flag | (rightOperand != 0)) ? 1 : 0);
@@ -625,7 +625,7 @@ namespace PanelAnchise
             try
             {
                 Button button = (Button)sender;
-                if (Convert.ToByte(button.Tag.ToString()) != 12)
+                if (Convert.ToByte(button.Tag.ToString()) != OP_NOT)
                 {
                     this.add_operator(Convert.ToByte(button.Tag.ToString()));
                 }
@@ -633,7 +633,7 @@ namespace PanelAnchise
                 {
                     // Tag 12 is written as operator 2 followed by the constant 1. Under
                     // parse_equation's rules that is x XOR 1, which inverts the operand before it.
-                    this.add_operator(2);
+                    this.add_operator(OP_XOR);
                     this.AddNumber1();
                 }
             }
@@ -777,7 +777,7 @@ namespace PanelAnchise
             }
             byte itemType = 0;
             ushort num = 0;
-            itemType |= 242;
+            itemType |= EQU_TYPE_NUMBER;
             num = 1;
             this.EquationModify[b] = true;
             ushort num2 = b;

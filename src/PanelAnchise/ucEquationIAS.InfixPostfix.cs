@@ -19,12 +19,12 @@ namespace PanelAnchise
             string output = "";
             // An itype of 255 means the item is an operator and ivalue is an index into Operatori;
             // every other itype is an operand.
-            if (postfix.itype != 255)
+            if (postfix.itype != EQU_TYPE_OPERATOR)
             {
                 // Types 0x00 to 0x0F are group states; the order of these tests matters because
                 // 0xF0 to 0xF6 and 0x40/0x41 are caught before the generic ">= 0x20" point branch
                 // further down.
-                if ((postfix.itype & 0xF0) == 0x00)
+                if ((postfix.itype & 0xF0) == EQU_TYPE_GROUP)
                 {
                     output = "GROUP ";
                     output += Convert.ToString(postfix.ivalue + 1);
@@ -41,19 +41,19 @@ namespace PanelAnchise
                         case 5: output += " COUNT ALERT"; break;
                     }
                 }
-                else if (postfix.itype == 0xF5)
+                else if (postfix.itype == EQU_TYPE_DIALLER_SIGNAL)
                 {
                     // For the dialer, ivalue selects the state rather than a number, and no number
                     // is printed.
                     output = "DIALER ";
                     switch (postfix.ivalue)
                     {
-                        case 0: output += " ACTIVE"; break;
-                        case 1: output += " FAULT"; break;
-                        case 2: output += " DISABLE"; break;
+                        case DIAL_SIG_ACTIVE: output += " ACTIVE"; break;
+                        case DIAL_SIG_FAULT: output += " FAULT"; break;
+                        case DIAL_SIG_DISABLED: output += " DISABLE"; break;
                     }
                 }
-                else if (postfix.itype == 0x40)
+                else if (postfix.itype == EQU_TYPE_FFT_CALLING)
                 {
                     output = "FFT CALLING MODULE ";
                     // ivalue packs module and raiser four per module: ivalue 9 gives module 9/4+1
@@ -63,7 +63,7 @@ namespace PanelAnchise
                     output += " RAISER ";
                     output += Convert.ToString((Convert.ToInt32(postfix.ivalue % 4) + 1));
                 }
-                else if (postfix.itype == 0x41)
+                else if (postfix.itype == EQU_TYPE_FFT_TALKING)
                 {
                     output = "FFT TALKING MODULE ";
                     output += Convert.ToString(Convert.ToInt32(postfix.ivalue / 4) + 1);
@@ -92,49 +92,49 @@ namespace PanelAnchise
                         case 0x33: output += " IN PLAYING PA"; break;
                     }
                 }
-                else if (postfix.itype == 0xF0) 
+                else if (postfix.itype == EQU_TYPE_PANEL_SIGNAL) 
                 {
                     output = "PANEL ";
                     // As with the dialer, ivalue is the panel state code and no number is printed.
                     switch (postfix.ivalue)
                     {
-                        case 0: output += " ALARM SILENCE"; break;
-                        case 1: output += " FAULT SILENCE"; break;
-                        case 2: output += " SILENCE"; break;
-                        case 3: output += " FESTIVE"; break;
-                        case 4: output += " DAY MODE"; break;
-                        case 5: output += " GENERAL ALARM"; break;
-                        case 6: output += " GENERAL FAULT"; break;
-                        case 7: output += " MAINS FAULT"; break;
-                        case 8: output += " SUPERVISORY"; break;
-                        case 9: output += " EVACUATION"; break;
-                        case 10: output += " ALERT"; break;
-                        case 11: output += " STAFF ALERT"; break;
-                        case 12: output += " DISABLEMENTS"; break;
+                        case EQU_TYPE_PAN_SIG_SILENCE_ALARM: output += " ALARM SILENCE"; break;
+                        case EQU_TYPE_PAN_SIG_SILENCE_FAULT: output += " FAULT SILENCE"; break;
+                        case EQU_TYPE_PAN_SIG_SILENCE: output += " SILENCE"; break;
+                        case EQU_TYPE_PAN_SIG_FESTIVE: output += " FESTIVE"; break;
+                        case EQU_TYPE_PAN_SIG_DAY_NIGHT: output += " DAY MODE"; break;
+                        case EQU_TYPE_PAN_SIG_ALARM: output += " GENERAL ALARM"; break;
+                        case EQU_TYPE_PAN_SIG_FAULT: output += " GENERAL FAULT"; break;
+                        case EQU_TYPE_PAN_SIG_NO_MAIN: output += " MAINS FAULT"; break;
+                        case EQU_TYPE_PAN_SIG_SUPERVISORY: output += " SUPERVISORY"; break;
+                        case EQU_TYPE_PAN_SIG_EVAC: output += " EVACUATION"; break;
+                        case EQU_TYPE_PAN_SIG_ALERT: output += " ALERT"; break;
+                        case EQU_TYPE_PAN_SIG_STAFF_ALERT: output += " STAFF ALERT"; break;
+                        case EQU_TYPE_PAN_SIG_DISABLEMENTS: output += " DISABLEMENTS"; break;
                     }
                 }
-                else if (postfix.itype == 0xF1)
+                else if (postfix.itype == EQU_TYPE_TIMER)
                 {
                     output += "TIMER ";
                     output += Convert.ToString(postfix.ivalue + 1);
                 }
-                else if (postfix.itype == 0xF6)
+                else if (postfix.itype == EQU_TYPE_PERIODIC_TIMER)
                 {
                     output += "P.TIMER ";
                     output += Convert.ToString(postfix.ivalue + 1);
                 }
-                else if (postfix.itype == 0xF2)
+                else if (postfix.itype == EQU_TYPE_NUMBER)
                 {
                     // Type 0xF2 is a plain numeric constant, printed as is with no +1 shift,
                     // unlike every indexed operand.
                     output += Convert.ToString(postfix.ivalue);
                 }
-                else if (postfix.itype == 0xF3)
+                else if (postfix.itype == EQU_TYPE_EQUATION)
                 {
                     output += "EQUATION ";
                     output += Convert.ToString(postfix.ivalue + 1);
                 }
-                else if (postfix.itype == 0xF4)
+                else if (postfix.itype == EQU_TYPE_EXTINGUISH_SIGNAL)
                 {
                     // ivalue packs module in the high byte and state in the low byte: 0x0203 is
                     // EXT MODULE 3 NOT CONFIRM EXTINCTION.
@@ -200,11 +200,11 @@ namespace PanelAnchise
                     // device kind shares the same five point states.
                     switch (postfix.itype) 
                     {
-                        case 0x20: output += " ACTIVE"; break;
-                        case 0x21: output += " PRE ACTIVE"; break;
-                        case 0x22: output += " ALERT"; break;
-                        case 0x23: output += " DISABLE"; break;
-                        case 0x24: output += " FAULT"; break;
+                        case EQU_TYPE_POINT_ACTIVE: output += " ACTIVE"; break;
+                        case EQU_TYPE_POINT_PRE_ACTIVE: output += " PRE ACTIVE"; break;
+                        case EQU_TYPE_POINT_ALERT: output += " ALERT"; break;
+                        case EQU_TYPE_POINT_DISABLE: output += " DISABLE"; break;
+                        case EQU_TYPE_POINT_FAULT: output += " FAULT"; break;
                     }
                 }
                 else
@@ -388,7 +388,7 @@ namespace PanelAnchise
 
                     if (index >= 0)
                     {
-                        eq[i].itype = 255;
+                        eq[i].itype = EQU_TYPE_OPERATOR;
                         eq[i].ivalue = Convert.ToUInt16(index);
                     }
                     else
@@ -399,7 +399,7 @@ namespace PanelAnchise
                         {
                             if (Parola.Substring(0, 3) == "GRO") //gruppo
                             {
-                                eq[i].itype = 0;
+                                eq[i].itype = EQU_TYPE_GROUP;
                                 // The number is the next word, converted from 1-based to the
                                 // stored 0-based value. A group written last, with no state after
                                 // it, has no following space, so IndexOf returns -1 and the catch
@@ -441,7 +441,7 @@ namespace PanelAnchise
                             }
                             else if (Parola.Substring(0, 3) == "P.T") //Timer PULSE
                             {
-                                eq[i].itype = 0xF6;
+                                eq[i].itype = EQU_TYPE_PERIODIC_TIMER;
                                 // The timer number may be the last word in the line, so the code
                                 // handles both a following space and end of text.
                                 if (Linea.IndexOf(" ", 1) > 0)
@@ -457,7 +457,7 @@ namespace PanelAnchise
                             }
                             else if (Parola.Substring(0, 3) == "TIM") //Timer Enable
                             {
-                                eq[i].itype = 0xF1;
+                                eq[i].itype = EQU_TYPE_TIMER;
                                 if (Linea.IndexOf(" ", 1) > 0)
                                 {
                                     eq[i].ivalue = (UInt16)(Convert.ToUInt16(Linea.Substring(0, Linea.IndexOf(" ", 1))) - 1);
@@ -473,14 +473,14 @@ namespace PanelAnchise
                             {
                                 if (Linea.Substring(0, 3) == "CAL") 
                                 {
-                                    eq[i].itype = 0x40;
+                                    eq[i].itype = EQU_TYPE_FFT_CALLING;
                                     // 15 characters is the length of "CALLING MODULE " and of
                                     // "TALKING MODULE ", leaving the module number at the front.
                                     Linea = Linea.Remove(0, 15);
                                 }
                                 else if (Linea.Substring(0, 3) == "TAL")
                                 {
-                                    eq[i].itype = 0x41;
+                                    eq[i].itype = EQU_TYPE_FFT_TALKING;
                                     Linea = Linea.Remove(0, 15);
                                 }
                                 UInt16 Modulo = (UInt16)(Convert.ToUInt16(Linea.Substring(0, Linea.IndexOf(" "))) - 1);
@@ -505,7 +505,7 @@ namespace PanelAnchise
                             }
                             else if (Parola.Substring(0, 3) == "EQU") 
                             {
-                                eq[i].itype = 0xF3;
+                                eq[i].itype = EQU_TYPE_EQUATION;
                                 if (Linea.IndexOf(" ", 1) > 0)
                                 {
                                     eq[i].ivalue = (UInt16)(Convert.ToUInt16(Linea.Substring(0, Linea.IndexOf(" ", 1))) - 1);
@@ -518,99 +518,99 @@ namespace PanelAnchise
                                 }
                             }else if (Parola.Substring(0, 3) == "DIA") 
                             {
-                                eq[i].itype = 0xF5;
+                                eq[i].itype = EQU_TYPE_DIALLER_SIGNAL;
                                 if (Linea.Substring(0, 3) == "ACT")
                                 {
-                                    eq[i].ivalue = 0;
+                                    eq[i].ivalue = DIAL_SIG_ACTIVE;
                                     // The counts 6, 5 and 7 are the lengths of ACTIVE, FAULT and
                                     // DISABLE; only the first three letters are checked.
                                     Linea = Linea.Remove(0, 6).Trim();
                                 }
                                 else if (Linea.Substring(0, 3) == "FAU")
                                 {
-                                    eq[i].ivalue = 1;
+                                    eq[i].ivalue = DIAL_SIG_FAULT;
                                     Linea = Linea.Remove(0, 5).Trim();
                                 }
                                 else if (Linea.Substring(0, 3) == "DIS")
                                 {
-                                    eq[i].ivalue = 2;
+                                    eq[i].ivalue = DIAL_SIG_DISABLED;
                                     Linea = Linea.Remove(0, 7).Trim();
                                 }
                             }
                             else if (Parola.Substring(0, 3) == "PAN") 
                             {
-                                eq[i].itype = 0xF0;
+                                eq[i].itype = EQU_TYPE_PANEL_SIGNAL;
                                 if (Linea.Substring(0, 5) == "ALERT")
                                 {
-                                    eq[i].ivalue = 10;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_ALERT;
                                     Linea = Linea.Remove(0, 5).Trim();
                                 }
                                 else if (Linea.Substring(0, 7) == "SILENCE")
                                 {
-                                    eq[i].ivalue = 2;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_SILENCE;
                                     Linea = Linea.Remove(0, 7).Trim();
                                 }
                                 else if (Linea.Substring(0, 7) == "FESTIVE")
                                 {
-                                    eq[i].ivalue = 3;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_FESTIVE;
                                     Linea = Linea.Remove(0, 7).Trim();
                                 }
                                 else if (Linea.Substring(0, 8) == "DAY MODE")
                                 {
-                                    eq[i].ivalue = 4;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_DAY_NIGHT;
                                     Linea = Linea.Remove(0, 8).Trim();
                                 }
                                 else if (Linea.Substring(0, 10) == "EVACUATION")
                                 {
-                                    eq[i].ivalue = 9;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_EVAC;
                                     Linea = Linea.Remove(0, 10).Trim();
                                 }
                                 else if (Linea.Substring(0, 11) == "STAFF ALERT")
                                 {
-                                    eq[i].ivalue = 11;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_STAFF_ALERT;
                                     Linea = Linea.Remove(0, 11).Trim();
                                 }
                                 else if (Linea.Substring(0, 11) == "SUPERVISORY")
                                 {
-                                    eq[i].ivalue = 8;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_SUPERVISORY;
                                     Linea = Linea.Remove(0, 11).Trim();
                                 }
                                 else if (Linea.Substring(0, 11) == "MAINS FAULT")
                                 {
                                     // Codes must mirror the PANEL switch in to_infixAddItem, for
                                     // example MAINS FAULT is 7 in both places.
-                                    eq[i].ivalue = 7;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_NO_MAIN;
                                     Linea = Linea.Remove(0, 11).Trim();
                                 }
                                 else if (Linea.Substring(0, 12) == "DISABLEMENTS")
                                 {
-                                    eq[i].ivalue = 12;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_DISABLEMENTS;
                                     Linea = Linea.Remove(0, 12).Trim();
                                 }
                                 else if (Linea.Substring(0, 13) == "ALARM SILENCE")
                                 {
-                                    eq[i].ivalue = 0;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_SILENCE_ALARM;
                                     Linea = Linea.Remove(0, 13).Trim();
                                 }
                                 else if (Linea.Substring(0, 13) == "FAULT SILENCE")
                                 {
-                                    eq[i].ivalue = 1;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_SILENCE_FAULT;
                                     Linea = Linea.Remove(0, 13).Trim();
                                 }
                                 else if (Linea.Substring(0, 13) == "GENERAL ALARM")
                                 {
-                                    eq[i].ivalue = 5;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_ALARM;
                                     Linea = Linea.Remove(0, 13).Trim();
                                 }
                                 else if (Linea.Substring(0, 13) == "GENERAL FAULT")
                                 {
-                                    eq[i].ivalue = 6;
+                                    eq[i].ivalue = EQU_TYPE_PAN_SIG_FAULT;
                                     Linea = Linea.Remove(0, 13).Trim();
                                 }
                             }
                             else if (Parola.Substring(0, 3) == "ZON") 
                             {
-                                eq[i].itype = 0x10;
+                                eq[i].itype = EQU_TYPE_ZONE;
                                 eq[i].ivalue = (UInt16)(Convert.ToUInt16(Linea.Substring(0, Linea.IndexOf(" ", 1))) - 1);
                                 Linea = Linea.Remove(0, Linea.IndexOf(" ", 1)).Trim();
                                 if (Linea.Substring(0, 4) == "TEST")
@@ -679,7 +679,7 @@ namespace PanelAnchise
                             else if (Parola.Substring(0, 3) == "EXT") 
                             {
                                 UInt16 ModuloExt = 0;
-                                eq[i].itype = 0xF4;
+                                eq[i].itype = EQU_TYPE_EXTINGUISH_SIGNAL;
                                 // Skips to just after the word MODULE, so the next word is the
                                 // 1-based module number.
                                 Linea = Linea.Remove(0, Linea.IndexOf("MODULE") + 6).Trim();
@@ -735,7 +735,7 @@ namespace PanelAnchise
                                 Parola.Substring(0, 3) == "16I")
                             {
                                 // Starts as ACTIVE (0x20); the state words below may replace it.
-                                eq[i].itype = 32;
+                                eq[i].itype = EQU_TYPE_POINT;
                                 byte Punto = 0;
                                 byte Blocco = 0;
                                 if (Parola.Substring(0, 3) == "POI")
@@ -804,12 +804,12 @@ namespace PanelAnchise
                                 }
                                 if (Linea.Substring(0, 5) == "ALERT")
                                 {
-                                    eq[i].itype = 0x22;
+                                    eq[i].itype = EQU_TYPE_POINT_ALERT;
                                     Linea = Linea.Remove(0, 5).Trim();
                                 }
                                 else if (Linea.Substring(0, 5) == "FAULT")
                                 {
-                                    eq[i].itype = 0x24;
+                                    eq[i].itype = EQU_TYPE_POINT_FAULT;
                                     Linea = Linea.Remove(0, 5).Trim();
                                 }
                                 else if (Linea.Substring(0, 6) == "ACTIVE")
@@ -818,12 +818,12 @@ namespace PanelAnchise
                                 }
                                 else if (Linea.Substring(0, 7) == "DISABLE")
                                 {
-                                    eq[i].itype = 0x23;
+                                    eq[i].itype = EQU_TYPE_POINT_DISABLE;
                                     Linea = Linea.Remove(0, 7).Trim();
                                 }
                                 else if (Linea.Substring(0, 10) == "PRE ACTIVE")
                                 {
-                                    eq[i].itype = 0x21;
+                                    eq[i].itype = EQU_TYPE_POINT_PRE_ACTIVE;
                                     Linea = Linea.Remove(0, 10).Trim();
                                 }
 
@@ -833,7 +833,7 @@ namespace PanelAnchise
                                 // 242 is 0xF2, the numeric constant type. Convert.ToByte limits
                                 // constants to 0 to 255 and throws above that, which the catch
                                 // reports.
-                                eq[i].itype = 242;
+                                eq[i].itype = EQU_TYPE_NUMBER;
                                 eq[i].ivalue = Convert.ToByte(Parola);
                             }
                             else
@@ -847,7 +847,7 @@ namespace PanelAnchise
                         {
                             if (Char.IsDigit(Parola, 0))
                             {
-                                eq[i].itype = 242;
+                                eq[i].itype = EQU_TYPE_NUMBER;
                                 eq[i].ivalue = Convert.ToByte(Parola);
                             }
                         }

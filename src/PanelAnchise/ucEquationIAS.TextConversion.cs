@@ -22,7 +22,7 @@ namespace PanelAnchise
             // the shared append at the end, so each one appends for itself.
             switch (EquationPrg[idx] & 0xF0)
             {
-                case 0x00:
+                case EQU_TYPE_GROUP:
                     {
                         result = "GROUP ";
                         // The 16-bit value is little-endian and is shown one-based. For example,
@@ -51,14 +51,14 @@ namespace PanelAnchise
                                 break;
 
                         }
-                        if (EquationPrg[idx] == 0xFF)
+                        if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                             AppendText(ref txtEquation, result, Color.Red);
                         else
                             AppendText(ref txtEquation, result, Color.Black);
 
                         return result;
                     }
-                case 0x10:
+                case EQU_TYPE_ZONE:
                     {
                         result = "ZONE ";
                         result += Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1);
@@ -103,14 +103,14 @@ namespace PanelAnchise
                                 break;
                         }
 
-                        if (EquationPrg[idx] == 0xFF)
+                        if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                             AppendText(ref txtEquation, result, Color.Red);
                         else
                             AppendText(ref txtEquation, result, Color.Black);
 
                         return result;
                     }
-                case 0x20:
+                case EQU_TYPE_POINT:
                     {
                         // For points, byte 3 is the block (loop or module) and byte 2 the point.
                         // The block range decides the label, as in to_infix.
@@ -150,24 +150,24 @@ namespace PanelAnchise
                         }
                         switch (EquationPrg[idx])
                         {
-                            case 0x20:
+                            case EQU_TYPE_POINT_ACTIVE:
                                 result += " ACTIVE";
                                 break;
-                            case 0x21:
+                            case EQU_TYPE_POINT_PRE_ACTIVE:
                                 result += " PRE ACTIVE";
                                 break;
-                            case 0x22:
+                            case EQU_TYPE_POINT_ALERT:
                                 result += " ALERT";
                                 break;
-                            case 0x23:
+                            case EQU_TYPE_POINT_DISABLE:
                                 result += " DISABLE";
                                 break;
-                            case 0x24:
+                            case EQU_TYPE_POINT_FAULT:
                                 result += " FAULT";
                                 break;
                         }
 
-                        if (EquationPrg[idx] == 0xFF)
+                        if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                             AppendText(ref txtEquation, result, Color.Red);
                         else
                             AppendText(ref txtEquation, result, Color.Black);
@@ -202,51 +202,51 @@ namespace PanelAnchise
             }
             switch (EquationPrg[idx])
             {
-                case 0xF0:
+                case EQU_TYPE_PANEL_SIGNAL:
                     {
                         result = "PANEL ";
                         switch (EquationPrg[idx])
                         {
-                            case 0xf0:
+                            case EQU_TYPE_PANEL_SIGNAL:
                                 switch (EquationPrg[idx + 2])
                                 {
-                                    case 0x00:
+                                    case EQU_TYPE_PAN_SIG_SILENCE_ALARM:
                                         result += " ALARM SILENCE";
                                         break;
-                                    case 0x01:
+                                    case EQU_TYPE_PAN_SIG_SILENCE_FAULT:
                                         result += " FAULT SILENCE";
                                         break;
-                                    case 0x02:
+                                    case EQU_TYPE_PAN_SIG_SILENCE:
                                         result += " SILENCE";
                                         break;
-                                    case 0x03:
+                                    case EQU_TYPE_PAN_SIG_FESTIVE:
                                         result += " FESTIVE";
                                         break;
-                                    case 0x04:
+                                    case EQU_TYPE_PAN_SIG_DAY_NIGHT:
                                         result += " DAY MODE";
                                         break;
-                                    case 0x05:
+                                    case EQU_TYPE_PAN_SIG_ALARM:
                                         result += " GENERAL ALARM";
                                         break;
-                                    case 0x06:
+                                    case EQU_TYPE_PAN_SIG_FAULT:
                                         result += " GENERAL FAULT";
                                         break;
-                                    case 0x07:
+                                    case EQU_TYPE_PAN_SIG_NO_MAIN:
                                         result += " MAINS FAULT";
                                         break;
-                                    case 0x08:
+                                    case EQU_TYPE_PAN_SIG_SUPERVISORY:
                                         result += " SUPERVISORY";
                                         break;
-                                    case 0x09:
+                                    case EQU_TYPE_PAN_SIG_EVAC:
                                         result += " EVACUATION";
                                         break;
-                                    case 0x0A:
+                                    case EQU_TYPE_PAN_SIG_ALERT:
                                         result += " ALERT";
                                         break;
-                                    case 0x0B:
+                                    case EQU_TYPE_PAN_SIG_STAFF_ALERT:
                                         result += " STAFF ALERT";
                                         break;
-                                    case 0x0C:
+                                    case EQU_TYPE_PAN_SIG_DISABLEMENTS:
                                         result += " DISABLEMENTS";
                                         break;
                                 }
@@ -255,21 +255,21 @@ namespace PanelAnchise
 
                         break;
                     }
-                case 0xF5:
+                case EQU_TYPE_DIALLER_SIGNAL:
                     {
                         result = "DIALER ";
                         switch (EquationPrg[idx])
                         {
-                            case 0xF5:
+                            case EQU_TYPE_DIALLER_SIGNAL:
                                 switch (EquationPrg[idx + 2])
                                 {
-                                    case 0x00:
+                                    case DIAL_SIG_ACTIVE:
                                         result += " ACTIVE";
                                         break;
-                                    case 0x01:
+                                    case DIAL_SIG_FAULT:
                                         result += " FAULT";
                                         break;
-                                    case 0x02:
+                                    case DIAL_SIG_DISABLED:
                                         result += " DISABLE";
                                         break;
                                 }
@@ -277,7 +277,7 @@ namespace PanelAnchise
                         }
                         break;
                     }
-                case 0x40://- BS00378_20151113/
+                case EQU_TYPE_FFT_CALLING://- BS00378_20151113/
 
                     result = "FFT CALLING MODULE ";
                     // Byte 2 packs module * 4 + raiser, both zero-based. For example, byte value 6
@@ -287,27 +287,27 @@ namespace PanelAnchise
                     result += Convert.ToString(Convert.ToByte(EquationPrg[idx + 2] % 4) + 1);
                     break;
 
-                case 0x41:
+                case EQU_TYPE_FFT_TALKING:
                     result = "FFT TALKING MODULE ";
                     result += Convert.ToString(Convert.ToByte(EquationPrg[idx + 2] / 4) + 1);
                     result += " RAISER ";
                     result += Convert.ToString(Convert.ToByte(EquationPrg[idx + 2] % 4) + 1);
                     break;//- BS00378_20151113
-                case 0xF1:
+                case EQU_TYPE_TIMER:
                     {
                         result += "TIMER ";
                         result += Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1);
 
                         break;
                     }
-                case 0xF6:
+                case EQU_TYPE_PERIODIC_TIMER:
                     {
                         result += "P.TIMER ";
                         result += Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1);
 
                         break;
                     }
-                case 0xF2:
+                case EQU_TYPE_NUMBER:
                     {
                         // Constants are shown as their raw 16-bit value, without the +1 used for
                         // indices.
@@ -315,14 +315,14 @@ namespace PanelAnchise
 
                         break;
                     }
-                case 0xF3:
+                case EQU_TYPE_EQUATION:
                     {   //-BS00214_20150422
                         result += "EQUATION ";
                         result += Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1);
                         //-BS00214_20150422
                         break;
                     }
-                case 0xF4:
+                case EQU_TYPE_EXTINGUISH_SIGNAL:
                     {
                         // Byte 3 is the extinction module and byte 2 the state, matching the
                         // high/low split of ivalue in to_infix.
@@ -365,50 +365,50 @@ namespace PanelAnchise
 
                         break;
                     }
-                case 0xFF:
+                case EQU_TYPE_OPERATOR:
                     {
                         // Operators are encoded by byte 2. Here the texts come from this fixed
                         // table rather than from Operatori, so the two tables must stay in step
                         // for displayed and converted equations to match.
                         switch (EquationPrg[idx + 2])
                         {
-                            case 0x00:
+                            case OP_RPAREN:
                                 result += " ) ";
                                 break;
-                            case 0x01:
+                            case OP_LPAREN:
                                 result += " ( ";
                                 break;
-                            case 0x02:
+                            case OP_XOR:
                                 result += " XOR ";
                                 break;
-                            case 0x03:
+                            case OP_PLUS:
                                 result += " + ";
                                 break;
-                            case 0x04:
+                            case OP_GT:
                                 result += " > ";
                                 break;
-                            case 0x05:
+                            case OP_LT:
                                 result += " < ";
                                 break;
-                            case 0x06:
+                            case OP_GTE:
                                 result += " >= ";
                                 break;
-                            case 0x07:
+                            case OP_LTE:
                                 result += " <= ";
                                 break;
-                            case 0x08:
+                            case OP_NEQ:
                                 result += " != ";
                                 break;
-                            case 0x09:
+                            case OP_EQU:
                                 result += " = ";
                                 break;
-                            case 0x0A:
+                            case OP_AND:
                                 result += " AND ";
                                 break;
-                            case 0x0B:
+                            case OP_OR:
                                 result += " OR ";
                                 break;
-                            case 0x0C:
+                            case OP_NOT:
                                 result += " NOT ";
                                 break;
                         }
@@ -416,7 +416,7 @@ namespace PanelAnchise
                     }
             }
 
-            if (EquationPrg[idx] == 0xFF)
+            if (EquationPrg[idx] == EQU_TYPE_OPERATOR)
                 AppendText(ref txtEquation, result, Color.Red);
             else
                 AppendText(ref txtEquation, result, Color.Black);
@@ -543,13 +543,13 @@ namespace PanelAnchise
             // least 255 items long, or postfix[i] throws.
             while ((postfix[i].itype != 255) || (postfix[i].ivalue != 65535))
             {
-                if (postfix[i].itype != 255)
+                if (postfix[i].itype != EQU_TYPE_OPERATOR)
                 {
                     // The branch order matters. 0x30 to 0x33 are zone states that are tested
                     // before the general ">= 0x20" point branch, and 0x40, 0x41, 0xF0 to 0xF6 are
                     // also tested first. Moving the ">= 0x20" test up would render all of them as
                     // points.
-                    if ((postfix[i].itype & 0xF0) == 0x00)
+                    if ((postfix[i].itype & 0xF0) == EQU_TYPE_GROUP)
                     {
                         ret = "GROUP ";
                         val[++s] = "GROUP ";
@@ -584,7 +584,7 @@ namespace PanelAnchise
                                 break;
                         }
                     }
-                    else if (((postfix[i].itype & 0xF0) == 0x10) || ((postfix[i].itype >= 0x30) && (postfix[i].itype <= 0x33)))
+                    else if (((postfix[i].itype & 0xF0) == EQU_TYPE_ZONE) || ((postfix[i].itype >= 0x30) && (postfix[i].itype <= 0x33)))
                     {
                         ret = "ZONE ";
                         val[++s] = "ZONE ";
@@ -643,27 +643,27 @@ namespace PanelAnchise
                                 break;
                         }
                     }
-                    else if (postfix[i].itype == 0xF5)
+                    else if (postfix[i].itype == EQU_TYPE_DIALLER_SIGNAL)
                     {
                         ret = "DIALER ";
                         val[++s] = "DIALER ";
                         switch (postfix[i].ivalue)
                         {
-                            case 0x00:
+                            case DIAL_SIG_ACTIVE:
                                 ret += " ACTIVE";
                                 val[s] += " ACTIVE";
                                 break;
-                            case 0x01:
+                            case DIAL_SIG_FAULT:
                                 ret += " FAULT";
                                 val[s] += " FAULT";
                                 break;
-                            case 0x02:
+                            case DIAL_SIG_DISABLED:
                                 ret += " DISABEL";
                                 val[s] += " DISABLE";
                                 break;
                         }
                     }
-                    else if (postfix[i].itype == 0x40)
+                    else if (postfix[i].itype == EQU_TYPE_FFT_CALLING)
                     {
                         ret = "FFT CALLING MODULE ";
                         // ivalue packs module and raiser as module * 4 + raiser, both zero-based.
@@ -677,7 +677,7 @@ namespace PanelAnchise
                         val[s] += " RAISER ";
                         val[s] += Convert.ToString(Convert.ToByte(postfix[i].ivalue % 4) + 1);
                     }
-                    else if (postfix[i].itype == 0x41)
+                    else if (postfix[i].itype == EQU_TYPE_FFT_TALKING)
                     {
                         ret = "FFT TALKING MODULE ";
                         val[++s] = "FFT TALKING MODULE " + Convert.ToString(Convert.ToByte(postfix[i].ivalue / 4) + 1);
@@ -688,92 +688,92 @@ namespace PanelAnchise
                         val[s] += " RAISER ";
                         val[s] += Convert.ToString(Convert.ToByte(postfix[i].ivalue % 4) + 1);
                     }
-                    else if (postfix[i].itype == 0xF0)
+                    else if (postfix[i].itype == EQU_TYPE_PANEL_SIGNAL)
                     {
                         ret = "PANEL ";
                         val[++s] = "PANEL ";
                         switch (postfix[i].ivalue)
                         {
-                            case 0x00:
+                            case EQU_TYPE_PAN_SIG_SILENCE_ALARM:
                                 ret += " ALARM SILENCE";
                                 val[s] += " ALARM SILENCE";
                                 break;
-                            case 0x01:
+                            case EQU_TYPE_PAN_SIG_SILENCE_FAULT:
                                 ret += " FAULT SILENCE";
                                 val[s] += " FAULT SILENCE";
                                 break;
-                            case 0x02:
+                            case EQU_TYPE_PAN_SIG_SILENCE:
                                 ret += " SILENCE";
                                 val[s] += " SILENCE";
                                 break;
-                            case 0x03:
+                            case EQU_TYPE_PAN_SIG_FESTIVE:
                                 ret += " FESTIVE";
                                 val[s] += " FESTIVE";
                                 break;
-                            case 0x04:
+                            case EQU_TYPE_PAN_SIG_DAY_NIGHT:
                                 ret += " DAY MODE";
                                 val[s] += " DAY MODE";
                                 break;
-                            case 0x05:
+                            case EQU_TYPE_PAN_SIG_ALARM:
                                 ret += " GENERAL ALARM";
                                 val[s] += " GENERAL ALARM";
                                 break;
-                            case 0x06:
+                            case EQU_TYPE_PAN_SIG_FAULT:
                                 ret += " GENERAL FAULT";
                                 val[s] += " GENERAL FAULT";
                                 break;
-                            case 0x07:
+                            case EQU_TYPE_PAN_SIG_NO_MAIN:
                                 ret += " MAINS FAULT";
                                 val[s] += " MAINS FAULT";
                                 break;
-                            case 0x08:
+                            case EQU_TYPE_PAN_SIG_SUPERVISORY:
                                 ret += " SUPERVISORY";
                                 val[s] += " SUPERVISORY";
                                 break;
-                            case 0x09:
+                            case EQU_TYPE_PAN_SIG_EVAC:
                                 ret += " EVACUATION";
                                 val[s] += " EVACUATION";
                                 break;
-                            case 0x0A:
+                            case EQU_TYPE_PAN_SIG_ALERT:
                                 ret += " ALERT";
                                 val[s] += " ALERT";
                                 break;
-                            case 0x0B:
+                            case EQU_TYPE_PAN_SIG_STAFF_ALERT:
                                 ret += " STAFF ALERT";
                                 val[s] += " STAFF ALERT";
                                 break;
-                            case 0x0C:
+                            case EQU_TYPE_PAN_SIG_DISABLEMENTS:
                                 ret += " DISABLEMENTS";
                                 val[s] += " DISABLEMENTS";
                                 break;
                         }
                     }
-                    else if (postfix[i].itype == 0xF1)
+                    else if (postfix[i].itype == EQU_TYPE_TIMER)
                     {
                         ret += "TIMER ";
                         val[++s] = "TIMER ";
                         val[s] += Convert.ToString(postfix[i].ivalue + 1);
                     }
-                    else if (postfix[i].itype == 0xF6)
+                    else if (postfix[i].itype == EQU_TYPE_PERIODIC_TIMER)
                     {
                         ret += "P.TIMER ";
                         val[++s] = "P.TIMER ";
                         val[s] += Convert.ToString(postfix[i].ivalue + 1);
                     }
-                    else if (postfix[i].itype == 0xF2)
+                    else if (postfix[i].itype == EQU_TYPE_NUMBER)
                     {
                         // 0xF2 items are plain numeric constants pushed as-is, with no +1, since
                         // they are values rather than one-based indices.
                         val[++s] = Convert.ToString(postfix[i].ivalue);
                     }
-                    else if (postfix[i].itype == 0xF3)
+                    else if (postfix[i].itype == EQU_TYPE_EQUATION)
                     {   //-BS00214_20150422
                         ret += "EQUATION ";
                         val[++s] = "EQUATION ";
                         val[s] += Convert.ToString(postfix[i].ivalue + 1);
                         //-BS00214_20150422
                     }
-                    else if (postfix[i].itype == 0xF4)
+                    else if (postfix[i].itype == EQU_TYPE_EXTINGUISH_SIGNAL)
                     {
                         // ivalue holds the module in the high byte and the state in the low byte.
                         // For example, 0x0203 shows "EXT MODULE 3 NOT CONFIRM EXTINCTION".
@@ -879,23 +879,23 @@ namespace PanelAnchise
                         }
                         switch (postfix[i].itype)
                         {
-                            case 0x20:
+                            case EQU_TYPE_POINT_ACTIVE:
                                 ret += " ACTIVE";
                                 val[s] += " ACTIVE";
                                 break;
-                            case 0x21:
+                            case EQU_TYPE_POINT_PRE_ACTIVE:
                                 ret += " PRE ACTIVE";
                                 val[s] += " PRE ACTIVE";
                                 break;
-                            case 0x22:
+                            case EQU_TYPE_POINT_ALERT:
                                 ret += " ALERT";
                                 val[s] += " ALERT";
                                 break;
-                            case 0x23:
+                            case EQU_TYPE_POINT_DISABLE:
                                 ret += " DISABLE";
                                 val[s] += " DISABLE";
                                 break;
-                            case 0x24:
+                            case EQU_TYPE_POINT_FAULT:
                                 ret += " FAULT";
                                 val[s] += " FAULT";
                                 break;
@@ -980,7 +980,7 @@ namespace PanelAnchise
             level = 0;
             while ((postfix[j].itype != 255) || (postfix[j].ivalue != 65535))
             {
-                if (postfix[j].itype != 255)
+                if (postfix[j].itype != EQU_TYPE_OPERATOR)
                 {
                     l.Add(postfix[j]);
                     infix[i].itype = postfix[j].itype;
@@ -1003,10 +1003,10 @@ namespace PanelAnchise
                     infix[i].ivalue = postfix[j].ivalue;
 
                     AnchiseGeneral.t_equation_item tmp = default(AnchiseGeneral.t_equation_item), tmp1 = default(AnchiseGeneral.t_equation_item);
-                    tmp.itype = 0xFF;
-                    tmp1.itype = 0xFF;
-                    tmp.ivalue = 1;
-                    tmp1.ivalue = 0;
+                    tmp.itype = EQU_TYPE_OPERATOR;
+                    tmp1.itype = EQU_TYPE_OPERATOR;
+                    tmp.ivalue = OP_LPAREN;
+                    tmp1.ivalue = OP_RPAREN;
                     // The operator goes before the most recent operand. With
                     // only one entry in l, that means index 0.
                     int start2 = OperandStart(l, l.Count - 1);
@@ -1056,9 +1056,9 @@ namespace PanelAnchise
             int depth = 0;
             for (int k = end; k >= 0; k--)
             {
-                if ((l[k].itype == 0xFF) && (l[k].ivalue == 0))
+                if ((l[k].itype == EQU_TYPE_OPERATOR) && (l[k].ivalue == OP_RPAREN))
                     depth++;
-                else if ((l[k].itype == 0xFF) && (l[k].ivalue == 1))
+                else if ((l[k].itype == EQU_TYPE_OPERATOR) && (l[k].ivalue == OP_LPAREN))
                     depth--;
                 if (depth <= 0)
                     return k;
