@@ -226,7 +226,7 @@ namespace PanelAnchise
                 }
             }
 
-            this.SingleEquation_SIZE = 432;
+            this.SingleEquation_SIZE = AnchiseGeneral.EQUATIONSTRUCT_SIZE;
             // 432 bytes per equation gives 432 * 256 = 110592 bytes or 432 * 64 = 27648 bytes. The
             // product is computed as int, so it cannot overflow before the conversion.
             this.EquationPrg_SIZE = Convert.ToUInt32(this.SingleEquation_SIZE * this.max_eq);
