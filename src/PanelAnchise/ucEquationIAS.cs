@@ -64,7 +64,7 @@ namespace PanelAnchise
             // Each equation takes a fixed 432-byte slot. For example, 432 * 256 = 110592 bytes and
             // 432 * 64 = 27648 bytes. Both fit in uint, and the product is computed as int before
             // Convert.ToUInt32.
-            SingleEquation_SIZE = 432;
+            SingleEquation_SIZE = EQUATIONSTRUCT_SIZE;
             EquationPrg_SIZE = Convert.ToUInt32(SingleEquation_SIZE * max_eq);
 
             // Both buffers are reallocated here, so the field initialisers at the declarations are
