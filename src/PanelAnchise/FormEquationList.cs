@@ -20,7 +20,7 @@ namespace PanelAnchise {
         public int _index = -1;                                        // index of equation
 
         //Private Variable
-        private byte[] EquationPrg = new byte[432];                     // eqation programming array
+        private byte[] EquationPrg = new byte[AnchiseGeneral.EQUATIONSTRUCT_SIZE];                     // eqation programming array
 
         //dichiaro il DATA TABLE
         public DataTable table1 = new DataTable("0");                   // table of formatted equation
