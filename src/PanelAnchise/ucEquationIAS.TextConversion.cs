@@ -6,7 +6,7 @@ using System.Text;
 
 namespace PanelAnchise
 {
-    public partial class ucEquationIAS : UserControl //- BS00254_20150817
+    public partial class ucEquationIAS : UserControl
     {
         /// <summary>
         /// Renders the 4-byte equation item at EquationPrg[idx] as text and appends it to
@@ -277,7 +277,7 @@ namespace PanelAnchise
                         }
                         break;
                     }
-                case EQU_TYPE_FFT_CALLING://- BS00378_20151113/
+                case EQU_TYPE_FFT_CALLING:
 
                     result = "FFT CALLING MODULE ";
                     // Byte 2 packs module * 4 + raiser, both zero-based. For example, byte value 6
@@ -292,7 +292,7 @@ namespace PanelAnchise
                     result += Convert.ToString(Convert.ToByte(EquationPrg[idx + 2] / 4) + 1);
                     result += " RAISER ";
                     result += Convert.ToString(Convert.ToByte(EquationPrg[idx + 2] % 4) + 1);
-                    break;//- BS00378_20151113
+                    break;
                 case EQU_TYPE_TIMER:
                     {
                         result += "TIMER ";
@@ -316,10 +316,9 @@ namespace PanelAnchise
                         break;
                     }
                 case EQU_TYPE_EQUATION:
-                    {   //-BS00214_20150422
+                    {
                         result += "EQUATION ";
                         result += Convert.ToString(EquationPrg[idx + 2] + EquationPrg[idx + 3] * 256 + 1);
-                        //-BS00214_20150422
                         break;
                     }
                 case EQU_TYPE_EXTINGUISH_SIGNAL:
@@ -480,7 +479,7 @@ namespace PanelAnchise
 
                 // A group index is written only when one is selected, so an empty selection keeps
                 // the stored StatusToGroup.
-                if (cmbStatusGroup.SelectedIndex >= 0) //-BS00450_20160406 the user can select nothing
+                if (cmbStatusGroup.SelectedIndex >= 0) // the user can select nothing
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].StatusToGroup = Convert.ToByte(cmbStatusGroup.SelectedIndex);
                 // Convert.ToUInt16 rejects empty, negative or over-65535 text. The resulting
                 // exception skips the rest, including the list entry update.
@@ -493,11 +492,11 @@ namespace PanelAnchise
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[equation].EquationItem[0].ivalue != 0xFFFF ||
                     ((EquationPrg[index + 20 + equation * 4] != 0xFF) && (EquationPrg[index + 20 + equation * 4 + 3] != 0xFF)))
                 {
-                    item.ImageIndex = 2; //-BS00455_20160426
+                    item.ImageIndex = 2;
                 }
                 else
                 {
-                    item.ImageIndex = 1; //-BS00455_20160426
+                    item.ImageIndex = 1;
                 }
 
                 // The list shows the padded label plus the one-based equation number. For example,
@@ -767,11 +766,10 @@ namespace PanelAnchise
                         val[++s] = Convert.ToString(postfix[i].ivalue);
                     }
                     else if (postfix[i].itype == EQU_TYPE_EQUATION)
-                    {   //-BS00214_20150422
+                    {
                         ret += "EQUATION ";
                         val[++s] = "EQUATION ";
                         val[s] += Convert.ToString(postfix[i].ivalue + 1);
-                        //-BS00214_20150422
                     }
                     else if (postfix[i].itype == EQU_TYPE_EXTINGUISH_SIGNAL)
                     {
