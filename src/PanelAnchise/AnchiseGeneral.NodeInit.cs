@@ -149,7 +149,7 @@ namespace PanelAnchise
                 // -1 means no channel is assigned to the FPM CPU, even though the CPU is marked as
                 // present.
                 Nodo.FPMCPU_canale = -1;
-                Nodo.AudioFile = new T_FlashMexDescriptor[DEVICESTRUCT_SIZE];
+                Nodo.AudioFile = new T_FlashMexDescriptor[FLASH_MEX_NUM];
                 Nodo.SdAudioFile = new T_SdMexDescriptor[40];
                 for (int i = 0; i < 40; i++)
                 {
@@ -212,7 +212,7 @@ namespace PanelAnchise
                 Nodo.IFAMEVACModulePrg.EvacBoardParams.AudioServer.AddressList = new UInt32[4];
 
                 Nodo.IFAMEVACModulePrg.AudioSourcePanelPrg = new T_AudioSourcePanelPrg[10];
-                Nodo.IFAMEVACModulePrg.FlashMexPriority = new byte[DEVICESTRUCT_SIZE];
+                Nodo.IFAMEVACModulePrg.FlashMexPriority = new byte[FLASH_MEX_NUM];
                 Nodo.IFAMEVACModulePrg.SDMexPriority = new byte[40];
 
                 Nodo.IFAMEVACModulePrg.EvacBoardParams.MixerAudioZoneSD = new byte[125];

@@ -69,9 +69,9 @@ namespace PanelAnchise
             }
             
             Nodo.CloudParametersPrgCOMPACT.AES_Key = new byte[16];
-            Nodo.CloudParametersPrg.FaultSocketTimeout = DEVICESTRUCT_SIZE;
+            Nodo.CloudParametersPrg.FaultSocketTimeout = 60;
             Nodo.CloudParametersPrg.KeepAliveTimeout = 15;
-            Nodo.CloudParametersPrgCOMPACT.FailureDelay = DEVICESTRUCT_SIZE;
+            Nodo.CloudParametersPrgCOMPACT.FailureDelay = 60;
             Nodo.CloudParametersPrgCOMPACT.KeepAliveTimeout = 15;
         }
     }
