@@ -135,7 +135,7 @@ namespace PanelAnchise
 
                     //  x tutti nodi
                     #region ACQUISIZIONE NODI
-                    for (int inodo = 0; inodo < (int)eNodo.TABELLANODI; inodo++)
+                    for (int inodo = 0; inodo < AnchiseGeneral.MAX_NUM_PANELS; inodo++)
                     {
                         // The panel gets new fixed-size arrays (5 customer codes, 11 event
                         // priorities) before LoadPanelPrg fills them, so nothing from an earlier
@@ -545,7 +545,7 @@ namespace PanelAnchise
                     ushort i_zone = 0;
                     // The cluster's zone count comes from the first present node that is an ULTRA
                     // or carries FPAM. If no such node exists, or its count is 0, 1000 is used.
-                    for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+                    for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                     {
                         if (RamGlobale.LanCluster[icluster].Nodo[i].IsPresente)
                         {
@@ -561,7 +561,7 @@ namespace PanelAnchise
                         i_zone = 1000;
                     }
 
-                    for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+                    for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                     {
                         if (RamGlobale.LanCluster[icluster].Nodo[i].IsPresente)
                         {

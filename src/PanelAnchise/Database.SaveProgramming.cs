@@ -45,7 +45,7 @@ namespace PanelAnchise
                 // Maximum throws on a WinForms progress bar.
                 int nodiPresenti = 0;
                 for (int i = 0; i < 20; i++)
-                    for (int j = 0; j < (int)eNodo.TABELLANODI; j++)
+                    for (int j = 0; j < AnchiseGeneral.MAX_NUM_PANELS; j++)
                         if (RamGlobale.LanCluster[i].Nodo[j].IsPresente) nodiPresenti++;
                 pb.Maximum = Math.Max(960, nodiPresenti * 48);
 
@@ -55,7 +55,7 @@ namespace PanelAnchise
                 byte IT3000 = 0;
                 for (int i = 0; i < 20; i++)
                 {
-                    for (int j = 0; j < (int)eNodo.TABELLANODI; j++) 
+                    for (int j = 0; j < AnchiseGeneral.MAX_NUM_PANELS; j++) 
                     {
                         if(RamGlobale.LanCluster[i].Nodo[j].IsPresente)
                         {
@@ -101,7 +101,7 @@ namespace PanelAnchise
                 {
                     SalvaCluster(ref RamGlobale, scanCLUSTER, DBConnection);
 
-                    for (int scanNODO = 0; scanNODO < (int)eNodo.TABELLANODI; scanNODO++)
+                    for (int scanNODO = 0; scanNODO < AnchiseGeneral.MAX_NUM_PANELS; scanNODO++)
                     {
                         if (RamGlobale.LanCluster[scanCLUSTER].Nodo[scanNODO].IsPresente)
                         {

@@ -108,7 +108,7 @@ namespace PanelAnchise
                 int nodiContati = 0;
                 int lun1Pos = 1;
                 // Node slots run from 1 to 48 within cluster A[0]. Slot 0 is never used.
-                while (lun1Pos < (int)eNodo.TABELLANODI)
+                while (lun1Pos < AnchiseGeneral.MAX_NUM_PANELS)
                 {
                     if (!_Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IsPresente)
                     {
@@ -219,7 +219,7 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[clusterIndex].Nodo[1].Repeater[0].Flag.Enrolled = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[clusterIndex].Nodo[1].Repeater[0].Flag.Enrolled, (byte)0, true);
                             _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[1].HornetGateway = 1;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].IPAddress = ip;
-                            _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].TipoComm = (int)AnchiseTipoComm.Tcp;
+                            _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].SerialeLocale.NumPorta = port;
                             _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[1].hornetGateway = false;
                             break;
@@ -247,7 +247,7 @@ namespace PanelAnchise
                         // The scan starts at the current node index A[1], not at 1. Each slot
                         // visited gets its cluster program entry set up until the first free node
                         // is found, and only that node is added.
-                        for (int nodoIndex = A[1]; nodoIndex < (int)eNodo.TABELLANODI; ++nodoIndex)
+                        for (int nodoIndex = A[1]; nodoIndex < AnchiseGeneral.MAX_NUM_PANELS; ++nodoIndex)
                         {
                             AnchiseGeneral.inizializzaClusterPrg(ref _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[nodoIndex].ClusterPrg[clusterIndex], _DatiGlobali);
                             if (!_Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].IsPresente)
@@ -296,7 +296,7 @@ namespace PanelAnchise
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].LedModule[0].BoardCfg.Position = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].Nodo[nodoIndex].LedModule[0].HasPrinter = byte.MaxValue;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].IPAddress = ip;
-                                _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].TipoComm = (int)AnchiseTipoComm.Tcp;
+                                _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].SerialeLocale.NumPorta = port;
                                 _Ram_Globale.LanCluster[clusterIndex].IsRepeater = false;
                                 _Ram_Globale.LanCluster[clusterIndex].CanaleNodo[nodoIndex].hornetGateway = false;
@@ -312,7 +312,7 @@ namespace PanelAnchise
             {
                 int nodiContati = 0;
                 int lun1Pos = 1;
-                while (lun1Pos < (int)eNodo.TABELLANODI)
+                while (lun1Pos < AnchiseGeneral.MAX_NUM_PANELS)
                 {
                     if (!_Ram_Globale.LanCluster[A[0]].Nodo[lun1Pos].IsPresente)
                     {
@@ -390,7 +390,7 @@ namespace PanelAnchise
                         // The node scan starts at the current node index A[1]. Only the first free
                         // node in the first free cluster is added.
                         int lun1Pos = A[1];
-                        while (lun1Pos < (int)eNodo.TABELLANODI)
+                        while (lun1Pos < AnchiseGeneral.MAX_NUM_PANELS)
                         {
                             AnchiseGeneral.inizializzaClusterPrg(ref _Ram_Globale.LanCluster[clusterIndex].NetworkPrg[lun1Pos].ClusterPrg[clusterIndex], _DatiGlobali);
                             if (!_Ram_Globale.LanCluster[clusterIndex].Nodo[lun1Pos].IsPresente)

@@ -21,7 +21,7 @@ namespace PanelAnchise
                 // cluster A[0]. The other names look at node A[1].
                 if (_Ram_Globale.LanCluster[A[0]].IsPresente)
                 {
-                    for (int index = 0; index < (int)eNodo.TABELLANODI; index++)
+                    for (int index = 0; index < AnchiseGeneral.MAX_NUM_PANELS; index++)
                     {
                         if (_Ram_Globale.LanCluster[A[0]].Nodo[index].IsPresente)
                         {

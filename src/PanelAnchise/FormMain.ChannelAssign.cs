@@ -15,7 +15,7 @@ namespace PanelAnchise
         private void AssegnaNumAudioZone(int i)
         {
             ushort numZone = 0;
-            for (int j = 0; j < (int)eNodo.TABELLANODI; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_PANELS; j++)
                 if (_Ram_Globale.LanCluster[i].Nodo[j].IsPresente)
                     if (_Ram_Globale.LanCluster[i].Nodo[j].MODELLO == "PRAESIDIA-ULTRA" || _Ram_Globale.LanCluster[i].Nodo[j].FPAM_present)
                     {
@@ -29,7 +29,7 @@ namespace PanelAnchise
             {
                 numZone = 1000;
             }
-            for (int j = 0; j < (int)eNodo.TABELLANODI; j++)
+            for (int j = 0; j < AnchiseGeneral.MAX_NUM_PANELS; j++)
 
                 if (_Ram_Globale.LanCluster[i].Nodo[j].IsPresente)
                 {
@@ -214,7 +214,7 @@ namespace PanelAnchise
         private void AssegnaCanaleLetturaTotale(ref byte Gateway)
         {
             //ricerca gateway su canale 0
-            for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
             {
                 if (_Ram_Globale.LanCluster[0].Nodo[i].IsPresente)
                 {
@@ -271,7 +271,7 @@ namespace PanelAnchise
                     bool trovato = false;
                     // The loop scans the 49 node slots of clusterNumber, and the channel data is
                     // read from that same cluster.
-                    for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+                    for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                     {
                         if (_Ram_Globale.LanCluster[clusterNumber].Nodo[i].IsPresente)
                             if (_Ram_Globale.LanCluster[clusterNumber].NetworkPrg[i].HornetGateway == 1)
@@ -289,7 +289,7 @@ namespace PanelAnchise
                     // used. If none is present either, _myCanale is left untouched.
                     if (!trovato)
                     {
-                        for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+                        for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                         {
                             if (_Ram_Globale.LanCluster[clusterNumber].Nodo[i].IsPresente)
                             {
@@ -377,7 +377,7 @@ namespace PanelAnchise
                     // Uses the first present gateway node of cluster A[0]. Its TipoComm is still
                     // taken from node A[1]. If there is no gateway, _myCanale keeps its previous
                     // settings.
-                    for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+                    for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                     {
                         if (_Ram_Globale.LanCluster[A[0]].Nodo[i].IsPresente)
                         {

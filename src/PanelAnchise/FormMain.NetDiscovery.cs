@@ -73,7 +73,7 @@ namespace PanelAnchise
             // Falls back to node 1 when no present node in the first 49 has HornetGateway equal to
             // 1; the first match wins.
             byte NodoMaster = 1;
-            for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+            for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
             {
                 if (_Ram_Globale.LanCluster[A[0]].Nodo[i].IsPresente)
                 {

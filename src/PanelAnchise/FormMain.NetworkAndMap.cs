@@ -29,7 +29,7 @@ namespace PanelAnchise
                     {
                         if (_Ram_Globale.LanCluster[cluster].IsPresente)
                         {
-                            for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                            for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                             {
                                 if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                                 {
@@ -55,7 +55,7 @@ namespace PanelAnchise
                     {
                         if (_Ram_Globale.LanCluster[cluster].IsPresente)
                         {
-                            for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                            for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                             {
                                 if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                                 {
@@ -109,7 +109,7 @@ namespace PanelAnchise
                         // flagged panel, then a panel whose IP matches IpAddress, then the first
                         // present panel.
                         byte panelHornet = 255;
-                        for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                        for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                         {
                             if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                             {
@@ -154,7 +154,7 @@ namespace PanelAnchise
                         }
                         if (panelHornet == 255)
                         {
-                            for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                            for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                             {
                                 if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                                 {
@@ -192,7 +192,7 @@ namespace PanelAnchise
                         }
                         if (panelHornet == 255)
                         {
-                            for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                            for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                             {
                                 if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                                 {
@@ -228,7 +228,7 @@ namespace PanelAnchise
                 {
                     if (_Ram_Globale.LanCluster[cluster].IsPresente)
                     {
-                        for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                        for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                         {
                             if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                             {
@@ -257,7 +257,7 @@ namespace PanelAnchise
             {
                 if (_Ram_Globale.LanCluster[cluster].IsPresente)
                 {
-                    for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                    for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                     {
                         if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                         {
@@ -268,7 +268,7 @@ namespace PanelAnchise
                             }
                             else
                             {
-                                for (int nodo1 = 0; nodo1 < (int)eNodo.TABELLANODI; nodo1++)
+                                for (int nodo1 = 0; nodo1 < AnchiseGeneral.MAX_NUM_PANELS; nodo1++)
                                 {
                                     if (_Ram_Globale.LanCluster[cluster].Nodo[nodo1].IsPresente)
                                     {
@@ -403,7 +403,7 @@ namespace PanelAnchise
             compact = 0;
             for (int cluster = 0; cluster < 20; cluster++)
             {
-                for (int nodo = 0; nodo < (int)eNodo.TABELLANODI; nodo++)
+                for (int nodo = 0; nodo < AnchiseGeneral.MAX_NUM_PANELS; nodo++)
                 {
                     if (_Ram_Globale.LanCluster[cluster].Nodo[nodo].IsPresente)
                     {

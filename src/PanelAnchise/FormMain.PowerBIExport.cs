@@ -271,7 +271,7 @@ namespace PanelAnchise
                     int iCluster = A[0];
                     // Nodes 0-48 are scanned. Absent nodes and nodes that are not panels are
                     // skipped. PanelAddress is the node index itself, not +1.
-                    for (byte iNodo = 0; iNodo < (int)eNodo.TABELLANODI; iNodo++)
+                    for (byte iNodo = 0; iNodo < AnchiseGeneral.MAX_NUM_PANELS; iNodo++)
                     {
                         if (_Ram_Globale.LanCluster[iCluster].Nodo[iNodo].IsPresente == true)
                         {

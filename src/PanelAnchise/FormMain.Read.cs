@@ -79,7 +79,7 @@ namespace PanelAnchise
                         ucIFAMEVAC uc = (ucIFAMEVAC)panelMainDock.Controls.Find("ucIFAMEVAC", true)[0];
                         _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = uc.txtIp.Text;
                         _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = uc.txtCommPort.Text;
-                        _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = (int)AnchiseTipoComm.Tcp;
+                        _Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
                     }
 
                     //Forzatura UsaIas
@@ -196,7 +196,7 @@ namespace PanelAnchise
                     // whether or not node 1 is present. Nodo and NetworkPrg must have at least 49
                     // entries.
                     Byte indexModuloGate = 1;
-                    for (int i = 0; i < (int)eNodo.TABELLANODI; i++)
+                    for (int i = 0; i < AnchiseGeneral.MAX_NUM_PANELS; i++)
                     {
 
                         if (_Ram_Globale.LanCluster[A[0]].Nodo[i].IsPresente)
@@ -593,7 +593,7 @@ namespace PanelAnchise
                                 // summary. BACnet is tried only if Onvif succeeded. With type 4
                                 // the Onvif and BACnet panels are only loaded from the read data,
                                 // and only when the read succeeded.
-                                if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud)
+                                if (_Comm._myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud)
                                 {
                                     if (uc.LeggiOnvifCamera())
                                     {
@@ -614,7 +614,7 @@ namespace PanelAnchise
                             case "ucLanCcom":
                                 Letto = _Comm.Read(32, ref _Ram_Globale, ref pbbReW, 0, 0, 0, Convert.ToByte(A[0]), Convert.ToByte(A[1]), indexModuloGate, ref lblReW);
                                 ucLanCcom ucCcom = (ucLanCcom)panelMainDock.Controls.Find("ucLanCcom", true)[0];
-                                if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud)
+                                if (_Comm._myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud)
                                 {
                                     // The Onvif and BACnet reads run only when
                                     // CCOMLocalPrg.Presence is 3.

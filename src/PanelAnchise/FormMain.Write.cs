@@ -77,7 +77,7 @@ namespace PanelAnchise
 						ucIFAMEVAC ucIFAMEVAC = (ucIFAMEVAC)panelMainDock.Controls.Find("ucIFAMEVAC", true)[0];
 						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].IPAddress = ucIFAMEVAC.txtIp.Text;
 						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].SerialeLocale.NumPorta = ucIFAMEVAC.txtCommPort.Text;
-						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = (int)AnchiseTipoComm.Tcp;
+						_Ram_Globale.LanCluster[A[0]].CanaleNodoIAS[A[1]].TipoComm = (int)AnchiseGeneral.TipoComunicazione.Tcp;
 					}
 					bool ultraWithFpam = false;
 					// For the cluster view, ultraWithFpam records whether any present node in any present
@@ -1089,7 +1089,7 @@ namespace PanelAnchise
 							// form values into the data. A failed ONVIF write skips BACnet
 							// entirely. A failed BACnet write adds "falseBacnet" to the failure
 							// list.
-							if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud)
+							if (_Comm._myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud)
 							{
 								if (ucLan.ScriviOnvifCamera())
 								{
@@ -1132,7 +1132,7 @@ namespace PanelAnchise
 							// The ONVIF and BACnet writes for CCom run only when Presence is 3 and
 							// TipoComm is not 4. Unlike ucLan, when they are skipped the form is
 							// not copied into the data.
-							if (_Comm._myCanale.TipoComm != (int)AnchiseTipoComm.Cloud && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].CCCom.CCOMLocalPrg.Presence == (byte)GC.CCOM_PRESENCE_TYPE.CCT_ACLVE)
+							if (_Comm._myCanale.TipoComm != (int)AnchiseGeneral.TipoComunicazione.Cloud && _Ram_Globale.LanCluster[A[0]].Nodo[A[1]].CCCom.CCOMLocalPrg.Presence == (byte)GC.CCOM_PRESENCE_TYPE.CCT_ACLVE)
 							{
 								if (ucLanCcom.ScriviOnvifCamera())
 								{
