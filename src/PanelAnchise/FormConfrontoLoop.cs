@@ -3192,7 +3192,7 @@ namespace PanelAnchise
             // 
             // toolStripPosizione
             // 
-            this.toolStripPosizione.BackColor = System.Drawing.Color.FromArgb(((byte)(224)), ((byte)(224)), ((byte)(224)));
+            this.toolStripPosizione.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
             this.toolStripPosizione.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.toolStripPosizione.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.toolStripPosizione.Name = "toolStripPosizione";

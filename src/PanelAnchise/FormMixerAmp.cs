@@ -1574,12 +1574,12 @@ namespace PanelAnchise
             // trc4
             // 
             this.trc4.BackColor = System.Drawing.Color.Transparent;
-            this.trc4.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
-            this.trc4.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
+            this.trc4.BarPenColorBottom = System.Drawing.Color.FromArgb(87, 94, 110);
+            this.trc4.BarPenColorTop = System.Drawing.Color.FromArgb(55, 60, 74);
             this.trc4.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc4.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
-            this.trc4.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
-            this.trc4.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc4.ElapsedInnerColor = System.Drawing.Color.FromArgb(21, 56, 152);
+            this.trc4.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(99, 130, 208);
+            this.trc4.ElapsedPenColorTop = System.Drawing.Color.FromArgb(95, 140, 180);
             this.trc4.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc4.ForeColor = System.Drawing.Color.DimGray;
             this.trc4.LargeChange = new decimal(new int[] {
@@ -1624,7 +1624,7 @@ namespace PanelAnchise
             this.trc4.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc4.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc4.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc4.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc4.ThumbPenColor = System.Drawing.Color.FromArgb(21, 56, 152);
             this.trc4.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc4.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc4.TickAdd = 0F;
@@ -1640,12 +1640,12 @@ namespace PanelAnchise
             // trc1
             // 
             this.trc1.BackColor = System.Drawing.Color.Transparent;
-            this.trc1.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
-            this.trc1.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
+            this.trc1.BarPenColorBottom = System.Drawing.Color.FromArgb(87, 94, 110);
+            this.trc1.BarPenColorTop = System.Drawing.Color.FromArgb(55, 60, 74);
             this.trc1.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc1.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
-            this.trc1.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
-            this.trc1.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc1.ElapsedInnerColor = System.Drawing.Color.FromArgb(21, 56, 152);
+            this.trc1.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(99, 130, 208);
+            this.trc1.ElapsedPenColorTop = System.Drawing.Color.FromArgb(95, 140, 180);
             this.trc1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc1.ForeColor = System.Drawing.Color.DimGray;
             this.trc1.LargeChange = new decimal(new int[] {
@@ -1690,7 +1690,7 @@ namespace PanelAnchise
             this.trc1.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc1.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc1.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc1.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc1.ThumbPenColor = System.Drawing.Color.FromArgb(21, 56, 152);
             this.trc1.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc1.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc1.TickAdd = 0F;
@@ -1706,12 +1706,12 @@ namespace PanelAnchise
             // trc2
             // 
             this.trc2.BackColor = System.Drawing.Color.Transparent;
-            this.trc2.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
-            this.trc2.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
+            this.trc2.BarPenColorBottom = System.Drawing.Color.FromArgb(87, 94, 110);
+            this.trc2.BarPenColorTop = System.Drawing.Color.FromArgb(55, 60, 74);
             this.trc2.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc2.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
-            this.trc2.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
-            this.trc2.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc2.ElapsedInnerColor = System.Drawing.Color.FromArgb(21, 56, 152);
+            this.trc2.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(99, 130, 208);
+            this.trc2.ElapsedPenColorTop = System.Drawing.Color.FromArgb(95, 140, 180);
             this.trc2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc2.ForeColor = System.Drawing.Color.DimGray;
             this.trc2.LargeChange = new decimal(new int[] {
@@ -1756,7 +1756,7 @@ namespace PanelAnchise
             this.trc2.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc2.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc2.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc2.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc2.ThumbPenColor = System.Drawing.Color.FromArgb(21, 56, 152);
             this.trc2.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc2.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc2.TickAdd = 0F;
@@ -1772,12 +1772,12 @@ namespace PanelAnchise
             // trc3
             // 
             this.trc3.BackColor = System.Drawing.Color.Transparent;
-            this.trc3.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
-            this.trc3.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
+            this.trc3.BarPenColorBottom = System.Drawing.Color.FromArgb(87, 94, 110);
+            this.trc3.BarPenColorTop = System.Drawing.Color.FromArgb(55, 60, 74);
             this.trc3.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trc3.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
-            this.trc3.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
-            this.trc3.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trc3.ElapsedInnerColor = System.Drawing.Color.FromArgb(21, 56, 152);
+            this.trc3.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(99, 130, 208);
+            this.trc3.ElapsedPenColorTop = System.Drawing.Color.FromArgb(95, 140, 180);
             this.trc3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
             this.trc3.ForeColor = System.Drawing.Color.DimGray;
             this.trc3.LargeChange = new decimal(new int[] {
@@ -1822,7 +1822,7 @@ namespace PanelAnchise
             this.trc3.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trc3.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trc3.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trc3.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trc3.ThumbPenColor = System.Drawing.Color.FromArgb(21, 56, 152);
             this.trc3.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trc3.ThumbSize = new System.Drawing.Size(16, 16);
             this.trc3.TickAdd = 0F;

@@ -1219,12 +1219,12 @@ namespace PanelAnchise
             // trcMusicVol
             // 
             this.trcMusicVol.BackColor = System.Drawing.Color.Transparent;
-            this.trcMusicVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
-            this.trcMusicVol.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
+            this.trcMusicVol.BarPenColorBottom = System.Drawing.Color.FromArgb(87, 94, 110);
+            this.trcMusicVol.BarPenColorTop = System.Drawing.Color.FromArgb(55, 60, 74);
             this.trcMusicVol.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trcMusicVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
-            this.trcMusicVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
-            this.trcMusicVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trcMusicVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(21, 56, 152);
+            this.trcMusicVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(99, 130, 208);
+            this.trcMusicVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(95, 140, 180);
             this.trcMusicVol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.trcMusicVol.ForeColor = System.Drawing.Color.DimGray;
             this.trcMusicVol.LargeChange = new decimal(new int[] {
@@ -1269,7 +1269,7 @@ namespace PanelAnchise
             this.trcMusicVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcMusicVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcMusicVol.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trcMusicVol.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trcMusicVol.ThumbPenColor = System.Drawing.Color.FromArgb(21, 56, 152);
             this.trcMusicVol.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trcMusicVol.ThumbSize = new System.Drawing.Size(16, 16);
             this.trcMusicVol.TickAdd = 0F;
@@ -1285,12 +1285,12 @@ namespace PanelAnchise
             // trcVoiceVol
             // 
             this.trcVoiceVol.BackColor = System.Drawing.Color.Transparent;
-            this.trcVoiceVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
-            this.trcVoiceVol.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
+            this.trcVoiceVol.BarPenColorBottom = System.Drawing.Color.FromArgb(87, 94, 110);
+            this.trcVoiceVol.BarPenColorTop = System.Drawing.Color.FromArgb(55, 60, 74);
             this.trcVoiceVol.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trcVoiceVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
-            this.trcVoiceVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
-            this.trcVoiceVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trcVoiceVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(21, 56, 152);
+            this.trcVoiceVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(99, 130, 208);
+            this.trcVoiceVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(95, 140, 180);
             this.trcVoiceVol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.trcVoiceVol.ForeColor = System.Drawing.Color.DimGray;
             this.trcVoiceVol.LargeChange = new decimal(new int[] {
@@ -1335,7 +1335,7 @@ namespace PanelAnchise
             this.trcVoiceVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcVoiceVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcVoiceVol.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trcVoiceVol.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trcVoiceVol.ThumbPenColor = System.Drawing.Color.FromArgb(21, 56, 152);
             this.trcVoiceVol.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trcVoiceVol.ThumbSize = new System.Drawing.Size(16, 16);
             this.trcVoiceVol.TickAdd = 0F;
@@ -1351,12 +1351,12 @@ namespace PanelAnchise
             // trcEmerVol
             // 
             this.trcEmerVol.BackColor = System.Drawing.Color.Transparent;
-            this.trcEmerVol.BarPenColorBottom = System.Drawing.Color.FromArgb(((byte)(87)), ((byte)(94)), ((byte)(110)));
-            this.trcEmerVol.BarPenColorTop = System.Drawing.Color.FromArgb(((byte)(55)), ((byte)(60)), ((byte)(74)));
+            this.trcEmerVol.BarPenColorBottom = System.Drawing.Color.FromArgb(87, 94, 110);
+            this.trcEmerVol.BarPenColorTop = System.Drawing.Color.FromArgb(55, 60, 74);
             this.trcEmerVol.BorderRoundRectSize = new System.Drawing.Size(8, 8);
-            this.trcEmerVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
-            this.trcEmerVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(((byte)(99)), ((byte)(130)), ((byte)(208)));
-            this.trcEmerVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(((byte)(95)), ((byte)(140)), ((byte)(180)));
+            this.trcEmerVol.ElapsedInnerColor = System.Drawing.Color.FromArgb(21, 56, 152);
+            this.trcEmerVol.ElapsedPenColorBottom = System.Drawing.Color.FromArgb(99, 130, 208);
+            this.trcEmerVol.ElapsedPenColorTop = System.Drawing.Color.FromArgb(95, 140, 180);
             this.trcEmerVol.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
             this.trcEmerVol.ForeColor = System.Drawing.Color.DimGray;
             this.trcEmerVol.LargeChange = new decimal(new int[] {
@@ -1401,7 +1401,7 @@ namespace PanelAnchise
             this.trcEmerVol.ThumbImage = global::PanelAnchise.Properties.Resources.Fader25;
             this.trcEmerVol.ThumbInnerColor = System.Drawing.Color.Transparent;
             this.trcEmerVol.ThumbOuterColor = System.Drawing.Color.Transparent;
-            this.trcEmerVol.ThumbPenColor = System.Drawing.Color.FromArgb(((byte)(21)), ((byte)(56)), ((byte)(152)));
+            this.trcEmerVol.ThumbPenColor = System.Drawing.Color.FromArgb(21, 56, 152);
             this.trcEmerVol.ThumbRoundRectSize = new System.Drawing.Size(16, 16);
             this.trcEmerVol.ThumbSize = new System.Drawing.Size(16, 16);
             this.trcEmerVol.TickAdd = 0F;

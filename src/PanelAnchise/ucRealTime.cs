@@ -3142,7 +3142,7 @@ namespace PanelAnchise
             // 
             this.lbl52.AutoSize = true;
             this.lbl52.Font = new System.Drawing.Font("Segoe UI", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.lbl52.ForeColor = System.Drawing.Color.FromArgb(((byte)(255)), ((byte)(128)), ((byte)(0)));
+            this.lbl52.ForeColor = System.Drawing.Color.FromArgb(255, 128, 0);
             this.lbl52.Location = new System.Drawing.Point(829, 286);
             this.lbl52.Name = "lbl52";
             this.lbl52.Size = new System.Drawing.Size(27, 17);
