@@ -77,6 +77,7 @@ namespace PanelAnchise
         public static bool SalvaUtente(Tag_RAM_Globale RamGlobale)
         {
             OleDbConnection conn = new OleDbConnection();
+            OleDbTransaction trans = null;
             try
             {
                 OleDbCommand cmd;
@@ -86,10 +87,12 @@ namespace PanelAnchise
                 // Controlla il risultato di ApriChiudiConnessione
                 if (ApriChiudiConnessione(ref conn, "", "", AnchiseGeneral.PathDataDB(), true))
                 {
+                    // The DELETE and the INSERTs are one transaction: a failing INSERT undoes the DELETE too.
+                    trans = conn.BeginTransaction();
                     // --- Sezione DELETE (Eseguita solo se la connessione è riuscita) ---
                     stringa = "";
                     stringa += "DELETE FROM [USERS] ";
-                    cmd = new OleDbCommand(stringa, conn);
+                    cmd = new OleDbCommand(stringa, conn, trans);
                     cmd.ExecuteNonQuery();
                     cmd = null;
                     // --- Fine Sezione DELETE ---
@@ -107,7 +110,7 @@ namespace PanelAnchise
                             stringa += "INSERT INTO [USERS] ([IDUSER], [USERNAME], [PWD], [PIN_PANEL], [LVLUSER], [LEVEL_SW], [ATTIVO], [RQP]) values (";
                             stringa += i.ToString() + ", ?, ?, ?, ?,?, 1 ";
                             stringa += ", ?)";
-                            cmd = new OleDbCommand(stringa, conn);
+                            cmd = new OleDbCommand(stringa, conn, trans);
                             cmd.Parameters.AddWithValue("?", RamGlobale.User[i].Username ?? "");
                             cmd.Parameters.AddWithValue("?", AnchiseFunction.EncryptString(i.ToString("000") + RamGlobale.User[i].Password) ?? "");
                             cmd.Parameters.AddWithValue("?", AnchiseFunction.EncryptString(i.ToString("000") + RamGlobale.User[i].Pin_Panel) ?? "");
@@ -120,6 +123,7 @@ namespace PanelAnchise
                     }
                     cmd = null;
                     da = null;
+                    trans.Commit();
                     conn.Close();
                     return true;
                 }
@@ -128,6 +132,8 @@ namespace PanelAnchise
             }
             catch
             {
+                if (trans != null && trans.Connection != null)
+                    trans.Rollback();
                 // Assicura che la connessione venga chiusa in caso di eccezione
                 conn.Dispose();
                 return false;
