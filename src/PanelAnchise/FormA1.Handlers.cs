@@ -164,11 +164,14 @@ namespace PanelAnchise
                         }
                         // The indices in _A pick the cluster and node whose checklist is written.
                         // The same pair is used again when printing.
-                        Database.SaveLISTACONTROLLOINIZIALE(ref _Ram_Globale, _A[0], _A[1], index, dbConn);
-                        // The confirmation is shown only when the connection opened, and before it
+                        // The confirmation is shown only when the connection opened and the save
+                        // succeeded (a failed save has shown its error), and before the connection
                         // is closed, so the database stays open while the message is on screen.
-                        FormDialogMessage frmDMSalvato = new FormDialogMessage(StringheFunct.CercaStringa(307, _DatiGlobali.StringheGlobali, 100, true), 2);
-                        frmDMSalvato.ShowDialog();
+                        if (Database.SaveLISTACONTROLLOINIZIALE(ref _Ram_Globale, _A[0], _A[1], index, dbConn))
+                        {
+                            FormDialogMessage frmDMSalvato = new FormDialogMessage(StringheFunct.CercaStringa(307, _DatiGlobali.StringheGlobali, 100, true), 2);
+                            frmDMSalvato.ShowDialog();
+                        }
                     }
                     dbConn.Close();
             }
