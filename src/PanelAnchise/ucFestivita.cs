@@ -173,15 +173,15 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].Endurance = Convert.ToByte(nudEndurance.Text);
 
             //Preelevo il valore di tutti gli spunta flag e li inserisce nel campo DayOfWeek nella struttura
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Domenica = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Domenica, 0, ckbDomenica.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Domenica = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Domenica, 0, ckbDomenica.Checked);
             // The weekday bit positions here must stay the same as the ones read in
             // StructToFestivita.
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Lunedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Lunedi, 1, ckbLunedi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Martedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Martedi, 2, ckbMartedi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Mercoledi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Mercoledi, 3, ckbMercoledi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Giovedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Giovedi, 4, ckbGiovedi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Venerdi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Venerdi, 5, ckbVenerdi.Checked);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Sabato = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Timers[index].DayOfWeek.Sabato, 6, ckbSabato.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Lunedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Lunedi, 1, ckbLunedi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Martedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Martedi, 2, ckbMartedi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Mercoledi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Mercoledi, 3, ckbMercoledi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Giovedi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Giovedi, 4, ckbGiovedi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Venerdi = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Venerdi, 5, ckbVenerdi.Checked);
+            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Sabato = AnchiseFunction.SetBit(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Festivita[index].DayOfWeek.Sabato, 6, ckbSabato.Checked);
         }
 
         // Riempie la list view fetivita
