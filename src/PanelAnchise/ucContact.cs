@@ -392,34 +392,34 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Used only when the text view is active. It writes into txtKey the uppercase hex codes of
-        /// the first 32 characters of txtKeyHex, each followed by a space. If txtKeyHex has fewer
-        /// than 32 characters, ByteA[i] throws; the exception is swallowed and txtKey keeps its
+        /// Used only when the text view is active. It writes into txtKeyHex the uppercase hex codes
+        /// of the first 32 characters of txtKey (fewer if the key is shorter), each followed by a
+        /// space. If the conversion throws, the exception is swallowed and txtKeyHex keeps its
         /// previous text.
         /// </summary>
         public void updateKeyHex()
         {
-            String chiavePrecedente = txtKey.Text;
+            String chiavePrecedente = txtKeyHex.Text;
             try
             {
                 if (!ckbEsadecimale.Checked)
                 {
 
-                    txtKey.Text = "";
-                    byte[] ByteA = System.Text.Encoding.ASCII.GetBytes(txtKeyHex.Text);
+                    txtKeyHex.Text = "";
+                    byte[] ByteA = System.Text.Encoding.ASCII.GetBytes(txtKey.Text);
                     string Str = "";
-                    for (int i = 0; i < 32; i++)
+                    for (int i = 0; i < 32 && i < ByteA.Length; i++)
                     {
                         Str += Convert.ToString(ByteA[i], 16).ToUpper();
                         Str += " ";
                     }
-                    txtKey.Text = Str;
+                    txtKeyHex.Text = Str;
                 }
 
             }
             catch (Exception ex)
             {
-                txtKey.Text = chiavePrecedente;
+                txtKeyHex.Text = chiavePrecedente;
             }
         }
 
