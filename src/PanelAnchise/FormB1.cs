@@ -549,11 +549,13 @@ namespace PanelAnchise
                         if (domanda.DialogResult == DialogResult.Yes)
                             indiceSalvataggio = index;
                     }
-                    // The save and the confirmation message below run only if the connection
-                    // opened.
-                    Database.SaveLISTACONTROLLOINIZIALE_B(ref _Ram_Globale, _A[0], _A[1], indiceSalvataggio, connessione);
-                    FormDialogMessage messaggio = new FormDialogMessage(StringheFunct.CercaStringa(307, _DatiGlobali.StringheGlobali, 100, true), 2);
-                    messaggio.ShowDialog();
+                    // The save runs only if the connection opened, and the confirmation message
+                    // only if the save succeeded (a failed save has shown its error).
+                    if (Database.SaveLISTACONTROLLOINIZIALE_B(ref _Ram_Globale, _A[0], _A[1], indiceSalvataggio, connessione))
+                    {
+                        FormDialogMessage messaggio = new FormDialogMessage(StringheFunct.CercaStringa(307, _DatiGlobali.StringheGlobali, 100, true), 2);
+                        messaggio.ShowDialog();
+                    }
                 }
 
                 connessione.Close();
