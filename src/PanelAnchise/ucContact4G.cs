@@ -374,15 +374,15 @@ namespace PanelAnchise
             {
                 if (!ckbEsadecimale.Checked)//conversione da ASCII a esadecimale
                 {
-                    txtKey.Text = "";
-                    byte[] Dati_byte = System.Text.Encoding.ASCII.GetBytes(txtKeyHex.Text);
+                    txtKeyHex.Text = "";
+                    byte[] Dati_byte = System.Text.Encoding.ASCII.GetBytes(txtKey.Text);
                     string Hex_String = "";
                     for (int j = 0; j < 32 && j < Dati_byte.Length; j++)
                     {
                         Hex_String += Convert.ToString(Dati_byte[j], 16).ToUpper();
                         Hex_String += " ";
                     }
-                    txtKey.Text = Hex_String;
+                    txtKeyHex.Text = Hex_String;
                 }
             }
             catch (Exception)
