@@ -209,17 +209,32 @@ namespace PanelAnchise
         {
             if (AggiornaStruttura == true)
             {
-                byte[] ip = System.Net.IPAddress.Parse(txtIp.Text).GetAddressBytes();
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.ip = Convert.ToUInt32(((ip[3] * 256u + ip[2]) * 256u + ip[1]) * 256u + ip[0]);
-                ip = System.Net.IPAddress.Parse(txtNetMask.Text).GetAddressBytes();
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.netmask = Convert.ToUInt32(((ip[3] * 256u + ip[2]) * 256u + ip[1]) * 256u + ip[0]);
-                ip = System.Net.IPAddress.Parse(txtGateway.Text).GetAddressBytes();
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.gateway = Convert.ToUInt32(((ip[3] * 256u + ip[2]) * 256u + ip[1]) * 256u + ip[0]);
+                // A box left empty or malformed makes its parse or conversion throw: that field keeps
+                // its stored value and the fields after it are still written.
+                byte[] ip;
+                try
+                {
+                    ip = System.Net.IPAddress.Parse(txtIp.Text).GetAddressBytes();
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.ip = Convert.ToUInt32(((ip[3] * 256u + ip[2]) * 256u + ip[1]) * 256u + ip[0]);
+                }
+                catch (Exception) { }
+                try
+                {
+                    ip = System.Net.IPAddress.Parse(txtNetMask.Text).GetAddressBytes();
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.netmask = Convert.ToUInt32(((ip[3] * 256u + ip[2]) * 256u + ip[1]) * 256u + ip[0]);
+                }
+                catch (Exception) { }
+                try
+                {
+                    ip = System.Net.IPAddress.Parse(txtGateway.Text).GetAddressBytes();
+                    _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.gateway = Convert.ToUInt32(((ip[3] * 256u + ip[2]) * 256u + ip[1]) * 256u + ip[0]);
+                }
+                catch (Exception) { }
                 // Convert.ToUInt16 throws on empty or non-numeric text and on values above 65535.
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.tcp_port = Convert.ToUInt16(txtCommPort.Text);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.udp_portRx = Convert.ToUInt16(txtAudioServerPortRx.Text);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.udp_portTx = Convert.ToUInt16(txtAudioServerPortTx.Text);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.AudioServer.MaxStreamPriority = Convert.ToByte(txtMaxStreamPriority.Text);
+                try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.tcp_port = Convert.ToUInt16(txtCommPort.Text); } catch (Exception) { }
+                try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.udp_portRx = Convert.ToUInt16(txtAudioServerPortRx.Text); } catch (Exception) { }
+                try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.udp_portTx = Convert.ToUInt16(txtAudioServerPortTx.Text); } catch (Exception) { }
+                try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.AudioServer.MaxStreamPriority = Convert.ToByte(txtMaxStreamPriority.Text); } catch (Exception) { }
                 // Checkbox states are stored as bytes: true becomes 1 and false becomes 0.
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.AudioServer.Enrolled = Convert.ToByte(ckbEnrolledAudioServer.Checked);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.AudioServer.UseList = Convert.ToByte(ckbUseList.Checked);

@@ -196,6 +196,12 @@ namespace PanelAnchise.Tests
                 Assert.Equal(body, node.AudioFile[0].body);
                 Assert.Equal(0x200780u, node.AudioFile[0].StartAddress);
                 Assert.Equal(7, node.IFAMEVACModulePrg.FlashMexPriority[0]);
+                // The IP box cleared and the page left: the stored address stays, the port typed beside it is kept.
+                view.Controls.Find("txtIp", true)[0].Text = "";
+                view.Controls.Find("txtCommPort", true)[0].Text = "4321";
+                m.AggiungiControl("ucImpianto", "", m.A, true);
+                Assert.Equal(node.IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.ip, m._Ram_Globale.LanCluster[0].Nodo[1].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.ip);
+                Assert.Equal(4321, m._Ram_Globale.LanCluster[0].Nodo[1].IFAMEVACModulePrg.EvacBoardParams.NetworkPrg.tcp_port);
             });
             Directory.Delete(dir, true);
         }
