@@ -96,9 +96,9 @@ namespace PanelAnchise
         private void ConfrontaGruppo()
         {
             // Each field is written back when it differs from the baseline or its control turned
-            // red, so an edit the user reverted (say typed 5, then 0 again) is still written. The
-            // text must parse as a number from 0 to 65535, or Convert.ToUInt16 throws.
-            if ((_GruppoInizio.activation_time != Convert.ToUInt16(txtActivation_time.Text) || txtActivation_time.BackColor == Color.Red))
+            // red, so an edit the user reverted (say typed 5, then 0 again) is still written. A time
+            // box that is empty or not a number from 0 to 65535 leaves its field unchanged.
+            if (UInt16.TryParse(txtActivation_time.Text, out UInt16 activation) && (_GruppoInizio.activation_time != activation || txtActivation_time.BackColor == Color.Red))
             {
                 // Every group index in list gets the same value; an empty list writes nothing.
                 foreach (int i in list)
@@ -108,14 +108,14 @@ namespace PanelAnchise
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[i].activation_time = Convert.ToUInt16(txtActivation_time.Text);
                 }
             }
-            if ((_GruppoInizio.deactivation_time != Convert.ToUInt16(txtDeactivation_time.Text) || txtDeactivation_time.BackColor == Color.Red))
+            if (UInt16.TryParse(txtDeactivation_time.Text, out UInt16 deactivation) && (_GruppoInizio.deactivation_time != deactivation || txtDeactivation_time.BackColor == Color.Red))
             {
                 foreach (int i in list)
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Gruppi[i].deactivation_time = Convert.ToUInt16(txtDeactivation_time.Text);
                 }
             }
-            if ((_GruppoInizio.AutoAlarmDelay != Convert.ToUInt16(txtAutoAlarmDelay.Text) || txtAutoAlarmDelay.BackColor == Color.Red))
+            if (UInt16.TryParse(txtAutoAlarmDelay.Text, out UInt16 delay) && (_GruppoInizio.AutoAlarmDelay != delay || txtAutoAlarmDelay.BackColor == Color.Red))
             {
                 foreach (int i in list)
                 {

@@ -751,6 +751,15 @@ namespace PanelAnchise.Tests
                 using (var multi = new FormMultiProgram(new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, ref m._Ram_Globale, m._DatiGlobali, 0, m))
                     multi.AggiornaStruct(3, 0, 0, 1, 0, 1);
                 Assert.Equal(new[] { 7, 9 }, new int[] { loop.Device[0].CommonLinePrg.Zona, sorgente.Device[0].CommonLinePrg.Zona });
+                // The dialog's group editor closed with one time box left empty: the other time typed reaches the group.
+                using (var multi = new FormMultiProgram(new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, ref m._Ram_Globale, m._DatiGlobali, 0, m) { tipoMulti = 2 })
+                {
+                    multi.list.Add(4);
+                    multi.Show();
+                    multi.Controls.Find("txtActivation_time", true)[0].Text = "";
+                    multi.Controls.Find("txtDeactivation_time", true)[0].Text = "9";
+                }
+                Assert.Equal(9, m._Ram_Globale.LanCluster[0].Nodo[1].Gruppi[4].deactivation_time);
 
                 // Group wizard of group 3: the first loop device becomes one of its inputs.
                 var gruppo = new int[10];
