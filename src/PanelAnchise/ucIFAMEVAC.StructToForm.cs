@@ -388,12 +388,12 @@ namespace PanelAnchise
         }
         public void ChimeToStruct(int index)
         {
-            // Each value must convert to a byte; a null SelectedValue becomes 0 and text outside 0
-            // to 255 throws.
+            // Each value must convert to a byte; a null SelectedValue becomes 0. A pause that does
+            // not parse as a byte leaves the stored value, as for the composed messages.
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[index].ChimeID = Convert.ToByte(cmbChime.SelectedValue);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[index].ChimeRepetition = Convert.ToByte(cmbChimeRepetition.SelectedValue);
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[index].Repetition = Convert.ToByte(cmbRepetition.SelectedValue);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[index].Pause = Convert.ToByte(txtPause.Text);
+            if (byte.TryParse(txtPause.Text, out byte pausa)) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[index].Pause = pausa;
         }
         public void StructToChime(int index)
         {
