@@ -316,8 +316,7 @@ namespace PanelAnchise
                     TextBox t = (TextBox)pnlCmpMsg.Controls.Find("txtPauseC" + (ZonaLoop + 1).ToString(), true)[0];
                     byte p = 0;
                     // A pause that does not parse as a byte (empty, negative, above 255) is
-                    // skipped and the stored value is left as it was. In the grids, Convert.ToByte
-                    // throws on the same input.
+                    // skipped and the stored value is left as it was, as in the grids' pause column.
                     if (byte.TryParse(t.Text, out p)) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[ZonaLoop + 70].Pause = p;
                 }
             }
@@ -333,7 +332,7 @@ namespace PanelAnchise
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].ChimeID = Convert.ToByte(dgAudioFile.Rows[cnt].Cells[5].Value);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].ChimeRepetition = Convert.ToByte(dgAudioFile.Rows[cnt].Cells[6].Value);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].Repetition = Convert.ToByte(dgAudioFile.Rows[cnt].Cells[7].Value);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].Pause = Convert.ToByte(dgAudioFile.Rows[cnt].Cells[8].Value);
+                if (byte.TryParse(Convert.ToString(dgAudioFile.Rows[cnt].Cells[8].Value), out byte pausa)) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].Pause = pausa;
             }
         }
 
@@ -347,7 +346,7 @@ namespace PanelAnchise
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].ChimeID = Convert.ToByte(dgSdAudioFile.Rows[cnt].Cells[5].Value);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].ChimeRepetition = Convert.ToByte(dgSdAudioFile.Rows[cnt].Cells[6].Value);
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].Repetition = Convert.ToByte(dgSdAudioFile.Rows[cnt].Cells[7].Value);
-                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].Pause = Convert.ToByte(dgSdAudioFile.Rows[cnt].Cells[8].Value);
+                if (byte.TryParse(Convert.ToString(dgSdAudioFile.Rows[cnt].Cells[8].Value), out byte pausa)) _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.EvacBoardParams.SourcePrg[audioFile].Pause = pausa;
             }
         }
 

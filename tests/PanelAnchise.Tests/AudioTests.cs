@@ -199,9 +199,10 @@ namespace PanelAnchise.Tests
                 // The IP box cleared and the page left: the stored address stays, the port typed beside it is kept.
                 view.Controls.Find("txtIp", true)[0].Text = "";
                 view.Controls.Find("txtCommPort", true)[0].Text = "4321";
-                // So is a source's pause box cleared: the composed-message name written after it is kept.
+                // So are a source's pause box and a file's pause cell cleared: the composed-message name written after them is kept.
                 ViewTests.Clic(view.Controls.Find("pcbPTT", true)[0]);
                 view.Controls.Find("txtPause", true)[0].Text = "";
+                ((DataGridView)view.Controls.Find("dgAudioFile", true)[0]).Rows[0].Cells[8].Value = "";
                 view.Controls.Find("txtLabelMsg1", true)[0].Text = "Evacuazione";
                 m.AggiungiControl("ucImpianto", "", m.A, true);
                 Assert.Equal("Evacuazione", m._Ram_Globale.LanCluster[0].Nodo[1].IFAMEVACModulePrg.ComposedMexPanelPrg[0].Label);
