@@ -70,7 +70,7 @@ namespace PanelAnchise
                     output += " RAISER ";
                     output += Convert.ToString((Convert.ToInt32(postfix.ivalue % 4) + 1));
                 }
-                else if (postfix.itype >= 0x10 && postfix.itype <= 0x33) 
+                else if (((postfix.itype & 0xF0) == EQU_TYPE_ZONE) || ((postfix.itype >= 0x30) && (postfix.itype <= 0x33)))
                 {
                     output = "ZONE ";
                     output += Convert.ToString(postfix.ivalue+1);
@@ -85,7 +85,7 @@ namespace PanelAnchise
                         case 0x16: output += " TEST"; break;
                         case 0x17: output += " DISABLE"; break;
                         // The zone "IN ..." states sit at 0x30 to 0x33, past the point codes 0x20
-                        // to 0x24, yet still inside this range.
+                        // to 0x24, which the test above leaves to the point branch.
                         case 0x30: output += " IN EVACUATION"; break;
                         case 0x31: output += " IN ALERT"; break;
                         case 0x32: output += " IN STAFF ALERT"; break;

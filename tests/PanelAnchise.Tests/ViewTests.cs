@@ -696,6 +696,27 @@ namespace PanelAnchise.Tests
     
 
         [Fact]
+        public void AVoiceEquationShowsTheNacLineAddedToIt()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                // Voice equation 3 of an Ultra: a NAC line picked from the operand buttons is shown as that line and its state.
+                m.ModalitaIAS = true;
+                Nuova(m, "btnUltra");
+                m.AggiungiModuloCanInPosition(2, 0, 2);
+                Open(m, "ucEquationIAS", errors);
+                Ctl<ListView>(m, "lswEquation").Items[2].Selected = true;
+                Ctl<Button>(m, "btnNac").PerformClick();
+                Ctl<Button>(m, "btnAdd").PerformClick();
+                Assert.EndsWith(" NAC 1 ACTIVE", Ctl<RichTextBox>(m, "txtEquation").Text);
+                Leave(m);
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+    
+        [Fact]
         public void BulkEditAndGroupWizardReachTheModel()
         {
             var errors = new List<string>();
