@@ -622,9 +622,6 @@ namespace PanelAnchise
                                 gltmm1.protocollo_IN = iUcx.protocollo;
                                 gltmm1.commontype_IN = iUcx.tipoDevice;
 
-                                // For NAC points, the entry is removed from group 0 before the
-                                // search.
-                                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupIN.Remove(gltmm1);
                                 List<int> gruppoIInTrovati1 = new List<int>();
                                 foreach (T_GroupList_IN gl in _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MyGrupList[0].GroupIN)
                                     if (gl.Equals(gltmm1))

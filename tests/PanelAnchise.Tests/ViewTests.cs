@@ -821,6 +821,21 @@ namespace PanelAnchise.Tests
                 righe.ClearSelection();
                 righe.Rows[0].Selected = true;
                 Assert.Equal(5, Ctl<ComboBox>(m, "cmbMimic").SelectedValue);
+
+                // A NAC line already in group 1 keeps it when mode 0 is chosen again, and no group list opens.
+                m.AggiungiModuloCanInPosition(2, 0, 2);
+                Open(m, "ucNac", errors);
+                var linea = new AnchiseGeneral.T_GroupList_IN { A_panel_IN = 1, A_tipo_IN = 2, commontype_IN = m._Ram_Globale.LanCluster[0].Nodo[1].NacsModule[0].NacPrg[0].CommonLinePrg.Type };
+                m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[0].GroupIN.Add(linea);
+                string aperta = null;
+                OnDialog = f => { aperta = f.GetType().Name; f.Close(); };
+                var modo = Ctl<ComboBox>(m, "cmbMode");
+                modo.SelectedIndex = 0;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(modo, new object[] { EventArgs.Empty });
+                OnDialog = null;
+                Assert.Contains(linea, m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[0].GroupIN);
+                Assert.Null(aperta);
+                Leave(m);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
