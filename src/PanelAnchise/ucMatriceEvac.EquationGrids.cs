@@ -929,9 +929,6 @@ namespace PanelAnchise
                     {
                         Nested4 = new object[2];
                         Nested4[0] = index;
-                        // The second write replaces the first, so panels without an address get
-                        // value 0.
-                        Nested4[0] = 0;
                         Nested4[1] = _Ram_Globale.LanCluster[cluster].Nodo[index].Panel.Label + " ( " + Convert.ToString(_Ram_Globale.LanCluster[cluster].Nodo[index].Hornet.Address) + ")";
                         ds4.Tables[0].Rows.Add(Nested4);
                     }

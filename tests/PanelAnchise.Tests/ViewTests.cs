@@ -328,6 +328,27 @@ namespace PanelAnchise.Tests
                 Ctl<NumericUpDown>(m, "nudFanOn").Value = 55;
                 Leave(m);
                 Assert.Equal(55, m._Ram_Globale.LanCluster[0].Nodo[1].PSUModule[0].FanActivationTemperature);
+
+                // Evacuation matrix, zones and equations by panel: a networked panel with no bus address shows its own groups.
+                Open(m, "ucImpianto", errors);
+                OnDialog = f =>
+                {
+                    ((ListView)f.Controls.Find("lswObject", true)[0]).Items[0].Selected = true;
+                    ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                };
+                Ctl<Button>(m, "btnAdd").PerformClick();
+                m._Ram_Globale.LanCluster[0].Nodo[2].Panel.Label = "Scala B";
+                m._Ram_Globale.LanCluster[0].Nodo[2].Hornet.Address = 0;   // as a panel read off the bus leaves it
+                m._Ram_Globale.LanCluster[0].Nodo[2].Gruppi[0].Flags.HornetGroup = 1;
+                Open(m, "ucMatriceEvac", errors);
+                var tipo = Ctl<ComboBox>(m, "cmbType");
+                tipo.SelectedValue = "10";
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tipo, new object[] { EventArgs.Empty });
+                var pannello = Ctl<ComboBox>(m, "cmbPanel");
+                pannello.SelectedIndex = pannello.FindString("Scala B");
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(pannello, new object[] { EventArgs.Empty });
+                Assert.True(Ctl<DataGridView>(m, "dgMatrix").Columns.Contains("G0"), "group 1 of the chosen panel not shown");
+                Leave(m);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
