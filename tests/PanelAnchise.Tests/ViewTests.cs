@@ -381,6 +381,17 @@ namespace PanelAnchise.Tests
                 OnDialog = f => ((Button)f.Controls.Find("btnYes", true)[0]).PerformClick();
                 pannello.ContextMenuStrip.Items["tsmPanelElimina"].PerformClick();
                 Assert.False(m._Ram_Globale.LanCluster[0].Nodo[2].IsPresente, "panel not removed");
+
+                // An amplifier board in the panel view's first slot, deleted from its menu, stays gone when the view is drawn again.
+                Nuova(m, "btnNewMax");
+                m.AggiungiModuloCanInPosition(10, 0, 0);
+                m.AggiungiControl("ucPanel", "", m.A, true);
+                Button scheda = Ctl<Button>(m, "btnBord1_0");
+                Assert.Equal("15", scheda.Tag);
+                typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheda.ContextMenuStrip, new object[] { scheda });
+                scheda.ContextMenuStrip.Items["tsmModuleElimina"].PerformClick();
+                m.AggiungiControl("ucPanel", "", m.A, true);
+                Assert.Equal("0", Ctl<Button>(m, "btnBord1_0").Tag);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
