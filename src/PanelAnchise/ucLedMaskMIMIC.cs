@@ -1824,8 +1824,8 @@ namespace PanelAnchise
             }
             else if (Val == 3)
             {
-                // For register 3, a mask of 0..15 keeps value 3, and 256..3840 selects the -6
-                // entry. Other masks leave the list as it was.
+                // For register 3, a mask of 0..15 or 256..3840 keeps value 3. Other masks leave
+                // the list as it was.
                 if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask >= 0 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask <= 15)
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = 3;
@@ -1834,7 +1834,7 @@ namespace PanelAnchise
                 else if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask >= 256 && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].Mask <= 3840)
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].MimicPrg[_A[9]].MimicOutput[_A[8]].BmsRegister = 3;
-                    cmbRegistro.SelectedValue = (-6);
+                    cmbRegistro.SelectedValue = (3);
                 }
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, EventArgs.Empty);
             }

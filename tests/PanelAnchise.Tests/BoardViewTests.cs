@@ -142,6 +142,12 @@ namespace PanelAnchise.Tests
                 vista.GetType().GetMethod("CopyTo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(vista, new object[] { (byte)0, (byte)1 });
                 Atteso(errors, 1, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[1].MimicOutput[0].Option.IgnoreForBuzzer, "copied IgnoreForBuzzer");
                 Atteso(errors, 1, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[1].Buzzer.BeepInFault, "copied BeepInFault");
+                // An activation output (register 3) with a bit of its upper byte keeps its register once shown and left.
+                m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[1].BmsRegister = 3;
+                m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[1].Mask = 0x100;
+                Clic(Ctl<PictureBox>(m, "pcbOut2"));
+                Clic(Ctl<PictureBox>(m, "pcbOut1"));
+                Atteso(errors, 3, m._Ram_Globale.LanCluster[0].Nodo[1].MimicPrg[0].MimicOutput[1].BmsRegister, "activation register kept");
                 Leave(m);
 
                 m._Ram_Globale.LanCluster[0].Nodo[1].LedModule[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;   // a LED board, as read from the panel
