@@ -1500,7 +1500,7 @@ namespace PanelAnchise
                         {
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].IOModule16[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                             {
-                                for (int j = 0; j <= 16; j++)
+                                for (int j = 0; j < 16; j++)
                                 {
                                     myRow = new object[2];
                                     myRow[0] = _Ram_Globale.LanCluster[_A[0]].Nodo[current_panel].IOModule16[i].LinePrg[j].Label;

@@ -874,6 +874,23 @@ namespace PanelAnchise.Tests
                     Assert.Equal(new[] { "587", "smtp.prova.it", "ntp.prova.it" }, new[] { "txtSmtpPort", "txtSmtpServer", "txtNtpServer" }.Select(n => c(n).Text.TrimEnd('\0')));
                     Comando(m, "_Scrivi");
                     Assert.Empty(ViewTests.Messaggi);
+                    // A map's new action button, on a panel with a 16 I/O board: the I/O type lists the board's 16 lines.
+                    m.AggiungiModuloCanInPosition(5, 0, 1);
+                    var mappa = new AnchiseGeneral.T_LanMap(1, "piano.png", "Piano terra");
+                    using (var bmp = new System.Drawing.Bitmap(8, 6)) mappa.FileData = AnchiseFunction.ImageToByte(bmp);
+                    m._Ram_Globale.LanCluster[0].Nodo[1].Lan.Maps = new System.Collections.Generic.List<AnchiseGeneral.T_LanMap> { mappa };
+                    apri();
+                    ViewTests.Clic(c("btnMapTab"));
+                    int linee = -1;
+                    ViewTests.OnDialog = f =>
+                    {
+                        ((ComboBox)f.Controls.Find("cmbActionSet", true)[0]).SelectedIndex = 1;     // an action on one item
+                        ((ComboBox)f.Controls.Find("cmbType", true)[0]).SelectedValue = "136";
+                        linee = ((ComboBox)f.Controls.Find("cmbCounter", true)[0]).Items.Count;
+                        f.Close();
+                    };
+                    ViewTests.Clic(c("btnAddAction"));
+                    Assert.Equal(16, linee);
                 });
                 Assert.Empty(ViewTests.Thrown);
             }
