@@ -707,6 +707,26 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].BoardCfg.SLot = 0;
                             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Extinguish[_A[3]].BoardCfg.Position = 0;
                             break;
+                        case "13":      //IFAME VAC
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.BoardCfg.SLot = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMEVACModulePrg.BoardCfg.Position = 0;
+                            break;
+                        case "15":      //IFAME AMP
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_A[3]].BoardCfg.BoardCfg_Flags.Enrolled = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_A[3]].BoardCfg.SLot = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMAMPModulePrg[_A[3]].BoardCfg.Position = 0;
+                            break;
+                        case "16":      //IFAMIDANET
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMIDANETModulePrg.BoardCfg.BoardCfg_Flags.Enrolled = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMIDANETModulePrg.BoardCfg.SLot = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMIDANETModulePrg.BoardCfg.Position = 0;
+                            break;
+                        case "17":      //IFAMFFT
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMFFTModulePrg[_A[3]].BoardCfg.BoardCfg_Flags.Enrolled = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMFFTModulePrg[_A[3]].BoardCfg.SLot = 0;
+                            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].IFAMFFTModulePrg[_A[3]].BoardCfg.Position = 0;
+                            break;
                     }
                     m.BackColor = Color.DimGray;
                     // Tag "0" and an empty image and text make the slot count as empty for the

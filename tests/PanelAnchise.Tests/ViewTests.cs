@@ -382,16 +382,20 @@ namespace PanelAnchise.Tests
                 pannello.ContextMenuStrip.Items["tsmPanelElimina"].PerformClick();
                 Assert.False(m._Ram_Globale.LanCluster[0].Nodo[2].IsPresente, "panel not removed");
 
-                // An amplifier board in the panel view's first slot, deleted from its menu, stays gone when the view is drawn again.
-                Nuova(m, "btnNewMax");
-                m.AggiungiModuloCanInPosition(10, 0, 0);
-                m.AggiungiControl("ucPanel", "", m.A, true);
-                Button scheda = Ctl<Button>(m, "btnBord1_0");
-                Assert.Equal("15", scheda.Tag);
-                typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheda.ContextMenuStrip, new object[] { scheda });
-                scheda.ContextMenuStrip.Items["tsmModuleElimina"].PerformClick();
-                m.AggiungiControl("ucPanel", "", m.A, true);
-                Assert.Equal("0", Ctl<Button>(m, "btnBord1_0").Tag);
+                // An amplifier board in a free slot of the panel view, deleted from its menu, stays gone when the view is drawn again (Ultra and Max views).
+                foreach (string vista in new[] { "ucPanelUltra", "ucPanel" })
+                {
+                    m.ModalitaIAS = vista == "ucPanelUltra";
+                    Nuova(m, m.ModalitaIAS ? "btnUltra" : "btnNewMax");
+                    m.AggiungiModuloCanInPosition(10, 0, 5);
+                    m.AggiungiControl(vista, "", m.A, true);
+                    Button scheda = Ctl<Button>(m, "btnBord6_0");
+                    Assert.Equal("15", scheda.Tag);
+                    typeof(ContextMenuStrip).GetMethod("SetSourceControl", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(scheda.ContextMenuStrip, new object[] { scheda });
+                    scheda.ContextMenuStrip.Items["tsmModuleElimina"].PerformClick();
+                    m.AggiungiControl(vista, "", m.A, true);
+                    Assert.True("0".Equals(Ctl<Button>(m, "btnBord6_0").Tag), vista + ": deleted board drawn again");
+                }
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
