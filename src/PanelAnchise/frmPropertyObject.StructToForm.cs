@@ -610,7 +610,7 @@ namespace PanelAnchise
                 else if ((_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask >= 256) && (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].Mask <= 3840))
                 {
                     _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Display[IndexRepeater].Bitmap[_index].BmsRegister = 3;
-                    cmbRegistro.SelectedValue = -6;
+                    cmbRegistro.SelectedValue = 3;
                 }
                 cmbRegistro_SelectionChangeCommitted(cmbRegistro, System.EventArgs.Empty);
             }
