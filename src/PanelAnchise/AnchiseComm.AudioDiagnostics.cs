@@ -422,11 +422,11 @@ namespace PanelAnchise
                                 get_DataFrame[4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[0].Low;
                                 get_DataFrame[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[0].Mid;
                                 get_DataFrame[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[0].High;
+                                // The write uses the same channel selector (0, 1, 2) as the read just
+                                // before it. Each channel is read and written before moving to the
+                                // next, and a channel whose read fails is not written.
+                                num_byte = channel.WriteAudioSettingIAS((byte)j, 154, ref get_DataFrame, 0, 73, 4, 0);
                             }
-                            // The write uses the same channel selector (0, 1, 2) as the read just
-                            // before it. Each channel is read and written before moving to the
-                            // next.
-                            num_byte = channel.WriteAudioSettingIAS((byte)j, 154, ref get_DataFrame, 0, 73, 4, 0);
 
 
                             get_DataFrame = new byte[19];
@@ -437,8 +437,8 @@ namespace PanelAnchise
                                 get_DataFrame[4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[1].Low;
                                 get_DataFrame[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[1].Mid;
                                 get_DataFrame[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[1].High;
+                                num_byte = channel.WriteAudioSettingIAS((byte)j, 154, ref get_DataFrame, 0, 73, 4, 1);
                             }
-                            num_byte = channel.WriteAudioSettingIAS((byte)j, 154, ref get_DataFrame, 0, 73, 4, 1);
 
                             get_DataFrame = new byte[19];
                             num_byte = channel.ReadAudioSettingIAS((byte)j, 154, ref get_DataFrame, 0, 72, 4, 2);
@@ -448,8 +448,8 @@ namespace PanelAnchise
                                 get_DataFrame[4] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[2].Low;
                                 get_DataFrame[3] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[2].Mid;
                                 get_DataFrame[2] = _SP_RAM.LanCluster[Cluster].Nodo[Panel].IFAMAMPModulePrg[j].AmpBoardParams.Equalizer[2].High;
+                                num_byte = channel.WriteAudioSettingIAS((byte)j, 154, ref get_DataFrame, 0, 73, 4, 2);
                             }
-                            num_byte = channel.WriteAudioSettingIAS((byte)j, 154, ref get_DataFrame, 0, 73, 4, 2);
 
 
 
