@@ -1459,11 +1459,11 @@ namespace PanelAnchise
                                                 else
                                                 {
                                                     // If the gateway's network cannot be read, the
-                                                    // originating cluster is marked absent. Every
+                                                    // new gateway's cluster slot is marked absent. Every
                                                     // present cluster then gets a warning "N-A", where N
                                                     // is the originating cluster, and entries are
                                                     // separated by "|".
-                                                    MyTempoRam.LanCluster[NCLuster].IsPresente = false;
+                                                    MyTempoRam.LanCluster[iFreeCluster].IsPresente = false;
                                                     for (byte i = 0; i < 20; i++)
                                                     {
                                                         if (MyTempoRam.LanCluster[i].IsPresente)
