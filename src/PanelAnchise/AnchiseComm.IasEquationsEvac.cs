@@ -71,7 +71,7 @@ namespace PanelAnchise
                     MaxNumPanel = (byte)(FromPanel + HowManyPanel);
                 }
                 uint temp = 0;
-                int byte_letti = 0, p = 0;
+                int byte_letti = 0, p = FromPanel * AnchiseGeneral.EQUATIONSTRUCT_SIZE;
                 temp = MappaRam.EquationPrgIAS;
                 // A one-element LongBuffer means no bulk image is held, so the table is read from
                 // the panel. Otherwise the table is sliced out of the image, whose first byte lies
@@ -89,9 +89,8 @@ namespace PanelAnchise
                     System.Array.Copy(LongBuffer, difference, ByteLetti, 0, ByteLetti.Length);
                     byte_letti = ByteLetti.Length;
                 }
-                // The parse offset p starts at 0 and not at FromPanel*432. Record i is therefore
-                // taken from slot i-FromPanel of the buffer, even though the buffer was read from
-                // the table start.
+                // The buffer was read from the table start, so the parse offset p starts at
+                // FromPanel*432 and record i is taken from slot i of the buffer.
                 for (int i = FromPanel; i < MaxNumPanel; i++)
                 {
                     // The check is repeated on every pass, but byte_letti does not change inside
