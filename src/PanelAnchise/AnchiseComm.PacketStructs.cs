@@ -1093,9 +1093,9 @@ namespace PanelAnchise
                 if (CambiaClusterCanele) _myCanale.Cluster = Cluster;
                 uint ADD = 0;
                 int ret = 0;
-                int tt = 0;
-                // Records are filled from offset 0 however large FromPanel is, so the count chosen
-                // decides how many leading records are set to 0xFF.
+                // Records are filled from the offset of record FromPanel, so only the selected
+                // records are set to 0xFF.
+                int tt = FromPanel * 36;
                 for (int i = FromPanel; i < HMP; i++)
                 {
                     // The writes from here cover offsets tt through tt + 35, which is exactly one
