@@ -133,11 +133,10 @@ namespace PanelAnchise
                     {
                         // Eccezione per il doppio packet client panel su PRAESIDIA al momento la soluzione più semplice è quella di dire che è tutto ok 
                         // Soluzione più elegante potrebbe essere quella di modificare lo stack del client
-                        if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") return false;
-                        // A failed read returns false only for the PRAESIDIA model. Every other
-                        // model returns true with the stored records left unchanged, so callers
-                        // cannot tell a failed read from a good one there.
-                        return true;
+                        if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO == "PRAESIDIA") return true;
+                        // A failed read returns true only for the PRAESIDIA model. Every other
+                        // model returns false with the stored records left unchanged.
+                        return false;
                     }
                     // The progress bar advances once per decoded record, so its maximum must allow
                     // for the number of records.
