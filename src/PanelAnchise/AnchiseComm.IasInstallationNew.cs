@@ -9,9 +9,9 @@ namespace PanelAnchise
         public AnchiseSerialTcpSetting _myCanale;
         /// <summary>
         /// Scans clusters of SP_RAM and returns true when every selected cluster was handled or
-        /// skipped by the user. Results go into local copies, so SP_RAM is never written here.
+        /// skipped by the user. Results go into local copies, merged into SP_RAM at the end.
         /// Returns false on Cancel, on a failed model lookup or map load, or on any exception.
-        /// FromZona, HowManyZone, SoloCentraliPresenti and CambiaCanale are not read in this body.
+        /// FromZona, HowManyZone and CambiaCanale are not read in this body.
         /// </summary>
         public bool LeggiImpiantoIAS_New(ref AnchiseGeneral.Tag_RAM_Globale SP_RAM, byte FromZona, byte HowManyZone, bool SoloCentraliPresenti, bool CambiaCanale)
         {
@@ -345,6 +345,8 @@ namespace PanelAnchise
 
 
                 }
+                // The scan result is merged into SP_RAM for the scanned clusters.
+                riordinaStructIAS(NoLegge, ref SP_RAM, StartIndex, MaxIndex, SoloCentraliPresenti);
                 return rit;
             }
             catch (Exception)
