@@ -218,8 +218,9 @@ namespace PanelAnchise
                 {// PER PRAESIDIA
                     letturaPraesidia = true;
                     // The global, installation-wide, network and diagnostic codes keep their own
-                    // value here, because they do not work on one panel's address map.
-                    if (Address != -1 && Address != 0 && Address != 9 && Address != 500 && Address != 501 && Address != 65000 && Address != 889 && Address != 888 && Address != 891)
+                    // value here, because they do not work on one panel's address map. So do the
+                    // codes that skipped the PIN handshake above, so none becomes a full read.
+                    if (Address != -1 && Address != 0 && Address != 9 && Address != 500 && Address != 501 && Address != 65000 && Address != 889 && Address != 888 && Address != 891 && Address != 25 && Address != 29 && Address != 9898 && Address != 894 && Address != 895 && Address != 896)
                     {
                         if (_SP_RAM.LanCluster[Cluster].Nodo[Panel].MODELLO != "PRAESIDIA-ULTRA")
                         {

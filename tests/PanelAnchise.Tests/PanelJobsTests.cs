@@ -178,6 +178,10 @@ namespace PanelAnchise.Tests
                     (m => Agganciata(m) == "ucCluster", m =>
                     {
                         Assert.NotEqual("Sede", m._Ram_Globale.LanCluster[0].NetworkPrg[1].ClusterPrg[0].Label?.Trim());
+                        // the cluster view's own Read (9898) of a node never read reads its network alone, no full panel read
+                        var cl = (ucCluster)m.panelMainDock.Controls.Find("ucCluster", true)[0];
+                        ((ToolStripMenuItem)cl.GetType().GetField("tsmRead", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(cl)).PerformClick();
+                        if (famiglia != "_ULTRA") Assert.Equal(65535, m._Ram_Globale.LanCluster[cl._A[0]].Nodo[cl._A[1]].Repeater[0].Panel.FirmaRom.PrgMapVersion);
                         testi.Clear();
                         Comando(m, "_Leggi");
                         Assert.True(testi.Count == 0, string.Join("|", testi));
