@@ -188,12 +188,12 @@ namespace PanelAnchise
 
                 pb.Maximum = MaxNumPanel;
                 uint temp = 0;
-                int byte_letti = 0, p = 0; // byte_scritti
+                int byte_letti = 0, p = FromPanel * AnchiseGeneral.EQUATIONSTRUCT_SIZE; // byte_scritti
                 temp = MappaRam.EquationPrgIAS;
 
-                // Records are packed from offset 0 in the order FromPanel upward. The whole buffer
-                // is then written to the table start, so the slots past the packed records go out
-                // as zeros.
+                // Record i is packed at its own slot i, from FromPanel upward. The whole buffer
+                // is then written to the table start, so the slots outside the packed records go
+                // out as zeros.
                 for (int i = FromPanel; i < MaxNumPanel; i++)
                 {
                     //scrive la label
