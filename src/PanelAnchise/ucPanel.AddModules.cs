@@ -80,6 +80,7 @@ namespace PanelAnchise
         private void btnUpCase_Click(object sender, EventArgs e)
         {
             Button bus_selected = (Button)sender;
+            Color caseColor = bus_selected.BackColor;
 
             bus_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
 
@@ -119,6 +120,8 @@ namespace PanelAnchise
                     _Main._select = 1;
                     addCabinetModule();
                 }
+                // A refused or cancelled add leaves no mark for the next add's scan to find.
+                bus_selected.BackColor = caseColor;
             }
 
             else

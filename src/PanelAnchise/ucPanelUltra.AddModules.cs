@@ -65,6 +65,7 @@ namespace PanelAnchise
         private void btnUpCase_Click(object sender, EventArgs e)
         {
             Button Case1_selected = (Button)sender;
+            Color caseColor = Case1_selected.BackColor;
             Case1_selected.BackColor = AnchiseGraphics.praesidia_color_secondary;
             // "Cieca" marks a case with no board in it. Outside demo mode the only thing offered
             // is a backup CPU, after a yes/no question.
@@ -90,6 +91,8 @@ namespace PanelAnchise
                     _Main._select = 1;
                     addCabinetModule();
                 }
+                // A refused or cancelled add leaves no mark for the next add's scan to find.
+                Case1_selected.BackColor = caseColor;
             }
             else
             {

@@ -395,6 +395,18 @@ namespace PanelAnchise.Tests
                     scheda.ContextMenuStrip.Items["tsmModuleElimina"].PerformClick();
                     m.AggiungiControl(vista, "", m.A, true);
                     Assert.True("0".Equals(Ctl<Button>(m, "btnBord6_0").Tag), vista + ": deleted board drawn again");
+
+                    // An empty case picked and its add cancelled keeps no mark: the LED board added next goes in the case picked then.
+                    Clic(Ctl<Button>(m, "addCabinet1"));
+                    OnDialog = f => ((Button)f.Controls.Find("btnCancel", true)[0]).PerformClick();
+                    Clic(Ctl<Button>(m, "btnUpCase_1"));
+                    OnDialog = f =>
+                    {
+                        ((ListView)f.Controls.Find("lswObject", true)[0]).Items[0].Selected = true;
+                        ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                    };
+                    Clic(Ctl<Button>(m, "btnDownCase_1"));
+                    Assert.True(m._Ram_Globale.LanCluster[m.A[0]].Nodo[m.A[1]].LedModule.Any(l => l.BoardCfg.BoardCfg_Flags.Enrolled == 1 && l.BoardCfg.SLot == 1 && l.BoardCfg.Position == 1), vista + ": LED board not in the case picked");
                 }
             });
             errors.AddRange(Thrown);
