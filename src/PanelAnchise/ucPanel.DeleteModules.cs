@@ -253,11 +253,13 @@ namespace PanelAnchise
 
             if (trovato)
             {
-                // Only 7 LED module entries are scanned. The first enrolled entry in index order
-                // is cleared, whatever cabinet or slot was selected.
+                // Only 7 LED module entries are scanned. The enrolled entry placed at the selected
+                // cabinet and slot is cleared.
                 for (int x = 0; x < 7; x++)
                 {
-                   if( _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[x].BoardCfg.BoardCfg_Flags.Enrolled == 1)
+                   if( _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[x].BoardCfg.BoardCfg_Flags.Enrolled == 1
+                        && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[x].BoardCfg.SLot == Cabinet
+                        && _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[x].BoardCfg.Position == Slot)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[x].BoardCfg.SLot = 0;
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[x].BoardCfg.BoardCfg_Flags.Enrolled = 0;
