@@ -1159,12 +1159,14 @@ namespace PanelAnchise
         /// <summary>
         /// The flag is set to true before pollaPoint compares it with the state captured when the
         /// menu opened. An LED that was on is therefore switched off, and one that was off is
-        /// switched on. The connection is opened and closed for this click only.
+        /// switched on. The output's flag is set to false, so pollaPoint sends the output the
+        /// state it already has. The connection is opened and closed for this click only.
         /// </summary>
         private void tsLED_Click(object sender, EventArgs e)
         {
             byte indice = Convert.ToByte(this.tsmMenu.Tag.ToString());
             this.Led[indice] = true;
+            this.Output[indice] = false;
             this._Comm = new AnchiseComm(this._Canale);
             this.pollaPoint();
             this._Comm.close();
@@ -1201,12 +1203,13 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Same toggle as the LED, for the device output.
+        /// Same toggle as the LED, for the device output. The LED keeps its state.
         /// </summary>
         private void tsOUTPUT_Click(object sender, EventArgs e)
         {
             byte indice = Convert.ToByte(this.tsmMenu.Tag.ToString());
             this.Output[indice] = true;
+            this.Led[indice] = false;
             this._Comm = new AnchiseComm(this._Canale);
             this.pollaPoint();
             this._Comm.close();

@@ -212,7 +212,7 @@ namespace PanelAnchise.Tests
         {
             int porta;
             var stub = Pannello("PRAESIDIA", out porta);
-            string uscita = null, disabilita = null;
+            string uscita = null, disabilita = null, mappa = null;
             try
             {
                 InMain(m =>
@@ -231,11 +231,33 @@ namespace PanelAnchise.Tests
                     uscita = f("btnOut").Tag as string;
                     disabilita = f("btnDisablePoint").Tag as string;
                     Click(f("btnRealtime"));
+                    // on the loop map: a device's output switched on, then its LED; the output stays on
+                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Flags.Enrolled = 16;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Type = 6;
+                    m.AggiungiControl("ucLoop", "ucPanel", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                    var lp = m.panelMainDock.Controls.Find("ucLoop", true)[0];
+                    Click(lp.Controls.Find("btnChangeModeView", true)[0]);
+                    var dev = lp.Controls.Find("btDevice3", true)[0];
+                    Click(dev);
+                    foreach (string voce in new[] { "tsOUTPUT", "tsLED" })
+                    {
+                        // a right-click on the device (the context-menu message) opens its menu
+                        typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dev, new object[] { Message.Create(dev.Handle, 0x7B, dev.Handle, (IntPtr)(-1)) });
+                        dev.ContextMenuStrip.Items[voce].PerformClick();
+                        dev.ContextMenuStrip.Close();
+                    }
+                    m.switchComandMenu("_RealTime");
+                    uc = m.panelMainDock.Controls.Find("ucRealTime", true)[0];
+                    Click(f("btnRealtime"));
+                    uc.GetType().GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { null, EventArgs.Empty });
+                    mappa = f("btnOut").Tag as string;
+                    Click(f("btnRealtime"));
                 });
             }
             finally { stub.Kill(); }
             Assert.Equal("1", uscita);
             Assert.Equal("1", disabilita);
+            Assert.Equal("1", mappa);
         }
 
         [Fact]
