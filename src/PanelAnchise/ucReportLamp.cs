@@ -627,13 +627,15 @@ namespace PanelAnchise
                             b = Convert.ToByte(8);
                         }
 
-                        // Command 27 is sent only for enrolled modules. The loop stops at the
-                        // first read that returns false, so later modules are left with their old
-                        // data in memory.
+                        // Command 27 is sent only for enrolled modules, and the others are
+                        // skipped. The loop stops at the first read that returns false, so later
+                        // modules are left with their old data in memory.
                         for (byte i = a; i < b; i++)
                         {
                             if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[i].BoardCfg.BoardCfg_Flags.Enrolled == 1)
                                 res = _Comm.Read(27, ref _Ram_Globale, ref _Main.pbbReW, i, 0, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), 0, ref _Main.lblReW);
+                            else
+                                continue;
 
                             if (!res)
                             {

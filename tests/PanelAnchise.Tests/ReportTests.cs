@@ -631,7 +631,7 @@ namespace PanelAnchise.Tests
             int porta;
             var stub = Pannello("PRAESIDIA", out porta);
             printed = "";
-            string autonomia = null;
+            string autonomia = null, secondo = null;
             int righe = 0;
             bool calendario = true, sesto = false;
             try
@@ -654,6 +654,15 @@ namespace PanelAnchise.Tests
                     var dg = (DataGridView)uc.Controls.Find("dgLampade", true)[0];
                     righe = dg.Rows.Count;
                     if (righe > 0) autonomia = dg.Rows[0].Cells[12].Value as string;
+                    // all modules read while the first is not enrolled: the next one is read still
+                    n.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 0;
+                    n.LoopModulePrg[1].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    n.LoopModulePrg[1].LoopPrg[0].Device[3].CommonLinePrg.Flags.Enrolled = 16;
+                    n.LoopModulePrg[1].LoopPrg[0].Device[3].CommonLinePrg.Type = 13;
+                    n.LoopModulePrg[1].DeviceInfoBackup[0].Lamp[3].Autonomy = 45;
+                    cmb.SelectedValue = "255";
+                    Click(uc.Controls.Find("btnReadLogger", true)[0]);
+                    secondo = dg.Rows[dg.Rows.Count - 1].Cells[12].Value as string;
                     // a double-click on a date column's header opens no calendar
                     if (righe > 0) dg.CurrentCell = dg.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                     uc.GetType().GetMethod("dgPoint_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { dg, new DataGridViewCellEventArgs(dg.Columns["DataServizio"].Index, -1) });
@@ -669,6 +678,7 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); }
             Assert.Equal(1, righe);
             Assert.Equal("0", autonomia);
+            Assert.Equal("0", secondo);
             Assert.False(calendario, "calendar opened from the header");
             Assert.True(sesto, "sixth report type not shown");
             Assert.True(File.Exists(printed), "no print file");
