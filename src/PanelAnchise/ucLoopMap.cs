@@ -189,12 +189,12 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Button names are an eight-character prefix plus the device address. For example,
+        /// Cell names are an eight-character prefix plus the device address. For example,
         /// "btDeZone17" gives 17, so the prefix length must stay 8.
         /// </summary>
         private void SelectPadreZone(object sender, EventArgs e)
         {
-            Button btn = (Button)sender;
+            Label btn = (Label)sender;
             int index = Convert.ToInt32(btn.Name.Substring(8, btn.Name.Length - 8));
             // A second click on the selected device only repaints it white. SelectNodoZone keeps
             // its value.
