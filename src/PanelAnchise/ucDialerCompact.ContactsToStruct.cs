@@ -261,7 +261,9 @@ namespace PanelAnchise
                 DialPrg.Gsm.VolumeOut = Convert.ToByte(nudVolumeOut.Value);
                 DialPrg.Gsm.VolumeBalance = Convert.ToByte(nudVolumeBalance.Value);
                 DialPrg.Gsm.NumSmsRedirect = Convert.ToByte(cmbNumSms.SelectedValue.ToString());
-                DialPrg.Gsm.CreditThreshold = Convert.ToByte(txtCreditThreshold.Text);
+                byte bCredit;
+                if (byte.TryParse(txtCreditThreshold.Text, out bCredit))
+                    DialPrg.Gsm.CreditThreshold = bCredit;
                 DialPrg.Gsm.CreditCheckPeriod = Convert.ToByte(nudCreditCheckPeriod.Value);
 
             }
