@@ -272,6 +272,8 @@ namespace PanelAnchise
             // set true again right after, or user edits stop being saved.
             updateOnChange = false;
             RiempiComboSmsRedirect(ref cmbNumSms);
+            // The combo is filled after ShowPrg chose its value, so the stored redirect is chosen again.
+            cmbNumSms.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].DialerCompact.Gsm.NumSmsRedirect.ToString();
             RiempiComboVoice(ref cmbVoice);
             RiempiListSms(ref lswSms, 0, 0);
             RiempiList(ref lswVoiceMsg, 0, 0);

@@ -927,14 +927,16 @@ namespace PanelAnchise.Tests
                 corpoAzione = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0].BodyAction;
                 Assert.Equal(new[] { 255, 2, 8 }, new[] { (int)corpoAzione.Cluster, (int)corpoAzione.FromZone, (int)corpoAzione.ToZone });
 
-                // The Compact dialer: a credit threshold that is no number still lets the check period through.
+                // The Compact dialer: a credit threshold that is no number still lets the check period through, and the SMS redirect stays.
                 Nuova(m, "btnNewCompact");
+                m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact.Gsm.NumSmsRedirect = 3;
                 Open(m, "ucDialerCompact", errors);
                 Ctl<TextBox>(m, "txtCreditThreshold").Text = "abc";
                 Ctl<NumericUpDown>(m, "nudCreditCheckPeriod").Value = 30;
                 Leave(m);
                 var gsm = m._Ram_Globale.LanCluster[0].Nodo[1].DialerCompact.Gsm;
                 Assert.Equal(30, gsm.CreditCheckPeriod);
+                Assert.Equal(3, gsm.NumSmsRedirect);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
