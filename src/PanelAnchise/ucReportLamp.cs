@@ -589,13 +589,17 @@ namespace PanelAnchise
             if (_Comm.open() >= 0)
             {
                 // With TipoComm 4 the link also needs a direct cloud session on the open channel's
-                // Handle. If that fails the method returns early, leaving the wait cursor set and
-                // the channel not closed.
+                // Handle. If that fails the channel is closed, the cursor restored, and the method
+                // returns early.
                 if (_Comm._myCanale.TipoComm == 4)
                 {
                     MyCloud clo = new MyCloud();
                     if (clo.DirectOpen(AnchiseGeneral.Url_Direct_Cloud(), _Comm.channel.ClientID, _Comm.channel.Token, _Comm.channel.ID_Panel, ref _Comm.channel.Handle) != 0)
+                    {
+                        _Comm.close();
+                        Cursor = Cursors.Default;
                         return;
+                    }
                 }
 
                 _Main.pbbReW.Value = 0;

@@ -634,6 +634,7 @@ namespace PanelAnchise.Tests
             string autonomia = null, secondo = null;
             int righe = 0;
             bool calendario = true, sesto = false;
+            Cursor cursore = null;
             try
             {
                 InMain(m =>
@@ -673,12 +674,24 @@ namespace PanelAnchise.Tests
                     // the sixth report type chosen: the grid takes its columns
                     ((RadioButton)uc.Controls.Find("rdbRptE6", true)[0]).Checked = true;
                     sesto = dg.Columns["Sorveglianza"].Visible;
+                    // through the cloud, a session that does not open leaves the screen's cursor as it was
+                    string ini = Path.Combine(Application.StartupPath, "API_URL.ini"), salvato = File.Exists(ini) ? File.ReadAllText(ini) : null;
+                    var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+                    l.Start();
+                    File.WriteAllText(ini, "[PATH3]\nurl=" + AnchiseFunction.EncryptString("http://127.0.0.1:" + ((System.Net.IPEndPoint)l.LocalEndpoint).Port + "/?req={0}") + "\n");
+                    l.Stop();
+                    m._Ram_Globale.LanCluster[0].CanaleNodo[1].TipoComm = 4;
+                    m._Ram_Globale.ID_Panel = "11";
+                    try { Click(uc.Controls.Find("btnReadLogger", true)[0]); }
+                    finally { if (salvato == null) File.Delete(ini); else File.WriteAllText(ini, salvato); }
+                    cursore = uc.Cursor;
                 });
             }
             finally { stub.Kill(); }
             Assert.Equal(1, righe);
             Assert.Equal("0", autonomia);
             Assert.Equal("0", secondo);
+            Assert.Equal(Cursors.Default, cursore);
             Assert.False(calendario, "calendar opened from the header");
             Assert.True(sesto, "sixth report type not shown");
             Assert.True(File.Exists(printed), "no print file");
