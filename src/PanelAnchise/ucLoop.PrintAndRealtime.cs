@@ -347,9 +347,11 @@ namespace PanelAnchise
                 }
             if (indice != 255)
             {
-                // This marks the device's output for toggling. The command is sent at once only
-                // outside real-time mode, through a short-lived connection.
+                // This marks the device's output for toggling; the LED's flag is cleared, so pollaPoint
+                // sends the LED the state it already has. The command is sent at once only outside
+                // real-time mode, through a short-lived connection.
                 Output[indice] = true;
+                Led[indice] = false;
                 if (!isInRealTimeMode)
                 {
                     _Comm = new AnchiseComm(_Canale);
@@ -374,6 +376,7 @@ namespace PanelAnchise
             if (indice != 255)
             {
                 Led[indice] = true;
+                Output[indice] = false;
                 if (!isInRealTimeMode)
                 {
                     _Comm = new AnchiseComm(_Canale);

@@ -212,12 +212,14 @@ namespace PanelAnchise.Tests
         {
             int porta;
             var stub = Pannello("PRAESIDIA", out porta);
-            string uscita = null, disabilita = null, mappa = null;
+            string uscita = null, disabilita = null, tabella = null, mappa = null;
             try
             {
                 InMain(m =>
                 {
                     NuovoNodo(m, porta);
+                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Flags.Enrolled = 16;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Type = 6;
                     m.AggiungiControl("ucLoop", "ucPanel", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
                     m.switchComandMenu("_RealTime");
                     var uc = m.panelMainDock.Controls.Find("ucRealTime", true)[0];
@@ -231,11 +233,25 @@ namespace PanelAnchise.Tests
                     uscita = f("btnOut").Tag as string;
                     disabilita = f("btnDisablePoint").Tag as string;
                     Click(f("btnRealtime"));
-                    // on the loop map: a device's output switched on, then its LED; the output stays on
-                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Flags.Enrolled = 16;
-                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[3].CommonLinePrg.Type = 6;
+                    // in the loop's table, then on its map: a device's output switched on, then its LED; the output stays on
                     m.AggiungiControl("ucLoop", "ucPanel", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
                     var lp = m.panelMainDock.Controls.Find("ucLoop", true)[0];
+                    var dg = (DataGridView)lp.Controls.Find("dgDevice", true)[0];
+                    dg.CurrentCell = dg.Rows[0].Cells["Logico"];
+                    foreach (string voce in new[] { "tsOUTPUT", "tsLED" })
+                    {
+                        dg.ContextMenuStrip.Show(dg, 0, 0);
+                        dg.ContextMenuStrip.Items[voce].PerformClick();
+                        dg.ContextMenuStrip.Close();
+                    }
+                    m.switchComandMenu("_RealTime");
+                    uc = m.panelMainDock.Controls.Find("ucRealTime", true)[0];
+                    Click(f("btnRealtime"));
+                    uc.GetType().GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { null, EventArgs.Empty });
+                    tabella = f("btnOut").Tag as string;
+                    Click(f("btnRealtime"));
+                    m.AggiungiControl("ucLoop", "ucPanel", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                    lp = m.panelMainDock.Controls.Find("ucLoop", true)[0];
                     Click(lp.Controls.Find("btnChangeModeView", true)[0]);
                     var dev = lp.Controls.Find("btDevice3", true)[0];
                     Click(dev);
@@ -257,6 +273,7 @@ namespace PanelAnchise.Tests
             finally { stub.Kill(); }
             Assert.Equal("1", uscita);
             Assert.Equal("1", disabilita);
+            Assert.Equal("1", tabella);
             Assert.Equal("1", mappa);
         }
 
