@@ -106,8 +106,8 @@ namespace PanelAnchise {
 							bytesSent += Convert.ToUInt16(blockLength);
 							blockLength = blockSize;
 						} else {
-							bytesSent += Convert.ToUInt16(blockLength);
 							blockLength = transferSize - bytesSent;
+							bytesSent += Convert.ToUInt16(blockLength);
 						}
 						if (myCloud.DirectFireWrite(AnchiseGeneral.Url_Direct_Cloud(), AnchiseGeneral.Url_Direct_Cloud(), ref blockBuffer, blockAddress, blockLength, 160, Convert.ToByte(this._myCanale.Panel), this.channel.ID_Panel, ref this.channel.Handle, this.channel.ClientID, this.channel.Token, this.channel.Tunneling, 1) != 0) {
 							// The first rejected block aborts the write. -1 makes the final check
