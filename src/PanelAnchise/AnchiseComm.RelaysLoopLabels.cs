@@ -167,7 +167,7 @@ namespace PanelAnchise
                 }
                 if (HowManyPanel == 255)
                 {
-                    i = 29124;
+                    i = _SP_RAM.LanCluster[Cluster].Nodo[Panel].LoopModulePrg.Length;
                 }
                 else
                 {
