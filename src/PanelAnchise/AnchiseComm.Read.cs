@@ -1538,7 +1538,7 @@ namespace PanelAnchise
                                             // map comes from FirmaRomIAS, and the network from
                                             // LeggiNetworkIAS.
                                             if (_SP_RAM.LanCluster[indexCl].CanaleNodoIAS[indexNd].hornetGateway)
-                                                AssegnaCanaleIAS(indexCl, _SP_RAM.LanCluster[indexCl].indexCanaleNodo, _SP_RAM);
+                                                AssegnaCanaleIAS(indexCl, _SP_RAM.LanCluster[indexCl].indexCanaleNodoIAS, _SP_RAM);
                                             else
                                                 AssegnaCanaleIAS(indexCl, indexNd, _SP_RAM);
                                             // The open/close choice here tests the gateway flag of
