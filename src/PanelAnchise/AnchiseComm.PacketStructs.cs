@@ -50,7 +50,7 @@ namespace PanelAnchise
                 ushort carica2 = 400;//01-08-24 IL CARICO 1KB IN PRG CREA PROBLEMI PERCHE DEVE ESSERE LETTO IN DUE VOLTE
                 // At or below 400 the split bytes stay zero, so the first request carries a count
                 // of zero. Above 400 the first request carries 400. For example, 1000 gives 400
-                // now and 600 on the next pass.
+                // now, 400 on the next pass and 200 on the last.
                 if (tempLocADD > 400)
                 {
                     AnchiseFunction.FromShort(carica2, out NumHigh, out NumLow);
@@ -73,11 +73,10 @@ namespace PanelAnchise
                         total += (System.Convert.ToUInt16(MAX_BYTES));
                         NumLow = 0;
                         NumHigh = 0;
-                        // The next request carries what is left of the count, and carica2 then
-                        // equals the whole count. For a count of 1000, the second request carries
-                        // 600 and any later one carries 0.
-                        AnchiseFunction.FromShort(System.Convert.ToUInt16(tempLocADD - carica2), out NumHigh, out NumLow);
-                        carica2 += System.Convert.ToUInt16(tempLocADD - carica2);
+                        // The next request carries what is left of the count, at most 400. For a
+                        // count of 1000, the second request carries 400 and the third 200.
+                        AnchiseFunction.FromShort(System.Convert.ToUInt16(Math.Min(400, tempLocADD - carica2)), out NumHigh, out NumLow);
+                        carica2 += System.Convert.ToUInt16(Math.Min(400, tempLocADD - carica2));
                     }
                     else
                     {
