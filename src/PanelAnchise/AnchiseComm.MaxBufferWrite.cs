@@ -11,9 +11,9 @@ namespace PanelAnchise
         public void ScriviToBufferMax(ref Tag_RAM_Globale _Ram_Globale, byte Cluster, byte Panel, ref Byte[] LongBuffer)
         {
             // An exception anywhere in this body, such as an index past the end of FlashBuf or a
-            // Convert.ToByte overflow, is caught and ignored. Because the copy into LongBuffer is
-            // the last step, a failure part-way leaves LongBuffer exactly as the caller passed it,
-            // and nothing reports the failure.
+            // Convert.ToByte overflow, goes on to the caller, as in ScriviToBufferCompact. Because
+            // the copy into LongBuffer is the last step, a failure part-way leaves LongBuffer
+            // exactly as the caller passed it.
             try
             {
                 // This flag picks between the two flash layouts. It sets the buffer size, the loop
@@ -638,7 +638,7 @@ namespace PanelAnchise
                     FlashBuf[idx + 3] = _Ram_Globale.LanCluster[Cluster].Nodo[Panel].Triggers[trg].Cluster;
                     // Convert.ToByte throws when the value does not fit. The % 0x100 half is
                     // always in range, but a Start or End of 65536 or more makes the / 0x100 half
-                    // throw, which ends the whole method through the catch.
+                    // throw, which ends the whole method.
                     FlashBuf[idx + 4] = Convert.ToByte(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Triggers[trg].Zona.Start % 0x100);
                     FlashBuf[idx + 5] = Convert.ToByte(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Triggers[trg].Zona.Start / 0x100);
                     FlashBuf[idx + 6] = Convert.ToByte(_Ram_Globale.LanCluster[Cluster].Nodo[Panel].Triggers[trg].Zona.End % 0x100);
@@ -1484,6 +1484,7 @@ namespace PanelAnchise
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
