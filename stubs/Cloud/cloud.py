@@ -59,6 +59,7 @@ def panel_frame(panel_id, frame):
 
 def memory_frame(panel_id, fun, p, data=b""):
     addr, num = int(p["Address"]), int(p["Num"])
+    data = data[:num]     # the client sends its whole block buffer; Num says how much of it is meant
     head = bytes([0x04, 0, int(p.get("Panel", 0)) & 0xFF, int(p.get("DevType", 0xA0)) & 0xFF, fun, 0xFF, 0xFF,
                   num & 0xFF, (num >> 8) & 0xFF, addr & 0xFF, (addr >> 8) & 0xFF, (addr >> 16) & 0xFF, (addr >> 24) & 0xFF])
     frame = head + bytes([crc8(head)])

@@ -523,6 +523,9 @@ namespace PanelAnchise.Tests
                 Assert.True(cc.open() >= 0 && cc.Read(7, ref letto, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "read " + lbl.Text);
                 Assert.Equal(25, letto.LanCluster[0].Nodo[1].Festivita[0].Day);
                 Assert.Equal(12, letto.LanCluster[0].Nodo[1].Festivita[0].Month);
+                // the whole memory image (write code 4) goes in 64000-byte blocks, the last one shorter
+                cc = viaCloud(ram);
+                Assert.True(cc.open() >= 0 && cc.Write(4, ref ram, ref pb, 0, 0, 0, 0, 1, 0, ref lbl), "write 4 " + lbl.Text);
             }
             finally { Stop(cloud); panel.Kill(); RestoreCloudUrl(saved); }
         }
