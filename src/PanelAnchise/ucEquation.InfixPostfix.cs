@@ -403,8 +403,10 @@ namespace PanelAnchise
                     }
 
                     // string_to_equation resets all 100 slots of eq to the empty marker before
-                    // parsing, so slots past the last token stay empty when copied back.
-                    string_to_equation(Stringa, ref eq);
+                    // parsing, so slots past the last token stay empty when copied back. An
+                    // equation whose text does not parse keeps its stored items.
+                    if (!string_to_equation(Stringa, ref eq))
+                        continue;
 
                     //Copio il risultato nell'equazione fisica
                     for (int nItem = 0; nItem < 100; nItem++)
@@ -509,9 +511,9 @@ namespace PanelAnchise
 
         /// <summary>
         /// Parses space-separated infix text into eq, one slot per token, with all 100 slots first
-        /// reset to empty.
+        /// reset to empty. Returns false when the text could not be parsed.
         /// </summary>
-        public void string_to_equation(string str, ref t_equation_item[] eq)
+        public bool string_to_equation(string str, ref t_equation_item[] eq)
         {
             int ii = 0;
 
@@ -1044,7 +1046,9 @@ namespace PanelAnchise
                     System.Windows.Forms.MessageBox.Show(StringheFunct.CercaStringa(206, _DatiGlobali.StringheGlobali, 160, true));
                 else
                     System.Windows.Forms.MessageBox.Show(StringheFunct.CercaStringa(206, _DatiGlobali.StringheGlobali, 159, true));
+                return false;
             }
+            return true;
         }
     }
 }

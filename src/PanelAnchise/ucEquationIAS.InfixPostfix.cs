@@ -256,9 +256,10 @@ namespace PanelAnchise
                     string output = to_infix(equation_infix);
                 
                     t_equation_item[] equation_con_output = new t_equation_item[100];
-                    // The parser shows its own message box on failure, and the items it did fill
-                    // are written back regardless.
-                    string_to_equation(output, ref equation_con_output);
+                    // The parser shows its own message box on failure; the stored equation is then
+                    // kept as it was.
+                    if (!string_to_equation(output, ref equation_con_output))
+                        continue;
                     for (int k = 0; k < 100; k++)
                     {
                         _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].EquationIAS[i].EquationItem[k].itype = equation_con_output[k].itype;
@@ -354,9 +355,10 @@ namespace PanelAnchise
         /// <summary>
         /// Parses equation text into at most 100 items. It reads word by word: a word is either an
         /// operator from IsOperatore, a keyword whose first three letters pick the item kind, or a
-        /// bare number. Keyword phrases must match to_infixAddItem's wording exactly.
+        /// bare number. Keyword phrases must match to_infixAddItem's wording exactly. Returns false
+        /// when the text could not be parsed.
         /// </summary>
-        public void string_to_equation(string str, ref t_equation_item[] eq)
+        public bool string_to_equation(string str, ref t_equation_item[] eq)
         {
             int i = 0;
             try
@@ -862,7 +864,9 @@ namespace PanelAnchise
                     MessageBox.Show(StringheFunct.CercaStringa(206, _DatiGlobali.StringheGlobali, 160, true));
                 else
                     MessageBox.Show(StringheFunct.CercaStringa(206, _DatiGlobali.StringheGlobali, 159, true));
+                return false;
             }
+            return true;
         }
         #endregion
     }

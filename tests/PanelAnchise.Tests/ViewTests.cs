@@ -753,12 +753,18 @@ namespace PanelAnchise.Tests
                 m.ModalitaIAS = true;
                 Nuova(m, "btnUltra");
                 m.AggiungiModuloCanInPosition(2, 0, 2);
+                // Equation 1 holds a constant above 255, which its text does not parse back to: it keeps its items.
+                var uno = m._Ram_Globale.LanCluster[0].Nodo[1].EquationIAS[0];
+                uno.EquationItem[0].itype = ucEquationIAS.EQU_TYPE_NUMBER;
+                uno.EquationItem[0].ivalue = 300;
                 Open(m, "ucEquationIAS", errors);
                 Ctl<ListView>(m, "lswEquation").Items[2].Selected = true;
                 Ctl<Button>(m, "btnNac").PerformClick();
                 Ctl<Button>(m, "btnAdd").PerformClick();
                 Assert.EndsWith(" NAC 1 ACTIVE", Ctl<RichTextBox>(m, "txtEquation").Text);
                 Leave(m);
+                uno = m._Ram_Globale.LanCluster[0].Nodo[1].EquationIAS[0];
+                Assert.Equal(new int[] { ucEquationIAS.EQU_TYPE_NUMBER, 300 }, new int[] { uno.EquationItem[0].itype, uno.EquationItem[0].ivalue });
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
