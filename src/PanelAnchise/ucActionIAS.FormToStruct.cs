@@ -299,7 +299,7 @@ namespace PanelAnchise
                                         // high and low bytes. For example, "1234" gives Idx =
                                         // 1*256+2 = 258 and For = 3*256+4 = 772. A code shorter
                                         // than four characters, or one with a non-digit, throws
-                                        // and is swallowed.
+                                        // and is shown by the catch.
                                         string ff = cmbEventCode.SelectedValue.ToString();
                                         byte hh = Convert.ToByte(ff.Substring(0, 1));
                                         byte mm = Convert.ToByte(ff.Substring(1, 1));
@@ -444,12 +444,11 @@ namespace PanelAnchise
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure is swallowed here, including an empty cmbWhat, a code string that is
-                // too short or an out-of-range index. The caller is not told that the record may
-                // be only partly updated.
-                return;
+                // Any failure, such as an empty cmbWhat, a code string that is too short or an
+                // out-of-range index, is shown to the user; the record may be only partly updated.
+                MessageBox.Show(ex.Message);
             }
 
         }

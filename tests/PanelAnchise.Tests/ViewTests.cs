@@ -765,6 +765,14 @@ namespace PanelAnchise.Tests
                 Leave(m);
                 uno = m._Ram_Globale.LanCluster[0].Nodo[1].EquationIAS[0];
                 Assert.Equal(new int[] { ucEquationIAS.EQU_TYPE_NUMBER, 300 }, new int[] { uno.EquationItem[0].itype, uno.EquationItem[0].ivalue });
+
+                // Voice action 1 set to action 16 with a value above a byte: the save stops and says so.
+                Open(m, "ucActionIAS", errors);
+                Messaggi.Clear();
+                Ctl<ComboBox>(m, "cmbWhat").SelectedValue = "16";
+                Ctl<NumericUpDown>(m, "nudFor").Value = 300;
+                Leave(m);
+                Assert.NotEmpty(Messaggi);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
