@@ -13,13 +13,12 @@ namespace PanelAnchise
         /// Copies the dialog controls into the action entry at index oldRow of the selected node,
         /// _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]]. Fields are written in place on the shared
         /// configuration, so a failure part way leaves the entry partly updated. Any exception is
-        /// swallowed by the empty catch below, so the caller gets no signal that the save stopped
-        /// early.
+        /// shown to the user by the catch below, so a save that stopped early is not taken as done.
         /// </summary>
         public void FormToStruct(int oldRow)
         {
             // Everything below runs inside one try. A bad cast, a null SelectedValue where it is
-            // not checked, or an index outside an array stops the copy silently at that point.
+            // not checked, or an index outside an array stops the copy at that point, with a message.
             try
             {
                 // The label is written first and without conditions, so it is stored even when
@@ -79,7 +78,7 @@ namespace PanelAnchise
                 commonlineIndex = 0;
 
                 // This is not null-checked. If nothing is selected, a NullReferenceException is
-                // raised and swallowed, and only the label, What, panel and cluster have been
+                // raised and shown, and only the label, What, panel and cluster have been
                 // saved by then.
                 switch (cmbWhat.SelectedValue.ToString())
                 {
@@ -630,8 +629,9 @@ namespace PanelAnchise
                         break;
                 }
             }
-            catch (Exception)
-            {                
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 

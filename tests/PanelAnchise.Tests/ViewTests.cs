@@ -773,6 +773,20 @@ namespace PanelAnchise.Tests
                 Ctl<NumericUpDown>(m, "nudFor").Value = 300;
                 Leave(m);
                 Assert.NotEmpty(Messaggi);
+
+                // The same in the action dialog opened from a voice equation.
+                Open(m, "ucEquationIAS", errors);
+                Ctl<ListView>(m, "lswEquation").Items[0].Selected = true;
+                Messaggi.Clear();
+                OnDialog = f =>
+                {
+                    ((ComboBox)f.Controls.Find("cmbWhat", true)[0]).SelectedValue = "16";
+                    ((NumericUpDown)f.Controls.Find("nudFor", true)[0]).Value = 300;
+                    f.BeginInvoke((Action)((Button)f.Controls.Find("btnAvanti", true)[0]).PerformClick);
+                };
+                Ctl<Button>(m, "btnStartActionID").PerformClick();
+                Assert.NotEmpty(Messaggi);
+                Leave(m);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
