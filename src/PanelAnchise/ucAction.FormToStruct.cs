@@ -420,7 +420,7 @@ namespace PanelAnchise
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         private void SetIndexBlock(ref int indexCommonLine, ref int commonlineIvalue, string Block)
