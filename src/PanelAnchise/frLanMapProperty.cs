@@ -957,8 +957,8 @@ namespace PanelAnchise
                 }
                 Image img = Image.FromFile(newPath);
                 // The stored name comes from moveUniqueImg, not from the file picked, so the Tag
-                // points at the copy under that name.
-                newPath = AnchiseComm.moveUniqueImg(bmp);
+                // points at the copy of the (cropped) image under that name.
+                newPath = AnchiseComm.moveUniqueImg((Bitmap)img);
                 bmp = (Bitmap) Resize(img, 34, 34, false);
                 img.Dispose();
                 
