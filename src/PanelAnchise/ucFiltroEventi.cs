@@ -495,14 +495,18 @@ namespace PanelAnchise
         #region "Imposta Dati dalla struttura"
 
         /// <summary>
-        /// Writes defaults into all five display filters: filter 0 has every bit set (0xFF),
-        /// filters 1..4 are cleared. Whole bytes are written, so rows that share a byte write the
-        /// same value again. For example, zone rows 0..7 all write byte 0.
+        /// Writes defaults into the filters that tipoFiltro picks, as FormToStruct does: all five
+        /// display filters, the printer filter or all five filters of the repeater. Filter 0 (and
+        /// the printer filter) has every bit set (0xFF), filters 1..4 are cleared. Whole bytes are
+        /// written, so rows that share a byte write the same value again. For example, zone rows
+        /// 0..7 all write byte 0.
         /// </summary>
         private void ResetFilter(string type = "_all")
         {
-            for (int indLoop = 0; indLoop < 5; indLoop++)
+            for (int indLoop = 0; indLoop < (tipoFiltro == 1 ? 1 : 5); indLoop++)
             {
+                AnchiseGeneral.T_FilterAcceptEvent filtro = tipoFiltro == 1 ? _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LedModule[_A[2]].PrinterFilter : tipoFiltro == 2 ? _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].Repeater[IndexRepeater].FilterAcceptEvent[indLoop] : _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FilterAcceptEvent[indLoop];
+
                 if (type == "_all" || type == "_eventi")
                 {
                     for (int i = 0; i < dgEventi.RowCount; i++)
@@ -514,7 +518,7 @@ namespace PanelAnchise
 
                         byte indexb = Convert.ToByte(number / 8);
 
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FilterAcceptEvent[indLoop].MskEvent[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
+                        filtro.MskEvent[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
                     }
                 }
 
@@ -524,7 +528,7 @@ namespace PanelAnchise
                     {
                         byte indexb = Convert.ToByte(i / 8);
 
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FilterAcceptEvent[indLoop].MskZone[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
+                        filtro.MskZone[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
                     }
                 }
 
@@ -534,7 +538,7 @@ namespace PanelAnchise
                     {
                         byte indexb = Convert.ToByte(i / 8);
 
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FilterAcceptEvent[indLoop].MskCluster[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
+                        filtro.MskCluster[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
                     }
                 }
 
@@ -549,7 +553,7 @@ namespace PanelAnchise
 
                         byte indexb = Convert.ToByte(indexa / 8);
 
-                        _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].FilterAcceptEvent[indLoop].MskPanel[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
+                        filtro.MskPanel[indexb] = indLoop != 0 ? Convert.ToByte(0x00) : Convert.ToByte(0xFF);
                     }
                 }
             }
@@ -1281,7 +1285,8 @@ namespace PanelAnchise
 
 
         /// <summary>
-        /// Resets all five display filters, then reloads the grids and flags from the reset masks.
+        /// Resets the filters being edited (all five of the node or repeater, or the printer
+        /// filter), then reloads the grids and flags from the reset masks.
         /// </summary>
         private void btnClean_Click(object sender, EventArgs e)
         {
