@@ -67,9 +67,8 @@ namespace PanelAnchise
 
         /// <summary>
         /// Copies the grid, the enrolment toggle and the threshold back into the loop structure.
-        /// Any exception is swallowed. Every write made before the failing one stays in place, and
-        /// every write after it is skipped. For example, an out-of-range voltage in the grid leaves
-        /// Enrolled and the threshold unsaved.
+        /// A grid row that does not convert keeps its stored value, and the rows after it, Enrolled
+        /// and the threshold are still written.
         /// </summary>
         public void FormToStruct()
         {
@@ -120,40 +119,55 @@ namespace PanelAnchise
         {
             int j = 0;
             // Cells hold strings, because the grid columns are typed String. A non-numeric or
-            // negative entry throws and ends the whole save, as described on FormToStruct.
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TH1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TH0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TL1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TL0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.THI = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TD = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TM = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TS = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TRES = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TRESH = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.Vp = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
+            // negative entry throws, and that field keeps its stored value.
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TH1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TH0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TL1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TL0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.THI = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TD = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TM = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TS = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TRES = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.TRESH = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.Vp = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
 
             // This undoes the display formula: raw = (V - 27.5) / 0.225 + 140. For example, 30 V
             // gives 2.5 / 0.225 + 140 = 151.11, which rounds to 151. Shown again, 151 reads as
             // 29.975 V, so values that are not on the 0.225 V grid shift after a save. Only 27.5 +
             // (0 - 140) * 0.225 = -4 V to 27.5 + 115 * 0.225 = 53.375 V fit a byte. Outside that
-            // range Convert.ToByte throws.
-            double VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD - 27.5;
-            VarD = VarD / 0.225;
-            VarD = VarD + 140;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.VHighQuiet = Convert.ToByte(VarD); j++;
-            VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD - 27.5;
-            VarD = VarD / 0.225;
-            VarD = VarD + 140;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.VHighAlarm = Convert.ToByte(VarD); j++;
+            // range Convert.ToByte throws and the stored value is kept.
+            double VarD;
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD - 27.5;
+                VarD = VarD / 0.225;
+                VarD = VarD + 140;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.VHighQuiet = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
+            j++;
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD - 27.5;
+                VarD = VarD / 0.225;
+                VarD = VarD + 140;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.VHighAlarm = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
+            j++;
 
             // raw = V / 0.2, so 12 V is stored as 60. The accepted range is 0 to 51 V.
             // Convert.ToByte rounds to nearest-even, so 12.1 V gives 60.5, which is stored as 60.
-            VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD / 0.2;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.VLow = Convert.ToByte(VarD);
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD / 0.2;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ArgusPhy.VLow = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
         }
 
         /// <summary>
@@ -163,33 +177,48 @@ namespace PanelAnchise
         private void SetParmInim(DataGridView dgParam)
         {
             int j = 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TH1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TH0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TL1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TL0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.THI = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TD = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TP = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TA = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TR = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.Vp = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TH1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TH0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TL1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TL0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.THI = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TD = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TP = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TA = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.TR = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.Vp = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
 
             // raw = (V - 27.5) / 0.225 + 140. For example, 27.5 V is stored as 140.
-            double VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD - 27.5;
-            VarD = VarD / 0.225;
-            VarD = VarD + 140;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.VHighQuiet = Convert.ToByte(VarD); j++;
-            VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD - 27.5;
-            VarD = VarD / 0.225;
-            VarD = VarD + 140;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.VHighAlarm = Convert.ToByte(VarD); j++;
+            double VarD;
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD - 27.5;
+                VarD = VarD / 0.225;
+                VarD = VarD + 140;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.VHighQuiet = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
+            j++;
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD - 27.5;
+                VarD = VarD / 0.225;
+                VarD = VarD + 140;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.VHighAlarm = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
+            j++;
 
             // raw = V / 0.2. The result must stay within 0 to 255.
-            VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD / 0.2;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.VLow = Convert.ToByte(VarD);
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD / 0.2;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].InimPhy.VLow = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
         }
 
         /// <summary>
@@ -199,29 +228,44 @@ namespace PanelAnchise
         private void SetParmApollo(DataGridView dgParam)
         {
             int j = 0;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TI = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TP = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TN = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.T1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.T0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TW = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TR = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TEX = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.Vp = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TI = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TP = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TN = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.T1 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.T0 = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TW = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TR = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.TEX = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
+            try { _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.Vp = Convert.ToUInt16(dgParam.Rows[j].Cells[1].Value); } catch (Exception) { } j++;
             // V2p is read as a double and rounded into a UInt16, so a decimal entry is accepted.
             // Vp above goes straight through Convert.ToUInt16 on the string instead, so a decimal
-            // entry there throws.
-            double VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.V2p = Convert.ToUInt16(VarD); j++;
+            // entry there throws and Vp keeps its stored value.
+            double VarD;
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.V2p = Convert.ToUInt16(VarD);
+            }
+            catch (Exception) { }
+            j++;
             // Uses the same high-voltage scale as the other protocols: (V - 27.5) / 0.225 + 140.
-            VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD - 27.5;
-            VarD = VarD / 0.225;
-            VarD = VarD + 140;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.VHigh = Convert.ToByte(VarD); j++;
-            VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
-            VarD = VarD / 0.2;
-            _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.VLow = Convert.ToByte(VarD);
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD - 27.5;
+                VarD = VarD / 0.225;
+                VarD = VarD + 140;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.VHigh = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
+            j++;
+            try
+            {
+                VarD = Convert.ToDouble(dgParam.Rows[j].Cells[1].Value);
+                VarD = VarD / 0.2;
+                _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[_A[3]].LoopPrg[_A[4]].ApolloPhy.VLow = Convert.ToByte(VarD);
+            }
+            catch (Exception) { }
         }
 
         /// <summary>

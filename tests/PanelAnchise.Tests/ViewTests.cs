@@ -744,6 +744,34 @@ namespace PanelAnchise.Tests
     
 
         [Fact]
+        public void LoopElectricParametersReachTheModel()
+        {
+            var errors = new List<string>();
+            InMain(m =>
+            {
+                Nuova(m, "btnNewMax");
+                m.AggiungiModuloCanInPosition(1, 0, 0);   // a loop board, as the panel view adds it
+                Open(m, "ucModuleLoop", errors);
+                Clic(Ctl<Button>(m, "btnParametriElectr1"));
+                // A bad first row keeps its stored value; the rows after it, the enrolment and the threshold are still written.
+                var righe = Ctl<DataGridView>(m, "dgParam");
+                var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
+                ushort th1 = loop.InimPhy.TH1;
+                bool iscritto = AnchiseFunction.IsBitSet(loop.LoopFlags.Enrolled, 0);
+                righe.Rows[0].Cells[1].Value = "x";
+                righe.Rows[1].Cells[1].Value = "77";
+                Ctl<MetroFramework.Controls.MetroToggle>(m, "ckbEnrolled").Checked = !iscritto;
+                Ctl<NumericUpDown>(m, "nudResistenceThreshold").Value = 42;
+                Leave(m);
+                var salvato = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0];
+                Assert.Equal(new object[] { th1, (ushort)77, !iscritto, (byte)42 },
+                    new object[] { salvato.LoopPrg[0].InimPhy.TH1, salvato.LoopPrg[0].InimPhy.TH0, AnchiseFunction.IsBitSet(salvato.LoopPrg[0].LoopFlags.Enrolled, 0), salvato.ResistenceThreshold1 });
+            });
+            errors.AddRange(Thrown);
+            Assert.True(errors.Count == 0, string.Join("\n", errors));
+        }
+
+        [Fact]
         public void AVoiceEquationShowsTheNacLineAddedToIt()
         {
             var errors = new List<string>();
