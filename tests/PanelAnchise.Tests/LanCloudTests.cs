@@ -881,6 +881,7 @@ namespace PanelAnchise.Tests
                     m.AggiungiModuloCanInPosition(5, 0, 1);
                     var mappa = new AnchiseGeneral.T_LanMap(1, "piano.png", "Piano terra");
                     using (var bmp = new System.Drawing.Bitmap(8, 6)) mappa.FileData = AnchiseFunction.ImageToByte(bmp);
+                    mappa.LanObj.Add(new AnchiseGeneral.T_LanMap_Object(0, 129, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.Address, 0, -1, "Zona 1"));
                     m._Ram_Globale.LanCluster[0].Nodo[1].Lan.Maps = new System.Collections.Generic.List<AnchiseGeneral.T_LanMap> { mappa };
                     apri();
                     ViewTests.Clic(c("btnMapTab"));
@@ -894,6 +895,30 @@ namespace PanelAnchise.Tests
                     };
                     ViewTests.Clic(c("btnAddAction"));
                     Assert.Equal(16, linee);
+                    // The zone marker's first state picture: a wide image, cropped in the crop dialog, is stored cropped.
+                    string largo = Path.Combine(root, "largo.png"), salvata = null;
+                    using (var bmp = new System.Drawing.Bitmap(300, 100)) bmp.Save(largo);
+                    Action<Form> ritaglio = null;
+                    ritaglio = f =>
+                    {
+                        if (!(f is ImageCropForm)) { ViewTests.OnDialog = ritaglio; return; }
+                        Control foto = f.Controls[0];
+                        var mouse = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                        mouse.Invoke(foto, new object[] { new MouseEventArgs(MouseButtons.Left, 1, foto.Width / 2 - 30, foto.Height / 2 - 40, 0) });
+                        typeof(Control).GetMethod("OnMouseMove", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(foto, new object[] { new MouseEventArgs(MouseButtons.Left, 0, foto.Width / 2 + 30, foto.Height / 2 + 40, 0) });
+                        ((Button)f.Controls[1]).PerformClick();
+                    };
+                    ViewTests.OnDialog = f =>
+                    {
+                        ViewTests.DialogFile = largo;
+                        ViewTests.OnDialog = ritaglio;
+                        Control stato = f.Controls.Find("icon_state_1", true)[0];
+                        // Clicked once the dialog watcher is free again, so that it answers the file and crop dialogs.
+                        f.BeginInvoke(new Action(() => { ViewTests.Clic(stato); salvata = (string)stato.Tag; f.Close(); }));
+                    };
+                    typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ViewTests.Trova(m, x => x.Tag is AnchiseGeneral.T_LanMap_Object), new object[] { EventArgs.Empty });
+                    using (var img = new System.Drawing.Bitmap(Application.StartupPath + "\\map\\" + salvata))
+                        Assert.True(img.Width < 300 && img.Height < 100, img.Size.ToString());
                 });
                 Assert.Empty(ViewTests.Thrown);
             }
