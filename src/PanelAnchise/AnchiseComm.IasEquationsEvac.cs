@@ -320,9 +320,7 @@ namespace PanelAnchise
                         // The serial number is stored big-endian in the first 4 bytes. For
                         // example, bytes 00 00 01 02 give 258. Enrolled is bit 0 of byte 6.
                         _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.BoardCfg.SerialNumber = Convert.ToUInt32(((((Convert.ToUInt32(ByteLetti[p]) * 256 + ByteLetti[p + 1]) * 256) + ByteLetti[p + 2]) * 256)) + ByteLetti[p + 3];
-                        // Enrolled is only ever set to 1 here and is never cleared. A value from
-                        // an earlier read stays in place when the bit is clear.
-                        if (AnchiseFunction.IsBitSet(ByteLetti[p + 6], 0)) _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                        _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled = (byte)(AnchiseFunction.IsBitSet(ByteLetti[p + 6], 0) ? 1 : 0);
                         p = p + 8;
                     }
                     _SP_RAM.LanCluster[Cluster].Nodo[Panel].InimEvacPrg.Evaluate = 0;

@@ -75,7 +75,7 @@ namespace PanelAnchise.Tests
         [InlineData("PRAESIDIA", "PRAESIDIA", "1,1 2,2 3,3 4,4 5,5 6,6 7,7 8,8 10,10 11,11 12,12 14,13 15,14 16,15 17,16 18,17 25,17 19,18 20,19 21,20 22,21 23,22 26,26 28,28 31,31 73,74 9,9")]
         [InlineData("COMPACT", "PRAESIDIA-C200xZE", "1,1 2,2 3,3 4,4 5,5 6,6 7,7 8,8 10,10 11,11 12,12 14,13 15,14 16,15 17,16 18,17 25,17 20,19 22,21 23,22 31,31")]
         [InlineData("MICRO", "PRAESIDIA-MICRO", "101,101 31,31")]
-        [InlineData("ULTRA", "PRAESIDIA-ULTRA", "200,200 201,201 202,202 200,73 200,75 200,77 200,186 116,115 72,72 70,70")]
+        [InlineData("ULTRA", "PRAESIDIA-ULTRA", "200,200 201,201 202,202 200,73 200,75 200,77 200,186 116,115 72,72 70,70 205,3")]
         public void EverySectionOfTheFamilyWrittenIsReadBackUnchanged(string stand, string modello, string sezioni)
         {
             int porta;
@@ -92,11 +92,13 @@ namespace PanelAnchise.Tests
                 ram.LanCluster[0].Nodo[1].Panel.Model = letto.LanCluster[0].Nodo[1].Panel.Model = (byte)(stand == "PRAESIDIA" ? 0xFF : 3);
                 ram.LanCluster[0].Nodo[1].Panel.Flag.IsPanel = 1;      // as CreateNewSolution
                 letto.LanCluster[0].Nodo[1].Triggers[1].Option.ActivationEvt = 1;   // a flag the panel no longer holds is cleared on read
+                letto.LanCluster[0].Nodo[1].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled = (byte)(stand == "ULTRA" ? 1 : 0);    // so is an evacuation board's enrolment
                 // write code -> the edit that section carries and where it is read back
                 var modifiche = new System.Collections.Generic.Dictionary<int, Func<AnchiseGeneral.Tag_RAM_Globale, bool, string>>
                 {
                     [1] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Zone[1].Label, s, "Zona"),
                     [2] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Panel.Label, s, "Centrale"),
+                    [3] = (r, s) => r.LanCluster[0].Nodo[1].InimEvacPrg.BoardCfg.BoardCfg_Flags.Enrolled.ToString(),
                     [6] = (r, s) => { if (s) r.LanCluster[0].Nodo[1].PeriodicAction[1].ActionIdx = 65535; return Testo(ref r.LanCluster[0].Nodo[1].Timers[1].Label, s, "Timer") + r.LanCluster[0].Nodo[1].PeriodicAction[1].ActionIdx; },
                     [7] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Festivita[1].Label, s, "Festa"),
                     [11] = (r, s) => Testo(ref r.LanCluster[0].Nodo[1].Gruppi[1].Label, s, "Gruppo"),
