@@ -57,11 +57,13 @@ namespace PanelAnchise
                 }
                 while (total < i)
                 {
-                    // The results are summed, so a is zero here only if every request so far has
-                    // returned zero.
-                    a += channel.ReadRegisterObjectIAS(AddresStart, (ushort)datasend, ref buffer, 0, 80, AdrressCommand, NumLow, NumHigh, Cluster, Panel, device);
-                    if (a == 0)
+                    // A failed request stops the loop and makes the whole read report 0, even
+                    // after earlier requests succeeded.
+                    int app = channel.ReadRegisterObjectIAS(AddresStart, (ushort)datasend, ref buffer, 0, 80, AdrressCommand, NumLow, NumHigh, Cluster, Panel, device);
+                    a += app;
+                    if (app == 0)
                     {
+                        a = 0;
                         break;
                     }
                     if ((total + 800) < i)
