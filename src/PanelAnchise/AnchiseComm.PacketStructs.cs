@@ -125,11 +125,13 @@ namespace PanelAnchise
                 uint datasend = 800;
                 while (total < i)
                 {
-                    // The results are accumulated, so the loop stops early only while the running
-                    // total is still zero, that is, when the first request fails.
-                    a += channel.ReadRegisterObject(AddresStart, (ushort)datasend, ref buffer, 0, 16, AdrressCommand, numLow, numHigh, Cluster, Panel);
-                    if (a == 0)
+                    // A failed request stops the loop and makes the whole read report 0, even
+                    // after earlier requests succeeded.
+                    int app = channel.ReadRegisterObject(AddresStart, (ushort)datasend, ref buffer, 0, 16, AdrressCommand, numLow, numHigh, Cluster, Panel);
+                    a += app;
+                    if (app == 0)
                     {
+                        a = 0;
                         break;
                     }
                     if ((total + 800) < i)
