@@ -504,7 +504,8 @@ namespace PanelAnchise
             }
         }
         /// <summary>
-        /// This method builds the whole 1216-byte timer block and writes it in a single transfer.
+        /// This method builds the requested timers, 38 bytes each, and writes them in a single
+        /// transfer at their place in the 1216-byte timer block.
         /// </summary>
         public bool ScriviTimer(ref AnchiseGeneral.Tag_RAM_Globale _SP_RAM, byte FromPanel, byte HowManyPanel, byte Cluster, byte Panel, bool CambiaClusterCanele, bool DaHornetGateway, byte HornetGateway)
         {
@@ -515,8 +516,7 @@ namespace PanelAnchise
                 bool bSetMessage = (HowManyPanel == 0 ? false : true);
                 ASCIIEncoding ASC = new ASCIIEncoding();
                 HowManyPanel = (HowManyPanel == 0 ? (byte)(1) : HowManyPanel);
-                // The block starts zeroed, so timers outside the loop range are sent as zero
-                // bytes. So is byte 13 of every timer.
+                // The buffer starts zeroed, and byte 13 of every timer is sent as zero.
                 byte[] buffer = new byte[1216];
 
                 ASCIIEncoding ASC1 = new ASCIIEncoding();
@@ -546,7 +546,7 @@ namespace PanelAnchise
                     _myCanale.Cluster = Cluster;
 
                 UInt32 uiStartIndirizzo = 0;
-                int index = 0, index1 = FromPanel * AnchiseGeneral.TIMERSTRUCT_SIZE;
+                int index = 0, index1 = 0;
                 for (int i = FromPanel; i < lastPanel; i++)
                 {
                     ScriviStringa(_SP_RAM.LanCluster[Cluster].Nodo[Panel].Timers[i].Label, ref buffer, index1);
@@ -585,10 +585,10 @@ namespace PanelAnchise
 
                     index1 += 18;
                 }
-                uiStartIndirizzo = MappaRam.TimerPrg;
+                uiStartIndirizzo = MappaRam.TimerPrg + (UInt32)(FromPanel * AnchiseGeneral.TIMERSTRUCT_SIZE);
                 // The result of the single write decides the return value, so a partial write
                 // reports false.
-                index = ScriviPacketStruct(buffer, uiStartIndirizzo, (UInt16)(1216));
+                index = ScriviPacketStruct(buffer, uiStartIndirizzo, (UInt16)((lastPanel - FromPanel) * AnchiseGeneral.TIMERSTRUCT_SIZE));
                 bRet &= index > 0;
                 return bRet;
             }
