@@ -1419,9 +1419,9 @@ namespace PanelAnchise
             // Only version 3 files carry the DNS, cloud, communication and checksum blocks.
             if (Ver == 0x3)
             {
-              // The DNS offset is 250934 plus j2, so it moves with the size of the image data.
+              // The DNS offset is the fixed 250934, ahead of the image area at 252744, so it does
+              // not move with the image data.
               Puntatore = 250934;
-              Puntatore += j2;
               _tbuff = new byte[4];
               System.Array.Copy(bytes, Puntatore, _tbuff, 0, _tbuff.Length);
               Puntatore = 0;
@@ -1431,7 +1431,6 @@ namespace PanelAnchise
               // byte, a flag byte, 32 event bytes, 200 software bytes, 32 timezone bytes and 5
               // bytes of timing. That is 287 of the 288 bytes copied.
               Puntatore = 250938;
-              Puntatore += j2;
               _tbuff = new byte[288];
               System.Array.Copy(bytes, Puntatore, _tbuff, 0, _tbuff.Length);
               Puntatore = 0;
@@ -1485,7 +1484,7 @@ namespace PanelAnchise
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.TimeArea = _tbuff[Puntatore + 1];
               _Ram_Globale.LanCluster[cluster].Nodo[panel].CloudParametersPrgCOMPACT.TimeRegion = _tbuff[Puntatore + 2];
 
-              // The communication block is read at a fixed offset with no j2 shift, unlike the DNS
+              // The communication block is read at a fixed offset with no j2 shift, like the DNS
               // and cloud blocks.
               Puntatore = 251226;
               _tbuff = new byte[44];

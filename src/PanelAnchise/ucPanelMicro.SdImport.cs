@@ -1448,8 +1448,7 @@ namespace PanelAnchise
                         int ext = 0;
 
                         // Images are read only when the file extends past the fixed image start.
-                        // Shorter files leave Img untouched and ext stays 0, so the later offsets
-                        // in the version 3 branch fall back to the fixed layout.
+                        // Shorter files leave Img untouched and ext stays 0.
                         if (xx.Length > indice)
                         {
                             indirizzo = 0;
@@ -1516,17 +1515,13 @@ namespace PanelAnchise
 
 
                         // This block runs only for version 3. It reads the DNS value and the cloud
-                        // settings at a fixed base of 250934 plus ext, and ext is the end position
-                        // of the image area. If no images were read, ext is 0 and the base is
-                        // 250934 itself. Example: with images from 252744 using 800 descriptor
-                        // bytes and 1000 image bytes, ext = 252744 + 800 + 1000 = 254544, so the
-                        // DNS value is read at 250934 + 254544.
+                        // settings at the fixed base of 250934, ahead of the image area at 252744,
+                        // so their place does not move with the images read.
                         if (version == 3)
                         {
                             // accesso remoto server esterno
 
                             indice = 250934;
-                            indice += ext;
 
                             data = new byte[4];
                             Array.Copy(xx, indice, data, 0, data.Length);
@@ -1535,7 +1530,6 @@ namespace PanelAnchise
                             _Ram_Globale.LanCluster[cluster].Nodo[panel].MyDNS = Convert.ToInt32(Convert.ToByte(data[indirizzo + 3]) << 24 | Convert.ToByte(data[indirizzo + 2]) << 16 | Convert.ToByte(data[indirizzo + 1]) << 8 | Convert.ToByte(data[indirizzo]));
 
                             indice = 250938;
-                            indice += ext;
 
                             data = new byte[288];
                             Array.Copy(xx, indice, data, 0, data.Length);
