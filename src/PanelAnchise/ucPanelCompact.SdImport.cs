@@ -1629,11 +1629,10 @@ namespace PanelAnchise
                 Puntatore += 20;
               }
 
-              // The checksum is located through the map and then shifted by j2, like the DNS
-              // block.
+              // The checksum is located through the map, like the DNS block not moved by the
+              // image data.
               Puntatore = System.Convert.ToInt32(Comm.MappaRam.Checksum - Comm.MappaRam.LoopModulePrg);
               Puntatore = Puntatore + 2;
-              Puntatore += j2;
               _tbuff = new byte[4];
               System.Array.Copy(bytes, Puntatore, _tbuff, 0, _tbuff.Length);
               Puntatore = 0;

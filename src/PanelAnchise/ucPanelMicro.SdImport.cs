@@ -1744,10 +1744,6 @@ namespace PanelAnchise
                             addr = Convert.ToInt32(Comm.MappaRam.Checksum - Comm.MappaRam.LoopModulePrg);
                             addr += 2;
 
-                            // The checksum offset is shifted by ext, the image area end, so it
-                            // follows whatever image data was read.
-                            addr += ext;
-
                             data = new byte[4];
                             Array.Copy(xx, addr, data, 0, data.Length);
                             indirizzo = 0;
