@@ -380,7 +380,7 @@ namespace PanelAnchise
         }
 
         /// <summary>
-        /// Zone labels are written only up to the new zone count. For each enrolled board, Zone is
+        /// Zone labels are written for each row of the grid. For each enrolled board, Zone is
         /// first reset to 0xFFFF. It is then set to the first row whose cell in that board's column
         /// is ticked, so an unticked column leaves the board unassigned.
         /// </summary>
@@ -388,7 +388,7 @@ namespace PanelAnchise
         {
            
             _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SystemZonesNum = Convert.ToUInt16(cmbNum.Value);
-            for (int i = 0; i <_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SystemZonesNum; i++)
+            for (int i = 0; i < dgZone.RowCount; i++)
             {
                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].AudioZone[i].Label = dgZone.Rows[i].Cells[1].Value.ToString();
 
@@ -561,7 +561,8 @@ namespace PanelAnchise
 
         private void cmbType_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            
+            // The ticks of the grid being replaced are saved first, so a count change keeps them.
+            if (dgZone.RowCount > 0) FormToStruct();
             RiempiGridMatrix(ref dgZone, Convert.ToInt32(cmbNum.Value));
             StructToGridAudioZone();
         }

@@ -215,6 +215,16 @@ namespace PanelAnchise.Tests
                 Leave(m);
                 var lan = m._Ram_Globale.LanCluster[0].Nodo[1].Lan;
                 Assert.Equal("1 3 1", lan.RemoteEvacPrg.Type + " " + lan.RemoteEvacPrg.ZoneNumber + " " + lan.EvacPrg.EvacZonePrg[1].Message.MsgForActive);
+                // the Ultra's voice zones: an amplifier ticked for zone 2, then the zone count raised before leaving
+                m.ModalitaIAS = true;
+                Nuova(m, "btnUltra");
+                m._Ram_Globale.LanCluster[0].Nodo[1].IFAMAMPModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                Open(m, "ucZoneAudio", errors);
+                Ctl<NumericUpDown>(m, "cmbNum").Value = 2;
+                typeof(DataGridView).GetMethod("OnCellContentDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ctl<DataGridView>(m, "dgZone"), new object[] { new DataGridViewCellEventArgs(2, 1) });
+                Ctl<NumericUpDown>(m, "cmbNum").Value = 3;
+                Leave(m);
+                Assert.Equal(1, m._Ram_Globale.LanCluster[0].Nodo[1].IFAMAMPModulePrg[0].AmpBoardParams.Zone);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
