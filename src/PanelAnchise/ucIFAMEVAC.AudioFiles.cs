@@ -419,11 +419,11 @@ namespace PanelAnchise
                         iS = iS + 4;
                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[i].body != null)
                         {
-                            // The label must fit in 20 ASCII bytes to stay inside its own record.
-                            // Empty slots leave the label field zeroed.
+                            // At most 20 ASCII bytes of the label are copied, so it stays inside
+                            // its own record. Empty slots leave the label field zeroed.
                             byte[] b = System.Text.Encoding.ASCII.GetBytes(
                                 _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].SdAudioFile[i].Label);
-                            b.CopyTo(tbox, iS);
+                            Array.Copy(b, 0, tbox, iS, Math.Min(b.Length, 20));
                         }
                         // Advances by the full label field whatever the label's real length,
                         // keeping records aligned.

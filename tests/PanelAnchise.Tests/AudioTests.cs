@@ -40,6 +40,11 @@ namespace PanelAnchise.Tests
                             f.Controls.Find("txtPwd", true)[0].Text = "admin";
                             ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
                         }
+                        else if (f.GetType().DeclaringType == typeof(CommonDialog) && f.GetType().GetField("owner", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f) is FolderBrowserDialog fb)
+                        {
+                            fb.SelectedPath = pick;   // a folder dialog is given pick as the folder
+                            ((Button)f.AcceptButton).PerformClick();
+                        }
                         else if (f.GetType().FullName.Contains("CommonDialog"))
                         {
                             All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && !c.Text.Contains("(*")).Text = pick;
@@ -512,6 +517,14 @@ namespace PanelAnchise.Tests
                     Assert.Equal(label, n.AudioFile[0].Label.Trim());
                     Assert.Equal(body, n.AudioFile[0].body);
                     Assert.Equal("Allarme", n.SdAudioFile[3].Label.Trim());
+                    // the SD card's folder: a label longer than its 20-byte field, in the last slot, is cut to the field
+                    n.SdAudioFile[39].Label = "Messaggio di evacuazione";
+                    n.SdAudioFile[39].body = body;
+                    Click(view, "btnSDcardTab");
+                    pick = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sd" + Guid.NewGuid().ToString("N"))).FullName;
+                    Click(view, "btnScrivi");
+                    Assert.Equal("Messaggio di evacuaz", Encoding.ASCII.GetString(File.ReadAllBytes(Path.Combine(pick, "EvacFiles.bin")), 39 * 24 + 4, 20));
+                    Directory.Delete(pick, true);
                 });
             }
             finally { stub.Kill(); File.Delete(wav); }
