@@ -512,9 +512,8 @@ namespace PanelAnchise
                     txtDigit.Text += System.Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Digit[j]);
                 }
             }
-            // SelectedValue is set to a byte while ValueMember holds strings, so the combo box may
-            // not move to the stored level.
-            cmbLevel.SelectedValue = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Level;
+            // The level is given as a string, as the list's values are.
+            cmbLevel.SelectedValue = System.Convert.ToString(_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Level);
 
             livello = _Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].CodiciIAS[index].Level;
 

@@ -357,6 +357,14 @@ namespace PanelAnchise.Tests
                     n.CodiciIAS[1].Label = "Tecnico";
                     n.CodiciIAS[1].Digit = new byte[] { 4, 0, 7, 254, 254 };   // a short code
                     n.IFAMEVACModulePrg.FlashMexPriority[0] = 7;
+                    // a code's level raised in the codes view, then two other codes picked in turn: the middle one keeps its level
+                    m.AggiungiControl("ucCodeIAS", "", m.A, false);
+                    var codes = (ListView)m.panelMainDock.Controls.Find("listViewCode", true)[0];
+                    codes.Items[0].Selected = true;
+                    ((ComboBox)m.panelMainDock.Controls.Find("cmbLevel", true)[0]).SelectedIndex = 3;
+                    codes.Items[1].Selected = true;
+                    codes.Items[2].Selected = true;
+                    Assert.Equal("3 2", n.CodiciIAS[0].Level + " " + n.CodiciIAS[1].Level);
                     foreach (string view in new[] { "ucTimerIAS", "ucZoneAudio", "ucIASAudioSector", "ucGruppiIAS", "ucCodeIAS" })
                     {
                         m.AggiungiControl(view, "", m.A, false);
