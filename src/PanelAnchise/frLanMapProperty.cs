@@ -451,8 +451,8 @@ namespace PanelAnchise
                 {
                     foreach (AnchiseGeneral.T_LanMap_Link link in map.LanLink)
                     {
-                        link.ImgFileName = (string)MapLink.ImgFileName.Clone();
-                        link.FileData = (byte[])MapLink.FileData.Clone();
+                        link.ImgFileName = (string)MapLink.ImgFileName?.Clone();
+                        link.FileData = (byte[])MapLink.FileData?.Clone();
                     }
                 }
             }
@@ -465,8 +465,8 @@ namespace PanelAnchise
                 {
                     foreach (AnchiseGeneral.T_LanMap_Link link in map.LanLink)
                     {
-                        link.ImgFileName = (string)MapLink.ImgFileName.Clone();
-                        link.FileData = (byte[])MapLink.FileData.Clone();
+                        link.ImgFileName = (string)MapLink.ImgFileName?.Clone();
+                        link.FileData = (byte[])MapLink.FileData?.Clone();
                     }
                 }
                     

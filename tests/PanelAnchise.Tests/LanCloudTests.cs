@@ -882,6 +882,7 @@ namespace PanelAnchise.Tests
                     var mappa = new AnchiseGeneral.T_LanMap(1, "piano.png", "Piano terra");
                     using (var bmp = new System.Drawing.Bitmap(8, 6)) mappa.FileData = AnchiseFunction.ImageToByte(bmp);
                     mappa.LanObj.Add(new AnchiseGeneral.T_LanMap_Object(0, 129, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.Address, 0, -1, "Zona 1"));
+                    mappa.LanLink.Add(new AnchiseGeneral.T_LanMap_Link { Label = "Piano 1", FileData = mappa.FileData });
                     m._Ram_Globale.LanCluster[0].Nodo[1].Lan.Maps = new System.Collections.Generic.List<AnchiseGeneral.T_LanMap> { mappa };
                     apri();
                     ViewTests.Clic(c("btnMapTab"));
@@ -919,6 +920,9 @@ namespace PanelAnchise.Tests
                     typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ViewTests.Trova(m, x => x.Tag is AnchiseGeneral.T_LanMap_Object), new object[] { EventArgs.Empty });
                     using (var img = new System.Drawing.Bitmap(Application.StartupPath + "\\map\\" + salvata))
                         Assert.True(img.Width < 300 && img.Height < 100, img.Size.ToString());
+                    // A link with no picture file, given to the links of every map: the dialog saves and closes.
+                    ViewTests.OnDialog = f => { ((CheckBox)f.Controls.Find("linkSetToOther", true)[0]).Checked = true; ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick(); };
+                    typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(ViewTests.Trova(m, x => x.Tag is AnchiseGeneral.T_LanMap_Link), new object[] { EventArgs.Empty });
                 });
                 Assert.Empty(ViewTests.Thrown);
             }
