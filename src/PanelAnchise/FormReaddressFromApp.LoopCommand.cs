@@ -627,16 +627,17 @@ namespace PanelAnchise
                 lblTemp.Name = "lblRam" + i.ToString();
                 lblTemp.Tag = i;
                 lblTemp.Text = "(" + Convert.ToInt32(Convert.ToInt32(o1) + 1) + ")";
-                // Overrides the preselection with the first remaining panel label found among the
-                // app labels. The break right after Remove keeps the foreach from continuing on a
-                // changed list.
+                // Overrides the preselection with the first remaining panel zone whose label
+                // belongs to this row's app zone. A taken zone is blanked in place, so each list
+                // position stays its panel zone number; the break right after keeps the foreach
+                // from continuing on a changed list.
                 foreach (string o in ramSelected)
                 {
-                    if (uyt.ContainsKey(o.Trim()))
+                    if (o != null && uyt.ContainsKey(o.Trim()) && uyt[o.Trim()] == Convert.ToInt32(ds.Tables[1].Rows[i][0].ToString()))
                     {
-                        cmb.SelectedValue = (uyt[o.Trim()] - 1).ToString();
+                        cmb.SelectedValue = ramSelected.IndexOf(o).ToString();
                         contatore++;
-                        ramSelected.Remove(o);
+                        ramSelected[ramSelected.IndexOf(o)] = null;
                         break;
                     }
                 }

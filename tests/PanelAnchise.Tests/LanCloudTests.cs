@@ -631,7 +631,7 @@ namespace PanelAnchise.Tests
             string survey = Path.Combine(dir, "rilievo.json");
             // The survey (from a file, or from the cloud) puts the detector A1B2C3D4 at address 5; on the loop it answers at address 1.
             File.WriteAllText(survey, "{\"systems\":[{\"cloud_id\":0,\"label\":\"Impianto\",\"panels\":[{\"id\":\"1\",\"label\":\"Centrale\"}]," +
-                "\"zones\":[{\"id\":\"1\",\"index\":\"1\",\"label\":\"Atrio\",\"panel\":\"1\"}]," +
+                "\"zones\":[{\"id\":\"1\",\"index\":\"1\",\"label\":\"Atrio\",\"panel\":\"1\"},{\"id\":\"2\",\"index\":\"2\",\"label\":\"Scale\",\"panel\":\"1\"}]," +
                 "\"loops\":[{\"label\":\"Loop 1\",\"panel\":1,\"points\":{\"add\":[{\"logic_addr\":5,\"serial\":\"A1B2C3D4\",\"label\":\"Rivelatore atrio\",\"zone\":1,\"description\":\"\"}],\"swap\":[],\"delete\":[],\"list\":[]}}]}]}");
             int porta = FreePort();
             var panel = Process.Start(new ProcessStartInfo("mono", "PanelStub.exe --port " + porta + " --pin 12345 --model PRAESIDIA --module-fw 1.0.17 --device 0:A1B2C3D4:1:1")
@@ -656,6 +656,7 @@ namespace PanelAnchise.Tests
             poi = (tipo, r) => viste.GetField("OnDialog", flags).SetValue(null, (Action<Form>)(f => { if (f.GetType().Name.Contains(tipo) && f.Visible) r(f); else poi(tipo, r); }));
             var indirizzi = new System.Collections.Generic.List<int>();
             var messaggi = new System.Collections.Generic.List<string>();
+            int zona = -1;
             try
             {
                 viste.GetMethod("InMain", flags).Invoke(null, new object[] { (Action<FormMain>)(m =>
@@ -672,6 +673,8 @@ namespace PanelAnchise.Tests
                     nodo.Repeater[0].Panel.FirmaRom.PrgMapVersion = nodo.Repeater[0].Panel.FirmaRom.StructVersion = 1;
                     nodo.Repeater[0].Panel.FirmaRom.CmdVersion = nodo.Repeater[0].Panel.FirmaRom.RtMapVersion = 1;
                     nodo.Pin_Panel = "12345";
+                    // The survey's zone "Atrio" (app zone 1) is panel zone 3 (0-based) here.
+                    nodo.Zone[3].Label = "Atrio";
                     nodo.LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
                     m._Ram_Globale.LanCluster[0].Nodo[1] = nodo;
                     if (daCloud) { m._Ram_Globale.ClientID = "PC1"; m._Ram_Globale.Token = token; m._Ram_Globale.ID_Panel = "11"; }
@@ -694,10 +697,18 @@ namespace PanelAnchise.Tests
                                 else if (b is FormDialogMessage) { messaggi.AddRange(b.Controls.Cast<Control>().SelectMany(x => x.Controls.Cast<Control>().Concat(new[] { x })).Select(x => x.Text).Where(x => x != "" && x != "OK")); b.Close(); }
                                 else if (b is FormReaddressFromApp && b.Visible && b.Tag == null)
                                 {
-                                    // Forward: the panel scans the loop; forward again: the result is confirmed.
+                                    // The zone pairs, panel zones found by their labels, confirmed with each app zone chosen in its row;
+                                    // forward: the panel scans the loop; forward again: the result is confirmed.
                                     b.Tag = "";
                                     var passo = (Button)b.Controls.Find("btnForward", true)[0];
-                                    b.BeginInvoke(new Action(() => { passo.PerformClick(); passo.PerformClick(); }));
+                                    b.BeginInvoke(new Action(() =>
+                                    {
+                                        ((Button)b.Controls.Find("btnZoneConfig", true)[0]).PerformClick();
+                                        for (int z = 0; z < 2; z++) ((ComboBox)b.Controls.Find("cmbApp" + z, true)[0]).SelectedIndex = z;
+                                        ((Button)b.Controls.Find("btnOk", true)[0]).PerformClick();
+                                        passo.PerformClick();
+                                        passo.PerformClick();
+                                    }));
                                 }
                                 viste.GetField("OnDialog", flags).SetValue(null, si);
                             };
@@ -709,7 +720,7 @@ namespace PanelAnchise.Tests
                     viste.GetMethod("Clic", flags).Invoke(null, new object[] { m.panelMainDock.Controls.Find("btnReaddressApp", true)[0] });
                     var loop = m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0];
                     for (int d = 0; d < loop.Device.Length; d++)
-                        if (loop.Device[d].SerialNumber == 0xA1B2C3D4) indirizzi.Add(d);
+                        if (loop.Device[d].SerialNumber == 0xA1B2C3D4) { indirizzi.Add(d); zona = loop.Device[d].CommonLinePrg.Zona; }
                     m.BeginInvoke(new Action(Application.ExitThread));
                 }) });
             }
@@ -722,6 +733,7 @@ namespace PanelAnchise.Tests
             // The panel moved the detector to 5, the program read it back there and reported success.
             Assert.Contains("loop command 105: A1B2C3D4@5", righe);
             Assert.Equal(new[] { 5 }, indirizzi);
+            Assert.Equal(3, zona);
             Assert.Equal(new[] { "Operazione completata" }, messaggi);
         }
 
