@@ -57,8 +57,7 @@ namespace PanelAnchise {
                 DataColumn dc5 = new DataColumn("Image_1", typeof(byte[]));
                 DataColumn dc6 = new DataColumn("SideLabel_1", System.Type.GetType("System.String"));
                 DataColumn dc7 = new DataColumn("char_1", System.Type.GetType("System.String"));
-                // In slot 1, frecciaD is typed byte[]. In slots 2 to 16 the same field is typed
-                // string.
+                // frecciaD is typed byte[] in every slot, as it holds the arrow picture's bytes.
                 DataColumn dc8 = new DataColumn("frecciaD_1", typeof(byte[]));
                 DataColumn dc9 = new DataColumn("rigaInfo_1", System.Type.GetType("System.String"));
                 DataColumn dc10 = new DataColumn("branchInfo_1", System.Type.GetType("System.String"));
@@ -71,7 +70,7 @@ namespace PanelAnchise {
                 DataColumn dc16 = new DataColumn("Image_2", typeof(byte[]));
                 DataColumn dc17 = new DataColumn("SideLabel_2", System.Type.GetType("System.String"));
                 DataColumn dc18 = new DataColumn("char_2", System.Type.GetType("System.String"));
-                DataColumn dc19 = new DataColumn("frecciaD_2", System.Type.GetType("System.String"));
+                DataColumn dc19 = new DataColumn("frecciaD_2", typeof(byte[]));
                 DataColumn dc20 = new DataColumn("rigaInfo_2", System.Type.GetType("System.String"));
                 DataColumn dc21 = new DataColumn("branchInfo_2", System.Type.GetType("System.String"));
                 DataColumn dc22 = new DataColumn("frecciaS_2", System.Type.GetType("System.String"));
@@ -83,7 +82,7 @@ namespace PanelAnchise {
                 DataColumn dc27 = new DataColumn("Image_3", typeof(byte[]));
                 DataColumn dc28 = new DataColumn("SideLabel_3", System.Type.GetType("System.String"));
                 DataColumn dc29 = new DataColumn("char_3", System.Type.GetType("System.String"));
-                DataColumn dc30 = new DataColumn("frecciaD_3", System.Type.GetType("System.String"));
+                DataColumn dc30 = new DataColumn("frecciaD_3", typeof(byte[]));
                 DataColumn dc31 = new DataColumn("rigaInfo_3", System.Type.GetType("System.String"));
                 DataColumn dc32 = new DataColumn("branchInfo_3", System.Type.GetType("System.String"));
                 DataColumn dc33 = new DataColumn("frecciaS_3", System.Type.GetType("System.String"));
@@ -95,7 +94,7 @@ namespace PanelAnchise {
                 DataColumn dc38 = new DataColumn("Image_4", typeof(byte[]));
                 DataColumn dc39 = new DataColumn("SideLabel_4", System.Type.GetType("System.String"));
                 DataColumn dc40 = new DataColumn("char_4", System.Type.GetType("System.String"));
-                DataColumn dc41 = new DataColumn("frecciaD_4", System.Type.GetType("System.String"));
+                DataColumn dc41 = new DataColumn("frecciaD_4", typeof(byte[]));
                 DataColumn dc42 = new DataColumn("rigaInfo_4", System.Type.GetType("System.String"));
                 DataColumn dc43 = new DataColumn("branchInfo_4", System.Type.GetType("System.String"));
                 DataColumn dc44 = new DataColumn("frecciaS_4", System.Type.GetType("System.String"));
@@ -107,7 +106,7 @@ namespace PanelAnchise {
                 DataColumn dc49 = new DataColumn("Image_5", typeof(byte[]));
                 DataColumn dc50 = new DataColumn("SideLabel_5", System.Type.GetType("System.String"));
                 DataColumn dc51 = new DataColumn("char_5", System.Type.GetType("System.String"));
-                DataColumn dc52 = new DataColumn("frecciaD_5", System.Type.GetType("System.String"));
+                DataColumn dc52 = new DataColumn("frecciaD_5", typeof(byte[]));
                 DataColumn dc53 = new DataColumn("rigaInfo_5", System.Type.GetType("System.String"));
                 DataColumn dc54 = new DataColumn("branchInfo_5", System.Type.GetType("System.String"));
                 DataColumn dc55 = new DataColumn("frecciaS_5", System.Type.GetType("System.String"));
@@ -119,7 +118,7 @@ namespace PanelAnchise {
                 DataColumn dc60 = new DataColumn("Image_6", typeof(byte[]));
                 DataColumn dc61 = new DataColumn("SideLabel_6", System.Type.GetType("System.String"));
                 DataColumn dc62 = new DataColumn("char_6", System.Type.GetType("System.String"));
-                DataColumn dc63 = new DataColumn("frecciaD_6", System.Type.GetType("System.String"));
+                DataColumn dc63 = new DataColumn("frecciaD_6", typeof(byte[]));
                 DataColumn dc64 = new DataColumn("rigaInfo_6", System.Type.GetType("System.String"));
                 DataColumn dc65 = new DataColumn("branchInfo_6", System.Type.GetType("System.String"));
                 DataColumn dc66 = new DataColumn("frecciaS_6", System.Type.GetType("System.String"));
@@ -131,7 +130,7 @@ namespace PanelAnchise {
                 DataColumn dc71 = new DataColumn("Image_7", typeof(byte[]));
                 DataColumn dc72 = new DataColumn("SideLabel_7", System.Type.GetType("System.String"));
                 DataColumn dc73 = new DataColumn("char_7", System.Type.GetType("System.String"));
-                DataColumn dc74 = new DataColumn("frecciaD_7", System.Type.GetType("System.String"));
+                DataColumn dc74 = new DataColumn("frecciaD_7", typeof(byte[]));
                 DataColumn dc75 = new DataColumn("rigaInfo_7", System.Type.GetType("System.String"));
                 DataColumn dc76 = new DataColumn("branchInfo_7", System.Type.GetType("System.String"));
                 DataColumn dc77 = new DataColumn("frecciaS_7", System.Type.GetType("System.String"));
@@ -143,7 +142,7 @@ namespace PanelAnchise {
                 DataColumn dc82 = new DataColumn("Image_8", typeof(byte[]));
                 DataColumn dc83 = new DataColumn("SideLabel_8", System.Type.GetType("System.String"));
                 DataColumn dc84 = new DataColumn("char_8", System.Type.GetType("System.String"));
-                DataColumn dc85 = new DataColumn("frecciaD_8", System.Type.GetType("System.String"));
+                DataColumn dc85 = new DataColumn("frecciaD_8", typeof(byte[]));
                 DataColumn dc86 = new DataColumn("rigaInfo_8", System.Type.GetType("System.String"));
                 DataColumn dc87 = new DataColumn("branchInfo_8", System.Type.GetType("System.String"));
                 DataColumn dc88 = new DataColumn("frecciaS_8", System.Type.GetType("System.String"));
@@ -155,7 +154,7 @@ namespace PanelAnchise {
                 DataColumn dc93 = new DataColumn("Image_9", typeof(byte[]));
                 DataColumn dc94 = new DataColumn("SideLabel_9", System.Type.GetType("System.String"));
                 DataColumn dc95 = new DataColumn("char_9", System.Type.GetType("System.String"));
-                DataColumn dc96 = new DataColumn("frecciaD_9", System.Type.GetType("System.String"));
+                DataColumn dc96 = new DataColumn("frecciaD_9", typeof(byte[]));
                 DataColumn dc97 = new DataColumn("rigaInfo_9", System.Type.GetType("System.String"));
                 DataColumn dc98 = new DataColumn("branchInfo_9", System.Type.GetType("System.String"));
                 DataColumn dc99 = new DataColumn("frecciaS_9", System.Type.GetType("System.String"));
@@ -167,7 +166,7 @@ namespace PanelAnchise {
                 DataColumn dc104 = new DataColumn("Image_10", typeof(byte[]));
                 DataColumn dc105 = new DataColumn("SideLabel_10", System.Type.GetType("System.String"));
                 DataColumn dc106 = new DataColumn("char_10", System.Type.GetType("System.String"));
-                DataColumn dc107 = new DataColumn("frecciaD_10", System.Type.GetType("System.String"));
+                DataColumn dc107 = new DataColumn("frecciaD_10", typeof(byte[]));
                 DataColumn dc108 = new DataColumn("rigaInfo_10", System.Type.GetType("System.String"));
                 DataColumn dc109 = new DataColumn("branchInfo_10", System.Type.GetType("System.String"));
                 DataColumn dc110 = new DataColumn("frecciaS_10", System.Type.GetType("System.String"));
@@ -179,7 +178,7 @@ namespace PanelAnchise {
                 DataColumn dc115 = new DataColumn("Image_11", typeof(byte[]));
                 DataColumn dc116 = new DataColumn("SideLabel_11", System.Type.GetType("System.String"));
                 DataColumn dc117 = new DataColumn("char_11", System.Type.GetType("System.String"));
-                DataColumn dc118 = new DataColumn("frecciaD_11", System.Type.GetType("System.String"));
+                DataColumn dc118 = new DataColumn("frecciaD_11", typeof(byte[]));
                 DataColumn dc119 = new DataColumn("rigaInfo_11", System.Type.GetType("System.String"));
                 DataColumn dc120 = new DataColumn("branchInfo_11", System.Type.GetType("System.String"));
                 DataColumn dc121 = new DataColumn("frecciaS_11", System.Type.GetType("System.String"));
@@ -191,7 +190,7 @@ namespace PanelAnchise {
                 DataColumn dc126 = new DataColumn("Image_12", typeof(byte[]));
                 DataColumn dc127 = new DataColumn("SideLabel_12", System.Type.GetType("System.String"));
                 DataColumn dc128 = new DataColumn("char_12", System.Type.GetType("System.String"));
-                DataColumn dc129 = new DataColumn("frecciaD_12", System.Type.GetType("System.String"));
+                DataColumn dc129 = new DataColumn("frecciaD_12", typeof(byte[]));
                 DataColumn dc130 = new DataColumn("rigaInfo_12", System.Type.GetType("System.String"));
                 DataColumn dc131 = new DataColumn("branchInfo_12", System.Type.GetType("System.String"));
                 DataColumn dc132 = new DataColumn("frecciaS_12", System.Type.GetType("System.String"));
@@ -203,7 +202,7 @@ namespace PanelAnchise {
                 DataColumn dc137 = new DataColumn("Image_13", typeof(byte[]));
                 DataColumn dc138 = new DataColumn("SideLabel_13", System.Type.GetType("System.String"));
                 DataColumn dc139 = new DataColumn("char_13", System.Type.GetType("System.String"));
-                DataColumn dc140 = new DataColumn("frecciaD_13", System.Type.GetType("System.String"));
+                DataColumn dc140 = new DataColumn("frecciaD_13", typeof(byte[]));
                 DataColumn dc141 = new DataColumn("rigaInfo_13", System.Type.GetType("System.String"));
                 DataColumn dc142 = new DataColumn("branchInfo_13", System.Type.GetType("System.String"));
                 DataColumn dc143 = new DataColumn("frecciaS_13", System.Type.GetType("System.String"));
@@ -215,7 +214,7 @@ namespace PanelAnchise {
                 DataColumn dc148 = new DataColumn("Image_14", typeof(byte[]));
                 DataColumn dc149 = new DataColumn("SideLabel_14", System.Type.GetType("System.String"));
                 DataColumn dc150 = new DataColumn("char_14", System.Type.GetType("System.String"));
-                DataColumn dc151 = new DataColumn("frecciaD_14", System.Type.GetType("System.String"));
+                DataColumn dc151 = new DataColumn("frecciaD_14", typeof(byte[]));
                 DataColumn dc152 = new DataColumn("rigaInfo_14", System.Type.GetType("System.String"));
                 DataColumn dc153 = new DataColumn("branchInfo_14", System.Type.GetType("System.String"));
                 DataColumn dc154 = new DataColumn("frecciaS_14", System.Type.GetType("System.String"));
@@ -227,7 +226,7 @@ namespace PanelAnchise {
                 DataColumn dc159 = new DataColumn("Image_15", typeof(byte[]));
                 DataColumn dc160 = new DataColumn("SideLabel_15", System.Type.GetType("System.String"));
                 DataColumn dc161 = new DataColumn("char_15", System.Type.GetType("System.String"));
-                DataColumn dc162 = new DataColumn("frecciaD_15", System.Type.GetType("System.String"));
+                DataColumn dc162 = new DataColumn("frecciaD_15", typeof(byte[]));
                 DataColumn dc163 = new DataColumn("rigaInfo_15", System.Type.GetType("System.String"));
                 DataColumn dc164 = new DataColumn("branchInfo_15", System.Type.GetType("System.String"));
                 DataColumn dc165 = new DataColumn("frecciaS_15", System.Type.GetType("System.String"));
@@ -239,7 +238,7 @@ namespace PanelAnchise {
                 DataColumn dc170 = new DataColumn("Image_16", typeof(byte[]));
                 DataColumn dc171 = new DataColumn("SideLabel_16", System.Type.GetType("System.String"));
                 DataColumn dc172 = new DataColumn("char_16", System.Type.GetType("System.String"));
-                DataColumn dc173 = new DataColumn("frecciaD_16", System.Type.GetType("System.String"));
+                DataColumn dc173 = new DataColumn("frecciaD_16", typeof(byte[]));
                 DataColumn dc174 = new DataColumn("rigaInfo_16", System.Type.GetType("System.String"));
                 DataColumn dc175 = new DataColumn("branchInfo_16", System.Type.GetType("System.String"));
                 // In slot 16, frecciaS is typed byte[]. In slots 1 to 15 the same field is typed

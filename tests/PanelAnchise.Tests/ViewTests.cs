@@ -244,6 +244,15 @@ namespace PanelAnchise.Tests
                 Ctl<TextBox>(m, "txtLabel").Text = "Rivelatore sala";
                 Leave(m);
                 Assert.Equal("Rivelatore sala", m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[0].Device[1].CommonLinePrg.Label);
+                // A device chained after it: the loop's report, printed from the map view, carries the arrow picture between them.
+                m.AggiungiModuloCanInPosition(1, 0, 0);   // a loop board, as the panel view adds it
+                Open(m, "ucLoop", errors);
+                m.AggiungiOggetto("ucLoop", "device", "1", 1);
+                Clic(Ctl<Button>(m, "btnChangeModeView"));
+                object freccia = null;
+                OnDialog = f => { freccia = ((FormStampe)f).dsMain.Tables[0].Rows[0]["frecciaD_2"]; f.Close(); };
+                Clic(Ctl<Button>(m, "btnPrint"));
+                Assert.IsType<byte[]>(freccia);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
