@@ -203,10 +203,11 @@ namespace PanelAnchise
                 btn.BackColor = Color.White;
                 return;
             }
-            // While nothing is selected, a click only colours the button. SelectNodoZone stays -1,
-            // so the next click on another device goes through the full reset below.
+            // While nothing is selected, a click colours the button and records it, so the next
+            // click on another device goes through the full reset below.
             if (SelectNodoZone == -1)
             {
+                SelectNodoZone = index;
                 btn.BackColor = Color.DodgerBlue;
                 return;
             }
