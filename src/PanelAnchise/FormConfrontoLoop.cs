@@ -2950,15 +2950,21 @@ namespace PanelAnchise
             }
             int d2 = 0;
             // The two lists are built in step, so index[d2] is the target for dt[d2]; -1 leaves
-            // that device where it is.
+            // that device where it is. The device trades rows with the target's device: the row
+            // that holds it now (found by serial, as an earlier swap may have moved it) takes
+            // the target's values and keeps its own logical number.
             if (index.Count == dt.Count)
             {
                 foreach (object[] arr in dt)
                 {
                     if (index[d2] != -1)
                     {
+                        int src = 0;
+                        while (!Equals(dgLoop2.Rows[src].Cells[2].Value, arr[2])) src++;
                         for (int k = 0; k < dgLoop2.ColumnCount; k++)
                         {
+                            dgLoop2.Rows[src].Cells[k].Value = dgLoop2.Rows[index[d2]].Cells[k].Value;
+                            dgLoop2.Rows[src].Cells[1].Value = (src + 1).ToString("000");
                             dgLoop2.Rows[index[d2]].Cells[k].Value = arr[k];
                             dgLoop2.Rows[index[d2]].Cells[1].Value = (index[d2] + 1).ToString("000");
                             dgLoop2.Rows[index[d2]].Cells[9].Style.BackColor = Color.LimeGreen;
