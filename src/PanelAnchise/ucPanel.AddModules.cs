@@ -662,9 +662,8 @@ namespace PanelAnchise
                 {
                     btnCase = (Button)Controls.Find("btnUpCase_" + Cabinet_Loop.ToString(), true)[0];
 
-                    // The CPU goes to the first blind cover found, searched in cabinet then
-                    // upper-before-lower order, not to a highlighted one.
-                    if (btnCase.AccessibleName == "Cieca")
+                    // The CPU goes to the highlighted half, the one clicked, as with the LED board.
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = Cabinet_Loop;
                         Slot = 0;
@@ -679,7 +678,7 @@ namespace PanelAnchise
                 {
                     btnCase = (Button)Controls.Find("btnDownCase_" + Cabinet_Loop.ToString(), true)[0];
 
-                    if (btnCase.AccessibleName == "Cieca")
+                    if (btnCase.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = Cabinet_Loop;
                         Slot = 1;

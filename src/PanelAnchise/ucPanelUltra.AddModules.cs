@@ -586,8 +586,7 @@ namespace PanelAnchise
             }
         }
         /// <summary>
-        /// Unlike the other scans, this picks the first empty ("Cieca") case in scan order, not the
-        /// selected one. The panel info then points to it.
+        /// Like the other scans, this picks the selected case. The panel info then points to it.
         /// </summary>
         public void addCPU(ref byte Cabinet, ref byte Slot)
         {
@@ -598,7 +597,7 @@ namespace PanelAnchise
                 if (this.Controls.Find("btnUpCase_" + i, true).Length > 0)
                 {
                     lbl = (Button)this.Controls.Find("btnUpCase_" + i, true)[0];
-                    if (lbl.AccessibleName == "Cieca")
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = i;
                         Slot = 0;
@@ -610,7 +609,7 @@ namespace PanelAnchise
                 if (this.Controls.Find("btnDownCase_" + i, true).Length > 0)
                 {
                     lbl = (Button)this.Controls.Find("btnDownCase_" + i, true)[0];
-                    if (lbl.AccessibleName == "Cieca")
+                    if (lbl.BackColor == AnchiseGraphics.praesidia_color_secondary)
                     {
                         Cabinet = i;
                         Slot = 1;
