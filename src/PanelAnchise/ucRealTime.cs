@@ -1012,8 +1012,8 @@ namespace PanelAnchise
                                 int de = 0;
                                 ret = false;
                                 // Reads until status 2 or 3 is reported, or ByteCounter stays the
-                                // same over 10 non-zero reads, or a read fails. Only status 3
-                                // counts as success.
+                                // same over 10 non-zero reads, or 300 reads pass, or a read fails.
+                                // Only status 3 counts as success.
                                 while (_readNok & ok)
                                 {
                                     ok = _Comm.ReadAggiorna(29, ref _Ram_Globale, ref _Main.pbbReW, Module, loop, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]),0,ref _Main.lblReW);
@@ -1035,11 +1035,12 @@ namespace PanelAnchise
                                             _readNok = false;
                                         if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Status == 3)
                                             ret = true;
-                                        // de is counted up to 300 and reset, but nothing else
-                                        // reads it.
+                                        // After 300 reads with no end the device is not
+                                        // answering, so the polling ends.
                                         if (de==300 | ret)
                                         {
                                             de = 0;
+                                            _readNok = false;
                                         }
                                     }
                                 }
@@ -2351,11 +2352,14 @@ namespace PanelAnchise
                             bool _readNok = true;
                             int byteCounterPrec = 0;
                             int ripetStallo = 0;
-                            // Ends on status 2 or 3, on a failed read, or when ByteCounter stays
-                            // the same over 10 non-zero reads. Progress follows ByteCounter.
+                            int de = 0;
+                            // Ends on status 2 or 3, on a failed read, when ByteCounter stays
+                            // the same over 10 non-zero reads, or after 300 reads. Progress
+                            // follows ByteCounter.
                             while (_readNok & ok)
                             {
                                 ok = _Comm.Read(29, ref _Ram_Globale, ref _Main.pbbReW, Module, loop, 0, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), 0, ref _Main.lblReW);
+                                de++;
 
                                 if (ok)
                                 {
@@ -2372,7 +2376,7 @@ namespace PanelAnchise
                                     {
                                         _readNok = false;
                                     }
-                                    if (ripetStallo == 10)
+                                    if (ripetStallo == 10 | de == 300)
                                         _readNok = false;
                                     if (_Ram_Globale.LanCluster[_A[0]].Nodo[_A[1]].LoopModulePrg[Module].PassingCmd[loop].Status==3)
                                         ret = true;
