@@ -447,8 +447,8 @@ namespace PanelAnchise
             // BitmapSource.Create copies from Scan0, so UnlockBits must stay after it. Unlocking
             // earlier would leave the pointer unusable.
             var bmpdata = bmp.LockBits(rect, ImageLockMode.ReadOnly, bmp.PixelFormat);
-            // The WPF format is fixed by this mapping, whatever the Bitmap's own pixel format is.
-            var format = ConvertBmpPixelFormat(PixelFormat.Format16bppRgb565);
+            // The WPF format follows the Bitmap's own pixel format, so layout and stride match.
+            var format = ConvertBmpPixelFormat(bmp.PixelFormat);
             var bmpsource = System.Windows.Media.Imaging.BitmapSource.Create(
                 bmp.Width, bmp.Height,
                 bmp.HorizontalResolution, bmp.VerticalResolution, format, null,
@@ -471,7 +471,7 @@ namespace PanelAnchise
                 case PixelFormat.Format32bppArgb: pixelformats = System.Windows.Media.PixelFormats.Bgr32; break;
                 case PixelFormat.Format8bppIndexed: pixelformats = System.Windows.Media.PixelFormats.Gray8; break;
                 case PixelFormat.Format16bppGrayScale: pixelformats = System.Windows.Media.PixelFormats.Gray16; break;
-                case PixelFormat.Format24bppRgb: pixelformats = System.Windows.Media.PixelFormats.Rgb24; break;
+                case PixelFormat.Format24bppRgb: pixelformats = System.Windows.Media.PixelFormats.Bgr24; break;
                 case PixelFormat.Format16bppRgb565: pixelformats = System.Windows.Media.PixelFormats.Bgr24; break;
             }
             return pixelformats;
