@@ -93,7 +93,8 @@ namespace PanelAnchise
                     {
                       if (_Ram_Globale.LanCluster[f].IsPresente)
                       {
-                        if (cluster == _Ram_Globale.LanCluster[f].NetworkPrg[f].MyCluster)
+                        int indiceNodo = FormDialogAction.IndiceNodoCluster(_Ram_Globale, f);
+                        if (indiceNodo >= 0 && cluster == _Ram_Globale.LanCluster[f].NetworkPrg[indiceNodo].MyCluster)
                         {
                           indice = f;
                           break;
