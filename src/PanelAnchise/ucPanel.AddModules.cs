@@ -120,8 +120,6 @@ namespace PanelAnchise
                     _Main._select = 1;
                     addCabinetModule();
                 }
-                // A refused or cancelled add leaves no mark for the next add's scan to find.
-                bus_selected.BackColor = caseColor;
             }
 
             else
@@ -164,6 +162,8 @@ namespace PanelAnchise
                 }
 
             }
+            // A refused or cancelled add, or a board half opened, leaves no mark for the next add's scan to find.
+            bus_selected.BackColor = caseColor;
         }
 
 

@@ -91,8 +91,6 @@ namespace PanelAnchise
                     _Main._select = 1;
                     addCabinetModule();
                 }
-                // A refused or cancelled add leaves no mark for the next add's scan to find.
-                Case1_selected.BackColor = caseColor;
             }
             else
             {
@@ -135,6 +133,8 @@ namespace PanelAnchise
                         break;
                 }
             }
+            // A refused or cancelled add, or a board case opened, leaves no mark for the next add's scan to find.
+            Case1_selected.BackColor = caseColor;
         }
         private void btnOpenRepeater_Click(object sender, EventArgs e)
         {

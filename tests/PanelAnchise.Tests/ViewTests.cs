@@ -426,6 +426,23 @@ namespace PanelAnchise.Tests
                     };
                     Clic(Ctl<Button>(m, "btnDownCase_1"));
                     Assert.True(m._Ram_Globale.LanCluster[m.A[0]].Nodo[m.A[1]].LedModule.Any(l => l.BoardCfg.BoardCfg_Flags.Enrolled == 1 && l.BoardCfg.SLot == 1 && l.BoardCfg.Position == 1), vista + ": LED board not in the case picked");
+                    // A backup CPU case opened and its write refused keeps no mark either: the LED board added next goes in the case picked then.
+                    OnDialog = f =>
+                    {
+                        ((ListView)f.Controls.Find("lswObject", true)[0]).Items[4].Selected = true;
+                        ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                    };
+                    Clic(Ctl<Button>(m, "btnUpCase_1"));
+                    OnDialog = f => ((Button)f.Controls.Find("btnNo", true)[0]).PerformClick();
+                    Clic(Ctl<Button>(m, "btnUpCase_1"));
+                    Clic(Ctl<Button>(m, "addCabinet2"));
+                    OnDialog = f =>
+                    {
+                        ((ListView)f.Controls.Find("lswObject", true)[0]).Items[0].Selected = true;
+                        ((Button)f.Controls.Find("btnOk", true)[0]).PerformClick();
+                    };
+                    Clic(Ctl<Button>(m, "btnDownCase_2"));
+                    Assert.True(m._Ram_Globale.LanCluster[m.A[0]].Nodo[m.A[1]].LedModule.Any(l => l.BoardCfg.BoardCfg_Flags.Enrolled == 1 && l.BoardCfg.SLot == 2 && l.BoardCfg.Position == 1), vista + ": LED board not in the case picked after a backup CPU case");
                     // A CPU picked for an empty case of the next cabinet goes there, not to the empty case before it
                     // (the Max view of a new panel draws its CPU back in cabinet 0).
                     if (!m.ModalitaIAS) continue;
