@@ -983,10 +983,11 @@ namespace PanelAnchise
             _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].MyCluster = _tbuff[Puntatore + 2];
             _Ram_Globale.LanCluster[cluster].NetworkPrg[panel].HornetGateway = _tbuff[Puntatore + 3];
             Puntatore += 4;
-            // No map entry is looked up for the BMS block. It is read at the network start plus
-            // the cursor, which is 736 at this point, so it depends on the network layout above.
             i = i + Puntatore;
             Puntatore = 0;
+
+            i = System.Convert.ToInt32(Comm.MappaRam.BMSPrg - Comm.MappaRam.LoopModulePrg);
+            i = i + 2;
 
             _tbuff = new byte[49];
             System.Array.Copy(bytes, i, _tbuff, 0, _tbuff.Length);

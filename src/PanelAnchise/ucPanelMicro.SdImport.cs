@@ -1041,8 +1041,8 @@ namespace PanelAnchise
                         addr += indirizzo;
                         indirizzo = 0;
 
-                        // This is the only block not located through the RAM map. It continues
-                        // from whatever addr holds at this point.
+                        addr = Convert.ToInt32(Comm.MappaRam.BMSPrg - Comm.MappaRam.LoopModulePrg);
+                        addr += 2;
                         data = new byte[49];
                         Array.Copy(xx, addr, data, 0, data.Length);
                         for (int i = 0; i < 49; i++)

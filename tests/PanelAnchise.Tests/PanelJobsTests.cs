@@ -322,6 +322,7 @@ namespace PanelAnchise.Tests
                         m._Ram_Globale.LanCluster[0].Nodo[1].Zone[1].Label = "Zona SD";
                         m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.PanelConfig[1] = 0x5A;     // the CAN channel follows the six config bytes
                         m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.CanChannel = 7;
+                        m._Ram_Globale.LanCluster[0].Nodo[1].BmsPrg[1] = 0x21;     // the BMS block stands at its own place in the map
                         sd(m);
                         Assert.Equal(new[] { "0D0C0B0A.dat" }, Directory.GetFiles(cartella).Select(Path.GetFileName));
                         Nuova(m, famiglia);
@@ -335,6 +336,7 @@ namespace PanelAnchise.Tests
                         Assert.Equal("Centrale SD|Linea SD|Zona SD", modello(m._Ram_Globale));
                         Assert.Equal(0x5A, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.PanelConfig[1]);
                         Assert.Equal(7, m._Ram_Globale.LanCluster[0].Nodo[1].Hornet.CanChannel);
+                        Assert.Equal(0x21, m._Ram_Globale.LanCluster[0].Nodo[1].BmsPrg[1]);
                         Assert.Contains("Importazione da file eseguita con successo!", testi);     // every section read, the mimic block too
                         Chiudi(m);
                     }));
