@@ -1605,6 +1605,9 @@ namespace PanelAnchise
         /// </summary>
         private void cmbModulo_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            // The placeholder row (-1) names no module, so it changes nothing.
+            if (cmbModulo.SelectedValue.ToString() == "-1")
+                return;
             cont = 301;
             foreach (System.Windows.Forms.DataVisualization.Charting.Series series in chart1.Series)
                 {

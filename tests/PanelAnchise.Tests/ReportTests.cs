@@ -123,6 +123,11 @@ namespace PanelAnchise.Tests
                 Application.DoEvents();
                 var chart = (System.Windows.Forms.DataVisualization.Charting.Chart)m.panelMainDock.Controls.Find("chart1", true)[0];
                 Assert.Equal(301, chart.Series[0].Points.Count);
+                // the placeholder row picked in the module selector leaves the view as it was
+                var mod = (ComboBox)m.panelMainDock.Controls.Find("cmbModulo", true)[0];
+                mod.SelectedIndex = 0;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mod, new object[] { EventArgs.Empty });
+                Assert.Equal(301, chart.Series[0].Points.Count);
             });
         }
 
