@@ -1601,7 +1601,8 @@ namespace PanelAnchise
         /// <summary>
         /// Changing module restarts the chart position and clears the chart. The block is decoded
         /// back from the combo key (module = key/2, loop = key%2 for loops), and the point list is
-        /// reloaded. The zeroed buffer resets every button to its off state.
+        /// reloaded with its first point chosen. The zeroed buffer resets every button to its off
+        /// state.
         /// </summary>
         private void cmbModulo_SelectionChangeCommitted(object sender, EventArgs e)
         {
@@ -1651,6 +1652,13 @@ namespace PanelAnchise
                     btnDisablePointSet(AnchiseFunction.IsBitSet(buffer[10], 2));
                     btnOutSet(AnchiseFunction.IsBitSet(buffer[11], 0));
                     RiempiComboPoint(ref cmbPoint, Module, loop, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]));
+                }
+                // The first point of the new list is chosen, so realtime and the commands do not
+                // address the previous module's point, and the chart is rebuilt for it.
+                if (cmbPoint.Items.Count > 0)
+                {
+                    cmbPoint.SelectedIndex = 0;
+                    cmbPoint_SelectionChangeCommitted(cmbPoint, e);
                 }
         }
         /// <summary>

@@ -218,6 +218,8 @@ namespace PanelAnchise.Tests
             int porta;
             var stub = Pannello("PRAESIDIA", out porta);
             string uscita = null, disabilita = null, tabella = null, mappa = null;
+            string altro = null;
+            int punti = 0;
             try
             {
                 InMain(m =>
@@ -273,6 +275,26 @@ namespace PanelAnchise.Tests
                     uc.GetType().GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(uc, new object[] { null, EventArgs.Empty });
                     mappa = f("btnOut").Tag as string;
                     Click(f("btnRealtime"));
+                    // the other loop chosen, no point picked: the output goes to its first point, and realtime charts it
+                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].BoardCfg.BoardCfg_Flags.Enrolled = 1;
+                    m._Ram_Globale.LanCluster[0].Nodo[1].LoopModulePrg[0].LoopPrg[1].Device[5].CommonLinePrg.Flags.Enrolled = 16;
+                    m.AggiungiControl("ucLoop", "ucPanel", new[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0 }, false);
+                    m.switchComandMenu("_RealTime");
+                    uc = m.panelMainDock.Controls.Find("ucRealTime", true)[0];
+                    var commit = typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance);
+                    var mod = (ComboBox)f("cmbModulo");
+                    mod.SelectedValue = "1";
+                    commit.Invoke(mod, new object[] { EventArgs.Empty });
+                    Click(f("btnOut"));
+                    Click(f("btnRealtime"));
+                    punti = ((System.Windows.Forms.DataVisualization.Charting.Chart)f("chart1")).Series[0].Points.Count;
+                    Click(f("btnRealtime"));
+                    var pt = (ComboBox)f("cmbPoint");
+                    pt.SelectedValue = "5";
+                    commit.Invoke(pt, new object[] { EventArgs.Empty });
+                    Click(f("btnRealtime"));
+                    altro = f("btnOut").Tag as string;
+                    Click(f("btnRealtime"));
                 });
             }
             finally { stub.Kill(); }
@@ -280,6 +302,8 @@ namespace PanelAnchise.Tests
             Assert.Equal("1", disabilita);
             Assert.Equal("1", tabella);
             Assert.Equal("1", mappa);
+            Assert.Equal(301, punti);
+            Assert.Equal("1", altro);
         }
 
         [Fact]
