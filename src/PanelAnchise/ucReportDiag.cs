@@ -1332,8 +1332,11 @@ namespace PanelAnchise
                         value = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].DeviceInfoBackup[loop].Lamp[adr].ErrorCounter.ToString();
                         break;
                     case READ_TYPE_POWER:
-                        // Divided as a double, so raw 500 gives 500*121/850 = 71.18.
-                        value = Convert.ToDouble((this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].PassingCmd[loop].Bytes.ByDirty.Data[adr] * 121) / 850.0).ToString("00.00");
+                        // Divided as a double, so raw 500 gives 500*121/850 = 71.18. The 255 and
+                        // 65535 markers are kept raw for the check below.
+                        value = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].PassingCmd[loop].Bytes.ByDirty.Data[adr].ToString();
+                        if (value != "255" && value != "65535")
+                            value = Convert.ToDouble((this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].PassingCmd[loop].Bytes.ByDirty.Data[adr] * 121) / 850.0).ToString("00.00");
                         break;
                     case READ_TYPE_ALLARM:
                         value = this._Ram_Globale.LanCluster[this._A[0]].Nodo[this._A[1]].LoopModulePrg[Mod].PassingCmd[loop].Bytes.ByDirty.Data[adr].ToString();
