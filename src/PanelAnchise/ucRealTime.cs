@@ -787,6 +787,23 @@ namespace PanelAnchise
                             j = Convert.ToByte(Convert.ToByte(j * 4) + this.point);
                             _Comm.cmdSetobjectStatus(ref _Ram_Globale, ref Buffer, Convert.ToByte(_A[3]), 0, j, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), false, _Comm._myCanale.hornetGateway, 0, 133, 1, VALUE, 0);
                         }
+                        else if (_tipoCline == 50)
+                        {
+                            // Terminal outputs take the object code and in-group index of the
+                            // disable command below, and the inverted value of the NAC outputs.
+                            VALUE = Convert.ToByte(VALUE == 0 ? 1 : 0);
+                            byte isTLI = 0;
+                            int npvInBlock = -1;
+                            if (AnchiseFunction.IsLine(Convert.ToByte(point), ref npvInBlock))
+                                isTLI = 146;
+                            else if (AnchiseFunction.IsTerminal(Convert.ToByte(point), ref npvInBlock))
+                                isTLI = 145;
+                            else if (AnchiseFunction.IsIO(Convert.ToByte(point), ref npvInBlock))
+                                isTLI = 133;
+                            if (isTLI != 0)
+                                pointInBlock = Convert.ToByte(npvInBlock);
+                            _Comm.cmdSetobjectStatus(ref _Ram_Globale, ref Buffer, Convert.ToByte(_A[3]), 0, pointInBlock, Convert.ToByte(_A[0]), Convert.ToByte(_A[1]), false, _Comm._myCanale.hornetGateway, 0, isTLI, 1, VALUE, 0);
+                        }
                     }
                     if (Led)
                     {
