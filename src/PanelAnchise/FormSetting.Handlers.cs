@@ -22,16 +22,19 @@ namespace PanelAnchise
         #region ritorno da Form setting
         private void FormSetting_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Convert.ToInt32 throws on empty or non-numeric text, and since this runs on
-            // FormClosed the exception escapes the handler and none of the following settings are
+            // An empty or non-numeric box keeps the value it had, so the settings below are still
             // saved.
-            _Ram_Globale.TimeOUTSeriale = Convert.ToInt32(txtTimeOutSerial.Text);
-            _Ram_Globale.TimeOutIP = Convert.ToInt32(txtTimeOutIp.Text);
+            int valore;
+            if (int.TryParse(txtTimeOutSerial.Text, out valore)) _Ram_Globale.TimeOUTSeriale = valore;
+            if (int.TryParse(txtTimeOutIp.Text, out valore)) _Ram_Globale.TimeOutIP = valore;
 
             // The packet length is capped at 800 before it reaches _Ram_Globale; there is no lower
-            // bound, and non-numeric text throws here before any later setting is stored.
-            if (Convert.ToInt32(txtPacchettoLen.Text) > 800) txtPacchettoLen.Text = "800";
-            _Ram_Globale.LenPacket = Convert.ToInt32(txtPacchettoLen.Text);
+            // bound.
+            if (int.TryParse(txtPacchettoLen.Text, out valore))
+            {
+                if (valore > 800) txtPacchettoLen.Text = "800";
+                _Ram_Globale.LenPacket = Convert.ToInt32(txtPacchettoLen.Text);
+            }
 
             int MaxRetry = 3;    //29/10/2020  v.3.5.5.0
             // Falls back to 3 retries when the value is outside 1..10; if TryParse fails it sets

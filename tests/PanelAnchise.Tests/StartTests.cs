@@ -93,6 +93,7 @@ namespace PanelAnchise.Tests
                     Form f = Aperta<FormSetting>();
                     f.Controls.Find("txtInt1", true)[0].Text = intestazione;
                     ((CheckBox)f.Controls.Find("ckbRequestSaveDB", true)[0]).Checked = true;
+                    f.Controls.Find("txtTimeOutSerial", true)[0].Text = "";     // an empty timeout box: the other settings are saved all the same
                     Clic(f, "btnOk");
                 }),
                 (m => Aperta<FormSetting>() == null && Agganciata(m) == "ucImpianto", m => m.Close()));
