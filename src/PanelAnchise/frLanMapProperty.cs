@@ -790,16 +790,17 @@ namespace PanelAnchise
 
         /// <summary>
         /// Rebuilds active_zone from every enrolled loop, NAC, 16 IO, relay and PSU module of the
-        /// panel chosen in cmbPanel. Each zone number at most 1000 is added once, keeping the first
-        /// one found. Errors are logged and leave the dictionary partly filled.
+        /// working panel, current_panel, with the labels of that panel's zones. Each zone number at
+        /// most 1000 is added once, keeping the first one found. Errors are logged and leave the
+        /// dictionary partly filled.
         /// </summary>
         public void loadZoneList()
         {
             try
             {
-                // Reads the panel combo directly, so on first load it uses whatever panel the
-                // combo currently holds.
-                int cur_panel = Convert.ToInt32(cmbPanel.SelectedValue);
+                // The panel the type list is built for, also on first load when the combo may
+                // still show another panel.
+                int cur_panel = current_panel;
                 active_zone.Clear();
                 foreach (AnchiseGeneral.T_LoopModulePrg loop in _Ram_Globale.LanCluster[_A[0]].Nodo[cur_panel].LoopModulePrg)
                 {
