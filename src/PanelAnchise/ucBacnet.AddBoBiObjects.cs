@@ -48,9 +48,9 @@ namespace PanelAnchise
                             // The combo's selected value must be a number from 0 to 255, or
                             // Convert.ToByte throws. A null selection throws when ToString is
                             // called.
-                            int Panel_Converted = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             // This overwrites the Panel assigned just above, so the stored panel
-                            // is always the one chosen in cmbPanel.
+                            // is always the one chosen in cmbPanelBO.
                             MyLinee.Panel = Convert.ToByte(Panel_Converted);
                             MyLinee.Label = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[q].CommonLinePrg.Label;
 
@@ -82,7 +82,7 @@ namespace PanelAnchise
                             // 26 - 14 = 12.
                             MyLinee.Counter = Convert.ToByte(q - 14);
                             MyLinee.Panel = Panel;
-                            int Panel_Converted = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             MyLinee.Panel = Convert.ToByte(Panel_Converted);
                             MyLinee.Label = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[q].CommonLinePrg.Label;
 
@@ -110,7 +110,7 @@ namespace PanelAnchise
                             // 41 - 21 = 20.
                             MyLinee.Counter = Convert.ToByte(q - 21);
                             MyLinee.Panel = Panel;
-                            int Panel_Converted = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             MyLinee.Panel = Convert.ToByte(Panel_Converted);
                             MyLinee.Label = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[q].CommonLinePrg.Label;
 
@@ -138,7 +138,7 @@ namespace PanelAnchise
                             // 63 - 28 = 35.
                             MyLinee.Counter = Convert.ToByte(q - 28);
                             MyLinee.Panel = Panel;
-                            int Panel_Converted = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             MyLinee.Panel = Convert.ToByte(Panel_Converted);
                             MyLinee.Label = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[q].CommonLinePrg.Label;
 
@@ -169,7 +169,7 @@ namespace PanelAnchise
                                 MyLinee.Type = 112 + 34;
                                 MyLinee.Counter = Convert.ToByte(q);
                                 MyLinee.Panel = Panel;
-                                int Panel_Converted = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                                int Panel_Converted = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                                 MyLinee.Panel = Convert.ToByte(Panel_Converted);
                                 MyLinee.Label = _Ram_Globale.LanCluster[_A[0]].Nodo[Panel].TerminalPrg[q].CommonLinePrg.Label;
 

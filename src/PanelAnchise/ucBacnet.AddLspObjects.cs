@@ -597,7 +597,7 @@ namespace PanelAnchise
                         temp.Type = 133;
                         temp.Counter = Convert.ToByte(nTerminal);
                         temp.Panel = Panel;
-                        byte tempP = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                        byte tempP = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                         temp.Panel = tempP;
                         temp.Label = ((_Ram_Globale.LanCluster)[_A[0]].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label);
                         bool trovato1 = false;
@@ -639,7 +639,7 @@ namespace PanelAnchise
                             // Terminal 19 gives counter 4, and terminal 24 gives 9.
                             temp.Counter = Convert.ToByte(i - 15);
                             temp.Panel = Panel;
-                            byte tempP = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            byte tempP = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             temp.Panel = tempP;
                             temp.Label = ((_Ram_Globale.LanCluster)[_A[0]].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label);
                             bool trovato1 = false;
@@ -660,7 +660,7 @@ namespace PanelAnchise
                             // Terminal 34 gives counter 9, and terminal 39 gives 14.
                             temp.Counter = Convert.ToByte(i - 25);
                             temp.Panel = Panel;
-                            byte tempP = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            byte tempP = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             temp.Panel = tempP;
                             temp.Label = ((_Ram_Globale.LanCluster)[_A[0]].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label);
                             bool trovato1 = false;
@@ -681,7 +681,7 @@ namespace PanelAnchise
                             // Terminal 49 gives counter 14, and terminal 54 gives 19.
                             temp.Counter = Convert.ToByte(i - 35);
                             temp.Panel = Panel;
-                            byte tempP = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            byte tempP = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             temp.Panel = tempP;
                             temp.Label = ((_Ram_Globale.LanCluster)[_A[0]].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label);
                             bool trovato1 = false;
@@ -702,7 +702,7 @@ namespace PanelAnchise
                             // Terminal 64 gives counter 19, and terminal 69 gives 24.
                             temp.Counter = Convert.ToByte(i - 45);
                             temp.Panel = Panel;
-                            byte tempP = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            byte tempP = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             temp.Panel = tempP;
                             temp.Label = ((_Ram_Globale.LanCluster)[_A[0]].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label);
                             bool trovato1 = false;
@@ -723,7 +723,7 @@ namespace PanelAnchise
                             // Base terminals 4 to 8 give counters 0 to 4.
                             temp.Counter = Convert.ToByte(i - 4);
                             temp.Panel = Panel;
-                            byte tempP = Convert.ToByte(cmbPanel.SelectedValue.ToString());
+                            byte tempP = Convert.ToByte(cmbPanelBO.SelectedValue.ToString());
                             temp.Panel = tempP;
                             temp.Label = ((_Ram_Globale.LanCluster)[_A[0]].Nodo[Panel].TerminalPrg[i].CommonLinePrg.Label);
                             bool trovato1 = false;
