@@ -415,25 +415,39 @@ namespace PanelAnchise
     }
 
     /// <summary>
-    /// Fills the program from the controls. Any parse error, such as a bad address or a port that
-    /// is not a number, is logged and leaves the fields after it unchanged, because the program is
-    /// passed by ref and updated in place.
+    /// Fills the program from the controls. An address or number box that does not parse, such as
+    /// a port that is not a number, leaves its own field unchanged; the fields after it are still
+    /// filled.
     /// </summary>
     public void ExtractPrg(ref T_LanPrg LanPrg)
     {
       try
       {
-        Byte[] indirizzoIP = System.Net.IPAddress.Parse(txtIp.Text).GetAddressBytes();
-        LanPrg.LanConfig.ip = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
-        indirizzoIP = System.Net.IPAddress.Parse(txtNetMask.Text).GetAddressBytes();
-        LanPrg.LanConfig.subnet_mask = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
-        indirizzoIP = System.Net.IPAddress.Parse(txtGateway.Text).GetAddressBytes();
-        LanPrg.LanConfig.gateway = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
-        indirizzoIP = System.Net.IPAddress.Parse(txtDnsServer.Text).GetAddressBytes();
-        LanPrg.LanConfig.dns = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+        Byte[] indirizzoIP;
+        System.Net.IPAddress indirizzo;
+        if (System.Net.IPAddress.TryParse(txtIp.Text, out indirizzo))
+        {
+          indirizzoIP = indirizzo.GetAddressBytes();
+          LanPrg.LanConfig.ip = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+        }
+        if (System.Net.IPAddress.TryParse(txtNetMask.Text, out indirizzo))
+        {
+          indirizzoIP = indirizzo.GetAddressBytes();
+          LanPrg.LanConfig.subnet_mask = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+        }
+        if (System.Net.IPAddress.TryParse(txtGateway.Text, out indirizzo))
+        {
+          indirizzoIP = indirizzo.GetAddressBytes();
+          LanPrg.LanConfig.gateway = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+        }
+        if (System.Net.IPAddress.TryParse(txtDnsServer.Text, out indirizzo))
+        {
+          indirizzoIP = indirizzo.GetAddressBytes();
+          LanPrg.LanConfig.dns = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+        }
 
-        LanPrg.LanConfig.com_port = Convert.ToUInt16(txtCommPort.Text);
-        LanPrg.LanConfig.web_port = Convert.ToUInt16(txtWebPort.Text);
+        if (UInt16.TryParse(txtCommPort.Text, out UInt16 commPort)) LanPrg.LanConfig.com_port = commPort;
+        if (UInt16.TryParse(txtWebPort.Text, out UInt16 webPort)) LanPrg.LanConfig.web_port = webPort;
 
         if (ckbSSL.Checked) LanPrg.LanConfig.ssl_port = 1;
         else LanPrg.LanConfig.ssl_port = 0;
@@ -461,7 +475,7 @@ namespace PanelAnchise
           if (i < indirizzoIP.Length) LanPrg.LanServices.auth.pass[i] = indirizzoIP[i];
           else LanPrg.LanServices.auth.pass[i] = 0;
         }
-        LanPrg.LanServices.email.smtp_port = Convert.ToUInt16(txtSmtpPort.Text);
+        if (UInt16.TryParse(txtSmtpPort.Text, out UInt16 smtpPort)) LanPrg.LanServices.email.smtp_port = smtpPort;
         indirizzoIP = enc.GetBytes(txtSmtpServer.Text);
         for (int i = 0; i < 100; i++)
         {
@@ -497,7 +511,7 @@ namespace PanelAnchise
         LanPrg.LanServices.email.ssl = (T_SSL_Mode)(byte)cmbSSL.SelectedIndex;
         LanPrg.LanServices.email.auth = (T_AutenticationMode)(byte)cmbAuthentication.SelectedIndex;
         // ddns
-        LanPrg.LanServices.ddns.refresh = Convert.ToUInt32(txtRefresh.Text);
+        if (UInt32.TryParse(txtRefresh.Text, out UInt32 refresh)) LanPrg.LanServices.ddns.refresh = refresh;
         indirizzoIP = enc.GetBytes(txtDomain.Text);
         for (int i = 0; i < 100; i++)
         {
@@ -518,7 +532,7 @@ namespace PanelAnchise
         }
         LanPrg.LanServices.ddns.proto = (ddns_proto_t)(byte)cmbDns.SelectedIndex;
 
-        LanPrg.LanServices.ntp.refresh = Convert.ToUInt32(txtNtpRefresh.Text);
+        if (UInt32.TryParse(txtNtpRefresh.Text, out UInt32 ntpRefresh)) LanPrg.LanServices.ntp.refresh = ntpRefresh;
         indirizzoIP = enc.GetBytes(txtNtpServer.Text);
         for (int i = 0; i < 100; i++)
         {

@@ -882,6 +882,7 @@ namespace PanelAnchise.Tests
                     c("txtSmtpServer").Text = "smtp.prova.it";
                     c("txtSmtpPort").Text = "587";
                     c("txtNtpServer").Text = "ntp.prova.it";
+                    c("txtCommPort").Text = "porta";     // a port that is not a number keeps its own field only
                     ViewTests.Messaggi.Clear();
                     Comando(m, "_Scrivi");
                     c("txtSmtpServer").Text = "altro";
