@@ -681,7 +681,7 @@ namespace PanelAnchise
 
 
                 if (HowManyPanel == 255)
-                    Quanti = 1;
+                    Quanti = 40;
                 else
                     Quanti = (byte)(FromPanel + HowManyPanel);
 
