@@ -177,9 +177,11 @@ namespace PanelAnchise
                 {
                     // Every chunk repeats the same block, point, item, operation, value and
                     // Option, and only the length differs.
-                    a += channel.SetobjectStatus((ushort)datasend, ref buffer, 0, 15, AdrressCommand, block, point, item, operation, value, Option);
-                    if (a == 0)
+                    int app = channel.SetobjectStatus((ushort)datasend, ref buffer, 0, 15, AdrressCommand, block, point, item, operation, value, Option);
+                    a += app;
+                    if (app == 0)
                     {
+                        a = 0;
                         break;
                     }
                     if ((total + 800) < i)
