@@ -531,10 +531,10 @@ namespace PanelAnchise
                             {
                                 if(_Ram_Globale.LanCluster[k].Nodo[i].FPMCPU_present)
                                 {
-                                    // A null channel address is replaced by a fixed placeholder so
-                                    // it can be passed on as the fallback IP.
+                                    // A null channel address is set to 0.0.0.0, the address a new
+                                    // channel starts with, so it can be passed on as the fallback IP.
                                     if (_Ram_Globale.LanCluster[k].CanaleNodo[i].IPAddress == null)
-                                        _Ram_Globale.LanCluster[k].CanaleNodo[i].IPAddress = "0.0.00";
+                                        _Ram_Globale.LanCluster[k].CanaleNodo[i].IPAddress = "0.0.0.0";
                                     ipgateway= _Ram_Globale.LanCluster[k].CanaleNodo[i].IPAddress;
                                     _Ram_Globale.LanCluster[k].NetworkPrg[i].HornetGateway = 0;
                                 }
