@@ -797,17 +797,31 @@ namespace PanelAnchise
         {
             try
             {
-                Byte[] indirizzoIP = System.Net.IPAddress.Parse(txtIp.Text).GetAddressBytes();
-                LanPrg.LanConfig.ip = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
-                indirizzoIP = System.Net.IPAddress.Parse(txtNetMask.Text).GetAddressBytes();
-                LanPrg.LanConfig.subnet_mask = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
-                indirizzoIP = System.Net.IPAddress.Parse(txtGateway.Text).GetAddressBytes();
-                LanPrg.LanConfig.gateway = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
-                indirizzoIP = System.Net.IPAddress.Parse(txtDnsServer.Text).GetAddressBytes();
-                LanPrg.LanConfig.dns = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+                Byte[] indirizzoIP;
+                System.Net.IPAddress indirizzo;
+                if (System.Net.IPAddress.TryParse(txtIp.Text, out indirizzo))
+                {
+                    indirizzoIP = indirizzo.GetAddressBytes();
+                    LanPrg.LanConfig.ip = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+                }
+                if (System.Net.IPAddress.TryParse(txtNetMask.Text, out indirizzo))
+                {
+                    indirizzoIP = indirizzo.GetAddressBytes();
+                    LanPrg.LanConfig.subnet_mask = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+                }
+                if (System.Net.IPAddress.TryParse(txtGateway.Text, out indirizzo))
+                {
+                    indirizzoIP = indirizzo.GetAddressBytes();
+                    LanPrg.LanConfig.gateway = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+                }
+                if (System.Net.IPAddress.TryParse(txtDnsServer.Text, out indirizzo))
+                {
+                    indirizzoIP = indirizzo.GetAddressBytes();
+                    LanPrg.LanConfig.dns = Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(Convert.ToUInt32(indirizzoIP[3]) * 256) + indirizzoIP[2]) * 256) + indirizzoIP[1]) * 256 + indirizzoIP[0]);
+                }
 
-                LanPrg.LanConfig.com_port = Convert.ToUInt16(txtCommPort.Text);
-                LanPrg.LanConfig.web_port = Convert.ToUInt16(txtWebPort.Text);
+                if (UInt16.TryParse(txtCommPort.Text, out UInt16 commPort)) LanPrg.LanConfig.com_port = commPort;
+                if (UInt16.TryParse(txtWebPort.Text, out UInt16 webPort)) LanPrg.LanConfig.web_port = webPort;
 
                 if (ckbSSL.Checked) LanPrg.LanConfig.ssl_port = 1;
                 else LanPrg.LanConfig.ssl_port = 0;
@@ -829,7 +843,7 @@ namespace PanelAnchise
                     if (i < indirizzoIP.Length) LanPrg.LanServices.auth.pass[i] = indirizzoIP[i];
                     else LanPrg.LanServices.auth.pass[i] = 0;
                 }
-                LanPrg.LanServices.email.smtp_port = Convert.ToUInt16(txtSmtpPort.Text);
+                if (UInt16.TryParse(txtSmtpPort.Text, out UInt16 smtpPort)) LanPrg.LanServices.email.smtp_port = smtpPort;
                 indirizzoIP = enc.GetBytes(txtSmtpServer.Text);
                 for (int i = 0; i < 100; i++)
                 {
@@ -862,7 +876,7 @@ namespace PanelAnchise
                 }
                 LanPrg.LanServices.email.ssl = (T_SSL_Mode)(byte)cmbSSL.SelectedIndex;
                 LanPrg.LanServices.email.auth = (T_AutenticationMode)(byte)cmbAuthentication.SelectedIndex;
-                LanPrg.LanServices.ddns.refresh = Convert.ToUInt32(txtRefresh.Text);
+                if (UInt32.TryParse(txtRefresh.Text, out UInt32 refresh)) LanPrg.LanServices.ddns.refresh = refresh;
                 indirizzoIP = enc.GetBytes(txtDomain.Text);
                 for (int i = 0; i < 100; i++)
                 {
@@ -883,7 +897,7 @@ namespace PanelAnchise
                 }
                 LanPrg.LanServices.ddns.proto = (ddns_proto_t)(byte)cmbDns.SelectedIndex;
 
-                LanPrg.LanServices.ntp.refresh = Convert.ToUInt32(txtNtpRefresh.Text);
+                if (UInt32.TryParse(txtNtpRefresh.Text, out UInt32 ntpRefresh)) LanPrg.LanServices.ntp.refresh = ntpRefresh;
                 indirizzoIP = enc.GetBytes(txtNtpServer.Text);
                 for (int i = 0; i < 100; i++)
                 {
