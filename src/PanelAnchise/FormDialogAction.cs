@@ -2437,8 +2437,8 @@ namespace PanelAnchise
 
         /// <summary>
         /// Writes the dialog state into action oldRow of the edited node. Fields not touched by the
-        /// chosen What keep their old values, and any exception is swallowed, so a failure can
-        /// leave the action partly written.
+        /// chosen What keep their old values. A failure can leave the action partly written, so
+        /// the catch shows its error and a save that stopped early is not taken as done.
         /// </summary>
         public void FormToStruct(int oldRow)
         {
@@ -2790,7 +2790,10 @@ namespace PanelAnchise
                         break;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
 
         }
 

@@ -642,6 +642,17 @@ namespace PanelAnchise.Tests
                 Ctl<Button>(m, "btnStartActionID").PerformClick();
                 Assert.Equal("3", linea);
                 Assert.Equal("0", Ctl<ComboBox>(m, "cmbActionID_ON").SelectedValue);
+                // Saved on the NAC block with no line picked, the dialog says that the save stopped.
+                Messaggi.Clear();
+                OnDialog = f =>
+                {
+                    var blocco = (ComboBox)f.Controls.Find("cmbBlock", true)[0];
+                    blocco.SelectedValue = "NAC";
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(blocco, new object[] { EventArgs.Empty });
+                    f.BeginInvoke((Action)((Button)f.Controls.Find("btnAvanti", true)[0]).PerformClick);
+                };
+                Ctl<Button>(m, "btnStartActionID").PerformClick();
+                Assert.NotEmpty(Messaggi);
                 Leave(m);
                 var eq = m._Ram_Globale.LanCluster[0].Nodo[1].Equation[0];
                 Assert.Equal("Doppio consenso", eq.Label.TrimEnd());
