@@ -225,9 +225,9 @@ namespace PanelAnchise {
             base.OnHandleDestroyed(e);
         }
         /// <summary>
-        /// Reads the controls back into _BodyAction. Any conversion error is swallowed by the
-        /// catch, so every field set before the failing line stays updated and every field after it
-        /// keeps its old value.
+        /// Reads the controls back into _BodyAction. A conversion error stops the copy, so every
+        /// field set before the failing line stays updated and every field after it keeps its old
+        /// value; the catch shows the error.
         /// </summary>
         private void FormToStruct() {
             try {
@@ -386,6 +386,7 @@ namespace PanelAnchise {
                 // Bit 0 of Flags holds the priority checkbox.
                 _BodyAction.Flags = AnchiseFunction.SetBit(_BodyAction.Flags, 0, ckbPriority.Checked);
             } catch (Exception ex) {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -1041,6 +1041,15 @@ namespace PanelAnchise.Tests
                 Leave(m);
                 corpoAzione = m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.Action[0].BodyAction;
                 Assert.Equal(new[] { 255, 2, 8 }, new[] { (int)corpoAzione.Cluster, (int)corpoAzione.FromZone, (int)corpoAzione.ToZone });
+                // Its phone sends a typed event code: a code that is no number stops the save, and the view says so.
+                m._Ram_Globale.LanCluster[0].Nodo[1].Dialer4G.NumTel[0].Tipo = 2;
+                m.AggiungiControl("ucDialer", "", m.A, false);
+                Application.DoEvents();
+                corpo = Trova(m.panelMainDock, c => c is ucBodyAction);
+                ((TextBox)corpo.GetType().GetField("txtCodiceEventoInviato", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(corpo)).Text = "1A";
+                Messaggi.Clear();
+                Leave(m);
+                Assert.NotEmpty(Messaggi);
 
                 // The Compact dialer: a credit threshold that is no number still lets the check period through, and the SMS redirect stays.
                 Nuova(m, "btnNewCompact");
