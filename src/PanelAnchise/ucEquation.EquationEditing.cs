@@ -207,7 +207,7 @@ namespace PanelAnchise
 							{
 								if (blockNumber == AnchiseFunction.BLOCK_L_TERM)
 									itemValue = (ushort)(Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
-								else if (blockNumber == AnchiseFunction.BLOCK_T_TERM)
+								else if (blockNumber == AnchiseFunction.BLOCK_T_TERM || button.Tag.ToString() == "I/O")
 									itemValue = (ushort)(Convert.ToByte(blockOffset) + (uint)blockNumber * 256U);
 								else
 									itemValue = (ushort)(Convert.ToByte(this.txtNum.Text) + (uint)blockNumber * 256U);

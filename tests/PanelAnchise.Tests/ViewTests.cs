@@ -715,6 +715,16 @@ namespace PanelAnchise.Tests
                 Open(m, "ucAction", errors);
                 Assert.Equal("2", Ctl<ComboBox>(m, "cmbCommonLine").SelectedValue);
                 Leave(m);
+                // Its equation 3 takes the relay picked in the I/O list as the relay itself.
+                Open(m, "ucEquation", errors);
+                Ctl<ListView>(m, "lswEquation").Items[2].Selected = true;
+                Ctl<Button>(m, "btnLoop").PerformClick();
+                var io = Ctl<ComboBox>(m, "cmbCommonLine");
+                io.SelectedIndex = io.Items.Count - 1;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(io, new object[] { EventArgs.Empty });
+                Ctl<Button>(m, "btnAdd").PerformClick();
+                Assert.Equal(AnchiseFunction.BLOCK_RELE_MODULE_1 * 256, (int)m._Ram_Globale.LanCluster[0].Nodo[1].Equation[2].EquationItem[0].ivalue);
+                Leave(m);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
