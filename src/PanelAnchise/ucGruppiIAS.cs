@@ -1203,7 +1203,7 @@ namespace PanelAnchise
                 _Main.percorso.Add(_Main.panelMainDock.Tag.ToString());
                 _A[9] = rowIndex;
                 _Main.A = _A;
-                _Main.AggiungiControl("ucWizardGruppi", "ucGruppiIAS", _A, false);
+                _Main.AggiungiControl("ucWizardGruppiIAS", "ucGruppiIAS", _A, false);
             }
 		}
 

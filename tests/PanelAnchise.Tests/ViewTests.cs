@@ -1009,6 +1009,17 @@ namespace PanelAnchise.Tests
                 Assert.Contains(linea, m._Ram_Globale.LanCluster[0].Nodo[1].MyGrupList[0].GroupIN);
                 Assert.Null(aperta);
                 Leave(m);
+
+                // In voice mode a double-click on the group table opens the voice group wizard, as the icons do.
+                m.ModalitaIAS = true;
+                Nuova(m, "btnUltra");
+                Open(m, "ucGruppiIAS", errors);
+                Ctl<Button>(m, "btnOpenMultiprogram").PerformClick();
+                var tabella = Ctl<DataGridView>(m, "dgGruppi");
+                tabella.CurrentCell = tabella.Rows[2].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tabella, new object[] { new DataGridViewCellEventArgs(tabella.CurrentCell.ColumnIndex, 2) });
+                Assert.Equal("ucWizardGruppiIAS", m.panelMainDock.Controls[0].GetType().Name);
+                Leave(m);
             });
             errors.AddRange(Thrown);
             Assert.True(errors.Count == 0, string.Join("\n", errors));
